@@ -1,0 +1,9 @@
+namespace RemotePrintWCFService
+{
+    public interface ICrystalReportEngineServiceValidator
+    {
+        void ValidateGenerateReport(ReportGenerateDTO dto);
+        void ValidateGetReportParameters(string designFilePath);
+        void ValidateReport(string designFilePath);
+    }
+}

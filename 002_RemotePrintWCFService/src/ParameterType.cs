@@ -1,0 +1,9 @@
+namespace RemotePrintWCFService
+{
+    public enum ParameterType
+    {
+        Discrete,
+        Range,
+        AskName
+    }
+}

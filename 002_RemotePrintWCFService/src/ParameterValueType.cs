@@ -1,0 +1,13 @@
+namespace RemotePrintWCFService
+{
+    public enum ParameterValueType
+    {
+        Boolean,
+        String,
+        Number,
+        Date,
+        DateTime,
+        Time,
+        Currency
+    }
+}

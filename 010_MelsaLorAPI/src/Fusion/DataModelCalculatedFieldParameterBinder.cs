@@ -1,0 +1,12 @@
+using MelsaLor.Framework.Models;
+
+namespace MelsaLor.API.Fusion
+{
+    public class DataModelCalculatedFieldParameterBinder : EscapeBinder<DataModelCalculatedFieldParameter>
+    {
+        public DataModelCalculatedFieldParameterBinder()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using MelsaLor.Framework.Models;
+
+namespace MelsaLor.API.Results
+{
+    /// <summary>
+    /// Operation result that also carries a Connection.
+    /// </summary>
+    public class ConnectionResult : OperationResult
+    {
+        public Connection Connection { get; set; }
+    }
+}

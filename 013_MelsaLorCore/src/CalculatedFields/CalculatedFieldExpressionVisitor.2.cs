@@ -1,0 +1,30 @@
+using System;
+
+using MelsaLor.Framework.Components.ExpressionEvaluations;
+using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
+
+namespace MelsaLor.Core.CalculatedFields {
+    public partial class CalculatedFieldExpressionVisitor : ExpressionVisitor {
+        public override void Visit(LenToken lengthToken) {
+            Token length = lengthToken.SubTrees[Param.STR].ToSingleResultToken();
+            object member = ExecuteSubTreOnDataSourceForSingleResult(length);
+            // A missing value counts as length zero rather than failing.
+            Context[lengthToken.TokenId] = (member != null) ? member.ToString().Length : 0;
+        }
+        public override void Visit(LpadToken lpadToken) {
+            Token stringLength = lpadToken.SubTrees[Param.STR].ToSingleResultToken();
+            object str = Convert.ToString(ExecuteSubTreOnDataSourceForSingleResult(stringLength));
+            Token lengthLength = lpadToken.SubTrees[Param.LENGTH].ToSingleResultToken();
+            object length = Convert.ToInt32(ExecuteSubTreOnDataSourceForSingleResult(lengthLength));
+            Token padStringLength = lpadToken.SubTrees[Param.PAD_STRING].ToSingleResultToken();
+            object padString = Convert.ToString(ExecuteSubTreOnDataSourceForSingleResult(padStringLength));
+            // Only the first character of the pad text is repeated, length times, before the input
+            // text.
+            var result = string.Concat(new string(padString.ToString()[0], Convert.ToInt32(length)), str);
+            // Keeps the rightmost length characters, so longer input is truncated from the left.
+            // With str "42", length 5 and pad "0", "0000042" becomes "00042"; with str "abcdefg"
+            // and length 3 it becomes "efg".
+            Context[lpadToken.TokenId] = result.Substring(result.Length > Convert.ToInt32(length) ? result.Length - Convert.ToInt32(length) : 0);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using MelsaLor.Framework.Models.Common;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators.DateTimeGenerators
+{
+    public class QuarterBase
+    {
+        protected Func<IDictionary<string, object>, bool> QuarterCommon(int fromIncrement, int toIncrement, string fieldName, List<DateTimePeriod> periods)
+        {
+            // Both bounds are strict, so the current period is not found when the current time
+            // equals FromDate or ToDate exactly; the first matching period wins.
+            var periodInfo = periods.FirstOrDefault(i => DateTime.Compare(i.FromDate, DateTime.Now) < 0 && DateTime.Compare(i.ToDate, DateTime.Now) > 0);
+
+            if (periodInfo != null)
+            {
+                // Shifting by months, e.g. a period of 1 Apr to 30 Jun with increments -3 and -3
+                // gives 1 Jan to 30 Mar.
+                var fromDate = periodInfo.FromDate.AddMonths(fromIncrement);
+                var toDate = periodInfo.ToDate.AddMonths(toIncrement);
+
+                return ((x) =>
+                {
+                    var val = TryConvert.ToDateTimeNullable(x[fieldName]);
+
+                    if (val == null)
+                    {
+                        return false;
+                    }
+
+                    return val >= fromDate &&
+                        val <= toDate;
+                });
+            }
+
+            // Callers get null rather than a predicate when no period contains the current time.
+            return null;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MelsaLor.DataAdaptor.RDBMS.Constants
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class SQLDataType
+    {
+    }
+}

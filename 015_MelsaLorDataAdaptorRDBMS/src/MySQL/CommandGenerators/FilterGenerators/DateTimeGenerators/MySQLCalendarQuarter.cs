@@ -1,0 +1,11 @@
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators.DateTimeGenerators;
+
+namespace MelsaLor.DataAdaptor.RDBMS.MySQL.CommandGenerators.FilterGenerators.DateTimeGenerators
+{
+    /// <summary>
+    /// Keeps the base calendar quarter filter behaviour under a MySQL type.
+    /// </summary>
+    public class MySQLCalendarQuarter : CalendarQuarter
+    {
+    }
+}

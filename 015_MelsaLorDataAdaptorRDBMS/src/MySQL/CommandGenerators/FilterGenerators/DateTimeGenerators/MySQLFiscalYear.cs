@@ -1,0 +1,11 @@
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators.DateTimeGenerators;
+
+namespace MelsaLor.DataAdaptor.RDBMS.MySQL.CommandGenerators.FilterGenerators.DateTimeGenerators
+{
+    /// <summary>
+    /// Keeps the base fiscal year filter behaviour under a MySQL type.
+    /// </summary>
+    public class MySQLFiscalYear : FiscalYear
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators;
+
+namespace MelsaLor.DataAdaptor.RDBMS.MySQL.CommandGenerators.FilterGenerators
+{
+    /// <summary>
+    /// Keeps the base boolean filter behaviour under a MySQL type.
+    /// </summary>
+    public class MySQLBooleanFilterGenerator : BooleanFilterGenerator
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators.DateTimeGenerators;
+
+namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators.FilterGenerators.DateTimeGenerators
+{
+    /// <summary>
+    /// Empty subclass; the base fiscal-year logic applies to Oracle.
+    /// </summary>
+    public class OracleFiscalYear : FiscalYear
+    {
+    }
+}

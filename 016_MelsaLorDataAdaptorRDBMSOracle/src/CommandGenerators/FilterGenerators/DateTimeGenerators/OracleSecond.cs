@@ -1,0 +1,11 @@
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators.DateTimeGenerators;
+
+namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators.FilterGenerators.DateTimeGenerators
+{
+    /// <summary>
+    /// Empty subclass; the base second logic applies to Oracle.
+    /// </summary>
+    public class OracleSecond : Second
+    {
+    }
+}

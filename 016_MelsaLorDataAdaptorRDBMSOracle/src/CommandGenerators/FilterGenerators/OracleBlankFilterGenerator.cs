@@ -1,0 +1,12 @@
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators;
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators;
+
+namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators.FilterGenerators
+{
+    /// <summary>
+    /// Empty subclass; the base blank-filter behavior applies to Oracle.
+    /// </summary>
+    public class OracleBlankFilterGenerator : BlankFilterGenerator
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators.DateTimeGenerators;
+
+namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL.CommandGenerators.FilterGenerators.DateTimeGenerators
+{
+    public class PostgreSQLFiscalQuarter : FiscalQuarter
+    {
+        public PostgreSQLFiscalQuarter()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators;
+
+namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL.CommandGenerators.FilterGenerators
+{
+    public class PostgreSQLNotBlankFilterGenerator : NotBlankFilterGenerator
+    {
+        public PostgreSQLNotBlankFilterGenerator() 
+        {
+        }
+    }
+}

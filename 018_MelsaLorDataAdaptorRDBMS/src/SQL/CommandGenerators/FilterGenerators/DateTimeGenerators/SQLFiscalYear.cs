@@ -1,0 +1,12 @@
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators.DateTimeGenerators;
+
+namespace MelsaLor.DataAdaptor.RDBMS.SQL.CommandGenerators.FilterGenerators.DateTimeGenerators
+{
+    /// <summary>
+    /// SQL Server fiscal year period; all behaviour comes from the base class.
+    /// </summary>
+    public class SQLFiscalYear: FiscalYear
+    {
+        public SQLFiscalYear() { }
+    }
+}

@@ -1,0 +1,12 @@
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators;
+
+namespace MelsaLor.DataAdaptor.RDBMS.SQL.CommandGenerators.FilterGenerators
+{
+    /// <summary>
+    /// SQL Server string filter; all behaviour comes from the base class.
+    /// </summary>
+    public class SQLStringFilterGenerator : StringFilterGenerator
+    {
+        public SQLStringFilterGenerator() { }
+    }
+}

@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Linq;
+using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.DataAdaptor.RDBMS.CommandGenerators;
+using MelsaLor.Framework.Components.QueryExpressionTree;
+using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
+using MelsaLor.Framework.Components.QueryExpressionTree.Base;
+using MelsaLor.Framework.Utility;
+using MelsaLor.DataAdaptor.RDBMS.QueryExpression;
+using MelsaLor.Framework.Models;
+
+namespace MelsaLor.DataAdaptor.RDBMS.SQL.CommandGenerators
+{
+    public class SQLSortingOperatorCommandGenerator : SortingOperatorCommandGenerator
+    {
+        public SQLSortingOperatorCommandGenerator(QueryTreeCommandGeneratorVisitor visitor) : base(visitor) { }
+
+        public override string GenerateCommand(QueryTreeNode treeNode, string childCommand)
+        {
+            var sortingOperator = (SortingOperator)treeNode;
+            string sortingCommandFormat = "SELECT * FROM ({0}) AS orderByTable{1}";
+
+            // Missing key defaults to false; a stored value that is not a bool throws on the cast.
+            var isSummaryField = (bool)DictionaryUtil.GetValueOrDefault<string, object>(visitor.TempData, TempCacheKeys.SUMMARY_FIELD, false);
+            var sortFields = DistinctSortFields(sortingOperator.SortFields);
+            var orderByCommand = GenerateOrderby(sortFields, visitor.HasPaging, ExpressionCommandGenerator, visitor.ContextData, false, isSummaryField);
+
+            var wildcardOrderByForOverFunction = GenerateOrderby(sortFields, visitor.HasPaging, ExpressionCommandGenerator, visitor.ContextData, true, false);
+
+            // These entries are stored in visitor.TempData so later nodes in the same visit can
+            // reuse the sort; ORDER_BY_COMMAND and WILD_CARD_ORDER_BY_COMMAND can differ only by
+            // the flags passed to each call.
+            visitor.TempData[TempCacheKeys.ORDER_BY_COMMAND] = orderByCommand;
+            visitor.TempData[TempCacheKeys.WILD_CARD_ORDER_BY_COMMAND] = wildcardOrderByForOverFunction;
+            visitor.TempData[TempCacheKeys.SORT_FIELDS] = sortFields;
+            visitor.TempData[TempCacheKeys.CURRENT_SORTING_NODE_ID] = sortingOperator.Id;
+
+            // Wraps the child query as a derived table so the sort applies to its output, e.g.
+            // child "SELECT a FROM t" and "[a] Ascending" give "SELECT * FROM (SELECT a FROM t) AS
+            // orderByTable[a] Ascending".
+            return string.Format(sortingCommandFormat, childCommand, orderByCommand);
+        }
+
+        /// <summary>
+        /// Only sortFields is read; a field with a blank DataField falls back to its bracketed
+        /// alias, e.g. alias Total gives "[Total]". An empty list returns an empty string.
+        /// </summary>
+        public static string GenerateOrderby(List<ReportField> sortFields, bool hasPaging, ExpressionCommandGenerator expressionCommandGenerator, FusionContextData contextData, bool orderByForOverFunction = false, bool performCalculatedField = true)
+        {
+            List<string> sortFieldListStr = new List<string>();
+            sortFields.ForEach(f =>
+            {
+                var fieldName = string.IsNullOrWhiteSpace(f.DataField) ? string.Format(@"[{0}]", f.Alias) : f.DataField;
+                // The sort direction is written as the enum member's name, so renaming a
+                // SortingOrder member changes the generated SQL.
+                sortFieldListStr.Add(string.Format("{0} {1}", fieldName, ((SortingOrder)f.SortingOrder).ToString()));
+            });
+
+            // Drops exact repeats only, so the same field with two directions stays twice.
+            sortFieldListStr = sortFieldListStr.Distinct().ToList();
+
+            var orderByStr = string.Join(", ", sortFieldListStr);
+
+            return orderByStr;
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
+using MelsaLor.Exporting.Excel.Factories;
+using MelsaLor.Exporting.Excel.Model;
+using MelsaLor.Framework.Enums;
+using MelsaLor.Framework.Models.Core;
+using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Exporting.Excel.HTMLReader;
+using MelsaLor.Framework.Models.Exporting;
+using System;
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.Linq;
+using HtmlAgilityPack;
+using System.Data;
+using MelsaLor.Resource;
+
+
+namespace MelsaLor.Exporting.Excel.Builder
+{
+    public partial class ExcelReportBodyBuilder : ExcelReportBuilder
+    {
+        private volatile IReportPartExport _reportPartExport;
+
+        public ExcelReportBodyBuilder()
+        {
+        }
+
+        protected IReportPartExport ReportPartExport
+        {
+            get
+            {
+                if (_reportPartExport == null)
+                {
+                    _reportPartExport = new ExcelReportPartExport();
+                }
+
+                return _reportPartExport;
+            }
+        }
+
+        public ExcelReportBodyBuilder SetReportPartExport(IReportPartExport reportPartExport)
+        {
+            _reportPartExport = reportPartExport;
+            return this;
+        }
+
+        /// <summary>
+        /// Returns null when there are no styles, so callers have to allow for a missing table.
+        /// </summary>
+        private TableElement BuildDashboardPartTitleDescription(dynamic dashboardPartContent)
+        {
+            List<Tuple<string, StyleAttributes>> listStyles = ExportHelper.GetDashboardPartTitleDescriptionStyles(dashboardPartContent);
+            if (listStyles.Count < 1)
+            {
+                return null;
+            }
+
+            var tableDashboardPart = new TableElement();
+            // Steps by two, so only even entries (0, 2, 4 ...) become cells. RowIndex keeps the
+            // list index, so five entries give cells on rows 0, 2 and 4.
+            for (int i = 0; i < listStyles.Count; i = i + 2)
+            {
+                var styleAttributeTuple = listStyles[i];
+
+
+                tableDashboardPart.AddChild(new CellElement()
+                                            {
+                                                Value = styleAttributeTuple.Item1,
+                                                Style = styleAttributeTuple.Item2,
+                                                RowIndex = i
+                                            });
+            }
+
+            return tableDashboardPart;
+        }
+
+        /// <summary>
+        /// Returns null when the setting is null, hidden or has no fields. Otherwise row 0 holds
+        /// the localized title and each visible field follows on the next row.
+        /// </summary>
+        private TableElement BuildDashboardPartFilters(ReportFilterSetting filterSetting, string filterName)
+        {
+            var filterSettingVisible = filterSetting != null && filterSetting.Visible &&
+                                       filterSetting.FilterFields.Any();
+            if (!filterSettingVisible)
+            {
+                return null;
+            }
+
+            var resourceManager = Messages.ResourceManager;
+
+            var tableDashboardPart = new TableElement();
+
+            // Filter title
+            var filterTitle =
+                string.Format("{0}: ", resourceManager.GetString(filterName));
+            tableDashboardPart.AddChild(new CellElement()
+            {
+                Value = filterTitle,
+                RowIndex = 0
+            });
+
+            // This counter moves only for visible fields, so numbering and rows stay unbroken.
+            // With fields [visible, hidden, visible] the rows are 1 and 2, numbered "1" and "2".
+            var startIndex = 1;
+            for (int fieldIndex = 0; fieldIndex < filterSetting.FilterFields.Count; fieldIndex++)
+            {
+                var field = filterSetting.FilterFields[fieldIndex];
+                if (!field.Visible)
+                {
+                    continue;
+                }
+            
+                var styleAttributeTuple = ExportHelper.GetFilterProperties(field);
+
+                tableDashboardPart.AddChild(new CellElement()
+                {
+                    Value = string.Format("    {0} {1}", startIndex, styleAttributeTuple.Item1),
+                    Style = styleAttributeTuple.Item2,
+                    RowIndex = startIndex
+                });
+
+                startIndex = startIndex + 1;
+            }
+
+            return tableDashboardPart;
+        }
+    }
+}

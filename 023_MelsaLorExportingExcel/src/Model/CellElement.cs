@@ -1,0 +1,104 @@
+using MelsaLor.Exporting.Model;
+
+namespace MelsaLor.Exporting.Excel.Model
+{
+    /// <summary>
+    /// Cell element
+    /// </summary>
+    public class CellElement : ExportElement
+    {
+        /// <summary>
+        /// Stores whatever object was assigned, but Value always reads back its ToString() text, or
+        /// an empty string when unset or null. Readers never see the original type or a null, so a
+        /// number set here comes back as text.
+        /// </summary>
+        private object _value;
+        private string _fieldName;
+        /// <summary>
+        /// Kept separate from _fieldName; the two are never linked here, so setting one leaves the
+        /// other unchanged.
+        /// </summary>
+        private string _field;
+        private bool _isHeader;
+        /// <summary>
+        /// Header, side-total and subtotal flags are independent; nothing stops more than one being
+        /// true at once.
+        /// </summary>
+        private bool _isSideTotal;
+        private bool _isSubTotal;
+        private string _format;
+        private string _altText;
+        /// <summary>
+        /// Holds colour-rule text as given; it is not parsed or checked here, so bad JSON stays
+        /// until it is read.
+        /// </summary>
+        private string _textColorFormat;
+        private string _cellColorFormat;
+        private string _dataType;
+        private string _externalLink;
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public CellElement()
+        {
+            // These match the bool defaults and simply state that a new cell starts as a plain
+            // data cell.
+            IsHeader = false;
+            IsSideTotal = false;
+            IsSubTotal = false;
+        }
+
+        /// <summary>
+        /// Cell value
+        /// </summary>
+        public object Value { get => (_value?.ToString()) ?? string.Empty; set => _value = value; }
+        /// <summary>
+        /// Field name
+        /// </summary>
+        public string FieldName { get => _fieldName; set => _fieldName = value; }
+        /// <summary>
+        /// Field
+        /// </summary>
+        public string Field { get => _field; set => _field = value; }
+        /// <summary>
+        /// Whether it is header
+        /// </summary>
+        public bool IsHeader { get => _isHeader; set => _isHeader = value; }
+        /// <summary>
+        /// Whether it is side total
+        /// </summary>
+        public bool IsSideTotal { get => _isSideTotal; set => _isSideTotal = value; }
+        /// <summary>
+        /// Whether it is sub total
+        /// </summary>
+        public bool IsSubTotal { get => _isSubTotal; set => _isSubTotal = value; }
+        /// <summary>
+        /// Format
+        /// </summary>
+        public string Format { get => _format; set => _format = value; }
+        /// <summary>
+        /// Alt text
+        /// </summary>
+        public string AltText { get => _altText; set => _altText = value; }
+        /// <summary>
+        /// Text color format JSON
+        /// </summary>
+        public string TextColorFormat { get => _textColorFormat; set => _textColorFormat = value; }
+        /// <summary>
+        /// Cell color format JSON
+        /// </summary>
+        public string CellColorFormat { get => _cellColorFormat; set => _cellColorFormat = value; }
+        /// <summary>
+        /// Data type
+        /// </summary>
+        public string DataType { get => _dataType; set => _dataType = value; }
+        /// <summary>
+        /// External link
+        /// </summary>
+        public string ExternalLink { get => _externalLink; set => _externalLink = value; }
+
+        /// <inheritdoc cref="ExportElement.GetElementType"/>
+        public override ExportElementType GetElementType() => ExportElementType.Cell;
+    }
+}

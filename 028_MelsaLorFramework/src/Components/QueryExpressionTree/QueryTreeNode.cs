@@ -1,0 +1,51 @@
+using System;
+using MelsaLor.Framework.Models;
+using MelsaLor.Framework.Models.DBStructure;
+
+namespace MelsaLor.Framework.Components.QueryExpressionTree
+{
+    /// <summary>
+    /// Base class representing a node in a tree of query operations.
+    /// </summary>
+    public abstract class QueryTreeNode
+    {
+        /// <summary>
+        /// New per instance, so two nodes built from the same data still get different ids.
+        /// </summary>
+        private Guid m_Id;
+
+        /// <summary>
+        /// Id number uniquely identifying this node.
+        /// </summary>
+        public Guid Id
+        {
+            get
+            {
+                return m_Id;
+            }
+            protected set
+            {
+                m_Id = value;
+            }
+        }
+
+        /// <summary>
+        /// Retrieves the Id number of this node's connection.
+        /// </summary>
+        /// <returns>Connection id or null</returns>
+        public abstract Guid? GetConnectionId();
+
+        /// <summary>
+        /// Accept() is the visitor accept method.
+        /// </summary>
+        public abstract void Accept(QueryTreeVisitor treeVisitor);
+
+        /// <summary>
+        /// Each node receives a fresh random id when it is created.
+        /// </summary>
+        public QueryTreeNode()
+        {
+            Id = Guid.NewGuid();
+        }
+    }
+}

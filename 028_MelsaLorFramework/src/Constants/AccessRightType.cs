@@ -1,0 +1,12 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// These numbers match the ReportTemplate and Dashboard values in AvailableCategoryType.
+    /// </summary>
+    public enum AccessRightType
+    {
+        ReportTemplate = 0,
+
+        Dashboard = 1
+    }
+}

@@ -1,0 +1,18 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// Type Connect to DB Status
+    /// </summary>
+    public enum ConnectDBStatus
+    {
+        Success = 0,
+        ServerNotValid = 1,
+        DatabaseNotValid = 2,
+        LoginFail = 3,
+        /// <summary>
+        /// The gap before 99 leaves room for more specific codes. Success is zero and therefore the
+        /// default.
+        /// </summary>
+        Fail = 99
+    }
+}

@@ -1,0 +1,12 @@
+namespace MelsaLor.Framework.Constants
+{
+    public enum DatabaseQueryable
+    {
+        /// <summary>
+        /// None is zero and therefore the default.
+        /// </summary>
+        None = 0,
+        Partial = 1,
+        Full = 2,
+    }
+}

@@ -1,0 +1,16 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// Entity state type
+    /// </summary>
+    public enum EntityState
+    {
+        /// <summary>
+        /// None is zero, so default(EntityState) is None.
+        /// </summary>
+        None = 0,
+        Insert = 1,
+        Delete = 2,
+        Update = 3
+    }
+}

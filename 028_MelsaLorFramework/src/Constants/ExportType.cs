@@ -1,0 +1,18 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// Starts at one, so default(ExportType) is 0, which matches no member.
+    /// </summary>
+    public enum ExportType
+    {
+        Csv = 1, // Csv file
+        Html = 2, // Html file
+        Excel = 3, // Excel file
+        Word = 4, // Document file
+        Json = 5, // Json file
+        Xml = 6, // Xml file
+        Pdf = 7, // Pdf file
+        Query = 8, // Query
+        Definition = 9 // Report definition to xml
+    }
+}

@@ -1,0 +1,11 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// Whether a function comes from the database or from a mapping.
+    /// </summary>
+    public enum FunctionType
+    {
+        Database = 0,
+        Mapping = 1
+    }
+}

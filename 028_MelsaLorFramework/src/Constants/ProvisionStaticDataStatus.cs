@@ -1,0 +1,13 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// Progress of static-data provisioning.
+    /// </summary>
+    public enum ProvisionStaticDataStatus
+    {
+        NotStarted = 0,
+        Provisioning = 1,
+        ProvisionSuccess = 2,
+        ProvisionError = 3
+    }
+}

@@ -1,0 +1,13 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// Unit of a recurrence.
+    /// </summary>
+    public enum RecurrenceOption
+    {
+        Day = 0,
+        Week = 1,
+        Month = 2,
+        Year = 3
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// Powers of two so several sections can be combined into one value.
+    /// </summary>
+    [Flags]
+    public enum ReportExtraProperty
+    {
+        NotSet = 0,
+        DataSource = 1,
+        Relationship = 2,
+        Filter = 4,
+        ReportPart = 8,
+        CalculatedField = 16,
+        DynamicQuerySourceField = 32,
+        Scheduling = 64,
+        Access = 128,
+        Report = 256
+    }
+}

@@ -1,0 +1,12 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// All means both reports and dashboards.
+    /// </summary>
+    public enum ReportingType
+    {
+        All = 0,
+        Report = 1,
+        Dashboard = 2
+    }
+}

@@ -1,0 +1,12 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// Base used for a percentage total.
+    /// </summary>
+    public enum TotalPercentageType
+    {
+        PercentOfSubTotal = 0,
+        PercentOfGrandTotal = 1,
+        PercentOfSideTotal = 2
+    }
+}

@@ -1,0 +1,13 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// Target of a generated link.
+    /// </summary>
+    public enum WebUrlActionLink
+    {
+        BaseUrl = 0,
+        ViewReport = 1,
+        ViewReportPart = 2,
+        ViewDashboard = 3,
+    }
+}

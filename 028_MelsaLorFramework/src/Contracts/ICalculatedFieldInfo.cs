@@ -1,0 +1,7 @@
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Framework.Models.ReportDesigner;
+
+namespace MelsaLor.Framework.Contracts
+{
+}

@@ -1,0 +1,9 @@
+namespace MelsaLor.Framework.CustomAttributes
+{
+    /// <summary>
+    /// Marker only; carries no data.
+    /// </summary>
+    public class EntityKeyAttribute : System.Attribute
+    {
+    }
+}

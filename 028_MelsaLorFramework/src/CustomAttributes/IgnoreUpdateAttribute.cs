@@ -1,0 +1,11 @@
+using System;
+
+namespace MelsaLor.Framework.CustomAttributes
+{
+    /// <summary>
+    /// Marker only; carries no data.
+    /// </summary>
+    public class IgnoreUpdateAttribute : Attribute
+    {
+    }
+}

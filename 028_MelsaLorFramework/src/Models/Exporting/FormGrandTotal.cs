@@ -1,0 +1,15 @@
+using HtmlAgilityPack;
+
+namespace MelsaLor.Framework.Models.Exporting
+{
+    public class FormGrandTotal : FormElement
+    {
+        /// <summary>
+        /// Hands the node and visibility to the base type unchanged.
+        /// </summary>
+        public FormGrandTotal(HtmlNode fieldNode, bool isVisible) : base(fieldNode, isVisible)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using MelsaLor.Framework.Utility;
+using System;
+
+namespace MelsaLor.Framework.Models
+{
+	using Enums.FilterOperator;
+
+	public class FilterItem : Item
+	{
+		#region Constructors
+
+		/// <summary>
+		/// New filters default to the Equal operator.
+		/// </summary>
+		public FilterItem()
+		{
+			OperatorId = FilterOperator.Equal.GetUid();
+		}
+
+		#endregion
+
+		#region Properties
+
+		/// <summary>
+		/// Equal|Like|NotEqual|GreatThan|LessThan...
+		/// </summary>
+		public Guid OperatorId { get; set; }
+		/// <summary>
+		/// Field Guid
+		/// </summary>
+		public Guid FieldId { get; set; }
+		/// <summary>
+		/// True nếu được link từ Report Filter
+		/// </summary>
+		public bool LinkReportFilter { get; set; }
+		/// <summary>
+		/// AliasUnique dùng cho CrossFilter
+		/// </summary>
+		public string AliasUnique { get; set; }
+		/// <summary>
+		/// Filter item đó là CrossFilter
+		/// </summary>
+		public bool IsCrossFilter { get; set; }
+		/// <summary>
+		/// Filter item đó là Drilldown
+		/// </summary>
+		public bool IsDrilldown { get; set; }
+
+		#endregion
+	}
+}

@@ -1,0 +1,12 @@
+namespace MelsaLor.Framework.Models.Paging
+{
+    /// <summary>
+    /// Members have implicit values 0, 1 and 2; appending keeps stored values stable.
+    /// </summary>
+    public enum SearchOperation
+    {
+        Equal,
+        Like,
+        NotEqual
+    }
+}

@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MelsaLor.Framework.CustomAttributes;
+using MelsaLor.Framework.Models.HierachyComparer;
+using MelsaLor.Framework.Utility;
+using MelsaLor.Utility.Reflections;
+
+namespace MelsaLor.Framework.Models
+{
+    public class QuerySource : HierarchyItem
+    {
+        public const string ComputeFieldsKey = "QuerySourceProperties";
+        public const string QuerySourceType_Procedure = "Stored Procedure";
+
+        private string name;
+        private string type;
+        private string connectionName;
+        private string dataSourceCategoryName;
+        private string alias;
+        private string querySourceCategoryName;
+        private string extendedProperties;
+
+        public QuerySource()
+        {
+            QuerySourceFields = new List<QuerySourceField>();
+        }
+
+        public Guid Id { get; set; }
+        public string Name
+        {
+            get { return name; }
+            set { name = value != null ? value.Trim() : string.Empty; }
+        }
+
+        public string RealName;
+
+        public string Type
+        {
+            get { return type; }
+            set { type = value != null ? value.Trim() : string.Empty; }
+        }
+        public Guid? ParentQuerySourceId { get; set; }
+        public Guid? CategoryId { get; set; }
+        public bool Selected { get; set; }
+        public bool Deleted { get; set; }
+        public Guid ConnectionId { get; set; }
+        public string ConnectionName
+        {
+            get { return connectionName; }
+            set { connectionName = value != null ? value.Trim() : string.Empty; }
+        }
+        public List<QuerySource> Childs { get; set; }
+        public Guid? DataSourceCategoryId { get; set; }
+        public string DataSourceCategoryName
+        {
+            get { return dataSourceCategoryName; }
+            set { dataSourceCategoryName = value != null ? value.Trim() : string.Empty; }
+        }
+        public string Alias
+        {
+            get { return alias; }
+            set { alias = value != null ? value.Trim() : string.Empty; }
+        }
+        public string OriginalAlias { get; set; }
+        public List<QuerySourceField> QuerySourceFields { get; set; }
+
+        public string QuerySourceCategoryName
+        {
+            get { return querySourceCategoryName; }
+            set { querySourceCategoryName = value != null ? value.Trim() : string.Empty; }
+        }
+
+        public QuerySourceCategory QuerySourceCategory { get; set; }
+
+        public DateTime? Modified { get; set; }
+        public string ExtendedProperties
+        {
+            get { return extendedProperties; }
+            set { extendedProperties = value != null ? value.Trim() : string.Empty; }
+        }
+        public int PhysicalChange { get; set; }
+
+        public int Approval { get; set; }
+
+        public bool Existed { get; set; }
+        public bool Checked { get; set; }
+        public bool BelongToCopiedReport { get; set; }
+
+        public string CustomDefinition { get; set; }
+
+        public bool IsCustomQuerySource
+        {
+            get { return string.IsNullOrWhiteSpace(CustomDefinition) == false; }
+        }
+
+        #region Implementing IHierarchyComparable
+
+        public override List<IHierarchyComparable> GetChilds()
+        {
+            List<IHierarchyComparable> childs = new List<IHierarchyComparable>();
+            childs.AddRange(QuerySourceFields);
+            return childs;
+        }
+
+        public override void SkipItems(int skipItems)
+        {
+            QuerySourceFields = QuerySourceFields.Skip(skipItems).ToList();
+        }
+
+        public override void AddContainerNode(IHierarchyComparable node) { }
+
+        public override IHierarchyComparable ShallowCopy()
+        {
+            QuerySource copySource = (QuerySource)this.MemberwiseClone();
+            copySource.QuerySourceFields = new List<QuerySourceField>();
+
+            return copySource;
+        }
+
+        public override void AddLeafNode(IHierarchyComparable child)
+        {
+            QuerySourceFields.Add((QuerySourceField)child);
+        }
+
+        public override bool IsLeaf(bool changeLeafToContainer)
+        {
+            return changeLeafToContainer == false;
+        }
+
+        public override string GetName()
+        {
+            return Name;
+        }
+
+        public override string GetComputeName()
+        {
+            if (ComputeNameSettings != null && ComputeNameSettings[QuerySource.ComputeFieldsKey] != null)
+                return TypeUtil.GetPropertiesAsString(this, ComputeNameSettings[QuerySource.ComputeFieldsKey].ToString(), string.Empty)?.ToLower();
+
+            return string.Format("{{Name={0},Alias={1},Selected={2},ExtendedProperties={3}}}", Name, Alias, Selected, ExtendedProperties ?? string.Empty).ToLower();
+        }
+
+        public override void SetStatus(int status)
+        {
+            PhysicalChange = status;
+        }
+
+        public override bool IsCheck
+        {
+            get { return Checked; }
+        }
+
+        public bool Disabled { get; set; }
+        [TelteraJsonIgnore]
+        public bool IgnoredExecution { get; set; }
+
+        public override string ComputeCode()
+        {
+            List<string> listContent = new List<string>();
+            List<IHierarchyComparable> childs = GetChilds().OrderBy(x => x.GetName()).ToList();
+            if (Type.IsNotNullAndEquals(QuerySourceType_Procedure))
+                childs.RemoveAll(x => ((QuerySourceField)x).Type == "Order"); // Stored Procedure does not have order by
+
+            foreach (var c in childs)
+            {
+                IHierarchyComparable postChild = c;
+                listContent.Add(postChild.ComputeCode().ToString());
+            }
+
+            return FieldUtil.GetMd5Hash(
+                string.Format("{{Id={0},List={1}}}", GetComputeName(), string.Join(string.Empty, listContent)));
+        }
+
+        public override Guid GetId()
+        {
+            return Id;
+        }
+
+        public override void AddChilds(List<IHierarchyComparable> childs)
+        {
+            QuerySourceFields.AddRange(childs.Cast<QuerySourceField>());
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace MelsaLor.Framework.Models
+{
+    /// <summary>
+    /// Adds nothing to Item; exists as its own type.
+    /// </summary>
+    public class QuerySourceType : Item
+    {
+        public QuerySourceType() { }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace MelsaLor.Framework.Models.ReportDesigner
+{
+    /// <summary>
+    /// Report parameter that adds a list of query source names; the list is null until assigned.
+    /// </summary>
+    public class ReportCategoryParam : ReportParam
+    {
+        private List<string> _querySourceNames;
+
+        public ReportCategoryParam()
+        {
+        }
+
+        public List<string> QuerySourceNames
+        {
+            get { return _querySourceNames; }
+            set { _querySourceNames = value; }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace MelsaLor.Framework.Models.ReportDesigner
+{
+    /// <summary>
+    /// The Report Connexion parameter.
+    /// </summary>
+    public class ReportConnectionParam : ReportParam
+    {
+        /// <summary>
+        /// The categories.
+        /// </summary>
+        private System.Collections.Generic.List<ReportCategoryParam> categories;
+
+        /// <summary>
+        /// Initializes a new instance of the ReportConnectionParam class.
+        /// </summary>
+        public ReportConnectionParam()
+        {
+        }
+
+        /// <summary>
+        /// Gets or sets Categories.
+        /// </summary>
+        public System.Collections.Generic.List<ReportCategoryParam> Categories
+        {
+            get
+            {
+                // No list is created here, so Categories stays null until a caller assigns one;
+                // iterate only after a null check.
+                return this.categories;
+            }
+
+            set
+            {
+                this.categories = value;
+            }
+        }
+    }
+}

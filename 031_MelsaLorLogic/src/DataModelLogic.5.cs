@@ -1,0 +1,271 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Models;
+using MelsaLor.Logic.Contracts;
+using MelsaLor.Resource;
+
+namespace MelsaLor.Logic
+{
+    public partial class DataModelLogic : BusinessLogicBase, IDataModelLogic
+    {
+        private List<QuerySourceField> CollectQuerySourceFields(DataModel g)
+        {
+            var dec = new List<QuerySourceField>();
+
+            foreach (var qs in g.QuerySources)
+            {
+                // Fields are collected before the category is resolved. Collecting them does not
+                // depend on the category id.
+                dec.AddRange(GetFieldsOfSource(qs));
+
+                if (qs.DataSourceCategoryId == null && !string.IsNullOrEmpty(qs.DataSourceCategoryName))
+                {
+                    // A missing category id is filled in from the category name before the sources
+                    // are saved below.
+                    qs.DataSourceCategoryId = (GetOrCreateCategory(g.TenantId, qs.DataSourceCategoryName)).Id;
+                }
+            }
+
+            var resultCount = Repository.UpdateQuerySources(g.QuerySources, true);
+
+            return dec;
+        }
+
+        private List<QuerySourceField> SyncQuerySources(List<QuerySource> g)
+        {
+            List<QuerySource> qsce = new List<QuerySource>();
+            g = g ?? new List<QuerySource>();
+            var allFields = g.SelectMany(qs => qs.QuerySourceFields).ToList();
+            // This cuts the links both ways between fields and their sources. From here on the
+            // caller's sources have null QuerySourceFields, and each field has a null QuerySource.
+            allFields.ForEach(f => f.QuerySource = null);
+            g.ForEach(qs => qs.QuerySourceFields = null);
+
+            var fieldsPhysicallyUpdate = allFields.Where(f => f.HasPhysicalChange).ToList();
+            var fieldsNewlyAdded = allFields.Where(f => f.IsNewAdded).ToList();
+            var fieldsNotPhysicallyChanged = fieldsPhysicallyUpdate.Where(f => !f.IsConflicted).ToList();
+
+            #region QuerySourceChanged
+
+            if (fieldsPhysicallyUpdate.Any())
+            {
+                // Every status entry takes its Id from the first field in the list. Each entry
+                // assumes all fields share one QuerySourceId.
+                var qsf = new QuerySource()
+                {
+                    Id = fieldsPhysicallyUpdate.First().QuerySourceId
+                };
+
+                // The source is flagged "1" if any changed field is unapproved or has no
+                // ApprovedChange list, or if it has an unapproved change to Name or DatabaseName.
+                var qsIsChanged = ((fieldsPhysicallyUpdate.Any(f => (!f.Approved) || f.ApprovedChange == null)) ||
+                    fieldsPhysicallyUpdate.Any(f => f.ApprovedChange != null && f.ApprovedChange.Any(fc => (fc.FieldName.Equals("Name") || fc.FieldName.Equals("DatabaseName")) && !fc.Approved))) ? "1" : "0";
+
+                // The "!Any()" branch never applies here, because this block only runs when there
+                // are changed fields.
+                var qsIsApproved = ((!fieldsPhysicallyUpdate.Any()) || fieldsPhysicallyUpdate.All(f => f.Approved)) ? "1" : "0";
+
+                qsf.PhysicalChange = qsIsChanged;
+                qsf.Approval = qsIsApproved;
+                // Several entries with the same Id can be added to qsce. The order they are added
+                // in is the order they are passed to UpdateChangeStatusOfQuerySource.
+                qsce.Add(qsf);
+            }
+
+            // This repeats the filter used for fieldsNotPhysicallyChanged. It is the same set:
+            // changed fields that are not conflicted.
+            var fieldsExceptPhysicallyUpdate = fieldsPhysicallyUpdate.Where(f => !f.IsConflicted).ToList();
+            if (fieldsExceptPhysicallyUpdate.Any())
+            {
+                if (fieldsExceptPhysicallyUpdate.All(f => f.Approved))
+                {
+                    var qsf = new QuerySource()
+                    {
+                        Id = fieldsExceptPhysicallyUpdate.First().QuerySourceId,
+                        PhysicalChange = "0",
+                        Approval = "1"
+                    };
+
+                    qsce.Add(qsf);
+                }
+                else
+                {
+                    var qsf = new QuerySource()
+                    {
+                        Id = fieldsExceptPhysicallyUpdate.First().QuerySourceId,
+                        PhysicalChange = "1",
+                        Approval = "0"
+                    };
+
+                    qsce.Add(qsf);
+                }
+            }
+
+            var newlyAddedFieldsQuery = fieldsPhysicallyUpdate.Where(f => f.IsNewAdded).ToList();
+            if (fieldsPhysicallyUpdate.Any())
+            {
+                if (newlyAddedFieldsQuery.Any())
+                {
+                    var qsf = new QuerySource()
+                    {
+                        Id = fieldsPhysicallyUpdate.First().QuerySourceId,
+                        PhysicalChange = "1",
+                        Approval = "0"
+                    };
+
+                    qsce.Add(qsf);
+                }
+                else
+                {
+                    var qsf = new QuerySource()
+                    {
+                        Id = fieldsPhysicallyUpdate.First().QuerySourceId,
+                        PhysicalChange = "0",
+                        Approval = "1"
+                    };
+
+                    qsce.Add(qsf);
+                }
+            }
+
+            #endregion QuerySourceChanged
+
+            var fieldsInDb = allFields.Where(f => f.Approved).ToList();
+            // This applies only when every approved field is marked deleted. If no field is
+            // approved, it is skipped.
+            if (fieldsInDb.Count > 0 && fieldsInDb.All(f => f.IsDeleted))
+            {
+                QuerySource qs1 = new QuerySource()
+                {
+                    Id = fieldsInDb.First().QuerySourceId,
+                    PhysicalChange = "1",
+                    Approval = "0"
+                };
+                qsce.Add(qs1);
+            }
+
+            var fieldsInAdded = fieldsPhysicallyUpdate.Where(f => f.IsNewAdded).ToList();
+            var resultCount = Repository.AddQuerySourceFields(fieldsInAdded);
+
+
+            var fieldsInDbUpdate = fieldsPhysicallyUpdate.Where(f => !f.IsNewAdded).ToList();
+            // Non-conflicted changed fields appear in both of these updates, so they are written
+            // twice.
+            var resultApprovedCountFieldsInDb = Repository.UpdateQuerySourceField(fieldsInDbUpdate, false);
+            var resultApprovedCountFieldsNotPhysicallyChanged = Repository.UpdateQuerySourceField(fieldsNotPhysicallyChanged, false);
+
+            var resultChangeStatusCount = Repository.UpdateChangeStatusOfQuerySource(qsce);
+
+            return fieldsPhysicallyUpdate;
+        }
+
+        private void ValidateQuerySourceNames(DataModel g)
+        {
+            // ToDictionary keys on the name, so two sources with the same name throw
+            // ArgumentException before any character check runs. The index string records the
+            // position, e.g. "QuerySourceName[2]" for the third source.
+            ValidateFieldContainsInvalidCharacter(g.QuerySources.Select((s, i) => new { Name = s.Name, Index = "QuerySourceName[" + i + "]" }).ToDictionary(x => x.Name, x => x.Index), Messages.QuerySourceContainsSpecialCharacter);
+
+            // Field display names are pooled across all sources, so the same display name in two
+            // different sources also throws a duplicate-key exception. Keys look like
+            // "[0]QuerySourceField[3]".
+            ValidateFieldContainsInvalidCharacter(g.QuerySources.SelectMany((qs, qsIndex) => qs.QuerySourceFields.Select((f, fIndex) => new { Name = f.DisplayName, Index = "[" + qsIndex + "]QuerySourceField[" + fIndex + "]" })).ToDictionary(x => x.Name, x => x.Index), "");
+
+            ValidateFieldContainsInvalidCharacter(g.QuerySources.SelectMany((qs, qsIndex) => qs.TransformFields.Select((f, fIndex) => new { Name = f.DisplayName, Index = "[" + qsIndex + "]TransformField[" + fIndex + "]" })).ToDictionary(x => x.Name, x => x.Index), "");
+        }
+
+        private void ValidateDatabaseMapping(GlobalDatabaseMapping g, List<Connection> r)
+        {
+            // A null list records only the connection error and returns. MappingFieldErrorType is
+            // not reset in that case.
+            if (r == null)
+            {
+                g.ErrorType = DatabaseMappingErrorType.DaleteConnection;
+                return;
+            }
+
+            // A null config mode counts as Share, and a null tenant selection counts as
+            // AllTenants. Dedicated connections are not defaulted the same way.
+            var sharedConnections = r.Where(c => (c.ConnectionConfigMode == null || c.ConnectionConfigMode == ConfigMode.Share) && (c.TenantSelectionType == null || c.TenantSelectionType == TenantSelectionType.AllTenants)).ToList();
+            var dedicatedConnections = r.Where(c => c.ConnectionConfigMode == ConfigMode.Dedicated).ToList();
+
+            // Each call replaces any earlier field errors. For that reason, ValidateMappingTenants
+            // must run after this method, or its tenant error is lost.
+            g.MappingFieldErrorType = new List<DatabaseMappingErrorType>();
+            // This matches the name case-insensitively. The lookup below uses the same rule, so a
+            // connection found here is the one validated below.
+            if (!sharedConnections.Any(c => String.Compare(g.DatabaseName, c.Name, StringComparison.OrdinalIgnoreCase) == 0))
+            {
+                g.MappingFieldErrorType.Add(DatabaseMappingErrorType.DatabaseNotFoundInCommonPool);
+            }
+            // Int32.Parse throws if ServerTypeId is null or not numeric. The same parse runs again
+            // for the dedicated connections below.
+            if (!sharedConnections.Any(c => Int32.Parse(g.ServerTypeId) == c.ServerTypeId))
+            {
+                g.MappingFieldErrorType.Add(DatabaseMappingErrorType.ServerTypeDoesNotMatchDatabaseType);
+            }
+
+            var sharedConnection = sharedConnections.FirstOrDefault(c => c.Name.Equals(g.DatabaseName, StringComparison.OrdinalIgnoreCase));
+
+            if (sharedConnection != null)
+            {
+                if (g.Type == DatabaseMappingType.CustomerCloud)
+                {
+                    var remoteSchema = connectionLogic.GetRemoteSchema(sharedConnection.ServerTypeId, sharedConnection.ConnectionString);
+
+                    // The schema's source name is matched with an ordinal, case-sensitive
+                    // comparison, unlike the database-name match above.
+                    var otherQuerySource = remoteSchema.QuerySources.FirstOrDefault(q => String.CompareOrdinal(q.Name, g.OtherQSName) == 0);
+
+                    if (otherQuerySource == null)
+                    {
+                        g.MappingFieldErrorType.Add(DatabaseMappingErrorType.OtherQSDoesNotExist);
+                    }
+                }
+
+                if (g.Type == DatabaseMappingType.PublicCloud)
+                {
+                    // This comparison is case-sensitive, while the connection itself was matched
+                    // without regard to case. It throws if FromObject is null.
+                    if (!g.FromObject.Equals(sharedConnection.Name))
+                    {
+                        g.MappingFieldErrorType.Add(DatabaseMappingErrorType.InvalidFromObject);
+                    }
+                }
+            }
+            if (!dedicatedConnections.Any(c => String.Compare(g.DatabaseName, c.Name, StringComparison.OrdinalIgnoreCase) == 0))
+            {
+                g.MappingFieldErrorType.Add(DatabaseMappingErrorType.CustomerDatabaseNotFound);
+            }
+
+            if (!dedicatedConnections.Any(c => Int32.Parse(g.ServerTypeId) == c.ServerTypeId))
+            {
+                g.MappingFieldErrorType.Add(DatabaseMappingErrorType.CustomerServerTypeDoesNotMatchDatabaseType);
+            }
+        }
+
+        private void ValidateMappingTenants(GlobalDatabaseMapping g, List<Tenants> r)
+        {
+            if (g.Tenants != null)
+            {
+                // The error is raised only when none of the known tenants is named in the mapping.
+                // One match is enough to pass.
+                if (!r.Any(gTenant => g.Tenants.Contains(gTenant.Name)))
+                {
+                    if (g.MappingFieldErrorType == null)
+                    {
+                        g.MappingFieldErrorType = new List<DatabaseMappingErrorType>();
+                    }
+                    g.MappingFieldErrorType.Add(DatabaseMappingErrorType.NoTenantFound);
+                }
+            }
+            if (g.SelectAllTenants)
+            {
+                // When all tenants are selected, any explicit tenant ids are cleared.
+                g.TenantIds = new Guid[0];
+            }
+        }
+    }
+}

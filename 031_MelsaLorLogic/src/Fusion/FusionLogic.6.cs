@@ -1,0 +1,58 @@
+using System.Linq.Expressions;
+using MelsaLor.Framework;
+using MelsaLor.Framework.Attributes;
+using MelsaLor.Framework.Components;
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Exceptions;
+using MelsaLor.Framework.Models;
+using MelsaLor.Framework.Models.Admin;
+using MelsaLor.Framework.Models.DataSource;
+using MelsaLor.Framework.Models.ExportImport;
+using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Models.SchedulerState;
+using MelsaLor.Logic.Contracts;
+using MelsaLor.Framework.Models.ReportFieldMapping;
+using MelsaLor.Framework.Models.Security;
+using MelsaLor.Licensing.Validator;
+using MelsaLor.Framework.Serializers;
+using MelsaLor.Framework.Constants.Fusion;
+using MelsaLor.Framework.Models.Fusion;
+
+using MelsaLor.DataSourceAdapter.SqlDialect;
+using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Logic.Fusion.StarSchema;
+using MelsaLor.Logic.Fusion.StarSchema.Models;
+using MelsaLor.Framework.Models.ReportDesigner.Field;
+using MelsaLor.Resource.StringResource;
+
+namespace MelsaLor.Logic.Fusion
+{
+    public partial class FusionLogic : BusinessLogicBase, IFusionLogic
+    {
+        /// <summary>
+        /// Returns the first mapping whose alias matches, so with duplicate aliases the earlier one
+        /// wins. Returns an empty string when none match or the sequence is empty. The dynamic
+        /// parameter means member lookups are resolved at run time.
+        /// </summary>
+        private string GetColumnMappingName(dynamic totalMappings, ReportField reportField
+            , bool hasGrouping = true)
+        {
+            foreach (var ele in totalMappings)
+            {
+                // The suffix is appended to the mapping's alias, not removed from the field's, so
+                // a field alias must already carry the group suffix to match here.
+                if ((ele.FieldNameAlias + ReportFieldMapping.GroupSufix == reportField.FieldNameAlias) && hasGrouping)
+                {
+                    return ele.Value;
+                }
+                else if (ele.FieldNameAlias == reportField.FieldNameAlias && !hasGrouping)
+                {
+                    return ele.Value;
+                }
+            }
+
+            // Callers must treat an empty name as "not found".
+            return string.Empty;
+        }
+    }
+}

@@ -1,0 +1,240 @@
+using MelsaLor.Core;
+using MelsaLor.Framework.Models.Template;
+using MelsaLor.Framework.Services.Template;
+using MelsaLor.Logic.Contracts;
+using MelsaLor.Log;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Exceptions;
+using MelsaLor.Framework.Helpers;
+using MelsaLor.Framework.Models;
+using MelsaLor.Framework.Models.Common;
+using MelsaLor.Framework.Models.Category;
+using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Framework.Models.Parameter;
+using MelsaLor.Framework.Models.Setting;
+using MelsaLor.Framework.Models.User;
+using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Logic.LayoutConfigurations.Profiles.Types;
+using Constant = MelsaLor.Framework.Constants.Constants;
+using MelsaLor.Framework.Services.Category;
+using MelsaLor.Framework.Services.Parameter;
+using MelsaLor.Framework.Utils;
+using MelsaLor.Framework.Webs.PinReport;
+using MelsaLor.Resource;
+using Rhino.Licensing;
+using MelsaLor.Licensing.Validator;
+using MelsaLor.Logic.LAF;
+using MelsaLor.Logic.Services.Models;
+using MelsaLor.Logic.Services.Parameter;
+using MelsaLor.Logic.Validators;
+
+namespace MelsaLor.Logic.ReportDesigner
+{
+    public partial class ReportDesignerLogic : BusinessLogicBase, IReportDesignerLogic
+    {
+        #region Private
+
+        /// <summary>
+        /// Moves relationships out of the available list into the group and recurses on each one
+        /// moved. A null relationship seeds the group with the first available entry, so the list
+        /// must not be empty on that call.
+        /// </summary>
+        private void DetectGroupRelationship(dynamic relationship, List<dynamic> availableRelationships,
+            List<Relationship> relationshipGroup)
+        {
+            var relationshipToRemoves = new List<object>();
+            if (relationship == null)
+            {
+                relationshipToRemoves.Add(availableRelationships[0]);
+            }
+            else
+            {
+                relationshipToRemoves.AddRange(availableRelationships.Where(relationshipAvailable => false));
+            }
+            // Removal happens before recursing, so a deeper call never picks up an entry already
+            // placed in the group.
+            relationshipToRemoves.ForEach(r => { availableRelationships.Remove(r); });
+
+            foreach (dynamic relationshipToRemove in relationshipToRemoves)
+            {
+                // The group keeps each entry's Relationship member rather than the dynamic wrapper
+                // itself.
+                relationshipGroup.Add(relationshipToRemove.Relationship);
+                DetectGroupRelationship(relationshipToRemove, availableRelationships, relationshipGroup);
+            }
+        }
+
+        private List<ReportFilterField> GetReportFilterFieldDataSources2(ReportDefinition reportDefinition)
+        {
+            var tenantId = reportDefinition.TenantId;
+            // Passed as a factory so the repository is only queried when the cache has no settings
+            // for this tenant.
+            var getOtherSettings = new Func<OtherSetting>(() => { return Repository.OtherSetting.GetOtherSetting(tenantId); });
+            var otherSettings = AppCache.Instance.GetOrAddOtherSettings(tenantId, getOtherSettings);
+            // The tenant's sort column setting controls how the repository orders the filter
+            // fields.
+            var reportFilterFields = Repository.GetReportFilterFieldDataSources(reportDefinition, otherSettings.SortColumnNameValue);
+
+            return reportFilterFields;
+        }
+
+        private List<ReportFilterField> BuildCalculatedFilterFields(ReportDefinition reportDefinition)
+        {
+            var ret = new List<ReportFilterField>();
+
+            var calculatedFields = reportDefinition.CalculatedFields;
+            // Only simple static value calculated fields become filter fields. They carry no
+            // source object or query type, and they are neither visible nor filterable as source
+            // fields.
+            foreach (var field in calculatedFields.Where(x => x.CalculatedFieldType == CalculatedFieldTypes.SimpleStaticValue.ToString()))
+            {
+                ret.Add(new ReportFilterField
+                {
+                    Id = field.Id,
+                    DataType = field.TelteraDataType,
+                    SourceFieldName = field.Name,
+                    SourceDataObjectName = string.Empty,
+                    QuerySourceFieldId = field.Id,
+                    QuerySourceType = string.Empty,
+                    SourceFieldVisible = false,
+                    SourceFieldFilterable = false,
+                    SortType = string.Empty,
+                    IsCalculated = field.IsCalculated,
+                    IsRunningField = field.IsRunningField,
+                    IsCompositeField = field.IsCompositeField,
+                });
+            }
+            // Sorted by name, so the caller gets a stable order whatever order the definition
+            // stores them in.
+            return ret.OrderBy(x=>x.SourceFieldName).ToList();
+        }
+
+        private List<ReportField> GetReportFields(ReportDefinition reportDefinition)
+        {
+            var reportFields = new List<ReportField>();
+            // This is a deferred query, so it is evaluated again by Any() and by the call below.
+            // Only visible data sources contribute fields.
+            var reportDataSorceIDs = reportDefinition.ReportDataSource.Where(x => x.IsVisible)
+                .Select(x => x.DataSourceInheritsFromId);
+
+            // With no visible data source there is nothing to look up, so an empty list is
+            // returned instead of null.
+            if (!reportDataSorceIDs.Any())
+            {
+                return reportFields;
+            }
+
+            var getReportFields = GetReportFieldsForSources(reportDefinition.TenantId, reportDataSorceIDs);
+            // A null lookup result is treated the same as no fields.
+            if (getReportFields == null)
+            {
+                return reportFields;
+            }
+
+            reportFields.AddRange(getReportFields);
+            // Deferred as well. Any() and the projection below each enumerate the definition's
+            // dynamic fields again.
+            var dynamicColumns = reportDefinition.DynamicQuerySourceFields
+                .Where(x => x.QuerySourceType == DataSourceType.StoredProcedure.ToString());
+
+            if (dynamicColumns.Any())
+            {
+                // Distinct, so a stored procedure with many dynamic columns is listed only once.
+                var dynamicRDSIds = dynamicColumns.Select(x => x.QuerySourceId).Distinct().ToList();
+                var dynamicRFFilterSourceIds =
+                    reportDefinition.ReportFilter.FilterFields.Where(x => x.QuerySourceType == DataSourceType.StoredProcedure.ToString())
+                        .Select(x => x.QuerySourceFieldId)
+                    .ToList();
+                //Removed all static columns (column which has Type = DataSourceType.StoredProcedure.ToString()) in report columns
+                var removedCount = reportFields.RemoveAll(x => x.StaticFieldId != null);
+                // Taken after the static columns are removed, so it reflects only the remaining
+                // fields.
+                var existingFieldIds = reportFields.Select(x => (Guid?)x.QuerySourceFieldId).Distinct().ToList();
+
+                // Only simple static value columns are turned into report fields. Each one keeps
+                // its own Id as the query source field id and points at its stored procedure
+                // through ReportDataSourceId.
+                var dynamicReportFields = dynamicColumns.Where(col => col.CalculatedFieldType == CalculatedFieldTypes.SimpleStaticValue.ToString())
+                                                .Select(col => new ReportField
+                                                {
+                                                    Id = col.Id,
+                                                    DataType = col.TelteraDataType,
+                                                    SourceFieldName = col.Name,
+                                                    SourceDataObjectName = col.QuerySourceType,
+                                                    ReportDataSourceId = col.QuerySourceId,
+                                                    QuerySourceFieldId = col.Id,
+                                                    QuerySourceType = col.QuerySourceType,
+                                                    IsCalculated = col.IsCalculated,
+                                                    IsRunningField = col.IsRunningField,
+                                                    IsCompositeField = col.IsCompositeField,
+                                                    CalculatedFieldType = col.CalculatedFieldType,
+                                                    SimpleStaticValue = col.SimpleStaticValue,
+                                                    NRunningBaseColumnName = col.NRunningBaseColumnName,
+                                                    NRunningPartitionField = col.NRunningPartitionField,
+                                                    NRunningOrder = col.NRunningOrder,
+                                                    NRunningBaseDataSource = col.NRunningBaseDataSource
+                                                });
+
+                reportFields.AddRange(dynamicReportFields);
+            }
+
+            // Only enabled relationships add extra fields.
+            var relationhips = reportDefinition.ReportRelationship.Where(x => x.Enabled);
+            foreach (var relationship in relationhips)
+            {
+                // Matches against the list as fetched, not against reportFields. Columns removed
+                // by the stored procedure step above can still match here.
+                var filteredColumns = getReportFields
+                    .Where(x =>
+                        x.ReportDataSourceId == relationship.ChildReportDataSourceId && x.FieldName == relationship.ChildReportDataFieldName
+                    );
+                // Skipped when the child side of the relationship names no fetched column.
+                if (!filteredColumns.Any()) continue;
+
+                // Each match becomes a hidden copy tied to the relationship. It keeps the original
+                // through MappedField and takes a generated id, so the same column reached through
+                // two relationships yields two distinct fields. For example, Alias "Orders", type
+                // "Table", source field "CustomerId", parent "Customers" and "Id" give the alias
+                // "Orders Table CustomerId Customers Id".
+                var mergedColumns = filteredColumns.Select(
+                            x => new ReportField
+                            {
+                                Id = Ioc.Create<IUtilitiesLogic>().CreateRelationshipColumnFakeId(
+                                    x,
+                                    relationship
+                                ),
+                                MappedField = x,
+                                FieldName = x.FieldName,
+
+                                Alias = $"{x.Alias} {x.QuerySourceType} {x.SourceFieldName} {relationship.ParentQuerySourceName} {relationship.ParentReportDataFieldName}",
+                                DisplayName = $"{x.Alias} {x.QuerySourceType} {relationship.ParentQuerySourceName} {relationship.ParentReportDataFieldName}",
+                                Visible = false,
+                                Searchable = x.Searchable,
+                                Sortable = x.Sortable,
+                                Groupable = x.Groupable,
+                                SortOrder = x.SortOrder,
+                                SortType = x.SortType,
+                                Format = x.Format,
+                                DataType = x.DataType,
+                            }
+                        );
+                reportFields.AddRange(mergedColumns);
+            }
+
+            return reportFields;
+        }
+
+        private void CopyCategory(ReportDefinition reportDefinition, ReportDefinition templateDefinition)
+        {
+            // Category and subcategory are copied together, so the report always lands in the
+            // template's exact place in the category tree.
+            reportDefinition.Category = templateDefinition.Category;
+            reportDefinition.SubCategory = templateDefinition.SubCategory;
+        }
+        #endregion
+
+    }
+}

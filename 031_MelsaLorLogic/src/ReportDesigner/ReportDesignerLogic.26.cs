@@ -1,0 +1,37 @@
+using System;
+using System.Linq;
+using MelsaLor.Logic.Contracts;
+using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Models.Email;
+using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Framework.Models.Visualization;
+using MelsaLor.Framework.Models.Identity;
+using MelsaLor.Framework.Models;
+using System.Xml.XPath;
+using MelsaLor.Framework.Models.Authorize;
+
+namespace MelsaLor.Logic.ReportDesigner
+{
+    public partial class ReportDesignerLogic : BusinessLogicBase, IReportDesignerLogic
+    {
+        /// <summary>
+        /// Header is always handled before footer.
+        /// </summary>
+        private void ProcessHeaderAndFooter(ReportDefinition rd) {
+            // A null section is skipped entirely, while an empty string is still processed and
+            // yields false.
+            if (rd.Header != null)
+                {
+                    // The match is on literal text, ignoring case only, so an empty items element
+                    // written as "<Items/>" or "<Items></Items>" gives false.
+                    var headerResult = rd.Header.Contains("<Items />", StringComparison.OrdinalIgnoreCase);
+                    ProcessHeaderFooterContent(headerResult);
+                }
+            if (rd.Footer != null)
+                {
+                    var footerResult = rd.Footer.Contains("<Items />", StringComparison.OrdinalIgnoreCase);
+                    ProcessHeaderFooterContent(footerResult);
+                }
+        }
+    }
+}

@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MelsaLor.Core.Serializer.Interfaces;
+using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Framework.Models.QueryExpressionTree;
+using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Utility;
+using MelsaLor.Logic.Contracts;
+using MelsaLor.Framework.Models.Paging;
+using MelsaLor.Core.QueryEngine;
+using Newtonsoft.Json.Linq;
+using MelsaLor.Framework.Models.Setting;
+using MelsaLor.Framework.Models.Contexts;
+using MelsaLor.Framework.Models;
+using MelsaLor.AdHoc;
+using System.Linq.Expressions;
+using MelsaLor.Core.Localization;
+using MelsaLor.Framework.Exceptions;
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Models.Exceptions;
+using MelsaLor.Framework.Models.Localization;
+using MelsaLor.Core.Exceptions;
+using MelsaLor.Framework.Utility.DelegateUtils;
+using MelsaLor.Framework.Models.Cache;
+using MelsaLor.Framework.Models.Exporting;
+using MelsaLor.Licensing;
+using MelsaLor.Logic.Authorization;
+using static MelsaLor.Framework.Constants.Constants;
+using MelsaLor.SystemRepository.RequestProcessor.UserAccountProcessor.Contract;
+using MelsaLor.Core.Config.Contracts;
+using MelsaLor.Framework.Models.ReportSchedule;
+using MelsaLor.Core.Helpers;
+using Newtonsoft.Json;
+
+namespace MelsaLor.Logic.ReportDesigner
+{
+    public partial class ReportDesignerLogic : BusinessLogicBase, Contracts.IReportDesignerLogic
+    {
+        private List<string> BuildFieldValues(ReportDefinition report, int partId = -1, string fieldId = "",
+            bool flag = false,
+            int overwriteTopNumber = 0)
+        {
+            var result = new List<string>();
+
+            var currentTreeBuilder = QueryTreeBuilder ?? new QueryTreeBuilder();
+            var treeExecutor = QueryTreeExecutor ?? new QueryTreeExecutor();
+            var performanceSetting = advancedSettingLogic.GetPerformanceSettings(report.TenantId) ?? new PerformanceSetting();
+            var otherSetting = advancedSettingLogic.GetOtherSettings(report.TenantId) ?? new OtherSetting();
+            var securitySetting = advancedSettingLogic.GetSecuritySettings(report.TenantId) ?? new SecuritySetting();
+
+            
+            // With no override, one row beyond the filter limit is fetched; with a limit of 100,
+            // 101 rows are requested, and the result is trimmed back to 100 after de-duplication.
+            report.PreviewRecord = overwriteTopNumber == 0 ? performanceSetting.FilterLimitValue + 1 : overwriteTopNumber;
+            currentTreeBuilder.SetReportDefinition(report, partId, null, true, DesignTimePersistedParameterIndicator);
+            currentTreeBuilder.SetExtensibility(extensibility);
+            // An overwriteTopNumber of -1 is passed to the builder as a flag; any other non-zero
+            // value also skips the final trim below.
+            currentTreeBuilder.SetAdvancedSetting(performanceSetting, otherSetting, securitySetting, overwriteTopNumber == -1);
+            currentTreeBuilder.SetGlobalSetting(GlobalSetting);
+            var queryTree = currentTreeBuilder.BuildTree();
+
+            var dataSet = treeExecutor.Execute(queryTree, extensibility, TreeExecutionMode.Normal);
+            var type = "";
+
+            if (flag)
+            {
+                foreach (var field in queryTree.ContextData.FieldsMapping)
+                {
+                    // FieldsMapping entries are read dynamically, so each one must expose FieldId
+                    // and Alias at runtime or a binder exception is thrown.
+                    if (((dynamic)field).FieldId == fieldId)
+                    {
+                        type = (string)((dynamic)field).Alias;
+                        break;
+                    }
+                }
+            }
+            else
+            {
+                // Without the flag the first mapped field's alias is used, and First throws when
+                // the mapping is empty.
+                type = (string)((dynamic)queryTree.ContextData.FieldsMapping.First()).Alias;
+            }
+            // The alias may be adjusted for percentage fields, so the lookup key below can differ
+            // from the mapped alias.
+            type = AppendPercentageFieldAlias(queryTree, type);
+
+            foreach (var item in dataSet)
+            {
+                // Null and whitespace-only values are left out, so an empty field yields an empty
+                // list rather than blank entries.
+                if (item[type] != null)
+                {
+                    if (!String.IsNullOrWhiteSpace(item[type].ToString()))
+                    {
+                        // Dates are formatted with the current culture's short date pattern, so
+                        // the same value can read differently for users with different cultures.
+                        if (item[type].GetType().Name.Equals("DateTime",StringComparison.InvariantCultureIgnoreCase))
+                        {
+                            result.Add(((DateTime)item[type]).ToString("d"));
+                        }
+                        else
+                        {
+                            result.Add(item[type].ToString());
+                        }
+                    }
+                    
+                }
+                
+            }
+            // Distinct runs on the formatted strings, so two DateTimes on the same day with
+            // different times collapse into one entry.
+            result = result.Distinct().ToList();
+            // The trim applies only when the tenant limit is in force; an explicit top number
+            // returns every distinct value found.
+            if (overwriteTopNumber == 0)
+            {
+                if (result.Count > performanceSetting.FilterLimitValue)
+                {
+                    result = result.Take(performanceSetting.FilterLimitValue).ToList();
+                }
+            }
+
+            return result;
+        }
+
+        private List<QuerySourceField> GetDynamicAndCalculatedFields(Guid id)
+        {
+            var result = new List<QuerySourceField>();
+            // The draft copy takes priority over the stored report, so unsaved calculated and
+            // dynamic fields are included.
+            var report = GetReportAsDraft(id) ??
+                         Repository.GetReport(id, MelsaLor.Framework.Constants.ReportProperty.AllQuerySourceFields, GetTenantReportParams);
+
+            report.CalculatedFields = report.CalculatedFields ?? new List<QuerySourceField>();
+            report.DynamicQuerySourceFields = report.DynamicQuerySourceFields ?? new List<QuerySourceField>();
+
+            var calculatedFields = report.CalculatedFields.Where(field => field.Enabled).ToList();
+            // OriginId is set to the field's own Id, so each returned field keeps its source
+            // identity once the two lists are merged.
+            calculatedFields.ForEach(field => field.OriginId = field.Id);
+
+            var dynamicQueryFields = report.DynamicQuerySourceFields.Where(field => field.Enabled).ToList();
+            dynamicQueryFields.ForEach(field => field.OriginId = field.Id);
+
+            result.AddRange(calculatedFields);
+            result.AddRange(dynamicQueryFields);
+            
+            return result;
+        } 
+
+        #region System Logic
+
+        private void ThrowModelError(string key, string reason)
+        {
+            throw new TelteraModelException(new ModelErrors { Errors = new List<ModelError>() { new ModelError() { Key = key, Messages = new List<string>() { reason } } } });
+        }
+
+        private List<object> GetReportPartsBelongToReport(Framework.Models.ReportDesigner.ReportDefinition report)
+        {
+            var reportParts = new List<object>();
+            foreach (var reportPart in report.ReportPart)
+            {
+                var item = new
+                {
+                    id = reportPart.Id,
+                    title = reportPart.Title,
+                    type = reportPart.ReportPartContent.Type.ToString(),
+                    width = reportPart.Width,
+                    height = reportPart.Height
+                };
+                reportParts.Add(item);
+            }
+
+            // Anonymous types do not implement IComparable, so this ordering throws once there are
+            // two or more parts.
+            return reportParts.OrderBy(x => x).ToList();
+        }
+
+        /// <summary>
+        /// Each listed data type always gets an entry, even when its function list is empty.
+        /// </summary>
+        private Dictionary<string, List<ReportFunction>> GetFunctionsByDataType(ReportFunctionMode mode, Guid? reportId)
+        {
+            var dataTypes = new List<string>() { AdHocDataType.Integer, AdHocDataType.DateTime, AdHocDataType.Date, AdHocDataType.Time, AdHocDataType.Bool, AdHocDataType.String };
+
+            var result = new Dictionary<string, List<ReportFunction>>();
+
+            foreach (var dataType in dataTypes)
+            {
+                result.Add(dataType, GetFunctionByDataType(mode, dataType, reportId));
+            }
+
+            return result;
+        }
+
+        private void ApplyFieldPermissions(List<ReportQuerySource> querySources, bool isContainReportJoin = false)
+        {
+            // Users holding the full-access role keep every field and query source unchanged.
+            if (AuthorizationService.HasFullReportAndDashboardAccessRole()) return;
+            
+            var availableTableIds = new List<Guid>();
+            var availableViewIds = new Dictionary<Guid, List<Guid>>();
+
+            // Without report joins a single flat list of field ids is used; with joins the
+            // accessible ids are looked up per query source id.
+            if (!isContainReportJoin)
+            {
+                availableTableIds = PermissionUtil.GetAccessibleFieldIds(UserContext.Current?.Roles) ?? new List<Guid>();
+            }
+
+            else
+            {
+                availableViewIds = PermissionUtil.GetAccessibleQuerySourceFieldsId(UserContext.Current?.Roles) ?? new Dictionary<Guid, List<Guid>>();
+            }
+            foreach (var querySource in querySources)
+            {
+                querySource.Fields = querySource.Fields ?? new List<QuerySourceField>();
+                // A source missing from the joined map gets an empty list, so all of its plain
+                // fields are removed.
+                var availableFieldIds = isContainReportJoin ? availableViewIds.ContainsKey(querySource.Id) ? availableViewIds[querySource.Id] : new List<Guid>() : availableTableIds;
+                foreach (var field in querySource.Fields)
+                {
+                    // Fields that carry a ReportId come from a report rather than a table and are
+                    // never marked inaccessible here.
+                    if (!field.ReportId.HasValue)
+                    {
+                        if (!availableFieldIds.Any(id => id == field.Id))
+                        {
+                            field.Inaccessible = true;
+                        }
+                    }  
+                }
+                querySource.Fields.RemoveAll(field => field.Inaccessible);
+            }
+            // A source is dropped only when it has neither plain nor calculated fields left;
+            // calculated fields alone keep it.
+            querySources.RemoveAll(source => (source.Fields == null || source.Fields.Count == 0) && (source.CalculatedFields == null || source.CalculatedFields.Count == 0));
+        }
+
+        private void RemoveUnauthorizedFilterFields(List<ReportFilterField> filterFields)
+        {
+            if (AuthorizationService.HasFullReportAndDashboardAccessRole()) return;
+
+            var accessibleFieldIds = PermissionUtil.GetAccessibleFieldIds(UserContext.Current?.Roles);
+            accessibleFieldIds = accessibleFieldIds ?? new List<Guid>();
+            // When no accessible ids come back, every filter field is removed for users without
+            // full access.
+            filterFields.RemoveAll(field => !accessibleFieldIds.Any(id => id == field.Id));
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,17 @@
+using MelsaLor.Framework.Components.SequenceWorkflows;
+using MelsaLor.Framework.Models.Contexts;
+using MelsaLor.QueryNormalizer.Utility;
+
+namespace MelsaLor.QueryNormalizer.SQL
+{
+    public class SQLInsertEscapePipeActivity : SQLQueryNormalizerActivity
+    {
+        public override int Order { get { return 4; } }
+
+        public override void Execute(QueryNormalizerContext context)
+        {
+            context.Query = InsertEscapePipeUtils.InsertEscapePipe(context.Query);
+            context.Query = InsertEscapePipeUtils.InsertEscapePipeWithLowerFunction(context.Query);
+        }
+    }
+}

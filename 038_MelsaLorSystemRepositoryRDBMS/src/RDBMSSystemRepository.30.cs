@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Dapper;
+using MelsaLor.Framework.Extensions;
+using MelsaLor.Framework.Models;
+using MelsaLor.Framework.Models.Analysis;
+using MelsaLor.Framework.Models.Audits;
+using MelsaLor.Framework.Models.Paging;
+using MelsaLor.Framework.Models.Scheduling.EnumTypes;
+using MelsaLor.Framework.Models.ViewerService;
+using MelsaLor.Framework.SystemDatabase;
+using MelsaLor.Framework.VisualDesigner;
+using MelsaLor.SystemRepository.Interface;
+using MelsaLor.RDBMS.Shared.JoinDataSets;
+using MelsaLor.RDBMS.Shared.Repositories;
+using MelsaLor.Utility.Interfaces;
+using MelsaLor.RDBMS;
+using MelsaLor.Framework.Attributes;
+using MelsaLor.RDBMS.Shared.Helpers;
+
+namespace MelsaLor.SystemRepository.RDBMS
+{
+    public abstract partial class RDBMSSystemRepository : ISystemRepository
+    {
+        /// <summary>
+        /// Contains SQL queries for the system repository
+        /// </summary>
+        public abstract IQueryCommand Queries { get; }
+
+        protected DynamicParameters GenerateSystemSchedulingSearchParameters(List<SearchCriteria> searchCriteria)
+        {
+            var p = new DynamicParameters();
+            var _fields = typeof(SearchCriteria).GetFields();
+            // With no criteria the result is an empty parameter set, which means no filtering.
+            if (searchCriteria == null)
+            {
+                return p;
+            }
+
+            var likeFormat = DatabaseField.QUOTE_CHAR + ParameterAdapter.ADAPTER_PARAMETER_CHAR + "{0}" + DatabaseField.QUOTE_CHAR;
+            foreach (var item in searchCriteria)
+            {
+                var value = item.Operation == OPERATOR.LIKE ? string.Format(likeFormat, item.Value.Replace("[", "[ [ ]" + ParameterAdapter.ADAPTER_PARAMETER_CHAR)) : item.Value;
+                if (item.Key.Equals(DBConstant.CS_SEARCHVALUE, StringComparison.OrdinalIgnoreCase))
+                {
+                    p.Add(DBConstant.CS_SEARCHVALUE, item.Value);
+                }
+                else if ((item.Key.Equals(DBConstant.searchStatus, StringComparison.OrdinalIgnoreCase) || item.Key.Equals(DBConstant.CS_GROUPID, StringComparison.OrdinalIgnoreCase)))
+                {
+                    // A blank value or "All" (any case) means no filter, so the parameter is left
+                    // out altogether.
+                    if (!string.IsNullOrWhiteSpace(item.Value) && !item.Value.Equals(DBConstant.All, StringComparison.OrdinalIgnoreCase))
+                    {
+                        p.Add(item.Key, value);
+                    }
+                }
+                else if (item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_BEGIN, StringComparison.OrdinalIgnoreCase) || item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_END, StringComparison.OrdinalIgnoreCase)
+                    || item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_ENDTIME_BEGIN, StringComparison.OrdinalIgnoreCase) || item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_ENDTIME_END, StringComparison.OrdinalIgnoreCase))
+                {
+                    DateTime val;
+                    // A value that does not parse as a date is skipped silently rather than
+                    // rejected.
+                    if (DateTime.TryParse(item.Value, out val))
+                    {
+                        if (item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_END, StringComparison.OrdinalIgnoreCase) || item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_ENDTIME_END, StringComparison.OrdinalIgnoreCase))
+                        {
+                            // A parsed end date at midnight becomes 23:59:59 of the same day, so
+                            // rows stamped any time on that day still fall inside the range.
+                            val = val.Add(new TimeSpan(23, 59, 59));
+                        }
+
+                        p.Add(item.Key, val);
+                    }
+                }
+                else
+                {
+                    // Keys that do not match a public field of SearchCriteria (ignoring case) are
+                    // ignored.
+                    var searchField = _fields.FirstOrDefault(i => i.Name.Equals(item.Key, StringComparison.OrdinalIgnoreCase));
+                    if (searchField != null)
+                    {
+                        // Values may be separated by commas or CRLF line breaks. Empty pieces are
+                        // dropped, and if nothing is left no parameter is added for this key.
+                        var keys = item.Value.Split(new[] { ",", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                        if (keys.Count() > 0)
+                        {
+                            if (item.Key.Equals(DBConstant.systemScheduling_GroupId, StringComparison.OrdinalIgnoreCase))
+                            {
+                                // Every group id key must parse as an integer; a non-numeric entry
+                                // makes Convert.ToInt32 throw.
+                                p.Add(searchField.Name, keys.Select(g => Convert.ToInt32(g)).ToList().ToList());
+                            }
+                            else if (item.Key.Equals(DBConstant.filterByReportName, StringComparison.OrdinalIgnoreCase))
+                            {
+                                // Each report-name key gets its own parameter, named by formatting
+                                // DBConstant.reportName with the field name and the key's index.
+                                // With keys "a,b" that gives indexes 0 and 1, so the query has to
+                                // expect one indexed parameter per key.
+                                for (var index = 0; index < keys.Count(); index += 1)
+                                {
+                                    value = string.Format(likeFormat, keys[index].ToLower());
+                                    p.Add(string.Format(DBConstant.reportName, searchField.Name, index), value);
+                                }
+                            }
+                            else if (item.Key.Equals(DBConstant.reportSearchValue, StringComparison.OrdinalIgnoreCase))
+                            {
+                                var index = 0;
+                                while (index < keys.Count())
+                                {
+                                    value = string.Format(DBConstant.wildCard, keys[index].ToLower());
+                                    p.Add(string.Format(DBConstant.reportName, searchField.Name, index), value);
+                                    index += 1;
+                                }
+                                // Besides the indexed wildcard parameters, the whole lower-cased
+                                // key list is also bound under the plain field name.
+                                p.Add(searchField.Name, keys.Select(g => g.ToLower()).ToList().ToList());
+                            }
+                            else
+                            {
+                                p.Add(searchField.Name, keys.Select(g => g.ToLower()).ToList().ToList());
+                            }
+
+                        }
+                    }
+                }
+            }
+            return p;
+        }
+
+        protected DynamicParameters GenerateUserSearchParameters(List<SearchCriteria> searchCriterias)
+        {
+            var p = new DynamicParameters();
+            var fields = typeof(SearchField).GetFields();
+            if (searchCriterias == null)
+            {
+                return p;
+            }
+            String LIKE_FORMAT = DatabaseField.QUOTE_CHAR + ParameterAdapter.ADAPTER_PARAMETER_CHAR + "{0}" + DatabaseField.QUOTE_CHAR;
+
+            foreach (var scrite in searchCriterias)
+            {
+                // Criteria without a value are skipped, so they add no parameter.
+                if (scrite.Value == null) continue;
+                var value = scrite.Operation == OPERATOR.LIKE ? string.Format(LIKE_FORMAT, scrite.Value.Replace("[", "[ [ ]" + ParameterAdapter.ADAPTER_PARAMETER_CHAR)) : scrite.Value;
+
+                if (scrite.Key.Equals(DBConstant.searchRoleId, StringComparison.OrdinalIgnoreCase))
+                {
+                    // The role id is bound under the first SearchField field whose name contains
+                    // the role id key.
+                    var searchFieldName = fields.Where(f => f.Name.Contains(DBConstant.searchRoleId)).Select(r => r.Name).FirstOrDefault();
+                    p.Add(searchFieldName, value);
+                }
+                else
+                {
+                    var searchField = fields.FirstOrDefault(f => f.Name.Equals(scrite.Key, StringComparison.OrdinalIgnoreCase));
+                    if (searchField != null)
+                    {
+                        // The bound name comes from the field's first custom attribute read as a
+                        // ParameterAttribute, not from the field name itself.
+                        string fieldName = searchField.GetCustomAttributes(false).FirstOrDefault().GetAttribute<ParameterAttribute>().ParameterName;
+                        p.Add(fieldName, value);
+                    }
+                }
+            }
+            return p;
+        }
+
+        public bool CheckReportDataSourceAvailableInPhysical(List<Guid> reportDataSourceIds)
+        {
+            var command = Queries.CheckReportDataSourceAvailableInPhysical(reportDataSourceIds);
+            var r = ExecuteScalar(command, null, null);
+            // True only when the count returned by the query equals the number of ids passed in.
+            return reportDataSourceIds.Count == Convert.ToInt32(r);
+
+        }
+
+        public bool CheckReportDatasourcePhysical(List<Guid> reportDataSourceIds)
+        {
+            var command = Queries.CheckReportDatasourcePhysical(reportDataSourceIds);
+            var r = ExecuteScalar(command, null, null);
+            // True only when the scalar count matches the number of ids supplied.
+            return reportDataSourceIds.Count == Convert.ToInt32(r);
+        }
+
+        public List<Guid> CheckReportFieldsAvailableInPhysical(List<Guid> reportFieldsIds, bool includeCalculatedFields = true)
+        {
+            // Returns the ids the query reports back; includeCalculatedFields is passed straight
+            // through to the query builder.
+            return Query<Guid>(Queries.CheckReportFieldsAvailableInPhysical(reportFieldsIds, includeCalculatedFields));
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using App.Keys;
+using Dapper;
+using MelsaLor.Framework;
+using MelsaLor.Framework.Models;
+using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Models.SearchCriterias;
+
+namespace MelsaLor.SystemRepository.RDBMS
+{
+    public abstract partial class RDBMSSystemRepository : ISystemRepository
+    {
+        private List<Category> GetReportCategories(string procedure, ReportDashboardSearchCriteria filter)
+        {
+            var parameters = GenerateReportDashboardSearchParameters(filter.Criterias);
+            // With deleted items included, the pattern matches only names starting with the
+            // deleted prefix; otherwise "%" matches everything.
+            parameters.Add("@IncludedDeleted", filter.IncludedDeleted ? $"{Constants.DeletedCategoryPrefix}%" : "%");
+            // A missing tenant is sent as a database null rather than an empty string.
+            parameters.Add("@TenantId", filter.TenantId.HasValue ? filter.TenantId.Value.ToString() : null);
+
+            var list = this.Query<object>(procedure, parameters, null, true, null).ToList();
+            var categoryList = MoveReportToSpecificCategory(list, filter);
+            return this.ArrangeCategories(categoryList);
+        }
+
+        /// <summary>
+        /// Reorders special categories in place: root, then "other", then the prefixed "other"
+        /// pair, pushed to the end in that order. The same list instance is returned, and any
+        /// category absent from the list is simply skipped.
+        /// </summary>
+        private List<Category> ArrangeCategories(List<Category> c)
+        {
+            var rootCategory = c.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{_resourceProvider.GetString("CATEGORY_ROOT")}");
+            var otherCategory = c.FirstOrDefault(x => x.Name == Constants.CategoryPrefix + _resourceProvider.GetString("CATEGORY_OTHER"));
+            var dedicatedOther = c.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{Constants.CategoryPrefix}{_resourceProvider.GetString("CATEGORY_OTHER")}");
+            var deletedOther = c.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{_resourceProvider.GetString("CATEGORY_OTHER")}");
+            if (rootCategory != null)
+            {
+                var result = c.Remove(rootCategory);
+                if (otherCategory == null)
+                {
+                    c.Add(rootCategory);
+                }
+                else
+                {
+                    // The root category goes directly before the "other" category; since that
+                    // category is then moved to the end, the root ends up second to last among the
+                    // non-deleted entries.
+                    c.Insert(c.IndexOf(otherCategory), rootCategory);
+                }
+            }
+            if (otherCategory != null)
+            {
+                var result = c.Remove(otherCategory);
+                c.Add(otherCategory);
+            }
+            if (dedicatedOther != null)
+            {
+                c.Remove(dedicatedOther);
+                if (deletedOther == null)
+                {
+                    c.Add(dedicatedOther);
+                }
+                else
+                {
+                    // Inserting before deletedOther's current index places the prefixed-other
+                    // entry directly ahead of it; the next step then moves deletedOther to the
+                    // very end.
+                    c.Insert(c.IndexOf(deletedOther), dedicatedOther);
+                }
+            }
+            if (deletedOther != null)
+            {
+                var result = c.Remove(deletedOther);
+                c.Add(deletedOther);
+            }
+            foreach (var category in c)
+            {
+                // Within each category, the prefixed root subcategory is moved to index 0 so it is
+                // listed first. Other subcategories keep their relative order.
+                var deleteChildRoot = category.SubCategories.FirstOrDefault(sub => sub.Name == $"{Constants.DeletedCategoryPrefix}{Constants.CategoryPrefix}{_resourceProvider.GetString("CATEGORY_ROOT")}");
+                if (deleteChildRoot != null)
+                {
+                    var r = category.SubCategories.Remove(deleteChildRoot);
+                    category.SubCategories.Insert(0, deleteChildRoot);
+                }
+            }
+            return c;
+        }
+
+        /// <summary>
+        /// Adds a copy of each filter field whose source is the foreign side of an aliased
+        /// relationship, naming the alias as its data object and linking the relationship id.
+        /// Afterwards, fields on either side of any unaliased relationship are removed from the
+        /// list.
+        /// </summary>
+        private void AddRelatedFilterFields(List<ReportFilterField> removeRelatedToFormulas, List<Relationship> rels)
+        {
+            if (rels == null || rels.Count == 0)
+            {
+                return;
+            }
+            var sourceIdRelatedToRemoveRelationship = new List<Guid>();
+            foreach (var rel in rels)
+            {
+                if (!string.IsNullOrEmpty(rel.Alias))
+                {
+                    // ToList takes a snapshot before the loop, so fields added during this pass
+                    // are never iterated and enumerating while adding cannot throw.
+                    var relatedFields = removeRelatedToFormulas.Where(x => x.QuerySourceId == rel.ForeignQuerySourceId).ToList();
+                    foreach (var field in relatedFields)
+                    {
+                        removeRelatedToFormulas.Add(new ReportFilterField
+                        {
+                            ConnectionName = field.ConnectionName,
+                            QuerySourceCategoryName = field.QuerySourceCategoryName,
+                            DataType = field.DataType,
+                            SourceFieldName = field.SourceFieldName,
+                            SourceDataObjectName = rel.Alias,
+                            QuerySourceFieldId = field.QuerySourceFieldId,
+                            QuerySourceType = field.QuerySourceType,
+                            QuerySourceId = field.QuerySourceId,
+                            RelationshipId = rel.Id,
+                            SourceFieldVisible = field.SourceFieldVisible,
+                            SourceFieldFilterable = field.SourceFieldFilterable,
+                            SortType = MessageCatalog.ResolveName(379481),
+                            IsParameter = field.IsParameter
+                        });
+                    }
+                }
+                sourceIdRelatedToRemoveRelationship.Add(rel.JoinQuerySourceId);
+                sourceIdRelatedToRemoveRelationship.Add(rel.ForeignQuerySourceId);
+            }
+            var fallRelationshipQuerySourceId = rels.Where(x => string.IsNullOrEmpty(x.Alias)).Select(x => x.JoinQuerySourceId).ToList();
+            fallRelationshipQuerySourceId.AddRange(rels.Where(x => string.IsNullOrEmpty(x.Alias)).Select(x => x.ForeignQuerySourceId));
+            sourceIdRelatedToRemoveRelationship = sourceIdRelatedToRemoveRelationship.Distinct().ToList();
+            // Removal runs after all copies are made, so copies whose source id matches an
+            // unaliased relationship's source are removed as well.
+            removeRelatedToFormulas.RemoveAll(x => fallRelationshipQuerySourceId.Any(q => q == x.QuerySourceId));
+        }
+
+        private List<Category> GetDashboardCategories(string procedure, ReportDashboardSearchCriteria filter)
+        {
+            var parameters = GenerateReportDashboardSearchParameters(filter.Criterias);
+            // Only categories of the saved-dashboard type are requested; unlike report categories,
+            // no rearrangement follows.
+            parameters.Add("@DashboardType", Constants.CategoryType.SavedDashboard);
+            parameters.Add("@TenantId", filter.TenantId.HasValue ? filter.TenantId.Value.ToString() : null);
+            parameters.Add("@IncludedDeleted", filter.IncludedDeleted ? $"{Constants.DeletedCategoryPrefix}%" : "%");
+            var list = this.Query<object>(procedure, parameters, null, true, null).ToList();
+            var categoryList = MoveDashboardToSpecificCategory(list, filter);
+            return categoryList;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace MelsaLor.SystemRepository.RDBMS
+{
+    public abstract partial class RDBMSSystemRepository : ISystemRepository
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace PelraRo.PEPService
+{
+    public interface IPEPDataCollector
+    {
+        /// <summary>
+        /// Implementations need a public parameterless constructor to be found. The shown ones
+        /// return an empty sequence on failure.
+        /// </summary>
+        IEnumerable<KeyValuePair<PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath);
+    }
+}

@@ -1,0 +1,50 @@
+using VelreLor.Accounting;
+using Sage.Data.CRE;
+using System;
+using System.Collections.Generic;
+
+namespace PelraRo.PEPService
+{
+    /// <summary>
+    /// Counts security roles in one data folder. The service finds it through reflection, like the
+    /// other collectors.
+    /// </summary>
+    public class SecurityRoleCollector : IPEPDataCollector
+    {
+        public IEnumerable<KeyValuePair<PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath)
+        {
+            List<KeyValuePair<PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<PEP.Client.PEPTransCountType, int>>();
+            short fileNumber = 0;
+            FileOpenerUtility fileOpener = null;
+            try
+            {
+                fileOpener = new FileOpenerUtility(companyPath, String.Empty, String.Empty);
+                // Opens the same qxm file as SecurityUserCollector. Each collector opens and
+                // closes its own handle.
+                fileNumber = fileOpener.OpenDataFile("master", "qxm");
+                if (fileNumber > 0)
+                {
+                    QXMasterRepository repo = new QXMasterRepository();
+                    repo.OpenSession(companyPath, fileNumber);
+                    int count = repo.GetRoleCount();
+                    returnValue.Add(new KeyValuePair<PEP.Client.PEPTransCountType, int>(PEP.Client.PEPTransCountType.Security, count));
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                // Any failure yields an empty list rather than a partial result.
+                returnValue.Clear();
+            }
+            finally
+            {
+                // Closes only when the open returned a positive file number.
+                if (fileOpener != null && fileNumber > 0)
+                {
+                    fileOpener.CloseDataFile(fileNumber);
+                }
+            }
+            return returnValue;
+        }
+    }
+}

@@ -1,0 +1,868 @@
+namespace VelreLor.Accounting.DAL
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using VelreLor.Accounting.Domain;
+    using Sage.Data.CRE;
+
+    /// <summary>
+    /// Maps one ICommitmentInsuranceFlat between stored field codes and its properties. Every
+    /// member first casts the object with "as", so any other type is skipped without an exception.
+    /// </summary>
+    public class CommitmentInsuranceFlatDataMapper : IDataMapper, IDataMapperNotesAndAttachments
+    {
+        /// <summary>
+        /// Passes the start of a bulk load to objects that implement INotifyLoadData. Other objects
+        /// are ignored, so a caller can bracket every load the same way.
+        /// </summary>
+        public void BeginLoadData(object dataObject)
+        {
+            INotifyLoadData data = dataObject as INotifyLoadData;
+            if (data != null)
+            {
+                data.BeginLoadData();
+            }
+        }
+
+        /// <summary>
+        /// Closes the bracket opened by BeginLoadData. It is only forwarded when the object
+        /// implements INotifyLoadData.
+        /// </summary>
+        public void EndLoadData(object dataObject)
+        {
+            INotifyLoadData data = dataObject as INotifyLoadData;
+            if (data != null)
+            {
+                data.EndLoadData();
+            }
+        }
+
+        /// <summary>
+        /// Lists every code this mapper reads or writes. The M1 and M2 codes appear a second time
+        /// after the two stamp codes, so anything that walks this list visits each of them twice.
+        /// Any code added here also needs a case in SetField and a branch in GetField, or it is
+        /// silently skipped on write and read as null.
+        /// </summary>
+        public IEnumerable<string> GetFields() => 
+            new List<string> { 
+                "SUB", "SDESC", "SVENDOR", "SJOB", "SWCCO", "SWCPR", "SWCPCY", "SWCEFFD", "SWCEXPD", "SWCLIM", "SWCRCVD", "SWCRECD", "SWCRECB", "SWCOVRD", "SATCO", "SATPR", "SATPCY", "SATEFFD", "SATEXPD", "SATLIM", "SATRCVD", "SATRECD", "SATRECB", "SATOVRD", "SGLCO", "SGLPR", "SGLPCY", "SGLEFFD", "SGLEXPD", "SGLLIM", "SGLRCVD", "SGLRECD", "SGLRECB", "SGLOVRD", "SUMCO", "SUMPR", "SUMPCY", "SUMEFFD", "SUMEXPD", "SUMLIM", "SUMRCVD", "SUMRECD", "SUMRECB", "SUMOVRD", 
+                "SM1CO", "SM1PR", "SM1PCY", "SM1EFFD", "SM1EXPD", "SM1LIM", "SM1RCVD", "SM1RECD", "SM1RECB", "SM1OVRD", "SM2CO", "SM2PR", "SM2PCY", "SM2EFFD", "SM2EXPD", "SM2LIM", "SM2RCVD", "SM2RECD", "SM2RECB", "SM2OVRD", "SDSTAMP", "STSTAMP", "SM1CO", "SM1EFFD", "SM1EXPD", "SM1LIM", "SM1OVRD", "SM1PCY", "SM1RECD", "SM1RCVD", "SM1RECB", "SM1PR", "SM2CO", 
+                "SM2EFFD", "SM2EXPD", "SM2LIM", "SM2OVRD", "SM2PCY", "SM2RECD", "SM2RCVD", "SM2RECB", "SM2PR"
+             };
+
+        /// <summary>
+        /// SUB is the only key, under key number 0. Any other key number throws
+        /// NotImplementedException instead of returning an empty list.
+        /// </summary>
+        public IEnumerable<string> GetKeyFields(int keyNum)
+        {
+            List<string> list1 = new List<string> { "SUB" };
+            if (keyNum != 0)
+            {
+                throw new NotImplementedException();
+            }
+            return list1;
+        }
+
+        /// <summary>
+        /// Writes one stored value onto the object. An unknown field code or a non-matching object
+        /// is ignored. Each cast expects the exact boxed type: strings for text, bool for flags,
+        /// double for limits and DateTime for dates. Any other boxed type, such as a decimal limit,
+        /// throws InvalidCastException.
+        /// </summary>
+        public void SetField(object dataObject, string fieldName, object value)
+        {
+            ICommitmentInsuranceFlat flat = dataObject as ICommitmentInsuranceFlat;
+            if (flat != null)
+            {
+                switch (fieldName)
+                {
+                    case "SUB":
+                    {
+                        flat.Commitment = (string) value;
+                        return;
+                    }
+                    case "SDESC":
+                    {
+                        flat.Description = (string) value;
+                        return;
+                    }
+                    case "SVENDOR":
+                    {
+                        flat.Vendor = (string) value;
+                        return;
+                    }
+                    case "SJOB":
+                    {
+                        flat.Job = (string) value;
+                        return;
+                    }
+                    case "SWCCO":
+                    {
+                        flat.WorkersCompCompany = (string) value;
+                        return;
+                    }
+                    case "SWCPCY":
+                    {
+                        flat.WorkersCompPolicy = (string) value;
+                        return;
+                    }
+                    case "SWCEFFD":
+                    {
+                        // The date fields accept DBNull and store it as null. The value must not
+                        // be a plain null, because calling GetType on null throws
+                        // NullReferenceException. Only the date cases check for DBNull. A DBNull
+                        // sent to a string, bool or double field fails its cast.
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.WorkersCompEffDate = null;
+                            return;
+                        }
+                        flat.WorkersCompEffDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SWCEXPD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.WorkersCompExpDate = null;
+                            return;
+                        }
+                        flat.WorkersCompExpDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SWCLIM":
+                    {
+                        flat.WorkersCompLimit = (double) value;
+                        return;
+                    }
+                    case "SWCPR":
+                    {
+                        flat.WorkersCompRequired = (bool) value;
+                        return;
+                    }
+                    case "SWCRCVD":
+                    {
+                        flat.WorkersCompReceived = (bool) value;
+                        return;
+                    }
+                    case "SWCRECD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.WorkCompReceivedDate = null;
+                            return;
+                        }
+                        flat.WorkCompReceivedDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SWCRECB":
+                    {
+                        flat.WorkersCompReceivedBy = (string) value;
+                        return;
+                    }
+                    case "SWCOVRD":
+                    {
+                        flat.WorkersCompOverride = (bool) value;
+                        return;
+                    }
+                    case "SATCO":
+                    {
+                        flat.AutomobileCompany = (string) value;
+                        return;
+                    }
+                    case "SATPCY":
+                    {
+                        flat.AutomobilePolicy = (string) value;
+                        return;
+                    }
+                    case "SATEFFD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.AutomobileEffectiveDate = null;
+                            return;
+                        }
+                        flat.AutomobileEffectiveDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SATEXPD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.AutomobileExpDate = null;
+                            return;
+                        }
+                        flat.AutomobileExpDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SATLIM":
+                    {
+                        flat.AutomobileLimit = (double) value;
+                        return;
+                    }
+                    case "SATPR":
+                    {
+                        flat.AutomobileRequired = (bool) value;
+                        return;
+                    }
+                    case "SATRCVD":
+                    {
+                        flat.AutomobileReceived = (bool) value;
+                        return;
+                    }
+                    case "SATRECD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.AutomobileReceivedDate = null;
+                            return;
+                        }
+                        flat.AutomobileReceivedDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SATRECB":
+                    {
+                        flat.AutomobileReceivedBy = (string) value;
+                        return;
+                    }
+                    case "SATOVRD":
+                    {
+                        flat.AutomobileOverride = (bool) value;
+                        return;
+                    }
+                    case "SGLCO":
+                    {
+                        flat.GeneralLiabilityCompany = (string) value;
+                        return;
+                    }
+                    case "SGLPCY":
+                    {
+                        flat.GeneralLiabilityPolicy = (string) value;
+                        return;
+                    }
+                    case "SGLEFFD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.GenLiabilityEffDate = null;
+                            return;
+                        }
+                        flat.GenLiabilityEffDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SGLEXPD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.GenLiabilityExpDate = null;
+                            return;
+                        }
+                        flat.GenLiabilityExpDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SGLLIM":
+                    {
+                        flat.GeneralLiabilityLimit = (double) value;
+                        return;
+                    }
+                    case "SGLPR":
+                    {
+                        flat.GenLiabilityRequired = (bool) value;
+                        return;
+                    }
+                    case "SGLRCVD":
+                    {
+                        flat.GenLiabilityReceived = (bool) value;
+                        return;
+                    }
+                    case "SGLRECD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.GenLiabReceivedDate = null;
+                            return;
+                        }
+                        flat.GenLiabReceivedDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SGLRECB":
+                    {
+                        flat.GenLiabReceivedBy = (string) value;
+                        return;
+                    }
+                    case "SGLOVRD":
+                    {
+                        flat.GenLiabilityOverride = (bool) value;
+                        return;
+                    }
+                    case "SUMCO":
+                    {
+                        flat.UmbrellaCompany = (string) value;
+                        return;
+                    }
+                    case "SUMPCY":
+                    {
+                        flat.UmbrellaPolicy = (string) value;
+                        return;
+                    }
+                    case "SUMEFFD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.UmbrellaEffectiveDate = null;
+                            return;
+                        }
+                        flat.UmbrellaEffectiveDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SUMEXPD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.UmbrellaExpirationDate = null;
+                            return;
+                        }
+                        flat.UmbrellaExpirationDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SUMLIM":
+                    {
+                        flat.UmbrellaLimit = (double) value;
+                        return;
+                    }
+                    case "SUMPR":
+                    {
+                        flat.UmbrellaRequired = (bool) value;
+                        return;
+                    }
+                    case "SUMRCVD":
+                    {
+                        flat.UmbrellaReceived = (bool) value;
+                        return;
+                    }
+                    case "SUMRECD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.UmbrellaReceivedDate = null;
+                            return;
+                        }
+                        flat.UmbrellaReceivedDate = (DateTime?) value;
+                        return;
+                    }
+                    case "SUMRECB":
+                    {
+                        flat.UmbrellaReceivedBy = (string) value;
+                        return;
+                    }
+                    case "SUMOVRD":
+                    {
+                        flat.UmbrellaOverride = (bool) value;
+                        return;
+                    }
+                    case "SM1CO":
+                    {
+                        flat.Miscellaneous1Company = (string) value;
+                        return;
+                    }
+                    case "SM1PCY":
+                    {
+                        flat.Miscellaneous1Policy = (string) value;
+                        return;
+                    }
+                    case "SM1EFFD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.Miscellanes1EffectvDat = null;
+                            return;
+                        }
+                        flat.Miscellanes1EffectvDat = (DateTime?) value;
+                        return;
+                    }
+                    case "SM1EXPD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.Miscellanes1ExpirtnDat = null;
+                            return;
+                        }
+                        flat.Miscellanes1ExpirtnDat = (DateTime?) value;
+                        return;
+                    }
+                    case "SM1LIM":
+                    {
+                        flat.Miscellaneous1Limit = (double) value;
+                        return;
+                    }
+                    case "SM1PR":
+                    {
+                        flat.Miscellaneous1Required = (bool) value;
+                        return;
+                    }
+                    case "SM1RCVD":
+                    {
+                        flat.Miscellaneous1Received = (bool) value;
+                        return;
+                    }
+                    case "SM1RECD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.Miscellaneous1RecvdDat = null;
+                            return;
+                        }
+                        flat.Miscellaneous1RecvdDat = (DateTime?) value;
+                        return;
+                    }
+                    case "SM1RECB":
+                    {
+                        flat.Miscellaneous1RecvedBy = (string) value;
+                        return;
+                    }
+                    case "SM1OVRD":
+                    {
+                        flat.Miscellaneous1Override = (bool) value;
+                        return;
+                    }
+                    case "SM2CO":
+                    {
+                        flat.Miscellaneous2Company = (string) value;
+                        return;
+                    }
+                    case "SM2PCY":
+                    {
+                        flat.Miscellaneous2Policy = (string) value;
+                        return;
+                    }
+                    case "SM2EFFD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.Miscellanes2EffectvDat = null;
+                            return;
+                        }
+                        flat.Miscellanes2EffectvDat = (DateTime?) value;
+                        return;
+                    }
+                    case "SM2EXPD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.Miscellanes2ExpirtnDat = null;
+                            return;
+                        }
+                        flat.Miscellanes2ExpirtnDat = (DateTime?) value;
+                        return;
+                    }
+                    case "SM2LIM":
+                    {
+                        flat.Miscellaneous2Limit = (double) value;
+                        return;
+                    }
+                    case "SM2PR":
+                    {
+                        flat.Miscellaneous2Required = (bool) value;
+                        return;
+                    }
+                    case "SM2RCVD":
+                    {
+                        flat.Miscellaneous2Received = (bool) value;
+                        return;
+                    }
+                    case "SM2RECD":
+                    {
+                        if (value.GetType() == typeof(DBNull))
+                        {
+                            flat.Miscellaneous2RecvdDat = null;
+                            return;
+                        }
+                        flat.Miscellaneous2RecvdDat = (DateTime?) value;
+                        return;
+                    }
+                    case "SM2RECB":
+                    {
+                        flat.Miscellaneous2RecvedBy = (string) value;
+                        return;
+                    }
+                    case "SM2OVRD":
+                    {
+                        flat.Miscellaneous2Override = (bool) value;
+                        return;
+                    }
+                    // The stamp is stored as two codes, one for the date and one for the time,
+                    // which are merged into the single DateTimeStamp. This case takes only year,
+                    // month and day from the value and keeps the time already held. For example, a
+                    // stamp at 14:30:15 given a new day keeps 14:30:15 on that day.
+                    case "SDSTAMP":
+                    {
+                        // Any time part on the incoming value is discarded here.
+                        DateTime date = (DateTime) value;
+                        // The rebuilt value drops milliseconds, and its Kind becomes Unspecified.
+                        flat.DateTimeStamp = new DateTime(date.Year, date.Month, date.Day, flat.DateTimeStamp.Hour, flat.DateTimeStamp.Minute, flat.DateTimeStamp.Second);
+                        return;
+                    }
+                    // This takes only hour, minute and second from the value and keeps the stored
+                    // date. Because each code preserves the other half, SDSTAMP and STSTAMP can be
+                    // applied in either order and give the same result.
+                    case "STSTAMP":
+                    {
+                        DateTime time = (DateTime) value;
+                        // If STSTAMP is the only stamp code set, the date part is whatever the
+                        // object already held, which may be its default.
+                        flat.DateTimeStamp = new DateTime(flat.DateTimeStamp.Year, flat.DateTimeStamp.Month, flat.DateTimeStamp.Day, time.Hour, time.Minute, time.Second);
+                        return;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads one value by field code. The result is null for an unknown code, a null code, or a
+        /// non-matching object. A nullable date with no value boxes to a plain null, not DBNull, so
+        /// the read side is not symmetric with SetField.
+        /// </summary>
+        public object GetField(object dataObject, string fieldName)
+        {
+            ICommitmentInsuranceFlat flat = dataObject as ICommitmentInsuranceFlat;
+            object obj2 = null;
+            if (flat != null)
+            {
+                // The copy keeps the null check and the equality chain working on one local.
+                // Matching uses ordinal, case-sensitive string equality.
+                string str = fieldName;
+                if (str != null)
+                {
+                    if (str == "SUB")
+                    {
+                        obj2 = flat.Commitment;
+                    }
+                    else if (str == "SDESC")
+                    {
+                        obj2 = flat.Description;
+                    }
+                    else if (str == "SVENDOR")
+                    {
+                        obj2 = flat.Vendor;
+                    }
+                    else if (str == "SJOB")
+                    {
+                        obj2 = flat.Job;
+                    }
+                    else if (str == "SWCCO")
+                    {
+                        obj2 = flat.WorkersCompCompany;
+                    }
+                    else if (str == "SWCPCY")
+                    {
+                        obj2 = flat.WorkersCompPolicy;
+                    }
+                    else if (str == "SWCEFFD")
+                    {
+                        obj2 = flat.WorkersCompEffDate;
+                    }
+                    else if (str == "SWCEXPD")
+                    {
+                        obj2 = flat.WorkersCompExpDate;
+                    }
+                    else if (str == "SWCLIM")
+                    {
+                        obj2 = flat.WorkersCompLimit;
+                    }
+                    else if (str == "SWCPR")
+                    {
+                        obj2 = flat.WorkersCompRequired;
+                    }
+                    else if (str == "SWCRCVD")
+                    {
+                        obj2 = flat.WorkersCompReceived;
+                    }
+                    else if (str == "SWCRECD")
+                    {
+                        obj2 = flat.WorkCompReceivedDate;
+                    }
+                    else if (str == "SWCRECB")
+                    {
+                        obj2 = flat.WorkersCompReceivedBy;
+                    }
+                    else if (str == "SWCOVRD")
+                    {
+                        obj2 = flat.WorkersCompOverride;
+                    }
+                    else if (str == "SATCO")
+                    {
+                        obj2 = flat.AutomobileCompany;
+                    }
+                    else if (str == "SATPCY")
+                    {
+                        obj2 = flat.AutomobilePolicy;
+                    }
+                    else if (str == "SATEFFD")
+                    {
+                        obj2 = flat.AutomobileEffectiveDate;
+                    }
+                    else if (str == "SATEXPD")
+                    {
+                        obj2 = flat.AutomobileExpDate;
+                    }
+                    else if (str == "SATLIM")
+                    {
+                        obj2 = flat.AutomobileLimit;
+                    }
+                    else if (str == "SATPR")
+                    {
+                        obj2 = flat.AutomobileRequired;
+                    }
+                    else if (str == "SATRCVD")
+                    {
+                        obj2 = flat.AutomobileReceived;
+                    }
+                    else if (str == "SATRECD")
+                    {
+                        obj2 = flat.AutomobileReceivedDate;
+                    }
+                    else if (str == "SATRECB")
+                    {
+                        obj2 = flat.AutomobileReceivedBy;
+                    }
+                    else if (str == "SATOVRD")
+                    {
+                        obj2 = flat.AutomobileOverride;
+                    }
+                    else if (str == "SGLCO")
+                    {
+                        obj2 = flat.GeneralLiabilityCompany;
+                    }
+                    else if (str == "SGLPCY")
+                    {
+                        obj2 = flat.GeneralLiabilityPolicy;
+                    }
+                    else if (str == "SGLEFFD")
+                    {
+                        obj2 = flat.GenLiabilityEffDate;
+                    }
+                    else if (str == "SGLEXPD")
+                    {
+                        obj2 = flat.GenLiabilityExpDate;
+                    }
+                    else if (str == "SGLLIM")
+                    {
+                        obj2 = flat.GeneralLiabilityLimit;
+                    }
+                    else if (str == "SGLPR")
+                    {
+                        obj2 = flat.GenLiabilityRequired;
+                    }
+                    else if (str == "SGLRCVD")
+                    {
+                        obj2 = flat.GenLiabilityReceived;
+                    }
+                    else if (str == "SGLRECD")
+                    {
+                        obj2 = flat.GenLiabReceivedDate;
+                    }
+                    else if (str == "SGLRECB")
+                    {
+                        obj2 = flat.GenLiabReceivedBy;
+                    }
+                    else if (str == "SGLOVRD")
+                    {
+                        obj2 = flat.GenLiabilityOverride;
+                    }
+                    else if (str == "SUMCO")
+                    {
+                        obj2 = flat.UmbrellaCompany;
+                    }
+                    else if (str == "SUMPCY")
+                    {
+                        obj2 = flat.UmbrellaPolicy;
+                    }
+                    else if (str == "SUMEFFD")
+                    {
+                        obj2 = flat.UmbrellaEffectiveDate;
+                    }
+                    else if (str == "SUMEXPD")
+                    {
+                        obj2 = flat.UmbrellaExpirationDate;
+                    }
+                    else if (str == "SUMLIM")
+                    {
+                        obj2 = flat.UmbrellaLimit;
+                    }
+                    else if (str == "SUMPR")
+                    {
+                        obj2 = flat.UmbrellaRequired;
+                    }
+                    else if (str == "SUMRCVD")
+                    {
+                        obj2 = flat.UmbrellaReceived;
+                    }
+                    else if (str == "SUMRECD")
+                    {
+                        obj2 = flat.UmbrellaReceivedDate;
+                    }
+                    else if (str == "SUMRECB")
+                    {
+                        obj2 = flat.UmbrellaReceivedBy;
+                    }
+                    else if (str == "SUMOVRD")
+                    {
+                        obj2 = flat.UmbrellaOverride;
+                    }
+                    else if (str == "SM1CO")
+                    {
+                        obj2 = flat.Miscellaneous1Company;
+                    }
+                    else if (str == "SM1PCY")
+                    {
+                        obj2 = flat.Miscellaneous1Policy;
+                    }
+                    else if (str == "SM1EFFD")
+                    {
+                        obj2 = flat.Miscellanes1EffectvDat;
+                    }
+                    else if (str == "SM1EXPD")
+                    {
+                        obj2 = flat.Miscellanes1ExpirtnDat;
+                    }
+                    else if (str == "SM1LIM")
+                    {
+                        obj2 = flat.Miscellaneous1Limit;
+                    }
+                    else if (str == "SM1PR")
+                    {
+                        obj2 = flat.Miscellaneous1Required;
+                    }
+                    else if (str == "SM1RCVD")
+                    {
+                        obj2 = flat.Miscellaneous1Received;
+                    }
+                    else if (str == "SM1RECD")
+                    {
+                        obj2 = flat.Miscellaneous1RecvdDat;
+                    }
+                    else if (str == "SM1RECB")
+                    {
+                        obj2 = flat.Miscellaneous1RecvedBy;
+                    }
+                    else if (str == "SM1OVRD")
+                    {
+                        obj2 = flat.Miscellaneous1Override;
+                    }
+                    else if (str == "SM2CO")
+                    {
+                        obj2 = flat.Miscellaneous2Company;
+                    }
+                    else if (str == "SM2PCY")
+                    {
+                        obj2 = flat.Miscellaneous2Policy;
+                    }
+                    else if (str == "SM2EFFD")
+                    {
+                        obj2 = flat.Miscellanes2EffectvDat;
+                    }
+                    else if (str == "SM2EXPD")
+                    {
+                        obj2 = flat.Miscellanes2ExpirtnDat;
+                    }
+                    else if (str == "SM2LIM")
+                    {
+                        obj2 = flat.Miscellaneous2Limit;
+                    }
+                    else if (str == "SM2PR")
+                    {
+                        obj2 = flat.Miscellaneous2Required;
+                    }
+                    else if (str == "SM2RCVD")
+                    {
+                        obj2 = flat.Miscellaneous2Received;
+                    }
+                    else if (str == "SM2RECD")
+                    {
+                        obj2 = flat.Miscellaneous2RecvdDat;
+                    }
+                    else if (str == "SM2RECB")
+                    {
+                        obj2 = flat.Miscellaneous2RecvedBy;
+                    }
+                    else if (str == "SM2OVRD")
+                    {
+                        obj2 = flat.Miscellaneous2Override;
+                    }
+                    else if (str == "SDSTAMP")
+                    {
+                        // SDSTAMP and STSTAMP both return the full DateTimeStamp. Whoever stores
+                        // them must take the date part and the time part themselves.
+                        obj2 = flat.DateTimeStamp;
+                    }
+                    else if (str == "STSTAMP")
+                    {
+                        // This returns the same value as SDSTAMP. Only the storing side separates
+                        // date from time.
+                        obj2 = flat.DateTimeStamp;
+                    }
+                }
+            }
+            return obj2;
+        }
+
+        /// <summary>
+        /// Returns the object's attachment list itself. Changes to the returned list affect the
+        /// object. A non-matching object yields null rather than an empty list.
+        /// </summary>
+        public ArrayList GetLinks(object dataObject)
+        {
+            ICommitmentInsuranceFlat flat = dataObject as ICommitmentInsuranceFlat;
+            ArrayList links = null;
+            if (flat != null)
+            {
+                links = flat.Links;
+            }
+            return links;
+        }
+
+        /// <summary>
+        /// A non-matching object yields an empty string, unlike GetLinks, which yields null.
+        /// Callers that test for "no notes" must handle both cases.
+        /// </summary>
+        public string GetNotes(object dataObject)
+        {
+            ICommitmentInsuranceFlat flat = dataObject as ICommitmentInsuranceFlat;
+            // The empty-string default applies only when the object does not match. A matching
+            // object can still return null if its Notes property is null.
+            string notes = string.Empty;
+            if (flat != null)
+            {
+                notes = flat.Notes;
+            }
+            return notes;
+        }
+
+        /// <summary>
+        /// Stores the given list as-is, including null. Nothing is done for an object of another
+        /// type.
+        /// </summary>
+        public void SetLinks(object dataObject, ArrayList value)
+        {
+            ICommitmentInsuranceFlat flat = dataObject as ICommitmentInsuranceFlat;
+            if (flat != null)
+            {
+                flat.Links = value;
+            }
+        }
+
+        /// <summary>
+        /// Stores the notes as given, including null or empty. A non-matching object is left alone.
+        /// </summary>
+        public void SetNotes(object dataObject, string value)
+        {
+            ICommitmentInsuranceFlat flat = dataObject as ICommitmentInsuranceFlat;
+            if (flat != null)
+            {
+                flat.Notes = value;
+            }
+        }
+    }
+}

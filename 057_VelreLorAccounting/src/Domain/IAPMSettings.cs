@@ -1,0 +1,11 @@
+namespace VelreLor.Accounting.Domain
+{
+    /// <summary>
+    /// INTERNAL : FOR USE OF THIS ACCOUNTING ASSEMBLY ONLY.
+    /// <strong>ALL METHODS ARE SUBJECT TO REGRESSION.</strong>
+    /// </summary>
+    public interface IAPMSettings
+    {
+        TaxUsages TaxUsage { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using VelreLor.AccountingCore.Interfaces.DTO;
+
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// Pay ID lookup request with sort and paging only; Take defaults to 0, so callers set the page
+    /// size.
+    /// </summary>
+    public class TimeEntryPayIdRequestDTO : IListSortable, IListPageable
+    {
+        /// <summary>
+        /// IListSortable.SortDirection implementation.
+        /// </summary>
+        public SortDirection SortDirection { get; set; }
+
+        /// <summary>
+        /// IListSortable.SortField implementation.
+        /// </summary>
+        public string SortField { get; set; }
+
+        /// <summary>
+        /// IListPageable.Skip implementation.
+        /// </summary>
+        public int Skip { get; set; }
+
+        /// <summary>
+        /// IListPageable.Take implementation.
+        /// </summary>
+        public int Take { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Sage.Data.CRE.Interfaces;
+using System.Data.SqlClient;
+using System.ComponentModel.DataAnnotations;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// Must match ABContact.Contact_ID for the same record.
+    /// </summary>
+    public class ABContactKey
+    {
+        public string Contact_ID { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Sage.Data.CRE.Interfaces;
+using System.Data.SqlClient;
+using System.ComponentModel.DataAnnotations;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// A single part, the group's Contact_ID.
+    /// </summary>
+    public class ABGroupKey
+    {
+        public string Contact_ID { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using PelraRo.Interfaces;
+using PelraRo.SData;
+using PelraRo.Core;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// Key for a batch. BatchSource uses the Source type nested in CMTBatch.
+    /// </summary>
+    public class CMTBatchKey
+    {
+        public String ApplicationofOrigin { get; set; }
+        public String Batch { get; set; }
+        public CMTBatch.Source BatchSource { get; set; }
+
+        public string DPOriginalLocation { get; set; }
+    }
+}

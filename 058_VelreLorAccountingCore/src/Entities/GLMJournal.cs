@@ -1,0 +1,434 @@
+using System;
+using System.Collections;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Dynamic;
+using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using System.Web.Http;
+using Newtonsoft.Json;
+using PelraRo.Exceptions;
+using PelraRo.Helpers;
+using PelraRo.Log;
+using PelraRo.MetaDataInterfaces;
+using PelraRo.ObjectModel;
+using PelraRo.Service;
+using PelraRo.ServiceManagement;
+using PelraRo.WebClient;
+
+
+
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// Class to store data for entity GLMJournalKey.
+    /// </summary>
+    [DataContract]
+    public class GLMJournalKey 
+    {
+        
+        /// <summary>
+        /// Gets or sets property Journal_Number which is Primary Key.
+        /// </summary>
+        /// <value>
+        /// A <see cref="System.Byte"/> property of field Journal_Number
+        /// </value>
+        
+        [DataMember(IsRequired=true, Order=0)]
+        public byte Journal_Number
+        {
+            get;
+            set;
+        }
+
+        
+        /// <summary>
+        /// Constructor of class GLMJournalKey
+        /// </summary>
+        
+        public GLMJournalKey()
+        {
+            // Empty Constructor
+        
+        }
+    }
+}
+
+namespace VelreLor.AccountingCore.Entities
+{
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// This class provides the entity definition for GLMJournal.
+    /// </summary>
+    [DataContract(Namespace = CRENameSpace.EntitiesNamespace, IsReference = true)]
+    public class GLMJournal : EntityBaseNotesAndAttachments<GLMJournalKey>
+    {
+        #region Properties
+
+        /// <summary>
+        /// Builds a fresh GLMJournalKey on every read, so changing the returned key never changes
+        /// this entity; assign a key through the setter instead.
+        /// </summary>
+        public override GLMJournalKey PrimaryKey
+        {
+            get
+            {
+                return new GLMJournalKey()
+                {
+                    Journal_Number = Journal_Number
+                };
+            }
+
+            // A null key throws NullReferenceException on the first member access, before any
+            // field changes.
+            set
+            {
+                // Goes through the Journal_Number property so "Journal_Number" is raised before
+                // "PrimaryKey".
+                this.Journal_Number = value.Journal_Number;
+                OnPropertyChanged("PrimaryKey");
+            }
+        }
+    /// <summary>
+    /// Gets the human-readable description of a property using its name.
+    /// </summary>
+    /// <param name="propertyName">Name of the property.</param>    
+    /// <returns>
+    /// A string that is the description of the property or <c>null</c> if the propertyName is not registered in the <see cref="PropertyDescriptionMappingDictionary" />.
+    /// </returns>
+    public static string GetHumanReadableDescription(string propertyName)
+    {
+        // A null name is rejected with an exception, while an unknown name returns null instead,
+        // so callers must handle both outcomes.
+        if (propertyName == null)
+        {
+            throw new ArgumentNullException("propertyName");
+        }
+
+        string description;
+
+        // The lookup uses the dictionary's default comparer, which is case-sensitive:
+        // "journal_number" finds nothing. A miss leaves description null.
+        PropertyDescriptionMappingDictionary.TryGetValue(propertyName, out description);
+
+        return description;
+    }
+    /// <summary>
+    /// A dictionary that contains the mapping between the property name and human-readable name for this entity type.
+    /// </summary>
+    public static readonly Dictionary<string, string> PropertyDescriptionMappingDictionary = new Dictionary<string, string>()
+    {
+        { "Journal_Number", "Journal Number" },
+        { "Journal_Title", "Journal Title" },
+        { "Journal_Abbr", "Journal Abbr" },
+        { "Offsetting_Entry_Journal", "Offsetting Entry Journal" },
+        { "Increment_Reference_1", "Increment Reference 1" },
+        { "Journal_Type", "Journal Type" },
+        { "Operator_Stamp", "Operator Stamp" },
+        { "Row_ID", "Row ID" },
+        { "Row_Version", "Row Version" }
+    };
+        /// <summary>
+        /// Gets or sets the Journal Number. 
+        /// </summary>
+        /// <value>[No notes available]</value>    
+        [DataMember(Order = 0, EmitDefaultValue = true, IsRequired = true)]
+        [Display(Name = "JournalNumber", ResourceType=typeof(Resources.Entities.GLMJournal)) ]
+        [Description("Journal Number")]
+        [Required(AllowEmptyStrings = true)]
+        [PrimaryKey(IsAutoGenerated = false)]                                  
+        [JsonConverter(typeof(PelraRo.Json.ByteConverter))]                   
+        public byte Journal_Number
+        {
+            // Reads from the private struct, so a new entity returns 0 here until something is
+            // assigned.
+            get
+            {
+                return _data.Journal_Number;
+            }
+
+            // Every assignment raises the change notification, even when the value is the same as
+            // before.
+            set
+            {
+                _data.Journal_Number = value;
+                OnPropertyChanged("Journal_Number");
+            }
+        }                                                                      
+        /// <summary>
+        /// Gets or sets the Journal Title. 
+        /// </summary>
+        /// <value>[No notes available]</value>    
+        [DataMember(Order = 1, EmitDefaultValue = true, IsRequired = true)]
+        [Display(Name = "JournalTitle", ResourceType=typeof(Resources.Entities.GLMJournal)) ]
+        [Description("Journal Title")]
+        [Required(AllowEmptyStrings = true)]
+        [ConsistentCsvFieldLength(20)]                                         
+        public string Journal_Title
+        {
+            // Null until assigned, because string fields in the backing struct start as null.
+            get
+            {
+                return _data.Journal_Title;
+            }
+
+            set
+            {
+                _data.Journal_Title = value;
+                OnPropertyChanged("Journal_Title");
+            }
+        }                                                                      
+        /// <summary>
+        /// Gets or sets the Journal Abbr. 
+        /// </summary>
+        /// <value>[No notes available]</value>    
+        [DataMember(Order = 2, EmitDefaultValue = true, IsRequired = true)]
+        [Display(Name = "JournalAbbr", ResourceType=typeof(Resources.Entities.GLMJournal)) ]
+        [Description("Journal Abbr")]
+        [Required(AllowEmptyStrings = true)]
+        [ConsistentCsvFieldLength(3)]                                          
+        public string Journal_Abbr
+        {
+            get
+            {
+                return _data.Journal_Abbr;
+            }
+
+            set
+            {
+                _data.Journal_Abbr = value;
+                OnPropertyChanged("Journal_Abbr");
+            }
+        }                                                                      
+        /// <summary>
+        /// Gets or sets the Offsetting Entry Journal. 
+        /// </summary>
+        /// <value>[No notes available]</value>    
+        [DataMember(Order = 3, EmitDefaultValue = true, IsRequired = true)]
+        [Display(Name = "OffsettingEntryJournal", ResourceType=typeof(Resources.Entities.GLMJournal)) ]
+        [Description("Offsetting Entry Journal")]
+        [Required(AllowEmptyStrings = true)]
+        [ConsistentCsvFieldLength(1)]                                          
+        public bool Offsetting_Entry_Journal
+        {
+            // Defaults to false in a new entity.
+            get
+            {
+                return _data.Offsetting_Entry_Journal;
+            }
+
+            set
+            {
+                _data.Offsetting_Entry_Journal = value;
+                OnPropertyChanged("Offsetting_Entry_Journal");
+            }
+        }                                                                      
+        /// <summary>
+        /// Gets or sets the Increment Reference 1. 
+        /// </summary>
+        /// <value>[No notes available]</value>    
+        [DataMember(Order = 4, EmitDefaultValue = true, IsRequired = true)]
+        [Display(Name = "IncrementReference1", ResourceType=typeof(Resources.Entities.GLMJournal)) ]
+        [Description("Increment Reference 1")]
+        [Required(AllowEmptyStrings = true)]
+        [ConsistentCsvFieldLength(1)]                                          
+        public bool Increment_Reference_1
+        {
+            get
+            {
+                return _data.Increment_Reference_1;
+            }
+
+            set
+            {
+                _data.Increment_Reference_1 = value;
+                OnPropertyChanged("Increment_Reference_1");
+            }
+        }                                                                      
+        /// <summary>
+        /// Gets or sets the Journal Type. 
+        /// </summary>
+        /// <value>[No notes available]</value>    
+        [DataMember(Order = 5, EmitDefaultValue = true, IsRequired = true)]
+        [Display(Name = "JournalType", ResourceType=typeof(Resources.Entities.GLMJournal)) ]
+        [Description("Journal Type")]
+        [Required(AllowEmptyStrings = true)]                                   
+        [JsonConverter(typeof(PelraRo.Json.Int16Converter))]                  
+        public short Journal_Type
+        {
+            // Defaults to 0 in a new entity.
+            get
+            {
+                return _data.Journal_Type;
+            }
+
+            set
+            {
+                _data.Journal_Type = value;
+                OnPropertyChanged("Journal_Type");
+            }
+        }                                                                      
+        /// <summary>
+        /// Gets or sets the Operator Stamp. 
+        /// </summary>
+        /// <value>[No notes available]</value>    
+        [DataMember(Order = 6, EmitDefaultValue = true, IsRequired = true)]
+        [Display(Name = "OperatorStamp", ResourceType=typeof(Resources.Entities.GLMJournal)) ]
+        [Description("Operator Stamp")]
+        [Required(AllowEmptyStrings = true)]
+        [ConsistentCsvFieldLength(10)]                                         
+        public string Operator_Stamp
+        {
+            get
+            {
+                return _data.Operator_Stamp;
+            }
+
+            set
+            {
+                _data.Operator_Stamp = value;
+                OnPropertyChanged("Operator_Stamp");
+            }
+        }                                                                      
+        /// <summary>
+        /// Gets or sets the System maintained Date/Time stamp. 
+        /// </summary>
+        /// <value>[No notes available]</value>        
+        [DataMember(Order = 7, EmitDefaultValue = true, IsRequired = true)]
+        [Description("System maintained Date/Time stamp")]
+        [Required(AllowEmptyStrings = true)]
+        [DataType(DataType.DateTime)]
+        public override DateTime DateTimeStamp
+        {
+            // A new entity returns DateTime.MinValue until this is set.
+            get
+            {
+                return _data.DateTimeStamp;
+            }
+
+            set
+            {
+                _data.DateTimeStamp = value;
+                OnPropertyChanged("DateTimeStamp");
+            }
+        }                                                                      
+        /// <summary>
+        /// Gets or sets the A unique identifier for this row. 
+        /// </summary>
+        /// <value>[No notes available]</value>    
+        [DataMember(Order = 8, EmitDefaultValue = true, IsRequired = true)]
+        [Display(Name = "RowID", ResourceType=typeof(Resources.Entities.GLMJournal)) ]
+        [Description("A unique identifier for this row")]
+        [Required(AllowEmptyStrings = true)]
+        [ConsistentCsvFieldLength(36)]                                         
+        [DataType(DataType.CaseInsensitiveIdentifier)]
+        public override string Row_ID
+        {
+            // Null in a new entity; the 36-character CSV length matches the text form of a GUID.
+            get
+            {
+                return _data.Row_ID;
+            }
+
+            set
+            {
+                _data.Row_ID = value;
+                OnPropertyChanged("Row_ID");
+            }
+        }                                                                      
+        /// <summary>
+        /// Gets or sets the Used to manage "stale update" issues. 
+        /// </summary>
+        /// <value>[No notes available]</value>    
+        [DataMember(Order = 9, EmitDefaultValue = true, IsRequired = true)]
+        [Display(Name = "RowVersion", ResourceType=typeof(Resources.Entities.GLMJournal)) ]
+        [Description("Used to manage \"stale update\" issues")]
+        [Required(AllowEmptyStrings = true)]                                   
+        [ConsistentCsvFieldLength(8)]                                          
+        public string Row_Version
+        {
+            get
+            {
+                return _data.Row_Version;
+            }
+
+            // The stored text is kept exactly as given; nothing here checks its 8-character CSV
+            // length.
+            set
+            {
+                _data.Row_Version = value;
+                OnPropertyChanged("Row_Version");
+            }
+        }                                                                      
+        #endregion Properties
+
+        #region Navigation Properties
+
+        /// <summary>
+        /// Gets or sets the object representing data from the associated Links Attachments.
+        /// </summary>
+        /// <value>
+        /// The Links Attachments.
+        /// </value>
+        [DataMember]
+        [Description("Attachments Links")]
+        public override ArrayList Links { get; set; }
+    
+        /// <summary>
+        /// Gets or sets the object representing data from the associated Notes Attachments.
+        /// </summary>
+        /// <value>
+        /// The Notes Attachments.
+        /// </value>
+        [DataMember]
+        [Description("Attachments Notes")]
+        public override string Notes { get; set; }
+    
+        #endregion Navigation Properties
+
+        #region Objects exposed by the entity
+        /// <summary>
+        /// This class stores the various property values of the entity.
+        /// </summary>
+        private GLMJournalData _data;
+
+        /// <summary>
+        /// A structure that is used to hold all entity property values.
+        /// </summary>
+        private struct GLMJournalData
+        {
+            /// <summary>
+            /// The order of the fields in this struct has no effect on serialization. The
+            /// DataMember Order values on the properties set the wire order.
+            /// </summary>
+            internal byte Journal_Number;
+            internal string Journal_Title;
+            internal string Journal_Abbr;
+            internal bool Offsetting_Entry_Journal;
+            internal bool Increment_Reference_1;
+            internal short Journal_Type;
+            internal string Operator_Stamp;
+            /// <summary>
+            /// Holds DateTime.MinValue until the property is set.
+            /// </summary>
+            internal DateTime DateTimeStamp;
+            internal string Row_ID;
+            internal string Row_Version;
+        }
+        #endregion Objects exposed by the entity
+
+        #region Embedded properties between BEGIN & END are preserved
+        // [Custom Attributes / Properties / Methods] 
+        // BEGIN Custom 
+
+        // END Custom
+        #endregion Embedded properties between BEGIN & END are preserved
+    }
+}

@@ -1,0 +1,10 @@
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// Key for a meeting minutes record.
+    /// </summary>
+    public class PJDMeetingMinutesKey
+    {
+        public double MeetingMinutesIndex { get; set; }
+    }
+}

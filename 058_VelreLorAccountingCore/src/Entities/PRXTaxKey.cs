@@ -1,0 +1,19 @@
+using System.ComponentModel.DataAnnotations;
+using Sage.ERP.Entities;
+
+
+using Sage.Framework.Security.Common;
+namespace VelreLor.AccountingCore.Entities
+{
+	/// <summary>
+	/// PRXTaxKey is used as a composite primary key class for PRXTax.
+	/// </summary>
+	public class PRXTaxKey 
+	{		
+		/// <summary>
+		/// The summary says composite, but this key has the single member Tax_ID.
+		/// </summary>
+		public string Tax_ID { get; set; }
+	}
+
+}

@@ -1,0 +1,20 @@
+using VelreLor.AccountingCore.Entities;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IPJDCRHeaderRepository extends IEnhancedRepository for use with PJDCRHeader object
+    /// </summary>
+    public interface IPJDCRHeaderRepository : IEnhancedRepository<PJDCRHeader, PJDCRHeaderKey>
+    {
+        /// <summary>
+        /// Returns the Field length for the given property.
+        /// </summary>
+        [System.Obsolete("GetFieldLength is deprecated, please use GetFieldDef instead. The struct returned has a .FieldLength field you can cast as (UInt16)")]
+        ushort GetFieldLength(string propertyName);
+        /// <summary>
+        /// Not obsolete, unlike GetFieldLength; keep it when moving callers to GetFieldDef.
+        /// </summary>
+        string GetHumanReadableDescription(string propertyName);
+    }
+}

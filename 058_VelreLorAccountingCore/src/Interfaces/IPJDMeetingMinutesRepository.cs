@@ -1,0 +1,28 @@
+using VelreLor.AccountingCore.Entities;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IPJDMeetingMinutesRepository extends IEnhancedRepository for use with PJDMeetingMinutes object
+    /// </summary>
+    public interface IPJDMeetingMinutesRepository : IEnhancedRepository<PJDMeetingMinutes, PJDMeetingMinutesKey>
+    {
+        /// <summary>
+        /// Looks the minutes up by a double index instead of PJDMeetingMinutesKey.
+        /// </summary>
+        PJDMeetingMinutes Get(double key);
+        /// <summary>
+        /// Removes the minutes with the given double index.
+        /// </summary>
+        void Remove(double key);
+        /// <summary>
+        /// Returns the Field length for the given property.
+        /// </summary>
+        [System.Obsolete("GetFieldLength is deprecated, please use GetFieldDef instead. The struct returned has a .FieldLength field you can cast as (UInt16)")]
+        ushort GetFieldLength(string propertyName);
+        /// <summary>
+        /// Not obsolete, unlike GetFieldLength; keep it when moving callers to GetFieldDef.
+        /// </summary>
+        string GetHumanReadableDescription(string propertyName);
+    }
+}

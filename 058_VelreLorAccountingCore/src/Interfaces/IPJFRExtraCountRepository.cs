@@ -1,0 +1,15 @@
+using VelreLor.AccountingCore.Entities;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// Adds only a field-length lookup; the count itself comes from the base interface.
+    /// </summary>
+    public interface IPJFRExtraCountRepository : IObservationCountRepository
+    {
+        /// <summary>
+        /// The type parameter shadows the entity name of the same spelling.
+        /// </summary>
+        ushort GetFieldLength<PJFRExtraCount>(string propertyName);
+    }
+}

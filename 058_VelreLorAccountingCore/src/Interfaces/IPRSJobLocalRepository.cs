@@ -1,0 +1,27 @@
+using VelreLor.AccountingCore.Entities;
+using Sage.Data.CRE.Transactional;
+using System;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// A repository to query the PRSJobLocal repository
+    /// </summary>
+    public interface IPRSJobLocalRepository : IEnhancedRepository<PRSJobLocal, PRSJobLocalKey>
+    {
+        /// <summary>
+        /// Get the length of the specified field
+        /// </summary>
+        /// <param name="propertyName">The name of the property</param>
+        /// <returns>the maximum allowed length of the associated Sage 300 field</returns>
+        [Obsolete("GetFieldLength is deprecated, please use GetFieldDef instead. The struct returned has a .FieldLength field you can cast as (UInt16)")]
+        ushort GetFieldLength(string propertyName);
+
+        /// <summary>
+        /// A user-friendly description of the specified field as it appears in Sage 300
+        /// </summary>
+        /// <param name="propertyName">The name of the property</param>
+        /// <returns></returns>
+        string GetHumanReadableDescription(string propertyName);
+    }
+}

@@ -1,0 +1,20 @@
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Interfaces.Utilities;
+using System;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// Repository for PRTNewBatch entities keyed by PRTNewBatchKey, adding field metadata lookups
+    /// on top of IEnhancedRepository.
+    /// </summary>
+    public interface IPRTNewBatchRepository : IEnhancedRepository<PRTNewBatch, PRTNewBatchKey>
+    {
+        /// <summary>
+        /// Takes an entity property name, not a file field name.
+        /// </summary>
+        string GetHumanReadableDescription(string propertyName);
+        [Obsolete("GetFieldLength is deprecated, please use GetFieldDef instead. The struct returned has a .FieldLength field you can cast as (UInt16)")]
+        ushort GetFieldLength(string propertyName);
+    }
+}

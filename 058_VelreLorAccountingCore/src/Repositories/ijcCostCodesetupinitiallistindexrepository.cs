@@ -1,0 +1,17 @@
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Interfaces;
+using VelreLor.AccountingCore.Interfaces.Utilities;
+
+namespace VelreLor.AccountingCore.Repositories
+{
+    /// <summary>
+    /// Gives the starting list index for the cost code setup list.
+    /// </summary>
+    public interface IJCCostCodeSetupInitialListIndexRepository : IRepository
+    {
+        /// <summary>
+        /// Gives the starting list index for the given key.
+        /// </summary>
+        int GetInitialIndexValue(string key);
+    }
+}

@@ -1,0 +1,20 @@
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Exceptions;
+using VelreLor.AccountingCore.Paging;
+
+namespace VelreLor.AccountingServices.Interfaces.Service.PJ
+{
+    /// <summary>
+    /// Works out RFI numbering for a job.
+    /// </summary>
+    public interface IPJRFINextNumberService
+    {
+        PJRFINextNumber GetNextNumber(double jobIndex);
+
+
+        /// <summary>
+        /// Gives the key that RFI numbers sort by.
+        /// </summary>
+        string GetSortKey(string number);
+    }
+}

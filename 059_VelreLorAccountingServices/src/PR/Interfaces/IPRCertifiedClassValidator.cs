@@ -1,0 +1,10 @@
+namespace VelreLor.AccountingServices.PR.Interfaces
+{
+    /// <summary>
+    /// Checks a certified class value.
+    /// </summary>
+    public interface IPRCertifiedClassValidator
+    {
+        void ValidateCertifiedClass(string certifiedClass);
+    }
+}

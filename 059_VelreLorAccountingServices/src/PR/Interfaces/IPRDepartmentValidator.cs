@@ -1,0 +1,10 @@
+namespace VelreLor.AccountingServices.PR.Interfaces
+{
+    /// <summary>
+    /// Checks a department code.
+    /// </summary>
+    public interface IPRDepartmentValidator
+    {
+        void ValidateDepartment(string department);
+    }
+}

@@ -1,0 +1,10 @@
+namespace VelreLor.AccountingServices.PR.Interfaces
+{
+    /// <summary>
+    /// Checks equipment together with its cost code.
+    /// </summary>
+    public interface IPREQInfoValidator
+    {
+        void ValidateEQInfo(string equipment, string eqCostCode);
+    }
+}

@@ -1,0 +1,195 @@
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Interfaces;
+using Sage.Data.CRE.Transactional;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using VelreLor.AcctgInfrastructure.DataMappers;
+
+namespace VelreLor.AcctgInfrastructure.Repositories
+{
+    /// <summary>
+    /// Repository over record 16 of the job master file; every method does nothing, or returns null
+    /// or an empty sequence, while no file number has been set.
+    /// </summary>
+    public class JCStandardCostCodeListRepository : RepositoryBase<JCStandardCostCodeList, string>, IJCStandardCostCodeListRepository
+    {
+        const string QName = "VelreLor.AcctgInfrastructure.Repositories.JCStandardCostCodeListRepository";
+        const int RecordNum = 16; //MASTER.JCM record STCCS
+
+        private JCStandardCostCodeListDataMapper _dataMapper;
+
+        public JCStandardCostCodeListRepository()
+        {
+
+        }
+
+        public JCStandardCostCodeListRepository(IPervasiveConnect connection)
+        {
+            // The file number is looked up by file name, so the parameterless constructor leaves
+            // the repository closed until OpenSession is called.
+            OpenSession(connection.dataFolder, connection.GetFileNum("MASTER.JCM"));
+        }
+
+        override public void OpenSession(string dataFolder, int fileNum)
+        {
+            _dataFolder = new DataFolder(dataFolder, Sage.Data.CRE.Transactional.CursorMode.CreateLockingCursor, "", "");
+            _fileNum = fileNum;
+        }
+
+        #region Repository CRUD
+        /// <summary>
+        /// Retrieves a Job Cost Code Standard by its key.
+        /// </summary>
+        /// <param name="key"></param>
+        /// <returns>Entity</returns>
+        public override JCStandardCostCodeList Get(string key)
+        {
+            // A file number of zero means no session is open, so the lookup falls through to null.
+            if (_fileNum != 0)
+            {
+                JCStandardCostCodeList entity = new JCStandardCostCodeList { PrimaryKey = key };
+                GenericRecord<JCStandardCostCodeList> Rec = new GenericRecord<JCStandardCostCodeList>(_fileNum, _dataFolder, RecordNum, DataMapper, null) { Data = entity };
+
+                //false for row locking in this function
+                if (Rec.FetchEQ(0, false))
+                {
+                    // Tags the fetched entity with this repository's name so later saves can be
+                    // routed back here.
+                    Rec.Data.RepositoryQualifiedName = QName;
+                    return Rec.Data;
+                }
+            }
+            return null;
+        }
+
+        public override void Add(JCStandardCostCodeList entity)
+        {
+            if (_fileNum != 0)
+            {
+                GenericRecord<JCStandardCostCodeList> _dataRecord = new GenericRecord<JCStandardCostCodeList>(_fileNum, _dataFolder, RecordNum, DataMapper, null)
+                {
+                    Data = entity
+                };
+                // Reading the record back by key after the insert confirms it landed; a failed
+                // read is reported as a data conflict.
+                _dataRecord.Insert();
+                if (!_dataRecord.FetchEQ(0,false))
+                {
+                    //error data conflict
+                    throw new DataException(String.Format("Data Conflict: JCStandardCostCodeList could not be added."));
+                }
+            }
+        }
+
+        public override void Remove(string key)
+        {
+            if (_fileNum != 0)
+            {
+                JCStandardCostCodeList entity = new JCStandardCostCodeList { PrimaryKey = key };
+                GenericRecord<JCStandardCostCodeList> _dataRecord = new GenericRecord<JCStandardCostCodeList>(_fileNum, _dataFolder, RecordNum, DataMapper, null) { Data = entity };
+
+                //true specifies row locking in this function
+                if (_dataRecord.FetchEQ(0,true))
+                {
+                    _dataRecord.Delete();
+                }
+            }
+        }
+
+        public override void Update(JCStandardCostCodeList entity)
+        {
+
+        }
+
+        public override void Initialize(JCStandardCostCodeList entity)
+        {
+            entity.RepositoryQualifiedName = QualifiedName;
+            entity.EditedState = EditedState.Insert;
+        }
+
+        public override string QualifiedName
+        {
+            get
+            {
+                return QName;
+            }
+        }
+        #endregion
+
+        #region Repository Specific Methods 
+        public IEnumerable<JCStandardCostCodeList> GetAllStandardCostCodes()
+        {
+            // Because this is an iterator, nothing here runs until the caller enumerates, and each
+            // enumeration reads the file again.
+            if (_fileNum == 0) yield break;
+            GenericRecord<JCStandardCostCodeList> _dataRecord = new GenericRecord<JCStandardCostCodeList>(_fileNum, _dataFolder, RecordNum, DataMapper, null) { Data = new JCStandardCostCodeList() };
+            if (!_dataRecord.FetchFirst(0,false)) yield break;
+
+            // Each yielded entity must be replaced before the next fetch, or the record would
+            // refill the same instance the caller already holds.
+            do { yield return _dataRecord.Data; _dataRecord.Data = new JCStandardCostCodeList(); }
+            while (_dataRecord.FetchNext(0,false));
+        }
+
+        public IEnumerable<JCStandardCostCodeList> GetAllJCStandardCostCodeListGTKey(string key, int take)
+        {
+            if (_fileNum == 0)
+            {
+                yield break;
+            }
+            var JCStandardCostCodeListRecord = new GenericRecord<JCStandardCostCodeList>(_fileNum, _dataFolder, RecordNum, DataMapper, null)
+            {
+                Data = new JCStandardCostCodeList { PrimaryKey = key }
+            };
+            // A null key starts from the first record; any other key starts strictly after it, so
+            // the key's own record is never returned. With take 2 and four records after the key,
+            // only two come back.
+            bool found = (key == null)
+                ? JCStandardCostCodeListRecord.FetchFirst(0, false)
+                : JCStandardCostCodeListRecord.FetchGT(0, false); //If the record is unknown, look for the first one, else look for the next one
+            // The pre-decrement stops the loop after take records, and a take of zero or less
+            // returns nothing.
+            while (found && --take >= 0)
+            {
+                yield return JCStandardCostCodeListRecord.Data;
+                JCStandardCostCodeListRecord.Data = new JCStandardCostCodeList(); //If the data is not given a new instance, it will be overwritten
+                found = JCStandardCostCodeListRecord.FetchNext(0, false);
+            }
+        }
+
+        public IEnumerable<JCStandardCostCodeList> GetAllJCStandardCostCodeListLTKey(string key, int take)
+        {
+            if (_fileNum == 0)
+            {
+                yield break;
+            }
+            var jCVendTypeListRecord = new GenericRecord<JCStandardCostCodeList>(_fileNum, _dataFolder, RecordNum, DataMapper, null)
+            {
+                Data = new JCStandardCostCodeList { PrimaryKey = key }
+            };
+            // Both branches fetch the previous record; the FetchEQ is only there to place the
+            // cursor on the key, so the key's own record is excluded. If the key is absent, where
+            // the cursor starts depends on what the failed FetchEQ left behind.
+            bool found = jCVendTypeListRecord.FetchEQ(0, false) == true
+                ? jCVendTypeListRecord.FetchPrevious(0, false)
+                : jCVendTypeListRecord.FetchPrevious(0, false);
+            // Records come back in descending key order, at most take of them.
+            while (found && --take >= 0)
+            {
+                yield return jCVendTypeListRecord.Data;
+                jCVendTypeListRecord.Data = new JCStandardCostCodeList(); //If the data is not given a new instance, it will be overwritten
+                found = jCVendTypeListRecord.FetchPrevious(0, false);
+            }
+        }
+
+        #endregion
+
+        private JCStandardCostCodeListDataMapper DataMapper
+        {
+            // The mapper is created on first use and then reused for every record object.
+            get { return _dataMapper ?? (_dataMapper = new JCStandardCostCodeListDataMapper()); }
+        }
+    }
+
+}

@@ -1,0 +1,138 @@
+using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingServices.Send.Interfaces;
+using System;
+using CrePropertyals = VelreLor.AccountingServices.Properties;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace VelreLor.AccountingServices.Send
+{
+    /// <summary>
+    /// Responsible for validating EmailDTOs.
+    /// </summary>
+    public class EmailServiceValidator : IEmailServiceValidator
+    {
+        /// <summary>
+        /// Validates a PrefillEmailDTO.
+        /// </summary>
+        /// <param name="entity">The `PrefillEmailDTO` to validate.</param>
+        /// <returns>An enumerable collection of error messages, or an empty collection if no errors are found.</returns>
+        public IEnumerable<string> ValidateEmailEntity(PrefillEmailDTO entity)
+        {
+           List<string> errorMessages = new List<string>();
+            if (entity == null)
+            {
+                errorMessages.Add(
+                    string.Format(
+                    CultureInfo.CurrentCulture,
+                    CrePropertyals.ValidationMessages.NullInvalid,
+                    "PrefillEmailDTO"));
+            }
+            else
+            {
+                if (entity.EntityId <= 0)
+                {
+                    errorMessages.Add(
+                        string.Format(
+                        CultureInfo.CurrentCulture,
+                        CrePropertyals.ValidationMessages.NullInvalid,
+                        "Entity Id"));
+                }
+
+                if (string.IsNullOrWhiteSpace(entity.EntityType))
+                {
+                    errorMessages.Add(
+                        string.Format(
+                        CultureInfo.CurrentCulture,
+                        CrePropertyals.ValidationMessages.NullInvalid,
+                        "Entity Type"));
+                }
+            }
+
+            return errorMessages;
+        }
+
+        /// <summary>
+        /// Validates an EmailDTO.
+        /// </summary>
+        /// <param name="emailData">The `EmailDTO` to validate.</param>
+        /// <returns>An enumerable collection of error messages, or an empty collection if no errors are found.</returns>
+        public IEnumerable<string> ValidateEmailData(EmailDTO emailData)
+        {
+            List<string> errorMessages = new List<string>();
+            const string invalidEmailRegEx =
+                @"^[a-zA-Z0-9.!#$%&’*+/=?^_`{|}~-]+@[a-zA-Z0-9-]+(?:\.[a-zA-Z0-9-]+)*$";
+            if (emailData == null)
+            {
+                errorMessages.Add(
+                    string.Format(
+                    CultureInfo.CurrentCulture,
+                    CrePropertyals.ValidationMessages.NullInvalid,
+                    "EmailDTO"));
+            }
+            else
+            {
+                if (string.IsNullOrWhiteSpace(emailData.Subject))
+                {
+                    errorMessages.Add(
+                        string.Format(
+                        CultureInfo.CurrentCulture,
+                        CrePropertyals.ValidationMessages.NullInvalid,
+                        "Subject"));
+                }
+
+                if (!string.IsNullOrWhiteSpace(emailData.From) && !Regex.IsMatch(emailData.From, invalidEmailRegEx))
+                {
+                    errorMessages.Add(
+                        string.Format(
+                        CultureInfo.CurrentCulture,
+                        CrePropertyals.ValidationMessages.Invalid,
+                        "From Email Address"));
+                }
+
+                if (!emailData.To.Any() && !emailData.Cc.Any())
+                {
+                    errorMessages.Add(
+                        string.Format(
+                        CultureInfo.CurrentCulture,
+                        CrePropertyals.ValidationMessages.NullInvalid,
+                        "At least one adress between To Address and Cc Address"));
+                }
+
+                if (emailData.To.Any())
+                {
+                    foreach (var to in emailData.To)
+                    {
+                        if (!Regex.IsMatch(to, invalidEmailRegEx))
+                        {
+                            errorMessages.Add(
+                                string.Format(
+                                CultureInfo.CurrentCulture,
+                                CrePropertyals.ValidationMessages.Invalid,
+                                "To Email Address"));
+                        }
+                    }
+                }
+
+                if (emailData.Cc.Any())
+                {
+                    foreach (var cc in emailData.Cc)
+                    {
+                        if (!Regex.IsMatch(cc, invalidEmailRegEx))
+                        {
+                            errorMessages.Add(
+                                string.Format(
+                                CultureInfo.CurrentCulture,
+                                CrePropertyals.ValidationMessages.Invalid,
+                                "Cc Email Address"));
+                        }
+                    }
+                }
+            }
+
+            return errorMessages;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Sage.Data.CRE
+{
+    /// <summary>
+    /// Builds the state chain for a pattern.
+    /// </summary>
+    internal class MachineBuilder
+    {
+    }
+}

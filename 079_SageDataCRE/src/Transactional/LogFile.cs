@@ -1,0 +1,12 @@
+namespace Sage.Data.CRE.Transactional
+{
+   /// <summary>
+   /// Empty placeholder with no members yet.
+   /// </summary>
+   class LogFile
+   {
+      public LogFile()
+      {
+      }
+   }
+}

@@ -1,0 +1,27 @@
+using System.Runtime.InteropServices;
+
+namespace Sage.Logging
+{
+    /// <summary>
+    /// The severity of a log type
+    /// </summary>
+    [ComVisible(true)]
+    [GuidAttribute("8ED2C66C-A44F-4e61-8F55-44218E082887")]
+    public enum LogSeverity
+    {
+        /// <summary>
+        /// Information
+        /// </summary>
+        Information,
+
+        /// <summary>
+        /// Warning
+        /// </summary>
+        Warning,
+
+        /// <summary>
+        /// Error
+        /// </summary>
+        Error
+    }
+}

@@ -1,0 +1,56 @@
+using Sage.Utilities;
+using System.Runtime.InteropServices;
+
+namespace Sage.Logging
+{
+    /// <summary>
+    /// The different types of logs that can be created
+    /// </summary>
+    [ComVisible(true)]
+    [GuidAttribute("EA16698A-F32A-46d5-B19C-A173DC6325F7")]
+    [DescriptionResxNamespaceAttribute("Sage.Logging.Internal.Strings")]
+    public enum LogType
+    {
+        /// <summary>
+        /// System related message
+        /// </summary>
+        System,
+
+        /// <summary>
+        /// Security related message (login attemps etc)
+        /// </summary>
+        Security,
+
+        /// <summary>
+        /// General application messages/warnings/errors
+        /// </summary>
+        Application,
+
+        /// <summary>
+        /// Setup tool messages
+        /// </summary>
+        Setup,
+
+        /// <summary>
+        /// Audit setup, for stuff like Company (Bank) Groups
+        /// </summary>
+        AuditSetup,
+
+        /// <summary>
+        /// Membership changes for Field reporting
+        /// </summary>
+        FieldReport,
+
+        /// <summary>
+        /// Members take implicit values from their position, so PostingRecap is 6 and TaskSummary
+        /// is 7. COM callers and IQuickLogEntry pass these as integer IDs. New members belong at
+        /// the end, because inserting or reordering them would shift every later value.
+        /// </summary>
+        PostingRecap,
+
+        /// <summary>
+        /// Ending Balance Task Summary for Approver Tasks.
+        /// </summary>
+        TaskSummary
+    }
+}

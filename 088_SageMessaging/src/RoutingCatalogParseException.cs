@@ -1,0 +1,57 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+
+namespace Sage.Messaging
+{
+    /// <summary>
+    ///     This exception is thrown when an error occurs while parsing the
+    ///     routing catalog.
+    /// </summary>
+    [Serializable]
+    [ComVisible(false)]
+    public class RoutingCatalogParseException : MessagingBaseException
+    {
+        /// <summary>
+        ///     The constructor ued to create a copy of this class during a
+        ///     transport operation.
+        /// </summary>
+        protected RoutingCatalogParseException(SerializationInfo info,
+                                               StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        /// <summary>
+        ///     Defaulted constructor.
+        /// </summary>
+        public RoutingCatalogParseException()
+        {
+        }
+
+        /// <summary>
+        ///     Constructor.
+        /// </summary>
+        /// <param name="errMsg">
+        ///     The error message used to report the exception.
+        /// </param>
+        public RoutingCatalogParseException(string errMsg)
+            : base(errMsg)
+        {
+        }
+
+        /// <summary>
+        ///     Constructor
+        /// </summary>
+        /// <param name="errMsg">
+        ///     The reported Error message.
+        /// </param>
+        /// <param name="inner">
+        ///     The exeption that is being sourced by this class.
+        /// </param>
+        public RoutingCatalogParseException(string errMsg, Exception inner)
+            : base(errMsg, inner)
+        {
+        }
+    }
+}

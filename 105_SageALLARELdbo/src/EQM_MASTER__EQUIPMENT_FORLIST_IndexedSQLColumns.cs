@@ -1,0 +1,17 @@
+using System.CodeDom.Compiler;
+
+namespace Sage.ALLAREL.dbo
+{
+	[GeneratedCode("Thoth", "1.0.0.0")]
+	public partial class EQM_MASTER__EQUIPMENT_FORLIST
+	{
+		public enum IndexedSQLColumns
+		{
+			_Id,
+			Equipment,
+			Description,
+			Row_ID,
+		}
+	}
+
+}

@@ -1,0 +1,19 @@
+using System.CodeDom.Compiler;
+
+namespace Sage.ALLAREL.dbo
+{
+	[GeneratedCode("Thoth", "1.0.0.0")]
+	public partial class EQM_MASTER__EQUIPMENT_FORLIST
+	{
+		public enum SQLColumns
+		{
+			_Id,
+			_RowVersion,
+			Equipment,
+			Description,
+			Row_ID,
+			Row_Version,
+		}
+	}
+
+}

@@ -1,0 +1,21 @@
+using System.CodeDom.Compiler;
+using Sage.SQL;
+using Sage.PersistentStorage.Interfaces;
+
+namespace Sage.ALLAREL.dbo
+{
+	[GeneratedCode("Thoth", "1.0.0.0")]
+	public partial class EQM_MASTER__EQUIPMENT_FORLIST
+	{
+		public class SubTable : Sage.SQL.Table
+		{
+			public SubTable(string name) : base(name)	{ }
+
+			public static implicit operator SubTable(string subTableName)
+			{
+				return new SubTable(subTableName);
+			}
+		}
+	}
+
+}
