@@ -118,12 +118,12 @@ namespace Sage.Diagnostics
 		/// <summary>
 		/// Windows Script Host shell type used to create shortcuts.
 		/// </summary>
-		static System.Type type = System.Type.GetTypeFromProgID("WScript.Shell");
+		static System.Type type => System.Type.GetTypeFromProgID("WScript.Shell");
 
 		/// <summary>
 		/// Windows Script Host shell instance used to create shortcuts.
 		/// </summary>
-		static object shell = Activator.CreateInstance(type);
+		static object shell => Activator.CreateInstance(type);
 
 		/// <summary>
 		/// Header of the log file.

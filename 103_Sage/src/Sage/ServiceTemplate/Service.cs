@@ -131,7 +131,7 @@ namespace Sage.ServiceTemplate
                                         // Any other first argument runs the service in-process,
                                         // but only under a debugger or when forced. Otherwise
                                         // control falls through to the usage message.
-                                        if (Debugger.IsAttached || forceUserInteractive)
+                                        if (System.Diagnostics.Debugger.IsAttached || forceUserInteractive)
                                         {
                                             //
                                             //  ATTACHED DEBUGGER OR FORCED: Standard service in interactive debug mode.
