@@ -1,5 +1,4 @@
 using MelsaLor.Utility.Comparer;
-using MelsaLor.Utility.Serializer;
 using System;
 using System.Collections.Generic;
 using System.Linq;
