@@ -1,5 +1,4 @@
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.QueryBuilder;
 using MelsaLor.Framework.Models.ReportDesigner;
 
 namespace MelsaLor.Framework.Contracts

@@ -1,5 +1,4 @@
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Extensions.Xml.PropertyXmlSerialization;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Utility;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Models.Common;
-using MelsaLor.Resource.Resources;
 using Newtonsoft.Json;
 using System;
 

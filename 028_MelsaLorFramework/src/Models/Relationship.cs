@@ -4,7 +4,6 @@ using System;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Models.DBStructure;
-using Teltera.Internal.ModelExtension;
 
 namespace MelsaLor.Framework.Models
 {

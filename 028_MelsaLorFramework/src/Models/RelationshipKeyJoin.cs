@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.CustomAttributes;
-using MelsaLor.Framework.Models.Enums;
 using MelsaLor.Framework.Models.DBStructure;
-using Teltera.Internal.ModelExtension;
 using ValueType = MelsaLor.Framework.Models.Common.ValueType;
 
 namespace MelsaLor.Framework.Models

@@ -1,4 +1,3 @@
-using MelsaLor.Resources;
 using System.Collections.Generic;
 
 namespace MelsaLor.Framework.Models

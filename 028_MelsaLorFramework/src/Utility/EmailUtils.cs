@@ -1,5 +1,4 @@
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Database;
 using MelsaLor.Framework.Models;
 using MelsaLor.Logging;
 using System;

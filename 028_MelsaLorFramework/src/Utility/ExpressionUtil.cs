@@ -4,14 +4,12 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using System.Text;
-using MelsaLor.Framework.Components.ExpressionEvaluations.FieldAccess;
 using System.Reflection;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;
 using MelsaLor.Framework.Models;
 using System.Linq;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Components.ExpressionEvaluations.Constants;
 
 namespace MelsaLor.Framework.Utility
 {

@@ -5,7 +5,6 @@ using System.Resources;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Resource;
-using MelsaLor.StorageProvider.Models;
 
 namespace MelsaLor.Framework.Utility
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using static System.Linq.Dynamic.Core.DynamicQueryableExtensions;
 
 namespace MelsaLor.Framework.Utility
 {

@@ -1,9 +1,7 @@
 using MelsaLor.Framework.Components.QueryExpressionTree;
-using MelsaLor.Framework.Components.QueryExpressionTree.Agregation;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.SqlServer;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -1,4 +1,3 @@
-using MelsaLor.Framework.SerializeModels;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Utility;
 using System;

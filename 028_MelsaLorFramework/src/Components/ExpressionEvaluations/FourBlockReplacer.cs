@@ -1,5 +1,4 @@
 using System;
-using MelsaLor.Framework.Components.ReportDesigner;
 
 namespace MelsaLor.Framework.Components.ExpressionEvaluations
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Models.Permissions;
-using MelsaLor.Framework.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 

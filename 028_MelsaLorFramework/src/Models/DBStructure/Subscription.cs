@@ -4,9 +4,7 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.CustomAttributes;
 using Newtonsoft.Json;
-using MelsaLor.Framework.Models.Core;
 using MelsaLor.Logging;
-using MelsaLor.Framework.Helper;
 using Newtonsoft.Json.Serialization;
 
 namespace MelsaLor.Framework.Models.DBStructure

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using MelsaLor.Framework.Models.Reporting;
 
 namespace MelsaLor.Framework.Models.Dashboard
 {

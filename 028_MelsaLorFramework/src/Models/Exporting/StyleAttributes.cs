@@ -1,7 +1,5 @@
 using System;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Models.Reporting;
-using MelsaLor.Framework.Utilities;
 
 namespace MelsaLor.Framework.Models.Exporting
 {

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using MelsaLor.Framework.CustomAttributes;
-using MelsaLor.Framework.Models.Cache;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Resource;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MelsaLor.Framework.Models.Resources;
 
 namespace MelsaLor.Framework.Models.ReportDesigner
 {

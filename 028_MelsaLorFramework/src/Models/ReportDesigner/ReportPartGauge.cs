@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportElement;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Common.Constants;
-using MelsaLor.Framework.Components.QueryExpressionTree.Materialization;
-using MelsaLor.Framework.Models.ReportDecorator;
 using MelsaLor.Framework.Extensions;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using Newtonsoft.Json;

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Formula.Parsing;
-using MelsaLor.Framework.Components.Provider;
 using System;
 using System.Linq;
 using MelsaLor.Framework.Enums;
 using System.Web.Script.Serialization;
-using MelsaLor.Logger;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.CustomAttributes;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using MelsaLor.Framework.Models.DBStructure;
 using System.Linq;
-using MelsaLor.Framework.Constant;
-using MelsaLor.Framework.Models.Core;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 
 namespace MelsaLor.Framework.Models.ReportDesigner

@@ -1,7 +1,6 @@
 using System;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.DesignObjects;
 
 namespace MelsaLor.Framework.Models.ReportDesigner
 {

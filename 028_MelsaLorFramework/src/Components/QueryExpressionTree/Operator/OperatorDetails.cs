@@ -3,21 +3,15 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Transactions;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
-using MelsaLor.Framework.Components.QueryExpressionTree.PerformanceImprove;
-using MelsaLor.Framework.Components.QueryExpressionTree.RunningTotal;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.CustomAttributes;
-using MelsaLor.Framework.DataMapping;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logging;
-using MelsaLor.Framework.Models.Settings;
 using System.ComponentModel.DataAnnotations;
 using HtmlAgilityPack;
 using System.Xml.XPath;
-using MelsaLor.Framework.Caching;
-using MelsaLor.Framework.Services;
 
 namespace MelsaLor.Framework.Components.QueryExpressionTree.Operator
 {

@@ -150,4 +150,29 @@ namespace MelsaLor.Framework.Models.Permissions.Reports
         /// </summary>
         public int TenantAccess { get; set; }
     }
+    public class Actions
+    {
+        public bool Schedule { get; set; }
+        public bool Email { get; set; }
+        public bool ViewReportHistory { get; set; }
+        public bool Del { get; set; }
+        public bool RegisterForAlerts { get; set; }
+        public bool Print { get; set; }
+        public bool Exporting { get; set; }
+        public bool UnarchiveReportVersions { get; set; }
+        public bool OverwriteExistingReport { get; set; }
+        public bool Subscribe { get; set; }
+        public bool ConfigureAccessRights { get; set; }
+        public int TenantAccess { get; set; }
+    }
+    public class CanCreateNewCategory
+    {
+        public bool Value { get; set; }
+        public int TenantAccess { get; set; }
+    }
+    public class CanCreateNewReport
+    {
+        public bool Value { get; set; }
+        public int TenantAccess { get; set; }
+    }
 }
