@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using Sage.ApplicationAccessor;
 
 namespace Sage.Data.CRE
 {

@@ -1,0 +1,102 @@
+using System;
+using System.CodeDom;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data;
+using System.Reflection;
+
+namespace Sage.Data.CRE
+{
+	/// <summary>
+	/// One parsed xSQL stored procedure: its text, name, parameters, query kind and clauses, and,
+	/// once compiled, its generated method, assembly and class instance.
+	/// </summary>
+	public sealed class StoredProcedure
+	{
+		public enum QueryType { NONE, SELECT, UPDATE, DELETE, INSERT, CREATE }
+
+		public enum LockAction { None, Lock, Unlock }
+
+		public enum AggregateFunction { NONE, None = NONE, COUNT, SUM, AVG, MIN, MAX }
+
+		private const string ParamPrefix = "__param";
+		private const string OriginalPrefix = "Original_";
+
+		public string CommentBlock = string.Empty;
+		public string RawText = string.Empty;
+		public string OriginalText = string.Empty;
+		public string Name = string.Empty;
+		public StringCollection ErrorList = new StringCollection();
+		public ArrayList Parameters = new ArrayList();
+		public QueryType TypeOfQuery = QueryType.NONE;
+		public string SelectStatement = string.Empty;
+		public bool Distinct;
+		public LockAction Lock = LockAction.None;
+		public AggregateFunction Aggregate = AggregateFunction.NONE;
+		public StringCollection SelectFields = new StringCollection();
+		public ArrayList TableNames = new ArrayList();
+		public Hashtable TableAliasHash = new Hashtable();
+		public Hashtable FieldAliasHash = new Hashtable();
+		public ArrayList FieldNames = new ArrayList();
+		public ArrayList FieldValues = new ArrayList();
+		public string WhereClause = string.Empty;
+		public string OrderByClause = string.Empty;
+		public List<DataColumn> SelectBackColumns = new List<DataColumn>();
+		public List<DataColumn> SelectBackPrimaryKeyColumns = new List<DataColumn>();
+		public string FileName = string.Empty;
+		public string DictionaryName = string.Empty;
+		public string FileCode = string.Empty;
+		public string CallingConvention = string.Empty;
+		public CodeMemberMethod Code;
+		public Assembly spAssembly;
+		public object spClass;
+
+		/// <summary>"__paramName" as it is written in xSQL: "@Name".</summary>
+		public static string TranslateParamsForDisplay(string name)
+		{
+			return name.StartsWith(ParamPrefix) ? "@" + name.Substring(ParamPrefix.Length) : name;
+		}
+
+		/// <summary>"@Name" as it is used in generated code: "__paramName".</summary>
+		public static string TranslateParamsForUse(string name)
+		{
+			return name.StartsWith("@") ? ParamPrefix + name.Substring(1) : name;
+		}
+
+		public static bool IsParam(string value)
+		{
+			return value.StartsWith(ParamPrefix);
+		}
+
+		public static bool IsOriginalParam(string name)
+		{
+			return name.StartsWith(OriginalPrefix, StringComparison.OrdinalIgnoreCase);
+		}
+
+		public static string GetSourceColumnFromParam(string name)
+		{
+			return IsParam(name) ? name.Substring(ParamPrefix.Length) : name;
+		}
+
+		public static string GetSourceColumnFromOriginalParam(string name)
+		{
+			return IsOriginalParam(name) ? name.Substring(OriginalPrefix.Length) : name;
+		}
+
+		/// <summary>The parameter part of a table parameter "__paramName&lt;Template&gt;".</summary>
+		public string GetParameterFromTableParameter(string table)
+		{
+			int open = table.IndexOf('<');
+			return open < 0 ? table : table.Substring(0, open).Trim();
+		}
+
+		/// <summary>The template table of "__paramName&lt;Template&gt;"; the table itself otherwise.</summary>
+		public string GetTemplateFromTableParameter(string table)
+		{
+			int open = table.IndexOf('<');
+			int close = table.LastIndexOf('>');
+			return (open < 0 || close < open) ? table : table.Substring(open + 1, close - open - 1).Trim();
+		}
+	}
+}
