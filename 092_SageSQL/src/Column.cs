@@ -13,6 +13,11 @@ namespace Sage.SQL
 			this.Datatype = datatype;
 		}
 
+		public Column(string columnName, Datatype dataType, bool isNullable, int? minLength = null, int? maxLength = null)
+			: this(columnName, dataType, isNullable, minLength, maxLength, null, null, null, null)
+		{
+		}
+
 		public Column(string name, Datatype datatype, bool nullable, int? minLength, int? maxLength, int? scale, int? precision, decimal? minValue, decimal? maxValue)
 		{
 			this.Name = name;

@@ -1527,7 +1527,7 @@ DEALLOCATE [CR:Security.KillNonSA]
                     // after them.
                     if (containsIdentity)
                     {
-                        sw.WriteLine($"SET IDENTITY_INSERT [{table.Schema}].[{table.Name}] ON{Environment.NewLine}GO");
+                        sw.WriteLine($"SET IDENTITY_INSERT [{table.Schema}].[{table.Name}] ON{System.Environment.NewLine}GO");
                     }
 
                     using (Connection conn = this.CreateConnection())
@@ -1631,7 +1631,7 @@ DEALLOCATE [CR:Security.KillNonSA]
                                         // check after the loop.
                                         if (count % maxinsert == 0)
                                         {
-                                            sw.WriteLine($"{Environment.NewLine}GO{Environment.NewLine}");
+                                            sw.WriteLine($"{System.Environment.NewLine}GO{System.Environment.NewLine}");
                                         }
                                     }
 
@@ -1640,14 +1640,14 @@ DEALLOCATE [CR:Security.KillNonSA]
                                     // exactly 128 rows, no extra GO is written.
                                     if (count % maxinsert != 0)
                                     {
-                                        sw.WriteLine($"{Environment.NewLine}GO");
+                                        sw.WriteLine($"{System.Environment.NewLine}GO");
                                     }
                                 }
                             }
 
                             if (containsIdentity)
                             {
-                                sw.WriteLine($"SET IDENTITY_INSERT [{table.Schema}].[{table.Name}] OFF{Environment.NewLine}GO");
+                                sw.WriteLine($"SET IDENTITY_INSERT [{table.Schema}].[{table.Name}] OFF{System.Environment.NewLine}GO");
                             }
                         }
                     }
@@ -2386,7 +2386,7 @@ ELSE
                     USER_MODALS_INFO_0 modalInfo = default(USER_MODALS_INFO_0);
                     // Level 0 returns the USER_MODALS_INFO_0 policy for the local machine. The
                     // buffer belongs to netapi32 and must be released with NetApiBufferFree.
-                    uint success = NetUserModalsGet($@"\\{Environment.MachineName}", 0, out QueryResult);
+                    uint success = NetUserModalsGet($@"\\{System.Environment.MachineName}", 0, out QueryResult);
                     if (success == 0)
                     {
                         modalInfo = (USER_MODALS_INFO_0)Marshal.PtrToStructure(QueryResult, typeof(USER_MODALS_INFO_0));
@@ -2465,7 +2465,7 @@ ELSE
         {
             string search = source;
 
-            search = search.Replace(@"«System.Environment.MachineName»", Environment.MachineName);
+            search = search.Replace(@"«System.Environment.MachineName»", System.Environment.MachineName);
             search = search.Replace(@"«MasterEncryptionKey»", this.MasterEncryptionKey);
             search = search.Replace(@"«CompanyDatabaseType»", DatabaseTypeCompany);
             search = search.Replace(@"«ConfigurationDatabaseType»", DatabaseTypeConfiguration);
@@ -2508,7 +2508,7 @@ ELSE
             string directory = Sage.GlobalSettings.Shared.GetSetting(@"PathToDotNetAssemblies");
             if (string.IsNullOrEmpty(directory))
             {
-                return Environment.ExpandEnvironmentVariables(@"%windir%\Microsoft.NET\Framework\v4.0.30319");
+                return System.Environment.ExpandEnvironmentVariables(@"%windir%\Microsoft.NET\Framework\v4.0.30319");
             }
 
             return directory;

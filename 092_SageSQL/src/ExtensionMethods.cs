@@ -10,6 +10,14 @@ namespace Sage.SQL
     public static class ExtensionMethods
     {
         /// <summary>
+        /// string.Format with this string as the format, formatted for the current culture.
+        /// </summary>
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(CultureInfo.CurrentCulture, format, args);
+        }
+
+        /// <summary>
         /// Convert string to equivalent date/time.
         /// </summary>
         /// <param name="input">The string to convert.</param>

@@ -107,6 +107,13 @@ namespace Sage.SQL
                 }
             }
             /// <summary>
+            /// The key's Guid; a null key throws.
+            /// </summary>
+            public static implicit operator Guid(PrimaryKey key)
+            {
+                return key.Id;
+            }
+            /// <summary>
             /// Determines whether one GuidRecord.PrimaryKey instance is less than a second GuidRecord.PrimaryKey instance.
             /// </summary>
             /// <param name="left">The first instance.</param>

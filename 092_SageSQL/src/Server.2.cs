@@ -317,10 +317,10 @@ ORDER BY [Logins].[name]
 					{
 						string instance = serviceInstanceName[1];
 
-						machines.Add(string.Format("{0}\\{1}", Environment.MachineName, instance));
+						machines.Add(string.Format("{0}\\{1}", System.Environment.MachineName, instance));
 					}
 					else //MSSQLSERVER is default instance
-						machines.Add(Environment.MachineName);
+						machines.Add(System.Environment.MachineName);
 				}
 			}
 
@@ -383,10 +383,10 @@ ORDER BY [Logins].[name]
 						{
 							string instance = serviceInstanceName[1];
 
-							machines.Add(string.Format("{0}\\{1}", Environment.MachineName, instance));
+							machines.Add(string.Format("{0}\\{1}", System.Environment.MachineName, instance));
 						}
 						else //MSSQLSERVER is default instance
-							machines.Add(Environment.MachineName);
+							machines.Add(System.Environment.MachineName);
 					}
 				}
 			}
@@ -695,7 +695,7 @@ DEALLOCATE [CR:Security.KillNonSA]
 					movements.Add(string.Format(CultureInfo.InvariantCulture, "MOVE @{0} TO @{1}", sourceParameterName, destParameterName));
 				}
 
-				statement += string.Join("," + Environment.NewLine, movements.ToArray());
+				statement += string.Join("," + System.Environment.NewLine, movements.ToArray());
 				command.ExecuteNonQuery(statement);
 
 				// RESTORE can return before the database accepts connections, so the calls that

@@ -1,5 +1,3 @@
-using Sage.Diagnostics.Logger;
-using Sage.Diagnostics.Output;
 using System;
 using System.Data.SqlClient;
 using System.Management;

@@ -9,7 +9,6 @@ namespace Sage.SQL.Common
     using System.Diagnostics;
     using System.Text.RegularExpressions;
     using System.Linq;
-    using Sage.Record;
     using Sage.SQL;
     using Sage.Environment;
     
@@ -396,19 +395,19 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;");
 
         public class ColumnInformation
         {
-            public static readonly Column _Id = new Column(nameof(_Id), Datatype.UniqueIdentifier, allowNull: false, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column _RowVersion = new Column(nameof(_RowVersion), Datatype.VarBinary, allowNull: false, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column Name = new Column(nameof(Name), Datatype.NVarchar, allowNull: false, minLength: 1, maxLength: 450, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column Category = new Column(nameof(Category), Datatype.NVarchar, allowNull: true, minLength: 0, maxLength: 450, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column Boolean = new Column(nameof(Boolean), Datatype.Bit, allowNull: true, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column Integer = new Column(nameof(Integer), Datatype.Bigint, allowNull: true, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column Number = new Column(nameof(Number), Datatype.Decimal, allowNull: true, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column Date = new Column(nameof(Date), Datatype.Date, allowNull: true, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column Time = new Column(nameof(Time), Datatype.Time, allowNull: true, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column DateTime = new Column(nameof(DateTime), Datatype.DateTime2, allowNull: true, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column Guid = new Column(nameof(Guid), Datatype.UniqueIdentifier, allowNull: true, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column Text = new Column(nameof(Text), Datatype.NVarchar, allowNull: true, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
-            public static readonly Column Binary = new Column(nameof(Binary), Datatype.VarBinary, allowNull: true, minLength: null, maxLength: null, vectorLength: null, windowSize: null, minValue: null, maxValue: null);
+            public static readonly Column _Id = new Column(nameof(_Id), Datatype.UniqueIdentifier, nullable: false, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column _RowVersion = new Column(nameof(_RowVersion), Datatype.VarBinary, nullable: false, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column Name = new Column(nameof(Name), Datatype.NVarchar, nullable: false, minLength: 1, maxLength: 450, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column Category = new Column(nameof(Category), Datatype.NVarchar, nullable: true, minLength: 0, maxLength: 450, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column Boolean = new Column(nameof(Boolean), Datatype.Bit, nullable: true, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column Integer = new Column(nameof(Integer), Datatype.Bigint, nullable: true, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column Number = new Column(nameof(Number), Datatype.Decimal, nullable: true, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column Date = new Column(nameof(Date), Datatype.Date, nullable: true, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column Time = new Column(nameof(Time), Datatype.Time, nullable: true, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column DateTime = new Column(nameof(DateTime), Datatype.DateTime2, nullable: true, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column Guid = new Column(nameof(Guid), Datatype.UniqueIdentifier, nullable: true, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column Text = new Column(nameof(Text), Datatype.NVarchar, nullable: true, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
+            public static readonly Column Binary = new Column(nameof(Binary), Datatype.VarBinary, nullable: true, minLength: null, maxLength: null, scale: null, precision: null, minValue: null, maxValue: null);
 
             public static Column GetFromName(string columnName, bool ignoreCase = false)
             {

@@ -1536,17 +1536,17 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
     public class WhereTerm : Sage.SQL.WhereTerm
     {
       public WhereTerm(string column, string op, params object[] values)
-        : base(column: System.Enum.Parse(typeof(Attachment.IndexedSQLColumns), column).ToString(), op: op, values: CastColumn((Attachment.IndexedSQLColumns)System.Enum.Parse(typeof(Attachment.IndexedSQLColumns), column), values))
+        : base(columnName: System.Enum.Parse(typeof(Attachment.IndexedSQLColumns), column).ToString(), op: op, values: CastColumn((Attachment.IndexedSQLColumns)System.Enum.Parse(typeof(Attachment.IndexedSQLColumns), column), values))
       {
       }
 
       public WhereTerm(string column, ComparisonOperator op, params object[] values)
-        : base(column: System.Enum.Parse(typeof(Attachment.IndexedSQLColumns), column).ToString(), op: op, values: CastColumn((Attachment.IndexedSQLColumns)System.Enum.Parse(typeof(Attachment.IndexedSQLColumns), column), values))
+        : base(columnName: System.Enum.Parse(typeof(Attachment.IndexedSQLColumns), column).ToString(), op: op, values: CastColumn((Attachment.IndexedSQLColumns)System.Enum.Parse(typeof(Attachment.IndexedSQLColumns), column), values))
       {
       }
 
       public WhereTerm(Attachment.IndexedSQLColumns column, ComparisonOperator op, params object[] values)
-        : base(column: column.ToString(), op: op, values: CastColumn(column, values))
+        : base(columnName: column.ToString(), op: op, values: CastColumn(column, values))
       {
       }
 

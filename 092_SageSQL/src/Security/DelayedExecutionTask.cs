@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Sage.SQL;
-using Sage.SQL.Server;
+using static Sage.SQL.Server;
 using System.CodeDom.Compiler;
 using SqlDbType = System.Data.SqlDbType;
 using D = System.Diagnostics.DebuggerDisplayAttribute;
@@ -130,7 +130,7 @@ namespace Sage.SQL.Security
                 _Modified = DateTime.UtcNow;
             }
         }
-        string _User = string.Format("{0}\\{1}",Environment.UserDomainName.Equals(Environment.MachineName) ? Environment.MachineName : Environment.UserDomainName, Environment.UserName);
+        string _User = string.Format("{0}\\{1}",System.Environment.UserDomainName.Equals(System.Environment.MachineName) ? System.Environment.MachineName : System.Environment.UserDomainName, Environment.UserName);
 
         public string Login
         {

@@ -1,0 +1,9 @@
+namespace Sage.PersistentStorage.Interfaces
+{
+	/// <summary>
+	/// An open connection to a database. Callers cast to the provider's own class for its members.
+	/// </summary>
+	public interface IConnection
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Sage.PersistentStorage.Interfaces
+{
+	/// <summary>
+	/// A database on a server. Callers cast to the provider's own class for its members.
+	/// </summary>
+	public interface IDatabase
+	{
+	}
+}
