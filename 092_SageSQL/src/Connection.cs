@@ -286,7 +286,7 @@ namespace Sage.SQL
 		[Conditional( "DEBUG" )]
 		private void BreakOnLongOpenConnection( )
 		{
-			if( Debugger.IsAttached )
+			if( System.Diagnostics.Debugger.IsAttached )
 			{
 				var now = DateTime.UtcNow;
 				if( global::Sage.GlobalSettings.Shared.IsSet( "BreakOnLongOpenConnection" ) )

@@ -351,8 +351,8 @@ namespace Sage.SQL
 			if (Errors.Count > 0)
 			{
 #if DEBUG
-				if (Debugger.IsAttached)
-						Debugger.Break();
+				if (System.Diagnostics.Debugger.IsAttached)
+						System.Diagnostics.Debugger.Break();
 #endif //Debug
 			}
 		}
@@ -366,8 +366,8 @@ namespace Sage.SQL
 				if (!m.Shown)
 				{
 #if DEBUG
-					if (Debugger.IsAttached)
-							Debugger.Break();
+					if (System.Diagnostics.Debugger.IsAttached)
+							System.Diagnostics.Debugger.Break();
 #endif //Debug
 				}
 			}
@@ -382,8 +382,8 @@ namespace Sage.SQL
 				if (!e.Shown)
 				{
 #if DEBUG
-					if (Debugger.IsAttached)
-							Debugger.Break();
+					if (System.Diagnostics.Debugger.IsAttached)
+							System.Diagnostics.Debugger.Break();
 #endif //Debug
 				}
 			}

@@ -904,7 +904,7 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 				var searchTerms = new WhereTerms(DyadicOperator.And);
 				foreach (var word in words.Where((x) => !string.IsNullOrEmpty(x)))
 				{
-					searchTerms.Add(column, WhereTerm.ComparisonOperator.Contains, word);
+					searchTerms.Add(column, ComparisonOperator.Contains, word);
 				}
 				columnTerms.Add(searchTerms);
 			}
@@ -1295,7 +1295,7 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 
 			public void Add(String columnName, string op, params object[] values)
 			{
-				Add((IndexedSQLColumns)Enum.Parse(typeof(LocalizedString.IndexedSQLColumns), columnName), (WhereTerm.ComparisonOperator)op, false, values);
+				Add((IndexedSQLColumns)Enum.Parse(typeof(LocalizedString.IndexedSQLColumns), columnName), (ComparisonOperator)op, false, values);
 			}
 
 			public void Add(String columnName, ComparisonOperator op, params object[] values)
@@ -1305,7 +1305,7 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 
 			public void Add(String columnName, string op, bool caseSensitive, params object[] values)
 			{
-				Add((IndexedSQLColumns)Enum.Parse(typeof(LocalizedString.IndexedSQLColumns), columnName), (WhereTerm.ComparisonOperator)op, caseSensitive, values);
+				Add((IndexedSQLColumns)Enum.Parse(typeof(LocalizedString.IndexedSQLColumns), columnName), (ComparisonOperator)op, caseSensitive, values);
 			}
 
 			public void Add(String columnName, ComparisonOperator op, bool caseSensitive, params object[] values)
@@ -1315,7 +1315,7 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 
 			public void Add(IndexedSQLColumns column, string op, params object[] values)
 			{
-				Add(column, (WhereTerm.ComparisonOperator)op, false, values);
+				Add(column, (ComparisonOperator)op, false, values);
 			}
 
 			public void Add(IndexedSQLColumns column, ComparisonOperator op, params object[] values)
@@ -1325,7 +1325,7 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 
 			public void Add(IndexedSQLColumns column, string op, bool caseSensitive, params object[] values)
 			{
-				Add(column, (WhereTerm.ComparisonOperator)op, caseSensitive, values);
+				Add(column, (ComparisonOperator)op, caseSensitive, values);
 			}
 
 			public void Add(IndexedSQLColumns column, ComparisonOperator op, bool caseSensitive, params object[] values)
@@ -1349,7 +1349,7 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 
 				foreach (var column in columns)
 				{
-					text.Add(column, WhereTerm.ComparisonOperator.Contains, caseSensitive, criteria);
+					text.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
 				this.Add(text);
 			}
@@ -1363,7 +1363,7 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 
 				foreach (var column in columns)
 				{
-					text.Add(column, WhereTerm.ComparisonOperator.Contains, caseSensitive, criteria);
+					text.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
 				this.Add(text);
 			}
@@ -1377,7 +1377,7 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 
 				foreach (IndexedSQLColumns column in Enum.GetValues(typeof(IndexedSQLColumns)))
 				{
-					text.Add(column, WhereTerm.ComparisonOperator.Contains, caseSensitive, criteria);
+					text.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
 				this.Add(text);
 			}

@@ -317,7 +317,7 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;");
 
                 foreach (var item in this.Values)
                 {
-                    Upsert(transaction, item);
+                    MetaData.Upsert(transaction, item);
                 }
             }
         }

@@ -1802,7 +1802,7 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
         }
         else
         {
-          var result = $"ORDER BY {string.Join(", ", this.ToArray())}";
+          var result = $"ORDER BY {string.Join<OrderByTerm>(", ", this.ToArray())}";
 
           if (Skip != 0 || Take != int.MaxValue)
           {

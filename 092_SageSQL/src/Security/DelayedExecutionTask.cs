@@ -130,7 +130,7 @@ namespace Sage.SQL.Security
                 _Modified = DateTime.UtcNow;
             }
         }
-        string _User = string.Format("{0}\\{1}",System.Environment.UserDomainName.Equals(System.Environment.MachineName) ? System.Environment.MachineName : System.Environment.UserDomainName, Environment.UserName);
+        string _User = string.Format("{0}\\{1}",System.Environment.UserDomainName.Equals(System.Environment.MachineName) ? System.Environment.MachineName : System.Environment.UserDomainName, System.Environment.UserName);
 
         public string Login
         {
@@ -863,7 +863,7 @@ namespace Sage.SQL.Security
             public override string ToString()
             {
                 if (this.Count == 0) { return string.Empty; }
-                var orderBy = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+                var orderBy = string.Format("ORDER BY {0}", string.Join<OrderByTerm>(", ", this.ToArray()));
                 if (Skip != 0 || Take != int.MaxValue) { orderBy += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", Skip, Take); }
                 return orderBy;
             }
