@@ -1,3 +1,5 @@
+using RemotePrintCommonInterface;
+
 namespace RemotePrintWCFService
 {
     public interface ICrystalReportEngineServiceValidator

@@ -227,7 +227,7 @@ namespace RemotePrintWCFService
         {
             lock (_appIDToDataDictionary)
             {
-                if (_appIDToDataDictionary.ContainsKey(appID))
+                if (_appIDToDataDictionary.ContainsKey(appID) && _appIDToDataDictionary[appID]._terminate == 0)
                 {
                     // if the process has been killed due to a TSKill, the _process field would be null
                     // (see Execute())

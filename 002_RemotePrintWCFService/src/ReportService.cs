@@ -23,7 +23,7 @@ namespace RemotePrintWCFService
             {
                 throw new ArgumentNullException(
                     string.Format(CultureInfo.CurrentCulture,
-                    Resources.ValidationMessages.NullInvalidPleaseInput,
+                    ValidationMessages.NullInvalidPleaseInput,
                     "dataFolder"));
             }
 
@@ -31,7 +31,7 @@ namespace RemotePrintWCFService
             {
                 throw new ArgumentNullException(
                     string.Format(CultureInfo.CurrentCulture,
-                    Resources.ValidationMessages.NullInvalidPleaseInput,
+                    ValidationMessages.NullInvalidPleaseInput,
                     "userId"));
             }
 
@@ -39,7 +39,7 @@ namespace RemotePrintWCFService
             {
                 throw new ArgumentNullException(
                     string.Format(CultureInfo.CurrentCulture,
-                    Resources.ValidationMessages.NullInvalidPleaseInput,
+                    ValidationMessages.NullInvalidPleaseInput,
                     "entityId"));
             }
 
@@ -47,14 +47,14 @@ namespace RemotePrintWCFService
             {
                 throw new ArgumentNullException(
                     string.Format(CultureInfo.CurrentCulture,
-                    Resources.ValidationMessages.NullInvalidPleaseInput,
+                    ValidationMessages.NullInvalidPleaseInput,
                     "reportDesignPath"));
             }
 
             if (!File.Exists(reportDesignPath))
             {
                 throw new ValidationException(string.Format(CultureInfo.CurrentCulture,
-                    Resources.ValidationMessages.ReportDesignNotExists,
+                    ValidationMessages.ReportDesignNotExists,
                     reportDesignPath));
             }
 
@@ -66,7 +66,7 @@ namespace RemotePrintWCFService
             if (reportParameters.Count != 1)
             {
                 throw new ValidationException(string.Format(CultureInfo.CurrentCulture,
-                    Resources.ValidationMessages.ReportDesignMustHaveOneParam,
+                    ValidationMessages.ReportDesignMustHaveOneParam,
                     reportParameters.Count));
             }
 
@@ -99,7 +99,7 @@ namespace RemotePrintWCFService
             {
                 throw new ArgumentNullException(
                     string.Format(CultureInfo.InvariantCulture,
-                    Resources.ValidationMessages.NullInvalidPleaseInput,
+                    ValidationMessages.NullInvalidPleaseInput,
                     "reportDesignPath"));
             }
 
@@ -109,7 +109,7 @@ namespace RemotePrintWCFService
                 {
                     throw new SageReportException(
                         string.Format(CultureInfo.InvariantCulture,
-                        Resources.ValidationMessages.CantLoadCrystalDesign,
+                        ValidationMessages.CantLoadCrystalDesign,
                         reportDesignPath));
                 }
 
@@ -158,7 +158,7 @@ namespace RemotePrintWCFService
                 {
                     throw new SageReportException(
                         string.Format(CultureInfo.CurrentCulture,
-                        Resources.ValidationMessages.CantLoadCrystalDesign,
+                        ValidationMessages.CantLoadCrystalDesign,
                         reportDesignPath));
                 }
 
