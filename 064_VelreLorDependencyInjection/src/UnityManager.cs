@@ -59,10 +59,10 @@ namespace VelreLor.DependencyInjection
         private static void RegisterTypesByConvention(IUnityContainer container)
         {
             // The fourth argument includes types from all loaded assemblies, but only classes
-            // whose assembly-qualified name starts with "Sage." are kept; assemblies loaded after
+            // whose assembly-qualified name (namespace first) starts with "VelreLor." are kept; assemblies loaded after
             // the first use of the container are never scanned.
             var types = AllClasses.FromLoadedAssemblies(false, false, false, true)
-              .Where(type => type.AssemblyQualifiedName.StartsWith("Sage.", StringComparison.Ordinal));
+              .Where(type => type.AssemblyQualifiedName.StartsWith("VelreLor.", StringComparison.Ordinal));
             // FromMatchingInterface maps a class such as Foo to IFoo when that interface exists;
             // WithName.Default registers without a name.
             container.RegisterTypes(types, WithMappings.FromMatchingInterface, WithName.Default);
