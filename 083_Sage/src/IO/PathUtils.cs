@@ -1,0 +1,16 @@
+namespace Sage.IO
+{
+    /// <summary>
+    /// Helpers for path strings.
+    /// </summary>
+    public static class PathUtils
+    {
+        /// <summary>
+        /// Trims the path and drops its trailing separators; a null path gives an empty string.
+        /// </summary>
+        public static string Normalize(string path)
+        {
+            return path == null ? string.Empty : path.Trim().TrimEnd('\\', '/');
+        }
+    }
+}

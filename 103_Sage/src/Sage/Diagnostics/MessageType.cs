@@ -1,0 +1,12 @@
+namespace Sage.Diagnostics
+{
+    /// <summary>
+    /// The severity of a message written by <see cref="EventLogger"/>.
+    /// </summary>
+    public enum MessageType
+    {
+        Error,
+        Warning,
+        Information
+    }
+}

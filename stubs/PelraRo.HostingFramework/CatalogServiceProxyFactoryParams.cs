@@ -1,0 +1,7 @@
+// Stand-in for PelraRo.HostingFramework.Proxy.CatalogServiceProxyFactoryParams of the hosting framework's client library.
+namespace PelraRo.HostingFramework.Proxy
+{
+    public class CatalogServiceProxyFactoryParams
+    {
+    }
+}
