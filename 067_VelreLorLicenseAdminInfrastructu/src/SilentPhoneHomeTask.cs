@@ -45,9 +45,9 @@ namespace VelreLor.LicenseAdmin.Infrastructure
         EventLogger.WriteMessage("", e.ToString(), MessageType.Error);
       }
 
-      // Any failure is logged and swallowed, so the task always reports Completed and returns
+      // Any failure is logged and swallowed, so the task always reports Finished and returns
       // true.
-      FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Completed));
+      FireUpdateTasksStatus(this, new TaskStatusEventArgs(TaskProperties.TaskId, HubTaskState.Finished));
 
       return true;
     }

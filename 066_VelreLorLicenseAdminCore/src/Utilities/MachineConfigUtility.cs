@@ -134,7 +134,7 @@ namespace VelreLor.LicenseAdmin.Core.Utilities
                 return;
             }
 
-            File.WriteAllText(accountingProgramDataLocation + "\\Accounting\\Misc\\CLIENT.TXT", clientId + Environment.NewLine);
+            System.IO.File.WriteAllText(accountingProgramDataLocation + "\\Accounting\\Misc\\CLIENT.TXT", clientId + Environment.NewLine);
         }
         #endregion Registry Functionality ---------------------------------
 
