@@ -1,19 +1,42 @@
 using System;
-using System.Diagnostics;
 
 namespace Sage.Diagnostics
 {
 	/// <summary>
-	/// Writes the errors of the Sage programs to the system's event log.
+	/// Records messages and exceptions of a source in the application log (see <see cref="Log"/>).
 	/// </summary>
 	public static class EventLogger
 	{
 		/// <summary>
-		/// Writes an exception to the event log, under the running program's name.
+		/// Writes a message under the given source with the severity of its type.
 		/// </summary>
+		/// <param name="source">The source of the message; may be empty.</param>
+		/// <param name="message">The message.</param>
+		/// <param name="type">The severity of the message.</param>
+		public static void WriteMessage(string source, string message, MessageType type)
+		{
+			var data = string.IsNullOrEmpty(source) ? message : source + ": " + message;
+			switch (type)
+			{
+				case MessageType.Error:
+					Log.Write(data, Log.Type.Error);
+					break;
+				case MessageType.Warning:
+					Log.Write(data, Log.Type.Warning);
+					break;
+				default:
+					Log.Write(data, Log.Type.Information);
+					break;
+			}
+		}
+
+		/// <summary>
+		/// Writes an exception, with its inner exceptions and stack trace.
+		/// </summary>
+		/// <param name="exception">The exception.</param>
 		public static void LogException(Exception exception)
 		{
-			EventLog.WriteEntry(AppDomain.CurrentDomain.FriendlyName, exception.ToString(), EventLogEntryType.Error);
+			Log.Exception(exception);
 		}
 	}
 }
