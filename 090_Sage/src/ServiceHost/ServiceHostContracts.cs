@@ -6,7 +6,6 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Threading;
-using Sage.Activation;
 using Sage.Diagnostics;
 
 #region ServiceHostBaseException
