@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using Xunit;
 
+// Sage.Diagnostics.Log and the DataRoot setting are process-wide: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Backend.Tests.SageBase
 {
 	/// <summary>

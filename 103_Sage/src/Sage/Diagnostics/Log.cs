@@ -454,7 +454,8 @@ namespace Sage.Diagnostics
 		{
 			StringBuilder sb = new StringBuilder(this.header.RecordBlockSize * 2);
 
-			sb.AppendFormat("",
+			// Marker 0x01, then the fields that ReadHeader and IsValidLogFile read back.
+			sb.AppendFormat("\u0001{0}\u001F{1}\u001F{2}\u001F{3}\u001F{4}\u001F{5}\u001F{6}\u001F{7}\u001F{8}\u001F{9}\u001F{10}" + RecordSeparator,
 				Convert.ToString(header.RecordBlockSize / 1024, 16),
 				header.ApplicationName,
 				header.ApplicationVersion,
@@ -1126,8 +1127,8 @@ namespace Sage.Diagnostics
 					sb.Clear();
 				}
 
-				// Start using the buffer
-				sb.Append(System.Environment.NewLine);
+				// Start using the buffer; records begin with CR LF on every platform, as ReadEntry expects
+				sb.Append("\r\n");
 
 				sb.Append(Convert.ToString(row_number, 16));
 				sb.Append(FieldSeparator);
