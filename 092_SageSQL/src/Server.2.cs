@@ -514,7 +514,7 @@ ORDER BY [Logins].[name]
 			using (Command command = sysCon.CreateCommand())
 				switch (authentication)
 				{
-					case Authentication.WindowsAuthentication:
+					case Authentication.Windows:
 						// DDL cannot take parameters, so the name is escaped for use inside
 						// brackets. A login created with FROM WINDOWS takes no password.
 						return command.ExecuteNonQuery(string.Format(CultureInfo.InvariantCulture, "CREATE LOGIN [{0}] FROM WINDOWS", name.EscapeBrackets()), progressController);

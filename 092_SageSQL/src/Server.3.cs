@@ -960,10 +960,10 @@ SELECT CAST(0 as bit)
 		/// <returns>The collation name.</returns>
 		public Collation GetCollation(ProgressControl progressController = null) {
 			lock (serverCollationLock) {
-				// Collation.Default marks "not yet read". After the first read the value is cached
+				// Collation.ServerDefault marks "not yet read". After the first read the value is cached
 				// for the lifetime of this instance. Enum.Parse throws if the server reports a
 				// collation that has no Collation member.
-				if (serverCollation == Collation.Default) {
+				if (serverCollation == Collation.ServerDefault) {
 					using (var master = GetMasterDatabase()) {
 						using (var connection = master.CreateConnection()) {
 							using (var command = connection.CreateCommand()) {
@@ -984,7 +984,7 @@ SELECT CAST(0 as bit)
 		/// <returns>The collation name.</returns>
 		public Collation GetCaseInsensitiveCollation(ProgressControl progressController = null) {
 			lock (this.serverCICollationLock) {
-				if (this.serverCICollation == Collation.Default) {
+				if (this.serverCICollation == Collation.ServerDefault) {
 					var name = GetCollation().ToString();
 					// This only turns a case-sensitive collation into its case-insensitive
 					// counterpart; a name without "_CS_" is kept as is. The resulting name must

@@ -5,6 +5,7 @@ using Sage.PersistentStorage.Interfaces;
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Json;
 using System.Security;
@@ -63,6 +64,28 @@ namespace Sage.SQL
                 CumulativeUpdate,
                 GeneralDistributionPackage,
                 QuickFixEngineering
+            }
+
+            // The first release (RTM) of each SQL Server version.
+            private static readonly VersionInformation[] knownVersions =
+            {
+                new VersionInformation(new Version(10, 0, 1600, 22), "SQL Server 2008 RTM", ReleaseType.ReleaseToManufacturing),
+                new VersionInformation(new Version(10, 50, 1600, 1), "SQL Server 2008 R2 RTM", ReleaseType.ReleaseToManufacturing),
+                new VersionInformation(new Version(11, 0, 2100, 60), "SQL Server 2012 RTM", ReleaseType.ReleaseToManufacturing),
+                new VersionInformation(new Version(12, 0, 2000, 8), "SQL Server 2014 RTM", ReleaseType.ReleaseToManufacturing),
+                new VersionInformation(new Version(13, 0, 1601, 5), "SQL Server 2016 RTM", ReleaseType.ReleaseToManufacturing),
+                new VersionInformation(new Version(14, 0, 1000, 169), "SQL Server 2017 RTM", ReleaseType.ReleaseToManufacturing),
+            };
+
+            /// <summary>
+            /// The known version equal to the given one, else the latest known one below it;
+            /// a version below every known one is described by its own number.
+            /// </summary>
+            public static VersionInformation GetClosestKnownVersion(Version version)
+            {
+                version = CleanVersion(version);
+                VersionInformation closest = knownVersions.Where(k => k.Version <= version).OrderBy(k => k.Version).LastOrDefault();
+                return closest ?? new VersionInformation(version, version.ToString(), ReleaseType.Unknown);
             }
 
             public static Version CleanVersion(Version v)

@@ -49,14 +49,14 @@ namespace Sage.SQL.Exceptions
                 // The version is cleaned first so that the closest-version lookup gets a
                 // normalised value.
                 sourceVersion = Serv.VersionInformation.CleanVersion(sourceVersion);
-                SourceVersion = Serv.Version.GetClosestKnownVersion(sourceVersion);
+                SourceVersion = Serv.VersionInformation.GetClosestKnownVersion(sourceVersion);
             }
 
             Version destinationVersion = null;
             if (Version.TryParse(envelope[1].Value, out destinationVersion))
             {
                 destinationVersion = Serv.VersionInformation.CleanVersion(destinationVersion);
-                DestinationVersion = Serv.Version.GetClosestKnownVersion(destinationVersion);
+                DestinationVersion = Serv.VersionInformation.GetClosestKnownVersion(destinationVersion);
             }
         }
     }

@@ -5,5 +5,6 @@ namespace Sage.PersistentStorage.Interfaces
 	/// </summary>
 	public interface ITransaction
 	{
+		ICommand CreateICommand();
 	}
 }
