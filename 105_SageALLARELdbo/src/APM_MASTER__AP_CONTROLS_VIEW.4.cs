@@ -2,7 +2,6 @@ namespace Sage.ALLAREL.dbo
 {
     using System;
     
-    [System.CodeDom.Compiler.GeneratedCode("Thoth", "1.0.0.0")]
     public partial class APM_MASTER__AP_CONTROLS_VIEW : Sage.SQL.GuidRecord, Sage.PersistentStorage.Interfaces.IPOCOCommon
     {
         [Newtonsoft.Json.JsonIgnore()]

@@ -8,7 +8,6 @@ namespace Sage.ALLAREL.dbo
     using Sage.PersistentStorage.Interfaces;
     using Newtonsoft.Json;
     
-    [GeneratedCode("Thoth", "1.0.0.0")]
     public partial class APM_MASTER__AP_CONTROLS_VIEW : GuidRecord, IPOCOCommon
     {
         [JsonIgnore]

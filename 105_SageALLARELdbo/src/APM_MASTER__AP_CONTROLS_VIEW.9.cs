@@ -5,7 +5,6 @@ using System.CodeDom.Compiler;
 
 namespace Sage.ALLAREL.dbo
 {
-    [GeneratedCode("Thoth", "1.0.0.0")]
     public partial class APM_MASTER__AP_CONTROLS_VIEW : GuidRecord, IPOCOCommon
     {
         /// <summary>

@@ -5,7 +5,6 @@ using Sage.SQL;
 using Sage.PersistentStorage.Interfaces;
 
 namespace Sage.ALLAREL.dbo {
-    [GeneratedCode("Thoth", "1.0.0.0")]
     public partial class APM_MASTER__AP_CONTROLS_VIEW : GuidRecord, IPOCOCommon {
         private DateTime? _Year_Ending_Date;
         private DateTime? _Year_Ending_Date_1099;

@@ -3,11 +3,8 @@ namespace Sage.ALLAREL.dbo
    using System;
    using System.Data;
 
-   using Sage.SQL.DbProvider;
    using Sage.SQL;
 
-   using Sage.Library.ExtensionMethods;
-   using Sage.Library.Utility;
    using Sage.PersistentStorage.Interfaces;
 
    using Newtonsoft.Json;

@@ -1,7 +1,5 @@
 using Sage.PersistentStorage;
-using Sage.PersistentStorage.DataAccess;
 using Sage.PersistentStorage.Interfaces;
-using Sage.PersistentStorage.Querying;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -8,11 +8,9 @@ using Sage.SQL;
 using Sage.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Collections;
-using Sage.Application.Security;
 using System.ComponentModel;
 using Sage.PersistentStorage.Interfaces;
 using System.Dynamic;
-using Sage.Data;
 using Sage.ALLAREL;
 
 namespace Sage.ALLAREL.dbo

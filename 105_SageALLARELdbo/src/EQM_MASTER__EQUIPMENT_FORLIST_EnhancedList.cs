@@ -6,7 +6,6 @@ using System.Linq;
 
 namespace Sage.ALLAREL.dbo
 {
-	[GeneratedCode("Thoth", "1.0.0.0")]
 	public partial class EQM_MASTER__EQUIPMENT_FORLIST
 	{
 

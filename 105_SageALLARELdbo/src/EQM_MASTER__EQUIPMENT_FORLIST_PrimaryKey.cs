@@ -1,9 +1,9 @@
 using System;
 using System.CodeDom.Compiler;
+using Sage.SQL;
 
 namespace Sage.ALLAREL.dbo
 {
-	[GeneratedCode("Thoth", "1.0.0.0")]
 	public partial class EQM_MASTER__EQUIPMENT_FORLIST
 	{
 		public new class PrimaryKey : GuidRecord.PrimaryKey

@@ -6,7 +6,6 @@ using Sage.PersistentStorage.Interfaces;
 
 namespace Sage.ALLAREL.dbo
 {
-	[GeneratedCode("Thoth", "1.0.0.0")]
 	public partial class EQM_MASTER__EQUIPMENT_FORLIST
 	{
 		public class PrimaryKeyContainer : SortedDictionary<EQM_MASTER__EQUIPMENT_FORLIST.PrimaryKey, EQM_MASTER__EQUIPMENT_FORLIST>

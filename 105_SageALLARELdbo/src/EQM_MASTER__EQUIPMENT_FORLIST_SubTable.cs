@@ -4,7 +4,6 @@ using Sage.PersistentStorage.Interfaces;
 
 namespace Sage.ALLAREL.dbo
 {
-	[GeneratedCode("Thoth", "1.0.0.0")]
 	public partial class EQM_MASTER__EQUIPMENT_FORLIST
 	{
 		public class SubTable : Sage.SQL.Table

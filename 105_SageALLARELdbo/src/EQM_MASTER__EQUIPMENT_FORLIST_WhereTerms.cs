@@ -7,7 +7,6 @@ using System.Linq;
 
 namespace Sage.ALLAREL.dbo
 {
-	[GeneratedCode("Thoth", "1.0.0.0")]
 	public partial class EQM_MASTER__EQUIPMENT_FORLIST
 	{
 		public class WhereTerms : List<EQM_MASTER__EQUIPMENT_FORLIST.WhereTerm>

@@ -3,27 +3,15 @@ namespace Sage.ALLAREL.dbo {
     using System.CodeDom.Compiler;
     using System.Collections;
     using System.Collections.Generic;
-    using System.DateTimeExtensions;
     using System.Diagnostics;
     using System.Linq;
     using System.Linq.Expressions;
     using System.Text.RegularExpressions;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using Sage.Foundation;
-    using Sage.Foundation.ExtensionMethods;
-    using Sage.Foundation.PublishSubscribeMessaging;
-    using Sage.Foundation.PublishSubscribeMessaging.Messages.AddIn.DbConfig;
-    using Sage.Foundation.Security;
-    using Sage.Integration.Messages.Exceptions;
     using Sage.PersistentStorage;
-    using Sage.PersistentStorage.Common;
-    using Sage.PersistentStorage.Common.Messages.AddIn;
-    using Sage.PersistentStorage.Common.Messages.AddIn.ExceptionAndStatus;
     using Sage.PersistentStorage.Interfaces;
-    using Sage.QueryProcessor.Messages.AddIn.Execute;
     using Sage.SQL;
-    using Sage.Threading.Messages.Messages.AddIn;
     using Sage.Threading.Tasks;
     
     

@@ -13,12 +13,10 @@ namespace Sage.ALLAREL.dbo
     using global::Sage.Threading.Tasks;
 
     using global::Sage.SQL;
-    using global::Sage.SQL.Definitions;
     using global::Sage.ExtensionMethods;
 
     using global::Sage.PersistentStorage;
     using global::Sage.PersistentStorage.Interfaces;
-    using global::Sage.PersistentStorage.Linq;
 
     using global::System.Runtime.Serialization;
     using Newtonsoft.Json;

@@ -7,25 +7,11 @@ namespace Sage.ALLAREL.dbo
     using System.Linq.Expressions;
     using System.Xml.Serialization;
     using Sage.ExtensionMethods;
-    using Sage.Globalization;
     using Sage.PersistentStorage.Interfaces;
-    using Sage.PersistentStorage.Interfaces.Expressions;
-    using Sage.PersistentStorage.Expressions;
-    using Sage.PersistentStorage.Expressions.Common;
-    using Sage.PersistentStorage.JIT;
-    using Sage.PersistentStorage.JIT.Queries;
-    using Sage.PersistentStorage.JIT.Relationships;
-    using Sage.PersistentStorage.JIT.Relationships.BusinessObjects;
-    using Sage.PersistentStorage.JIT.Relationships.LookupOptions;
-    using Sage.PersistentStorage.JIT.Relationships.Throughputs;
-    using Sage.PersistentStorage.Registry;
-    using Sage.PersistentStorage.Tables;
     using Sage.SQL;
-    using Sage.SQL.Schematic;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Serialization;
     
-    using Sage.PersistentStorage.Registry.Commands.sqlb;
 
 
     public partial class GLM_MASTER__FISCAL_CONTROLS_VIEW : GuidRecord, IPOCOCommon

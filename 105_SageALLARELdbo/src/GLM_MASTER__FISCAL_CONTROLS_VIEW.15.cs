@@ -3,10 +3,8 @@ namespace Sage.ALLAREL.dbo
 	using System;
 	using System.Data.SqlClient;
 
-	using Sage.SQL.Extensions;
 	using Sage.PersistentStorage.Interfaces;
 	
-[System.CodeDom.Compiler.GeneratedCode("Thoth", "1.0.0.0")]
 	public partial class GLM_MASTER__FISCAL_CONTROLS_VIEW : Sage.SQL.GuidRecord, Sage.PersistentStorage.Interfaces.IPOCOCommon
 	{
 

@@ -2,14 +2,12 @@ using System;
 using Sage.SQL;
 using Sage.PersistentStorage;
 using Sage.ExtensionMethods;
-using Sage.PersistentStorage.Exceptions;
 
 namespace Sage.ALLAREL.dbo
 {
-    [System.CodeDom.Compiler.GeneratedCode("Thoth", "1.0.0.0")]
     public partial class GLM_MASTER__FISCAL_CONTROLS_VIEW : GuidRecord, Sage.PersistentStorage.Interfaces.IPOCOCommon
     {
-        public class ColumnInformation
+        public partial class ColumnInformation
         {
             public static readonly Column _Id = new Column("_Id", Datatype.UniqueIdentifier, false);
             public static readonly Column _RowVersion = new Column("_RowVersion", Datatype.VarBinary, false);

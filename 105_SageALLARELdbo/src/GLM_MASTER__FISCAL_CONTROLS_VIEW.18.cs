@@ -6,7 +6,6 @@ using Sage.PersistentStorage.Interfaces;
 
 namespace Sage.ALLAREL.dbo
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Thoth", "1.0.0.0")]
     public partial class GLM_MASTER__FISCAL_CONTROLS_VIEW : Sage.SQL.GuidRecord,Sage.PersistentStorage.Interfaces.IPOCOCommon
 	{
 		#region Enum Definitions

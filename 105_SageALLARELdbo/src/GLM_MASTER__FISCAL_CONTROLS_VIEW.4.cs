@@ -2,7 +2,6 @@ namespace Sage.ALLAREL.dbo
 {
     using System;
 	using Sage.ExtensionMethods;
-	using Sage.ExtensionMethods.Data;
 	using System.Data.SqlClient;
     using Sage.SQL;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Sage.PersistentStorage;
-using Sage.PersistentStorage.Entity;
 using Sage.PersistentStorage.Interfaces;
 using Sage.SQL;
 

@@ -7,12 +7,8 @@ namespace Sage.ALLAREL.dbo
 	using System.Xml.Serialization;
 	using Sage.SQL;
 	using Newtonsoft.Json;
-	using Sage.Formatters.Interfaces;
 	using Sage.PersistentStorage.Interfaces;
-	using Sage.TransactionLogging;
-	using Sage.CommerceConnectors.Utilities;
 
-	[System.CodeDom.Compiler.GeneratedCode("Thoth", "1.0.0.0")]
 	public partial class GLM_MASTER__FISCAL_CONTROLS_VIEW : GuidRecord, IPOCOCommon
 	{
 		/// <summary>

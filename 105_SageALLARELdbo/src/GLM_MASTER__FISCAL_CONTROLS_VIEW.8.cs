@@ -8,14 +8,10 @@ namespace Sage.ALLAREL.dbo
     using System.Text.RegularExpressions;
     using Newtonsoft.Json;
     using Sage.Diagnostics;
-    using Sage.Diagnostics.Core;
     using Sage.ExtensionMethods;
     using Sage.PersistentStorage;
     using Sage.PersistentStorage.Interfaces;
     using Sage.SQL;
-    using Sage.SQL.PSE;
-    using Sage.SQL.SysViews;
-    using Sage.SQL.Validation;
     using Sage.Threading.Tasks;
 
 

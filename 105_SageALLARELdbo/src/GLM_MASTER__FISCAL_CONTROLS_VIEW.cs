@@ -6,17 +6,11 @@ using System.Data.Common;
 using System.Dynamic;
 using System.Resources;
 using Newtonsoft.Json;
-using Sage.PersistentStorage.Attributes;
 using Sage.PersistentStorage.Interfaces;
-using Sage.SQL.Data;
-using Sage.SQL.Data.Interfaces;
-using Sage.SQL.pSQL;
-using Sage.SQL.SysConfig;
 using System;
 
 namespace Sage.ALLAREL.dbo
 {
-	[System.CodeDom.Compiler.GeneratedCode("Thoth", "1.0.0.0")]
 	public partial class GLM_MASTER__FISCAL_CONTROLS_VIEW : Sage.SQL.GuidRecord, Sage.PersistentStorage.Interfaces.IPOCOCommon
 	{
 		#region member variables

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Sage.ExtensionMethods.String;
 using Sage.PersistentStorage.Interfaces;
 using Sage.SQL;
 using Sage.Threading.Tasks;

@@ -7,7 +7,6 @@ using Sage.Threading.Tasks;
 using Sage.SQL;
 using System.Text.RegularExpressions;
 using System.Collections;
-using Sage.PersistentStorage.Utilities;
 using Sage.ExtensionMethods;
 using System.CodeDom.Compiler;
 using Newtonsoft.Json;

@@ -7,9 +7,7 @@ namespace Sage.ALLAREL.dbo
 	using System.Collections.Generic;
 	using Newtonsoft.Json;
 	using Sage.SQL;
-	using Sage.SQL.DataAccess;
 	
-	using Sage.SQL.ExtensionMethods;
 	using Sage.PersistentStorage.Interfaces;
 	
 	[GeneratedCode("Thoth","1.0.0.0")]

@@ -10,7 +10,6 @@ namespace Sage.ALLAREL.dbo
     using Sage.PersistentStorage.Interfaces;
     using Newtonsoft.Json;
 
-    [GeneratedCodeAttribute("Thoth", "1.0.0.0")]
     public partial class PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View : GuidRecord, IPOCOCommon
     {
 

@@ -1,7 +1,6 @@
 namespace Sage.ALLAREL.dbo
 {
 	using Linq = System.Linq.Expressions;
-	using Sage.ExtensionMethods.LinqExpressions;
 	using System;
 	using System.CodeDom.Compiler;
 	using System.Collections.Generic;
@@ -16,12 +15,10 @@ namespace Sage.ALLAREL.dbo
 	using Newtonsoft.Json;
 	using Sage.SQL;
 	using Sage.PersistentStorage.Interfaces;
-	using Sage.SQL.JoinPermissions;
 	
     /// <summary>
     /// This class provides full access to all columns, internal data and metadata on the SQL '[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View]' table.
     /// </summary>
-	[GeneratedCode("Thoth", "1.0.0.0")]
 	public partial class PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View : GuidRecord, IPOCOCommon
 	{
         /// <summary>

@@ -10,10 +10,8 @@ using System.ComponentModel;
 using System.CodeDom.Compiler;
 using Sage.ExtensionMethods;
 using Sage.SQL;
-using Sage.SQL.Extensions;
 using Sage.Threading;
 using Sage.PersistentStorage;
-using Sage.PersistentStorage.Extensions;
 using Sage.PersistentStorage.Interfaces;
 
 namespace Sage.ALLAREL.dbo

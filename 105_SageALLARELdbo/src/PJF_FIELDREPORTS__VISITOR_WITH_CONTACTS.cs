@@ -1,4 +1,3 @@
-using static Sage.ExtensionMethods.Assertions;
 namespace Sage.ALLAREL.dbo
 {
     using System;
@@ -7,8 +6,6 @@ namespace Sage.ALLAREL.dbo
     using System.Text.RegularExpressions;
     using Newtonsoft.Json;
     using Sage.ExtensionMethods;
-    using Sage.ExtensionMethods.Disposal;
-    using Sage.ExtensionMethods.Progression;
     using Sage.PersistentStorage.Interfaces;
     using Sage.Threading;
     using Sage.Threading.Tasks;

@@ -9,14 +9,9 @@ using Newtonsoft.Json;
 
 using Sage;
 using Sage.Threading;
-using Sage.Threading.Collections;
 using Sage.Threading.Tasks;
 using Sage.PersistentStorage;
-using Sage.PersistentStorage.Cursors;
-using Sage.PersistentStorage.Cursors.ServiceModel;
 using Sage.PersistentStorage.Interfaces;
-using Sage.PersistentStorage.Staging;
-using Sage.PersistentStorage.Linq;
 using Sage.SQL;
 
 namespace Sage.ALLAREL.dbo

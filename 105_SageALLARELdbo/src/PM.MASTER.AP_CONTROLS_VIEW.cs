@@ -4,7 +4,6 @@ using Sage.SQL;
 
 namespace Sage.ALLAREL.dbo
 {
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Thoth", "1.0.0.0")]
 	public partial class APM_MASTER__AP_CONTROLS_VIEW : GuidRecord, Sage.PersistentStorage.Interfaces.IPOCOCommon
 	{
 		public APM_MASTER__AP_CONTROLS_VIEW()

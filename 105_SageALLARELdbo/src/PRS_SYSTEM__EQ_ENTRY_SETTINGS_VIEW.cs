@@ -5,12 +5,8 @@ using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Sage.SQL;
 using Sage.PersistentStorage;
-using Sage.PersistentStorage.Caching;
 using Sage.PersistentStorage.Interfaces;
 using Sage.Threading.Tasks;
-using Sage.ExtensionMethods.Time;
-using Sage.ExtensionMethods.Data;
-using Sage.ExtensionMethods.Span;
 
 namespace Sage.ALLAREL.dbo
 {

@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Sage.ExtensionMethods;
 using Sage.PersistentStorage;
-using Sage.PersistentStorage.Exceptions;
 using Sage.PersistentStorage.Interfaces;
 using Sage.SQL;
 using Sage.Threading.Tasks;

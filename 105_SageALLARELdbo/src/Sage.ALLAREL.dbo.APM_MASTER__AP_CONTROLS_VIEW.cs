@@ -4,7 +4,6 @@ namespace Sage.ALLAREL.dbo
   using Sage.ExtensionMethods; 
   using Newtonsoft.Json; 
   using System.CodeDom.Compiler;
-  using Sage.PersistentStorage.Attributes;
   using Sage.PersistentStorage.Interfaces;
  
   

@@ -4,12 +4,9 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Linq;
-using Sage.Data.Dynamic;
 using Sage.SQL;
 using Sage.Threading.Tasks;
 using Sage.PersistentStorage.Interfaces;
-using Sage.PersistentStorage.Models;
-using Sage.PersistentStorage.Models.Documents;
 
 namespace Sage.ALLAREL.dbo
 {
