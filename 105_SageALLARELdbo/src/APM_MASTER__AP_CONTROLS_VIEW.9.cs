@@ -16,7 +16,7 @@ namespace Sage.ALLAREL.dbo
             {
                 switch (column)
                 {
-                    case IndexedSQLColumns.Id: return _Id;
+                    case IndexedSQLColumns._Id: return _Id;
                 }
                 throw new InvalidOperationException("Unknown indexed SQL column Name");
             }

@@ -1992,7 +1992,7 @@ EXEC [dbo].[AddressBookDistributionListView¦B¦_Ids] @_Ids;";
 			public override string ToString()
 			{
 				if (0 == this.Count) return string.Empty;
-				string result = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+				string result = string.Format("ORDER BY {0}", string.Join(", ", this));
 				if (this.Skip != 0 || this.Take != int.MaxValue)
 				{
 					result += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", this.Skip, this.Take);

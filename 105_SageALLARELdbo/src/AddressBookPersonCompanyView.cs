@@ -1490,7 +1490,7 @@ EXEC [dbo].[AddressBookPersonCompanyView¦B¦_Ids] @_Ids;",
 				{
 					return string.Empty;
 				}
-				string escapedTerms = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+				string escapedTerms = string.Format("ORDER BY {0}", string.Join(", ", this));
 				if(Skip != 0 || Take != int.MaxValue)
 				{
 					escapedTerms += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", Skip, Take);

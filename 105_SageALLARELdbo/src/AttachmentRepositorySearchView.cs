@@ -1747,7 +1747,7 @@ EXEC [dbo].[AttachmentRepositorySearchView¦B¦_Ids] @_Ids;", whereTerms, orderB
             public override string ToString()
             {
                 if (this.Count == 0) return string.Empty;
-                string orderBy = string.Format("ORDER BY {0}", string.Join(", ", ToArray()));
+                string orderBy = string.Format("ORDER BY {0}", string.Join(", ", this));
                 if (Skip != 0 || Take != Int32.MaxValue)
                 {
                     orderBy += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", Skip, Take);

@@ -1593,7 +1593,7 @@ EXEC [dbo].[BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW¦B¦_Ids] @_Ids;"
 			{
 				if (Count == 0) { return string.Empty; }
 
-				string orderBy = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+				string orderBy = string.Format("ORDER BY {0}", string.Join(", ", this));
 
 				if (Skip != 0 || Take != int.MaxValue)
 				{

@@ -1947,7 +1947,7 @@ namespace Sage.ALLAREL.dbo
           return string.Empty;
         }
 
-        string orderByClause = string.Format( "ORDER BY {0}", string.Join( ", ", this.ToArray() ) );
+        string orderByClause = string.Format( "ORDER BY {0}", string.Join( ", ", this ) );
 
         if (this.Skip != 0 || this.Take != Int32.MaxValue)
         {

@@ -4522,7 +4522,7 @@ EXEC [dbo].[COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;";
             public override string ToString()
             {
                 if (this.Count == 0) return string.Empty;
-                string s = $"ORDER BY {string.Join(", ", this.ToArray())}";
+                string s = $"ORDER BY {string.Join(", ", this)}";
                 if (Skip != 0 || Take != int.MaxValue)
                     s += $" OFFSET {Skip} ROWS FETCH NEXT {Take} ROWS ONLY";
                 return s;

@@ -922,7 +922,7 @@ namespace Sage.ALLAREL.dbo
                     return string.Empty;
                 }
 
-                string term = $"ORDER BY {string.Join(", ", this.ToArray())}";
+                string term = $"ORDER BY {string.Join(", ", this)}";
                 if (Skip != 0 || Take != Int32.MaxValue)
                 {
                     term += $" OFFSET {Skip} ROWS FETCH NEXT {Take} ROWS ONLY";

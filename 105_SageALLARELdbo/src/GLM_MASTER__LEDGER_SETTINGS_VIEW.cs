@@ -1406,7 +1406,7 @@ EXEC [dbo].[GLM_MASTER__LEDGER_SETTINGS_VIEW¦B¦_Ids] @_Ids;";
             public override string ToString()
             {
                 if (Count == 0) return string.Empty;
-                var result = $"ORDER BY {string.Join(", ", ToArray())}";
+                var result = $"ORDER BY {string.Join(", ", this)}";
                 if (Skip != 0 || Take != int.MaxValue)
                 {
                     result += $" OFFSET {Skip} ROWS FETCH NEXT {Take} ROWS ONLY";

@@ -1695,7 +1695,7 @@ namespace Sage.ALLAREL.dbo
                 }
                 else
                 {
-                    var orderBy = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+                    var orderBy = string.Format("ORDER BY {0}", string.Join(", ", this));
                     
                     if(Skip != 0 || Take != int.MaxValue)
                     {

@@ -3038,7 +3038,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;", whe
 				{
 					return string.Empty;
 				}
-				string ret = string.Format("ORDER BY {0}", string.Join(", ", ToArray()));
+				string ret = string.Format("ORDER BY {0}", string.Join(", ", this));
 				if (Skip != 0 || Take != Int32.MaxValue)
 				{
 					ret += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", Skip, Take);

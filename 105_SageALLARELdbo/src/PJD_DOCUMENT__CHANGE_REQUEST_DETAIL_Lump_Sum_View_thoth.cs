@@ -91,211 +91,211 @@ namespace Sage.ALLAREL.dbo
                 switch (column)
                 {
                     case SQLColumns._Id:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View._Id;
+                        return ColumnInformation._Id;
                     case SQLColumns._RowVersion:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View._RowVersion;
+                        return ColumnInformation._RowVersion;
                     case SQLColumns.Change_Request_Detail_Index:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Change_Request_Detail_Index;
+                        return ColumnInformation.Change_Request_Detail_Index;
                     case SQLColumns.Change_Request_Index:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Change_Request_Index;
+                        return ColumnInformation.Change_Request_Index;
                     case SQLColumns.Sequence:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Sequence;
+                        return ColumnInformation.Sequence;
                     case SQLColumns.Contract:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Contract;
+                        return ColumnInformation.Contract;
                     case SQLColumns.Contract_Item:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Contract_Item;
+                        return ColumnInformation.Contract_Item;
                     case SQLColumns.Extra:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Extra;
+                        return ColumnInformation.Extra;
                     case SQLColumns.Cost_Code:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Cost_Code;
+                        return ColumnInformation.Cost_Code;
                     case SQLColumns.Spec_Section:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Spec_Section;
+                        return ColumnInformation.Spec_Section;
                     case SQLColumns.Item_Number:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Item_Number;
+                        return ColumnInformation.Item_Number;
                     case SQLColumns.Description:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Description;
+                        return ColumnInformation.Description;
                     case SQLColumns.Type:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Type;
+                        return ColumnInformation.Type;
                     case SQLColumns.Date:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Date;
+                        return ColumnInformation.Date;
                     case SQLColumns.Quantity:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Quantity;
+                        return ColumnInformation.Quantity;
                     case SQLColumns.Unit_Of_Measure:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Unit_Of_Measure;
+                        return ColumnInformation.Unit_Of_Measure;
                     case SQLColumns.Production_Units:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Production_Units;
+                        return ColumnInformation.Production_Units;
                     case SQLColumns.Production_Unit_Descript:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Production_Unit_Descript;
+                        return ColumnInformation.Production_Unit_Descript;
                     case SQLColumns.Labor_Category:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Labor_Category;
+                        return ColumnInformation.Labor_Category;
                     case SQLColumns.Labor_Quantity:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Labor_Quantity;
+                        return ColumnInformation.Labor_Quantity;
                     case SQLColumns.Labor_Unit_Of_Measure:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Labor_Unit_Of_Measure;
+                        return ColumnInformation.Labor_Unit_Of_Measure;
                     case SQLColumns.Labor_Price_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Labor_Price_Per_Unit;
+                        return ColumnInformation.Labor_Price_Per_Unit;
                     case SQLColumns.Labor_Price:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Labor_Price;
+                        return ColumnInformation.Labor_Price;
                     case SQLColumns.Labor_Cost_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Labor_Cost_Per_Unit;
+                        return ColumnInformation.Labor_Cost_Per_Unit;
                     case SQLColumns.Labor_Cost:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Labor_Cost;
+                        return ColumnInformation.Labor_Cost;
                     case SQLColumns.Material_Category:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Material_Category;
+                        return ColumnInformation.Material_Category;
                     case SQLColumns.Material_Quantity:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Material_Quantity;
+                        return ColumnInformation.Material_Quantity;
                     case SQLColumns.Material_Unit_Of_Measure:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Material_Unit_Of_Measure;
+                        return ColumnInformation.Material_Unit_Of_Measure;
                     case SQLColumns.Material_Price_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Material_Price_Per_Unit;
+                        return ColumnInformation.Material_Price_Per_Unit;
                     case SQLColumns.Material_Price:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Material_Price;
+                        return ColumnInformation.Material_Price;
                     case SQLColumns.Material_Cost_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Material_Cost_Per_Unit;
+                        return ColumnInformation.Material_Cost_Per_Unit;
                     case SQLColumns.Material_Cost:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Material_Cost;
+                        return ColumnInformation.Material_Cost;
                     case SQLColumns.Equipment_Category:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Equipment_Category;
+                        return ColumnInformation.Equipment_Category;
                     case SQLColumns.Equipment_Quantity:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Equipment_Quantity;
+                        return ColumnInformation.Equipment_Quantity;
                     case SQLColumns.Equipment_Unit_Of_Measure:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Equipment_Unit_Of_Measure;
+                        return ColumnInformation.Equipment_Unit_Of_Measure;
                     case SQLColumns.Equipment_Price_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Equipment_Price_Per_Unit;
+                        return ColumnInformation.Equipment_Price_Per_Unit;
                     case SQLColumns.Equipment_Price:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Equipment_Price;
+                        return ColumnInformation.Equipment_Price;
                     case SQLColumns.Equipment_Cost_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Equipment_Cost_Per_Unit;
+                        return ColumnInformation.Equipment_Cost_Per_Unit;
                     case SQLColumns.Equipment_Cost:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Equipment_Cost;
+                        return ColumnInformation.Equipment_Cost;
                     case SQLColumns.Subcontract_Category:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Subcontract_Category;
+                        return ColumnInformation.Subcontract_Category;
                     case SQLColumns.Subcontract_Quantity:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Subcontract_Quantity;
+                        return ColumnInformation.Subcontract_Quantity;
                     case SQLColumns.Subcontract_Unit_Of_Measure:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Subcontract_Unit_Of_Measure;
+                        return ColumnInformation.Subcontract_Unit_Of_Measure;
                     case SQLColumns.Subcontract_PriceUnit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Subcontract_PriceUnit;
+                        return ColumnInformation.Subcontract_PriceUnit;
                     case SQLColumns.Subcontract_Price:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Subcontract_Price;
+                        return ColumnInformation.Subcontract_Price;
                     case SQLColumns.Subcontract_Cost_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Subcontract_Cost_Per_Unit;
+                        return ColumnInformation.Subcontract_Cost_Per_Unit;
                     case SQLColumns.Subcontract_Cost:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Subcontract_Cost;
+                        return ColumnInformation.Subcontract_Cost;
                     case SQLColumns.Other_Category:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Other_Category;
+                        return ColumnInformation.Other_Category;
                     case SQLColumns.Other_Quantity:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Other_Quantity;
+                        return ColumnInformation.Other_Quantity;
                     case SQLColumns.Other_Unit_Of_Measure:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Other_Unit_Of_Measure;
+                        return ColumnInformation.Other_Unit_Of_Measure;
                     case SQLColumns.Other_Price_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Other_Price_Per_Unit;
+                        return ColumnInformation.Other_Price_Per_Unit;
                     case SQLColumns.Other_Price:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Other_Price;
+                        return ColumnInformation.Other_Price;
                     case SQLColumns.Other_Cost_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Other_Cost_Per_Unit;
+                        return ColumnInformation.Other_Cost_Per_Unit;
                     case SQLColumns.Other_Cost:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Other_Cost;
+                        return ColumnInformation.Other_Cost;
                     case SQLColumns.Overhead_Category:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Overhead_Category;
+                        return ColumnInformation.Overhead_Category;
                     case SQLColumns.Overhead_Quantity:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Overhead_Quantity;
+                        return ColumnInformation.Overhead_Quantity;
                     case SQLColumns.Overhead_Unit_Of_Measure:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Overhead_Unit_Of_Measure;
+                        return ColumnInformation.Overhead_Unit_Of_Measure;
                     case SQLColumns.Overhead_Price_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Overhead_Price_Per_Unit;
+                        return ColumnInformation.Overhead_Price_Per_Unit;
                     case SQLColumns.Overhead_Price:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Overhead_Price;
+                        return ColumnInformation.Overhead_Price;
                     case SQLColumns.Overhead_Cost_Per_Unit:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Overhead_Cost_Per_Unit;
+                        return ColumnInformation.Overhead_Cost_Per_Unit;
                     case SQLColumns.Overhead_Cost:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Overhead_Cost;
+                        return ColumnInformation.Overhead_Cost;
                     case SQLColumns.Total_Price:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Total_Price;
+                        return ColumnInformation.Total_Price;
                     case SQLColumns.Total_Cost:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Total_Cost;
+                        return ColumnInformation.Total_Cost;
                     case SQLColumns.Requested_Date:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Requested_Date;
+                        return ColumnInformation.Requested_Date;
                     case SQLColumns.Response_Due_Date:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Response_Due_Date;
+                        return ColumnInformation.Response_Due_Date;
                     case SQLColumns.Reference_Number:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Reference_Number;
+                        return ColumnInformation.Reference_Number;
                     case SQLColumns.Price_Date:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Price_Date;
+                        return ColumnInformation.Price_Date;
                     case SQLColumns.Vendor_Price:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Vendor_Price;
+                        return ColumnInformation.Vendor_Price;
                     case SQLColumns.Received_From_Vendor_On:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Received_From_Vendor_On;
+                        return ColumnInformation.Received_From_Vendor_On;
                     case SQLColumns.Schedule_Impact:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Schedule_Impact;
+                        return ColumnInformation.Schedule_Impact;
                     case SQLColumns.No_Impact:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.No_Impact;
+                        return ColumnInformation.No_Impact;
                     case SQLColumns.Vendor:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Vendor;
+                        return ColumnInformation.Vendor;
                     case SQLColumns.Vendor_Contact:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Vendor_Contact;
+                        return ColumnInformation.Vendor_Contact;
                     case SQLColumns.Vendor_Contact_ID:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Vendor_Contact_ID;
+                        return ColumnInformation.Vendor_Contact_ID;
                     case SQLColumns.Commitment:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Commitment;
+                        return ColumnInformation.Commitment;
                     case SQLColumns.Comments:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Comments;
+                        return ColumnInformation.Comments;
                     case SQLColumns.Cd_Misc:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Cd_Misc;
+                        return ColumnInformation.Cd_Misc;
                     case SQLColumns.Cd_Misc_Date:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Cd_Misc_Date;
+                        return ColumnInformation.Cd_Misc_Date;
                     case SQLColumns.Cd_Misc_Text:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Cd_Misc_Text;
+                        return ColumnInformation.Cd_Misc_Text;
                     case SQLColumns.Cd_Misc_List:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Cd_Misc_List;
+                        return ColumnInformation.Cd_Misc_List;
                     case SQLColumns.Cd_Misc_Amount:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Cd_Misc_Amount;
+                        return ColumnInformation.Cd_Misc_Amount;
                     case SQLColumns.Cd_Misc_Contact:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Cd_Misc_Contact;
+                        return ColumnInformation.Cd_Misc_Contact;
                     case SQLColumns.Cd_Misc_Contact_ID:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Cd_Misc_Contact_ID;
+                        return ColumnInformation.Cd_Misc_Contact_ID;
                     case SQLColumns.User_La_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_La_Amt;
+                        return ColumnInformation.User_La_Amt;
                     case SQLColumns.User_La_Cost_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_La_Cost_Amt;
+                        return ColumnInformation.User_La_Cost_Amt;
                     case SQLColumns.User_Ma_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_Ma_Amt;
+                        return ColumnInformation.User_Ma_Amt;
                     case SQLColumns.User_Ma_Cost_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_Ma_Cost_Amt;
+                        return ColumnInformation.User_Ma_Cost_Amt;
                     case SQLColumns.User_Eq_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_Eq_Amt;
+                        return ColumnInformation.User_Eq_Amt;
                     case SQLColumns.User_Eq_Cost_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_Eq_Cost_Amt;
+                        return ColumnInformation.User_Eq_Cost_Amt;
                     case SQLColumns.User_Su_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_Su_Amt;
+                        return ColumnInformation.User_Su_Amt;
                     case SQLColumns.User_Su_Cost_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_Su_Cost_Amt;
+                        return ColumnInformation.User_Su_Cost_Amt;
                     case SQLColumns.User_Ot_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_Ot_Amt;
+                        return ColumnInformation.User_Ot_Amt;
                     case SQLColumns.User_Cost_Ot_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_Cost_Ot_Amt;
+                        return ColumnInformation.User_Cost_Ot_Amt;
                     case SQLColumns.User_Ov_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_Ov_Amt;
+                        return ColumnInformation.User_Ov_Amt;
                     case SQLColumns.User_Cost_Ov_Amt:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.User_Cost_Ov_Amt;
+                        return ColumnInformation.User_Cost_Ov_Amt;
                     case SQLColumns.Commitment_CO:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Commitment_CO;
+                        return ColumnInformation.Commitment_CO;
                     case SQLColumns.Commitment_CO_Index:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Commitment_CO_Index;
+                        return ColumnInformation.Commitment_CO_Index;
                     case SQLColumns.Commitment_CO_Detail_Index:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Commitment_CO_Detail_Index;
+                        return ColumnInformation.Commitment_CO_Detail_Index;
                     case SQLColumns.Phase_Code__Item:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Phase_Code__Item;
+                        return ColumnInformation.Phase_Code__Item;
                     case SQLColumns.Operator_Stamp:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Operator_Stamp;
+                        return ColumnInformation.Operator_Stamp;
                     case SQLColumns.Date_Stamp:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Date_Stamp;
+                        return ColumnInformation.Date_Stamp;
                     case SQLColumns.Time_Stamp:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Time_Stamp;
+                        return ColumnInformation.Time_Stamp;
                     case SQLColumns.Row_ID:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Row_ID;
+                        return ColumnInformation.Row_ID;
                     case SQLColumns.Row_Version:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Row_Version;
+                        return ColumnInformation.Row_Version;
                     default:
                         throw new InvalidOperationException("Unknown SQL column Name");
                 }
@@ -306,15 +306,15 @@ namespace Sage.ALLAREL.dbo
                 switch (column)
                 {
                     case IndexedSQLColumns._Id:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View._Id;
+                        return ColumnInformation._Id;
                     case IndexedSQLColumns.Change_Request_Detail_Index:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Change_Request_Detail_Index;
+                        return ColumnInformation.Change_Request_Detail_Index;
                     case IndexedSQLColumns.Change_Request_Index:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Change_Request_Index;
+                        return ColumnInformation.Change_Request_Index;
                     case IndexedSQLColumns.Sequence:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Sequence;
+                        return ColumnInformation.Sequence;
                     case IndexedSQLColumns.Row_ID:
-                        return PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.Row_ID;
+                        return ColumnInformation.Row_ID;
                     default:
                         throw new InvalidOperationException("Unknown indexed SQL column Name");
                 }

@@ -831,7 +831,7 @@ namespace Sage.ALLAREL.dbo
 					return string.Empty;
 				}
 
-				string s = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+				string s = string.Format("ORDER BY {0}", string.Join(", ", this));
 				if (this.Skip != 0 || this.Take != int.MaxValue)
 				{
 					s += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", this.Skip, this.Take);

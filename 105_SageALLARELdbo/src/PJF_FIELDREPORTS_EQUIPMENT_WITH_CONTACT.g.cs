@@ -2456,7 +2456,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT¦B¦_Ids] @_Ids;";
 					return string.Empty;
 				}
 
-				string ret = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+				string ret = string.Format("ORDER BY {0}", string.Join(", ", this));
 
 				if ((Skip != 0) || (Take != int.MaxValue))
 				{

@@ -1485,7 +1485,7 @@ namespace Sage.ALLAREL.dbo
 				if(this.Count == 0)
 					return string.Empty;
 
-				var ret = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+				var ret = string.Format("ORDER BY {0}", string.Join(", ", this));
 				if(this.Skip != 0 || this.Take != int.MaxValue)
 					ret += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", Skip, Take);
 

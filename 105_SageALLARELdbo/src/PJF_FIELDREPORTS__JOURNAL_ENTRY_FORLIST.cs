@@ -2015,7 +2015,7 @@ namespace Sage.ALLAREL.dbo
                     return string.Empty;
                 }
 
-                string result = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+                string result = string.Format("ORDER BY {0}", string.Join(", ", this));
                 if (this.Skip != 0 || this.Take != int.MaxValue)
                 {
                     result += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", this.Skip, this.Take);

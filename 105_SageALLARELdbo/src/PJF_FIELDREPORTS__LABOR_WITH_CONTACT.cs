@@ -2942,7 +2942,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__LABOR_WITH_CONTACT¦B¦_Ids] @_Ids;";
 			{
 				if (this.Count == 0)
 					return String.Empty;
-				string result = $"ORDER BY {String.Join(", ", this.ToArray())}";
+				string result = $"ORDER BY {String.Join(", ", this)}";
 				if (this.Skip != 0 || this.Take != Int32.MaxValue)
 				{
 					result += $" OFFSET {this.Skip} ROWS FETCH NEXT {this.Take} ROWS ONLY";

@@ -2623,7 +2623,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO¦B¦_Ids]
 				if (this.Count == 0)
 					return string.Empty;
 
-				string result = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+				string result = string.Format("ORDER BY {0}", string.Join(", ", this));
 
 				if (this.Skip != 0 || this.Take != Int32.MaxValue)
 					result += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", this.Skip, this.Take);

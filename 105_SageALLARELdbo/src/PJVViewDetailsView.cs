@@ -1091,7 +1091,7 @@ namespace Sage.ALLAREL.dbo
 				{
 					return string.Empty;
 				}
-				string orderByClause = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+				string orderByClause = string.Format("ORDER BY {0}", string.Join(", ", this));
 				if ((Skip != 0) || (Take != int.MaxValue))
 				{
 					orderByClause += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", Skip, Take);

@@ -1775,7 +1775,7 @@ namespace Sage.ALLAREL.dbo
             {
                 if (Count == 0) return string.Empty;
 
-                string orderBy = string.Format("ORDER BY {0}", string.Join(", ", ToArray()));
+                string orderBy = string.Format("ORDER BY {0}", string.Join(", ", this));
                 if (Skip != 0 || Take != int.MaxValue)  //For Paging, just add it flat out if any differ from default.
                     orderBy += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", Skip, Take);
 

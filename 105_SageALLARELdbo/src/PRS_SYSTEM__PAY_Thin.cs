@@ -1728,7 +1728,7 @@ EXEC [dbo].[PRS_SYSTEM__PAY_Thin¦B¦_Ids] @_Ids;",
 					return String.Empty;
 				}
 
-				var output = String.Format("ORDER BY {0}", String.Join(", ", ToArray()));
+				var output = String.Format("ORDER BY {0}", String.Join(", ", this));
 				if(Skip != 0 || Take != Int32.MaxValue)
 				{
 					output += String.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", Skip, Take);

@@ -805,7 +805,7 @@ namespace Sage.ALLAREL.dbo
                     return string.Empty;
                 }
 
-                var order = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+                var order = string.Format("ORDER BY {0}", string.Join(", ", this));
 
                 if (this.Skip != 0 || this.Take != int.MaxValue)
                 {

@@ -2076,7 +2076,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EVENT_WITH_CONTACTS¦B¦_Ids] @_Ids;";
                     return string.Empty;
                 }
 
-                string result = $"ORDER BY {string.Join(", ", this.ToArray())}";
+                string result = $"ORDER BY {string.Join(", ", this)}";
 
                 if(this.Skip != 0 || this.Take != int.MaxValue) {
                     result += $" OFFSET {this.Skip} ROWS FETCH NEXT {this.Take} ROWS ONLY";

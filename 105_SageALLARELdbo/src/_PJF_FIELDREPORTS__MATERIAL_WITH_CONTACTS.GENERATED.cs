@@ -2220,7 +2220,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS¦B¦_Ids] @_Ids;", whereTer
             public override string ToString()
             {
                 if (Count == 0) return string.Empty;
-                string output = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+                string output = string.Format("ORDER BY {0}", string.Join(", ", this));
                 // OFFSET/FETCH is appended only when paging is in effect, and only after at least
                 // one ORDER BY term. With no terms, an empty string is returned and Skip and Take
                 // are ignored. For example, Skip 20 and Take 10 give "ORDER BY ... OFFSET 20 ROWS

@@ -1337,7 +1337,7 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
                 }
                 else
                 {
-                    var end = string.Format("ORDER BY {0}", string.Join(", ", ToArray()));
+                    var end = string.Format("ORDER BY {0}", string.Join(", ", this));
                     // OFFSET and FETCH are added only when paging is requested. T-SQL requires
                     // them to follow an ORDER BY clause, which is why they are placed inside this
                     // branch.
