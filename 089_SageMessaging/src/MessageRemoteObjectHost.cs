@@ -7,7 +7,6 @@ using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Xml.XPath;
 
-using Sage.Activation;
 using Sage.Configuration;
 using Sage.Diagnostics;
 using Sage.Remoting;
