@@ -163,7 +163,7 @@ namespace Sage.Logging.Internal
         //Returns true / false if the Details for the given logId exist.
         internal static bool GetDetails(string logId, out string details)
         {
-            byte[] iVBytes = System.Text.Encoding.ASCII.GetBytes("PLACEHLD");
+            byte[] iVBytes = System.Text.Encoding.ASCII.GetBytes(Sage.Logging.Internal.Constants.ekb);
             byte[] eKeyBytes = System.Text.Encoding.ASCII.GetBytes(logId.Substring(0, 8));
             string detailsPathName = DetailsFilePath(logId);
             details = CryptoSerializer.DecryptBinaryFileToString(detailsPathName, cryptoAlg, iVBytes, eKeyBytes);
