@@ -46,7 +46,7 @@ namespace MelsaLor.Framework.Models
 
         public List<Report> Reports { get; set; }
         
-        public List<Dashboard> Dashboards { get; set; }
+        public List<DBStructure.Dashboard> Dashboards { get; set; }
 
         public int NumOfChilds { get; set; }
 
@@ -209,7 +209,7 @@ namespace MelsaLor.Framework.Models
             {
                 if (Dashboards.Any())
                 {
-                    childs.AddRange(Dashboards.Select<Dashboard, IHierarchyComparable>(x => x).ToList());
+                    childs.AddRange(Dashboards.Select<DBStructure.Dashboard, IHierarchyComparable>(x => x).ToList());
                 }
             }
             return childs;
@@ -241,9 +241,9 @@ namespace MelsaLor.Framework.Models
             {
                 Reports.Add(child as Report);
             }
-            else if (child as Dashboard != null && Dashboards != null)
+            else if (child as DBStructure.Dashboard != null && Dashboards != null)
             {
-                Dashboards.Add(child as Dashboard);
+                Dashboards.Add(child as DBStructure.Dashboard);
             }
             else if (child as Category != null)
             {
@@ -267,7 +267,7 @@ namespace MelsaLor.Framework.Models
             var copy = MemberwiseClone() as Category;
             copy.Reports = new List<Report>();
             copy.SubCategories = new List<Category>();
-            copy.Dashboards = new List<Dashboard>();
+            copy.Dashboards = new List<DBStructure.Dashboard>();
             return copy;
         }
 

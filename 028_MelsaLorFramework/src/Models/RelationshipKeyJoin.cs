@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Models.DBStructure;
-using ValueType = MelsaLor.Framework.Models.Common.ValueType;
 
 namespace MelsaLor.Framework.Models
 {

@@ -1,4 +1,3 @@
-using MelsaLor.Framework.Extensions;
 using System.Globalization;
 using System.Threading;
 

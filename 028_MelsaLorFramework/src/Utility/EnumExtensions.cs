@@ -1,6 +1,5 @@
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.CustomAttributes;
-using MelsaLor.Framework.Extensions;
 using MelsaLor.Framework.Models;
 using Newtonsoft.Json;
 using MelsaLor.Logging;

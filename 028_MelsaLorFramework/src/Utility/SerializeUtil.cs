@@ -1,6 +1,5 @@
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Converters;
-using MelsaLor.Framework.Extensions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

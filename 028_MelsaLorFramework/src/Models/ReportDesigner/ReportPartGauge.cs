@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Extensions;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
