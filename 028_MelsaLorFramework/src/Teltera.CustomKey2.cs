@@ -5,10 +5,8 @@ using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportCustomFunction;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Logging;
-using MelsaLor.Logging.Models;
 using MelsaLor.Resource;
 using MelsaLor.Utility;
-using MelsaLor.Utility.WebConfiguration;
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
 namespace MelsaLor.Framework {

@@ -3,7 +3,7 @@ using MelsaLor.Framework.Models.HierachyComparer;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Constant = MelsaLor.Framework.Constant.Constant;
+using Constant = MelsaLor.Framework.Constants.Constant;
 
 namespace MelsaLor.Framework.Models
 {

@@ -8,6 +8,7 @@ using System.Reflection;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;
 using MelsaLor.Framework.Models;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 using System.Linq;
 using MelsaLor.Framework.Models.DBStructure;
 

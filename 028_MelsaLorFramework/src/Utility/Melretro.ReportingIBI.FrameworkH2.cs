@@ -10,10 +10,8 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Attributes;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Logging;
-using MelsaLor.Logging.Models;
 using MelsaLor.Resource;
 using MelsaLor.Utility;
-using MelsaLor.Utility.WebConfiguration;
 namespace MelsaLor.Framework.Utility {
 	public class CommonTableExpressionUtils {
 		private const string WithKeyword = "WITH";

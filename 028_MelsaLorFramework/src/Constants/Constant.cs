@@ -1,0 +1,46 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// General constants of the framework.
+    /// </summary>
+    public static class Constant
+    {
+        public const string EmptyString = "";
+
+        // Grid styles, as a grid part's generalInfo "view" holds them; the names are a choice the
+        // callers leave open.
+        public const string GRID_SIMPLE = "Simple";
+        public const string GRID_PIVOT = GridStyle.Pivot;
+        public const string GRID_DRILLDOWN = GridStyle.Drilldown;
+        public const string GRID_HORIZONTAL_DRILLDOWN = "HorizontalDrilldown";
+
+        // Type name of the grid report part, in the form of the chart part's "rpChart".
+        public const string REPORT_PART_GRID = "rpGrid";
+
+        // Separator of the values in a stored filter value list.
+        public const string SPLIT_VALUE_SEPARATOR = "::";
+
+        // [connection].[category].[query source].[field]: group 2 is the connection, group 3 runs
+        // from the category to the query source, group 4 is the field.
+        public const string FOUR_BLOCK_REGEX = @"(\[)([^\]]+)(\]\s*\.\s*\[[^\]]+\]\s*\.\s*\[[^\]]+\]\s*\.\s*\[)([^\]]+\])";
+
+        public const bool DefaultExpand = false;
+
+        // Names of the system settings.
+        public const string CommandTimeout = "CommandTimeout";
+        public const string BatchInserterSize = "BatchInserterSize";
+
+        public const string EmailSentFailedMessage = "Sending the email \"{0}\" to {1} failed.";
+
+        // Removed from JSON keys before they are matched to property names.
+        public const string JsonCamelCaseUnderline = "_";
+
+        // The description of the enum group whose members compare against a value, not a field.
+        public const string SpecialValue = "Field Comparison";
+
+        public static class ReportVersion
+        {
+            public const string MaximumNumberOfHistoryVersion = "10";
+        }
+    }
+}
