@@ -29,7 +29,7 @@ namespace MelsaLor.Framework.Models.DBStructure
         /// </summary>
         public ReportField()
         {
-            this.Sort = Constants.INoneSort;
+            this.Sort = Constants.FieldSortType.NONE;
         }
         /// <summary>
         /// Copy constructor. It does not copy OriginalName, IsFilterField, Filterable, RunningDeep,
