@@ -1,0 +1,44 @@
+using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
+using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;
+
+namespace MelsaLor.Framework.Components.ExpressionEvaluations
+{
+    /// <summary>
+    /// Typed views of a token: the token as the given kind, or null when it is not one.
+    /// </summary>
+    public static class TokenExtension
+    {
+        public static FieldToken AsFieldToken(this Token token)
+        {
+            return token as FieldToken;
+        }
+
+        public static FunctionToken AsFunctionToken(this Token token)
+        {
+            return token as FunctionToken;
+        }
+
+        public static DatabaseFunctionToken AsDatabaseFunctionToken(this Token token)
+        {
+            return token as DatabaseFunctionToken;
+        }
+
+        public static BinaryToken AsBinaryToken(this Token token)
+        {
+            return token as BinaryToken;
+        }
+
+        public static OperatorToken AsOperatorToken(this Token token)
+        {
+            return token as OperatorToken;
+        }
+
+        /// <summary>
+        /// A literal value: a value token that is not a function call.
+        /// </summary>
+        public static ValueToken AsConstantToken(this Token token)
+        {
+            return token is FunctionToken || token is FieldToken ? null : token as ValueToken;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using MelsaLor.Framework.Models.HierachyComparer;
+using Newtonsoft.Json.Linq;
+
+namespace MelsaLor.Framework.Utility
+{
+    /// <summary>
+    /// Object helpers used across the framework.
+    /// </summary>
+    public static class ObjectExtension
+    {
+        public static bool IsNull(this object value)
+        {
+            return value == null;
+        }
+
+        /// <summary>
+        /// The value as a name/value dictionary when it is one (or a JSON object), else null.
+        /// </summary>
+        public static Dictionary<string, object> ConvertToDictionaryIfPossible(this object value)
+        {
+            var dictionary = value as Dictionary<string, object>;
+            if (dictionary != null)
+            {
+                return dictionary;
+            }
+
+            var jObject = value as JObject;
+            return jObject == null ? null : jObject.ToObject<Dictionary<string, object>>();
+        }
+
+        public static bool IsEqualTo(this Guid value, Guid other)
+        {
+            return value.Equals(other);
+        }
+
+        /// <summary>
+        /// The node as its own runtime type, so its public ShallowCopy is the one called.
+        /// </summary>
+        public static dynamic AsLeafNode(this IHierarchyComparable node)
+        {
+            return node;
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Text;
+
+namespace MelsaLor.Framework.Utility
+{
+    /// <summary>
+    /// String helpers used across the framework.
+    /// </summary>
+    public static class StringExtension
+    {
+        /// <summary>
+        /// True when value is not null and equals other exactly.
+        /// </summary>
+        public static bool IsNotNullAndEquals(this string value, string other)
+        {
+            return value != null && value.Equals(other, StringComparison.Ordinal);
+        }
+
+        public static bool EqualsIgnoreCase(this string value, string other)
+        {
+            return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
+        }
+
+        public static string NullToEmpty(this string value)
+        {
+            return value ?? string.Empty;
+        }
+
+        /// <summary>
+        /// A schema restriction value: null when blank, else the name without the dialect's
+        /// identifier quotes (back ticks for MySQL, square brackets otherwise).
+        /// </summary>
+        public static string GetSqlValue(this string value, bool usedMySql)
+        {
+            if (string.IsNullOrWhiteSpace(value))
+            {
+                return null;
+            }
+
+            return usedMySql ? value.Trim().Trim('`') : value.Trim().TrimStart('[').TrimEnd(']');
+        }
+
+        /// <summary>
+        /// Replaces each whole-word occurrence of oldValue (ignoring case) that is neither inside
+        /// single quotes nor inside square brackets.
+        /// </summary>
+        public static string ReplaceStringNotInQuoteAndSquareBracket(this string value, string oldValue, string newValue)
+        {
+            if (string.IsNullOrEmpty(value) || string.IsNullOrEmpty(oldValue))
+            {
+                return value;
+            }
+
+            var result = new StringBuilder();
+            var inQuote = false;
+            var bracketDepth = 0;
+            var i = 0;
+            while (i < value.Length)
+            {
+                var c = value[i];
+                if (!inQuote && bracketDepth == 0
+                    && string.Compare(value, i, oldValue, 0, oldValue.Length, StringComparison.OrdinalIgnoreCase) == 0
+                    && (i == 0 || !IsWordChar(value[i - 1]))
+                    && (i + oldValue.Length >= value.Length || !IsWordChar(value[i + oldValue.Length])))
+                {
+                    result.Append(newValue);
+                    i += oldValue.Length;
+                    continue;
+                }
+
+                if (c == '\'' && bracketDepth == 0)
+                {
+                    inQuote = !inQuote;
+                }
+                else if (!inQuote && c == '[')
+                {
+                    bracketDepth++;
+                }
+                else if (!inQuote && c == ']' && bracketDepth > 0)
+                {
+                    bracketDepth--;
+                }
+
+                result.Append(c);
+                i++;
+            }
+
+            return result.ToString();
+        }
+
+        private static bool IsWordChar(char c)
+        {
+            return char.IsLetterOrDigit(c) || c == '_';
+        }
+    }
+}
