@@ -11,6 +11,13 @@ namespace MelsaLor.Framework.Constants
         None = 0,
         Insert = 1,
         Delete = 2,
-        Update = 3
+        Update = 3,
+
+        // The same states under the names that other code uses.
+        Unchanged = None,
+        Active = None,
+        Added = Insert,
+        Deleted = Delete,
+        Modified = Update
     }
 }

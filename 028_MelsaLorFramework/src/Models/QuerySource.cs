@@ -8,7 +8,7 @@ using MelsaLor.Utility.Reflections;
 
 namespace MelsaLor.Framework.Models
 {
-    public class QuerySource : HierarchyItem
+    public partial class QuerySource : HierarchyItem
     {
         public const string ComputeFieldsKey = "QuerySourceProperties";
         public const string QuerySourceType_Procedure = "Stored Procedure";

@@ -85,5 +85,21 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
             var arr = (List<string>)dic["RelationshipAlias"];
             return arr.Contains(FieldUtil.TrimBracket(querySourceName), StringComparer.OrdinalIgnoreCase);
         }
+
+        /// <summary>
+        /// True when the characters hold any white space.
+        /// </summary>
+        protected bool ValidateFieldValuesWithSpaces(List<char> characters)
+        {
+            return characters.Any(char.IsWhiteSpace);
+        }
+
+        /// <summary>
+        /// Replaces oldValue in value ignoring case, with newValue as given.
+        /// </summary>
+        protected string ReplaceKeepCase(string value, string oldValue, string newValue)
+        {
+            return Regex.Replace(value, Regex.Escape(oldValue), newValue.Replace("$", "$$"), RegexOptions.IgnoreCase);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using MelsaLor.Framework.Constants;
 
 namespace MelsaLor.Framework.Components.ExpressionEvaluations
 {

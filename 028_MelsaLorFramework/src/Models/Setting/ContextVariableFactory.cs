@@ -52,5 +52,44 @@ namespace MelsaLor.Framework.Models.Setting
             // Any missing context or role list yields an empty list, never null.
             return roles?.Select(x => new CurrentUserRoleContextVariable(x)).ToList<IContextVariable>() ?? new List<IContextVariable>().ToList();
         }
+
+        /// <summary>
+        /// The variable that a stored value names, holding its value for the current user (the
+        /// current user's name, roles or tenant); any other value is a custom variable holding itself.
+        /// </summary>
+        public static IContextVariable CreateByVariable(string value)
+        {
+            switch (value)
+            {
+                case Constants.ContextVariableType.CurrentUser:
+                    return new CurrentUserContextVariable(UserContext.Current?.CurrentUser?.UserName);
+                case Constants.ContextVariableType.CurrentUserRole:
+                    return new CurrentUserRoleContextVariable(string.Join(Constants.Constant.SPLIT_VALUE_SEPARATOR,
+                        GetCurrentUserRolesContextVariable().Select(x => x.VariableValue)));
+                case Constants.ContextVariableType.CurrentUserTenant:
+                    return GetCurrentUserTentantContextVariable().First();
+                default:
+                    return new CustomVariable(value);
+            }
+        }
+
+        /// <summary>
+        /// The variable that a stored value names, holding the stored value itself rather than
+        /// the current user's value.
+        /// </summary>
+        public static IContextVariable CreateByValue(string value)
+        {
+            switch (value)
+            {
+                case Constants.ContextVariableType.CurrentUser:
+                    return new CurrentUserContextVariable(value);
+                case Constants.ContextVariableType.CurrentUserRole:
+                    return new CurrentUserRoleContextVariable(value);
+                case Constants.ContextVariableType.CurrentUserTenant:
+                    return new CurrentUserTentantContextVariable(value);
+                default:
+                    return new CustomVariable(value);
+            }
+        }
     }
 }
