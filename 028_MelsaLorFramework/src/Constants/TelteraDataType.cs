@@ -16,5 +16,9 @@ namespace MelsaLor.Framework.Constants
         public const string TimeType = "Time";
         public const string XMLType = "XML";
         public const string JSONType = "JSON";
+
+        // The data types that comparison operators are registered for.
+        public const string NUMERIC = NumericType;
+        public const string BINARY = "Binary";
     }
 }

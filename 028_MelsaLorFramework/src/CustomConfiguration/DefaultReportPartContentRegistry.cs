@@ -13,11 +13,10 @@ namespace MelsaLor.Framework.CustomConfiguration
         {
             // Dictionary.Add throws on a duplicate key, so this must run against a map that does
             // not already hold these keys.
-            reportPartTypes.Add(ReportPartTypes.Grid, typeof(GridReportInfo));
-            reportPartTypes.Add(ReportPartTypes.Chart, typeof(ChartReportInfo));
-            reportPartTypes.Add(ReportPartTypes.Image, typeof(ImageReportInfo));
-            reportPartTypes.Add(ReportPartTypes.SqlExpression, typeof(SqlExpressionReportInfo));
-            reportPartTypes.Add(ReportPartTypes.StoredProcedure, typeof(StoredProcedureReportInfo));
+            reportPartTypes.Add(ReportPartTypes.Grid, typeof(ReportPartGrid));
+            reportPartTypes.Add(ReportPartTypes.Chart, typeof(ReportPartChart));
+            // The image, SQL-expression and stored-procedure part types have no content class
+            // anywhere, so they are not registered.
         }
     }
 }

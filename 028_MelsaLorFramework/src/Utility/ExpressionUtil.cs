@@ -61,9 +61,9 @@ namespace MelsaLor.Framework.Utility
             if (token.AsDatabaseFunctionToken() != null)
             {
                 var tk = token.AsDatabaseFunctionToken();
-                // Every token type drawn here must carry TokenTypeAttribute. Without it the cast
+                // Every token type drawn here must carry TokenSignAttribute. Without it the cast
                 // yields null and reading Name throws.
-                var tokenType = ((TokenTypeAttribute)Attribute.GetCustomAttribute(token.GetType(), typeof(TokenTypeAttribute))).Name;
+                var tokenType = ((TokenSignAttribute)Attribute.GetCustomAttribute(token.GetType(), typeof(TokenSignAttribute))).Name;
                 sb.AppendLine(string.Format("{0}{1}> {2}", GetIndent(level), direction, tokenType));
                 DrawSubTrees(tk, level, sb);
                 return;
@@ -114,7 +114,7 @@ namespace MelsaLor.Framework.Utility
                         // level, and any other subtree, such as a constant, is left out.
                         if (st.AsDatabaseFunctionToken() != null || st.AsFieldToken() != null)
                         {
-                            var tokenType = ((TokenTypeAttribute)Attribute.GetCustomAttribute(st.GetType(), typeof(TokenTypeAttribute))).Name;
+                            var tokenType = ((TokenSignAttribute)Attribute.GetCustomAttribute(st.GetType(), typeof(TokenSignAttribute))).Name;
                             sb.AppendLine(string.Format("{0}{1}> {2}", GetIndent(level), "[P] ", !string.IsNullOrEmpty(tokenType) ? tokenType : st.Expression));
                             DrawSubTrees(st, level + 5, sb);
                         }

@@ -231,18 +231,18 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
                         stackValue.Push(sourceToken);
                     }
 
-                    if (sourceToken as OpenBracketToken != null)
+                    if (sourceToken as OpenToken != null)
                     {
                         stackOperator.Push(sourceToken);
                     }
 
-                    if (sourceToken as CloseBracketToken != null)
+                    if (sourceToken as CloseToken != null)
                     {
                         // Unwinds operators down to the matching open bracket. With no open
                         // bracket on the stack, Peek eventually throws on the empty stack, and the
                         // catch below turns that into ExpressionInvalidException.
                         var tmp = stackOperator.Peek();
-                        while (tmp as OpenBracketToken == null)
+                        while (tmp as OpenToken == null)
                         {
                             PushOperator(stackOperator, stackValue);
 
@@ -1222,11 +1222,11 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
                     {
                         Token at = (Token)Tokens[Tokens.Count - 1];
                         Token at1 = (Token)Tokens[Tokens.Count - 2];
-                        if (((at as SubToken != null) || (at as AddToken != null))
-                        && (at1 as OpenBracketToken) != null)
+                        if (((at as SubtractOperatorToken != null) || (at as AddOperatorToken != null))
+                        && (at1 as OpenToken) != null)
                         {
                             bool blnRemove = Tokens.Remove(at);
-                            if ((at as SubToken) != null)
+                            if ((at as SubtractOperatorToken) != null)
                             {
                                 token.TokenString = "-" + token.TokenString;
                             }

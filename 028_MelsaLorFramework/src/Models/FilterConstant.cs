@@ -1,4 +1,4 @@
-namespace MelsaLor.Framework.Constants
+namespace MelsaLor.Framework.Models
 {
     /// <summary>
     /// Formats used by filters and relationships.

@@ -1,0 +1,12 @@
+namespace MelsaLor.Framework.Models
+{
+    /// <summary>
+    /// The kind of a message recorded in ModelErrors.
+    /// </summary>
+    public enum MessageType
+    {
+        Error,
+        Warning,
+        Information
+    }
+}
