@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using XIOLib;
 using nint = System.IntPtr;
 
-namespace Sage.Data.ELNETIA.Transactional
+namespace Sage.Data.CRE.Transactional
 {
     /// <summary>
     /// Summary description for DataFolder

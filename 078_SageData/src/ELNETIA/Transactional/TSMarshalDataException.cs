@@ -1,7 +1,7 @@
 using System.Data;
 using System.Runtime.InteropServices;
 
-namespace Sage.Data.ELNETIA.Transactional
+namespace Sage.Data.CRE.Transactional
 {
 	/// <summary>
 	/// Summary description for TSMarshalDataException.

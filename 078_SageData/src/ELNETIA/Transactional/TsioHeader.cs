@@ -1,6 +1,6 @@
 using System.Data.SqlTypes;
 using System.Runtime.InteropServices;
-namespace Sage.Data.ELNETIA.Transactional
+namespace Sage.Data.CRE.Transactional
 {
     /// <summary>
     /// Summary description for TsioHeader.

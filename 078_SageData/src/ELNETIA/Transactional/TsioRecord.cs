@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Data.SqlTypes;
 using System.Runtime.InteropServices;
-namespace Sage.Data.ELNETIA.Transactional
+namespace Sage.Data.CRE.Transactional
 {
     /// <summary>
     /// Summary description for TsioRecord.

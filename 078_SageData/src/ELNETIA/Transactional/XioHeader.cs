@@ -2,7 +2,7 @@ using System.Data.SqlTypes;
 using System.Runtime.InteropServices;
 using XIOLib;
 
-namespace Sage.Data.ELNETIA.Transactional
+namespace Sage.Data.CRE.Transactional
 {
     /// <summary>
     /// Summary description for XioHeader.

@@ -1,0 +1,9 @@
+// Part of the CRE data interface layer (its source is not in the first commit): written from its callers.
+namespace Sage.Data.CRE
+{
+	/// <summary>A data mapper that also tells which stored field a property maps to.</summary>
+	public interface IEnhancedDataMapper
+	{
+		string GetFieldMapping(string propertyName);
+	}
+}

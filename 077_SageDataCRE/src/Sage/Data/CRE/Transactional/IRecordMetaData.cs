@@ -1,0 +1,7 @@
+// Part of the CRE data interface layer (no source of it was in the first commit): written from its callers.
+namespace Sage.Data.CRE.Transactional
+{
+	public interface IRecordMetaData
+	{
+	}
+}
