@@ -1,7 +1,11 @@
-// Part of the CRE data interface layer (no source of it was in the first commit): written from its callers.
+// Part of the CRE data interface layer (its source is not in the first commit): written from its callers.
 namespace Sage.Data.CRE.Transactional
 {
+	/// <summary>The kind of attachment a record cursor reads or writes (IDataAttachments).</summary>
 	public enum AttachmentType
 	{
+		Note,
+		Notes = Note,
+		Links,
 	}
 }

@@ -1,7 +1,11 @@
-// Part of the CRE data interface layer (no source of it was in the first commit): written from its callers.
+// Part of the CRE data interface layer (its source is not in the first commit): written from its callers.
 namespace Sage.Data.CRE.Transactional
 {
+	/// <summary>Why a data file was found corrupt (CorruptDataFileException, CorruptDataFilesTable).</summary>
 	public enum CorruptionStatus
 	{
+		NoGateway,
+		NoDataDictionary,
+		NoPVData,
 	}
 }
