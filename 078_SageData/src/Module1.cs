@@ -8,6 +8,10 @@ using System.Threading;
 
 internal partial class Module1
 {
+	// The entry points below name no library in the first commit (DllImport("") does not compile): one
+	// placeholder name stands for the native data-file engine and the Windows libraries; none is on this machine.
+	internal const string NativeLibrary = "xio";
+
 	[FixedAddressValueType]
 	internal static b.Progress firstStageProgress;
 	[FixedAddressValueType]
@@ -47,14 +51,14 @@ internal partial class Module1
 	public extern static unsafe void* EncodePointer(
 		[Out][In] void* _Ptr);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int SHGetDesktopFolder(
 		IShellFolder** p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -62,21 +66,21 @@ internal partial class Module1
 		[In][Out] sbyte* p2, 
 		uint p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static void CoTaskMemFree(
 		void* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int strncpy_s(
 		[Out] sbyte* p0, uint p1, sbyte* p2, uint p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -84,7 +88,7 @@ internal partial class Module1
 		void* p0, short p1, short p2, 
 		[In][Out] sbyte* p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -97,7 +101,7 @@ internal partial class Module1
 	internal extern unsafe static void* sj(
 		uint p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -106,7 +110,7 @@ internal partial class Module1
 		short p4, xio_filter_def.CONNECTOR p5, 
 		xio_filter_def.STRING_COMP p6);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -115,7 +119,7 @@ internal partial class Module1
 		[Out][In] x_value_def* p4, xio_filter_def.CONNECTOR p5, 
 		xio_filter_def.STRING_COMP p6);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -124,20 +128,20 @@ internal partial class Module1
 		[Out][In] xio_fld_def* p2, 
 		short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_clear_filter(short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_get_num_records(
 		short p0, short p1, uint* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -146,7 +150,7 @@ internal partial class Module1
 		short p3, xio_filter_def.COMP_OP p4, short p5, 
 		xio_filter_def.CONNECTOR p6, xio_filter_def.STRING_COMP p7);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -156,7 +160,7 @@ internal partial class Module1
 		[Out][In] x_value_def* p5, xio_filter_def.CONNECTOR p6, 
 		xio_filter_def.STRING_COMP p7);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -165,14 +169,14 @@ internal partial class Module1
 		[Out][In] xio_fld_def* p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int sm(
 		void* p0, short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -180,7 +184,7 @@ internal partial class Module1
 		void* p0, short p1, short p2, 
 		[Out][In] uint* p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -189,14 +193,14 @@ internal partial class Module1
 		[In][Out] sbyte* p2, int p3, 
 		[In][Out] sbyte* p4, int p5);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static sbyte* FindSubstring(sbyte* p0, 
 		[In][Out] sbyte* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -204,7 +208,7 @@ internal partial class Module1
 		void* p0, 
 		[Out][In] int* p1, xc_file_def** p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -215,7 +219,7 @@ internal partial class Module1
 		[MarshalAs(UnmanagedType.U1)] bool p4, 
 		[MarshalAs(UnmanagedType.U1)] bool p5);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -224,14 +228,14 @@ internal partial class Module1
 		[Out][In] sbyte* p1, short p2, 
 		[Out][In] bool* p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int sr(
 		void* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -240,14 +244,14 @@ internal partial class Module1
 		[Out][In] sbyte* p1, short p2, 
 		[MarshalAs(UnmanagedType.U1)] bool p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int st(
 		void* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -257,28 +261,28 @@ internal partial class Module1
 		[MarshalAs(UnmanagedType.U1)] bool p2, 
 		[MarshalAs(UnmanagedType.U1)] bool p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int sv(
 		[Out] sbyte* p0, sbyte* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int sw(
 		[Out] void** p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int sx(
 		void* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -286,27 +290,27 @@ internal partial class Module1
 		[Out][In] void** p0, 
 		[MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int ta(void* p0, short p1, 
 		[Out][In] xio_file_def* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int tb(void* p0, short p1, short* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int tc(void* p0, short p1, 
 		short p2, short p3, x_value_def* p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -314,7 +318,7 @@ internal partial class Module1
 		short p1, short p2, short* p3, x_value_def* p4, 
 		[Out][In] sbyte* p5, [Out][In] bool* p6);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -322,21 +326,21 @@ internal partial class Module1
 		short p2, [In][Out] sbyte* p3, 
 		short* p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_get_auth_def(short p0, 
 		short p1, xio_rls_auth_def* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_get_secure_def(short p0, 
 		short p1, xio_rls_secure_def* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -344,14 +348,14 @@ internal partial class Module1
 		short p1, short p2, 
 		[In][Out] sbyte* p3, [In][Out] sbyte* p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_get_key_def(short p0, 
 		short p1, [Out][In] xio_key_def* p2, short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -360,7 +364,7 @@ internal partial class Module1
 		[Out][In] xio_rec_def* p2, 
 		short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -368,21 +372,21 @@ internal partial class Module1
 		short p1, [Out][In] xio_head_def* p2, 
 		short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_get_def(short p0, 
 		[Out][In] xio_file_def* p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int te(void* p0, short p1, short p2, 
 		[Out][In] xio_fld_def* p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -390,7 +394,7 @@ internal partial class Module1
 		short p1, short p2, short p3, 
 		[Out][In] sbyte* p4, short* p5);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -399,7 +403,7 @@ internal partial class Module1
 		[Out][In] xio_rls_auth_def* p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -408,7 +412,7 @@ internal partial class Module1
 		[Out][In] xio_rls_secure_def* p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -416,7 +420,7 @@ internal partial class Module1
 		short p1, short p2, short p3, 
 		[Out][In] sbyte* p4, [Out][In] sbyte* p5);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -424,7 +428,7 @@ internal partial class Module1
 		short p1, short p2, 
 		[Out][In] xio_key_def* p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -432,7 +436,7 @@ internal partial class Module1
 		short p1, short p2, 
 		[Out][In] xio_rec_def* p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -440,100 +444,100 @@ internal partial class Module1
 		short p1, short p2, 
 		[Out][In] xio_head_def* p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int tsio_get_abort_code(
 		[Out] sbyte* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static int GetNativeErrorCode();
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static sbyte* GetNativeErrorMessage();
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_open_dictionary(
 		[Out][In] xio_open_dict_def* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_cls_file(short p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_open_file(
 		[Out][In] tsio_open_def* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_create_file(
 		[Out][In] tsio_create_def* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int to(void* p0, 
 		[Out][In] xio_open_dict_def* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int tp(short p0, 
 		[Out] sbyte* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int tq(void* p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int tr(void* p0, short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int tt(void* p0, 
 		short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int tu(void* p0, 
 		[Out][In] xio_open_def* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int tv(void* p0, 
 		[Out][In] sbyte* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -542,40 +546,40 @@ internal partial class Module1
 		[Out][In] sbyte* p1, 
 		[MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int tx(void* p0, short p1, 
 		short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int ty(void* p0, 
 		[Out][In] xio_create_def* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_wr_header(short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_free_header(short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_rd_header(
 		short p0, short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -583,7 +587,7 @@ internal partial class Module1
 		short p1, short p2, 
 		[Out][In] x_value_def* p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -592,47 +596,47 @@ internal partial class Module1
 		[Out][In] x_value_def* p3, 
 		[Out] short* p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_del_record(short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_rep_record(short p0, short p1, 
 		[Out][In] short* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_wr_record(short p0, 
 		short p1, [Out][In] short* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_rd_current(
 		short p0, short p1, short p2, short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_free_file_links(short p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_wr_file_links(
 		short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -640,41 +644,41 @@ internal partial class Module1
 		short p0, 
 		[Out][In] sbyte* p1, sbyte* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_del_file_links(
 		short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_file_links_buffer(
 		short p0, sbyte** p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_rd_file_links(
 		short p0, short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_free_notes(short p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_wr_notes(
 		short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -682,28 +686,28 @@ internal partial class Module1
 		short p0, 
 		[Out][In] sbyte* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_del_notes(
 		short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static short tsio_notes_buffer(
 		short p0, sbyte** p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_rd_notes(
 		short p0, short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -711,21 +715,21 @@ internal partial class Module1
 		short p0, short p1, 
 		tsio_unlock_mode_type p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_lock_record(
 		short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_init_record(
 		short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -733,7 +737,7 @@ internal partial class Module1
 		short p0, short p1, short p2, 
 		short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -741,7 +745,7 @@ internal partial class Module1
 		short p0, short p1, short p2, 
 		short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -749,14 +753,14 @@ internal partial class Module1
 		short p0, short p1, short p2, 
 		short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_rd_first(short p0, 
 		short p1, short p2, short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -764,27 +768,27 @@ internal partial class Module1
 		short p0, short p1, short p2, 
 		short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_rd_next(short p0, 
 		short p1, short p2, short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static int tz(short p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int ua(void* p0, 
 		short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -792,35 +796,35 @@ internal partial class Module1
 		short p1, short p2, 
 		[MarshalAs(UnmanagedType.U1)] bool p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int uc(short p0, short p1, 
 		[Out][In] short* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int ud(void* p0, 
 		short p1, RLS_AUTH_POLICY p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int ue(void* p0, short p1, 
 		short p2, RLS_AUTH_POLICY p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int uf(void* p0, short p1, short p2, 
 		short p3, x_value_def* p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -828,28 +832,28 @@ internal partial class Module1
 		short p1, short p2, 
 		short p3, x_value_def* p4, short* p5);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int uh(void* p0, short p1, 
 		short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int ui(void* p0, short p1, 
 		short p2, short* p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int uj(void* p0, short p1, 
 		short p2, short* p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -857,28 +861,28 @@ internal partial class Module1
 		short p1, short p2, short p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int ul(void* p0, 
 		short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int um(void* p0, 
 		short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int un(void* p0, 
 		short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -886,7 +890,7 @@ internal partial class Module1
 		short p1, short p2, short p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -894,7 +898,7 @@ internal partial class Module1
 		short p1, short p2, short p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -902,7 +906,7 @@ internal partial class Module1
 		short p1, short p2, short p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -910,21 +914,21 @@ internal partial class Module1
 		short p1, short p2, short p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int us(void* p0, 
 		short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int ut(void* p0, 
 		short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -932,21 +936,21 @@ internal partial class Module1
 		short p1, 
 		[Out][In] sbyte* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int uv(void* p0, 
 		short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int uw(void* p0, 
 		short p1, sbyte** p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -957,21 +961,21 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal extern unsafe static void uy(void* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int uz(void* p0, 
 		short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int va(void* p0, 
 		short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -979,28 +983,28 @@ internal partial class Module1
 		short p1, 
 		[Out][In] sbyte* p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int vc(void* p0, 
 		short p1, short p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int vd(void* p0, 
 		short p1, sbyte** p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int ve(void* p0, 
 		short p1, short p2, short p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1008,7 +1012,7 @@ internal partial class Module1
 		short p1, short p2, short p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1016,7 +1020,7 @@ internal partial class Module1
 		short p1, short p2, short p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1024,63 +1028,63 @@ internal partial class Module1
 		short p1, short p2, short p3, 
 		[MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_rollback_transaction(
 		[MarshalAs(UnmanagedType.U1)] bool p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_commit_transaction(
 		[MarshalAs(UnmanagedType.U1)] bool p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_start_transaction(
 		[MarshalAs(UnmanagedType.U1)] bool p0, short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int vi(void* p0, 
 		short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int vj(void* p0, 
 		short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal extern static bool tsio_is_in_transaction(short p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int vk(void* p0, 
 		short p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static short tsio_remove_transaction_group(
 		short p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1089,13 +1093,13 @@ internal partial class Module1
 		[Out][In] short* p1, 
 		[MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static void _invalid_parameter_noinfo_noreturn();
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1106,14 +1110,14 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal extern unsafe static void delete(void* p0, uint p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static void __std_exception_copy(
 		__std_exception_data* p0, __std_exception_data* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1124,7 +1128,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal extern unsafe static void* @new(uint p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1134,14 +1138,14 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal extern unsafe static void uy(void* p0, uint p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static void __std_exception_destroy(
 		__std_exception_data* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1149,7 +1153,7 @@ internal partial class Module1
 		[Out][In] sbyte* p1, 
 		int p2);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1157,31 +1161,31 @@ internal partial class Module1
 		[Out][In] sbyte* p2, 
 		[MarshalAs(UnmanagedType.U1)] bool p3);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int vn(short p0, tsfield_def* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int vo(short p0, tsfield_def* p1);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int vp(int* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int vq(int* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1193,13 +1197,13 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal extern unsafe static void* _getFiberPtrId();
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static void _cexit();
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1209,14 +1213,14 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal extern unsafe static void __security_init_cookie();
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern unsafe static int __FrameUnwindFilter(
 		_EXCEPTION_POINTERS* p0);
 
-	[DllImport("", 
+	[DllImport(NativeLibrary,
 		SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
