@@ -292,7 +292,7 @@ namespace Sage.Data.CRE
 			string key = string.Format("{0}_{1}", connection.DataFolder, CTL_TS_SECTIONS);
 			if (!_metaDataTables.Contains(key))
 			{
-				DataTable table = connection.ExecuteScan(CTL_TS_SECTIONS, String.Empty, null, null, null, null, Sage.LS1.Core.LockAction.NOLock, String.Empty);
+				DataTable table = connection.ExecuteScan(CTL_TS_SECTIONS, String.Empty, null, null, null, null, LockAction.NOLock, String.Empty);
 				_metaDataTables.Add(key, table);
 				AddToReloadTableList(CTL_TS_SECTIONS);
 			}
@@ -512,7 +512,7 @@ namespace Sage.Data.CRE
 			{
 				Hashtable fieldhash = new Hashtable();
 
-				DataTable standardfieldtable		= systemConnection.ExecuteScan(FLD_STANDARD_FIELDS,	"", null, null, null, null, Sage.LS1.Core.LockAction.NOLock, "");
+				DataTable standardfieldtable		= systemConnection.ExecuteScan(FLD_STANDARD_FIELDS,	"", null, null, null, null, LockAction.NOLock, "");
 
 				// First get the PDM entries from STANDARD FIELDS
 				foreach (DataRow row in standardfieldtable.Rows)
@@ -523,7 +523,7 @@ namespace Sage.Data.CRE
 				}
 
 				// Then get the normal system fields
-				DataTable fieldtable				= connection.ExecuteScan(table,						"", null, null, null, null, Sage.LS1.Core.LockAction.NOLock, "");
+				DataTable fieldtable				= connection.ExecuteScan(table,						"", null, null, null, null, LockAction.NOLock, "");
 
 				// loop through all the fields in database
 				foreach (DataRow row in fieldtable.Rows)
@@ -535,7 +535,7 @@ namespace Sage.Data.CRE
 				if (table != standardtable)
 				{
 					// And finally process any pdm fields with the updated information
-					DataTable standardtable1			= systemConnection.ExecuteScan(standardtable,		"", null, null, null, null, Sage.LS1.Core.LockAction.NOLock, "");
+					DataTable standardtable1			= systemConnection.ExecuteScan(standardtable,		"", null, null, null, null, LockAction.NOLock, "");
 
 					foreach (DataRow row in standardtable1.Rows)
 					{
@@ -893,7 +893,7 @@ namespace Sage.Data.CRE
 			{
 				string where = fileId != 0 ? string.Format("FILE_ID={0}", fileId) : ""; 
 				// we have to manually cut out clutter entries.
-				answer = dbConnection.ExecuteScan(tableName, where, null, null, null, null, Sage.LS1.Core.LockAction.NOLock, "");
+				answer = dbConnection.ExecuteScan(tableName, where, null, null, null, null, LockAction.NOLock, "");
 
 				_metaDataTables.Add(key, answer);
 			}
@@ -961,7 +961,7 @@ namespace Sage.Data.CRE
 			if (fileTable == null)
 			{
 				string tableName	= String.Format("{0}_DCT_FILE_DEFS", type.ToUpper());
-				fileTable			= dbConnection.ExecuteScan(tableName, "", null, null, null, null, Sage.LS1.Core.LockAction.NOLock, "");
+				fileTable			= dbConnection.ExecuteScan(tableName, "", null, null, null, null, LockAction.NOLock, "");
 				ProcessFileTable(dbConnection, fileTable);
 
 				_metaDataTables.Add(key, fileTable);
