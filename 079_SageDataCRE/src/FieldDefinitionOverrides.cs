@@ -5,7 +5,7 @@ using System.Collections;
 using System.IO;
 
 using Sage.Data.CRE;
-using Sage.Configuration.Paths;
+using static Sage.Configuration.Paths;
 
 namespace Sage.Data.CRE
 {

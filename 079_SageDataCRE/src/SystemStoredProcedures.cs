@@ -6,7 +6,6 @@ using System.Collections;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using Sage.Exceptions ;
 
 namespace Sage.Data.CRE
 {

@@ -3,8 +3,6 @@ using System.Reflection;
 using System.Xml;
 using System.Xml.Serialization;
 
-using Sage.AOF;
-using Sage.AOF.SchemaHelpers;
 using Sage.Data.CRE.Transactional;
 
 namespace Sage.Data.CRE

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Data;
 using System.Text.RegularExpressions;
-using Sage.Caching.CommonInterfaces;
 using Sage.Configuration;
 
 namespace Sage.Data.CRE.Transactional

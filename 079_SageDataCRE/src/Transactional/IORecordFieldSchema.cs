@@ -1,7 +1,6 @@
 namespace Sage.Data.CRE.Transactional
 {
 	using System;
-	using Sage.Data.CRE.Marshal;
 
 	/// <summary>
 	/// IORecordFieldSchema defines an implementation of the IDataFieldSchema

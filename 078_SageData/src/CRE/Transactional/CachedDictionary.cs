@@ -1,4 +1,3 @@
-using Sage.Data.CRE.Interfaces;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Sage.Data.CRE.Interfaces;
 using System;
 
 namespace Sage.Data.CRE.Transactional

@@ -1,4 +1,3 @@
-using Sage.Data.CRE.Interfaces;
 
 namespace Sage.Data.CRE.Transactional
 {
