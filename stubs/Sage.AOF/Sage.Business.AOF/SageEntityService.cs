@@ -97,6 +97,12 @@ namespace Sage.Business.AOF
                 throw new ArgumentException("Unknown entity " + entityName, "entityName");
             DataSet result = stored.Clone();
             result.DataSetName = entityName;
+            // The store's keys only locate rows on update; callers get unconstrained tables.
+            foreach (DataTable table in result.Tables)
+            {
+                table.PrimaryKey = new DataColumn[0];
+                table.Constraints.Clear();
+            }
             lock (stored)
             {
                 foreach (DataTable table in stored.Tables)
@@ -211,6 +217,7 @@ namespace Sage.Business.AOF
             }
         }
 
+        // A row is found by its key columns where the table has a key, else by all its original values.
         private static DataRow FindOriginal(DataTable target, DataRow changed)
         {
             foreach (DataRow candidate in target.Rows)
@@ -218,7 +225,8 @@ namespace Sage.Business.AOF
                 bool same = true;
                 foreach (DataColumn column in changed.Table.Columns)
                 {
-                    if (target.Columns.Contains(column.ColumnName) && !Equals(candidate[column.ColumnName], changed[column, DataRowVersion.Original]))
+                    bool compared = target.PrimaryKey.Length == 0 || Array.Exists(target.PrimaryKey, k => k.ColumnName == column.ColumnName);
+                    if (compared && target.Columns.Contains(column.ColumnName) && !Equals(candidate[column.ColumnName], changed[column, DataRowVersion.Original]))
                     {
                         same = false;
                         break;

@@ -1,0 +1,32 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using Sage.AOF;
+
+namespace Sage.Business.AOF.Services
+{
+  /// <summary>
+  /// Base of the entity builders that read their data from the XML metadata (MetaData.xml beside the program).
+  /// </summary>
+  public abstract class XMLMetaDataBuilderBase : IEntityBuilder
+  {
+    /// <summary>
+    /// Builds the entity data.
+    /// </summary>
+    public abstract DataSet BuildEntityData(IEntityService entityService,
+      string entityName, string operationSet, Hashtable parameters, WorkingSet sessionState, bool readOnly, bool useLocks);
+
+    /// <summary>
+    /// Reads a table of the XML metadata.
+    /// </summary>
+    /// <param name="tableName">The metadata table.</param>
+    /// <returns>The table, empty when the metadata has none of that name.</returns>
+    public static DataTable ReadTable(string tableName)
+    {
+      DataSet metaData = new DataSet();
+      metaData.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MetaData.xml"));
+      return metaData.Tables.Contains(tableName) ? metaData.Tables[tableName] : new DataTable(tableName);
+    }
+  }
+}
