@@ -49,6 +49,20 @@ namespace Sage.AOF
         public void AddValue(string key, object value) { _own[key] = value; }
         public void AddValue(string key, object value, WorkingSetScope scope) { Store(scope)[key] = value; }
 
+        // Sets the value where it already lives, else in this working set.
+        public void SetValue(string key, object value)
+        {
+            (Find(key) ?? _own)[key] = value;
+        }
+
+        public void ImportValues(IDictionary values)
+        {
+            if (values == null)
+                return;
+            foreach (DictionaryEntry entry in values)
+                SetValue(entry.Key.ToString(), entry.Value);
+        }
+
         public void RemoveValue(string key)
         {
             Hashtable store = Find(key);
