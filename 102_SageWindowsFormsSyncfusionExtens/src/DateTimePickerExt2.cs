@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms.Tools;
-using Sage.Data.MetaData;
 
 /*
  * This control is a replacement for the .NET DateTimePicker control that sets some properties based on our UI guidelines.
