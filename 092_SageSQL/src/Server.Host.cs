@@ -12,7 +12,7 @@ using Sage.Threading.Tasks;
 namespace Sage.SQL
 {
 	// The Server members its other files call: caches, connection defaults, the local services,
-	// firewall rules and registry of a SQL Server installation, backup file names, and creating a
+	// firewall rules and registry of a SQL Server installation, its authentication mode and TCP/IP setting, backup file names, and creating a
 	// database from file specifications.
 	public sealed partial class Server
 	{
@@ -146,6 +146,28 @@ namespace Sage.SQL
 		/// <summary>
 		/// True when this machine has a service for this instance (by service or display name).
 		/// </summary>
+		/// <summary>
+		/// The server's configured authentication mode: Windows only, or mixed (SQL Server logins allowed too).
+		/// </summary>
+		public Authentication GetServerAuthenticationModeConfiguration()
+		{
+			using (Database db = GetMasterDatabase())
+			using (Connection conn = db.CreateConnection())
+			using (Command cmd = conn.CreateCommand())
+				return (int)cmd.ExecuteScalar("SELECT CAST(SERVERPROPERTY(N'IsIntegratedSecurityOnly') AS int)") == 1 ? Authentication.Windows : Authentication.Sql;
+		}
+
+		/// <summary>
+		/// Whether the TCP/IP protocol is enabled in the instance's network configuration.
+		/// </summary>
+		public bool GetTCPIPEnabled()
+		{
+			using (Database db = GetMasterDatabase())
+			using (Connection conn = db.CreateConnection())
+			using (Command cmd = conn.CreateCommand())
+				return cmd.ExecuteScalar(@"SELECT CAST([value_data] AS int) FROM [sys].[dm_server_registry] WHERE [registry_key] LIKE N'%\SuperSocketNetLib\Tcp' AND [value_name] = N'Enabled'") as int? == 1;
+		}
+
 		public bool IsValidLocalSQLService()
 		{
 			return ServiceController.GetServices().Any(sc =>

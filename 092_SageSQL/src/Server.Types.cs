@@ -149,6 +149,63 @@ namespace Sage.SQL
 		}
 
 		/// <summary>
+		/// A SQL Server product version (major.minor.build.revision, as SERVERPROPERTY('ProductVersion')
+		/// gives it), ordered part by part, with the oldest release this code supports and the one it
+		/// prefers.
+		/// </summary>
+		[Serializable]
+		public sealed class Version : IComparable, IComparable<Version>
+		{
+			private readonly System.Version value;
+
+			public Version(string version) : this(System.Version.Parse(version)) { }
+
+			public Version(int major, int minor, int build, int revision) : this(new System.Version(major, minor, build, revision)) { }
+
+			private Version(System.Version value)
+			{
+				this.value = value;
+			}
+
+			/// <summary>SQL Server 2008 and 2008 R2 are no longer supported: 2012 RTM is the oldest.</summary>
+			public static readonly Version MinimumSQLServer = new Version(11, 0, 2100, 60);
+
+			/// <summary>The newest known release.</summary>
+			public static readonly Version PreferredSQLServer = new Version(14, 0, 1000, 169);
+
+			public int Major => value.Major;
+			public int Minor => value.Minor;
+			public int Build => value.Build;
+			public int Revision => value.Revision;
+
+			/// <summary>The name of the known release the version belongs to, e.g. "SQL Server 2012 RTM".</summary>
+			public static string GetDescription(Version version)
+			{
+				return VersionInformation.GetClosestKnownVersion(version).Description;
+			}
+
+			public static bool TryParse(string input, out Version result)
+			{
+				System.Version parsed;
+				result = System.Version.TryParse(input, out parsed) ? new Version(parsed) : null;
+				return result != null;
+			}
+
+			public int CompareTo(Version other) => other is null ? 1 : value.CompareTo(other.value);
+			public int CompareTo(object obj) => CompareTo(obj as Version);
+			public override bool Equals(object obj) => CompareTo(obj as Version) == 0;
+			public override int GetHashCode() => value.GetHashCode();
+			public override string ToString() => value.ToString();
+
+			public static bool operator <(Version a, Version b) => Compare(a, b) < 0;
+			public static bool operator >(Version a, Version b) => Compare(a, b) > 0;
+			public static bool operator <=(Version a, Version b) => Compare(a, b) <= 0;
+			public static bool operator >=(Version a, Version b) => Compare(a, b) >= 0;
+
+			private static int Compare(Version a, Version b) => a is null ? (b is null ? 0 : -1) : a.CompareTo(b);
+		}
+
+		/// <summary>
 		/// Reads the upgrade scripts embedded in the assembly under the given folder: each resource
 		/// "….Folder.Version¦Guid¦Name.sql" (or "Name¦Version¦Guid.sql") becomes one script, keyed
 		/// by its version. Resources whose name is not a script name are skipped.

@@ -41,10 +41,10 @@ namespace Sage.SQL.Exceptions
                 "or use a backup that is compatible with this server.",
                     sqlX.Message, envelope);
 
-            Version sourceVersion = null;
+            Serv.Version sourceVersion = null;
             // An unparsable version leaves the property null and is not an error, so callers must
             // allow for null.
-            if (Version.TryParse(envelope[0].Value, out sourceVersion))
+            if (Serv.Version.TryParse(envelope[0].Value, out sourceVersion))
             {
                 // The version is cleaned first so that the closest-version lookup gets a
                 // normalised value.
@@ -52,8 +52,8 @@ namespace Sage.SQL.Exceptions
                 SourceVersion = Serv.VersionInformation.GetClosestKnownVersion(sourceVersion);
             }
 
-            Version destinationVersion = null;
-            if (Version.TryParse(envelope[1].Value, out destinationVersion))
+            Serv.Version destinationVersion = null;
+            if (Serv.Version.TryParse(envelope[1].Value, out destinationVersion))
             {
                 destinationVersion = Serv.VersionInformation.CleanVersion(destinationVersion);
                 DestinationVersion = Serv.VersionInformation.GetClosestKnownVersion(destinationVersion);
