@@ -69,7 +69,7 @@ namespace Sage.BISQL
                     // principal.
                     string userName = Thread.CurrentPrincipal.Identity.Name;
 
-                    server = serverName.GetServer(Server.Authentication.Windows, userName: userName, language: Server.Language.Default);
+                    server = serverName.GetServer(Server.Authentication.Windows, userName: userName, password: string.Empty, language: Server.Language.Default);
                 }
             }
             catch 

@@ -29,7 +29,7 @@ namespace Sage.BISQL
             using (ScopeLogger Logger = new ScopeLogger("Trace"))
             {
                 // Get the appropriate SQL username and password from the security account string.
-                string saveDataPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolderOption.Create), "Sage");
+                string saveDataPath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData, System.Environment.SpecialFolderOption.Create), "Sage");
 
                 // The stored login is keyed by instance and by the lower-cased user name, so the
                 // name is case-insensitive here. Without a stored value the call fails with a

@@ -14,9 +14,9 @@ using Sage.GlobalSettings;
 using Sage.PersistentStorage;
 using Sage.PersistentStorage.Interfaces;
 using Sage.SQL;
+using Mutex = System.Threading.Mutex;
 using Sage.SQL.Exceptions;
 using Sage.Threading.Tasks;
-using Microsoft.Web.Administration;
 using Sage.Reporting;
 using Sage.ApplicationTelemetry;
 using Sage.BISQL.Entities;
@@ -35,7 +35,7 @@ namespace Sage.BISQL
         public const string ASPSessionStorageDatabaseName = "ASPState";
         public const string CompanyProperty_IsReadyForTelteraSync = "ReadyForTelteraSync";
 
-        public static Server GetServer(string instanceName)
+        public static Server GetServer(this string instanceName)
         {
             return GetServer(instanceName, Server.Authentication.Windows, string.Empty, string.Empty, Server.Language.English);
         }
@@ -306,17 +306,17 @@ namespace Sage.BISQL
             return ixvafenCREInstanceName;
         }
 
-        public static Server GetServer(string instanceName, string userName, string password)
+        public static Server GetServer(this string instanceName, string userName, string password)
         {
             Server.Authentication authentication = Server.Authentication.Windows;
             if (!string.IsNullOrEmpty(password))
             {
-                authentication = Server.Authentication.SQLAccount;
+                authentication = Server.Authentication.Sql;
             }
             return GetServer(instanceName, authentication, userName, password, Server.Language.English);
         }
 
-        public static Server GetServer(string instanceName, Server.Authentication authentication, string userName, string password, Server.Language language)
+        public static Server GetServer(this string instanceName, Server.Authentication authentication, string userName, string password, Server.Language language)
         {
             // The probe exists only so GetConnectionSettingsOverrideFileName can read ServerName
             // and InstanceName. It is disposed, and a second Server is built with the loaded
@@ -394,7 +394,7 @@ namespace Sage.BISQL
         /// The server must be a concrete Server. Any other IServer implementation throws before a
         /// database is opened.
         /// </summary>
-        public static void UsingWithDeadLockRetryTransaction(IServer server, string databaseName, Action<Transaction> method)
+        public static void UsingWithDeadLockRetryTransaction(this IServer server, string databaseName, Action<Transaction> method)
         {
             if (!(server is Server sqlServer))
             {

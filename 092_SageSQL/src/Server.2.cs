@@ -507,7 +507,7 @@ ORDER BY [Logins].[name]
 		/// <param name="password">Password, not required for Windows authentication</param>
 		/// <param name="progressController">Optional progress control for the command.</param>
 		/// <returns>Number of rows affected</returns>
-		public int CreateLogin(string name, Authentication authentication, string password, ProgressControl progressController = null)
+		public int CreateLogin(string name, Authentication authentication, string password = null, ProgressControl progressController = null)
 		{
 			using (Database system = GetMasterDatabase())
 			using (Connection sysCon = system.CreateConnection())

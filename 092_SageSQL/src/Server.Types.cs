@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 
 namespace Sage.SQL
 {
-	// The nested types of Server that its other files use, the upgrade-script reader and Dispose.
+	// The nested types of Server that its other files use, the upgrade-script reader and validator, and Dispose.
 	public sealed partial class Server
 	{
 		/// <summary>
@@ -235,6 +235,42 @@ namespace Sage.SQL
 				result.Add(script.Version, script);
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// The embedded upgrade scripts under the given folder that ReadUpgradeScripts can't take:
+		/// names with the script separator that don't parse (Filename and Name set to the resource
+		/// name), and scripts whose version an earlier script of the folder already has.
+		/// </summary>
+		public static List<UpgradeScript> ValidateUpgradeScripts(Assembly assembly, string folderName)
+		{
+			List<UpgradeScript> errors = new List<UpgradeScript>();
+			HashSet<Database.Version> versions = new HashSet<Database.Version>();
+			string prefix = "." + folderName.Replace('/', '.').Replace('\\', '.').Trim('.') + ".";
+			foreach (string resourceName in assembly.GetManifestResourceNames())
+			{
+				int index = resourceName.IndexOf(prefix, StringComparison.OrdinalIgnoreCase);
+				if (index < 0)
+				{
+					continue;
+				}
+				UpgradeScript script;
+				try
+				{
+					script = UpgradeScript.Parse(resourceName.Substring(index + prefix.Length));
+				}
+				catch (ArgumentException)
+				{
+					errors.Add(new UpgradeScript { Filename = resourceName, Name = resourceName });
+					continue;
+				}
+				if (script != null && !versions.Add(script.Version))
+				{
+					script.Filename = resourceName;
+					errors.Add(script);
+				}
+			}
+			return errors;
 		}
 
 		/// <summary>

@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using System.Security.Principal;
 using System.Text;
 using Sage.Diagnostics;
-using Sage.Environment.ConfigurationDatabase;
 
 namespace Sage.BISQL.SecuredAccounts
 {
