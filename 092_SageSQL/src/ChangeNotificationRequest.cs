@@ -129,7 +129,7 @@ namespace Sage.SQL
 		private Mutex _mutex;
 		private readonly object _mutexLocker = new object();
 
-		public ChangeNotificationRequest( Database database, string name, string schemaName, string tableName, Guid? recordId )
+		public ChangeNotificationRequest( Database database, string name, string schemaName, string tableName, Guid? recordId = null )
 		{
 			_database = database;
 			Name = name;

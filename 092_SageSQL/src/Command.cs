@@ -403,6 +403,14 @@ namespace Sage.SQL
 			}
 		}
 
+		/// <summary>
+		/// Tells the stored procedure which sub tables to return (see Table.BindTables).
+		/// </summary>
+		public void BindTables(params Table[] tables)
+		{
+			Table.BindTables(this, tables);
+		}
+
 		public Reader ExecuteStoredProcedure(string procedureName, ProgressControl progressController = null)
 		{
 			this.RawCommand.CommandType = CommandType.StoredProcedure;

@@ -1141,7 +1141,7 @@ namespace Sage.GeneratedORM.Common
 					return string.Empty;
 				}
 				
-				string order = string.Format("ORDER BY {0}", string.Join(", ", this.ToArray()));
+				string order = string.Format("ORDER BY {0}", string.Join(", ", this));
 				
 				if (this.Skip != 0 || this.Take != Int32.MaxValue)
 				{

@@ -1694,7 +1694,7 @@ EXEC [Replicator].[Column_Setting¦B¦_Ids] @_Ids;";
             public override string ToString()
             {
                 if( this.Count == 0) return String.Empty;
-                string orderClause = $"ORDER BY {String.Join(", ", this.ToArray())}";
+                string orderClause = $"ORDER BY {String.Join(", ", this)}";
                 if( Skip != 0 || Take != Int32.MaxValue)
                     orderClause += $" OFFSET {Skip} ROWS FETCH NEXT {Take} ROWS ONLY";
                 return orderClause;

@@ -269,7 +269,7 @@ namespace Sage.GeneratedORM.Replicator
                             Log.Exception(ex);
                             // Used only when reading the registry throws; a missing key or value
                             // leaves the cache empty.
-                            TransactionLogDirectoryCache = Environment.ExpandEnvironmentVariables(@"%ProgramData%\Actian\PSQL\Transaction Logs");
+                            TransactionLogDirectoryCache = System.Environment.ExpandEnvironmentVariables(@"%ProgramData%\Actian\PSQL\Transaction Logs");
                         }
                     }
 

@@ -849,7 +849,7 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 				foreach (var item in _deleted)
 					Delete(transaction, item);
 				foreach (var item in Values)
-					Upsert(transaction, item);
+					Table_Status.Upsert(transaction, item);
 			}
 		}
 
@@ -1083,9 +1083,9 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 		public class WhereTerm : Sage.SQL.WhereTerm
 		{
 			//string
-			public WhereTerm(string column, string op, params object[] values) : base((IndexedSQLColumns)Enum.Parse(typeof(IndexedSQLColumns), column).ToString(), op, CastColumn((IndexedSQLColumns)Enum.Parse(typeof(IndexedSQLColumns), column), values)) { }
+			public WhereTerm(string column, string op, params object[] values) : base(((IndexedSQLColumns)Enum.Parse(typeof(IndexedSQLColumns), column)).ToString(), op, CastColumn((IndexedSQLColumns)Enum.Parse(typeof(IndexedSQLColumns), column), values)) { }
 			//string
-			public WhereTerm(string column, Sage.SQL.ComparisonOperator op, params object[] values) : base((IndexedSQLColumns)Enum.Parse(typeof(IndexedSQLColumns), column).ToString(), op, CastColumn((IndexedSQLColumns)Enum.Parse(typeof(IndexedSQLColumns), column), values)) { }
+			public WhereTerm(string column, Sage.SQL.ComparisonOperator op, params object[] values) : base(((IndexedSQLColumns)Enum.Parse(typeof(IndexedSQLColumns), column)).ToString(), op, CastColumn((IndexedSQLColumns)Enum.Parse(typeof(IndexedSQLColumns), column), values)) { }
 			//enum
 			public WhereTerm(IndexedSQLColumns column, Sage.SQL.ComparisonOperator op, params object[] values) : base(column.ToString(), op, CastColumn(column, values)) { }
 			//obscure
