@@ -13,8 +13,14 @@ namespace Sage.SQL
 			this.Datatype = datatype;
 		}
 
-		public Column(string columnName, Datatype dataType, bool isNullable, int? minLength = null, int? maxLength = null)
+		public Column(string columnName, Datatype dataType, bool isNullable = true, int? minLength = null, int? maxLength = null)
 			: this(columnName, dataType, isNullable, minLength, maxLength, null, null, null, null)
+		{
+		}
+
+		/// <summary>A column of the given size (its maximum length).</summary>
+		public Column(string name, Datatype datatype, int size, bool isNullable)
+			: this(name, datatype, isNullable, null, size)
 		{
 		}
 

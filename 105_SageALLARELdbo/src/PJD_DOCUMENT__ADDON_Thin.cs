@@ -830,7 +830,7 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_Thin¦B¦_Ids] @_Ids;",
 
             public WhereTerms(String dyadicOperator)
             {
-                dyadic = dyadicOperator;
+                dyadic = (DyadicOperator)dyadicOperator;
             }
 
             public WhereTerms(DyadicOperator dyadicOperator)

@@ -2292,7 +2292,7 @@ namespace Sage.ALLAREL.dbo
 					{
 						// Read count first!
 						if (reader.HasRows && reader.Read())
-							orderBy.TotalRowCount = reader.GetInt64(index: 0);
+							orderBy.TotalRowCount = reader.GetInt64(0);
 
 						// Read Results!!
 						if (reader.NextResult() && reader.HasRows)
@@ -2365,7 +2365,7 @@ namespace Sage.ALLAREL.dbo
 					{
 						// Read count first!
 						if (reader.HasRows && reader.Read())
-							orderBy.TotalRowCount = reader.GetInt64(index: 0);
+							orderBy.TotalRowCount = reader.GetInt64(0);
 
 						// Read Results!!
 						if (reader.NextResult() && reader.HasRows)

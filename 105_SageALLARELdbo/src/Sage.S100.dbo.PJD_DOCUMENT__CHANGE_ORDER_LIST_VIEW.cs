@@ -2108,25 +2108,25 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;";
 				}
 			}
 
-			public static readonly SQL.Column _Id = new SQL.Column("_Id", Datatype.UniqueIdentifier, AllowNulls: false);
-			public static readonly SQL.Column _RowVersion = new SQL.Column("_RowVersion", Datatype.VarBinary, AllowNulls: false);
+			public static readonly SQL.Column _Id = new SQL.Column("_Id", Datatype.UniqueIdentifier, isNullable: false);
+			public static readonly SQL.Column _RowVersion = new SQL.Column("_RowVersion", Datatype.VarBinary, isNullable: false);
 			public static readonly SQL.Column Change_Order_Index = new SQL.Column("Change_Order_Index", Datatype.Decimal);
 			public static readonly SQL.Column Job_Index = new SQL.Column("Job_Index", Datatype.Decimal);
-			public static readonly SQL.Column Job = new SQL.Column("Job", Datatype.NVarchar, MinLength: 0, MaxLength: 15);
-			public static readonly SQL.Column Job_Name = new SQL.Column("Job_Name", Datatype.NVarchar, MinLength: 0, MaxLength: 50);
-			public static readonly SQL.Column Number = new SQL.Column("Number", Datatype.NVarchar, MinLength: 0, MaxLength: 17);
-			public static readonly SQL.Column Description = new SQL.Column("Description", Datatype.NVarchar, MinLength: 0, MaxLength: 505);
+			public static readonly SQL.Column Job = new SQL.Column("Job", Datatype.NVarchar, minLength: 0, maxLength: 15);
+			public static readonly SQL.Column Job_Name = new SQL.Column("Job_Name", Datatype.NVarchar, minLength: 0, maxLength: 50);
+			public static readonly SQL.Column Number = new SQL.Column("Number", Datatype.NVarchar, minLength: 0, maxLength: 17);
+			public static readonly SQL.Column Description = new SQL.Column("Description", Datatype.NVarchar, minLength: 0, maxLength: 505);
 			public static readonly SQL.Column Date = new SQL.Column("Date", Datatype.DateTime2);
-			public static readonly SQL.Column Contract = new SQL.Column("Contract", Datatype.NVarchar, MinLength: 0, MaxLength: 16);
-			public static readonly SQL.Column Contract_Item = new SQL.Column("Contract_Item", Datatype.NVarchar, MinLength: 0, MaxLength: 15);
-			public static readonly SQL.Column Status = new SQL.Column("Status", Datatype.NVarchar, MinLength: 0, MaxLength: 25);
+			public static readonly SQL.Column Contract = new SQL.Column("Contract", Datatype.NVarchar, minLength: 0, maxLength: 16);
+			public static readonly SQL.Column Contract_Item = new SQL.Column("Contract_Item", Datatype.NVarchar, minLength: 0, maxLength: 15);
+			public static readonly SQL.Column Status = new SQL.Column("Status", Datatype.NVarchar, minLength: 0, maxLength: 25);
 			public static readonly SQL.Column Release_to_Accounting = new SQL.Column("Release_to_Accounting", Datatype.Bit);
 			public static readonly SQL.Column Revise_Contract_Amount = new SQL.Column("Revise_Contract_Amount", Datatype.Bit);
 			public static readonly SQL.Column Total_Price = new SQL.Column("Total_Price", Datatype.Decimal);
 			public static readonly SQL.Column TotalCostEstimate = new SQL.Column("TotalCostEstimate", Datatype.Decimal);
 			public static readonly SQL.Column MarginAmount = new SQL.Column("MarginAmount", Datatype.Decimal);
 			public static readonly SQL.Column MarginPercent = new SQL.Column("MarginPercent", Datatype.Decimal);
-			public static readonly SQL.Column Row_ID = new SQL.Column("Row_ID", Datatype.NVarchar, MinLength: 0, MaxLength: 41);
+			public static readonly SQL.Column Row_ID = new SQL.Column("Row_ID", Datatype.NVarchar, minLength: 0, maxLength: 41);
 		}
 
 		#endregion Column Info
@@ -2371,7 +2371,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;";
 				{
 					return String.Empty;
 				}
-				var result = $"ORDER BY {String.Join(", ", this.ToArray())}";
+				var result = $"ORDER BY {String.Join(", ", this)}";
 				if (Skip != 0 || Take != int.MaxValue)
 				{
 					result += $" OFFSET {Skip} ROWS FETCH NEXT {Take} ROWS ONLY";

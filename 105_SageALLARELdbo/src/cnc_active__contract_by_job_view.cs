@@ -329,7 +329,7 @@ EXEC [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW¦B¦_Ids] @_Ids;",
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
-                using (var reader = command.ExecuteQuery(sql: sql))
+                using (var reader = command.ExecuteQuery(sql))
                 {
                     if (getTotalRowCount)
                     {
@@ -398,7 +398,7 @@ EXEC [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW¦B¦_Ids] @_Ids;",
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
-                using (var reader = command.ExecuteQuery(sql: sql))
+                using (var reader = command.ExecuteQuery(sql))
                 {
                     if (getTotalRowCount)
                     {
@@ -482,7 +482,7 @@ EXEC [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW¦B¦_Ids] @_Ids;",
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
-                return (System.Int64)command.ExecuteScalar(sql: sql);
+                return (System.Int64)command.ExecuteScalar(sql);
             }
         }
 
@@ -499,7 +499,7 @@ EXEC [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW¦B¦_Ids] @_Ids;",
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
-                return (System.Boolean)command.ExecuteScalar(sql: sql);
+                return (System.Boolean)command.ExecuteScalar(sql);
             }
         }
 
@@ -998,81 +998,81 @@ EXEC [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW¦B¦_Ids] @_Ids;",
             }
 
             public static readonly Column _Id = new Column(
-                    name: "_Id",
-                    dataType: Datatype.UniqueIdentifier,
-                    isNullable: false,
-                    charMaximumLength: null,
-                    charOctetLength: null,
-                    numericPrecision: null,
-                    numericPrecisionRadix: null,
-                    numericScale: null,
-                    dateTimePrecision: null);
+                    "_Id",
+                    Datatype.UniqueIdentifier,
+                    false,
+                    null,
+                    null,
+                    null,
+                    null,
+                    null,
+                    null);
 
             public static readonly Column _RowVersion = new Column(
-                    name: "_RowVersion",
-                    dataType: Datatype.VarBinary,
-                    isNullable: false,
-                    charMaximumLength: null,
-                    charOctetLength: null,
-                    numericPrecision: null,
-                    numericPrecisionRadix: null,
-                    numericScale: null,
-                    dateTimePrecision: null);
+                    "_RowVersion",
+                    Datatype.VarBinary,
+                    false,
+                    null,
+                    null,
+                    null,
+                    null,
+                    null,
+                    null);
 
             public static readonly Column Contract = new Column(
-                    name: "Contract",
-                    dataType: Datatype.NVarchar,
-                    isNullable: true,
-                    charMaximumLength: 0,
-                    charOctetLength: 20,
-                    numericPrecision: null,
-                    numericPrecisionRadix: null,
-                    numericScale: null,
-                    dateTimePrecision: null);
+                    "Contract",
+                    Datatype.NVarchar,
+                    true,
+                    0,
+                    20,
+                    null,
+                    null,
+                    null,
+                    null);
 
             public static readonly Column Description = new Column(
-                    name: "Description",
-                    dataType: Datatype.NVarchar,
-                    isNullable: true,
-                    charMaximumLength: 0,
-                    charOctetLength: 35,
-                    numericPrecision: null,
-                    numericPrecisionRadix: null,
-                    numericScale: null,
-                    dateTimePrecision: null);
+                    "Description",
+                    Datatype.NVarchar,
+                    true,
+                    0,
+                    35,
+                    null,
+                    null,
+                    null,
+                    null);
 
             public static readonly Column Job = new Column(
-                    name: "Job",
-                    dataType: Datatype.NVarchar,
-                    isNullable: true,
-                    charMaximumLength: 0,
-                    charOctetLength: 20,
-                    numericPrecision: null,
-                    numericPrecisionRadix: null,
-                    numericScale: null,
-                    dateTimePrecision: null);
+                    "Job",
+                    Datatype.NVarchar,
+                    true,
+                    0,
+                    20,
+                    null,
+                    null,
+                    null,
+                    null);
 
             public static readonly Column Status = new Column(
-                    name: "Status",
-                    dataType: Datatype.NVarchar,
-                    isNullable: true,
-                    charMaximumLength: 0,
-                    charOctetLength: 25,
-                    numericPrecision: null,
-                    numericPrecisionRadix: null,
-                    numericScale: null,
-                    dateTimePrecision: null);
+                    "Status",
+                    Datatype.NVarchar,
+                    true,
+                    0,
+                    25,
+                    null,
+                    null,
+                    null,
+                    null);
 
             public static readonly Column Use_PJ_Change_Management = new Column(
-                    name: "Use_PJ_Change_Management",
-                    dataType: Datatype.Bit,
-                    isNullable: true,
-                    charMaximumLength: null,
-                    charOctetLength: null,
-                    numericPrecision: null,
-                    numericPrecisionRadix: null,
-                    numericScale: null,
-                    dateTimePrecision: null);
+                    "Use_PJ_Change_Management",
+                    Datatype.Bit,
+                    true,
+                    null,
+                    null,
+                    null,
+                    null,
+                    null,
+                    null);
         }
 
         public class WhereTerm : Sage.SQL.WhereTerm
