@@ -1,7 +1,9 @@
 // Stands in for the AOF framework's Sage.AOF.Agent: a configurable step that runs against a working set.
+using System;
+
 namespace Sage.AOF
 {
-    public abstract class Agent
+    public abstract class Agent : IDisposable
     {
         protected WorkingSet workingSet;
 
@@ -14,5 +16,15 @@ namespace Sage.AOF
         }
 
         protected abstract void OnActivate();
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
     }
 }

@@ -1,3 +1,4 @@
+// Stands in for the AOF framework's metadata contract Sage.Data.MetaData.IListProvider.
 namespace Sage.Data.MetaData
 {
     /// <summary>
