@@ -1,11 +1,12 @@
 // Stands in for the AOF framework's Sage.Business.AOF.IEntityService: reads and saves entities by entity and operation name.
+using System;
 using System.Collections;
 using System.Data;
 using Sage.AOF;
 
 namespace Sage.Business.AOF
 {
-    public interface IEntityService
+    public interface IEntityService : IDisposable
     {
         DataSet GetEntity(string entityName, string operationSet, bool readOnly);
         DataSet GetEntity(string entityName, string operationSet, Hashtable parameters);

@@ -27,6 +27,11 @@ namespace Sage.Business.AOF
 
         public ISession Session { get { return _session; } }
 
+        // The entities live in the process; a service holds nothing of its own to release.
+        public void Dispose()
+        {
+        }
+
         /// <summary>Defines an operation of an entity (what the AOF metadata holds); the entity's data starts as <paramref name="schema"/>'s tables and rows.</summary>
         public static void DefineOperation(string operationName, string entityName, DataSet schema, IEntityBuilder builder, IEntityUpdater updater)
         {

@@ -1,0 +1,55 @@
+using System.Data;
+using System.Linq;
+using Sage.AOF;
+using Sage.Business.AOF;
+using Sage.Business.Security;
+using VelreLor.LicenseAdmin.Core.Services;
+using VelreLor.LicenseAdmin.Infrastructure.Services;
+using Xunit;
+
+namespace Backend.Tests.Security
+{
+    /// <summary>
+    /// The licence administration lists the security database's users through Sage.Business.Security,
+    /// on the session the process has put in the working set.
+    /// </summary>
+    public class SecurityUsersTests
+    {
+        private class TestSession : ISession
+        {
+            public object GetObject(string name) { return null; }
+            public string GetString(string name) { return null; }
+        }
+
+        [Fact]
+        public void StoUsersAreListedByName()
+        {
+            DataSet users = new DataSet(UserServices.UserEntity);
+            DataTable table = users.Tables.Add(UserClass.UserTable);
+            foreach (string column in new[] { "UserId", "UserName", "Description", "LinkedWindowsUser" })
+                table.Columns.Add(column);
+            table.Rows.Add("2", "zoe", "Estimator", null);
+            table.Rows.Add("1", "adam", "Administrator", "DOMAIN\\adam");
+            SageEntityService.DefineOperation(UserServices.AllUsersOperation, UserServices.UserEntity, users, null, null);
+
+            using (WorkingSet ws = new WorkingSet())
+            {
+                ws.AddValue(Constants.Session, new TestSession(), WorkingSetScope.Process);
+                try
+                {
+                    using (var proxy = new LicenseProxyService())
+                    {
+                        var listed = new LicenseAdminService(proxy).GetSTOUsers().ToList();
+                        Assert.Equal(new[] { "adam", "zoe" }, listed.Select(u => u.Item2));
+                        Assert.Equal("DOMAIN\\adam", listed[0].Item4);
+                        Assert.Null(listed[1].Item4);
+                    }
+                }
+                finally
+                {
+                    ws.RemoveValue(Constants.Session, WorkingSetScope.Process);
+                }
+            }
+        }
+    }
+}
