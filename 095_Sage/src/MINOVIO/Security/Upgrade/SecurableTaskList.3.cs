@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using Sage.Business.AOF;
 using Sage.Business.Security;
-using Sage.OM.Security.Data;
-using Sage.LS1.DataAccess.Connection;
-using Sage.LS1.Domain.Exceptions;
 
 namespace Sage.MINOVIO.Security.Upgrade
 {
