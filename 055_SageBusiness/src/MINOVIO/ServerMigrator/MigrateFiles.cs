@@ -12,6 +12,7 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 	using System.Runtime.InteropServices;
 	using System.Windows.Forms;
 	using Sage.Business.CRE;
+	using Sage.Business.STO.ServerMigrator;
 	using Sage.Business.Reporting;
 	using Sage.Configuration;
 	using Sage.Diagnostics;
