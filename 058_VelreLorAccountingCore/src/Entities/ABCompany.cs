@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Sage.Data.CRE.Interfaces;
 using System.Collections;
 using System.Text.RegularExpressions;
 using System.Data.SqlClient;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Sage.Data.CRE.Interfaces;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
 

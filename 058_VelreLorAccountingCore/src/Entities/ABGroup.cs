@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Sage.Data.CRE.Interfaces;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
 

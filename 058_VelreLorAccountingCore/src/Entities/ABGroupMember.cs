@@ -1,4 +1,3 @@
-using Sage.LS1.MetaDataInterfaces;
 using System;
 
 namespace VelreLor.AccountingCore.Entities

@@ -1,4 +1,3 @@
-using Sage.LS1.MetaDataInterfaces;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Sage.LS1.MetaDataInterfaces;
 
 namespace VelreLor.AccountingCore.Entities
 {

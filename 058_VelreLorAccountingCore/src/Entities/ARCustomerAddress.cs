@@ -4,7 +4,6 @@
 
 using System;
 
-using PelraRo.Common.Interfaces;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -3,7 +3,6 @@
 //****************************************************************
 
 
-using PelraRo.Common.Interfaces;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
-using VelreLor.DataAccess.Caching;
 
 
 namespace VelreLor.AccountingCore.Entities

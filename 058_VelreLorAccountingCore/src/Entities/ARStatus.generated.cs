@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using VelreLor.DataAccess.Caching;
 
 
 namespace VelreLor.AccountingCore.Entities

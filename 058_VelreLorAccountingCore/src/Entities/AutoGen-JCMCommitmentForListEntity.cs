@@ -1,12 +1,5 @@
-using Sage.CA.SBS.ERP.Ixvafen.Common.BusinessLogic;
-using Sage.CA.SBS.ERP.Ixvafen.Common.DataAccess;
-using Sage.CA.SBS.ERP.Ixvafen.Common.EntityLink;
-using Sage.CA.SBS.ERP.Ixvafen.Common.MetaData.Attributes;
 using System;
 using System.Collections.Generic;
-using PelraRo.ExceptionHandling;
-using PelraRo.Processing;
-using PelraRo.DataManagement;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PelraRo.Interfaces;
-using PelraRo.SData;
-using PelraRo.Core;
 
 namespace VelreLor.AccountingCore.Entities
 {

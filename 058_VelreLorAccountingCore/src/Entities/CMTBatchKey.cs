@@ -1,7 +1,4 @@
 using System;
-using PelraRo.Interfaces;
-using PelraRo.SData;
-using PelraRo.Core;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 
-using Sage.Data.CRE.Interfaces.Attributes;
 
 namespace VelreLor.AccountingCore.Entities
 {

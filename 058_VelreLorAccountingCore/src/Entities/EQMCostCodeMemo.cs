@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 
-using Sage.Data.CRE.Interfaces.Attributes;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -108,6 +108,14 @@ namespace VelreLor.AccountingCore.Entities
         }
 
         /// <summary>
+        /// Determine if the entity is being loaded.
+        /// </summary>
+        public bool HasDataLoaded()
+        {
+            return _loadState;
+        }
+
+        /// <summary>
         /// Event that is fired when a property is changed. 
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;

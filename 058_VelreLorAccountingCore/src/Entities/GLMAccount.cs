@@ -1,5 +1,4 @@
 using System;
-using PelraRo.Core.Entities;
 using Sage.Data.CRE;
 using System.Collections;
 using System.Collections.Generic;

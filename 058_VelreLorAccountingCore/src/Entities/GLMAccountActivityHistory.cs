@@ -1,13 +1,5 @@
-using Sage.Data.BTR;
-using Sage.Data.RecordStates;
-using Sage.Data.SQO;
-using Sage.Data.SqlDatabase;
-using Sage.Finland.Model;
-using Sage.Finland.Security;
 using System;
 using System.Collections.Generic;
-using Sage.Finland.Controller;
-using Sage.Finland.Core;
 
 namespace VelreLor.AccountingCore.Entities{
     /// <summary>

@@ -1,5 +1,3 @@
-using Sage.Data.CRE.Common;
-using Sage.Data.CRE.Common.BusinessEntityBaseNotesAttachments;
 using System;
 using System.Collections;
 

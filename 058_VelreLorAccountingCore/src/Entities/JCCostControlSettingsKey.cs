@@ -1,5 +1,3 @@
-using Sage.Data.CRE.Interfaces;
-using Sage.LS1.MetaData;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,5 +1,3 @@
-using Sage.Data.CRE.Core;
-using Sage.Data.CRE.Interfaces;
 using System;
 using System.Collections;
 using System.ComponentModel.DataAnnotations;

@@ -1,5 +1,3 @@
-using Sage.ObjectStore;
-using Sage.CA.SBS.ERP.Ixvafen.Common.Metadata;
 
 namespace VelreLor.AccountingCore.Entities
 {

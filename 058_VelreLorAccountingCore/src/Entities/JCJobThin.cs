@@ -1,13 +1,6 @@
 using System;
 
 using System.ComponentModel.DataAnnotations;
-using PelraRo.Common.HostContainer.Interfaces;
-using Sage.LS1.CBC.Linq.Core;
-using Sage.LS1.CBC.Linq.Interfaces;
-using Sage.LS1.LS3000Z11.Common;
-using Sage.LS1.MetaDataInterfaces.Data.Rules;
-using Sage.LS1.MetaDataInterfaces.Entities;
-using Sage.LS1.MetaDataInterfaces.EventArguments;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,21 +1,13 @@
 using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using PelraRo.Helpers;
-using PelraRo.MetaDataInterfaces;
 
 using Newtonsoft.Json;
-using PelraRo.Exceptions;
-using PelraRo.Log;
-using PelraRo.ServiceManagement;
-using PelraRo.ObjectModel;
-using PelraRo.Service;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Http;
 using System.CodeDom.Compiler;
-using PelraRo.WebClient;
 using System.Dynamic;
 
 

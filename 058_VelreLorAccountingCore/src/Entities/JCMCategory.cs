@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sage.Utilities.Attributes;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -4,8 +4,6 @@ namespace VelreLor.AccountingCore.Entities
 	using System.ComponentModel.DataAnnotations;
 	using System.Data.SqlTypes;
 	using System.Xml.Serialization;
-	using PelraRo.Data.Interfaces;
-	using PelraRo.Data.Interfaces.Services;
 	using System.Runtime.CompilerServices;
 
 	/// <summary>

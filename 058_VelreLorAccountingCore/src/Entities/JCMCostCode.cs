@@ -2,8 +2,6 @@ namespace VelreLor.AccountingCore.Entities
 {
     using System;
     using System.Collections.Generic;
-    using Sage.BSL.Common.MetaData;
-    using Sage.Data.CRE.Interfaces.Attributes;
 
     public class JCMCostCode : EntityBase<JCMCostCodeKey>
     {

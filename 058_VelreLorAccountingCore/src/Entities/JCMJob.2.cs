@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Sage.Data.CRE.Interfaces;
 
 namespace VelreLor.AccountingCore.Entities
 {

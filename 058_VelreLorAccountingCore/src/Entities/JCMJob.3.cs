@@ -1,11 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Sage.Data.CRE;
-using Sage.LS1.MetaDataInterfaces.Application;
-using Sage.LS1.MetaDataInterfaces.Data;
-using Sage.LS1.MetaDataInterfaces.Schema;
 using Newtonsoft.Json.Linq;
-using Sage.LS1.MetaDataInterfaces.Service;
 
 namespace VelreLor.AccountingCore.Entities
 {

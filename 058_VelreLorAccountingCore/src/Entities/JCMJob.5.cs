@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System;
-using Sage.Entity.Interfaces;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,4 +1,3 @@
-using Sage.Data.CRE.Interfaces;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 

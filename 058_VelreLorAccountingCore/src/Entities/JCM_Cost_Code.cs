@@ -1,5 +1,4 @@
 using System;
-using Sage.Data.DataAccess;
 
 namespace VelreLor.AccountingCore.Entities
 {

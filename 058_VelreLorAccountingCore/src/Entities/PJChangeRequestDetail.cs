@@ -1,7 +1,3 @@
-using PelraRo.Serialization;
-using VelreLor.AccountingCore.Domain;
-using Sage.LS1;
-using Sage.LS1.Serialization;
 using System;
 using System.Collections.Generic;
 
@@ -10,7 +6,7 @@ namespace VelreLor.AccountingCore.Entities
     /// <summary>
     /// Provides access to rows in the PJ_CHGD table.
     /// </summary>
-    public class PJChangeRequestDetail : VelreLor.AccountingCore.Domain.EntityBase<PJChangeRequestDetailKey>
+    public class PJChangeRequestDetail : EntityBase<PJChangeRequestDetailKey>
     {
         /// <summary>
         /// All column values live in this private struct rather than in separate fields. Because it

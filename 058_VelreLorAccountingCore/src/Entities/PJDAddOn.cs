@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sage.Data.CRE.MetaData.Interfaces;
 
 namespace VelreLor.AccountingCore.Entities
 {

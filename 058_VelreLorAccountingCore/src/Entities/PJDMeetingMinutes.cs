@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using Sage.Data.CRE;
-using Sage.Platform.Repository;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,5 +1,4 @@
 using System.Collections.Concurrent;
-using Sage.Platform.Repository;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using Sage.Platform.Repository;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,5 +1,4 @@
 using System;
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,4 +1,3 @@
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,7 +1,3 @@
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models;
-using Sage.Data.GenericScripting;
-using Sage.Data.GenericScripting.Attributes;
-using Sage.Data.SQLAccessStrategy.Base;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Sage.Data.CRE.Interfaces;
-using Sage.LS1.MetaData;
 
 namespace VelreLor.AccountingCore.Entities
 {

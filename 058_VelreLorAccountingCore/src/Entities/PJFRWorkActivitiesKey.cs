@@ -1,5 +1,4 @@
 using System;
-using Sage.LS1.MetaData;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,6 +1,4 @@
 using System;
-using Sage.Data.CRE.Interfaces;
-using Sage.LS1.MetaData;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models;
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models.Attributes;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,5 +1,3 @@
-using Sage.Data.CRE.Interfaces;
-using Sage.Data.CRE.Interfaces.API;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;

@@ -1,4 +1,3 @@
-using Sage.Common.Metadata;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

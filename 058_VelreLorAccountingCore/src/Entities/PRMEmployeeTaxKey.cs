@@ -1,4 +1,3 @@
-using Sage.Common.Metadata;
 using System.ComponentModel.DataAnnotations;
 
 namespace VelreLor.AccountingCore.Entities

@@ -1,6 +1,4 @@
 using System;
-using Sage.ES.Framework.Mapping.SData;
-using Sage.ES.Framework.Data.CRE;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,4 +1,3 @@
-using VelreLor.AccountingCore.Entities.SupportClasses;
 using System;
 using System.Collections;
 using System.Collections.Generic;

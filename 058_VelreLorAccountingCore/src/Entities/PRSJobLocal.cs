@@ -1,4 +1,3 @@
-using VelreLor.AccountingCore.Entities.SupportClasses;
 using System;
 
 namespace VelreLor.AccountingCore.Entities

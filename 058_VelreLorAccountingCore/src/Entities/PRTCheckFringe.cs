@@ -2,12 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations.Schema;
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models;
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models.KeyTypes;
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models.Enums;
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models.Attributes;
-using Sage.CA.SBS.ERP.Ixvafen.Common.Models.Results;
-using Sage.CA.SBS.ERP.Ixvafen.Common.BusinessRepository;
 
 namespace VelreLor.AccountingCore.Entities
 {

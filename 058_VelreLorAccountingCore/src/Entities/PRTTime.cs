@@ -1,7 +1,5 @@
 using System;
-using Sage.ES.Framework.Mapping.SData;
 using System.Collections.Generic;
-using Sage.ES.Framework.Data.CRE;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,17 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Sage.Framework.IO.Common;
-using Sage.Framework.Security.Common;
-using Sage.Framework.Common.XCTG;
-using Sage.Framework.SchemaStrings;
-using Sage.Framework.Schema.FK;
-using Sage.ERP.Entities;
-using Sage.Framework.Metadata;
 
-using Sage.Framework.Metadata.Common;
-using Sage.Framework.IO.Components.Common;
-using Sage.ERP.Common;
 using VelreLor.AccountingCore.DTO;
 #pragma warning disable 1591
 

@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Sage.ERP.Entities;
 
 using System.Collections.Generic;
 
-using Sage.Framework.Security.Common;
 namespace VelreLor.AccountingCore.Entities
 {
 

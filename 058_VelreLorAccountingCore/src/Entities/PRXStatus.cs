@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Sage.ERP.Entities;
-using Sage.Framework.Security.Common;
 
 namespace VelreLor.AccountingCore.Entities
 {

@@ -1,8 +1,6 @@
 using System.ComponentModel.DataAnnotations;
-using Sage.ERP.Entities;
 
 
-using Sage.Framework.Security.Common;
 namespace VelreLor.AccountingCore.Entities
 {
 	/// <summary>

@@ -1,5 +1,3 @@
-using Sage.Ta.Core.Entities;
-using Sage.Ta.Core.Entities.DataObject;
 using System;
 namespace VelreLor.AccountingCore.Entities
 {
@@ -8,7 +6,7 @@ namespace VelreLor.AccountingCore.Entities
     /// setter writes the field and then raises a change notice under the property's own name. A
     /// listener therefore sees the new value by the time it is notified.
     /// </summary>
-    public class TXMMasterTaxGroup : Sage.Entity.Interfaces.EntityBase<TXMMasterTaxGroupKey>
+    public class TXMMasterTaxGroup : EntityBase<TXMMasterTaxGroupKey>
     {
         /// <summary>
         /// The key is built fresh from Tax_Group on each read and is not stored. Changing a

@@ -1,0 +1,16 @@
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// The key for a job cost category row read for field reports: job, extra, cost code and category.
+    /// </summary>
+    public class JCMCategoryForPJFKey
+    {
+        public string Job { get; set; }
+
+        public string Extra { get; set; }
+
+        public string Cost_Code { get; set; }
+
+        public string Category { get; set; }
+    }
+}
