@@ -169,6 +169,15 @@ namespace VelreLor.AccountingCore.Entities
 			}
 		}
 
+		/// <summary>
+		/// An alias of Description: both read and write the same struct field.
+		/// </summary>
+		public string CompanyDescription
+		{
+			get => Description;
+			set => Description = value;
+		}
+
 		public string Description
 		{
 			get => _prefixData.Description;

@@ -8,7 +8,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// Read-only contract: it has no add, update or remove members.
     /// </summary>
-    public interface IMerchantAccountRepository
+    public interface IMerchantAccountRepository : IRepository
     {
         /// <summary>
         /// Returns every merchant account in no stated order.

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+
+namespace VelreLor.AccountingCore.Models
+{
+    /// <summary>
+    /// A request that failed validation: the messages of each error, and the resource it concerns.
+    /// </summary>
+    [Serializable]
+    public class ValidationException : Exception
+    {
+        public ValidationException(string message) : base(message)
+        {
+        }
+
+        public ValidationException(string message, string resourceName, IEnumerable<string> validationErrors) : base(message)
+        {
+            ResourceName = resourceName;
+            ValidationErrors = validationErrors;
+        }
+
+        public ValidationException(string message, string resourceName, string validationError)
+            : this(message, resourceName, new List<string> { validationError })
+        {
+        }
+
+        public string ResourceName { get; }
+
+        public IEnumerable<string> ValidationErrors { get; }
+    }
+}
