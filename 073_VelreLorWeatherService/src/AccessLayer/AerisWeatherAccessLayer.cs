@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
-using VelreLor.WeatherService.Entities.AccessLayer.AerisResponseObjects;
+using static VelreLor.WeatherService.Entities.AccessLayer.AerisResponseObjects;
 using VelreLor.WeatherService.Interfaces.AccessLayer;
 
 namespace VelreLor.WeatherService.AccessLayer {
@@ -22,7 +22,7 @@ namespace VelreLor.WeatherService.AccessLayer {
             string concatenatedParams = "&" + string.Join("&", urlParams.Select(paramTuple => paramTuple.Item1 + "=" + paramTuple.Item2));
             return new Uri(string.Format(
                 System.Globalization.CultureInfo.InvariantCulture, 
-                "https://api.aerisapi.com/{0}?client_id=YOUR_CLIENT_ID&client_secret=YOUR_CLIENT_SECRET{1}", 
+                (System.Configuration.ConfigurationManager.AppSettings["AerisUrlBase"] ?? Constants.WeatherServiceConstants.AerisConstants.URL_BASE) + "{0}?client_id=YOUR_CLIENT_ID&client_secret=YOUR_CLIENT_SECRET{1}", 
                 endpoint, 
                 concatenatedParams
             ));

@@ -1,5 +1,5 @@
 using VelreLor.AccountingCore.Models;
-using VelreLor.WeatherService.Entities.AccessLayer.AerisResponseObjects;
+using static VelreLor.WeatherService.Entities.AccessLayer.AerisResponseObjects;
 using VelreLor.WeatherService.Entities.DTOs;
 using VelreLor.WeatherService.Interfaces.AccessLayer;
 using VelreLor.WeatherService.Interfaces.Services;

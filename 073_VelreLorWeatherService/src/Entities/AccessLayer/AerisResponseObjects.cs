@@ -12,7 +12,7 @@ namespace VelreLor.WeatherService.Entities.AccessLayer
             /// <summary>
             /// Left as object because its shape depends on the endpoint.
             /// </summary>
-            public object response { get; set; }
+            public dynamic response { get; set; }
         }
 
         public class AerisError
