@@ -1,5 +1,3 @@
-using Sage.Data.CRE.Common;
-using Sage.Data.CRE.Common.BusinessEntityBaseNotesAttachments;
 using System;
 using System.Collections;
 
@@ -169,6 +167,15 @@ namespace VelreLor.AccountingCore.Entities
 				_prefixData.DateTimeStamp = value;
 				OnPropertyChanged(nameof(DateTimeStamp));
 			}
+		}
+
+		/// <summary>
+		/// An alias of Description: both read and write the same struct field.
+		/// </summary>
+		public string CompanyDescription
+		{
+			get => Description;
+			set => Description = value;
 		}
 
 		public string Description
