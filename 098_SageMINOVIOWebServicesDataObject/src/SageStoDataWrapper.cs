@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Sage.LS1.Messaging;
 using Sage.MINOVIO.WebServices.Framework;
 using Slxerp = Sage.MINOVIO.WebServices.Framework;
 using Sage.MINOVIO.WebServices.Resources;
