@@ -563,7 +563,7 @@ namespace Sage.MINOVIO.WebServices.DataObjects
 		/// <param name="targetXml"></param>
 		/// <param name="attributeXPath"></param>
 		/// <param name="fieldPrefix"></param>
-		protected void LogTruncation( string origValue, string resultValue, string targetXml, string attributeXPath, string fieldPrefix )
+		protected void LogTruncation( string origValue, string resultValue, string targetXml, string attributeXPath, string fieldPrefix = "" )
 		{
 			//<MetaData>
 			//  <CompanyAndPerson>

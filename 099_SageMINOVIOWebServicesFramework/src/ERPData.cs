@@ -16,7 +16,7 @@ namespace Sage.MINOVIO.WebServices.Framework
         ERPChangeTypeEnum changeType;
         string updateToken;
 
-        public ERPData(string token, ERPChangeTypeEnum change)
+        public ERPData(string token, ERPChangeTypeEnum change = ERPChangeTypeEnum.UNKNOWN)
         {
             dataList = new Dictionary<string, object>();
             updateToken = token;

@@ -9,6 +9,16 @@ namespace Sage.MINOVIO.WebServices.Framework
         Created,
         Updated,
 		Deleted,
+		// The other names the data objects use for the same actions.
+		Create = Created,
+		Add = Created,
+		ADD = Created,
+		Update = Updated,
+		Change = Updated,
+		UPDATE = Updated,
+		Delete = Deleted,
+		DELETE = Deleted,
+		Unknown = None,
 	}
 	
 	/// <summary>
@@ -23,6 +33,13 @@ namespace Sage.MINOVIO.WebServices.Framework
         RecoverableError,
         UnrecoverableError,
         FatalError,
+        // The outcomes the data objects report besides these.
+        Error,
+        Failed,
+        Fail = Failed,
+        NotFound,
+        NoAction,
+        Skip,
 	}
 	
 	/// <summary>
@@ -32,7 +49,8 @@ namespace Sage.MINOVIO.WebServices.Framework
 	{
         ChangeCreateUpdate,
         ChangeDelete,
-        Read
+        Read,
+        UNKNOWN
 	}
 
 	/// <summary>
