@@ -24,7 +24,7 @@ namespace Sage.MINOVIO.WebServices.Framework
 			get { return TARGET_PATH; }
 		}
 
-		private static AutoResetEvent Event
+		internal static AutoResetEvent Event
 		{
 			get
 			{
@@ -103,8 +103,8 @@ namespace Sage.MINOVIO.WebServices.Framework
 			// Posts asynchronously. returnVal receives the reply.
 			MessageBoard.PostMessage(messageType.Xml, new IntPtr(0), returnVal);
 
-			// Blocks until the shared event is signalled. The event is never set in the code shown
-			// here.
+			// Blocks until the shared event is signalled: PostMessageReturn sets it when the reply
+			// arrives.
 			Event.WaitOne();
 
 			return returnVal.MessageResponse;

@@ -19,16 +19,24 @@ namespace Sage.MINOVIO.WebServices.Framework
             get { return _responses.Xml; }
             set
             {
-                if (_responses == null)
+                try
                 {
-                    _responses = new MessageResponseCollection(value);
-                }
-                else
-                {
-                    _responses.Xml = value;
-                }
+                    if (_responses == null)
+                    {
+                        _responses = new MessageResponseCollection(value);
+                    }
+                    else
+                    {
+                        _responses.Xml = value;
+                    }
 
-                _responses.ThrowExceptionIfErrorExists();
+                    _responses.ThrowExceptionIfErrorExists();
+                }
+                finally
+                {
+                    // Releases Messaging.PostMessage, which waits for this reply.
+                    Messaging.Event.Set();
+                }
             }
         }
 
