@@ -1,18 +1,21 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.InteropServices;
+using System.Linq;
 using System.Xml;
 
 namespace Sage.Messaging
 {
     /// <summary>
-    /// The responses of the targets that one message reached, as a message board returns them:
-    /// &lt;MessageResponses&gt;&lt;Response TargetId=".." IsError="false"&gt;target's returned text&lt;/Response&gt;...&lt;/MessageResponses&gt;
+    /// The responses of the targets a message reached, in the order they answered. Its Xml is
+    /// &lt;MessageResponses&gt; holding one &lt;Success&gt; or &lt;Error&gt; element per response.
     /// </summary>
-    [ComVisible(false)]
-    public class MessageResponseCollection
+    public class MessageResponseCollection : IMessageResponses, IMessageResponses2
     {
+        const string RootName = "MessageResponses";
+
+        private readonly List<IMessageResponse> _responses = new List<IMessageResponse>();
+
         public MessageResponseCollection()
         {
         }
@@ -22,47 +25,20 @@ namespace Sage.Messaging
             Xml = xml;
         }
 
-        /// <summary>
-        /// Adds the response of one target.
-        /// </summary>
-        public void Add(string targetId, string xml, bool isError)
-        {
-            _responses.Add(new Response { TargetId = targetId, Xml = xml, IsError = isError });
-        }
-
-        public int Count
-        {
-            get { return _responses.Count; }
-        }
-
-        public int ErrorCount
-        {
-            get { return _responses.FindAll(r => r.IsError).Count; }
-        }
-
         public string Xml
         {
             get
             {
-                StringWriter text = new StringWriter();
-                using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
-                {
-                    writer.WriteStartElement("MessageResponses");
-                    foreach (Response response in _responses)
-                    {
-                        writer.WriteStartElement("Response");
-                        writer.WriteAttributeString("TargetId", response.TargetId ?? String.Empty);
-                        writer.WriteAttributeString("IsError", XmlConvert.ToString(response.IsError));
-                        writer.WriteString(response.Xml ?? String.Empty);
-                        writer.WriteEndElement();
-                    }
-                    writer.WriteEndElement();
-                }
-                return text.ToString();
+                return string.Format("<{0}>{1}</{0}>", RootName, string.Concat(_responses.Select(r => r.Xml)));
             }
             set
             {
-                XmlDocument doc = new XmlDocument();
+                _responses.Clear();
+                if (string.IsNullOrEmpty(value))
+                {
+                    return;
+                }
+                var doc = new XmlDocument();
                 try
                 {
                     doc.LoadXml(value);
@@ -71,21 +47,70 @@ namespace Sage.Messaging
                 {
                     throw new MessageResponseParseException(e.Message, e);
                 }
-                _responses.Clear();
-                foreach (XmlElement element in doc.DocumentElement.SelectNodes("Response"))
+                if (doc.DocumentElement.Name != RootName)
                 {
-                    Add(element.GetAttribute("TargetId"), element.InnerText, XmlConvert.ToBoolean(element.GetAttribute("IsError")));
+                    throw new MessageResponseParseException(value);
+                }
+                foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+                {
+                    var element = node as XmlElement;
+                    if (element == null)
+                    {
+                        continue;
+                    }
+                    switch (element.Name)
+                    {
+                        case "Success": _responses.Add(new SuccessResponse(element)); break;
+                        case "Error": _responses.Add(new ErrorResponse(element)); break;
+                        default: throw new MessageResponseParseException(element.OuterXml);
+                    }
                 }
             }
         }
 
-        private class Response
+        public void Add(IMessageResponse response)
         {
-            public string TargetId;
-            public string Xml;
-            public bool IsError;
+            _responses.Add(response);
         }
 
-        private readonly List<Response> _responses = new List<Response>();
+        public IEnumerator GetEnumerator() => _responses.GetEnumerator();
+
+        public int Count => _responses.Count;
+
+        public int ErrorCount => _responses.Count(r => r.IsError);
+
+        public int SuccessCount => _responses.Count(r => !r.IsError);
+
+        public IErrorResponses Errors => new ErrorResponseCollection(_responses.OfType<IErrorResponse>().ToList());
+
+        public ISuccessResponses Successes => new SuccessResponseCollection(_responses.OfType<ISuccessResponse>().ToList());
+
+        public IMessageResponse Item(int index) => _responses[index];
+
+        public IMessageResponse Find(string targId)
+        {
+            var found = _responses.FirstOrDefault(r => r.TargetId == targId);
+            if (found == null)
+            {
+                throw new ArgumentOutOfRangeException("targId", targId, "No response from this target.");
+            }
+            return found;
+        }
+
+        public void ThrowExceptionIfErrorExists()
+        {
+            if (ErrorCount > 0)
+            {
+                throw new MessageResponseErrorException(Errors.FormattedErrorString);
+            }
+        }
+
+        public void Merge(IMessageResponses responseColl)
+        {
+            foreach (IMessageResponse response in responseColl)
+            {
+                _responses.Add(response);
+            }
+        }
     }
 }

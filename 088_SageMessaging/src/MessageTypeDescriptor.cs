@@ -1,23 +1,38 @@
 using System;
 using System.Collections.Specialized;
-using System.IO;
 using System.Runtime.InteropServices;
 using System.Xml;
 
 namespace Sage.Messaging
 {
     /// <summary>
-    /// Describes one message: its id, sender facts, named string parameters, and an enclosed
-    /// message (ExtendedXml). Xml reads and writes the whole descriptor as one document:
-    /// &lt;MessageTypeDescriptor MessageId=".." ...&gt;&lt;Param Name=".."&gt;value&lt;/Param&gt;...&lt;ExtendedXml&gt;..&lt;/ExtendedXml&gt;&lt;/MessageTypeDescriptor&gt;
+    /// Describes one message: its id, sender facts, named string parameters, and the message's own
+    /// content (ExtendedXml). Xml reads and writes the whole descriptor as one document:
+    /// &lt;MessageTypeDescriptor MessageId=".." LastSender=".." Originator=".." MustHaveTarget=".." OriginationTime=".." SentTime=".."&gt;
+    /// &lt;Param Name=".."&gt;value&lt;/Param&gt;...&lt;ExtendedXml&gt;extended XML&lt;/ExtendedXml&gt;&lt;/MessageTypeDescriptor&gt;
     /// </summary>
     [ComVisible(false)]
     [Serializable]
     public class MessageTypeDescriptor : IMessageTypeDescriptor
     {
-        public MessageTypeDescriptor(string messageId)
+        const string RootName = "MessageTypeDescriptor";
+
+        private readonly NameValueCollection _params = new NameValueCollection();
+
+        public MessageTypeDescriptor()
         {
-            _messageId = messageId;
+            MessageId = string.Empty;
+            LastSender = string.Empty;
+            Originator = string.Empty;
+            OriginationTime = string.Empty;
+            SentTime = string.Empty;
+            ExtendedXml = string.Empty;
+        }
+
+        public MessageTypeDescriptor(string messageId)
+            : this()
+        {
+            MessageId = messageId;
         }
 
         /// <summary>
@@ -39,46 +54,47 @@ namespace Sage.Messaging
             }
         }
 
-        public string MessageId { get { return _messageId; } set { _messageId = value; } }
-        public string LastSender { get { return _lastSender; } set { _lastSender = value; } }
-        public string Originator { get { return _originator; } set { _originator = value; } }
-        public bool MustHaveTarget { get { return _mustHaveTarget; } set { _mustHaveTarget = value; } }
-        public string OriginationTime { get { return _originationTime; } set { _originationTime = value; } }
-        public string SentTime { get { return _sentTime; } set { _sentTime = value; } }
-        public string ExtendedXml { get { return _extendedXml; } set { _extendedXml = value; } }
+        public string MessageId { get; set; }
+
+        public string LastSender { get; set; }
+
+        public string Originator { get; set; }
+
+        public bool MustHaveTarget { get; set; }
+
+        public string OriginationTime { get; set; }
+
+        public string SentTime { get; set; }
+
+        /// <summary>
+        /// The message's own content: an XML fragment that may hold several sibling elements.
+        /// </summary>
+        public string ExtendedXml { get; set; }
 
         public string Xml
         {
             get
             {
-                StringWriter text = new StringWriter();
-                using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                var doc = new XmlDocument();
+                var root = (XmlElement)doc.AppendChild(doc.CreateElement(RootName));
+                root.SetAttribute("MessageId", MessageId ?? string.Empty);
+                root.SetAttribute("LastSender", LastSender ?? string.Empty);
+                root.SetAttribute("Originator", Originator ?? string.Empty);
+                root.SetAttribute("MustHaveTarget", MustHaveTarget ? "true" : "false");
+                root.SetAttribute("OriginationTime", OriginationTime ?? string.Empty);
+                root.SetAttribute("SentTime", SentTime ?? string.Empty);
+                foreach (string name in _params.Keys)
                 {
-                    writer.WriteStartElement(RootElement);
-                    writer.WriteAttributeString("MessageId", _messageId ?? String.Empty);
-                    WriteOptional(writer, "LastSender", _lastSender);
-                    WriteOptional(writer, "Originator", _originator);
-                    writer.WriteAttributeString("MustHaveTarget", XmlConvert.ToString(_mustHaveTarget));
-                    WriteOptional(writer, "OriginationTime", _originationTime);
-                    WriteOptional(writer, "SentTime", _sentTime);
-                    foreach (string name in _params.Keys)
-                    {
-                        writer.WriteStartElement("Param");
-                        writer.WriteAttributeString("Name", name);
-                        writer.WriteString(_params[name]);
-                        writer.WriteEndElement();
-                    }
-                    if (_extendedXml != null)
-                    {
-                        writer.WriteElementString("ExtendedXml", _extendedXml);
-                    }
-                    writer.WriteEndElement();
+                    var param = (XmlElement)root.AppendChild(doc.CreateElement("Param"));
+                    param.SetAttribute("Name", name);
+                    param.InnerText = _params[name];
                 }
-                return text.ToString();
+                root.AppendChild(doc.CreateElement("ExtendedXml")).InnerXml = ExtendedXml ?? string.Empty;
+                return doc.OuterXml;
             }
             set
             {
-                XmlDocument doc = new XmlDocument();
+                var doc = new XmlDocument();
                 try
                 {
                     doc.LoadXml(value);
@@ -87,49 +103,25 @@ namespace Sage.Messaging
                 {
                     throw new MessageTypeDescriptorParseException(e.Message, e);
                 }
-                XmlElement root = doc.DocumentElement;
-                if (root.Name != RootElement)
+                var root = doc.DocumentElement;
+                if (root.Name != RootName || !root.HasAttribute("MessageId"))
                 {
-                    throw new MessageTypeDescriptorParseException("Not a message type descriptor: " + root.Name);
+                    throw new MessageTypeDescriptorParseException(value);
                 }
-                _messageId = root.GetAttribute("MessageId");
-                _lastSender = ReadOptional(root, "LastSender");
-                _originator = ReadOptional(root, "Originator");
-                _mustHaveTarget = root.HasAttribute("MustHaveTarget") && XmlConvert.ToBoolean(root.GetAttribute("MustHaveTarget"));
-                _originationTime = ReadOptional(root, "OriginationTime");
-                _sentTime = ReadOptional(root, "SentTime");
+                MessageId = root.GetAttribute("MessageId");
+                LastSender = root.GetAttribute("LastSender");
+                Originator = root.GetAttribute("Originator");
+                MustHaveTarget = string.Equals(root.GetAttribute("MustHaveTarget"), "true", StringComparison.OrdinalIgnoreCase);
+                OriginationTime = root.GetAttribute("OriginationTime");
+                SentTime = root.GetAttribute("SentTime");
                 _params.Clear();
                 foreach (XmlElement param in root.SelectNodes("Param"))
                 {
                     _params[param.GetAttribute("Name")] = param.InnerText;
                 }
-                XmlNode extended = root.SelectSingleNode("ExtendedXml");
-                _extendedXml = extended == null ? null : extended.InnerText;
+                var extended = root["ExtendedXml"];
+                ExtendedXml = extended == null ? string.Empty : extended.InnerXml;
             }
         }
-
-        private static void WriteOptional(XmlWriter writer, string name, string value)
-        {
-            if (value != null)
-            {
-                writer.WriteAttributeString(name, value);
-            }
-        }
-
-        private static string ReadOptional(XmlElement element, string name)
-        {
-            return element.HasAttribute(name) ? element.GetAttribute(name) : null;
-        }
-
-        private const string RootElement = "MessageTypeDescriptor";
-
-        private string _messageId;
-        private string _lastSender;
-        private string _originator;
-        private bool _mustHaveTarget;
-        private string _originationTime;
-        private string _sentTime;
-        private string _extendedXml;
-        private readonly NameValueCollection _params = new NameValueCollection();
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Sage.LS1.Messaging;
 using Sage.MINOVIO.WebServices.Framework;
 using Slxerp = Sage.MINOVIO.WebServices.Framework;
 using Sage.MINOVIO.WebServices.Resources;
@@ -564,7 +563,7 @@ namespace Sage.MINOVIO.WebServices.DataObjects
 		/// <param name="targetXml"></param>
 		/// <param name="attributeXPath"></param>
 		/// <param name="fieldPrefix"></param>
-		protected void LogTruncation( string origValue, string resultValue, string targetXml, string attributeXPath, string fieldPrefix )
+		protected void LogTruncation( string origValue, string resultValue, string targetXml, string attributeXPath, string fieldPrefix = "" )
 		{
 			//<MetaData>
 			//  <CompanyAndPerson>
