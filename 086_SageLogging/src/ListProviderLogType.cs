@@ -3,7 +3,6 @@ using Sage.AOF;
 using Sage.AOF.WorkFlow;
 using Sage.Diagnostics;
 using Sage.Business.AOF;
-using Sage.Internationalization;
 using Sage.Logging.Internal;
 
 namespace Sage.Logging

@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using Sage.Internationalization;
 using Sage.Logging.Internal;
 using Sage.Diagnostics;
 

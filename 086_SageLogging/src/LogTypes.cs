@@ -1,6 +1,5 @@
 using System.Data;
 using System.Threading;
-using Sage.Internationalization;
 using Sage.Logging.Internal;
 
 namespace Sage.Logging

@@ -22,6 +22,10 @@ namespace Sage.Logging
         /// <summary>
         /// Error
         /// </summary>
-        Error
+        Error,
+        /// <summary>
+        /// No severity chosen yet (a new LogEntry, or a log message that names none).
+        /// </summary>
+        Undefined = -1
     }
 }

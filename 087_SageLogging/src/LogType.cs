@@ -51,6 +51,10 @@ namespace Sage.Logging
         /// <summary>
         /// Ending Balance Task Summary for Approver Tasks.
         /// </summary>
-        TaskSummary
+        TaskSummary,
+        /// <summary>
+        /// No log type chosen yet (a new LogEntry, or a log message that names none); no stored log type has this id.
+        /// </summary>
+        Unknown = -1
     }
 }

@@ -7,6 +7,9 @@ using Sage.Logging.Internal;
 
 namespace Sage.Logging.Audit
 {
+    // The element names come from the resources of Sage.Logging.Internal, not from Sage.Logging.Constants (the table names).
+    using Constants = Sage.Logging.Internal.Constants;
+
     /// <summary>
     /// This class provides a way to log information about row(s) changed in a table.
     /// </summary>
