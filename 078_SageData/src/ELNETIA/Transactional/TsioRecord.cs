@@ -274,5 +274,25 @@ namespace Sage.Data.CRE.Transactional
             Module1.tsio_clear_filter((short) m_fileNum, (short) m_recNum);
             base.ClearFilter();
         }
+
+        public override unsafe void GetRawField(int fieldNumber, x_value_def* valueDef)
+        {
+            short fieldStatus;
+            short status = Module1.tsio_get_field((short) m_fileNum, (short) m_recNum, (short) fieldNumber, valueDef, &fieldStatus);
+            HandleError(status, true, "GetField");
+        }
+
+        protected override unsafe SimpleFieldDefinition GetFieldDefinition(int fieldNum)
+        {
+            SimpleFieldDefinition def = (SimpleFieldDefinition) m_fields[fieldNum];
+            if (def == null)
+            {
+                xio_fld_def fld = default(xio_fld_def);
+                HandleError(Module1.tsio_get_fld_def((short) m_fileNum, (short) fieldNum, &fld, 0), true, "GetFieldDefinition");
+                def = new SimpleFieldDefinition(&fld);
+                m_fields[fieldNum] = def;
+            }
+            return def;
+        }
     }
 }

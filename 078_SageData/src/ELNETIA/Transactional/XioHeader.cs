@@ -137,5 +137,24 @@ namespace Sage.Data.CRE.Transactional
 	        int status = Module1.tz((short) m_fileNum, (short) m_recNum);
             HandleError(status, "Update");
         }
+
+        public override void GetRawField(int fieldNumber, x_value_def* valueDef)
+        {
+            int status = Module1.uf(DataFolder, (short) m_fileNum, (short) m_recNum, (short) fieldNumber, valueDef);
+            HandleError(status, "GetField");
+        }
+
+        protected override SimpleFieldDefinition GetFieldDefinition(int fieldNum)
+        {
+            SimpleFieldDefinition def = (SimpleFieldDefinition) m_fields[fieldNum];
+            if (def == null)
+            {
+                xio_fld_def fld = default(xio_fld_def);
+                HandleError(Module1.te(DataFolder, (short) m_fileNum, (short) fieldNum, &fld), "GetFieldDefinition");
+                def = new SimpleFieldDefinition(&fld);
+                m_fields[fieldNum] = def;
+            }
+            return def;
+        }
     }
 }

@@ -242,7 +242,7 @@ namespace Sage.Data.CRE.Transactional
         {
             // Returns the raw native status without passing it through HandleError, so nothing is
             // thrown.
-            return Module1.uc((short) m_fileNum, (short) m_recNum, 0);
+            return Module1.uc((short) m_fileNum, (short) m_recNum, null);
         }
 
         public string Description()
