@@ -11,13 +11,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool mr(int status)
+	internal static unsafe bool mr(int status)
 	{
 		return mr(status, 0, false, "", "", 0);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool mu(int status, short dupKey, [MarshalAs(UnmanagedType.U1)] bool throwExceptionOnInvalidKey, string operation, string context)
+	internal static unsafe bool mu(int status, short dupKey, [MarshalAs(UnmanagedType.U1)] bool throwExceptionOnInvalidKey, string operation, string context)
 	{
 		return CheckStatus(status, dupKey, throwExceptionOnInvalidKey, operation, context, null);
 	}

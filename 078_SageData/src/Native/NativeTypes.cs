@@ -221,11 +221,27 @@ public unsafe struct xio_rls_auth_def
 
 public struct xio_open_dict_def { }
 
-public struct xio_open_def { }
+/// <summary>What the engine needs to open a data file; it answers with the file number.</summary>
+public unsafe struct xio_open_def
+{
+	internal sbyte* open_name;
+	internal ushort open_direction;
+	internal ushort open_lock;
+	internal short open_tgn;
+	internal short open_file_num;
+}
 
 public struct xio_create_def { }
 
-public struct tsio_open_def { }
+/// <summary>What the engine needs to open a data file; it answers with the file number.</summary>
+public unsafe struct tsio_open_def
+{
+	internal sbyte* open_name;
+	internal ushort open_direction;
+	internal ushort open_lock;
+	internal short open_tgn;
+	internal short open_file_num;
+}
 
 public struct tsio_create_def { }
 
@@ -234,3 +250,6 @@ public struct xc_file_def { }
 public struct x_ts_nam_info { }
 
 public struct tsfield_def { }
+
+/// <summary>How far the module's native startup has gone.</summary>
+public enum __scrt_native_startup_state { uninitialized = 0, initializing = 1, initialized = 2 }

@@ -206,5 +206,56 @@ namespace Sage.Data.CRE.Transactional
                 System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)(*(int*)((byte*)value + 82)));
             }
         }
+
+        /// <summary>
+        /// Writes a .NET value into a native value buffer according to the field type, the reverse of
+        /// ValueToObject; a null or DBNull value leaves the buffer empty.
+        /// </summary>
+        public unsafe static void ObjectToValue(SimpleFieldDefinition field, object obj, x_value_def* value)
+        {
+            *value = default(x_value_def);
+            if (obj == null || obj is DBNull)
+                return;
+
+            switch (field.type)
+            {
+                case FLD_C:
+                case FLD_NC:
+                {
+                    byte[] text = System.Text.Encoding.Default.GetBytes(obj.ToString());
+                    int length = Math.Min(text.Length, 81);
+                    Marshal.Copy(text, 0, (IntPtr)value->value_text, length);
+                    value->value_text[length] = 0;
+                    break;
+                }
+                case FLD_LOGICAL:
+                    value->value_logical = (short)(System.Convert.ToBoolean(obj) ? 1 : 0);
+                    break;
+                case FLD_DATE_TIME:
+                {
+                    DateTime date = System.Convert.ToDateTime(obj);
+                    value->value_year = (short)date.Year;
+                    value->value_month = (short)date.Month;
+                    value->value_day = (short)date.Day;
+                    break;
+                }
+                case FLD_TIME:
+                {
+                    TimeSpan time = obj is TimeSpan ? (TimeSpan)obj : System.Convert.ToDateTime(obj).TimeOfDay;
+                    value->value_hour = (short)time.Hours;
+                    value->value_minute = (short)time.Minutes;
+                    value->value_second = (short)time.Seconds;
+                    value->value_hundredth = (short)(time.Milliseconds / 10);
+                    break;
+                }
+                case FLD_NUMBER:
+                    // Stored unscaled: 123.45 with 2 decimals is kept as 12345.
+                    value->value_number = System.Convert.ToDouble(obj) * Math.Pow(10, field.@decimal);
+                    break;
+                default:
+                    value->value_number = System.Convert.ToDouble(obj);
+                    break;
+            }
+        }
     }
 }

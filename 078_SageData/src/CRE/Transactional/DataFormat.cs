@@ -8,12 +8,12 @@ namespace Sage.Data.CRE.Transactional
 	{
 		private const int BufferSize = 256;
 
-		public string FormatField(IVirtualDataFolder folder, int fieldcode, int sectionnumber, string data)
+		public unsafe string FormatField(IVirtualDataFolder folder, int fieldcode, int sectionnumber, string data)
 		{
 			return Convert(folder, data, (df, value) => Module1.si(df, (short)fieldcode, (short)sectionnumber, value), "FormatField");
 		}
 
-		public string UnformatField(IVirtualDataFolder folder, int fieldcode, int sectionnumber, string data)
+		public unsafe string UnformatField(IVirtualDataFolder folder, int fieldcode, int sectionnumber, string data)
 		{
 			return Convert(folder, data, (df, value) => Module1.sh(df, (short)fieldcode, (short)sectionnumber, value), "UnformatField");
 		}

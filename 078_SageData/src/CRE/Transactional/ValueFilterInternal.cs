@@ -8,6 +8,80 @@ namespace Sage.Data.CRE.Transactional
     /// </summary>
     public class ValueFilterInternal : ValueFilter
     {
+        public unsafe ValueFilterInternal(ValueFilter filter) : base(filter)
+        {
+            // A comparison against another field keeps that field's number; a LIKE value becomes
+            // the pattern it is matched with.
+            if (filter._valueIsFieldNumber)
+            {
+                _otherFieldNumber = System.Convert.ToInt32(filter._value);
+            }
+            else if ((_compareOperator == FilterCompareOperator.Like || _compareOperator == FilterCompareOperator.NotLike) && filter._value != null)
+            {
+                IntPtr pattern = Marshal.StringToHGlobalAnsi(filter._value.ToString());
+                try
+                {
+                    _expression = new SQLRegex((sbyte*)pattern);
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(pattern);
+                }
+            }
+        }
+
+        /// <summary>The native buffer that holds the filter's constant value.</summary>
+        public unsafe x_value_def* GetValueDef()
+        {
+            fixed (x_value_def* value = &_c_value)
+            {
+                return value;
+            }
+        }
+
+        /// <summary>
+        /// Reads this filter's field from the record and compares it with the constant value or with the
+        /// other field, by the field's kind.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool EvaluateFilter(BaseRecord record)
+        {
+            x_value_def field = default(x_value_def);
+            record.GetRawField(_fieldNumber, &field);
+            x_value_def other;
+            x_value_def* value;
+            if (_valueIsFieldNumber)
+            {
+                other = default(x_value_def);
+                record.GetRawField(_otherFieldNumber, &other);
+                value = &other;
+            }
+            else
+            {
+                value = GetValueDef();
+            }
+
+            switch (_fieldDefinition.type)
+            {
+                case Converter.FLD_C:
+                case Converter.FLD_NC:
+                    if (_expression != null)
+                    {
+                        bool matched = _expression.Match(field.value_text);
+                        return _compareOperator == FilterCompareOperator.Like ? matched : !matched;
+                    }
+                    return InterpretResult(string.CompareOrdinal(Converter.ValueToObject(_fieldDefinition, &field) as string, Converter.ValueToObject(_fieldDefinition, value) as string));
+                case Converter.FLD_LOGICAL:
+                    return CompareShort(field.value_logical, value->value_logical);
+                case Converter.FLD_DATE_TIME:
+                    return CompareDates(field.value_year, field.value_month, field.value_day, value->value_year, value->value_month, value->value_day);
+                case Converter.FLD_TIME:
+                    return CompareTimes(field.value_hour, field.value_minute, field.value_second, field.value_hundredth, value->value_hour, value->value_minute, value->value_second, value->value_hundredth);
+                default:
+                    return CompareNumbers(field.value_number, value->value_number);
+            }
+        }
+
         public void SetFieldDefinition(SimpleFieldDefinition def)
         {
             _fieldDefinition = def;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using XIOLib;
 using nint = System.IntPtr;
 
 namespace Sage.Data.CRE.Transactional

@@ -1,6 +1,5 @@
 using System.Data.SqlTypes;
 using System.Runtime.InteropServices;
-using XIOLib;
 
 namespace Sage.Data.CRE.Transactional
 {
