@@ -18,6 +18,12 @@ namespace Sage.SQL
 		{
 		}
 
+		/// <summary>A column with a length range, as the generated views name the arguments (name, datatype, nullable).</summary>
+		public Column(string name, Datatype datatype, bool nullable, int minLength, int maxLength)
+			: this(name, datatype, nullable, minLength, maxLength, null, null, null, null)
+		{
+		}
+
 		/// <summary>A column of the given size (its maximum length).</summary>
 		public Column(string name, Datatype datatype, int size, bool isNullable)
 			: this(name, datatype, isNullable, null, size)

@@ -10,7 +10,6 @@ namespace Sage.ALLAREL.dbo
 
     using Sage;
     using Sage.SQL;
-    using Sage.Collections;
     using Sage.ExtensionMethods;
     using Sage.Threading.Tasks;
     /// <summary>Strongly typed object containing all columns and any necessary methods for the database table/view/virtual table [dbo].[APM_MASTER__VENDOR_VIEW].</summary>

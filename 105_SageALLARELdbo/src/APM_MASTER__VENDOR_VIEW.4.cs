@@ -3,11 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using Newtonsoft.Json;
 
 using Sage.SQL;
-using Sage.SQL.Models;
-using Sage.SQL.Translators;
-using Sage.PersistentStorage.Models;
 using Sage.PersistentStorage.Interfaces;
-using Sage.PersistentStorage.Translators;
 
 namespace Sage.ALLAREL.dbo
 {

@@ -8,9 +8,6 @@ using Sage.ExtensionMethods;
 using Sage.PersistentStorage;
 using Sage.PersistentStorage.Interfaces;
 using Sage.SQL;
-using Sage.SQL.Aspects;
-using Sage.SQL.StringUtils;
-using Sage.SQL.TableValuedParameters;
 
 namespace Sage.ALLAREL.dbo
 {

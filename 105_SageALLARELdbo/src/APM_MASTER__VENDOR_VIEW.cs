@@ -1,7 +1,6 @@
 namespace Sage.ALLAREL.dbo {
 	
 	
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Thoth", "1.0.0.0")]
 	public partial class APM_MASTER__VENDOR_VIEW : global::Sage.SQL.GuidRecord, global::Sage.PersistentStorage.Interfaces.IPOCOCommon {
 		
 		/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using Sage.SQL;
-using Sage.SQL.Interfaces;
 using Sage.PersistentStorage.Interfaces;
 using Sage.ExtensionMethods;
 namespace Sage.ALLAREL.dbo

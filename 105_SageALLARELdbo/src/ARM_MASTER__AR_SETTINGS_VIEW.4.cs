@@ -6,9 +6,6 @@ namespace Sage.ALLAREL.dbo
     using System.Collections.Generic;
     using System.Linq;
     using Sage.SQL;
-    using Sage.SQL.DbAdapters;
-    using Sage.SQL.Enums;
-    using Sage.PersistentStorage.Enums;
     using Sage.PersistentStorage.Interfaces;
     using Newtonsoft.Json;
 

@@ -1,7 +1,5 @@
 using System;
 using Sage.SQL;
-using Sage.SQL.Interfaces;
-using static Sage.SQL.Constants;
 using System.CodeDom.Compiler;
 using System.Data.SqlTypes;
 using Newtonsoft.Json;

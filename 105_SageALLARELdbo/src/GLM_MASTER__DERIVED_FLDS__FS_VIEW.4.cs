@@ -1,9 +1,6 @@
-using Sage.Diagnostics.Messaging;
 using Sage.SQL;
 using Sage.PersistentStorage;
-using Sage.PersistentStorage.Interfaces.Commanding;
 using Sage.PersistentStorage.Interfaces;
-using Sage.PersistentStorage.Auditing;
 using System.Data;
 using System.CodeDom.Compiler;
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Sage.SQL;
-using Sage.SQL.Linq;
-using Sage.SQL.Database;
 using Sage.PersistentStorage;
 using Sage.PersistentStorage.Interfaces;
 namespace Sage.ALLAREL.dbo {

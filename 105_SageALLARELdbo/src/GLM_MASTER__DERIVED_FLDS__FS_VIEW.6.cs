@@ -5,15 +5,11 @@ namespace Sage.ALLAREL.dbo
     using System.Data.SqlClient;
     using System.CodeDom.Compiler;
     using Sage.SQL;
-    using Sage.SQL.Interfaces;
     using Newtonsoft.Json;
     using Sage.ExtensionMethods;
     using Sage.PersistentStorage;
     using Sage.PersistentStorage.Interfaces;
-    using Sage.PersistentStorage.Enums;
-    using Sage.PersistentStorage.Comparisons;
 
-    [GeneratedCode("Thoth", "1.0.0.0")]
     public partial class GLM_MASTER__DERIVED_FLDS__FS_VIEW : GuidRecord, IPOCOCommon
     {
         public GLM_MASTER__DERIVED_FLDS__FS_VIEW()

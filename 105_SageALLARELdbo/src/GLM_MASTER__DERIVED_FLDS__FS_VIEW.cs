@@ -5,7 +5,6 @@ using System.CodeDom.Compiler;
 
 namespace Sage.ALLAREL.dbo
 {
-  [GeneratedCode("Thoth", "1.0.0.0")]
   public partial class GLM_MASTER__DERIVED_FLDS__FS_VIEW : GuidRecord, IPOCOCommon
   {
     #region Private Fields
@@ -112,56 +111,6 @@ namespace Sage.ALLAREL.dbo
     private bool? _Period_2_Cash;
     private bool? _Period_3_Cash;
     private bool? _Period_4_Cash;
-    private bool? _Period_5_Cash;
-    private bool? _Period_6_Cash;
-    private bool? _Period_7_Cash;
-    private bool? _Period_8_Cash;
-    private bool? _Period_9_Cash;
-    private bool? _Period_10_Cash;
-    private bool? _Period_11_Cash;
-    private bool? _Period_12_Cash;
-    private bool? _Period_13_Cash;
-    private bool? _Period_1_Forecast_Cash;
-    private bool? _Period_2_Forecast_Cash;
-    private bool? _Period_3_Forecast_Cash;
-    private bool? _Period_4_Forecast_Cash;
-    private bool? _Period_5_Forecast_Cash;
-    private bool? _Period_6_Forecast_Cash;
-    private bool? _Period_7_Forecast_Cash;
-    private bool? _Period_8_Forecast_Cash;
-    private bool? _Period_9_Forecast_Cash;
-    private bool? _Period_10_Forecast_Cash;
-    private bool? _Period_11_Forecast_Cash;
-    private bool? _Period_12_Forecast_Cash;
-    private bool? _Period_13_Forecast_Cash;
-    private bool? _Year_Ago_Period_1_1;
-    private bool? _Year_Ago_Period_2_1;
-    private bool? _Year_Ago_Period_3_1;
-    private bool? _Year_Ago_Period_4_1;
-    private bool? _Year_Ago_Period_5_1;
-    private bool? _Year_Ago_Period_6_1;
-    private bool? _Year_Ago_Period_7_1;
-    private bool? _Year_Ago_Period_8_1;
-    private bool? _Year_Ago_Period_9_1;
-    private bool? _Year_Ago_Period_10_1;
-    private bool? _Year_Ago_Period_11_1;
-    private bool? _Year_Ago_Period_12_1;
-    private bool? _Year_Ago_Period_13_1;
-    private bool? _Year_Ago_Period_1_Cash_1;
-    private bool? _Year_Ago_Period_2_Cash_1;
-    private bool? _Year_Ago_Period_3_Cash_1;
-    private bool? _Year_Ago_Period_4_Cash_1;
-    private bool? _Year_Ago_Period_5_Cash_1;
-    private bool? _Year_Ago_Period_6_Cash_1;
-    private bool? _Year_Ago_Period_7_Cash_1;
-    private bool? _Year_Ago_Period_8_Cash_1;
-    private bool? _Year_Ago_Period_9_Cash_1;
-    private bool? _Yr_Ago_Period_10_Cash_1;
-    private bool? _Yr_Ago_Period_11_Cash_1;
-    private bool? _Yr_Ago_Period_12_Cash_1;
-    private bool? _Yr_Ago_Period_13_Cash_1;
-    private bool? _FS_Print_RS_Error_Page;
-    private bool? _FS_Print_Enhanced_RS_Info;
     
     #endregion
     

@@ -7,14 +7,11 @@ namespace Sage.ALLAREL.dbo
     using Sage.SQL;
 
     using Sage.SQL.Common;
-    using Sage.SQL.Interfaces;
-    using Sage.SQL.SqlServer;
 
     using Newtonsoft.Json;
     using Sage.ExtensionMethods;
 
 	
-	[GeneratedCode("Thoth", "1.0.0.0")]
 	public partial class ARM_MASTER__AR_SETTINGS_VIEW : GuidRecord, IPOCOCommon
 	{
 		#region Backing Fields
