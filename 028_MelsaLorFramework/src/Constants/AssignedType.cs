@@ -8,5 +8,7 @@ namespace MelsaLor.Framework.Constants
         Everyone = 1,
         Role = 2,
         User = 3,
+        UsersOrRolesWithTheseRights = 4,
+        UsersExceptTheseUsers = 5,
     }
 }

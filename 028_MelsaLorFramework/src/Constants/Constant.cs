@@ -7,6 +7,12 @@ namespace MelsaLor.Framework.Constants
     {
         public const string EmptyString = "";
 
+        // Culture set on the thread when no culture name is given.
+        public const string DefaultCulture = "en-US";
+
+        // Message of the error thrown when no enum member carries a given Uid: {0} the Uid, {1} the enum type.
+        public const string GetEnumExceptionMessage = "No member of {1} has the Uid {0}.";
+
         // Grid styles, as a grid part's generalInfo "view" holds them; the names are a choice the
         // callers leave open.
         public const string GRID_SIMPLE = "Simple";

@@ -31,6 +31,9 @@ namespace MelsaLor.Framework.Constants
         /// Default is not used by any entry in ReportFunctions.BuiltInFunctions.
         /// </summary>
         public const string Default = "DEFAULT";
+        // Function choices of a data-formatting entry: no function, or a custom expression.
+        public const string NONE = "NONE";
+        public const string CUSTOM = "CUSTOM";
 
         /// <summary>
         /// DataType of can be used function  

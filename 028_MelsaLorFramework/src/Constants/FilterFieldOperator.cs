@@ -18,13 +18,13 @@ namespace MelsaLor.Framework.Constants
         /// </summary>
         public static List<Guid> TreeDotsOperators = new List<Guid>()
         {
-            FilterOperator.Equal.GetUid(),
-            FilterOperator.NotEqual.GetUid(),
-            FilterOperator.GreaterThan.GetUid(),
-            FilterOperator.GreaterThanOrEqual.GetUid(),
-            FilterOperator.LessThan.GetUid(),
-            FilterOperator.LessThanOrEqual.GetUid(),
-            FilterOperator.Like.GetUid(),
+            Enums.FilterOperator.FilterOperator.Equal.GetUid(),
+            Enums.FilterOperator.FilterOperator.NotEqual.GetUid(),
+            Enums.FilterOperator.FilterOperator.GreaterThan.GetUid(),
+            Enums.FilterOperator.FilterOperator.GreaterThanOrEqual.GetUid(),
+            Enums.FilterOperator.FilterOperator.LessThan.GetUid(),
+            Enums.FilterOperator.FilterOperator.LessThanOrEqual.GetUid(),
+            Enums.FilterOperator.FilterOperator.Like.GetUid(),
         };
 
         /// <summary>
@@ -46,48 +46,48 @@ namespace MelsaLor.Framework.Constants
             // below.
             List<Guid> operatorValidSingleValue = new List<Guid>
             {
-                FilterOperator.Equal.GetUid(),
-                FilterOperator.NotEqual.GetUid(),
-                FilterOperator.GreaterThan.GetUid(),
-                FilterOperator.GreaterThanOrEqual.GetUid(),
-                FilterOperator.LessThan.GetUid(),
-                FilterOperator.LessThanOrEqual.GetUid(),
-                FilterOperator.Yesterday.GetUid(),
-                FilterOperator.Last12Months.GetUid(),
-                FilterOperator.Last30Days.GetUid(),
-                FilterOperator.Last7Days.GetUid(),
-                FilterOperator.LastMonth.GetUid(),
-                FilterOperator.LastYear.GetUid(),
-                FilterOperator.MonthToDate.GetUid(),
-                FilterOperator.Next12Months.GetUid(),
-                FilterOperator.Next30Days.GetUid(),
-                FilterOperator.Next7Days.GetUid(),
-                FilterOperator.NextMonth.GetUid(),
-                FilterOperator.NextYear.GetUid(),
-                FilterOperator.ThisMonth.GetUid(),
-                FilterOperator.ThisYear.GetUid(),
-                FilterOperator.Today.GetUid(),
-                FilterOperator.Tomorrow.GetUid(),
-                FilterOperator.YearToDate.GetUid()
+                Enums.FilterOperator.FilterOperator.Equal.GetUid(),
+                Enums.FilterOperator.FilterOperator.NotEqual.GetUid(),
+                Enums.FilterOperator.FilterOperator.GreaterThan.GetUid(),
+                Enums.FilterOperator.FilterOperator.GreaterThanOrEqual.GetUid(),
+                Enums.FilterOperator.FilterOperator.LessThan.GetUid(),
+                Enums.FilterOperator.FilterOperator.LessThanOrEqual.GetUid(),
+                Enums.FilterOperator.FilterOperator.Yesterday.GetUid(),
+                Enums.FilterOperator.FilterOperator.Last12Months.GetUid(),
+                Enums.FilterOperator.FilterOperator.Last30Days.GetUid(),
+                Enums.FilterOperator.FilterOperator.Last7Days.GetUid(),
+                Enums.FilterOperator.FilterOperator.LastMonth.GetUid(),
+                Enums.FilterOperator.FilterOperator.LastYear.GetUid(),
+                Enums.FilterOperator.FilterOperator.MonthToDate.GetUid(),
+                Enums.FilterOperator.FilterOperator.Next12Months.GetUid(),
+                Enums.FilterOperator.FilterOperator.Next30Days.GetUid(),
+                Enums.FilterOperator.FilterOperator.Next7Days.GetUid(),
+                Enums.FilterOperator.FilterOperator.NextMonth.GetUid(),
+                Enums.FilterOperator.FilterOperator.NextYear.GetUid(),
+                Enums.FilterOperator.FilterOperator.ThisMonth.GetUid(),
+                Enums.FilterOperator.FilterOperator.ThisYear.GetUid(),
+                Enums.FilterOperator.FilterOperator.Today.GetUid(),
+                Enums.FilterOperator.FilterOperator.Tomorrow.GetUid(),
+                Enums.FilterOperator.FilterOperator.YearToDate.GetUid()
 
             };
 
             List<Guid> operatorValidTwoValue = new List<Guid>
             {
-                FilterOperator.Between.GetUid(),
-                FilterOperator.NotBetween.GetUid()
+                Enums.FilterOperator.FilterOperator.Between.GetUid(),
+                Enums.FilterOperator.FilterOperator.NotBetween.GetUid()
             };
 
             List<Guid> operatorValidMultipleValue = new List<Guid>
             {
-                FilterOperator.In.GetUid(),
-                FilterOperator.NotIn.GetUid(),
-                FilterOperator.OneOf.GetUid()
+                Enums.FilterOperator.FilterOperator.In.GetUid(),
+                Enums.FilterOperator.FilterOperator.NotIn.GetUid(),
+                Enums.FilterOperator.FilterOperator.OneOf.GetUid()
             };
 
             List<Guid> operatorValidStringSingleValue = new List<Guid>
             {
-                FilterOperator.Like.GetUid()
+                Enums.FilterOperator.FilterOperator.Like.GetUid()
             };
 
             // Membership decides the result before any value is parsed.

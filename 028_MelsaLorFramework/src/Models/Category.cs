@@ -65,9 +65,9 @@ namespace MelsaLor.Framework.Models
             {
                 // A non-empty Id counts as saved even when Name is blank. Name decides between New
                 // and Undefined only for unsaved categories.
-                if (Id != Guid.Empty) return CategoryStatus.Saved;
+                if (Id != Guid.Empty) return CategoryStatus.Exist;
                 if (!string.IsNullOrEmpty(Name)) return CategoryStatus.New;
-                return CategoryStatus.Undefined;
+                return CategoryStatus.Empty;
             }
         }
 

@@ -63,6 +63,8 @@ namespace MelsaLor.Framework.Models
             set { alias = value != null ? value.Trim() : string.Empty; }
         }
         public string OriginalAlias { get; set; }
+        // Set on a copy of a query source: the source it was copied from.
+        public Guid? OriginalQuerySourceId { get; set; }
         public List<QuerySourceField> QuerySourceFields { get; set; }
 
         public string QuerySourceCategoryName
@@ -160,7 +162,7 @@ namespace MelsaLor.Framework.Models
             List<string> listContent = new List<string>();
             List<IHierarchyComparable> childs = GetChilds().OrderBy(x => x.GetName()).ToList();
             if (Type.IsNotNullAndEquals(QuerySourceType_Procedure))
-                childs.RemoveAll(x => ((QuerySourceField)x).Type == "Order"); // Stored Procedure does not have order by
+                childs.RemoveAll(x => ((QuerySourceField)x).Type == (int)FieldType.Order); // Stored Procedure does not have order by
 
             foreach (var c in childs)
             {

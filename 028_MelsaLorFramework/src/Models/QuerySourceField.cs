@@ -50,7 +50,7 @@ namespace MelsaLor.Framework.Models
         private bool isRunningField;
         private bool? supportDefaultTotal;
         private string fullName;
-        private Token calculatedTree;
+        private Components.ExpressionEvaluations.Token calculatedTree;
         private Guid? reportId;
         private string originalName;
         private Guid originalId;
@@ -91,6 +91,19 @@ namespace MelsaLor.Framework.Models
             // GetComputeName and InitPath as is.
             set { name = (value != null) ? value.Trim() : string.Empty; }
         }
+
+        // Identifies the definition of the query source; with FillPath it finds the same field
+        // again in a reloaded data source.
+        public Guid? QuerySourceDefineId { get; set; }
+        public string FillPath { get; set; }
+
+        // How a calculated field is shown: its expression as the user wrote it, its display on
+        // outer-joined rows, and whether it is displayed at all.
+        public string ExpressionDisplay { get; set; }
+        public int OuterJoinedDisplayOption { get; set; }
+        public bool IsDisplayed { get; set; }
+        public string CalculatedName { get; set; }
+        public bool IsCompositeField { get; set; }
 
         [TelteraJsonIgnore]
         public bool Virtual
@@ -274,7 +287,7 @@ namespace MelsaLor.Framework.Models
             set { fullName = (value != null) ? value.Trim() : string.Empty; }
         }
 
-        public Token CalculatedTree
+        public Components.ExpressionEvaluations.Token CalculatedTree
         {
             get { return calculatedTree; }
             set { calculatedTree = value; }

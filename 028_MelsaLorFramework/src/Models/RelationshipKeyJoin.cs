@@ -26,6 +26,9 @@ namespace MelsaLor.Framework.Models
             set { _relationshipId = value; }
         }
 
+        // Operator of a key join made from a relationship.
+        public const string OperatorIn = "IN";
+
         private string _operator;
         [EntityMember]
         [HashCodeMember]

@@ -22,6 +22,9 @@ using MelsaLor.Framework.Models.Permissions.UserSetup;
 
 namespace MelsaLor.Framework.Utility
 {
+    using SystemConfiguration = MelsaLor.Framework.Models.Permissions.SystemConfiguration.SystemConfiguration;
+    using DataModel = MelsaLor.Framework.Models.Permissions.DataSetup.DataModel;
+
     public static partial class PermissionUtil
     {
         /// <summary>
@@ -460,7 +463,7 @@ namespace MelsaLor.Framework.Utility
             // The list is taken by reference from the permission. The reassignment of the local
             // below does not store anything back, so the result relies on InsertCategory mutating
             // that same list.
-            var categories = insertingCategory.Type == ReportingCategoryType.Dashboard ? permission.Dashboards.DashboardCategoriesSubcategories.CategoryAccessibility.Categories :
+            var categories = insertingCategory.Type == CategoryType.Dashboard ? permission.Dashboards.DashboardCategoriesSubcategories.CategoryAccessibility.Categories :
                 permission.Reports.ReportCategoriesSubcategories.CategoryAccessibility.Categories;
 
             categories = InsertCategory(categories, insertingCategory, savable);
@@ -481,7 +484,7 @@ namespace MelsaLor.Framework.Utility
             var categories = new List<Category>();
             permission = permission ?? new Permission();
 
-            if (insertingCategory.Type == ReportingCategoryType.Dashboard)
+            if (insertingCategory.Type == CategoryType.Dashboard)
             {
                 categories = permission.Dashboards.DashboardCategoriesSubcategories.CategoryAccessibility.Categories;
             }

@@ -15,6 +15,7 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
 using MelsaLor.Framework.Models.SearchCriterias;
 using MelsaLor.Resource;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 
 namespace MelsaLor.Framework.Utility
 {
@@ -452,7 +453,7 @@ namespace MelsaLor.Framework.Utility
 			IHierarchyComparable currentNode = null;
 			foreach (var parentId in parentIds)
 			{
-				currentNode = nodes.FirstOrDefault(x => x.Id == parentId);
+				currentNode = nodes.FirstOrDefault(x => x.GetId() == parentId);
 				if (currentNode == null)
 				{
 					return null;
@@ -510,7 +511,7 @@ namespace MelsaLor.Framework.Utility
 			foreach (var parentId in parentIds)
 			{
 				// A null parent id stands for the Guid.Empty node.
-				IHierarchyComparable parentNode = currentItems.FirstOrDefault(x => x.Id == (parentId ?? Guid.Empty));
+				IHierarchyComparable parentNode = currentItems.FirstOrDefault(x => x.GetId() == (parentId ?? Guid.Empty));
 				if (parentNode == null)
 				{
 					return null;
@@ -572,11 +573,11 @@ namespace MelsaLor.Framework.Utility
 
 		public static RelationshipKeyJoin ConvertToRelationshipKeyJoin(Relationship relationship, List<QuerySource> querySources)
 		{
-			var querySource = querySources.FirstOrDefault(qs => qs.QuerySourceId.Equals(relationship.JoinQuerySourceId));
+			var querySource = querySources.FirstOrDefault(qs => qs.Id.Equals(relationship.JoinQuerySourceId));
 			relationship.ForeignAlias = relationship.GetForeignAlias(string.IsNullOrEmpty(querySource.Alias) ? querySource.Name : querySource.Alias);
 
 			var querySourceName = string.Empty;
-			var secondQuerySource = querySources.FirstOrDefault(qs => qs.QuerySourceId.Equals(relationship.ForeignQuerySourceId));
+			var secondQuerySource = querySources.FirstOrDefault(qs => qs.Id.Equals(relationship.ForeignQuerySourceId));
 			if (string.IsNullOrEmpty(secondQuerySource.Alias))
 			{
 				querySourceName = secondQuerySource.Name;
@@ -640,8 +641,8 @@ namespace MelsaLor.Framework.Utility
 		{
 			var operators = new List<Guid>
 			{
-				FilterOperator.IsEqual.GetUid(),
-				FilterOperator.IsNotEqual.GetUid(),
+				FilterOperator.EqualsField.GetUid(),
+				FilterOperator.NotEqualsField.GetUid(),
 				FilterOperator.DateIsEqual.GetUid(),
 				FilterOperator.DateIsNotEqual.GetUid()
 			};
@@ -825,7 +826,7 @@ namespace MelsaLor.Framework.Utility
 					position += 1;
 				}
 
-				var foreignQuerySource = querySources.FirstOrDefault(qs => qs.QuerySourceId.Equals(relationship.ForeignQuerySourceId));
+				var foreignQuerySource = querySources.FirstOrDefault(qs => qs.Id.Equals(relationship.ForeignQuerySourceId));
 				if (foreignQuerySource == null)
 				{
 					// A relationship whose foreign source is absent from querySources cannot be

@@ -613,5 +613,287 @@ namespace MelsaLor.Framework.Enums.FilterOperator
         [Group("7B127C0C-4996-4DF8-AA72-09CF07569F5E", Description = "Boolean")]
         [Display(Name = "BooleanFilterGenerator.False", Description = "False")]
         False = 77, // Boolean		
+
+        // Operators named by FilterFieldOperator, FilterOperatorUtility and ReportCommon; values follow the original ones.
+        [Uid("89B06654-DB0E-4B30-B084-FCB39C0361C3")]
+        [SymbolPattern(@"{0} = {1}")]
+        [Group("95051ABC-70EB-4908-8D13-04032AAB3C66", Description = "All")]
+        [Display(Name = "ComparisonFilterGenerator.Equal", Description = "Equal")]
+        Equal = 78,
+        [Uid("C8D248B4-BE37-4B9B-AF55-A78715672F4E")]
+        [SymbolPattern(@"{0} <> {1}")]
+        [Group("95051ABC-70EB-4908-8D13-04032AAB3C66", Description = "All")]
+        [Display(Name = "ComparisonFilterGenerator.NotEqual", Description = "Not Equal")]
+        NotEqual = 79,
+        [Uid("2B484476-AE26-42E3-9357-77AD7CAE2CD6")]
+        [SymbolPattern(@"{0} > {1}")]
+        [Group("95051ABC-70EB-4908-8D13-04032AAB3C66", Description = "All")]
+        [Display(Name = "ComparisonFilterGenerator.GreaterThan", Description = "Greater Than")]
+        GreaterThan = 80,
+        [Uid("7F72ED11-3DB0-4992-9FB2-87AE4C8B6630")]
+        [SymbolPattern(@"{0} >= {1}")]
+        [Group("95051ABC-70EB-4908-8D13-04032AAB3C66", Description = "All")]
+        [Display(Name = "ComparisonFilterGenerator.GreaterThanOrEqual", Description = "Greater Than Or Equal")]
+        GreaterThanOrEqual = 81,
+        [Uid("7F39068B-5956-44DC-9651-65DC5EE21BE8")]
+        [SymbolPattern(@"{0} < {1}")]
+        [Group("95051ABC-70EB-4908-8D13-04032AAB3C66", Description = "All")]
+        [Display(Name = "ComparisonFilterGenerator.LessThan", Description = "Less Than")]
+        LessThan = 82,
+        [Uid("9090A8F9-3ED8-4D4A-84E7-87BA16E09719")]
+        [SymbolPattern(@"{0} <= {1}")]
+        [Group("95051ABC-70EB-4908-8D13-04032AAB3C66", Description = "All")]
+        [Display(Name = "ComparisonFilterGenerator.LessThanOrEqual", Description = "Less Than Or Equal")]
+        LessThanOrEqual = 83,
+        [Uid("D4931D35-4125-4F31-B07E-44B479584ECD")]
+        [SymbolPattern(@"{0} In ({1})")]
+        [Group("95051ABC-70EB-4908-8D13-04032AAB3C66", Description = "All")]
+        [Display(Name = "ComparisonFilterGenerator.In", Description = "In")]
+        In = 84,
+        [Uid("A9CF505B-DAD9-4E00-AEE6-76655C8A0C66")]
+        [SymbolPattern(@"{0} Not In ({1})")]
+        [Group("95051ABC-70EB-4908-8D13-04032AAB3C66", Description = "All")]
+        [Display(Name = "ComparisonFilterGenerator.NotIn", Description = "Not In")]
+        NotIn = 85,
+        [Uid("84FEA8A2-5593-4EFE-8F7F-DB2AE816FCB5")]
+        [SymbolPattern(@"{0} One Of ({1})")]
+        [Group("95051ABC-70EB-4908-8D13-04032AAB3C66", Description = "All")]
+        [Display(Name = "ComparisonFilterGenerator.OneOf", Description = "One Of")]
+        OneOf = 86,
+        [Uid("F9E9DF0C-F9FA-44AD-96E9-8517C5925CBA")]
+        [SymbolPattern(@"{0} = Yesterday")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.Yesterday", Description = "Yesterday")]
+        Yesterday = 87,
+        [Uid("3E751353-2CFA-43AF-83F3-7EBE0126C1B0")]
+        [SymbolPattern(@"{0} = Today")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.Today", Description = "Today")]
+        Today = 88,
+        [Uid("6B2CBDA2-A63A-4D30-808F-059356998209")]
+        [SymbolPattern(@"{0} = Tomorrow")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.Tomorrow", Description = "Tomorrow")]
+        Tomorrow = 89,
+        [Uid("DD381290-81B7-40CD-953C-EC362AB1D9B9")]
+        [SymbolPattern(@"{0} = Last 7 Days")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.Last7Days", Description = "Last 7 Days")]
+        Last7Days = 90,
+        [Uid("364E1737-D719-49C4-9901-81D78F56E3AD")]
+        [SymbolPattern(@"{0} = Last 30 Days")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.Last30Days", Description = "Last 30 Days")]
+        Last30Days = 91,
+        [Uid("748A25B8-8EF4-4051-AF25-F6ED75E49A1E")]
+        [SymbolPattern(@"{0} = Last 12 Months")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.Last12Months", Description = "Last 12 Months")]
+        Last12Months = 92,
+        [Uid("2BC6299B-AB38-41BA-AC1E-91E3F7708C8E")]
+        [SymbolPattern(@"{0} = Last Month")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.LastMonth", Description = "Last Month")]
+        LastMonth = 93,
+        [Uid("27400915-E7EA-4D67-B18B-94EBACA343A6")]
+        [SymbolPattern(@"{0} = Last Year")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.LastYear", Description = "Last Year")]
+        LastYear = 94,
+        [Uid("A96FD990-2CBE-44F4-B2CB-7B5AC595966D")]
+        [SymbolPattern(@"{0} = This Month")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ThisMonth", Description = "This Month")]
+        ThisMonth = 95,
+        [Uid("CD0716BD-5727-4285-B1C6-6EAE76E661BD")]
+        [SymbolPattern(@"{0} = This Year")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ThisYear", Description = "This Year")]
+        ThisYear = 96,
+        [Uid("17D85436-8412-4A2F-B009-8B168E5BB349")]
+        [SymbolPattern(@"{0} = Month To Date")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.MonthToDate", Description = "Month To Date")]
+        MonthToDate = 97,
+        [Uid("080819ED-391A-4AC5-A69E-36E865A41EB7")]
+        [SymbolPattern(@"{0} = Year To Date")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.YearToDate", Description = "Year To Date")]
+        YearToDate = 98,
+        [Uid("D22D2F1D-9244-4B14-9DD3-E2E8572F4143")]
+        [SymbolPattern(@"{0} = Next 7 Days")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.Next7Days", Description = "Next 7 Days")]
+        Next7Days = 99,
+        [Uid("2E527E95-A587-4AD2-B9EC-AC9F8ABC3786")]
+        [SymbolPattern(@"{0} = Next 30 Days")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.Next30Days", Description = "Next 30 Days")]
+        Next30Days = 100,
+        [Uid("F37A8BB6-8C7E-44AB-84CA-F9D8724CE918")]
+        [SymbolPattern(@"{0} = Next 12 Months")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.Next12Months", Description = "Next 12 Months")]
+        Next12Months = 101,
+        [Uid("E88F03A5-E004-41AE-9B09-56CA0277F7E3")]
+        [SymbolPattern(@"{0} = Next Month")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.NextMonth", Description = "Next Month")]
+        NextMonth = 102,
+        [Uid("34FE69C2-2434-4BD0-A62A-CDCD79E98E0A")]
+        [SymbolPattern(@"{0} = Next Year")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.NextYear", Description = "Next Year")]
+        NextYear = 103,
+        [Uid("658AF8B2-F81D-42A8-9AE8-720B452E1624")]
+        [SymbolPattern(@"{0} Ended")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ENDED", Description = "Ended")]
+        ENDED = 104,
+        [Uid("B09CF106-B656-459E-9CBB-F99CE383A9BD")]
+        [SymbolPattern(@"{0} Started On")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.STARTED_ON", Description = "Started On")]
+        STARTED_ON = 105,
+        [Uid("5FB523E3-B2C4-4B91-B20B-514DACD11212")]
+        [SymbolPattern(@"{0} Ended On")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ENDED_ON", Description = "Ended On")]
+        ENDED_ON = 106,
+        [Uid("1A361ADF-F815-47DE-BC0D-225D2612F803")]
+        [SymbolPattern(@"{0} In Past")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.IN_PAST", Description = "In Past")]
+        IN_PAST = 107,
+        [Uid("6E940A3A-24EE-41B8-A97F-0AA1AB4ACD6C")]
+        [SymbolPattern(@"{0} In Future")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.IN_FUTURE", Description = "In Future")]
+        IN_FUTURE = 108,
+        [Uid("67535B73-A50D-4640-8201-5F9DAD2A84F0")]
+        [SymbolPattern(@"{0} In Past Or Future")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.IN_PAST_OR_FUTURE", Description = "In Past Or Future")]
+        IN_PAST_OR_FUTURE = 109,
+        [Uid("EC0CAB71-AA5A-48FF-83A7-E12552057055")]
+        [SymbolPattern(@"{0} After")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.AFTER", Description = "After")]
+        AFTER = 110,
+        [Uid("B2681F77-DA71-4387-A051-F3028648BE1C")]
+        [SymbolPattern(@"{0} Before")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.BEFORE", Description = "Before")]
+        BEFORE = 111,
+        [Uid("F26088F4-0D13-4F39-9B10-5A63B22B63E2")]
+        [SymbolPattern(@"{0} On")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON", Description = "On")]
+        ON = 112,
+        [Uid("BB026510-3F39-4375-B583-E10B3442F089")]
+        [SymbolPattern(@"{0} On Or After")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_OR_AFTER", Description = "On Or After")]
+        ON_OR_AFTER = 113,
+        [Uid("630430A3-66F0-4BAF-96C9-B829740E8265")]
+        [SymbolPattern(@"{0} On Or Before")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_OR_BEFORE", Description = "On Or Before")]
+        ON_OR_BEFORE = 114,
+        [Uid("3F4107BB-B888-456B-ADE5-B65A41BDE45A")]
+        [SymbolPattern(@"{0} Next")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.NEXT", Description = "Next")]
+        NEXT = 115,
+        [Uid("C0EDA7F8-97AD-4BCF-9B6E-BC2E96F8378A")]
+        [SymbolPattern(@"{0} Last")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.LAST", Description = "Last")]
+        LAST = 116,
+        [Uid("68F6FE52-E24E-440F-8409-A062E56DEDD2")]
+        [SymbolPattern(@"{0} After Today")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.AFTER_TODAY", Description = "After Today")]
+        AFTER_TODAY = 117,
+        [Uid("EC250EF0-A1B5-433A-83A5-1DB583360170")]
+        [SymbolPattern(@"{0} Before Today")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.BEFORE_TODAY", Description = "Before Today")]
+        BEFORE_TODAY = 118,
+        [Uid("AF98BF82-ED87-43FB-8EC8-10F39360E724")]
+        [SymbolPattern(@"{0} On Today")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_TODAY", Description = "On Today")]
+        ON_TODAY = 119,
+        [Uid("516188C4-8854-41F2-A926-46A21720DE4F")]
+        [SymbolPattern(@"{0} On Or After Today")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_OR_AFTER_TODAY", Description = "On Or After Today")]
+        ON_OR_AFTER_TODAY = 120,
+        [Uid("48F8952F-F70B-443B-8C8C-11ED65209737")]
+        [SymbolPattern(@"{0} On Or Before Today")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_OR_BEFORE_TODAY", Description = "On Or Before Today")]
+        ON_OR_BEFORE_TODAY = 121,
+        [Uid("D25B5D42-57DB-40B2-BB5E-61DA6992855F")]
+        [SymbolPattern(@"{0} After Tomorrow")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.AFTER_TOMORROW", Description = "After Tomorrow")]
+        AFTER_TOMORROW = 122,
+        [Uid("A6ADDE89-2F6F-4230-906D-4CB91F35AC70")]
+        [SymbolPattern(@"{0} Before Tomorrow")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.BEFORE_TOMORROW", Description = "Before Tomorrow")]
+        BEFORE_TOMORROW = 123,
+        [Uid("97144739-C6A4-4969-86D1-31A7503E877E")]
+        [SymbolPattern(@"{0} On Tomorrow")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_TOMORROW", Description = "On Tomorrow")]
+        ON_TOMORROW = 124,
+        [Uid("6B04D236-B3AB-49C8-8825-DCE19895A295")]
+        [SymbolPattern(@"{0} On Or After Tomorrow")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_OR_AFTER_TOMORROW", Description = "On Or After Tomorrow")]
+        ON_OR_AFTER_TOMORROW = 125,
+        [Uid("634C86B2-825C-4BAA-9652-48EBB22FD444")]
+        [SymbolPattern(@"{0} On Or Before Tomorrow")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_OR_BEFORE_TOMORROW", Description = "On Or Before Tomorrow")]
+        ON_OR_BEFORE_TOMORROW = 126,
+        [Uid("165D43F0-33A9-4D49-B92C-7D2C72AD9829")]
+        [SymbolPattern(@"{0} After Yesterday")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.AFTER_YESTERDAY", Description = "After Yesterday")]
+        AFTER_YESTERDAY = 127,
+        [Uid("DD8EF995-2D01-403C-AA91-C8D51B5E972D")]
+        [SymbolPattern(@"{0} Before Yesterday")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.BEFORE_YESTERDAY", Description = "Before Yesterday")]
+        BEFORE_YESTERDAY = 128,
+        [Uid("189BC71F-C00C-478E-96D8-61CAA68AC188")]
+        [SymbolPattern(@"{0} On Yesterday")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_YESTERDAY", Description = "On Yesterday")]
+        ON_YESTERDAY = 129,
+        [Uid("B1A0E249-2D3F-4BDC-9942-E432953B6B45")]
+        [SymbolPattern(@"{0} On Or After Yesterday")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_OR_AFTER_YESTERDAY", Description = "On Or After Yesterday")]
+        ON_OR_AFTER_YESTERDAY = 130,
+        [Uid("57FD4D65-C3C4-47B1-B636-1DA6721C1471")]
+        [SymbolPattern(@"{0} On Or Before Yesterday")]
+        [Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.ON_OR_BEFORE_YESTERDAY", Description = "On Or Before Yesterday")]
+        ON_OR_BEFORE_YESTERDAY = 131,
+        [Uid("C5B42188-740C-4099-842C-D5D8ECB6DBA6")]
+        [SymbolPattern(@"{0} = {1}")]
+        [Group("6938E8A8-C810-4044-BE0B-05709FAA4734", Description = "Field Comparison")]
+        [Display(Name = "FieldComparisonFilterGenerator.DateIsEqual", Description = "Date Equals (Field)")]
+        DateIsEqual = 132,
+        [Uid("DC25C057-7DF3-4AA4-8C24-30CC46ACE6C1")]
+        [SymbolPattern(@"{0} <> {1}")]
+        [Group("6938E8A8-C810-4044-BE0B-05709FAA4734", Description = "Field Comparison")]
+        [Display(Name = "FieldComparisonFilterGenerator.DateIsNotEqual", Description = "Date Not Equals (Field)")]
+        DateIsNotEqual = 133,
     }
 }

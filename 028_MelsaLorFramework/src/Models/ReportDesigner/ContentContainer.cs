@@ -142,6 +142,16 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         /// <returns>
         /// The List object of Element type.
         /// </returns>
+        public List<DBStructure.ReportField> GetFields()
+        {
+            return Elements.Select(x => x.Field).ToList();
+        }
+
+        public List<Element> GetElements(bool visibleOnly = false)
+        {
+            return visibleOnly ? GetDisplayableElements() : Elements;
+        }
+
         public List<Element> GetVisibleElements(bool isSeperator = false)
         {
             // The isSeperator argument is not read, and no filter is applied. The result is the

@@ -41,6 +41,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         }
 
         /// <summary>
+        /// Format of the field's total; a percent format id asks for a percent-of-group field.
+        /// </summary>
+        public string TotalFormat { get; set; }
+
+        /// <summary>
         /// Gets or sets CreateNewHiddenPercenOfGroupField.
         /// </summary>
         public bool CreateNewHiddenPercenOfGroupField

@@ -30,6 +30,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             && Convert.ToBoolean(Properties[FieldItemVisible]) == true;
 
 
+        public DataFormating Formating => Field?.Formating;
+
         public DBStructure.ReportField Field
         {
             get

@@ -7,5 +7,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
     /// </summary>
     public class KeyValue : Dictionary<string, object>
     {
+        // Values are read as dynamic, so callers index into the JSON objects they hold.
+        public new dynamic this[string key]
+        {
+            get { return base[key]; }
+            set { base[key] = value; }
+        }
     }
 }

@@ -86,6 +86,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                                         || IsReportPartContentKind<TableContent>();
         #endregion
 
+        public bool IsReportPartContentKind<T>() where T : ReportPartContent
+        {
+            return this is T;
+        }
+
         #region Contracts
         public virtual List<ReportField> GetColumns() { return null; }
 
@@ -106,7 +111,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             // Exclude invisible fields from sorting order (bug#166030)
             sortingOrder = sortingOrder.Where(x => x.Visible).ToList();
             //Remove aggregated fields
-            sortingOrder = sortingOrder.Where(x => !x.ContainsAggregatedFunction()).ToList();
+            sortingOrder = sortingOrder.Where(x => !x.HasAggregatedFunction).ToList();
             // Union keeps the first occurrence in order: separator fields first, then visible,
             // non-aggregated grouping fields. Equality follows ReportField's own Equals.
             results = results.Union(sortingOrder).ToList();
@@ -146,7 +151,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             // A non-calculated field is valid only if some available field has the same non-null
             // name and the same function, ignoring case. When both functions are null, the fields
             // also match.
-            return GetFields().Any(x => x.IsCalculated == false && !availableReportFields.Any(y => StringExtension.IsNotNullAndEquals(y.Name, x.Name) 
+            return GetFields().Any(x => x.IsCalculated == false && !availableReportFields.Any(y => StringExtension.IsNotNullAndEquals(y.FieldName, x.FieldName) 
                 && y.Function?.ToLower() == x.Function?.ToLower()));
         }
 
@@ -192,7 +197,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             {
                 // Matches on Name alone, and the first match wins. This overwrites FieldId,
                 // including any FieldId set by UpdateCalculatedFieldIds, if the names collide.
-                var querySourceField = dynamicQuerySourceFields.FirstOrDefault(x => StringExtension.IsNotNullAndEquals(x.Name, field.Name));
+                var querySourceField = dynamicQuerySourceFields.FirstOrDefault(x => StringExtension.IsNotNullAndEquals(x.Name, field.FieldName));
                 if (querySourceField != null)
                 {
                     field.FieldId = querySourceField.Id;
@@ -206,7 +211,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
 
             foreach (var reportField in reportFields)
             {
-                var availableField = availableReportFields.FirstOrDefault(af => StringExtension.IsNotNullAndEquals(af.Name, reportField.Name));
+                var availableField = availableReportFields.FirstOrDefault(af => StringExtension.IsNotNullAndEquals(af.FieldName, reportField.FieldName));
                 if (availableField != null)
                 {
                     reportField.OriginalName = availableField.OriginalName;
@@ -388,7 +393,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         /// Reads the property through dynamic indexing. Any failure, including an object with no
         /// indexer, returns null instead of throwing.
         /// </summary>
-        public object GetPropertyValue(object obj, string propertyName)
+        public dynamic GetPropertyValue(object obj, string propertyName)
         {
             try
             {
@@ -553,9 +558,9 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             var result = percentageFields.Select(e => new FieldOption
             {
                 DisplayName = e.FieldName,
-                ReportName = e.Name,
-                FieldName = e.Name,
-                RelationShipId = e.RelationshipId ?? 0,
+                ReportName = e.FieldName,
+                FieldName = e.FieldName,
+                RelationShipId = e.RelationshipId,
                 SortIndex = e.SortIndex,
                 Visible = e.Visible,
                 ReportField = e,
@@ -645,9 +650,9 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             fields.ForEach(x =>
             {
                 // Throws if Sort is null, because Equals is called on it.
-                if (x.Sort.Equals(TelteraKey.DefaultSortOrder))
+                if (x.Sort.Equals(FieldSortType.NONE))
                 {
-                    x.Sort = TelteraKey.Ascending;
+                    x.Sort = FieldSortType.ASCENDING;
                     x.AutoSort = true;
                 }
             });
@@ -670,7 +675,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                 int index = 1;
                 container.Elements.ForEach(e =>
                 {
-                    e.PositionIndex = index++;
+                    e.Position = index++;
                 });
             }
         }

@@ -71,15 +71,15 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public override void RemoveInvalidFields(List<ReportField> availableReportFields)
         {
             // Remove columns which do not exist in the datasource
-            Columns.Elements.RemoveAll(x => availableReportFields.All(e => e.ActualDataFieldName != x.Field.ActualDataFieldName));
+            Columns.Elements.RemoveAll(x => availableReportFields.All(e => e.FieldName != x.Field.FieldName));
 
             // Remove seperator which do not exist in the datasource
-            Separators.Elements.RemoveAll(x => availableReportFields.All(e => e.ActualDataFieldName != x.Field.ActualDataFieldName));
+            Separators.Elements.RemoveAll(x => availableReportFields.All(e => e.FieldName != x.Field.FieldName));
 
             // We need to remove fields which do not exist in the datasource from custom containers
             foreach (var customContainer in CustomContainers)
             {
-                customContainer.Elements.RemoveAll(x => availableReportFields.All(e => e.ActualDataFieldName != x.Field.ActualDataFieldName));
+                customContainer.Elements.RemoveAll(x => availableReportFields.All(e => e.FieldName != x.Field.FieldName));
             }
 
             // Fix position

@@ -206,7 +206,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             // automatically.
             foreach (var field in aggreatedFields.Union(unsortFields).Where(x => string.IsNullOrWhiteSpace(x.Sort)))
             {
-                field.Sort = TelteraSorting.ASC;
+                field.Sort = FieldSortType.ASCENDING;
                 field.AutoSort = true;
             }
         }
@@ -232,7 +232,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                     SetDefaultSortOrder(rowFields);
                     break;
                 default:
-                    rowFields = rowFields.Where(x => x.Sort != TelteraSorting.NONE).ToList();
+                    rowFields = rowFields.Where(x => x.Sort != FieldSortType.NONE).ToList();
                     break;
             }
             reportFields = reportFields.Union(rowFields).ToList();
@@ -818,7 +818,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                 optionFields[emptyField].Add(new SubTotalFieldOption { Field = rowField, ForPivotRow = true });
             }
 
-            var calculateFields = rowReportfields.Where(x => IsCalculatedField(x));
+            var calculateFields = rowReportfields.Where(x => x.IsCalculated);
             // Reference comparison detects that no row field is being rendered, so there is no
             // level to attach self subtotals to.
             if (calculateFields.Any() && !ReferenceEquals(lastField, emptyField))
@@ -857,7 +857,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         bool containCalculatedField(List<ReportField> fields)
         {
             fields = fields ?? new List<ReportField>();
-            return fields.Any(IsCalculatedField);
+            return fields.Any(x => x.IsCalculated);
         }
 
         public override List<ReportField> GetColumns()

@@ -121,11 +121,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         {
             // A field is kept only if its Id matches one of availableReportFields; an empty list
             // therefore clears every container.
-            PointOptions.Elements.RemoveAll(x => availableReportFields.All(y => y.Id != x.Field.Id));
+            PointOptions.Elements.RemoveAll(x => availableReportFields.All(y => y.FieldId != x.Field.FieldId));
             ShadingMetric.Elements
-                .RemoveAll(x => availableReportFields.All(y => y.Id != x.Field.Id));
-            CustomContainers.ForEach(con => { con.Elements.RemoveAll(x => availableReportFields.All(y => y.Id != x.Field.Id)); });
-            BubbleMetrics.Elements.RemoveAll(x => availableReportFields.All(y => y.Id != x.Field.Id));
+                .RemoveAll(x => availableReportFields.All(y => y.FieldId != x.Field.FieldId));
+            CustomContainers.ForEach(con => { con.Elements.RemoveAll(x => availableReportFields.All(y => y.FieldId != x.Field.FieldId)); });
+            BubbleMetrics.Elements.RemoveAll(x => availableReportFields.All(y => y.FieldId != x.Field.FieldId));
 
             // Positions are renumbered after removals so that the remaining elements stay
             // contiguous across all containers, custom ones included.

@@ -11,5 +11,7 @@ namespace MelsaLor.Framework.Components.QueryExpressionTree.Options
         public List<ReportField> GroupFields { get; set; }
 
         public List<FieldOption> PercentageFields { get; set; }
+
+        public bool Distinct { get; set; }
     }
 }
