@@ -437,6 +437,18 @@ namespace MelsaLor.Resource {
             }
         }
         
+        public static string ExternalKeyErrorName {
+            get {
+                return ResourceManager.GetString("ExternalKeyErrorName", resourceCulture);
+            }
+        }
+        
+        public static string This_information_is_not_available {
+            get {
+                return ResourceManager.GetString("This_information_is_not_available", resourceCulture);
+            }
+        }
+        
         public static string ExistingDataSourceAlias {
             get {
                 return ResourceManager.GetString("ExistingDataSourceAlias", resourceCulture);

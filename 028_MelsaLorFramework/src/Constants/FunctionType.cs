@@ -6,6 +6,7 @@ namespace MelsaLor.Framework.Constants
     public enum FunctionType
     {
         Database = 0,
-        Mapping = 1
+        Mapping = 1,
+        QuerySource = 2
     }
 }

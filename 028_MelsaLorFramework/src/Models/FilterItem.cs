@@ -14,7 +14,7 @@ namespace MelsaLor.Framework.Models
 		/// </summary>
 		public FilterItem()
 		{
-			OperatorId = FilterOperator.Equal.GetUid();
+			OperatorId = Enums.FilterOperator.FilterOperator.Equal.GetUid();
 		}
 
 		#endregion

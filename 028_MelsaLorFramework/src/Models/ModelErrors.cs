@@ -94,5 +94,12 @@ namespace MelsaLor.Framework.Models
             var memberExpression = TryToGetMemberExpression(property.Body);
             return memberExpression.Member.Name;
         }
+
+        // A value-typed member arrives wrapped in a conversion.
+        private static MemberExpression TryToGetMemberExpression(Expression body)
+        {
+            var unary = body as UnaryExpression;
+            return (unary != null ? unary.Operand : body) as MemberExpression;
+        }
     }
 }

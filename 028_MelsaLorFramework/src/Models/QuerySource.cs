@@ -162,7 +162,7 @@ namespace MelsaLor.Framework.Models
             List<string> listContent = new List<string>();
             List<IHierarchyComparable> childs = GetChilds().OrderBy(x => x.GetName()).ToList();
             if (Type.IsNotNullAndEquals(QuerySourceType_Procedure))
-                childs.RemoveAll(x => ((QuerySourceField)x).Type == (int)FieldType.Order); // Stored Procedure does not have order by
+                childs.RemoveAll(x => ((QuerySourceField)x).Type == (int)Constants.FieldType.Order); // Stored Procedure does not have order by
 
             foreach (var c in childs)
             {

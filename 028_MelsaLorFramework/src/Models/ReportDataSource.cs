@@ -28,6 +28,10 @@ namespace MelsaLor.Framework.Models
         /// <summary>
         /// hold the query source id, which the filter belong to
         /// </summary>
+        // An entity marked for deletion; compute codes skip it.
+        [TelteraJsonIgnore]
+        public bool Deleted => State == Constants.EntityState.Deleted;
+
         [IgnoreInsert]
         [IgnoreUpdate]
         [HashCodeMember]

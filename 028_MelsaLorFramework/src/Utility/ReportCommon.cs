@@ -233,7 +233,7 @@ namespace MelsaLor.Framework.Utility
 					field.Position = field.Position + minAllowPosition;
 				}
 
-				var expressionParser = new ExpressionParser(logic, true, decimalSeparator: LanguageManager.GetDecimalSeparator());
+				var expressionParser = new ExpressionParser(logic, true);
 				var tokens = expressionParser.Tokens;
 
 				int outValue = 0;

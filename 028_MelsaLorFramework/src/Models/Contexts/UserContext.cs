@@ -57,7 +57,7 @@ namespace MelsaLor.Framework.Models.Contexts
         /// </summary>
         public bool IsInRole(string role)
         {
-            return Roles.Any(x => x.Description == role);
+            return Roles.Any(x => x.Name == role);
         }
         public bool HasFullReportAndDashboardAccessRole()
         {

@@ -62,6 +62,10 @@ namespace MelsaLor.Framework.Models.DBStructure
             set { type = value; }
         }
 
+        // An entity marked for deletion; compute codes skip it.
+        [TelteraJsonIgnore]
+        public bool Deleted => State == Constants.EntityState.Deleted;
+
         [EntityMember]
         public string Title
         {

@@ -47,6 +47,11 @@ namespace MelsaLor.Framework.Models.DBStructure
         [EntityMember]
         public CategoryType Type { get => _type; set => _type = value; }
 
+        /// <summary>
+        /// Report version; a copy or a new report starts at 1 and each import over it adds one.
+        /// </summary>
+        public int Version { get; set; }
+
         public Report()
         {
             // The list starts empty so that ComputeCode can enumerate it on a new report.

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Models.Permissions;
+using MelsaLor.Framework.Serializers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 

@@ -479,7 +479,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                 {
                     // Categories are replaced before their connection, scoped by the connection
                     // name while that name is still present in the expression.
-                    expressionReplacer.ReplaceCategory(param.Name, string.Format("[,{0}]", paramIndex), new Optional<string>(connection.Name));
+                    expressionReplacer.ReplaceCategory(param.Name, string.Format("[,{0}]", paramIndex), new { ConnectionName = connection.Name });
                     paramIndex += 1;
                 }
 
@@ -524,7 +524,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                 {
                     // Category placeholders are scoped by the connection placeholder, so this must
                     // run before that placeholder is replaced below.
-                    expressionReplacer.ReplaceCategory(string.Format("[,{0}]", paramIndex), param.Name, new Optional<string>(string.Format("[,,{0}]", connectionIndex)));
+                    expressionReplacer.ReplaceCategory(string.Format("[,{0}]", paramIndex), param.Name, new { ConnectionName = string.Format("[,,{0}]", connectionIndex) });
                     paramIndex += 1;
                 }
 

@@ -233,6 +233,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             get { return this._ValueInTimePeriod; }
             set { this._ValueInTimePeriod = value; }
         }
+        // Set when a comparison with a sub report's calculated field is mapped onto the master
+        // report: the mapped field id, kept apart from Value.
+        public string SavedGuidValue { get; set; }
+        public bool IsCalculatedComparison { get; set; }
+
         public bool HasModifiedCalculatedTree
         {
             get { return this._HasModifiedCalculatedTree; }

@@ -760,7 +760,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             // A subtotal or grand total is on by default only when the property equals the
             // default-sort-order key and the field is treated as a normal subtotal. A null or any
             // other value means no default.
-            if (subtotal != null && subtotal == TelteraKey.DefaultSortOrder)
+            if (subtotal != null && subtotal == FieldSortType.NONE)
             {
                 return FieldUtil.TreatAsNormalSubTotal(e.Field) == true;
             }

@@ -22,7 +22,7 @@ namespace MelsaLor.Framework.Models.Setting
             try
             {
                 // Key match is exact and case sensitive; only the first duplicate counts.
-                var setting = systemSettings.FirstOrDefault(a => a.Key == key);
+                var setting = systemSettings.FirstOrDefault(a => a.Name == key);
                 int parsedValue;
                 if (setting != null && int.TryParse(setting.Value, out parsedValue))
                     defaultValue = parsedValue;
@@ -41,7 +41,7 @@ namespace MelsaLor.Framework.Models.Setting
             var result = string.Empty;
             try
             {
-                var setting = systemSettings.FirstOrDefault(a => a.Key == key);
+                var setting = systemSettings.FirstOrDefault(a => a.Name == key);
                 if (setting != null)
                     result = setting.Value;
             }

@@ -65,7 +65,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
             {
                 // Each argument parser gets this token's raw-string and time-zone settings, so
                 // nested values parse like the outer formula.
-                var parser = new ExpressionParser(expression,keepRawStrings:KeepRawStrings,timeZoneOffset: TimeZoneOffset);
+                var parser = new ExpressionParser(expression);
                 var token = parser.BuildTree();
                 // Positions start at 0 and rise by one. Calling this twice on the same SubTrees
                 // would throw on duplicate keys.

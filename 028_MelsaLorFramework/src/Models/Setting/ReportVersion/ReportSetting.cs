@@ -31,6 +31,18 @@ namespace MelsaLor.Framework.Models.Setting.ReportVersion
         }
 
         /// <summary>
+        /// What users may do with reports in global categories.
+        /// </summary>
+        public ReportViewMiscSetting ViewMisc { get; set; } = new ReportViewMiscSetting();
+
+        public class ReportViewMiscSetting
+        {
+            public bool AllowCreateReport { get; set; }
+            public bool OverrideReportTemplate { get; set; }
+            public bool OverrideReportCategory { get; set; }
+        }
+
+        /// <summary>
         /// Writes dates as UTC with camelCase names; reading uses default settings, which match
         /// property names case-insensitively.
         /// </summary>
