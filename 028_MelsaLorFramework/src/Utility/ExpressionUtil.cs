@@ -324,7 +324,7 @@ namespace MelsaLor.Framework.Utility
                             // without one are ignored.
                             if (querySourceField.QuerySourceId == Guid.Empty)
                             {
-                                if (!string.IsNullOrEmpty(token.AsFieldToken().QuerySource) && !aggregatedFields.Any(x => x.QuerySourceId == token.AsFieldToken().QuerySource))
+                                if (!string.IsNullOrEmpty(token.AsFieldToken().QuerySource) && !aggregatedFields.Any(x => x.SourceAlias == token.AsFieldToken().QuerySource))
                                     return true;
                             }
                             else

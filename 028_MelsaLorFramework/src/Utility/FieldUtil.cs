@@ -178,7 +178,7 @@ namespace MelsaLor.Framework.Utility
             // alias with a lower-case first letter, and no hash or format is applied.
             if (useFieldOption)
             {
-                if (context.FieldOptions.Any(o => o.FieldId == field.FieldId))
+                if (context.FieldOptions.Any(o => o.Field != null && o.Field.FieldId == field.FieldId))
                 {
                     var fieldAlias = field.FieldNameAlias.Replace("[", string.Empty).Replace("]", string.Empty);
                     fieldAlias = Regex.Replace(fieldAlias, @"[\(\)]", "");

@@ -16,6 +16,15 @@ namespace MelsaLor.Framework.Utility
             return value != null && value.Equals(other, StringComparison.Ordinal);
         }
 
+        /// <summary>
+        /// True when both are null or white space, or when they are equal ignoring case.
+        /// </summary>
+        public static bool IsNullOrWhiteSpaceEqual(this string value, string other)
+        {
+            if (string.IsNullOrWhiteSpace(value) && string.IsNullOrWhiteSpace(other)) return true;
+            return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
+        }
+
         public static bool EqualsIgnoreCase(this string value, string other)
         {
             return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);

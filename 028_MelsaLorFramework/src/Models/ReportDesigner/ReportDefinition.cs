@@ -4,6 +4,7 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Framework.Utility;
 using MelsaLor.Resource;
 using Newtonsoft.Json;
 using System;

@@ -181,7 +181,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
 
             foreach (var field in fields)
             {
-                var relationship = relationships.FirstOrDefault(x => StringExtension.IsNotNullAndEquals(x.Name, field.RelationshipName));
+                var relationship = relationships.FirstOrDefault(x => StringExtension.IsNotNullAndEquals(x.Alias, field.RelationshipName));
                 if (relationship != null)
                 {
                     field.RelationshipId = relationship.Id;
