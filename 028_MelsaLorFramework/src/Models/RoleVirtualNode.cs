@@ -1,4 +1,5 @@
 using MelsaLor.Framework.CustomAttributes;
+using MelsaLor.Framework.Models.Paging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -148,6 +149,40 @@ namespace MelsaLor.Framework.Models
 		public void KeepBranch()
 		{
 			KeepbranchRecursive(this);
+		}
+
+		/// <summary>
+		/// Keeps one page of the direct children; the node is on its last page when that page
+		/// reaches the end of its children.
+		/// </summary>
+		public void KeepChildren(int skip, int size)
+		{
+			ChildNodes = ChildNodes ?? new List<RoleVirtualNode>();
+			foreach (var child in ChildNodes.Skip(skip).Take(size))
+			{
+				child.IsKept = true;
+			}
+			IsLastPage = skip + size >= ChildNodes.Count;
+		}
+
+		/// <summary>
+		/// A node matches when a descendant still hangs under it (the filter prunes children
+		/// first) or when its name meets the criterion, ignoring case.
+		/// </summary>
+		public bool MatchCriteria(SearchCriteria criteria)
+		{
+			if (ChildNodes != null && ChildNodes.Count > 0) return true;
+			var name = Name ?? string.Empty;
+			var value = criteria.Value ?? string.Empty;
+			switch (criteria.Operation)
+			{
+				case SearchOperation.Like:
+					return name.IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0;
+				case SearchOperation.NotEqual:
+					return !string.Equals(name, value, StringComparison.OrdinalIgnoreCase);
+				default:
+					return string.Equals(name, value, StringComparison.OrdinalIgnoreCase);
+			}
 		}
 
 		/// <summary>

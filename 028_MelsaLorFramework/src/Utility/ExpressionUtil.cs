@@ -204,6 +204,44 @@ namespace MelsaLor.Framework.Utility
         }
 
         /// <summary>
+        /// The first aggregate (database function) token of the tree, walked as
+        /// HasAggregatedFunctionInCalculatedField walks it; null when there is none.
+        /// </summary>
+        public static Token GetAggregatedFunction(Token fieldExpression)
+        {
+            if (fieldExpression == null)
+            {
+                return null;
+            }
+
+            if (fieldExpression.AsBinaryToken() != null)
+            {
+                var operatorToken = fieldExpression.AsBinaryToken();
+                return GetAggregatedFunction(operatorToken.LeftToken) ?? GetAggregatedFunction(operatorToken.RighToken);
+            }
+
+            if (fieldExpression.AsDatabaseFunctionToken() != null)
+            {
+                return fieldExpression;
+            }
+
+            var subTrees = fieldExpression.AsFunctionToken()?.SubTrees;
+            if (subTrees != null)
+            {
+                foreach (DictionaryEntry subTree in subTrees)
+                {
+                    var aggregated = GetAggregatedFunction(subTree.Value as Token);
+                    if (aggregated != null)
+                    {
+                        return aggregated;
+                    }
+                }
+            }
+
+            return null;
+        }
+
+        /// <summary>
         /// Field tokens reached outside any database function count as normal fields. Null counts
         /// as false.
         /// </summary>

@@ -108,6 +108,15 @@ namespace MelsaLor.Framework.Utility
         }
 
         /// <summary>
+        /// True for the same source field under the same alias, ignoring case.
+        /// </summary>
+        public static bool EqualsReportField(ReportField left, ReportField right)
+        {
+            return left != null && right != null && left.FieldId == right.FieldId
+                && string.Equals(left.FieldNameAlias, right.FieldNameAlias, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
         /// Generates the raw field alias.
         /// </summary>
         /// <param name="fieldName">Name of the field.</param>

@@ -757,6 +757,65 @@ namespace MelsaLor.Framework.Utility
         }
 
         /// <summary>
+        /// Merges the sub categories of one root: entries with the same Id become one, savable if any of them is,
+        /// and their own sub categories are merged the same way.
+        /// </summary>
+        /// <param name="categories">The categories.</param>
+        /// <param name="isGlobal">if set to <c>true</c> [is global].</param>
+        /// <returns></returns>
+        private static List<Category> MergeCategories(List<Category> categories, bool isGlobal)
+        {
+            return categories.GroupBy(x => x.Id).Select(group =>
+            {
+                var merged = (Category)group.First().ShallowCopy();
+                merged.IsGlobal = isGlobal;
+                merged.Savable = group.Any(x => x.Savable);
+                merged.SubCategories = MergeCategories(group.SelectMany(x => x.SubCategories ?? new List<Category>()).ToList(), isGlobal);
+                return merged;
+            }).ToList();
+        }
+
+        /// <summary>
+        /// Inserts the category under the Global or Local root of the list (the root is added to the same list
+        /// when missing). A sub category goes under its parent and is skipped when the parent is absent.
+        /// </summary>
+        /// <param name="categories">The categories.</param>
+        /// <param name="insertingCategory">The inserting category.</param>
+        /// <param name="savable">if set to <c>true</c> [savable].</param>
+        /// <returns></returns>
+        private static List<Category> InsertCategory(List<Category> categories, Category insertingCategory, bool savable)
+        {
+            var rootId = insertingCategory.IsGlobal ? TelteraKey.GlobalCategoryKey : TelteraKey.LocalCategoryKey;
+            var root = categories.FirstOrDefault(x => x.Id == rootId);
+            if (root == null)
+            {
+                root = new Category { Id = rootId, IsGlobal = insertingCategory.IsGlobal, Type = insertingCategory.Type, TenantId = insertingCategory.TenantId };
+                categories.Add(root);
+            }
+
+            var siblings = root.SubCategories;
+            if (insertingCategory.ParentId != null)
+            {
+                var parent = siblings.FirstOrDefault(x => x.Id == insertingCategory.ParentId);
+                if (parent == null)
+                {
+                    return categories;
+                }
+                siblings = parent.SubCategories;
+            }
+
+            var existing = siblings.FirstOrDefault(x => x.Id == insertingCategory.Id);
+            if (existing == null)
+            {
+                existing = (Category)insertingCategory.ShallowCopy();
+                existing.Savable = false;
+                siblings.Add(existing);
+            }
+            existing.Savable = existing.Savable || savable;
+            return categories;
+        }
+
+        /// <summary>
         /// Merges the role details.
         /// </summary>
         /// <param name="roleDetailLists">The role detail lists.</param>
@@ -1582,6 +1641,128 @@ namespace MelsaLor.Framework.Utility
             child.RoleSetup.Permissions.Value = child.RoleSetup.Permissions.Value && (parent.RoleSetup.Permissions.Value != false ? parent.RoleSetup.Permissions.TenantAccess == TenantAccess.Write : false);
             child.RoleSetup.GrantRoleWithFullReportAndDashboardAccess.Value = child.RoleSetup.GrantRoleWithFullReportAndDashboardAccess.Value && (parent.RoleSetup.GrantRoleWithFullReportAndDashboardAccess.Value != false ? parent.RoleSetup.GrantRoleWithFullReportAndDashboardAccess.TenantAccess == TenantAccess.Write : false);
             return child.RoleSetup;
+        }
+
+        /// <summary>
+        /// A child right survives only if the parent has it and the parent group's TenantAccess is Write.
+        /// </summary>
+        private static bool KeepRight(bool child, bool parent, int parentTenantAccess)
+        {
+            return child && parent && parentTenantAccess == TenantAccess.Write;
+        }
+
+        /// <summary>
+        /// Modifies the reports subset permission.
+        /// </summary>
+        /// <param name="parent">The parent.</param>
+        /// <param name="child">The child.</param>
+        /// <returns></returns>
+        private static Reports ModifyReportsSubsetPermission(Permission parent, Permission child)
+        {
+            Reports p = parent.Reports, c = child.Reports;
+            c.CanCreateNewReport.Value = KeepRight(c.CanCreateNewReport.Value, p.CanCreateNewReport.Value, p.CanCreateNewReport.TenantAccess);
+            c.ReportCategoriesSubcategories.CanCreateNewCategory.Value = KeepRight(c.ReportCategoriesSubcategories.CanCreateNewCategory.Value, p.ReportCategoriesSubcategories.CanCreateNewCategory.Value, p.ReportCategoriesSubcategories.CanCreateNewCategory.TenantAccess);
+            c.ReportPartTypes.Chart = KeepRight(c.ReportPartTypes.Chart, p.ReportPartTypes.Chart, p.ReportPartTypes.TenantAccess);
+            c.ReportPartTypes.Form = KeepRight(c.ReportPartTypes.Form, p.ReportPartTypes.Form, p.ReportPartTypes.TenantAccess);
+            c.ReportPartTypes.Gauge = KeepRight(c.ReportPartTypes.Gauge, p.ReportPartTypes.Gauge, p.ReportPartTypes.TenantAccess);
+            c.ReportPartTypes.Map = KeepRight(c.ReportPartTypes.Map, p.ReportPartTypes.Map, p.ReportPartTypes.TenantAccess);
+            c.FilterProperties.FilterLogic = KeepRight(c.FilterProperties.FilterLogic, p.FilterProperties.FilterLogic, p.FilterProperties.TenantAccess);
+            c.FilterProperties.CrossFiltering = KeepRight(c.FilterProperties.CrossFiltering, p.FilterProperties.CrossFiltering, p.FilterProperties.TenantAccess);
+            c.FieldProperties.CustomURL = KeepRight(c.FieldProperties.CustomURL, p.FieldProperties.CustomURL, p.FieldProperties.TenantAccess);
+            c.FieldProperties.EmbeddedJavaScript = KeepRight(c.FieldProperties.EmbeddedJavaScript, p.FieldProperties.EmbeddedJavaScript, p.FieldProperties.TenantAccess);
+            c.FieldProperties.Subreport = KeepRight(c.FieldProperties.Subreport, p.FieldProperties.Subreport, p.FieldProperties.TenantAccess);
+            c.DataSources.AdvancedDataSources = KeepRight(c.DataSources.AdvancedDataSources, p.DataSources.AdvancedDataSources, p.DataSources.TenantAccess);
+            c.Actions.Schedule = KeepRight(c.Actions.Schedule, p.Actions.Schedule, p.Actions.TenantAccess);
+            c.Actions.Email = KeepRight(c.Actions.Email, p.Actions.Email, p.Actions.TenantAccess);
+            c.Actions.ViewReportHistory = KeepRight(c.Actions.ViewReportHistory, p.Actions.ViewReportHistory, p.Actions.TenantAccess);
+            c.Actions.Del = KeepRight(c.Actions.Del, p.Actions.Del, p.Actions.TenantAccess);
+            c.Actions.RegisterForAlerts = KeepRight(c.Actions.RegisterForAlerts, p.Actions.RegisterForAlerts, p.Actions.TenantAccess);
+            c.Actions.Print = KeepRight(c.Actions.Print, p.Actions.Print, p.Actions.TenantAccess);
+            c.Actions.Exporting = KeepRight(c.Actions.Exporting, p.Actions.Exporting, p.Actions.TenantAccess);
+            c.Actions.UnarchiveReportVersions = KeepRight(c.Actions.UnarchiveReportVersions, p.Actions.UnarchiveReportVersions, p.Actions.TenantAccess);
+            c.Actions.OverwriteExistingReport = KeepRight(c.Actions.OverwriteExistingReport, p.Actions.OverwriteExistingReport, p.Actions.TenantAccess);
+            c.Actions.Subscribe = KeepRight(c.Actions.Subscribe, p.Actions.Subscribe, p.Actions.TenantAccess);
+            c.Actions.ConfigureAccessRights = KeepRight(c.Actions.ConfigureAccessRights, p.Actions.ConfigureAccessRights, p.Actions.TenantAccess);
+            return c;
+        }
+
+        /// <summary>
+        /// Modifies the dashboards subset permission.
+        /// </summary>
+        /// <param name="parent">The parent.</param>
+        /// <param name="child">The child.</param>
+        /// <returns></returns>
+        private static Dashboards ModifyDashboardsSubsetPermission(Permission parent, Permission child)
+        {
+            Dashboards p = parent.Dashboards, c = child.Dashboards;
+            c.CanCreateNewDashboard.Value = KeepRight(c.CanCreateNewDashboard.Value, p.CanCreateNewDashboard.Value, p.CanCreateNewDashboard.TenantAccess);
+            c.DashboardCategoriesSubcategories.CanCreateNewCategory.Value = KeepRight(c.DashboardCategoriesSubcategories.CanCreateNewCategory.Value, p.DashboardCategoriesSubcategories.CanCreateNewCategory.Value, p.DashboardCategoriesSubcategories.CanCreateNewCategory.TenantAccess);
+            c.Actions.Schedule = KeepRight(c.Actions.Schedule, p.Actions.Schedule, p.Actions.TenantAccess);
+            c.Actions.Email = KeepRight(c.Actions.Email, p.Actions.Email, p.Actions.TenantAccess);
+            c.Actions.Del = KeepRight(c.Actions.Del, p.Actions.Del, p.Actions.TenantAccess);
+            c.Actions.Subscribe = KeepRight(c.Actions.Subscribe, p.Actions.Subscribe, p.Actions.TenantAccess);
+            c.Actions.Print = KeepRight(c.Actions.Print, p.Actions.Print, p.Actions.TenantAccess);
+            c.Actions.Exporting = KeepRight(c.Actions.Exporting, p.Actions.Exporting, p.Actions.TenantAccess);
+            c.Actions.OverwriteExistingDashboard = KeepRight(c.Actions.OverwriteExistingDashboard, p.Actions.OverwriteExistingDashboard, p.Actions.TenantAccess);
+            c.Actions.ConfigureAccessRights = KeepRight(c.Actions.ConfigureAccessRights, p.Actions.ConfigureAccessRights, p.Actions.TenantAccess);
+            return c;
+        }
+
+        /// <summary>
+        /// Modifies the scheduling subset permission.
+        /// </summary>
+        /// <param name="parent">The parent.</param>
+        /// <param name="child">The child.</param>
+        /// <returns></returns>
+        private static Scheduling ModifySchedulingSubsetPermission(Permission parent, Permission child)
+        {
+            SchedulingScope p = parent.Scheduling.SchedulingScope, c = child.Scheduling.SchedulingScope;
+            c.SystemUsers = KeepRight(c.SystemUsers, p.SystemUsers, p.TenantAccess);
+            c.ExternalUsers = KeepRight(c.ExternalUsers, p.ExternalUsers, p.TenantAccess);
+            return child.Scheduling;
+        }
+
+        /// <summary>
+        /// Modifies the emailing subset permission.
+        /// </summary>
+        /// <param name="parent">The parent.</param>
+        /// <param name="child">The child.</param>
+        /// <returns></returns>
+        private static Emailing ModifyEmailingSubsetPermission(Permission parent, Permission child)
+        {
+            DeliveryMethod pd = parent.Emailing.DeliveryMethod, cd = child.Emailing.DeliveryMethod;
+            cd.Link = KeepRight(cd.Link, pd.Link, pd.TenantAccess);
+            cd.EmbeddedHTML = KeepRight(cd.EmbeddedHTML, pd.EmbeddedHTML, pd.TenantAccess);
+            cd.Attachment = KeepRight(cd.Attachment, pd.Attachment, pd.TenantAccess);
+            AttachmentType pa = parent.Emailing.AttachmentType, ca = child.Emailing.AttachmentType;
+            ca.Word = KeepRight(ca.Word, pa.Word, pa.TenantAccess);
+            ca.Excel = KeepRight(ca.Excel, pa.Excel, pa.TenantAccess);
+            ca.Pdf = KeepRight(ca.Pdf, pa.Pdf, pa.TenantAccess);
+            ca.Csv = KeepRight(ca.Csv, pa.Csv, pa.TenantAccess);
+            ca.Xml = KeepRight(ca.Xml, pa.Xml, pa.TenantAccess);
+            ca.Json = KeepRight(ca.Json, pa.Json, pa.TenantAccess);
+            ca.Definition = KeepRight(ca.Definition, pa.Definition, pa.TenantAccess);
+            return child.Emailing;
+        }
+
+        /// <summary>
+        /// Modifies the exporting subset permission.
+        /// </summary>
+        /// <param name="parent">The parent.</param>
+        /// <param name="child">The child.</param>
+        /// <returns></returns>
+        private static Exporting ModifyExportingSubsetPermission(Permission parent, Permission child)
+        {
+            ExportingFormat p = parent.Exporting.ExportingFormat, c = child.Exporting.ExportingFormat;
+            c.Word = KeepRight(c.Word, p.Word, p.TenantAccess);
+            c.Excel = KeepRight(c.Excel, p.Excel, p.TenantAccess);
+            c.Pdf = KeepRight(c.Pdf, p.Pdf, p.TenantAccess);
+            c.Csv = KeepRight(c.Csv, p.Csv, p.TenantAccess);
+            c.Xml = KeepRight(c.Xml, p.Xml, p.TenantAccess);
+            c.Json = KeepRight(c.Json, p.Json, p.TenantAccess);
+            c.QueryExecution = KeepRight(c.QueryExecution, p.QueryExecution, p.TenantAccess);
+            c.Definition = KeepRight(c.Definition, p.Definition, p.TenantAccess);
+            return child.Exporting;
         }
         #endregion
 

@@ -123,6 +123,13 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
         public abstract void Accept(ExpressionVisitor visitor);
 
         /// <summary>
+        /// Drops the token's operands or parameters; a token without children keeps nothing to drop.
+        /// </summary>
+        public virtual void RemoveChildren()
+        {
+        }
+
+        /// <summary>
         /// QueryBuilder use this field to mark that token already assigned to FieldToken Object
         /// </summary>
         public bool AssignedToFieldToken 

@@ -35,6 +35,11 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
 
         public OrderedDictionary SubTrees { get; set; }
 
+        public override void RemoveChildren()
+        {
+            SubTrees?.Clear();
+        }
+
         public virtual int MinOfParameter
         {
             get { return 0; }

@@ -39,5 +39,11 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Operators
                 return _rightToken;
             }
         }
+
+        public override void RemoveChildren()
+        {
+            _leftToken = null;
+            _rightToken = null;
+        }
     }
 }
