@@ -108,6 +108,15 @@ namespace MelsaLor.Framework.Utility
         }
 
         /// <summary>
+        /// True for the same source field under the same alias, ignoring case.
+        /// </summary>
+        public static bool EqualsReportField(ReportField left, ReportField right)
+        {
+            return left != null && right != null && left.FieldId == right.FieldId
+                && string.Equals(left.FieldNameAlias, right.FieldNameAlias, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
         /// Generates the raw field alias.
         /// </summary>
         /// <param name="fieldName">Name of the field.</param>
@@ -178,7 +187,7 @@ namespace MelsaLor.Framework.Utility
             // alias with a lower-case first letter, and no hash or format is applied.
             if (useFieldOption)
             {
-                if (context.FieldOptions.Any(o => o.FieldId == field.FieldId))
+                if (context.FieldOptions.Any(o => o.Field != null && o.Field.FieldId == field.FieldId))
                 {
                     var fieldAlias = field.FieldNameAlias.Replace("[", string.Empty).Replace("]", string.Empty);
                     fieldAlias = Regex.Replace(fieldAlias, @"[\(\)]", "");
