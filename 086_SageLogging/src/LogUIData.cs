@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Sage.AOF;
 using Sage.AOF.WorkFlow;
 using Sage.Logging.Internal;
 using Sage.Diagnostics;

@@ -54,6 +54,7 @@ namespace Sage.AOF
         {
             (Find(key) ?? _own)[key] = value;
         }
+        public void SetValue(string key, object value, WorkingSetScope scope) { Store(scope)[key] = value; }
 
         public void ImportValues(IDictionary values)
         {
