@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Sage.Business.AOF;
 using Sage.Windows.Forms.Controls;
 using Sage.Windows.Forms.SyncfusionExtensions;
 using Syncfusion.Windows.Forms.Grid;
@@ -32,6 +33,26 @@ namespace ControlsExample
             AddRow("DateTimePickerExt2", 40, new DateTimePickerExt2(), c => ((DateTimePickerExt2)c).Value = new DateTime(2024, 5, 17));
             AddRow("BindableNumericTextBox", 70, new BindableNumericTextBox { Width = 100, Text = "1234.50" }, null);
 
+            AddRow("ComboBoxExt1", 10, new ComboBoxExt1 { Width = 140, DropDownStyle = ComboBoxStyle.DropDownList, AllowNull = true }, c =>
+            {
+                ComboBoxExt1 combo = (ComboBoxExt1)c;
+                ((ListBox)combo.ListControl).Items.AddRange(new object[] { "Open", "On hold", "Closed" });
+                combo.SelectedValue = "On hold";
+                combo.SelectedValueChanged += (s, e) => _status.Text = "Status " + combo.SelectedValue;
+            }, 350);
+            DataTable vendors = new DataTable();
+            vendors.Columns.Add("Id", typeof(string));
+            vendors.Columns.Add("Name", typeof(string));
+            vendors.Rows.Add("ACME", "Acme Supply");
+            vendors.Rows.Add("BOLT", "Bolt Electric");
+            vendors.Rows.Add("CRAN", "Crane Rental");
+            AddRow("ListProviderCombo", 40, new ListProviderCombo { Width = 140, DisplayMember = "Name", ValueMember = "Id" }, c =>
+            {
+                ListProviderCombo combo = (ListProviderCombo)c;
+                combo.DataSource = vendors;
+                combo.SelectionChangeCommitted += (s, e) => _status.Text = "Vendor " + combo.Text;
+            }, 350);
+
             NavigationControls navigation = new NavigationControls();
             navigation.NavigationObjectChanged += (s, e) => _status.Text = "Page " + e.NavigatedToObject;
             navigation.SetNavigationObject(1);
@@ -42,12 +63,14 @@ namespace ControlsExample
 
             GridControl grid = new GridControl { Location = new Point(10, 135), Size = new Size(640, 110) };
             grid.Model.RowCount = 4;
-            grid.Model.ColCount = 3;
+            grid.Model.ColCount = 4;
             grid.Model.CellModels.Add("Ellipsis", new EllipsisCellModel(grid.Model));
+            grid.Model.CellModels.Add("Vendor", new ListProviderComboGridCellModel(grid.Model, new ListProviderComboHelper(vendors, "Name", "Id")));
             grid.Model.CellModels.Add("Formatted", new FormattedTextBoxGridCellModel(grid.Model));
             grid[0, 1].Text = "Name";
             grid[0, 2].Text = "Phone";
             grid[0, 3].Text = "Account";
+            grid[0, 4].Text = "Vendor";
             string[,] rows = { { "Ann Lee", "5551234567", "1000" }, { "Bo Chan", "5559876543", "2000" }, { "Cy Diaz", "555-867-5309", "3000" } };
             for (int r = 1; r <= 3; r++)
             {
@@ -59,6 +82,11 @@ namespace ControlsExample
                 grid[r, 2].Text = rows[r - 1, 1];
                 grid[r, 3].CellType = "Ellipsis";
                 grid[r, 3].Text = rows[r - 1, 2];
+                grid[r, 4].CellType = "Vendor";
+                grid[r, 4].DataSource = vendors;
+                grid[r, 4].DisplayMember = "Name";
+                grid[r, 4].ValueMember = "Id";
+                grid[r, 4].CellValue = vendors.Rows[r - 1]["Id"];
             }
             grid.CellButtonClicked += (s, e) => _status.Text = "Ellipsis clicked in row " + e.RowIndex;
             Controls.Add(grid);
@@ -84,10 +112,10 @@ namespace ControlsExample
             Controls.Add(_status);
         }
 
-        private void AddRow(string caption, int top, Control control, Action<Control> setUp)
+        private void AddRow(string caption, int top, Control control, Action<Control> setUp, int left = 10)
         {
-            Controls.Add(new Label { Text = caption, Location = new Point(10, top + 3), AutoSize = true });
-            control.Location = new Point(170, top);
+            Controls.Add(new Label { Text = caption, Location = new Point(left, top + 3), AutoSize = true });
+            control.Location = new Point(left + 160, top);
             Controls.Add(control);
             setUp?.Invoke(control);
         }

@@ -40,10 +40,10 @@ namespace Syncfusion.Windows.Forms.Grid
                     SelectedIndex = row - 1;
             };
             Grid.MouseUp += (s, e) => OnMouseUp(e);
-            Grid.Paint += (s, e) =>
+            Grid.PrepareViewStyleInfo += (s, e) =>
             {
-                if (_selectedIndex >= 0)
-                    ControlPaint.DrawFocusRectangle(e.Graphics, new Rectangle(0, (_selectedIndex + 1) * Grid.Model.DefaultRowHeight, Grid.Width, Grid.Model.DefaultRowHeight));
+                if (e.RowIndex > 0 && e.RowIndex == _selectedIndex + 1)
+                    e.Style.BackColor = Color.LightSteelBlue;
             };
             Controls.Add(Grid);
         }
@@ -259,7 +259,9 @@ namespace Syncfusion.Windows.Forms.Grid
                 _listControlPart.BindingContext = new BindingContext();
                 _listControlPart.MouseUp += (s, e) => ListControlMouseUp(s, e);
                 _dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
-                _dropDown.Items.Add(new ToolStripControlHost(_listControlPart) { AutoSize = false, Margin = Padding.Empty });
+                _dropDown.Items.Add(new ToolStripControlHost(_listControlPart) { AutoSize = false, Margin = Padding.Empty, ControlAlign = ContentAlignment.TopLeft });
+                // The drop-down lives outside the grid's control tree, so it goes with the grid.
+                Grid.Disposed += (s, e) => { _dropDown.Dispose(); _listControlPart.Dispose(); };
             }
             GridStyleInfo style = Grid.Model[rowIndex, colIndex];
             if (style.DataSource != null && _listControlPart.DataSource != style.DataSource)
@@ -275,7 +277,7 @@ namespace Syncfusion.Windows.Forms.Grid
             if (showing.Cancel)
                 return;
             Size size = _listControlPart.GetPreferredSize(Size.Empty);
-            _dropDown.Items[0].Size = new Size(Math.Max(bounds.Width, size.Width), Math.Max(40, Math.Min(200, size.Height)));
+            _dropDown.Items[0].Size = _listControlPart.Size = new Size(Math.Max(bounds.Width, size.Width), Math.Max(40, Math.Min(200, size.Height)));
             _dropDown.Show(Grid, new Point(bounds.Left, bounds.Bottom));
             OnShowDropDown();
         }
