@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using Sage.Data.MetaData;
+using Sage.Windows.Forms.SyncfusionExtensions;
+using Syncfusion.Windows.Forms.Tools;
+using Xunit;
+
+namespace Backend.Tests.SageWindowsForms
+{
+    public class ComboControlsTests
+    {
+        private static DataTable Vendors()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Id", typeof(string));
+            table.Columns.Add("Name", typeof(string));
+            table.Rows.Add("ACME", "Acme Supply");
+            table.Rows.Add("BOLT", "Bolt Electric");
+            return table;
+        }
+
+        [DisplayFact]
+        public void ComboBoxExt1SelectedValueKeepsItemTextReportsTheChangeAndFallsBackToTypedText()
+        {
+            using (ComboBoxExt1 combo = new ComboBoxExt1())
+            {
+                combo.BindingContext = new BindingContext();
+                ListBox list = (ListBox)combo.ListControl;
+                list.DisplayMember = "Name";
+                list.ValueMember = "Id";
+                list.DataSource = Vendors();
+                int changes = 0;
+                combo.SelectedValueChanged += (s, e) => changes++;
+
+                combo.SelectedValue = "BOLT";
+                Assert.Equal("Bolt Electric", combo.SavedValue);
+                Assert.Equal("BOLT", combo.SelectedValue);
+                Assert.Equal(1, changes);
+
+            }
+
+            // With no item selected in a list without a display member, the typed text is the value.
+            using (ComboBoxExt1 combo = new ComboBoxExt1())
+            {
+                combo.TextBox.Text = "free text";
+                Assert.Equal("free text", combo.SelectedValue);
+            }
+        }
+
+        [DisplayFact]
+        public void ListProviderComboHandsTypeAheadToHandleFindItemAndElseSearchesItself()
+        {
+            using (ListProviderCombo combo = new ListProviderCombo { DisplayMember = "Name", ValueMember = "Id" })
+            {
+                combo.BindingContext = new BindingContext();
+                combo.DataSource = Vendors();
+                Assert.Equal(1, combo.FindItem("Bolt"));
+
+                FindItemEventArgs seen = null;
+                combo.HandleFindItem += (s, e) =>
+                {
+                    seen = e;
+                    if (e.Prefix == "b")
+                    {
+                        e.FindHandled = true;
+                        e.FindIndex = 0;
+                    }
+                };
+                Assert.Equal(0, combo.FindItem("b"));
+                Assert.Equal(-1, seen.Start);
+                // Not handled: the combo's own search runs.
+                Assert.Equal(1, combo.FindItem("Bolt"));
+            }
+        }
+
+        [DisplayFact]
+        public void GridListControlInitializerSizesAndAlignsTheComboFromTheFirstTableHoldingTheField()
+        {
+            FakeTable other = new FakeTable();
+            FakeTable vendors = new FakeTable();
+            vendors.Fields["Name"] = new FakeField { AlphaRightJustify = true, DataType = typeof(string), ColumnSize = 30, DefaultWidth = 12 };
+            vendors.Fields["Id"] = new FakeField { Formatted = true, DataType = typeof(string), ColumnSize = 8, DefaultWidth = 6 };
+            FakeLoader loader = new FakeLoader();
+            loader.Tables["Other"] = other;
+            loader.Tables["Vendors"] = vendors;
+
+            using (MultiColumnComboBox combo = new MultiColumnComboBox { DisplayMember = "Name", ValueMember = "Id" })
+            {
+                combo.BindingContext = new BindingContext();
+                combo.DataSource = Vendors();
+                new GridListControlInitializer(null, loader, "Other,Vendors", null).Initialize(combo);
+                Assert.Equal(HorizontalAlignment.Right, combo.TextAlign);
+                Assert.Equal(30, combo.MaxLength);
+
+                // A formatted display field limits input to its display width.
+                combo.DisplayMember = "Id";
+                new GridListControlInitializer(null, loader, "Vendors", null).Initialize(combo);
+                Assert.Equal(HorizontalAlignment.Left, combo.TextAlign);
+                Assert.Equal(6, combo.MaxLength);
+            }
+        }
+
+        private class FakeLoader : IMetaDataLoader
+        {
+            public readonly Dictionary<string, IMetaDataTable> Tables = new Dictionary<string, IMetaDataTable>();
+
+            public IMetaDataTable GetMetaData(string tableName)
+            {
+                return Tables.TryGetValue(tableName, out IMetaDataTable table) ? table : null;
+            }
+        }
+
+        private class FakeTable : IMetaDataTable
+        {
+            public readonly Dictionary<string, IDataField> Fields = new Dictionary<string, IDataField>();
+
+            public string FileName { get { return ""; } }
+
+            public IDataField this[string fieldName]
+            {
+                get { return Fields.TryGetValue(fieldName, out IDataField field) ? field : null; }
+            }
+        }
+
+        private class FakeField : IDataField
+        {
+            public Guid EntityId { get; set; }
+            public int SectionNumber { get; set; }
+            public int CorrespondenceCode { get; set; }
+            public bool Formatted { get; set; }
+            public bool AlphaRightJustify { get; set; }
+            public int ColumnSize { get; set; }
+            public Type DataType { get; set; }
+            public int DefaultWidth { get; set; }
+            public string FieldDescription { get; set; }
+            public DataSet ListData { get; set; }
+            public int NumItems { get; set; }
+        }
+    }
+}
