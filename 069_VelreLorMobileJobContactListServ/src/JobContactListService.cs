@@ -46,7 +46,7 @@ namespace VelreLor.Mobile.JobContactListService
             _server.UsingWithDeadLockRetryTransaction(_sqlConnection.Database, transaction =>
             {
                 var wt_JobContactList = new JobContactList.WhereTerms(DyadicOperator.And);
-                wt_JobContactList.Add(JobContactList.IndexedSQLColumns._index, ComparisonOperator.Equals, jobIndex);
+                wt_JobContactList.Add(JobContactList.IndexedSQLColumns.Job_Index, ComparisonOperator.Equals, jobIndex);
                 wt_JobContactList.Add(JobContactList.IndexedSQLColumns.Type, ComparisonOperator.In, types);
                 // Without name text the search is limited to job and type alone.
                 if (!string.IsNullOrEmpty(keyWord))
@@ -56,7 +56,7 @@ namespace VelreLor.Mobile.JobContactListService
                 // Paging by skip and take happens in the query, after ordering, so pages follow
                 // the modified timestamp from oldest to newest.
                 var ob_JobContactList = new JobContactList.OrderByTerms(skip, take);
-                ob_JobContactList.Add(JobContactList.SQLColumns._modified_Timestamp, "ASC");
+                ob_JobContactList.Add(JobContactList.SQLColumns._RowVersion, "ASC");
                 var jobContactList = JobContactList.SelectList_WithCriteriaOrderBy(transaction, wt_JobContactList, ob_JobContactList);
                 if (jobContactList != null && jobContactList.Count > 0)
                 {

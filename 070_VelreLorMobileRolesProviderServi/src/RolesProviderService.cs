@@ -1,6 +1,5 @@
 using VelreLor.AccountingCore.BusinessEntity;
 using VelreLor.AccountingCore.Interfaces;
-using VelreLor.AccountingCore.SqlRespository;
 using System;
 using System.Collections.Generic;
 
