@@ -219,7 +219,13 @@ public unsafe struct xio_rls_auth_def
 	internal fixed sbyte auth_desc[80];
 }
 
-public struct xio_open_dict_def { }
+/// <summary>What the engine needs to open a dictionary file; it answers with the file number.</summary>
+public unsafe struct xio_open_dict_def
+{
+	internal sbyte* open_name;
+	internal ushort open_lock;
+	internal short open_file_num;
+}
 
 /// <summary>What the engine needs to open a data file; it answers with the file number.</summary>
 public unsafe struct xio_open_def
@@ -245,7 +251,12 @@ public unsafe struct tsio_open_def
 
 public struct tsio_create_def { }
 
-public struct xc_file_def { }
+/// <summary>One entry of the control file's file locations: the file type's abbreviation and its data path.</summary>
+public unsafe struct xc_file_def
+{
+	internal sbyte* file_abbr;
+	internal sbyte* data_path;
+}
 
 public struct x_ts_nam_info { }
 

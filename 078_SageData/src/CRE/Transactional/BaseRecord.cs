@@ -9,7 +9,7 @@ namespace Sage.Data.CRE.Transactional
     /// This type is the base class for both Xio and Tsio records.
     /// Provides functionality that is shared between them.
     /// </summary>
-    public abstract class BaseRecord : IVirtualBaseRecord
+    public abstract partial class BaseRecord : IVirtualBaseRecord
     {
         public abstract unsafe void GetRawField(int fieldNumber, x_value_def* valueDef);
 

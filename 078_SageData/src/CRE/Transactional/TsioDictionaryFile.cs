@@ -2,7 +2,7 @@ using System;
 
 namespace Sage.Data.CRE.Transactional
 {
-	public sealed class TsioDictionaryFile : IVirtualDictionaryFile, IDisposable
+	public sealed partial class TsioDictionaryFile : IVirtualDictionaryFile, IDisposable
 	{
 		private string m_filename;
 

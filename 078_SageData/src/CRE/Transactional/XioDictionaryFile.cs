@@ -8,7 +8,7 @@ namespace Sage.Data.CRE.Transactional
     /// Its API refers to the engine's one.
     /// </summary>
     /// 
-    public sealed class XioDictionaryFile : IVirtualDictionaryFile, IDisposable
+    public sealed partial class XioDictionaryFile : IVirtualDictionaryFile, IDisposable
     {
         private IVirtualDataFolder m_df;
         private string m_filename;

@@ -7,7 +7,7 @@ namespace Sage.Data.CRE.Transactional
     /// </summary>
     /// 
     [ComVisible(false)]
-    public sealed class TsioHeader : BaseRecord, IVirtualHeader
+    public sealed partial class TsioHeader : BaseRecord, IVirtualHeader
     {
         //
         // private NON-function members

@@ -8,7 +8,7 @@ namespace Sage.Data.CRE.Transactional
     /// </summary>
     /// 
     [ComVisible(false)]
-    public sealed class TsioRecord : BaseRecord, IVirtualRecord
+    public sealed partial class TsioRecord : BaseRecord, IVirtualRecord
     {
         //
         // private NON-function members

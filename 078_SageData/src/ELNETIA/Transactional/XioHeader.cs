@@ -8,7 +8,7 @@ namespace Sage.Data.CRE.Transactional
     /// </summary>
     /// 
     [ComVisible(false)]
-    public sealed unsafe class XioHeader : BaseRecord, IVirtualHeader
+    public sealed unsafe partial class XioHeader : BaseRecord, IVirtualHeader
     {
         //
         // private NON-function members

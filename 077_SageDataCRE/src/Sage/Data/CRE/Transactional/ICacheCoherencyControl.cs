@@ -3,5 +3,7 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface ICacheCoherencyControl
 	{
+		void Reset();
+		bool Enabled { get; set; }
 	}
 }

@@ -3,5 +3,9 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IDataAttachments
 	{
+		System.Collections.ArrayList GetAttachment(AttachmentType type, bool doLock);
+		void PutAttachment(AttachmentType type, string notes);
+		void FreeAttachment(AttachmentType type);
+		bool HasAttachments();
 	}
 }

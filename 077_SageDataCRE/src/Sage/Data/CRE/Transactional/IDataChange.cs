@@ -3,5 +3,8 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IDataChange
 	{
+		void Insert();
+		void Update();
+		void Delete();
 	}
 }

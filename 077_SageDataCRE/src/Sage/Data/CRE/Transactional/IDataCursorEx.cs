@@ -3,5 +3,9 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IDataCursorEx
 	{
+		bool FetchGE();
+		bool FetchGT();
+		bool FetchDefaults();
+		int FetchCount();
 	}
 }

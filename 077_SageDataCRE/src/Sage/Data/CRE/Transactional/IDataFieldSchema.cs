@@ -3,5 +3,12 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IDataFieldSchema
 	{
+		int FieldCount { get; }
+		bool IsValidFieldName(string name);
+		int GetFieldNum(string name);
+		int GetFieldNumByOrdinal(int ord);
+		string GetFieldName(int num);
+		string GetFieldDescription(int num);
+		System.Type GetFieldType(int num);
 	}
 }

@@ -3,5 +3,6 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IDataFieldSchemaEx
 	{
+		FieldDef GetFieldDef(int num);
 	}
 }

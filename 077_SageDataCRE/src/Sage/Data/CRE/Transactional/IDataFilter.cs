@@ -3,5 +3,7 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IDataFilter
 	{
+		void ClearFilter();
+		void SetFilter(System.Collections.ArrayList filterList, bool pushDown);
 	}
 }

@@ -3,5 +3,9 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IDataFormat
 	{
+		string FormatField(int fieldcode, int sectionnumber, string data);
+		string UnformatField(int fieldcode, int sectionnumber, string data);
+		string GetSection(int fieldcode, int sectionnumber, int section, string data);
+		short GetNumSections(int fieldcode);
 	}
 }

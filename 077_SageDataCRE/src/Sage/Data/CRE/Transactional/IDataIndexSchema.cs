@@ -3,5 +3,11 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IDataIndexSchema
 	{
+		int IndexCount { get; }
+		int GetIndexNum(string name);
+		string GetIndexName(int num);
+		int GetIndexNumByOrdinal(int ord);
+		string[] GetIndexFieldNames(int num);
+		int[] GetIndexFieldNumbers(int num);
 	}
 }

@@ -3,5 +3,9 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IDataRecordLock
 	{
+		event System.EventHandler Locked;
+		event System.EventHandler Unlocked;
+		void LockRecord();
+		void UnlockAllRecords();
 	}
 }

@@ -3,5 +3,7 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IDataRecordSecurity
 	{
+		void EnableRLS(System.Collections.ArrayList listOfFileAndAuthNumbers);
+		void DisableRLS(System.Collections.ArrayList listOfFileAndAuthNumbers);
 	}
 }

@@ -3,5 +3,9 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IFileManager
 	{
+		void Close();
+		IDataCursor Files { get; }
+		IDataRecordBuffer FileBuffer { get; }
+		IVirtualDictionary Dictionary { get; }
 	}
 }

@@ -3,5 +3,6 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IFileScannerFilter
 	{
+		bool UseThisFile(string file);
 	}
 }

@@ -3,5 +3,7 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IKeyActivation
 	{
+		bool IsKeyActive(string abbr, string filename, int keyNumber);
+		void ActivateKey(string abbr, string filename, int keyNumber, bool activate);
 	}
 }

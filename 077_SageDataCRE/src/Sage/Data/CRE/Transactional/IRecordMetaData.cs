@@ -3,5 +3,8 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IRecordMetaData
 	{
+		string Description();
+		string FileName();
+		bool IsCustom();
 	}
 }

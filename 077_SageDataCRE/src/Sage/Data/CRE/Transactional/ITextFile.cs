@@ -3,5 +3,10 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface ITextFile
 	{
+		string Path { get; }
+		string TableName { get; }
+		System.Data.DataTable Table { get; }
+		void Load();
+		void Save();
 	}
 }

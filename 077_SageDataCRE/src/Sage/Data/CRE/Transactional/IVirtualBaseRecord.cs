@@ -3,5 +3,7 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IVirtualBaseRecord
 	{
+		void ClearFilter();
+		void SetFilter(System.Collections.ArrayList filters, bool pushDown);
 	}
 }

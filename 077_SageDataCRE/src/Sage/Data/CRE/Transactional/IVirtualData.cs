@@ -3,5 +3,7 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IVirtualData
 	{
+		IVirtualHeader GetHeader(int num);
+		IVirtualRecord GetRecord(int num);
 	}
 }

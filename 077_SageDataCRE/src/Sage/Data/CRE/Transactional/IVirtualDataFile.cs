@@ -3,5 +3,14 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IVirtualDataFile
 	{
+		string FileName { get; }
+		CursorMode Mode { get; }
+		int TransactionGroup { get; }
+		int FileNum { get; }
+		IVirtualDictionary Dictionary { get; }
+		IVirtualData Data { get; }
+		int ActivateKey(int keyNumber, bool activate);
+		void Open(string filename, CursorMode mode);
+		void Close();
 	}
 }

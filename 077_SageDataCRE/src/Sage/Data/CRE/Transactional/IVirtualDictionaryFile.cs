@@ -3,5 +3,11 @@ namespace Sage.Data.CRE.Transactional
 {
 	public interface IVirtualDictionaryFile
 	{
+		string FileName { get; }
+		CursorMode Mode { get; }
+		int FileNum { get; }
+		IVirtualDictionary Dictionary { get; }
+		void Open(string filename, CursorMode mode);
+		void Close();
 	}
 }

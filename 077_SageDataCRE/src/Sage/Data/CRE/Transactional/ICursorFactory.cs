@@ -1,7 +1,0 @@
-// Part of the CRE data interface layer (no source of it was in the first commit): written from its callers.
-namespace Sage.Data.CRE.Transactional
-{
-	public interface ICursorFactory
-	{
-	}
-}
