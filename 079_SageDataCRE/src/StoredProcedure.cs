@@ -52,6 +52,23 @@ namespace Sage.Data.CRE
 		public Assembly spAssembly;
 		public object spClass;
 
+		/// <summary>A procedure is valid while the parser and code generator have recorded no error.</summary>
+		public bool Valid
+		{
+			get { return ErrorList.Count == 0; }
+		}
+
+		/// <summary>The recorded errors, one a line.</summary>
+		public string Errors
+		{
+			get
+			{
+				string[] errors = new string[ErrorList.Count];
+				ErrorList.CopyTo(errors, 0);
+				return string.Join(Environment.NewLine, errors);
+			}
+		}
+
 		/// <summary>"__paramName" as it is written in xSQL: "@Name".</summary>
 		public static string TranslateParamsForDisplay(string name)
 		{
@@ -89,6 +106,18 @@ namespace Sage.Data.CRE
 		{
 			int open = table.IndexOf('<');
 			return open < 0 ? table : table.Substring(0, open).Trim();
+		}
+
+		/// <summary>
+		/// The record type of a table parameter's template: the part after file and extension in
+		/// "__paramName&lt;FILE_EXT_RECORD&gt;"; empty when the template names none.
+		/// </summary>
+		public string GetRecordTypeFromTableParameter(string table)
+		{
+			if (table.IndexOf('<') < 0)
+				return string.Empty;
+			string[] parts = GetTemplateFromTableParameter(table).Split(new[] { '_' }, 3);
+			return parts.Length == 3 ? parts[2] : string.Empty;
 		}
 
 		/// <summary>The template table of "__paramName&lt;Template&gt;"; the table itself otherwise.</summary>

@@ -35,5 +35,14 @@ namespace Sage.Data.CRE.Transactional
 		public int CorrespondenceCode { get; set; }
 
 		public bool NoReport { get; set; }
+
+		/// <summary>FileID under the name FieldDefCursor sets.</summary>
+		public int FileId { get { return FileID; } set { FileID = value; } }
+
+		/// <summary>FieldID under the name FieldDefCursor sets.</summary>
+		public int FieldId { get { return FieldID; } set { FieldID = value; } }
+
+		/// <summary>The file manager of the dictionary cursor the definition was read through.</summary>
+		public IFileManager FileManager { get; set; }
 	}
 }
