@@ -218,11 +218,11 @@ namespace Sage.Data.CRE.Transactional
          DictionaryCursorFactory dctFactory = new
             DictionaryCursorFactory(this, _df);
          // system dictionaries
-         dctFactory.Add(SystemDct_DataTypeSuffix, TableName_FileScan_Dictionary, typeof(PelraRo.Schema.DictionaryFileManager));
+         dctFactory.Add(SystemDct_DataTypeSuffix, TableName_FileScan_Dictionary, typeof(DictionaryFileManager));
          // default data-types
-         dctFactory.Add(Default_DataTypeSuffix, TableName_FileScan_Default, typeof(PelraRo.Schema.DictionaryFileManager));
+         dctFactory.Add(Default_DataTypeSuffix, TableName_FileScan_Default, typeof(DictionaryFileManager));
          // internal default data-types
-         dctFactory.Add(InternalDefault_DataTypeSuffix, TableName_DictFileScan_Default, typeof(PelraRo.Schema.DictionaryFileManager));
+         dctFactory.Add(InternalDefault_DataTypeSuffix, TableName_DictFileScan_Default, typeof(DictionaryFileManager));
          // add the factory...
          _db.AddFactory(dctFactory);
       }
