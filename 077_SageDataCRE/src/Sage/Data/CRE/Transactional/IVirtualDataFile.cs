@@ -11,6 +11,7 @@ namespace Sage.Data.CRE.Transactional
 		IVirtualData Data { get; }
 		int ActivateKey(int keyNumber, bool activate);
 		void Open(string filename, CursorMode mode);
+		void Open(string filename, int transactionGroup, CursorMode mode, bool standardLookup);
 		void Close();
 	}
 }
