@@ -20,6 +20,12 @@ namespace MelsaLor.Framework.Constants
         /// Aggregated field like Sum([[Order.Quantity]]), 
         /// included the aggregation of a conditional expression
         /// </summary>
-        AggregatedField = 2
+        AggregatedField = 2,
+
+        Calculated = CalculatedField,
+        ReportPartHTML = HTML,
+        GroupSummaryField = AggregatedField,
+        ReportParameter = 3,
+        Where = 4
     }
 }

@@ -6,6 +6,7 @@ namespace MelsaLor.Framework.Constants
     public enum ReportingType
     {
         All = 0,
+        None = All,
         Report = 1,
         Dashboard = 2
     }

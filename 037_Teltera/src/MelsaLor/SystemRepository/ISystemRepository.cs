@@ -14,13 +14,14 @@ using MelsaLor.Framework.Models.ReportCustomFunction;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Schema;
 using MelsaLor.Framework.Models.SearchCriterias;
-using MelsaLor.Framework.Models.Security;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
 using MelsaLor.Framework.Models.UserManagement;
 
 namespace MelsaLor.SystemRepository
 {
+    using ReportCustomFunction = MelsaLor.Framework.Models.ReportCustomFunction.ReportCustomFunction;
+
     /// <summary>
     /// Contract for the system store shared by all tenants. Most reads take a nullable tenant id,
     /// so callers must decide whether null is passed on purpose or by accident before calling. The
