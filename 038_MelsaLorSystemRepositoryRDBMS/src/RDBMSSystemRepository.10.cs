@@ -3,18 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Dapper;
-using MelsaLor.Framework.Environment;
-using MelsaLor.Framework.Extensions;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Category;
 using MelsaLor.Framework.Models.Common;
-using MelsaLor.Framework.Models.Expressions;
-using MelsaLor.Framework.Models.General;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.Framework.Models.Relationship;
-using MelsaLor.Framework.Models.ReportHistory;
 using MelsaLor.Framework.Models.Setting;
-using MelsaLor.Framework.Models.Security.Roles;
 using MelsaLor.Utility;
 
 namespace MelsaLor.SystemRepository.RDBMS

@@ -1,15 +1,7 @@
 using Dapper;
-using MelsaLor.Core.Configuration;
-using MelsaLor.Core.Sessions;
-using MelsaLor.Framework.ActionHandlers.ReportDesigner;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Authenticate;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportViewer;
-using MelsaLor.Framework.Models.Settings;
-using MelsaLor.Resource.OutputFileFormat;
-using MelsaLor.Framework.Constant;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Logging;
 using MelsaLor.SystemRepository;

@@ -6,9 +6,6 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.Shared;
-using MelsaLor.Framework.Utils;
-using MelsaLor.SystemRepository.Framework.Utils;
 using MelsaLor.Utility;
 
 namespace MelsaLor.SystemRepository.RDBMS

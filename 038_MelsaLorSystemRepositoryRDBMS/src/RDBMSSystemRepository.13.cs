@@ -6,7 +6,6 @@ using Dapper;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Auth;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models.Dashboard;
@@ -14,20 +13,9 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Logging;
-using MelsaLor.SystemRepository.Tables;
 using MelsaLor.Utility;
-using MelsaLor.Utility.Common;
 using QueryCommandModels = MelsaLor.Framework.Models.QueryCommand;
-using MelsaLor.Utility.Resources;
-using MelsaLor.Framework.Constants.SqlServer;
-using MelsaLor.Framework.Validations;
-using MelsaLor.SystemRepository.QueryCommandBuilder;
-using MelsaLor.Framework.Models.FilterSortFormat;
-using MelsaLor.Framework.SystemRepository.Interfaces;
 using static MelsaLor.RDBMS.GenericQueryRepository;
-using MelsaLor.Framework.Shared;
-using MelsaLor.Framework.Models.ScheduleTask;
-using MelsaLor.Framework.Models.Notification;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

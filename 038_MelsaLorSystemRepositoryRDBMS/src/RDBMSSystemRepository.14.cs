@@ -6,26 +6,10 @@ using MelsaLor.Framework;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Interfaces;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.AdministrativeSetting;
-using MelsaLor.Framework.Models.Auth;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportPart;
-using MelsaLor.Framework.Models.Scheduling;
-using MelsaLor.Framework.Models.SearchObject;
-using MelsaLor.Framework.Models.SearchOption;
-using MelsaLor.Framework.Models.SearchOption.SearchByKeyword;
-using MelsaLor.Framework.Models.SearchOption.SearchByOption;
-using MelsaLor.Framework.Models.SearchOption.SearchByProperty;
-using MelsaLor.Framework.Models.Tenant;
-using MelsaLor.Framework.Models.ViewerSetting;
-using MelsaLor.Framework.Enums.DataManagement;
-using MelsaLor.Framework.Models.DataManagement;
-using MelsaLor.Framework.Models.DesignerSetting;
-using MelsaLor.Framework.Models.Embed;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -1,15 +1,7 @@
 using Dapper;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Customization;
-using MelsaLor.Framework.Models.DashboardPart;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Filtering;
-using MelsaLor.Framework.Models.Navigation;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.Framework.Models.Query;
-using MelsaLor.Framework.Models.ReportPart;
-using MelsaLor.Framework.Models.Schedule;
-using MelsaLor.Framework.Models.Search;
 using MelsaLor.Logging;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.SystemRepository.Utils;
 using static MelsaLor.SystemRepository.RDBMS.RepositoryConstant.Shared;
 using static MelsaLor.SystemRepository.RDBMS.RepositoryConstant.Shared.ActionTypeValues;
 using static MelsaLor.SystemRepository.RDBMS.RepositoryConstant.Shared.AuditActionTypeValues;

@@ -1,11 +1,9 @@
 using MelsaLor.Framework;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.DBDesigner;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Setting;
-using MelsaLor.Framework.Models.User;
 using MelsaLor.Framework.Utility;
 using MelsaLor.RDBMS.Models;
 using System;

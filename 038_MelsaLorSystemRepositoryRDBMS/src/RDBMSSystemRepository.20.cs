@@ -15,12 +15,8 @@ using Teltera.Synergy.SystemRepository;
 using System.Linq.Expressions;
 using MelsaLor.Logging;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.SystemRepository.Exceptions;
-using MelsaLor.SystemRepository.Services;
 using MelsaLor.Utility;
-using MelsaLor.Framework.Cryptography;
 using System.Data;
-using MelsaLor.Utility.Attributes;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -1,14 +1,10 @@
 using Dapper;
-using MelsaLor.Core.Models;
 using MelsaLor.Framework.Attributes;
 using MelsaLor.Framework.Components;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportPart;
-using MelsaLor.RDBMS.Interfaces;
 using MelsaLor.SystemRepository;
-using MelsaLor.Utility.Extensions;
 using System;
 using System.Linq;
 using System.Transactions;

@@ -6,14 +6,11 @@ using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportCustomFunction;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Obsolete;
-using MelsaLor.Framework.SystemRepository;
 using MelsaLor.Framework.Utility;
 using MelsaLor.RDBMS.Models;
 using MelsaLor.Utility;
 using Newtonsoft.Json;
 using System.Transactions;
-using MelsaLor.Framework.Models.DBTable;
 using MelsaLor.Framework;
 
 namespace MelsaLor.SystemRepository.RDBMS

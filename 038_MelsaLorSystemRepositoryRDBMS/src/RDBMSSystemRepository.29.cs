@@ -4,8 +4,6 @@ using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Serialization;
-using MelsaLor.SystemRepository.RDBMS.Resource;
 using MelsaLor.Framework.Utility;
 using Newtonsoft.Json;
 using System;

@@ -3,22 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Dapper;
-using MelsaLor.Framework.Extensions;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Analysis;
-using MelsaLor.Framework.Models.Audits;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.Framework.Models.Scheduling.EnumTypes;
-using MelsaLor.Framework.Models.ViewerService;
-using MelsaLor.Framework.SystemDatabase;
-using MelsaLor.Framework.VisualDesigner;
-using MelsaLor.SystemRepository.Interface;
-using MelsaLor.RDBMS.Shared.JoinDataSets;
-using MelsaLor.RDBMS.Shared.Repositories;
-using MelsaLor.Utility.Interfaces;
 using MelsaLor.RDBMS;
 using MelsaLor.Framework.Attributes;
-using MelsaLor.RDBMS.Shared.Helpers;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -3,16 +3,10 @@
 using System;
 using MelsaLor.Framework;
 using Dapper;
-using MelsaLor.Framework.Component;
-using MelsaLor.Framework.Component.Permission;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Repositories;
 using MelsaLor.Framework.Utility;
 using MelsaLor.SystemRepository;
-using MelsaLor.SystemRepository.Constants;
-using MelsaLor.SystemRepository.Exceptions;
-using MelsaLor.SystemRepository.Helpers;
 using Utility = MelsaLor.Framework.Utility.Utility;
 using System.Collections.Generic;
 using System.Linq;

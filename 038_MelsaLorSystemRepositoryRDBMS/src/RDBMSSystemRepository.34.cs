@@ -7,13 +7,11 @@ using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
 using Dapper;
-using MelsaLor.Framework.Models.Database;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.ReportDesigner;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Extensions;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -1,26 +1,18 @@
 using Dapper;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
-using MelsaLor.Framework.Helpers;
-using MelsaLor.Framework.Interfaces;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Authenticate;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Exporting;
-using MelsaLor.Framework.Models.Product;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportPart;
 using MelsaLor.Framework.Models.Setting;
-using MelsaLor.Framework.Models.Scheduling;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using MelsaLor.Utility.Helpers;
-using MelsaLor.Framework.Repositories;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Models.Dashboard;
 

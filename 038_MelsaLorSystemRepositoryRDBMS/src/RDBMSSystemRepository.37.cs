@@ -7,31 +7,15 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.AccessControl;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.Framework.Models.Report;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Utilities;
 using MelsaLor.SystemRepository;
 using MelsaLor.Framework;
-using MelsaLor.Framework.Models.User;
 using MelsaLor.Framework.Enums;
-using MelsaLor.Framework.Models.DashboardDesigner;
 using MelsaLor.Resource;
-using MelsaLor.Framework.Models.QueryBuilder;
-using MelsaLor.Framework.Predicates;
-using MelsaLor.Framework.Models.CommonExport;
-using MelsaLor.Framework.Models.Chart;
 using Newtonsoft.Json;
-using MelsaLor.Framework.Common;
-using MelsaLor.Core.QBEngine.DBQuery;
 using MelsaLor.Framework.Components;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
-using MelsaLor.Framework.Components.ExpressionEvaluations.Visitors;
-using MelsaLor.Framework.Components.ExpressionEvaluations.Parameters;
-using MelsaLor.Core.Exception;
-using MelsaLor.Data;
-using MelsaLor.Framework.Delegates;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

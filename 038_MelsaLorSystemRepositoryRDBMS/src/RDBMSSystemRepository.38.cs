@@ -1,6 +1,4 @@
-using App.Keys;
 using Dapper;
-using MelsaLor.Core.ModelMapper.NameMapper;
 using MelsaLor.Framework.Components;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
@@ -10,7 +8,6 @@ using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.SearchCriterias;
 using MelsaLor.Framework.Models.Setting;
-using MelsaLor.Framework.SystemRepositoryModels;
 using MelsaLor.Logging;
 using MelsaLor.RDBMS;
 using MelsaLor.SystemRepository;

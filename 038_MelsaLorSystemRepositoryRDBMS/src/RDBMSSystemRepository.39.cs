@@ -15,22 +15,10 @@ using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.Sync;
-using MelsaLor.Framework.Models.Multilanguage;
-using MelsaLor.Framework.Models.Templates;
-using MelsaLor.Framework.Models.Tenants.myTenants;
-using MelsaLor.Framework.Models.TenantConfig;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.Framework.Models.Tenants;
-using MelsaLor.Framework.Models.Config;
-using MelsaLor.Framework.Models.System;
-using MelsaLor.Framework.Models.Licensing;
-using MelsaLor.Framework.Models.ReportBuilder;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
-using MelsaLor.SystemRepository.RDBMS.ModelMappings;
 using MelsaLor.Framework.Models.Dashboard;
-using MelsaLor.Framework.Models.TimeSchedules;
 
 using ReportDesignerFrameworkModels = MelsaLor.Framework.Models.ReportDesigner;
 using ReportBuilderFrameworkModels = MelsaLor.Framework.Models.ReportBuilder;
@@ -38,8 +26,6 @@ using ExecutionTokenModel = MelsaLor.Framework.Models.ExecutionToken;
 
 using ReportParameter = MelsaLor.Framework.Models.ReportDesigner.ReportParameter;
 using ParameterGroup = MelsaLor.Framework.Models.System.ParameterGroup;
-using MelsaLor.Framework.Caching;
-using MelsaLor.Framework.Models.ReportRevision;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using App.Keys;
 using Dapper;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Models;

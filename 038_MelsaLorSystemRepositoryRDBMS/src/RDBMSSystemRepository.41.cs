@@ -11,8 +11,6 @@ using MelsaLor.Logging;
 using MelsaLor.RDBMS;
 using MelsaLor.Core;
 using MelsaLor.Resource;
-using MelsaLor.SystemRepository.Helper;
-using MelsaLor.Utility.Helper;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -12,15 +12,9 @@ using MelsaLor.Framework.Models.Paging;
 using Newtonsoft.Json;
 using MelsaLor.Logging;
 using MelsaLor.Framework.Models.Common;
-using MelsaLor.Framework.Models.SetItem;
-using MelsaLor.SystemRepository.RDBMS.Model;
 using System.Data.SqlClient;
 using System.Data.Common;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Models.Common.Security;
-using MelsaLor.SystemRepository.RDBMS.Model.RowSecurityPermission;
-using MelsaLor.Framework.Models.Common.BusinessRuleFilter;
-using MelsaLor.SystemRepository.DTO.Role;
 using MelsaLor.Framework.Constants;
 
 namespace MelsaLor.SystemRepository.RDBMS

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using App.Keys;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Dashboard;

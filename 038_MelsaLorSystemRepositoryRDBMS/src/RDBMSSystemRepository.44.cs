@@ -1,11 +1,8 @@
 using System.Collections.Generic;
-using MelsaLor.Core.Sdks.SystemRepository;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.ModelsExt.ScheduleExport;
-using MelsaLor.Framework.SystemRepository;
 using MelsaLor.Logging;
 using MelsaLor.RDBMS;
 using MelsaLor.Resource;

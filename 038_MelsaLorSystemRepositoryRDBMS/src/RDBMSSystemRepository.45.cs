@@ -1,24 +1,16 @@
 #define TRACE
 
 using Dapper;
-using MelsaLor.Core.Components;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Diagnostic;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Authentication;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Pagination;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
-using MelsaLor.Framework.Models.Tenants;
 using MelsaLor.Logging;
 using MelsaLor.Resource;
-using MelsaLor.SystemRepository.Constants;
-using MelsaLor.SystemRepository.RDBMS.Constants;
-using MelsaLor.SystemRepository.RDBMS.Parameters;
 using MelsaLor.Utility;
 using Newtonsoft.Json;
 using System;

@@ -1,4 +1,3 @@
-using App.Keys;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Setting;
 using Microsoft.CSharp.RuntimeBinder;

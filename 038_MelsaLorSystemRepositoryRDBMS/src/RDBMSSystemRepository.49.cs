@@ -2,13 +2,11 @@ using Dapper;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
-using MelsaLor.Logging.Core;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Resources;
-using MelsaLor.Resource.SystemRepository;
 using Res = MelsaLor.SystemRepository.RDBMS;
 
 namespace MelsaLor.SystemRepository.RDBMS

@@ -1,12 +1,8 @@
 using MelsaLor.Core;
-using MelsaLor.EncryptDecrypt;
-using MelsaLor.LibExtentions;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.DataProviders;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Filters;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Logging;
 using System;
@@ -16,7 +12,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Transactions;
 using Newtonsoft.Json;
-using MelsaLor.Framework.Utilities;
 using MelsaLor.Framework.Models.Common;
 
 namespace MelsaLor.SystemRepository.RDBMS

@@ -8,16 +8,8 @@ using Dapper;
 
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Extensions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Logging;
-using MelsaLor.SystemRepository.RDBMS.Constants;
-using MelsaLor.SystemRepository.RDBMS.Hqls.Constants;
-using MelsaLor.SystemRepository.RDBMS.Hqls.Migration;
-using MelsaLor.SystemRepository.RDBMS.Implementations;
-using MelsaLor.SystemRepository.RDBMS.Param;
-using MelsaLor.SystemRepository.RDBMS.RDBMS;
-using MelsaLor.SystemRepository.RDBMS.RDBMS.RDBMSEntityExtension;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

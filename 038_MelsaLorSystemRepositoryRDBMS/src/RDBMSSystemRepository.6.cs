@@ -7,7 +7,6 @@ using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Logging;
 using MelsaLor.Resource;
-using MelsaLor.RDBMS.Extensions;
 using MelsaLor.SystemRepository;
 using MelsaLor.Utility;
 using System;

@@ -1,24 +1,9 @@
 using Dapper;
-using MelsaLor.Framework.Enums.DataSource;
-using MelsaLor.Framework.Models.Comparers;
-using MelsaLor.Framework.Models.Core;
-using MelsaLor.Framework.Models.Core.OperatorInputControls;
-using MelsaLor.Framework.Models.Core.ReportDataParameterAndFilter;
-using MelsaLor.Framework.Models.Definition;
-using MelsaLor.Framework.Models.Display;
-using MelsaLor.Framework.Models.Exports;
-using MelsaLor.Framework.Models.Report;
 using MelsaLor.Framework.Models.Schema;
-using MelsaLor.Framework.Models.Security;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
-using MelsaLor.Framework.Models.Sqlbuilder;
-using MelsaLor.Framework.Models.Entity;
-using MelsaLor.Utility.Models.UDF;
-using MelsaLor.Framework.Models.Localization;
-using MelsaLor.Framework.Models.Licensing;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -1,6 +1,5 @@
 using MelsaLor.Framework;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Models.QuerySource;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Schema;
 using System;

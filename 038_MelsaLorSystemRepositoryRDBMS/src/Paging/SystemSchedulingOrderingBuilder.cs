@@ -5,7 +5,6 @@ namespace MelsaLor.SystemRepository.RDBMS.Paging
     using System.Collections.Generic;
     using System.Text;
     using System.Linq;
-    using MelsaLor.SystemRepository.Tables;
 
     public class SystemSchedulingOrderingBuilder
     {

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.Framework.Models.RDBMS.SystemScheduling;
 using MelsaLor.SystemRepository.RDBMS.MySQL.Paging;
 using MelsaLor.SystemRepository.RDBMS.Paging;
 using System.Text;
 using System.Text.RegularExpressions;
-using MelsaLor.SystemRepository.RDBMS.MySQL.Query;
 
 namespace MelsaLor.SystemRepository.RDBMS.MySQL
 {

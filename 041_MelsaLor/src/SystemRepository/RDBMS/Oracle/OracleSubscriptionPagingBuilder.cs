@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.SystemRepository.RDBMS.Constants;
 using MelsaLor.SystemRepository.RDBMS.Paging;
 
 namespace MelsaLor.SystemRepository.RDBMS.Oracle

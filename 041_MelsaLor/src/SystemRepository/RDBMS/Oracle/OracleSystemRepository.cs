@@ -18,11 +18,8 @@ using MelsaLor.Framework.Models.CopyManagement;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.RDBMS;
 using MelsaLor.Framework.Utility;
 using MelsaLor.QueryNormalizer.Oracle;
-using MelsaLor.SystemRepository.RDBMS.Oracle.Components;
-using MelsaLor.SystemRepository.RDBMS.Oracle.MigrationScripts._1._0;
 
 using Newtonsoft.Json;
 

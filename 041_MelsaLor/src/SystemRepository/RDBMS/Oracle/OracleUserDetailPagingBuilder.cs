@@ -1,5 +1,4 @@
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.SecurityProvider.Core.Security;
 using MelsaLor.SystemRepository.RDBMS.Paging;
 using System.Collections.Generic;
 using System.Reflection;

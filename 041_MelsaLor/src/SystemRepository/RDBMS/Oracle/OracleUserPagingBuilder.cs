@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.SystemRepository.RDBMS.Constants;
 using MelsaLor.SystemRepository.RDBMS.Paging;
 
 namespace MelsaLor.SystemRepository.RDBMS.Oracle

@@ -1,22 +1,14 @@
 using System;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Databases;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.SystemRepository.RDBMS.Constants;
 using MelsaLor.SystemRepository.RDBMS.Paging;
-using MelsaLor.SystemRepository.RDBMS.Settings;
-using MelsaLor.Logger;
-using MelsaLor.SystemRepository.RDBMS.EncryptDecrypt;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Linq;
 using MelsaLor.Framework.Enums;
-using MelsaLor.Framework.License;
-using MelsaLor.Framework.Models.Portal;
-using MelsaLor.Framework.Models.Search;
 using Newtonsoft.Json;
 using Oracle.ManagedDataAccess.Client;
 
