@@ -7,12 +7,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 {
     public abstract partial class RDBMSSystemRepository : ISystemRepository
     {
-        /// <summary>
-        /// Each concrete database flavour supplies its own SQL text here; every lookup below draws
-        /// its statement from this object.
-        /// </summary>
-        public abstract IQueryCommand Queries { get; }
-
         // query source field
 
         public QuerySourceField GetQuerySourceFieldById(Guid querySourceFieldId)

@@ -15,16 +15,13 @@ using MelsaLor.Framework;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {
+    using ReportCustomFunction = MelsaLor.Framework.Models.ReportCustomFunction.ReportCustomFunction;
+
     /// <summary>
     /// RDBMS System Repository
     /// </summary>
     public abstract partial class RDBMSSystemRepository : ISystemRepository
     {
-        /// <summary>
-        /// The queries
-        /// </summary>
-        public abstract IQueryCommand Queries { get; }
-
         #region Report and Template
         /// <summary>
         /// Move Report Or Template To Other Category

@@ -12,11 +12,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 {
     public abstract partial class RDBMSSystemRepository : ISystemRepository
     {
-        /// <summary>
-        /// Contains SQL queries for the system repository
-        /// </summary>
-        public abstract IQueryCommand Queries { get; }
-
         protected DynamicParameters GenerateSystemSchedulingSearchParameters(List<SearchCriteria> searchCriteria)
         {
             var p = new DynamicParameters();
