@@ -6,28 +6,22 @@ using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportCustomFunction;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Obsolete;
-using MelsaLor.Framework.SystemRepository;
 using MelsaLor.Framework.Utility;
 using MelsaLor.RDBMS.Models;
 using MelsaLor.Utility;
 using Newtonsoft.Json;
 using System.Transactions;
-using MelsaLor.Framework.Models.DBTable;
 using MelsaLor.Framework;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {
+    using ReportCustomFunction = MelsaLor.Framework.Models.ReportCustomFunction.ReportCustomFunction;
+
     /// <summary>
     /// RDBMS System Repository
     /// </summary>
     public abstract partial class RDBMSSystemRepository : ISystemRepository
     {
-        /// <summary>
-        /// The queries
-        /// </summary>
-        public abstract IQueryCommand Queries { get; }
-
         #region Report and Template
         /// <summary>
         /// Move Report Or Template To Other Category
