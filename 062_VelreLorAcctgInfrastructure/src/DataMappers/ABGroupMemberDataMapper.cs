@@ -1,9 +1,5 @@
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
-using Sage.Data.CRE.Interfaces;
-using Sage.Data.CRE.Marshal;
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Provider;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Marshal;
 using System;
 using System.Collections.Generic;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Sage.Data.CRE;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.Entities.Repository;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {

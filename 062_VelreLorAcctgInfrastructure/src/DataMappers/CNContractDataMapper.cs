@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;
-using VelreLor.AccountingCore.DataMappers;
-using VelreLor.AcctgInfrastructure.DataMappers.Helpers;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.Util;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using VelreLor.AccountingCore;
 using Sage.MINOVIO;
-using Sage.MINOVIO.Result;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
-using Sage.LS1.Extensions;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {

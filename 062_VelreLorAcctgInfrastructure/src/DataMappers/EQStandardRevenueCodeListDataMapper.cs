@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;
-using Sage.LS1.Extensions;
 
 
 namespace VelreLor.AcctgInfrastructure.DataMappers

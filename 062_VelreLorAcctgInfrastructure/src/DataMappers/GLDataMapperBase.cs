@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sage.LS1.Extensions;
 using Sage.Data.CRE;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 
 using VelreLor.AccountingCore.Entities;
@@ -18,6 +19,30 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 		/// </summary>
 		protected GLDataMapperNotesAndAttachmentsBase(List<string> keyFields) : base(keyFields)
 		{
+		}
+
+		public ArrayList GetLinks(object dataObject)
+		{
+			var entity = dataObject as TEntity;
+			return (entity == null) ? null : entity.Links;
+		}
+
+		public string GetNotes(object dataObject)
+		{
+			var entity = dataObject as TEntity;
+			return (entity == null) ? string.Empty : entity.Notes;
+		}
+
+		public void SetLinks(object dataObject, ArrayList value)
+		{
+			var entity = dataObject as TEntity;
+			if (entity != null) entity.Links = value;
+		}
+
+		public void SetNotes(object dataObject, string value)
+		{
+			var entity = dataObject as TEntity;
+			if (entity != null) entity.Notes = value;
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
 using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.Entities;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Marshal.ObjectModel;
-using Sage.Data.CRE.Metadata;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {

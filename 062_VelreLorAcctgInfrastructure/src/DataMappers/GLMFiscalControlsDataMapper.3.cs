@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Sage.Data.CRE.Provider;
 using Sage.Data.CRE;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers

@@ -3,10 +3,6 @@ using System.Linq.Expressions;
 using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Framework;
-using Sage.Data.CRE.Interfaces;
-using Sage.Data.CRE.Marshal;
-using Sage.Data.CRE.Provider;
 
 
 namespace VelreLor.AcctgInfrastructure.DataMappers

@@ -1,4 +1,3 @@
-using Sage.Business.CRE.Services;
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;

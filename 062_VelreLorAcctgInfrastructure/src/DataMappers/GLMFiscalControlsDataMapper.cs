@@ -1,17 +1,7 @@
 using System;
-using ApplicationAccessor;
-using VelreLor.Accounting.GL;
+using System.Collections.Generic;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Dataset;
-using Sage.Data.CRE.Dataset.Operations;
-using Sage.Data.CRE.Logging;
-using Sage.Data.CRE.Marshal.Marshalling;
-using Sage.Data.CRE.Operations;
-using Sage.Data.CRE.QueryObject.AST;
-using Sage.Data.CRE.QueryObject.ObjectSpaces;
-using Sage.Data.CRE.QueryObject.Operations;
 using Sage.Data.CRE.Transactional;
-using Sage.MINOVIO.Core;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {
@@ -22,5 +12,13 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
         /// being readonly, stays fixed for this mapper's lifetime.
         /// </summary>
         private readonly Func<string, FieldDef> _getFieldDefDelegate;
+
+        /// <summary>
+        /// The fiscal controls are a control record with no key, like the other settings records.
+        /// </summary>
+        public IEnumerable<string> GetKeyFields(int keyNum)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sage.Business.Core.Services.Csm;
-using Sage.Business.CRE.Services;
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;

@@ -9,7 +9,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
   /// <summary>
   /// Provides a mapping between data objects and entities.
   /// </summary>
-  public class JCJobExtraDataMapper : Data.CRE.IDataMapper, Data.CRE.IDataMapperNotesAndAttachments
+  public class JCJobExtraDataMapper : Sage.Data.CRE.IDataMapper, Sage.Data.CRE.IDataMapperNotesAndAttachments
   {
     #region IDataMapper Members
 
@@ -20,7 +20,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
     public void BeginLoadData(object dataObject)
     {
       // Objects that do not implement INotifyLoadData are skipped, so any object may be passed.
-      Data.CRE.INotifyLoadData notify = dataObject as Data.CRE.INotifyLoadData;
+      Sage.Data.CRE.INotifyLoadData notify = dataObject as Sage.Data.CRE.INotifyLoadData;
       if (notify != null)
       {
         // This is paired with EndLoadData. The caller must call both around the SetField calls for
@@ -36,7 +36,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
     public void EndLoadData(object dataObject)
     {
       // This is skipped for objects without INotifyLoadData, which matches BeginLoadData.
-      Data.CRE.INotifyLoadData notify = dataObject as Data.CRE.INotifyLoadData;
+      Sage.Data.CRE.INotifyLoadData notify = dataObject as Sage.Data.CRE.INotifyLoadData;
       if (notify != null)
       {
         notify.EndLoadData();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Provider;
 using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers

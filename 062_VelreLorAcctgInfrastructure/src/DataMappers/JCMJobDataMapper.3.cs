@@ -8,7 +8,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
    /// Maps job master records to stored fields. The class holds no state, so one instance can serve
    /// any number of records.
    /// </summary>
-   public class JCMJobDataMapper : IEnhancedDataMapper
+   public partial class JCMJobDataMapper : IEnhancedDataMapper
    {
       /// <summary>
       /// A record that does not implement INotifyLoadData is passed over silently, as is a null

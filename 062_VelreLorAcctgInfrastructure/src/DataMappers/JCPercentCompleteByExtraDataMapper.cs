@@ -4,7 +4,6 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
     using System.Collections.Generic;
     using System.Linq;
     using VelreLor.AccountingCore.Entities;
-    using VelreLor.AccountingCore.DataServices;
     using Sage.Data.CRE;
 
     /// <summary>

@@ -1,7 +1,7 @@
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {
     using System.Collections.Generic;
-    using Data.CRE;
+    using Sage.Data.CRE;
 
     using Sage.Data.CRE.Transactional;
 

@@ -5,7 +5,6 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AcctgInfrastructure.DataMappers;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
-using Sage.LS1.LoggingInterfaces;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {

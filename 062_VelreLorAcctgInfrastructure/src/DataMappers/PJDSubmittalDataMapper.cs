@@ -14,7 +14,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 		/// <summary>
 		/// Stored by the constructor but never read in this class.
 		/// </summary>
-		readonly Func<string, Data.CRE.Transactional.FieldDef> _getFieldDefDelegate = null;
+		readonly Func<string, Sage.Data.CRE.Transactional.FieldDef> _getFieldDefDelegate = null;
 		/// <summary>
 		/// Keyed by property name and used by GetFieldMapping. It has no entries for the operator,
 		/// date and time stamp fields, so those return null there.
@@ -90,7 +90,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 			 
 		};
 
-		public PJDSubmittalDataMapper(Func<string, Data.CRE.Transactional.FieldDef> getFieldDefDelegate)
+		public PJDSubmittalDataMapper(Func<string, Sage.Data.CRE.Transactional.FieldDef> getFieldDefDelegate)
 		{
 			_getFieldDefDelegate = getFieldDefDelegate;
 		}

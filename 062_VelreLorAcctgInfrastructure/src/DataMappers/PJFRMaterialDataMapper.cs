@@ -2,8 +2,8 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 {
   using AccountingCore;
   using AccountingCore.Entities;
-  using Data.CRE;
-  using Data.CRE.Transactional;
+  using Sage.Data.CRE;
+  using Sage.Data.CRE.Transactional;
   using System;
   using System.Collections.Generic;
 

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.Contracts;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.Entities.ActiveDocs;
-using VelreLor.AccountingCore.Persistence;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Interfaces;
-using Sage.Data.CRE.Interfaces.ActiveDocs;
 using Sage.Data.CRE.Transactional;
 using AcctgMath = VelreLor.AccountingCore.AcctgMath;
 

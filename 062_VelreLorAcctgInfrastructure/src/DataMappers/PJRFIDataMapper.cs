@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
-using VelreLor.AccountingCore.Enumerations;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {

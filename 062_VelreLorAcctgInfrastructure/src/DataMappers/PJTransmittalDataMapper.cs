@@ -3,10 +3,8 @@ using System;
 using System.Collections.Generic;
 using Sage.Data.CRE.Transactional;
 using Sage.Data.CRE;
-using Sage.Data.CRE.ADO;
 using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.Entities;
-using tsxCoreManaged.DbaToken;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {

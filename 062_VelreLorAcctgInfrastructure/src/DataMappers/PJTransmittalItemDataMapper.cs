@@ -8,7 +8,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 	/// <summary>
 	/// Maps the entity to the database
 	/// </summary>
-	public class PJTransmittalItemDataMapper : Sage.Data.CRE.DataMapperBase
+	public class PJTransmittalItemDataMapper : DataMapperBase
 	{
 		/// <summary>
 		/// Returns null for an object that is not a PJTransmittalItem or for a column name it does

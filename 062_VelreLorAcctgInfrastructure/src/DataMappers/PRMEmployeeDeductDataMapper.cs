@@ -11,7 +11,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
     /// object that is not a PRMEmployeeDeduct is ignored by SetField, and GetField returns null for
     /// it.
     /// </summary>
-    public class PRMEmployeeDeductDataMapper : Data.CRE.IEnhancedDataMapper
+    public class PRMEmployeeDeductDataMapper : Sage.Data.CRE.IEnhancedDataMapper
     {
         private readonly Func<string, FieldDef> _getFieldDefDelegate;
 /// <summary>
@@ -110,7 +110,7 @@ public Dictionary<string, string> ReverseFieldMappings = new Dictionary<string, 
         /// </summary>
         public void BeginLoadData(object dataObject)
         {
-            if (dataObject is Data.CRE.INotifyLoadData target)
+            if (dataObject is Sage.Data.CRE.INotifyLoadData target)
                 target.BeginLoadData();
         }
 
@@ -119,7 +119,7 @@ public Dictionary<string, string> ReverseFieldMappings = new Dictionary<string, 
         /// </summary>
         public void EndLoadData(object dataObject)
         {
-            if (dataObject is Data.CRE.INotifyLoadData target)
+            if (dataObject is Sage.Data.CRE.INotifyLoadData target)
                 target.EndLoadData();
         }
 

@@ -5,7 +5,6 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
     using VelreLor.AccountingCore.Entities;
     using System;
     using System.Collections.Generic;
-    using Sage.Data.CRE.Marshal;
 
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Interfaces;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Interfaces;
-using Sage.Data.CRE.Marshal;
 using System;
 using Sage.Data.CRE.Transactional;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Interfaces;
 using VelreLor.AccountingCore;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers

@@ -3,10 +3,6 @@ using Sage.Data.CRE.Transactional;
 using VelreLor.AccountingCore.Entities;
 using System;
 using System.Collections.Generic;
-using VelreLor.AccountingCore.Entities.Dao;
-using Sage.LS1.Logging;
-using VelreLor.AccountingCore.DBCache;
-using VelreLor.AccountingInfrastructure;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers{
    /// <summary>

@@ -4,7 +4,6 @@ using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore;
-using Sage.Data.CRE.Connect;
 
 namespace VelreLor.AcctgInfrastructure.DataMappers
 {

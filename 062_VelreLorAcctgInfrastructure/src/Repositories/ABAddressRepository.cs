@@ -1,7 +1,7 @@
 namespace VelreLor.AcctgInfrastructure.Repositories
 {
 	using System;
-	using Data.CRE;
+	using Sage.Data.CRE;
 	using CRE300.AccountingCore.Entities;
 	using CRE300.AccountingCore.Interfaces;
 	using VelreLor.AcctgInfrastructure.DataMappers;
@@ -32,7 +32,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 		/// Only records the file number and folder; no session is opened here. The connection is
 		/// checked first so a null never reaches GetFileNum.
 		/// </summary>
-		public ABAddressRepository(IPervasiveConnect connection, Data.CRE.Transactional.IVirtualDataFolder dataFolder)
+		public ABAddressRepository(IPervasiveConnect connection, Sage.Data.CRE.Transactional.IVirtualDataFolder dataFolder)
 		{
 		    if (connection == null) throw new ArgumentNullException(nameof(connection));
 		    _fileNum = connection.GetFileNum("MASTER.ABM", 0);

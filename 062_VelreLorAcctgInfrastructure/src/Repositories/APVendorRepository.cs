@@ -4,7 +4,6 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Provider;
 using VelreLor.AcctgInfrastructure.DataMappers;
 
 namespace VelreLor.AcctgInfrastructure.Repositories

@@ -2,7 +2,6 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AcctgInfrastructure.DataMappers;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Marshal;
 using Sage.Data.CRE.Transactional;
 using System;
 using System.Collections.Generic;

@@ -6,9 +6,7 @@ using VelreLor.AccountingCore.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using Sage.Data.CRE.Provider;
 using System.Reflection;
-using VelreLor.AccountingCore.Presenters;
 using VelreLor.AccountingCore.Repositories;
 
 namespace VelreLor.AcctgInfrastructure.Repositories

@@ -1,5 +1,4 @@
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
 using Sage.Data.CRE.Transactional;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Extensions;

@@ -5,7 +5,6 @@ using VelreLor.AcctgInfrastructure.DataMappers;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Interfaces;
 using Sage.Data.CRE.Transactional;
 
 namespace VelreLor.AcctgInfrastructure.Repositories

@@ -1,9 +1,7 @@
 namespace VelreLor.AcctgInfrastructure.Repositories
 {
-    using Data.CRE;
-    using Data.CRE.Enterprise;
-    using Data.CRE.Interfaces;
-    using Data.CRE.Transactional;
+    using Sage.Data.CRE;
+    using Sage.Data.CRE.Transactional;
     using System;
     using System.Collections.Generic;
     using System.Data;

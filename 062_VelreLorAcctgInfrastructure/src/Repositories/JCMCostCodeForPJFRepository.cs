@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Interfaces;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Entities;
 using Sage.Data.CRE;

@@ -4,7 +4,6 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AcctgInfrastructure.DataMappers;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Provider;
 using Sage.Data.CRE.Transactional;
 using System;
 

@@ -7,7 +7,6 @@ using Sage.Data.CRE.Transactional;
 using VelreLor.AccountingCore.Repositories;
 using VelreLor.AcctgInfrastructure.DataMappers;
 using Sage.Business.CRE;
-using VelreLor.AccountingCore.Entities.Utility;
 
 namespace VelreLor.AcctgInfrastructure.Repositories
 {

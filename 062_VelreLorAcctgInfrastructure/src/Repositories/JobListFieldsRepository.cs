@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using Sage.Data.CRE.Transactional;
-using Sage.MINOVIO.Diagnostics;
-using Sage.MINOVIO.Diagnostics.Tracing;
-using Sage.MINOVIO.Diagnostics.Tracing.Interfaces;
 
 namespace VelreLor.AcctgInfrastructure.Repositories
 {

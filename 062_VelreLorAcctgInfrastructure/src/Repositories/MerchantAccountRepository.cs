@@ -4,9 +4,6 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AcctgInfrastructure.DataMappers;
 using Sage.Data.CRE.Transactional;
-using Sage.MINOVIO.Diagnostics;
-using Sage.MINOVIO.Diagnostics.Tracing;
-using Sage.MINOVIO.Diagnostics.Tracing.Interfaces;
 
 namespace VelreLor.AcctgInfrastructure.Repositories
 {

@@ -6,7 +6,6 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Enums.PJ;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AcctgInfrastructure.DataMappers;
-using VelreLor.AcctgInfrastructure.Extensions;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using ValidationMessages = VelreLor.AccountingCore.Properties.ValidationMessages;

@@ -4,7 +4,6 @@ using System.Data;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AcctgInfrastructure.DataMappers;
-using VelreLor.AcctgInfrastructure.Entities;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 

@@ -5,11 +5,9 @@ using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Helpers;
 using VelreLor.AccountingCore.Interfaces;
-using VelreLor.AcctgInfrastructure.Connections;
 using VelreLor.AcctgInfrastructure.DataMappers;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
-using Sage.LS1.Logging;
 
 namespace VelreLor.AcctgInfrastructure.Repositories
 {

@@ -7,7 +7,6 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AcctgInfrastructure.DataMappers;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
 using Sage.Data.CRE.Transactional;
 
 namespace VelreLor.AcctgInfrastructure.Repositories

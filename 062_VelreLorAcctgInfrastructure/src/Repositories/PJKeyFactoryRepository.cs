@@ -9,8 +9,6 @@ using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Properties;
 using VelreLor.AcctgInfrastructure.DataMappers;
 using Sage.Data.CRE;
-using Sage.Data.CRE.Connect;
-using Sage.Data.CRE.Interfaces;
 using Sage.Data.CRE.Transactional;
 using Debug = System.Diagnostics.Debug;
 

@@ -5,8 +5,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
    using DataMappers;
    using AccountingCore.Entities;
    using AccountingCore.Interfaces;
-   using Data.CRE;
-   using Data.CRE.Transactional;
+   using Sage.Data.CRE;
+   using Sage.Data.CRE.Transactional;
 
     /// <summary>
     /// Repository for the project-management master settings, stored as header 1 in the

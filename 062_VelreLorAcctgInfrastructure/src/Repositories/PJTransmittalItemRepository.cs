@@ -5,10 +5,7 @@ using VelreLor.AccountingCore.Interfaces;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using VelreLor.AcctgInfrastructure.DataMappers;
-using Sage.LS1.LoggingInterfaces;
 using System.Data;
-using Sage.LS1.MetaDataInterfaces;
-using Sage.MINOVIO.Core;
 
 
 namespace VelreLor.AcctgInfrastructure.Repositories

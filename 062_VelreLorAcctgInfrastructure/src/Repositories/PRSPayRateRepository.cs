@@ -24,7 +24,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         /// Caches field definitions by property name, and only those that were looked up
         /// successfully. A failed lookup is retried on the next call.
         /// </summary>
-        private readonly Dictionary<string, Data.CRE.Transactional.FieldDef> _fieldDefs = new Dictionary<string, Data.CRE.Transactional.FieldDef>();
+        private readonly Dictionary<string, Sage.Data.CRE.Transactional.FieldDef> _fieldDefs = new Dictionary<string, Sage.Data.CRE.Transactional.FieldDef>();
 
         /// <summary>
         /// Maps property names to display text. A property not listed here has no description and
@@ -78,7 +78,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         /// Sets the fields directly instead of calling OpenSession, so the supplied folder is not
         /// replaced by a new DataFolder.
         /// </summary>
-        public PRSPayRateRepository(AccountingCore.Interfaces.IPervasiveConnect connect, Data.CRE.Transactional.IVirtualDataFolder dataFolder)
+        public PRSPayRateRepository(AccountingCore.Interfaces.IPervasiveConnect connect, Sage.Data.CRE.Transactional.IVirtualDataFolder dataFolder)
         {
             if (connect == null) throw new ArgumentNullException(nameof(connect));
             _fileNum = connect.GetFileNum("SYSTEM.PRS");
@@ -88,7 +88,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         public override void OpenSession(string dataFolder, int fileNum)
         {
             //  Since a data folder was not passed in, we must create a data folder
-            _dataFolder = new Data.CRE.Transactional.DataFolder(dataFolder, Data.CRE.Transactional.CursorMode.STO, "", "");
+            _dataFolder = new Sage.Data.CRE.Transactional.DataFolder(dataFolder, Sage.Data.CRE.Transactional.CursorMode.STO, "", "");
             _fileNum = fileNum;
         }
 
@@ -97,7 +97,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             // Returns false when no file is open, so an unopened repository reports that every key
             // is missing.
             if (_fileNum == 0) return false;             //  If we aren't open on a file, return false
-            var record = new Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = { PrimaryKey = key } };
+            var record = new Sage.Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = { PrimaryKey = key } };
             return record.Exists(0, false);
         }
 
@@ -106,7 +106,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             if (_fileNum != 0)    //  If we aren't open on a file, return the empty entity 
             {
                 //  Create a new PRSPayRate record
-                var record = new Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = { PrimaryKey = key } };
+                var record = new Sage.Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = { PrimaryKey = key } };
 
                 //  Populates the fields in the record with the key values and attempts to retrieve a record with the same data in those fields from the database
                 if (record.FetchEQ(0))
@@ -130,7 +130,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             entity.Row_ID = null;  // Our header will insert a new GID and it will be inconsistent. We have to wait till after the insert. 
 
             //  Create a Sage.Data.CRE.Transactional.GenericRecord entity to ensure persistence ignorance
-            var record = new Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = entity };
+            var record = new Sage.Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = entity };
 
             //  Prepare to insert the record in the database
             //  This convert the curRec field into chardata, so we will be inserting what the user entered, not what was previously there
@@ -155,7 +155,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             if (_fileNum == 0) return;     //  If we aren't open on a records, return.  This essentially not a valid repository.
 
             //  Create a Sage.Data.CRE.Transactional.GenericRecord entity to ensure persistence ignorance
-            var record = new Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = { PrimaryKey = key } };
+            var record = new Sage.Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = { PrimaryKey = key } };
 
             //  Fetch the record
             if (record.Exists(0, true))
@@ -173,7 +173,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
             //  Create a Sage.Data.CRE.Transactional.GenericRecord entity to ensure persistence ignorance
             //  Generic Record holds three things together:  The FileNum, the Record Number and a POCO (Plain Old CLR Object), which was passed in
-            var record = new Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = { PrimaryKey = entity.PrimaryKey } };
+            var record = new Sage.Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = { PrimaryKey = entity.PrimaryKey } };
 
             //  Prepare to update the record in the database
 
@@ -188,7 +188,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     //  Unlock Record because an exception is going to prevent us from doing it normally
                     record.UnlockAllRecords();
                     // The conflict carries the stored row, so the caller can see the current data.
-                    throw new Data.CRE.DataConflictWithObjectException(String.Format("Data Conflict:  DateTimeStamp has changed."), record.Data);
+                    throw new Sage.Data.CRE.DataConflictWithObjectException(String.Format("Data Conflict:  DateTimeStamp has changed."), record.Data);
                 }
                 
                 //  3.  Check the Row_ID to make sure that it is the same.  It's a unique ID that shouldn't ever change for a row and GUID's are persistent to every pervasive database type
@@ -196,7 +196,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 {
                     //  Unlock Record because an exception is going to prevent us from doing it normally
                     record.UnlockAllRecords();
-                    throw new Data.CRE.DataConflictWithObjectException(String.Format("Data Conflict:  Row_ID cannot be changed."), record.Data);
+                    throw new Sage.Data.CRE.DataConflictWithObjectException(String.Format("Data Conflict:  Row_ID cannot be changed."), record.Data);
                 }
 
                 //  4.  Replace the Records data with the entity that was passed in
@@ -214,7 +214,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             }
 
             //  Return a data conflict exception
-            throw new Data.CRE.DataConflictWithObjectException(String.Format("Data Conflict:  PRSPayRate does not exist."));
+            throw new Sage.Data.CRE.DataConflictWithObjectException(String.Format("Data Conflict:  PRSPayRate does not exist."));
         }
 
         public ushort GetFieldLength(string propertyName)
@@ -227,16 +227,16 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         /// Any failure in the lookup is swallowed and a default FieldDef is returned without being
         /// cached.
         /// </summary>
-        public Data.CRE.Transactional.FieldDef GetFieldDef(string propertyName)
+        public Sage.Data.CRE.Transactional.FieldDef GetFieldDef(string propertyName)
         {
             if (_fieldDefs.ContainsKey(propertyName)) return _fieldDefs[propertyName];
-            Data.CRE.Transactional.FieldDef retVal = new Data.CRE.Transactional.FieldDef();
+            Sage.Data.CRE.Transactional.FieldDef retVal = new Sage.Data.CRE.Transactional.FieldDef();
 
             if (_fileNum != 0)
             {
                 try
                 {
-                    var record = new Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper);
+                    var record = new Sage.Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper);
                     var fieldname = DataMapper.GetFieldMapping(propertyName);
                     int fieldNum = record.Dictionary.GetFieldNum(fieldname);
                     retVal = record.Dictionary.GetFieldDef(fieldNum);
@@ -252,15 +252,15 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         /// ItemID, FieldID and FileID are filled in only when the lookup succeeds. On any failure
         /// an empty ItemAlpha comes back.
         /// </summary>
-        public Data.CRE.Transactional.ItemAlpha GetItemAlpha(string propertyName, int itemNumber)
+        public Sage.Data.CRE.Transactional.ItemAlpha GetItemAlpha(string propertyName, int itemNumber)
         {
-            var retVal = new Data.CRE.Transactional.ItemAlpha();
+            var retVal = new Sage.Data.CRE.Transactional.ItemAlpha();
 
             if (_fileNum != 0)
             {
                 try
                 {
-                    var record = new Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper);
+                    var record = new Sage.Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper);
                     var fieldname = DataMapper.GetFieldMapping(propertyName);
                     int fieldNum = record.Dictionary.GetFieldNum(fieldname);
                     
@@ -279,15 +279,15 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         /// Items are numbered from 1 up to and including NumItems. For example, NumItems of 3 gives
         /// items 1, 2 and 3. Any failure returns the items gathered so far.
         /// </summary>
-        public IEnumerable<Data.CRE.Transactional.ItemAlpha> GetComboItems(string propertyName)
+        public IEnumerable<Sage.Data.CRE.Transactional.ItemAlpha> GetComboItems(string propertyName)
         {
-            var retVal = new List<Data.CRE.Transactional.ItemAlpha>();
+            var retVal = new List<Sage.Data.CRE.Transactional.ItemAlpha>();
 
             if (_fileNum != 0)
             {
                 try
                 {
-                    var record = new Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper);
+                    var record = new Sage.Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper);
                     var fieldname = DataMapper.GetFieldMapping(propertyName);
                     int fieldNum = record.Dictionary.GetFieldNum(fieldname);
                     var fieldDef = record.Dictionary.GetFieldDef(fieldNum);
@@ -358,7 +358,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
             var items = new List<AccountingCore.Entities.PRSPayRate>();
 
-            var record = new Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = { PrimaryKey = key } };
+            var record = new Sage.Data.CRE.Transactional.GenericRecord<AccountingCore.Entities.PRSPayRate>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = { PrimaryKey = key } };
 
             //  Fetch the first record greater than or equal to (GE) the key we passed in
             //  (not locked)

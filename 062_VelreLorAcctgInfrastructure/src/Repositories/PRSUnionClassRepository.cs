@@ -2,12 +2,6 @@ using System;
 using System.Linq;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Linq;
-using Sage.MINOVIO.Data;
-using Sage.Data.CRE.Provider;
-using Sage.Data.CRE.Connect;
-using Sage.Data.CRE.Interfaces;
-using Sage.Data.CRE.Marshal;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.Exceptions;
 using VelreLor.AccountingCore.Interfaces;
-using Sage.LS1.Exceptions;
 using Sage.Data.CRE.Transactional;
 using Sage.Data.CRE;
 

@@ -8,7 +8,6 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     using VelreLor.AccountingCore.Interfaces;
     using VelreLor.AcctgInfrastructure.DataMappers;
     using Sage.Data.CRE;
-    using Sage.Data.CRE.Interfaces;
     using Sage.Data.CRE.Transactional;
 
     public class TXMMasterTaxGroupGeneralRepository : RepositoryBase<TXMMasterTaxGroupGeneral, TXMMasterTaxGroupGeneralKey>, ITXMMasterTaxGroupGeneralRepository

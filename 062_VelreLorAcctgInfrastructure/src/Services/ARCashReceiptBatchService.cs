@@ -1,5 +1,4 @@
 using System;
-using VelreLor.Accounting.Application;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;

@@ -1,6 +1,5 @@
 using System;
 using Sage.Business.CRE;
-using VelreLor.Accounting.Application;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;

@@ -1,4 +1,3 @@
-using Sage.GoldInterop.tsxCore;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 
 namespace VelreLor.AcctgInfrastructure.Services

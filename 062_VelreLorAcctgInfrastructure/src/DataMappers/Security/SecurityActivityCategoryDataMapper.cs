@@ -17,17 +17,17 @@ namespace VelreLor.AcctgInfrastructure.DataMappers.Security
 
         public void BeginLoadData(object dataObject)
         {
-            if (dataObject is Data.CRE.INotifyLoadData)
+            if (dataObject is Sage.Data.CRE.INotifyLoadData)
             {
-                ((Data.CRE.INotifyLoadData)dataObject).BeginLoadData();
+                ((Sage.Data.CRE.INotifyLoadData)dataObject).BeginLoadData();
             }
         }
 
         public void EndLoadData(object dataObject)
         {
-            if (dataObject is Data.CRE.INotifyLoadData)
+            if (dataObject is Sage.Data.CRE.INotifyLoadData)
             {
-                ((Data.CRE.INotifyLoadData)dataObject).EndLoadData();
+                ((Sage.Data.CRE.INotifyLoadData)dataObject).EndLoadData();
             }
         }
 

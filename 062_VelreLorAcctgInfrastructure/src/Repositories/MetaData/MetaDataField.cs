@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using VelreLor.AccountingCore.RepoInterfaces.Data;
 using Sage.Data.CRE.Transactional;
 using Sage.Data.MetaData;
 

@@ -1,9 +1,7 @@
-using VelreLor.AccountingCore.Exceptions;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AcctgInfrastructure.DataMappers;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
-using Sage.LS1.Exceptions;
 
 namespace VelreLor.AcctgInfrastructure.Repositories.PJ
 {

@@ -60,7 +60,7 @@ namespace VelreLor.AcctgInfrastructure.Services.Payments
     public class Customer_
     {
         public Customer_Name Name;
-        public Customer_Address Address;
+        public Response_CustomerAddress Address;
     }
     public class Customer_Name
     {
@@ -435,7 +435,7 @@ namespace VelreLor.AcctgInfrastructure.Services.Payments
                                     MI = po.MI,
                                     LastName = po.LastName
                                 },
-                                Address = new Customer_Address()
+                                Address = new Response_CustomerAddress()
                                 {
                                     AddressLine1 = po.AddressLine1,
                                     AddressLine2 = po.AddressLine2,
