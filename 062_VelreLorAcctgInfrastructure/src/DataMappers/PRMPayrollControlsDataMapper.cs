@@ -45,6 +45,13 @@ namespace VelreLor.AcctgInfrastructure.DataMappers {
             }
         }
         
+        /// <summary>
+        /// The payroll controls are a control record with no key, like the other settings records.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<string> GetKeyFields(int keyNum) {
+            throw new System.NotImplementedException();
+        }
+        
         /// <inheritdoc />
         /// <para>
         /// This method supports the 300 CRE infrastructure and is not intended to be called directly from your code. 
