@@ -1,5 +1,4 @@
 using MelsaLor.Framework.Components.ExpressionEvaluations;
-using MelsaLor.Framework.Components.ExpressionEvaluations.Operator;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
 {

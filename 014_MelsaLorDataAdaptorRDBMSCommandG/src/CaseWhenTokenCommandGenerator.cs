@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MelsaLor.Framework.Attributes.Property;
-using MelsaLor.Framework.Attributes.Role;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
-using MelsaLor.Framework.Components.ExpressionEvaluations.SubExpressions;
 using System.Collections.Specialized;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators

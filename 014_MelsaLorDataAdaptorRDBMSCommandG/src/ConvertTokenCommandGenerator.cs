@@ -1,7 +1,6 @@
 using MelsaLor.DataAdaptor.RDBMS.Constants;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
-using MelsaLor.Framework.Components.ExpressionEvaluations.SubExpressions;
 using System.Collections.Specialized;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators

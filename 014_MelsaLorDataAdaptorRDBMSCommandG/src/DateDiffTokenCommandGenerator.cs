@@ -1,6 +1,5 @@
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
-using MelsaLor.Framework.Components.ExpressionEvaluations.SubExpressions;
 using MelsaLor.DataAdaptor.RDBMS.Constants;
 using System.Collections.Specialized;
 

@@ -1,6 +1,5 @@
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
-using MelsaLor.Framework.Components.ExpressionEvaluations.SubExpressions;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
 {

@@ -4,7 +4,6 @@ using MelsaLor.DataAdaptor.RDBMS.Constants;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Services;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
 {

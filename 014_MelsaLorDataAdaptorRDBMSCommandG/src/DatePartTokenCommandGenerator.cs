@@ -1,7 +1,6 @@
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Services;
 using System;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators

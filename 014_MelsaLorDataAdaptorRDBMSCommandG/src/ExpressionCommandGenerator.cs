@@ -4,6 +4,7 @@ using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 using MelsaLor.Framework.Models.DBStructure;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators

@@ -1,5 +1,4 @@
 using MelsaLor.DataAdaptor.RDBMS.Constants;
-using MelsaLor.DataAdaptor.RDBMS.Exceptions;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 

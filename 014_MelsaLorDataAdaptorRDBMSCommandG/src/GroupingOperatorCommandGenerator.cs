@@ -5,12 +5,12 @@ using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Utility;
-using MelsaLor.RDBMS.CommandGenerators;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using MelsaLor.Framework.Models;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;
 

@@ -1,12 +1,11 @@
 using MelsaLor.DataAdaptor.RDBMS.Constants;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
-using MelsaLor.Framework.Constants.SpecialCharacter;
+using static MelsaLor.Framework.Constants.SpecialCharacter;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
-using MelsaLor.RDBMS.Utility.Constants.Functions;
 using MelsaLor.Utility.Reflections;
 using System;
 using System.Collections.Generic;

@@ -3,14 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using MelsaLor.Framework.Models;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Models.ReportCustomFunction;
+using ReportCustomFunction = MelsaLor.Framework.Models.ReportCustomFunction.ReportCustomFunction;
 using MelsaLor.Resource;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Exceptions;
 using System.Text.RegularExpressions;
-using MelsaLor.Logging.Loggers;
 using MelsaLor.Framework.Constants;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators

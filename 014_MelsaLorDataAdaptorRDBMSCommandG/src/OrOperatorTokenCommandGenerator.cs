@@ -1,4 +1,5 @@
 using MelsaLor.Framework.Models;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using MelsaLor.Framework.Models;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 using MelsaLor.Framework.Constants;
 using System.Collections.Specialized;
 using MelsaLor.Framework.Components.ExpressionEvaluations;

@@ -1,14 +1,11 @@
 using System;
 using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.ConvertNullToEmptyGenerator;
-using MelsaLor.Framework.Components.ReportDefinition;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Utility.Reflections;
-using MelsaLor.Resource.Constants;
 using System.Text;
-using MelsaLor.Framework.Models.Functions;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
 {

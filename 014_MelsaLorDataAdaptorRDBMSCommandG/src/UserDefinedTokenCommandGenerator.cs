@@ -4,6 +4,7 @@ using System.Text;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Models;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 using MelsaLor.Framework.Constants;
 using MelsaLor.DataAdaptor.RDBMS.Constants;
 

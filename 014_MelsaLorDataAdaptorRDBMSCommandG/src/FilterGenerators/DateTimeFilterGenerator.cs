@@ -1,5 +1,4 @@
 using System.Linq;
-using MelsaLor.DataAdaptor.RDBMS.Utility;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators
 {

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Text;
-using MelsaLor.DataAdaptor.RDBMS.Utility;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators
 {

@@ -1,5 +1,4 @@
 using System.Text;
-using MelsaLor.DataAdaptor.RDBMS.Utility;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelsaLor.DataAdaptor.SQL.DataSourceLoader;
 using MelsaLor.DataAdaptor.SQL.SchemaLoader;
-using MelsaLor.Framework.Constants.DataSource;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models;
 using MelsaLor.Logging;

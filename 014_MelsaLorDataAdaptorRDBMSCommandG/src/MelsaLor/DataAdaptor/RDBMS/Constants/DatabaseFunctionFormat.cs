@@ -164,5 +164,43 @@ namespace MelsaLor.DataAdaptor.RDBMS.Constants
             // doubled.
             return string.Format(wrapByPattern, value);
         }
+
+        #region --Filter conditions-- ({0} is the field, {1} the value or compared field)
+        public virtual string Comma => ",";
+        public virtual string EqualsCondition => "{0} = {1} OR ";
+        public virtual string NotEqualCondition => "{0} <> {1} AND ";
+        public virtual string OrConditionFormat => "{0} OR ";
+        public virtual string AndConditionFormat => "{0} AND ";
+        public virtual string ConditionFormat => "{0}";
+        public virtual string NotMatchCondition => "1 = 0";
+        public virtual string SubQueryFormat => "({0})";
+        public virtual string EqualsField => "{0} = {1}";
+        public virtual string NotEqualField => "{0} <> {1}";
+        public virtual string LessThanField => "{0} < {1}";
+        public virtual string GreaterThanField => "{0} > {1}";
+        public virtual string LessThanFormat => "{0} < {1}";
+        public virtual string SmallerThanFormat => "{0} < {1}";
+        public virtual string GreaterThanFormat => "{0} > {1}";
+        public virtual string NotLessThanFormat => "{0} >= {1}";
+        public virtual string NotGreaterThanFormat => "{0} <= {1}";
+        public virtual string EqualsDate => "{0} = {1}";
+        public virtual string NotEqualDate => "{0} <> {1}";
+        public virtual string EqualsCalender => "{0} = {1}";
+        public virtual string NotEqualCalender => "{0} <> {1}";
+        public virtual string LessThanCalender => "{0} < {1}";
+        public virtual string GreaterThanCalender => "{0} > {1}";
+        public virtual string LessThanOrEqualsCalender => "{0} <= {1}";
+        public virtual string GreaterThanOrEqualsCalender => "{0} >= {1}";
+        public virtual string LessThanOrEqualsCalendar => LessThanOrEqualsCalender;
+        public virtual string GreaterThanOrEqualsCalendar => GreaterThanOrEqualsCalender;
+
+        /// <summary>
+        /// Like BetweenFormat: a value that is not a table field is a date-time literal.
+        /// </summary>
+        public virtual string EqualToFormat(bool isTableField = true) => isTableField ? "{0} = {1}" : "{0} = Convert(datetime, '{1}', 120)";
+        public virtual string NotEqualToFormat(bool isTableField = true) => isTableField ? "{0} <> {1}" : "{0} <> Convert(datetime, '{1}', 120)";
+        public virtual string GreaterThanEqualToFormat(bool isTableField = true) => isTableField ? "{0} >= {1}" : "{0} >= Convert(datetime, '{1}', 120)";
+        public virtual string LessThanEqualToFormat(bool isTableField = true) => isTableField ? "{0} <= {1}" : "{0} <= Convert(datetime, '{1}', 120)";
+        #endregion
     }
 }
