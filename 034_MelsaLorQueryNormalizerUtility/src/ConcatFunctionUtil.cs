@@ -10,7 +10,7 @@ namespace MelsaLor.QueryNormalizer.Utility
 
         public static int FindMatchCloseIndex(string s, int index)
         {
-            var stack = 0;
+            var stack = 1;
 
             while (index < s.Length && stack != 0)
             {
