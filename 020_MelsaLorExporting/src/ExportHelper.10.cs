@@ -4,14 +4,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using MelsaLor.Exporting.Constant;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.StaticClasses;
 using MelsaLor.Logging;
 using Newtonsoft.Json;
-using PageOrientation = MelsaLor.Framework.Constants.PageOrientation;
 
 namespace MelsaLor.Exporting
 {

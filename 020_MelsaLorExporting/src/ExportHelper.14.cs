@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelsaLor.Framework.Models.Reports;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Generator;
 using System.Dynamic;
 using System.IO.Compression;
 using MelsaLor.Utility;
-using MelsaLor.Services;
-using MelsaLor.Framework.Core;
-using MelsaLor.Framework.Models.Settings;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Logging;
 using MelsaLor.Framework.Models;

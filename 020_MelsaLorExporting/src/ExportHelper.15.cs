@@ -10,12 +10,8 @@ using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
 
-using MelsaLor.Framework.Data;
 using MelsaLor.Utility;
 using MelsaLor.Logging;
-using MelsaLor.Logging.Configuration;
-using MelsaLor.Framework.Models.ReportViewer;
-using MelsaLor.Framework.Shared.Caching;
 
 namespace MelsaLor.Exporting
 {

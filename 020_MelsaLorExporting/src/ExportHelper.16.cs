@@ -2,35 +2,15 @@ using System;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
-using MelsaLor.DataAccessAdapter.Base;
-using MelsaLor.DataAccessAdapter.ReportRunning;
-using MelsaLor.Framework.Applications;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.DataSynchronizing.Schema;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Authentication;
-using MelsaLor.Framework.Models.Branding;
-using MelsaLor.Framework.Models.Criteria;
-using MelsaLor.Framework.Models.DataSynchronizing.Schema;
 using MelsaLor.Framework.Models.Exporting;
-using MelsaLor.Framework.Models.QueryEntities;
-using MelsaLor.Framework.Models.QueryEntities.PlainObjects;
-using MelsaLor.Framework.Models.Report;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportDesigner.Criteria;
-using MelsaLor.Framework.Models.Settings.Report;
-using MelsaLor.Framework.Models.Tenants;
 using MelsaLor.Logging;
-using MelsaLor.Service.Core.ReportRunning;
-using MelsaLor.Service.Core.ReportRunning.Models;
-using MelsaLor.Service.Providers;
 using MelsaLor.Utility;
-using MelsaLor.Utility.Enum;
-using MelsaLor.Utility.Helpers;
 using HtmlAgilityPack;
 using Microsoft.CSharp;
 using Newtonsoft.Json;
-using MelsaLor.Service.Core.Files;
 
 namespace MelsaLor.Exporting
 {

@@ -11,11 +11,7 @@ using System.Linq;
 using System.Dynamic;
 using System.Web;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Services;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Helpers.ReportDesigner;
-using MelsaLor.Framework.Helpers;
-using MelsaLor.Framework.Helpers.Parameters;
 using HtmlAgilityPack;
 
 namespace MelsaLor.Exporting

@@ -4,7 +4,6 @@ using System.Web.Hosting;
 using System.Web;
 using Newtonsoft.Json.Linq;
 using System.Resources;
-using myDatetime = MelsaLor.Framework.Models.MyDateTime;
 using HtmlAgilityPack;
 using MelsaLor.Logging;
 using MelsaLor.Framework.Models;

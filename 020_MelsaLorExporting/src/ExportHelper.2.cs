@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace MelsaLor.Exporting
 {
-    public static class ExportHelper
+    public static partial class ExportHelper
     {
         /// <summary>
         /// Get title and description from a dashboard part content

@@ -1,15 +1,7 @@
 using Bootstrap;
-using MelsaLor.Core;
-using MelsaLor.Exporting.Excel;
-using MelsaLor.Exporting.Helpers;
-using MelsaLor.Exporting.Models;
-using MelsaLor.Exporting.Word;
-using MelsaLor.Framework.Enums.Exporting;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Core;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.SystemConstants;
 using MelsaLor.Logging;
 using MelsaLor.Utility;
 using Newtonsoft.Json;

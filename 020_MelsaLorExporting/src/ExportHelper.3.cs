@@ -11,13 +11,11 @@ using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.Resources;
 using MelsaLor.Framework.Utility;
-using TextAlign = MelsaLor.Framework.Enums.ReportPart.TextAlign;
 
 namespace MelsaLor.Exporting
 {
-    public static class ExportHelper
+    public static partial class ExportHelper
     {
         /// <summary>
         /// Get Filter properties

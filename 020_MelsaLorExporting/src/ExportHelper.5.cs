@@ -6,7 +6,7 @@ using Newtonsoft.Json.Linq;
 
 namespace MelsaLor.Exporting
 {
-    public static class ExportHelper
+    public static partial class ExportHelper
     {
         public static ExportContext GetSubExportContext(ExportSetting exportSetting, dynamic subReportSetting, IDictionary<string, dynamic> record, List<dynamic> fieldMapping, int subReportLevel, Guid masterReportPartId, string containerName, int positionContainer)
         {

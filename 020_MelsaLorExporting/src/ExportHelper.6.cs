@@ -6,7 +6,6 @@ using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Converters;
-using MelsaLor.Framework.Common;
 
 namespace MelsaLor.Exporting
 {

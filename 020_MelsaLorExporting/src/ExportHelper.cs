@@ -7,7 +7,6 @@ using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Logging;
 using MelsaLor.Utility;
-using MelsaLor.Utility.Extension;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;

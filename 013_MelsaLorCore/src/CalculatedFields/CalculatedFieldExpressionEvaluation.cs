@@ -2,7 +2,6 @@ using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.DbMapping;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Resource;

@@ -1,11 +1,6 @@
 using System;
-using MelsaLor.Framework.Components.Expressions;
-using MelsaLor.Framework.Constants.Expressions;
-using MelsaLor.Framework.Enums.Enums;
 using MelsaLor.Framework.Models;
 using System.ComponentModel.Composition;
-using MelsaLor.Core.Interfaces;
-using MelsaLor.Framework.Components.Expression;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Logging;
 using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;

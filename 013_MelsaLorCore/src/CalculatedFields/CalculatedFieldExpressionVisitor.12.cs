@@ -6,7 +6,6 @@ using MelsaLor.Framework.Utility;
 using System;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
-using MelsaLor.Framework.Components.BaseExpressionComponents;
 using Microsoft.CSharp.RuntimeBinder;
 using App.Tuples;
 

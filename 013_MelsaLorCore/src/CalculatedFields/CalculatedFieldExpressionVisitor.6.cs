@@ -5,7 +5,6 @@ using System.Linq;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Enums;
-using MelsaLor.Framework.Extensions;
 using MelsaLor.Logging;
 using MelsaLor.Utility.Date;
 

@@ -7,11 +7,9 @@ using MelsaLor.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelsaLor.Framework.Components.ExpressionEvaluations.Functions.AggregateFunctions;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Resource;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;
-using MelsaLor.Framework.Components.ExpressionEvaluations.Tokens;
 
 namespace MelsaLor.Core.CalculatedFields
 {

@@ -1,9 +1,7 @@
 using System;
-using MelsaLor.Core.Functions;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
-using MelsaLor.Framework.Components.ExpressionEvaluations.Functions.MathFunctions;
 using MelsaLor.Framework.Constants;
 
 namespace MelsaLor.Core.CalculatedFields

@@ -4,7 +4,6 @@ using MelsaLor.CacheProvider;
 using MelsaLor.DataAdaptor;
 using MelsaLor.Exporting;
 using MelsaLor.Framework.CustomConfiguration;
-using MelsaLor.Framework.Models.LicenseServer;
 using MelsaLor.Logging;
 using MelsaLor.SystemRepository;
 using MelsaLor.Framework.CustomAttributes;

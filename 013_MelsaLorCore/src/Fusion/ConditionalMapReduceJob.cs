@@ -8,7 +8,6 @@ using MelsaLor.Framework.Enums.FilterOperator;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
-using MelsaLor.Framework.Utility.Extensions;
 using MelsaLor.Logging;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Utility.Extensions;
 using MelsaLor.Logging;
 using System;
 using System.Collections.Generic;

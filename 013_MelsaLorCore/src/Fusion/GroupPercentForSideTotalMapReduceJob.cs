@@ -4,7 +4,6 @@ using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.MapReduce;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
 using Newtonsoft.Json;

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelsaLor.Core.QuickFilter;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
-using MelsaLor.Framework.Constants.Aggregation;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.DTOs;
-using MelsaLor.Framework.Models.QueryRelationship;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Core.CalculatedFields;

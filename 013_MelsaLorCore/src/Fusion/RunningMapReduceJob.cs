@@ -6,7 +6,6 @@ using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.QueryBuilding;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Utility;
 using System;

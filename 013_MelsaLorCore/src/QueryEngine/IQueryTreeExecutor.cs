@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MelsaLor.Framework.Components.QueryExpressionTree;
-using MelsaLor.Framework.Components.QueryExpressionTree.Visitors;
 using MelsaLor.Core.Factories;
 
 namespace MelsaLor.Core.QueryEngine

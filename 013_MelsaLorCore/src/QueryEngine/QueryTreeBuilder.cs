@@ -4,16 +4,12 @@ namespace MelsaLor.Core.QueryEngine
     using System.Collections.Generic;
     using System.Linq;
     using CacheProvider;
-    using CacheProvider.Caches;
-    using CacheProvider.Keys;
     using Factories;
     using Framework.Components.QueryExpressionTree;
-    using Framework.Utils;
     using Framework.Components.SequenceWorkflows;
     using Framework.Constants;
     using Framework.CustomConfiguration;
     using Framework.Models;
-    using Framework.Models.Constants;
     using Framework.Models.Paging;
     using Framework.Models.ReportDesigner;
     using Framework.Models.Setting;

@@ -4,15 +4,11 @@ using System.Linq;
 using MelsaLor.Core.Fusion;
 using MelsaLor.Core.Utility;
 using MelsaLor.DataAdaptor;
-using MelsaLor.DataAdaptor.Fusion;
-using MelsaLor.DataAdaptor.Model;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Fusion;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.SecurityEntity;
 
 namespace MelsaLor.Core.QueryEngine
 {

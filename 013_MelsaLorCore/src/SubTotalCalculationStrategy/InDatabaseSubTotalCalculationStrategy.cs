@@ -5,7 +5,6 @@ using MelsaLor.Core.Utility;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
-using MelsaLor.Framework.Constant;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;

@@ -5,7 +5,6 @@ namespace MelsaLor.Core.TotalPercentageMapper
     using Framework.Constants;
     using Framework.Models;
     using MelsaLor.Framework.Components.QueryExpressionTree.Options;
-    using MelsaLor.Framework.Interfaces;
     using MelsaLor.Framework.Utility;
 
     /// <summary>

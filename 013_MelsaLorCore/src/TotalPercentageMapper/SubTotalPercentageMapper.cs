@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using MelsaLor.Framework.Components.QueryExpressionTree.Operation;
-using Teltera.AdHoc;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Components.QueryExpressionTree.ObjectRelationship;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Utility;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Enums.QueryExpressionTree;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;

@@ -7,7 +7,6 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Components.QueryExpressionTree.Options.Adapter;
 
 namespace MelsaLor.Core.Utility
 {

@@ -9,6 +9,7 @@ namespace MelsaLor.Framework.Constants
     public enum ReportExtraProperty
     {
         NotSet = 0,
+        None = NotSet,
         DataSource = 1,
         Relationship = 2,
         Filter = 4,

@@ -7,6 +7,8 @@ namespace MelsaLor.Framework.Constants
     {
         All = 0,
         Report = 1,
-        Dashboard = 2
+        Dashboard = 2,
+        // No type asked for.
+        None = -1
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities;
-using MelsaLor.Core.Utils;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.DBStructure;

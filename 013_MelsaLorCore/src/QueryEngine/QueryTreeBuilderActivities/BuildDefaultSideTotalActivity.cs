@@ -1,5 +1,3 @@
-using MelsaLor.Core.QueryEngine.QueryTreeExecuteActivities;
-using MelsaLor.Core.QueryEngine.QueryTreeLoopActivities;
 using System;
 using System.Collections.Generic;
 using System.Linq;

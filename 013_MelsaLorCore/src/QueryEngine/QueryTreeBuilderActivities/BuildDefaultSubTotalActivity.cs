@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelsaLor.Core.Utils;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;

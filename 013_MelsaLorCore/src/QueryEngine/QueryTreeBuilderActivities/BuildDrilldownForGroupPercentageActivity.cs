@@ -1,5 +1,4 @@
 using System.Linq;
-using MelsaLor.Core.Application;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Models.DBStructure;

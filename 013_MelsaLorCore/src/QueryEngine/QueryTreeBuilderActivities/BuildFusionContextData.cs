@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using MelsaLor.Core.QueryEngine.Extensions;
-using MelsaLor.Core.Resolvers;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Constants;
@@ -9,11 +7,8 @@ using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Reporting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.Resolvers;
 using MelsaLor.Framework.Models.Setting;
-using MelsaLor.Framework.Models.StoredProcedures;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logging;
 

@@ -1,7 +1,5 @@
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
-using MelsaLor.Framework.Models.DBOption;
-using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities.Interface;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {

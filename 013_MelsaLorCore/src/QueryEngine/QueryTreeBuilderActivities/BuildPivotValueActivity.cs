@@ -3,7 +3,6 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.ReportDesigner;
 using System;
 using System.Linq;
-using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities.Interface;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {

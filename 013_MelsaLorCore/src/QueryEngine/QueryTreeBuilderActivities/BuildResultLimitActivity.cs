@@ -1,4 +1,3 @@
-using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities.Interface;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using System;

@@ -1,4 +1,3 @@
-using MelsaLor.Core.QueryEngine.Sql.Generator;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;

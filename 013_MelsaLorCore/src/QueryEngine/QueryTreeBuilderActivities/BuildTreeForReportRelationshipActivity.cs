@@ -2,29 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using App.Tuples;
-using MelsaLor.Core.Constant;
-using MelsaLor.Core.Exceptions;
 using MelsaLor.Core.Utility;
-using MelsaLor.Framework.Base.ReportComponent.QueryExpressionTree.DFF;
 using MelsaLor.Framework.Components;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Constants.Expression;
-using MelsaLor.Framework.Constants.JointQuery;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportDesigner.Enum;
-using MelsaLor.Framework.Models.ReportDesigner.Interface;
-using MelsaLor.Framework.Resources;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Components.QueryExpressionTree;
-using MelsaLor.Framework.Components.QueryExpressionTree.DFF;
-using MelsaLor.Framework.Components.QueryExpressionTree.Functions;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Enums;
-using MelsaLor.Framework.Enums.Common;
-using MelsaLor.Framework.Models.CustomExpression;
-using MelsaLor.Framework.StaticData;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelsaLor.Core.QueryEngine.Queries;
-using MelsaLor.Core.QueryEngine.Queries.SqlQueries;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Extensions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;

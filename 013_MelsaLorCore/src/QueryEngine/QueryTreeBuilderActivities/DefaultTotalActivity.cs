@@ -1,7 +1,5 @@
-using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities.Abstract;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
-using MelsaLor.Framework.Exception;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;

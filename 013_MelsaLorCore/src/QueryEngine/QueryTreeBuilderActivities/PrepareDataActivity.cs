@@ -2,22 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities.Interfaces;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.CustomConfiguration;
 using MelsaLor.Framework.Enums.FilterOperator;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Extensions;
-using MelsaLor.Framework.Helpers;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.DBStructure.ReportSchedule;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportCustomFunction;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
-using MelsaLor.Logging.Utilities;
 using MelsaLor.Resource;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities

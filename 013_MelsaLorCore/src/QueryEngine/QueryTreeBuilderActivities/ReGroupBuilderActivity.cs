@@ -7,7 +7,6 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
     using MelsaLor.Framework.Constants.Formating;
     using MelsaLor.Framework.Enums;
     using MelsaLor.Framework.Enums.FilterOperator;
-    using MelsaLor.Framework.Enums.ReportParts;
     using MelsaLor.Framework.Models;
     using MelsaLor.Framework.Models.Comparer;
     using MelsaLor.Framework.Models.DBStructure;

@@ -14,10 +14,10 @@ using MelsaLor.Framework.Models.ReportCustomFunction;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Schema;
 using MelsaLor.Framework.Models.SearchCriterias;
-using MelsaLor.Framework.Models.Security;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
 using MelsaLor.Framework.Models.UserManagement;
+using ReportCustomFunction = MelsaLor.Framework.Models.ReportCustomFunction.ReportCustomFunction;
 
 namespace MelsaLor.SystemRepository
 {

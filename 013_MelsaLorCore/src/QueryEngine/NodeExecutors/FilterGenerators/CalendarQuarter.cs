@@ -1,4 +1,3 @@
-using Teltera.AdHoc.BaseFilters;
 using MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators.DateTimeGenerators;
 using MelsaLor.Framework.Utility;
 

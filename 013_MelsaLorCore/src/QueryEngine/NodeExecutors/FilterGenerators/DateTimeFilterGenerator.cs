@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators.Base;
-using MelsaLor.DataSourceAdapter.Linq;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Enums;

@@ -16,7 +16,7 @@ namespace Teltera.Synergy.SystemRepository
 {
     public class ReportDefinitionUniqueNameToIdAdaptor : ReportAdaptorBase
     {
-        public ReportDefinitionUniqueNameToIdAdaptor(ReportDefinition report, BI.SystemRepository.ISystemRepository repository, List<ReportDefinition> processedSubReports)
+        public ReportDefinitionUniqueNameToIdAdaptor(ReportDefinition report, MelsaLor.SystemRepository.ISystemRepository repository, List<ReportDefinition> processedSubReports)
             : base(report, repository, processedSubReports)
         {
 
@@ -43,7 +43,7 @@ namespace Teltera.Synergy.SystemRepository
             return report;
         }
 
-        public static void LoadReportParamFullInfo(List<ReportDefinition> reports, BI.SystemRepository.ISystemRepository repository)
+        public static void LoadReportParamFullInfo(List<ReportDefinition> reports, MelsaLor.SystemRepository.ISystemRepository repository)
         {
             // Returns before touching the repository when there is nothing to load, so an empty
             // list makes no name lookup.

@@ -1,0 +1,15 @@
+using Microsoft.CSharp.RuntimeBinder;
+
+namespace Bootstrap
+{
+    /// <summary>
+    /// Makes the argument-info arrays of ExportHelper.21.cs's dynamic binders.
+    /// </summary>
+    internal static class ArgumentInfoFactory
+    {
+        public static CSharpArgumentInfo[] CreateArray(int length)
+        {
+            return new CSharpArgumentInfo[length];
+        }
+    }
+}

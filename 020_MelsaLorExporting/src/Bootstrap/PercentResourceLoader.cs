@@ -1,0 +1,16 @@
+using System.Resources;
+
+namespace Bootstrap
+{
+    /// <summary>
+    /// Reader of the numbers ExportHelper.21.cs keeps hidden. Their resource is not shipped, so
+    /// every read fails.
+    /// </summary>
+    internal static class PercentResourceLoader
+    {
+        public static int GetNumber(int key)
+        {
+            throw new MissingManifestResourceException("The hidden number resource of ExportHelper is not shipped (key " + key + ").");
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Bootstrap
+{
+    /// <summary>
+    /// The argument name ExportHelper.21.cs's dynamic binders give their arguments: none.
+    /// </summary>
+    internal static class StringHolder
+    {
+        public static readonly string Value = null;
+    }
+}

@@ -1,0 +1,10 @@
+// Replacement for HtmlTags' TableRowTag: a table row element.
+namespace HtmlTags
+{
+    public class TableRowTag : HtmlTag
+    {
+        public TableRowTag() : base("tr")
+        {
+        }
+    }
+}
