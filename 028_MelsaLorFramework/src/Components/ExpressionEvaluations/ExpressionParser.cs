@@ -1255,7 +1255,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
         /// </summary>
         private Type FindToken(IEnumerable<Type> allTokens, string expression)
         {
-            var results = allTokens.Where(x => IsAcceptableToken(expression, x))
+            var results = allTokens.Where(x => expression.StartsWith(CustomAttributes[x].Name, StringComparison.OrdinalIgnoreCase) && IsAcceptableToken(expression, x))
                                     .OrderByDescending(signAttributeName())
                                     .ThenBy(x => IsAcceptableFunction(expression, x) ? 0 : 1);
 
