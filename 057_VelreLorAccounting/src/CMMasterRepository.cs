@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Transactional.Objects.Filters;
 
 using VelreLor.AccountingCore.Interfaces;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Transactional.Objects.Filters;
 
 using VelreLor.Accounting.DAL;
 using VelreLor.Accounting.Domain;

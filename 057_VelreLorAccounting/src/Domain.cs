@@ -1,8 +1,8 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
-using Sage.Data.CRE.Marshal;
 using Sage.Data.CRE;
+using AttachmentsHelper = VelreLor.AccountingCore.Entities.AttachmentsHelper;
 
 namespace VelreLor.Accounting
 {

@@ -1,7 +1,6 @@
 using System;
 
 using Sage.Data.CRE.Transactional;
-using Sage.Data.CRE.Transactional.Objects.Filters;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.Accounting.Domain;
 using VelreLor.Accounting.DAL;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using VelreLor.Accounting.Domain;
-using Sage.Data.CRE.Marshal;
 using Sage.Data.CRE.Transactional;
 
 namespace VelreLor.Accounting

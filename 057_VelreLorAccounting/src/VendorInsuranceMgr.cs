@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using VelreLor.Accounting.Domain;
 using Sage.Data.CRE;
+using AttachmentsHelper = VelreLor.AccountingCore.Entities.AttachmentsHelper;
 
 namespace VelreLor.Accounting
 {

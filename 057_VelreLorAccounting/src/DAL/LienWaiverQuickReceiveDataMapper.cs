@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Sage.Data.CRE.Marshal.Fields;
 using Sage.Data.CRE;
 using VelreLor.Accounting.Domain;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VelreLor.Accounting.Common;
 using VelreLor.Accounting.Domain;
 using Sage.Data.CRE;
 

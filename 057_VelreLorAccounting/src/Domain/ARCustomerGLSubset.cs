@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using Sage.Data.CRE;
 using Sage.Diagnostics;
-using Sage.Data.CRE.Interfaces.TypeDescriptor;
-using Sage.Data.CRE.Provider;
 using System.Data.SqlClient;
 
 namespace VelreLor.Accounting.Domain

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Sage.Data.CRE;
+using AttachmentsHelper = VelreLor.AccountingCore.Entities.AttachmentsHelper;
 
 namespace VelreLor.Accounting.Domain
 {

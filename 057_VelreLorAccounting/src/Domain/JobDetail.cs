@@ -1,5 +1,4 @@
 using Sage.Data.CRE;
-using VelreLor.AccountingCore.BusinessObjects.Interfaces;
 
 namespace VelreLor.Accounting.Domain
 {

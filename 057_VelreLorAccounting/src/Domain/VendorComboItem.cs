@@ -1,5 +1,4 @@
 using System;
-using PelraRo.Web.Data;
 
 namespace VelreLor.Accounting.Domain
 {
