@@ -1,3 +1,5 @@
+using MelsaLor.DataAdaptor.RDBMS.Constants;
+using MelsaLor.Framework.Constants;
 using System;
 using System.Collections.Generic;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
@@ -27,10 +29,10 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         /// <returns></returns>
         public override string GenerateSelfCommand(Token token)
         {
-            // The SQL name comes from DatabaseFunctionAttribute on the token's concrete type. A
+            // The SQL name comes from TokenSignAttribute on the token's concrete type. A
             // token type without the attribute throws NullReferenceException here.
-            var functionName = ((DatabaseFunctionAttribute)
-                Attribute.GetCustomAttribute(token.GetType(), typeof(DatabaseFunctionAttribute))).Name;
+            var functionName = ((TokenSignAttribute)
+                Attribute.GetCustomAttribute(token.GetType(), typeof(TokenSignAttribute))).Name;
             var aggregateFunction = (AggregateToken)token;
             OrderedDictionary subTrees = aggregateFunction.SubTrees;
             // Get expression pass via generateSelfCommand function of ExpressionVisitor

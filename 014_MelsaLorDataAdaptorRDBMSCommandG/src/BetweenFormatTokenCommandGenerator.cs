@@ -1,3 +1,4 @@
+using MelsaLor.DataAdaptor.RDBMS.Constants;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;

@@ -1,3 +1,4 @@
+using MelsaLor.DataAdaptor.RDBMS.Constants;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
@@ -28,8 +29,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                 // Resolved again on every access; nothing is cached.
                 return (Constants.DatabaseFunctionFormat)TypeUtil.GetAssignableInstanceFromAssembly(
                     GetType(),
-                    typeof(Constants.DatabaseFunctionFormat),
-                    DatabaseConstants.FunctionFormatFileName);
+                    typeof(Constants.DatabaseFunctionFormat));
             }
         }
         

@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.DataAdaptor.RDBMS.Constants;

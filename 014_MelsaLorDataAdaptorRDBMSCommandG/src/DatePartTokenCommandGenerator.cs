@@ -1,3 +1,4 @@
+using MelsaLor.DataAdaptor.RDBMS.Constants;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Constants;

@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;

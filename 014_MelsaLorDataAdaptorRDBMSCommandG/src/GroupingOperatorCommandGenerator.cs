@@ -1,3 +1,5 @@
+using MelsaLor.Framework.Constants;
+using MelsaLor.DataAdaptor.RDBMS.Constants;
 using MelsaLor.DataAdaptor.RDBMS.CommandGenerators;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;

@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Constants;
 using MelsaLor.DataAdaptor.RDBMS.Constants;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;

@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Constants;
 using MelsaLor.DataAdaptor.RDBMS.Constants;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Models;
@@ -337,7 +338,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
 
         protected bool IsParameterField(QuerySourceField field)
         {
-            return (field.Type == MelsaLor.Framework.Constants.QuerySourceFieldType.Parameter);
+            return (field.BIType == MelsaLor.Framework.Constants.QuerySourceFieldType.Parameter);
         }
 
         protected bool IsCursorDataType(QuerySourceField field)

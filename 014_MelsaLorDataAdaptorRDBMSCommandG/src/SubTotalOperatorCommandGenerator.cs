@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Constants;
 using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.SubTotalGenerator;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;

@@ -1,3 +1,5 @@
+using MelsaLor.Framework.Constants;
+using MelsaLor.DataAdaptor.RDBMS.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,8 @@ using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
 using System;
-using System.Collections.Generic;
+	using System.Collections.Generic;
+	using MelsaLor.DataAdaptor.RDBMS.Constants;
 using System.Linq;
 using System.Text;
 

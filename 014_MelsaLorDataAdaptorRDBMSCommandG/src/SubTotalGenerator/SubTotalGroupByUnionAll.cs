@@ -1,6 +1,7 @@
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.SubTotalGenerator
 {
 	using System.Collections.Generic;
+	using MelsaLor.DataAdaptor.RDBMS.Constants;
 	using System.Linq;
 	using Framework.Components.QueryExpressionTree;
 	using Framework.Components.QueryExpressionTree.Operator;

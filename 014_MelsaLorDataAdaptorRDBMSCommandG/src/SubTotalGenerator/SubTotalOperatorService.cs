@@ -1,4 +1,5 @@
-using System.Collections.Generic;
+	using System.Collections.Generic;
+	using MelsaLor.DataAdaptor.RDBMS.Constants;
 using System.Linq;
 using MelsaLor.DataAdaptor.RDBMS.Extensions;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
@@ -43,7 +44,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.SubTotalGenerator
         private ExpressionCommandGenerator CreateExpressionCommandGenerator(FusionContextData fusionContextData)
         {
             var localGenerator = (ExpressionCommandGenerator)TypeUtil.GetAssignableInstanceFromAssembly(GetType(),
-                typeof(ExpressionCommandGenerator), "MelsaLor.Core");
+                typeof(ExpressionCommandGenerator));
             localGenerator.SupportedFunctions = fusionContextData.AllSupportedFunctions;
             localGenerator.Parameters = fusionContextData.Parameters;
             return localGenerator;

@@ -16,6 +16,10 @@ namespace MelsaLor.Framework.Constants
 
         SpecificValue = 3,
 
+        // Kinds of join comparison: an operator between two fields, or a null check.
+        Operator = 4,
+        CheckNull = 5,
+
         // Kinds of comparison operator, as ComparisonOperatorManager registers them.
         BINARY_EQUAL = 100,
         BINARY_GREATER_THAN = 101,

@@ -10,5 +10,6 @@ namespace MelsaLor.Framework.Constants
         public const string Right = "Right";
         public const string Full = "Full";
         public const string Cross = "Cross";
+        public const string INNER = "INNER";
     }
 }

@@ -20,5 +20,7 @@ namespace MelsaLor.Framework.Constants
         // The data types that comparison operators are registered for.
         public const string NUMERIC = NumericType;
         public const string BINARY = "Binary";
+        public const string DateTime = DatetimeType;
+        public const string String = TextType;
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Models.Common;
 
@@ -9,5 +10,11 @@ namespace MelsaLor.Framework.Models
     [Entity("TelteraConnection")]
     public class Connection : Entity
     {
+        public string ConnectionString { get; set; }
+
+        /// <summary>The connection's schema, its query sources grouped by category.</summary>
+        public DBSource DBSource { get; set; }
+
+        public List<Relationship> Relationships { get; set; }
     }
 }

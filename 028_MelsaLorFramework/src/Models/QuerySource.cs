@@ -143,6 +143,12 @@ namespace MelsaLor.Framework.Models
             return string.Format("{{Name={0},Alias={1},Selected={2},ExtendedProperties={3}}}", Name, Alias, Selected, ExtendedProperties ?? string.Empty).ToLower();
         }
 
+        /// <summary>The source's name with its category, as the schema loader names it.</summary>
+        public string GetFullName()
+        {
+            return string.Format("{0}.{1}", QuerySourceCategory != null ? QuerySourceCategory.Name : QuerySourceCategoryName, Name);
+        }
+
         public override void SetStatus(int status)
         {
             PhysicalChange = status;

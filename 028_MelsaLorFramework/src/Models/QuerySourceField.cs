@@ -300,6 +300,13 @@ namespace MelsaLor.Framework.Models
             set { reportId = value; }
         }
 
+        /// <summary>The field's name in the database.</summary>
+        public string DatabaseName { get; set; }
+
+        public string Format { get; set; }
+
+        public QuerySourceFieldType BIType { get { return (QuerySourceFieldType)Type; } set { Type = (int)value; } }
+
         public string OriginalName
         {
             get { return originalName; }

@@ -236,6 +236,12 @@ namespace MelsaLor.Framework.Models
             set { _forgeinFieldUniqueName = value; }
         }
 
+        // The two ends and their field names as the schema loader reads them from the database.
+        public QuerySource JoinQuerySource { get; set; }
+        public QuerySource ForeignQuerySource { get; set; }
+        public string OriginJoinFieldName { get; set; }
+        public string OriginForeignFieldName { get; set; }
+
         [HashCodeMember]
         public string TempId { get; set; }
 

@@ -11,6 +11,12 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
     /// </summary>
     public abstract class Token
     {
+        /// <summary>The token as T, or null when it is another kind of token.</summary>
+        public T As<T>() where T : Token
+        {
+            return this as T;
+        }
+
         /// <summary>
         /// Token Unique Id
         /// </summary>

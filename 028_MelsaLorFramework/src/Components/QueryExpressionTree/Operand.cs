@@ -12,6 +12,8 @@ namespace MelsaLor.Framework.Components.QueryExpressionTree
     /// </summary>
     public class Operand : QueryTreeNode
     {
+        public static Operand GetData(QueryTreeNode node) => node.As<Operand>();
+
         private Guid _querySourceId;
         private QuerySource _querySource;
         private string _alias;

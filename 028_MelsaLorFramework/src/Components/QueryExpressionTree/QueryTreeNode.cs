@@ -47,5 +47,19 @@ namespace MelsaLor.Framework.Components.QueryExpressionTree
         {
             Id = Guid.NewGuid();
         }
+
+        /// <summary>The node as T, or null when it is another kind of node.</summary>
+        public T As<T>() where T : QueryTreeNode
+        {
+            return this as T;
+        }
+
+        public Operator.UnaryOperator ToUnaryOperator() => As<Operator.UnaryOperator>();
+
+        public Operator.SortingOperator ToSortingOperator() => As<Operator.SortingOperator>();
+
+        public Operator.SubTotalOperator ToSubTotalOperator() => As<Operator.SubTotalOperator>();
+
+        public Operator.SubTotalOperator GetSubTotalOperator() => ToSubTotalOperator();
     }
 }

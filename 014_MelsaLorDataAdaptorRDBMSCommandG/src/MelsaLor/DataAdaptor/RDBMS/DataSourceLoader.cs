@@ -1,3 +1,5 @@
+using MelsaLor.DataAdaptor.RDBMS.Constants;
+using MelsaLor.Framework.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -214,7 +216,7 @@ namespace MelsaLor.DataAdaptor.RDBMS
         /// </summary>
         private void UpdateQuerySourceExtendedProperties(List<QuerySourceParameter> parameters, QuerySource querySource)
         {
-            var litParams = parameters.Where(x => x.CategoryName == querySource.QuerySourceCategory.Name && x.QuerySourceName == querySource.Name).ToList();
+            var litParams = parameters.Where(x => x.Category == querySource.QuerySourceCategory.Name && x.QuerySourceName == querySource.Name).ToList();
 
             var inputsParam = litParams.Where(t => t.InputMode).Select(t => t.Name).ToList();
             var inputDataTypes = litParams.Where(t => t.InputMode).Select(t => t.DataType).ToList();
@@ -234,10 +236,10 @@ namespace MelsaLor.DataAdaptor.RDBMS
         /// </summary>
         private void GetStoreProcParameterFields(string connectionString, List<QuerySourceParameter> parameters, QuerySource querySource, bool rollBack, ILog log = null, int commandTimeout = 500)
         {
-            var storeProcParameters = parameters.Where(t => t.CategoryName == querySource.QuerySourceCategory.Name && t.QuerySourceName == querySource.Name).ToList();
+            var storeProcParameters = parameters.Where(t => t.Category == querySource.QuerySourceCategory.Name && t.QuerySourceName == querySource.Name).ToList();
             querySource.QuerySourceFields.AddRange(storeProcParameters.Select(t => new QuerySourceField()
             {
-                BIType = DataFieldTypes.Parameter,
+                BIType = QuerySourceFieldType.Parameter,
                 DataType = t.DataType,
                 DatabaseName = t.Name,
                 Name = t.Name,
@@ -272,7 +274,7 @@ namespace MelsaLor.DataAdaptor.RDBMS
                 {
                     var newContent = querysourceFields.Select(t => new QuerySourceField()
                     {
-                        BIType = DataFieldTypes.Field, // always DataFieldType.Field
+                        BIType = QuerySourceFieldType.Field, // always DataFieldType.Field
                         DataType = t.DataType,
                         DatabaseName = t.DatabaseName,
                         Format = t.Format,

@@ -19,6 +19,8 @@ namespace MelsaLor.Framework.Components.QueryExpressionTree.Operator
 	[NodeName("convertnulltoemptyprojection")]
 	public class ConvertNullToEmptyOperator : UnaryOperator
 	{
+		public static ConvertNullToEmptyOperator GetData(QueryTreeNode node) => node.As<ConvertNullToEmptyOperator>();
+
 		/// <summary>
 		/// Both lists start empty in the constructor, so visitors can add to them without a null
 		/// check unless a caller assigns null.
@@ -62,6 +64,8 @@ namespace MelsaLor.Framework.Components.QueryExpressionTree.Operator
 	[NodeName("projection")]
 	public class ProjectionOperator : UnaryOperator
 	{
+		public static ProjectionOperator GetData(QueryTreeNode node) => node.As<ProjectionOperator>();
+
 		/// <summary>
 		/// Fields has no default and stays null until a caller assigns it, unlike the list on
 		/// ConvertNullToEmptyOperator.
