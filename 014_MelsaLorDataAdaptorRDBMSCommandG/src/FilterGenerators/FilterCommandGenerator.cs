@@ -7,6 +7,7 @@ using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Models;
 using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 using MelsaLor.Framework.Models.ReportDesigner;

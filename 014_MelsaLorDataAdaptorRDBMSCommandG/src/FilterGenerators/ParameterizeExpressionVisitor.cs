@@ -1,3 +1,4 @@
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;

@@ -39,7 +39,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.SubTotalGenerator
 
 		private string GetSortByOrder(string sortOrder)
 		{
-			if (sortOrder.NotNullAndEquals(SubTotalGeneratorFormat.BlankSortOrder))
+			if (sortOrder.IsNotNullAndEquals(SubTotalGeneratorFormat.BlankSortOrder))
 				return SubTotalGeneratorFormat.Ascending;
 			return sortOrder;
 		}

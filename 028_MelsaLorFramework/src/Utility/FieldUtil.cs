@@ -528,7 +528,7 @@ namespace MelsaLor.Framework.Utility
         /// <param name="value">The value.</param>
         /// <param name="isDateTimeField">if set to <c>true</c> the value is stored as a date time.</param>
         /// <returns>The key the value is stored under.</returns>
-        public static string AddToAutoIncreaseDictionary(Dictionary<string, object> dictionary, string key, string value, bool isDateTimeField = false)
+        public static string AddToAutoIncreaseDictionary(this Dictionary<string, object> dictionary, string key, string value, bool isDateTimeField = false)
         {
             // The value is added under the first free key from key, key1, key2, and so on.
             var newKey = key;

@@ -11,6 +11,9 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
     [TokenSignAttribute("", 100)]
     public class ValueToken : Token
     {
+        /// <summary>Format of the parameter name that a literal value is passed under.</summary>
+        public const string DATAFIELD_NAME_FORMATER = "{0}";
+
         /// <summary>
         /// Digits only, despite the name; outside quotes the scan stops at the first non-digit.
         /// </summary>
