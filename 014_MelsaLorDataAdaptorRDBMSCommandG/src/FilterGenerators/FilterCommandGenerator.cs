@@ -1,3 +1,5 @@
+using MelsaLor.Framework.Constants;
+using MelsaLor.DataAdaptor.RDBMS.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,6 +7,7 @@ using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Models;
 using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 using MelsaLor.Framework.Models.ReportDesigner;
