@@ -15,6 +15,11 @@ namespace Sage.Logging
         Information,
 
         /// <summary>
+        /// Information, under the name the security upgrade uses.
+        /// </summary>
+        Informational = Information,
+
+        /// <summary>
         /// Warning
         /// </summary>
         Warning,

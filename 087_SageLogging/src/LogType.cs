@@ -52,6 +52,16 @@ namespace Sage.Logging
         /// Ending Balance Task Summary for Approver Tasks.
         /// </summary>
         TaskSummary,
+
+        /// <summary>
+        /// Messages kept in the log file only (the security upgrade's progress and failures).
+        /// </summary>
+        FileOnly,
+
+        /// <summary>
+        /// Errors of a process that has no log type of its own.
+        /// </summary>
+        Error,
         /// <summary>
         /// No log type chosen yet (a new LogEntry, or a log message that names none); no stored log type has this id.
         /// </summary>

@@ -3,7 +3,6 @@ using Sage.Business.Security;
 using Sage.Business.AOF;
 using Sage.Logging;
 using System.Data;
-using Sage.LS1.ASBS;
 
 namespace Sage.MINOVIO.Security.Upgrade
 {
