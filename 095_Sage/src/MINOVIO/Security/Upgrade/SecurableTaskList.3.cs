@@ -8,7 +8,7 @@ namespace Sage.MINOVIO.Security.Upgrade
 {
     public sealed partial class SecurableTaskList
     {
-        private List<SecurableTask> _securableTaskList;
+        private List<SecurableTask> _securableTaskList = new List<SecurableTask>();
 
         /// <summary>
         /// Returns the live list rather than a copy, so callers that change it change this object's
