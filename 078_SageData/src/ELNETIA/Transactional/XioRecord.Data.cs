@@ -91,6 +91,12 @@ namespace Sage.Data.CRE.Transactional
 			}
 		}
 
+		// Links in the list form GetLinks gives them (GenericRecord hands on its mapper's list): one entry a line.
+		public void PutLinks(ArrayList links)
+		{
+			PutLinks(string.Join("\r\n", links.ToArray()));
+		}
+
 		public bool HasAttachments()
 		{
 			return GetNotes(false).Count > 0 || GetLinks(false).Count > 0;
