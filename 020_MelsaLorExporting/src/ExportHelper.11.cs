@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Net;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Exporting;
@@ -15,8 +16,8 @@ namespace MelsaLor.Exporting
     {
         public static List<string> GetGroupingWithoutSeparatedFieldsNameAlias(List<ReportField> groupingFields, List<ReportField> separatedFields)
         {
-            var idAliases = groupingFields.Select(a => a.AliasName);
-            IEnumerable<string> separatedFieldsIdAliases = separatedFields.Select(a => a.AliasName);
+            var idAliases = groupingFields.Select(a => a.FieldNameAlias);
+            IEnumerable<string> separatedFieldsIdAliases = separatedFields.Select(a => a.FieldNameAlias);
             idAliases = idAliases.Except(separatedFieldsIdAliases);
 
             return idAliases.ToList();
@@ -28,7 +29,7 @@ namespace MelsaLor.Exporting
             List<string> groupingIdAliases = GetGroupingWithoutSeparatedFieldsNameAlias(groupingFields, separatedFields);
 
             List<string> allIdAliases = new List<string>(groupingIdAliases);
-            allIdAliases.AddRange(calculatedFields.Select(a => a.AliasName));
+            allIdAliases.AddRange(calculatedFields.Select(a => a.FieldNameAlias));
             return allIdAliases;
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Exporting;

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using System.Data;
 using HtmlAgilityPack;
 
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models;

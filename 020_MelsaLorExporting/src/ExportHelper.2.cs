@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Exporting;
 using System;

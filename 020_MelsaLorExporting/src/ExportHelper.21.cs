@@ -1,4 +1,5 @@
 using Bootstrap;
+using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;

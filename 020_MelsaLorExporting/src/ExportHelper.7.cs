@@ -62,8 +62,8 @@ namespace MelsaLor.Exporting
 
             var result = new List<List<object>>();
 
-            var rowGroup = GroupByMany(records, rowElements.Select(x => x.ReportField), fieldsMapping);
-            var columnGroup = GroupByMany(records, columnElements.Select(x => x.ReportField), fieldsMapping);
+            var rowGroup = GroupByMany(records, rowElements.Select(x => x.Field), fieldsMapping);
+            var columnGroup = GroupByMany(records, columnElements.Select(x => x.Field), fieldsMapping);
 
             // The side-total rows are added before the loop, so the grand-total rows always come
             // after them in the result.

@@ -44,6 +44,27 @@ namespace MelsaLor.Framework.Constants
         // The description of the enum group whose members compare against a value, not a field.
         public const string SpecialValue = "Field Comparison";
 
+        // Request header that names the tenant of an export's page requests.
+        public const string TenantHeaderKey = "TenantId";
+
+        // The double quote that encloses text in a filter value, and its HTML form.
+        public static class CharacterCommon
+        {
+            public const string TextBracket = "\"";
+        }
+
+        public static class HtmlCharacter
+        {
+            public const string TextBracket = "&quot;";
+        }
+
+        // Placeholders of a filter value that stand for the current user and tenant.
+        public static class Placeholder
+        {
+            public const string MyUserName = "{MyUserName}";
+            public const string MyTenantId = "{MyTenantId}";
+        }
+
         public static class ReportVersion
         {
             public const string MaximumNumberOfHistoryVersion = "10";

@@ -23,6 +23,23 @@ namespace MelsaLor.Framework.Constants
         /// <summary>
         /// A boolean format cell.
         /// </summary>
-        Boolean = 3
+        Boolean = 3,
+
+        // Cell formats the export helpers pick from a field's data type and number pattern.
+        String = Text,
+        StringFormat = Text,
+        Number = CustomNumber,
+        Numeric = CustomNumber,
+        Time = CustomDateTime,
+        DateTimeExcelFormat = CustomDateTime,
+        Decimal = 4,
+        DecimalExcelFormat = 5,
+        Money = 6,
+        NumberNoDecimal = 7,
+        NumberSingleDecimalPoint = 8,
+        NumberTwoDecimalPoints = 9,
+        NumberThreeDecimalPoints = 10,
+        PercentageNoDecimal = 11,
+        PercentageSingleDecimalPoint = 12
     }
 }

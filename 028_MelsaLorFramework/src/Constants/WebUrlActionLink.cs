@@ -9,5 +9,6 @@ namespace MelsaLor.Framework.Constants
         ViewReport = 1,
         ViewReportPart = 2,
         ViewDashboard = 3,
+        ReportViewer = 4,
     }
 }

@@ -45,6 +45,14 @@ namespace MelsaLor.Framework.Models
 		/// Filter item đó là Drilldown
 		/// </summary>
 		public bool IsDrilldown { get; set; }
+		/// <summary>
+		/// Position of the container (sub report) the filter belongs to, and how a linked report
+		/// takes it over ("true"/"false" as the link query string carries them).
+		/// </summary>
+		public int PositionId { get; set; }
+		public string InheritFilter { get; set; }
+		public string InheritOverridePosition { get; set; }
+		public string FieldType { get; set; }
 
 		#endregion
 	}

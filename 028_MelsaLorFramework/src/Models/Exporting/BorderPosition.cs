@@ -10,6 +10,9 @@ namespace MelsaLor.Framework.Models.Exporting
         MiddleLeft, Inside, MiddleRight,
         BottomLeft, Bottom, BottomRight,
         SingleVerticalTop, SingleVerticalMiddle, SingleVerticalBottom,
-        SingleHorizontalLeft, SingleHorizontalMiddle, SingleHorizontalRight
+        SingleHorizontalLeft, SingleHorizontalMiddle, SingleHorizontalRight,
+        // The export helpers' names: the grid's middle column and centre, then the middle of a
+        // one-cell-wide column (Top and Bottom are its ends there) and a one-cell-high row.
+        TopCenter, Middle, BottomCenter, LeftRight, Left, Center, Right
     }
 }

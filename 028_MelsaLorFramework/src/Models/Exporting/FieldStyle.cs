@@ -24,5 +24,14 @@ namespace MelsaLor.Framework.Models.Exporting
         public int Position { get; set; }
         public string SubTotalDataFormat { get; set; }
         public bool Visible { get; set; }
+        // Data type, alignment, weight and total formats of the field as JSON and XML exports write them.
+        public string TextFormat { get; set; }
+        public string TextAlign { get; set; }
+        public bool IsTextBold { get; set; }
+        public string TextFormatTotal { get; set; }
+        public string TextFormatRowTotal { get; set; }
+        public string TextFormatEvenTotal { get; set; }
+        public string TextFormatGrandTotal { get; set; }
+        public bool IsSideBySide { get; set; }
     }
 }

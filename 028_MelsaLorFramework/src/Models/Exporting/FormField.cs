@@ -10,6 +10,15 @@ namespace MelsaLor.Framework.Models.Exporting
     /// </summary>
     public class FormField : FormElement
     {
+        public FormField(HtmlNode fieldNode) : base(fieldNode)
+        {
+        }
+
+        /// <summary>
+        /// The field the form cell shows: its alias as the template writes it.
+        /// </summary>
+        public string FieldName => FieldAlias;
+
         /// <summary>
         /// The subtotal data type
         /// </summary>
