@@ -11,6 +11,7 @@ using MelsaLor.Utility;
 using HtmlAgilityPack;
 using Microsoft.CSharp;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace MelsaLor.Exporting
 {
@@ -101,7 +102,7 @@ namespace MelsaLor.Exporting
         {
             var result = new List<Tuple<string, Framework.Models.Exporting.StyleAttributes>>();
 
-            foreach (var item in (IEnumerable)content.Items)
+            foreach (JToken item in (IEnumerable)content.Items)
             {
                 result.Add(new Tuple<string, Framework.Models.Exporting.StyleAttributes>(
                     item.Value<string>("content"),

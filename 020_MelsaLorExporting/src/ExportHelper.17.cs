@@ -28,26 +28,33 @@ namespace MelsaLor.Exporting
             string fieldName = null,
             string field = null, 
             string format = null, 
-            int colSpan = 1,
-            int rowSpan = 1,
+            object colSpan = null,
+            object rowSpan = null,
             string totalFormating = null,
-            int sideTotalIndex = 0,
-            IDictionary<string, dynamic> record = null)
+            object sideTotalIndex = null,
+            object record = null,
+            string fontStyle = null,
+            IDictionary<string, object> originalValues = null)
         {
+            // Callers pass flags or class names where a span, index or record stands; only ints
+            // and records count, the rest takes the defaults.
+            var colSpanValue = colSpan as int? ?? 1;
+            var rowSpanValue = rowSpan as int? ?? 1;
             dynamic data = new ExpandoObject();
             // The value is stored as its ToString() text, or null when there is none, so a cell
             // never holds the raw typed value.
             data.value = value == null ? null : value.ToString();
             // Spans of zero or below become 1, so a cell always covers at least one column. For
             // example, colSpan 0 gives 1 and colSpan 3 stays 3.
-            data.colspan = colSpan > 1 ? colSpan : 1;
-            data.rowspan = rowSpan > 1 ? rowSpan : 1;
+            data.colspan = colSpanValue > 1 ? colSpanValue : 1;
+            data.rowspan = rowSpanValue > 1 ? rowSpanValue : 1;
             data.format = format;
             data.field = field;
             data.fieldname = fieldName;
             data.totalFormat = totalFormating;
-            data.sideTotalIndex = sideTotalIndex;
-            data.record = record;
+            data.sideTotalIndex = sideTotalIndex as int? ?? 0;
+            data.record = record as IDictionary<string, object> ?? originalValues;
+            data.fontStyle = fontStyle;
             return data;
         }
 
@@ -183,12 +190,12 @@ namespace MelsaLor.Exporting
                 // in the mapping.
                 return partContent.GetAllElements(true).Select(e =>
                 {
-                    var properties = e.Properties[ReportElementPropertyKeyConstants.DESIGNER_OPTIONS].DeserializeObject<JObject>();
+                    JObject properties = e.Properties[ReportElementPropertyKeyConstants.DESIGNER_OPTIONS].DeserializeObject<JObject>();
 
                     var total = properties[ReportElementPropertyKeyConstants.TOTAL_FORMATS];
 
                     return Tuple.Create(
-                        fieldsMapping[e.Field.Name],
+                        GetColumnName(fieldsMapping, e.Name),
                         GetValueAsString(e.DisplayName),
                         new FieldStyle
                         {

@@ -7,6 +7,7 @@ using System.Web;
 using EvoPdf;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.Exporting;
@@ -229,7 +230,7 @@ namespace MelsaLor.Exporting
 
             var separatorValueParam = separatorValue == null
                 ? string.Empty
-                : string.Format("&separatorValue={0}", separatorValue.ToString().UrlEncode());
+                : string.Format("&separatorValue={0}", System.Web.HttpUtility.UrlEncode(separatorValue.ToString()));
 
             var drilldownQuery = string.Format("masterReportId={0}&inheritMasterReportFilter={1}&masterReportPartId={2}&containerName={3}",
                                                             setting.MasterReportId, 

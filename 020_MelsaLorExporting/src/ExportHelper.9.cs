@@ -80,7 +80,7 @@ namespace MelsaLor.Exporting
             int positionContainer)
         {
             var linkValue = subReportSetting.Id.Value.ToString().ToLower();
-            var filterValues = GetLinkFilterValues(subReportSetting.Value, fieldsMapping, record);
+            var filterValues = GetMappingFields(subReportSetting.Value, fieldsMapping, record);
             var subUrl = setting.WebUrlResolver.ResolveUrl(setting.WebUrl?.TrimEnd('/'), WebUrlActionLink.ReportViewer, (Guid)subReportSetting.SubReportId, null);
             return string.Format("{0}&masterReportId={1}&linkValue={2}&masterReportPartId={3}&containerName={4}&positionContainer={5}", new object[] { subUrl, masterReportId, linkValue, masterReportPartId, containerName, GetContainerPosition(filterValues, positionContainer) });
         }

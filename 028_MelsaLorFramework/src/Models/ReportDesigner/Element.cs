@@ -32,6 +32,12 @@ namespace MelsaLor.Framework.Models.ReportDesigner
 
         public DataFormating Formating => Field?.Formating;
 
+        // The caption the designer shows for the element (its name when none is set), and whether
+        // its values stand side by side.
+        public string DisplayName => Properties != null && Properties.ContainsKey("displayName") ? Convert.ToString(Properties["displayName"]) : Name;
+
+        public bool IsSideBySide => Properties != null && Properties.ContainsKey("isSideBySide") && Convert.ToBoolean(Properties["isSideBySide"]);
+
         public DBStructure.ReportField Field
         {
             get
