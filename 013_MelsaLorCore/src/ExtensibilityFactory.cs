@@ -18,7 +18,7 @@ namespace MelsaLor.Core
     using MelsaLor.Framework.CustomAttributes;
     using MelsaLor.Framework.CustomConfiguration;
     using MelsaLor.Framework.Exceptions;
-    using MelsaLor.Framework.Models.ReportPart;
+    using static MelsaLor.Framework.Models.ReportPart;
     using MelsaLor.Resource;
     using Teltera.Synergy.StorageProvider;
 

@@ -7,6 +7,7 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 
 namespace MelsaLor.Core.CalculatedFields
 {

@@ -78,6 +78,26 @@ namespace MelsaLor.Core.CalculatedFields
             Context[fieldToken.TokenId] = fieldValue;
         }
 
+        /// <summary>
+        /// A literal: quoted text without its quotes, true/false, a number, or null.
+        /// </summary>
+        public override void Visit(ValueToken valueToken)
+        {
+            var text = valueToken.TokenString?.Trim();
+            object value = text;
+            decimal number;
+            bool flag;
+            if (string.IsNullOrEmpty(text) || text.Equals("null", StringComparison.OrdinalIgnoreCase))
+                value = null;
+            else if (text.Length > 1 && text.EndsWith("'") && (text.StartsWith("'") || text.StartsWith("N'")))
+                value = text.Substring(text.IndexOf('\'') + 1, text.Length - text.IndexOf('\'') - 2).Replace("''", "'");
+            else if (bool.TryParse(text, out flag))
+                value = flag;
+            else if (decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
+                value = number;
+            Context[valueToken.TokenId] = value;
+        }
+
         public override void Visit(SubtractOperatorToken subtractOperatorToken)
         {
             // Convert.ToDecimal turns null into 0, so a null operand counts as zero here. Decimal

@@ -4,7 +4,7 @@ namespace MelsaLor.Core.Fusion
     using Framework.Components.QueryExpressionTree;
     using Framework.Components.QueryExpressionTree.Operator;
     using Framework.Components.QueryExpressionTree.Options;
-    using Framework.Constants.Formating;
+    using static Framework.Constants.Formating;
     using Framework.Models;
     using Framework.Models.DBStructure;
     using Framework.Models.ReportDesigner;

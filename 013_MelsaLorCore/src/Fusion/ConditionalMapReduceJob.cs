@@ -14,6 +14,7 @@ using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq;
 using System.Reflection;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 
 namespace MelsaLor.Core.Fusion
 {

@@ -11,6 +11,7 @@ using MelsaLor.Framework.Utility;
 using MelsaLor.Core.CalculatedFields;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Utility.List;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 
 namespace MelsaLor.Core.Fusion
 {

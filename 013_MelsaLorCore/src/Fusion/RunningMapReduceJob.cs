@@ -11,6 +11,7 @@ using MelsaLor.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 
 namespace MelsaLor.Core.Fusion
 {

@@ -28,6 +28,7 @@ using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.SystemRepository;
 using Teltera.Synergy.SystemRepository;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 
 namespace MelsaLor.Core.Utility
 {

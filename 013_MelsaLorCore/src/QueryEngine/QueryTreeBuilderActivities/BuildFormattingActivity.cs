@@ -2,7 +2,6 @@ using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using System.Collections.Generic;
 using System.Linq;
-using Constants = MelsaLor.Framework.Constants.Constants;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models;

@@ -12,6 +12,7 @@ using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Components.QueryExpressionTree;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {

@@ -7,7 +7,7 @@ using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;
 using MelsaLor.Framework.Components.QueryExpressionTree;
-using MelsaLor.Framework.Components.QueryExpressionTree.Operand;
+using static MelsaLor.Framework.Components.QueryExpressionTree.Operand;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Components.SequenceWorkflows;
@@ -21,6 +21,7 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Resource;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {

@@ -12,6 +12,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 	using Framework.Models.ReportDesigner;
 	using Framework.Models.Setting;
     using SystemRepository;
+    using Token = Framework.Components.ExpressionEvaluations.Token;
     using CacheProvider;
     using App.Tuples;
     using System;

@@ -4,7 +4,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
     using MelsaLor.Framework.Components.ExpressionEvaluations;
     using MelsaLor.Framework.Components.QueryExpressionTree;
     using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
-    using MelsaLor.Framework.Constants.Formating;
+    using static MelsaLor.Framework.Constants.Formating;
     using MelsaLor.Framework.Enums;
     using MelsaLor.Framework.Enums.FilterOperator;
     using MelsaLor.Framework.Models;
