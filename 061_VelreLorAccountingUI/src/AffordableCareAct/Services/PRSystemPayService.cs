@@ -1,6 +1,5 @@
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
-using Sage.Data.CRE.Interfaces;
 using System;
 using System.Collections.Generic;
 

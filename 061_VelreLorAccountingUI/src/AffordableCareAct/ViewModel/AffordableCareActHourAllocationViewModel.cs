@@ -612,10 +612,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -662,10 +662,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -712,10 +712,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -762,10 +762,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -812,10 +812,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -862,10 +862,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -912,10 +912,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -962,10 +962,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -1012,10 +1012,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -1062,10 +1062,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -1112,10 +1112,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
@@ -1162,10 +1162,10 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 {
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.Fulltime:
                         return 130.0;
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnAge:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnCriminalBackground:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnMedicalQualification:
-                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.AffordableCareExemptBasedOnOtherReason:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptEmployer:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptRelative:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.ExemptSeasonal:
+                    case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotWorking:
                         return 0.0;
                     case ViewModel.AffordableCareActHourAllocationsViewModel.ACAExemptStatus.NotExempt:
                     default:
