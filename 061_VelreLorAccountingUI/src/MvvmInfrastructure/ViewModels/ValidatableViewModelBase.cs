@@ -1,6 +1,7 @@
 // The MVVM infrastructure's view model base with per-property errors (written from its callers in 061).
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace VelreLor.MvvmInfrastructure.ViewModels
 {
@@ -10,12 +11,12 @@ namespace VelreLor.MvvmInfrastructure.ViewModels
 
         public virtual bool HasError
         {
-            get { return errors.Count > 0; }
+            get { return errors.Values.Any(error => !string.IsNullOrEmpty(error)); }
         }
 
         public string Error
         {
-            get { return string.Join(System.Environment.NewLine, errors.Values); }
+            get { return string.Join(System.Environment.NewLine, errors.Values.Where(error => !string.IsNullOrEmpty(error))); }
         }
 
         public string this[string propertyName]
@@ -29,11 +30,6 @@ namespace VelreLor.MvvmInfrastructure.ViewModels
 
         protected void SetError(string propertyName, string error)
         {
-            if (string.IsNullOrEmpty(error))
-            {
-                ClearError(propertyName);
-                return;
-            }
             errors[propertyName] = error;
             RaisePropertyChanged(propertyName);
             RaisePropertyChanged("HasError");
