@@ -1107,7 +1107,7 @@ namespace Sage.BISQL
             return replicatedDatabases;
         }
 
-        public static List<ReplicatedDatabase> GetReplicatedDatabasesForCurrentUser(Transaction transaction)
+        public static List<ReplicatedDatabase> GetReplicatedDatabasesForCurrentUser(this Transaction transaction)
         {
             List<ReplicatedDatabase> replicatedDatabases = new List<ReplicatedDatabase>();
 
@@ -1282,7 +1282,7 @@ namespace Sage.BISQL
             return accessFilePath;
         }
 
-        public static bool HasUserAcceptedWeatherDisclaimer(IServer server, ProgressControl? progressControl = null)
+        public static bool HasUserAcceptedWeatherDisclaimer(this IServer server, ProgressControl? progressControl = null)
         {
             if (!(server is Server sqlServer))
             {
@@ -1310,7 +1310,7 @@ namespace Sage.BISQL
             return result;
         }
 
-        public static void UserAcceptedWeatherDisclaimer(IServer server, Boolean value, ProgressControl? progressControl = null)
+        public static void UserAcceptedWeatherDisclaimer(this IServer server, Boolean value, ProgressControl? progressControl = null)
         {
             if (!(server is Server sqlServer))
             {

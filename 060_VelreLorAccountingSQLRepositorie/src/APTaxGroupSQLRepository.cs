@@ -1,6 +1,5 @@
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Interfaces.DataConnection;
-using VelreLor.AccountingCore.Interfaces.Repositories.AP;
 using VelreLor.AccountingCore.Properties;
 using Sage.PersistentStorage.Interfaces;
 using Sage.ALLAREL.dbo;
@@ -8,6 +7,7 @@ using Sage.ALLAREL.dbo;
 using System;
 using System.Collections.Generic;
 using Sage.BISQL;
+using BISQL = Sage.BISQL;
 using Sage.SQL;
 namespace VelreLor.AccountingSQLRepositories
 {
@@ -38,8 +38,8 @@ namespace VelreLor.AccountingSQLRepositories
             if (!string.IsNullOrEmpty(request.SortField))
             {
                 // SortField is a mobile property name and is mapped to its SQL column here.
-                // SortDirection is passed as its enum name, so the names DESC and ASC must stay
-                // valid SQL keywords.
+                // SortDirection is passed as its enum name (Ascending or Descending), which the
+                // order-by term reads as the SQL direction.
                 orderByTerms.Add(TXM_MASTER__TAX_GROUP_VIEW.GetSQLColumnNameFromMobilePropertyName(request.SortField), request.SortDirection.ToString());
             }
             return SelectList(whereTerms, orderByTerms);

@@ -1,5 +1,4 @@
 using VelreLor.AccountingCore;
-using Generated_AccountingORM;
 
 namespace VelreLor.AccountingSQLRepositories
 {

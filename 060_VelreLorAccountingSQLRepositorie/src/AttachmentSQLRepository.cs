@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Interfaces.DataConnection;
-using VelreLor.AccountingCore.Interfaces.Repositories.PM;
 using VelreLor.AccountingSQLRepositories.DTO;
 using Sage.PersistentStorage.Interfaces;
 using Sage.SQL;

@@ -1,3 +1,5 @@
+using SQL = Sage.SQL;
+
 namespace VelreLor.AccountingSQLRepositories
 {
     /// <summary>

@@ -54,7 +54,7 @@ namespace VelreLor.AccountingSQLRepositories
                         // Pending means any status outside the approved and rejected sets, so a
                         // status name not in either list counts as pending. Keep this list in step
                         // with the Approved and Rejected lists and with GetUnapprovedCount.
-                        case PJChangeRequestStatus.Pending:
+                        case PJChangeRequestStatus.Unapproved:
                             where.Add(PJD_DOCUMENT__CHANGE_REQUEST_Thin.IndexedSQLColumns.Status, ComparisonOperator.NotIn, false,
                                 "Apprvd./Not released", "Approved/Released", "Approved", "Denied", "Voided"
                             );
@@ -66,7 +66,7 @@ namespace VelreLor.AccountingSQLRepositories
                             );
                             break;
 
-                        case PJChangeRequestStatus.Rejected:
+                        case PJChangeRequestStatus.Denied_Voided:
                             where.Add(PJD_DOCUMENT__CHANGE_REQUEST_Thin.IndexedSQLColumns.Status, ComparisonOperator.In, false,
                                 "Denied", "Voided"
                             );

@@ -65,7 +65,7 @@ namespace VelreLor.AccountingSQLRepositories
                     // Unsent_To_Payroll equal to true; the expression is always true in this
                     // branch.
                     whereTerms.Add(IndexedSQLColumns.Unsent_To_Payroll, ComparisonOperator.Equals, false, selectProperties.Status == ReportStatus.UNSENT_TO_PAYROLL);
-                } else if (selectProperties.Status != ReportStatus.ALL) {
+                } else if (selectProperties.Status != ReportStatus.ANY) {
                     // FINALIZED compares Saved_In_Progress against true, and any other status
                     // besides ALL compares it against false.
                     whereTerms.Add(IndexedSQLColumns.Saved_In_Progress, ComparisonOperator.Equals, false, selectProperties.Status == ReportStatus.FINALIZED);

@@ -879,7 +879,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_Thin¦B¦_Ids] @_Ids;", whereTerms, ord
       }
       return result;
     }
-    public static List<PJD_DOCUMENT__CHANGE_REQUEST_Thin> SelectList_WithCriteriaOrderBy(Sage.SQL.Transaction transaction, WhereTerms whereTerms, OrderByTerms orderBy)
+    public static List<PJD_DOCUMENT__CHANGE_REQUEST_Thin> SelectList_WithCriteriaOrderBy(Sage.SQL.Transaction transaction, WhereTerms whereTerms, OrderByTerms orderBy = null)
     {
       List<PJD_DOCUMENT__CHANGE_REQUEST_Thin> result = new List<PJD_DOCUMENT__CHANGE_REQUEST_Thin>();
       using (Sage.SQL.Command command = transaction.CreateCommand())

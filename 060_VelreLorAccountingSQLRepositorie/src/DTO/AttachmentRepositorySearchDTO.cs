@@ -1,4 +1,3 @@
-using VelreLor.AccountingCore.Exceptions;
 using VelreLor.AccountingCore.Helpers;
 using Sage.ALLAREL.dbo;
 using System.Collections.Generic;

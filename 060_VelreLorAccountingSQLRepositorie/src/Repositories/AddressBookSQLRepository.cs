@@ -85,7 +85,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
                 var orderByClause = new AddressBookCompanyView.OrderByTerms(dto.Skip, dto.Take);
                 // A null SortOrder is treated as ascending; only false gives descending.
-                var sortOrder =(dto.SortOrder == true || dto.SortOrder == null) ? SortDirection.ASC : SortDirection.DESC;
+                var sortOrder =(dto.SortOrder == true || dto.SortOrder == null) ? SortDirection.Ascending : SortDirection.Descending;
                 // With no SortBy the list is ordered by company name.
                 orderByClause.Add(string.IsNullOrEmpty(dto.SortBy) ? AddressBookCompanyView.IndexedSQLColumns.CompanyName.ToString() :
                     ToColumnName<AddressBookCompanyView.IndexedSQLColumns>(dto.SortBy), sortOrder.ToString());
@@ -149,7 +149,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 }
 
                 var orderByClause = new AddressBookPersonCompanyView.OrderByTerms(dto.Skip, dto.Take);
-                var sortOrder =(dto.SortOrder == true || dto.SortOrder == null) ? SortDirection.ASC : SortDirection.DESC;
+                var sortOrder =(dto.SortOrder == true || dto.SortOrder == null) ? SortDirection.Ascending : SortDirection.Descending;
                 // With no SortBy the list is ordered by contact name; the name is read from the
                 // company view's column enum.
                 orderByClause.Add(string.IsNullOrEmpty(dto.SortBy) ? AddressBookCompanyView.IndexedSQLColumns.Contact_name.ToString() :
@@ -210,7 +210,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 }
 
                 var orderByClause = new AddressBookPersonView.OrderByTerms(dto.Skip, dto.Take);
-                var sortOrder =(dto.SortOrder == true || dto.SortOrder == null) ? SortDirection.ASC : SortDirection.DESC;
+                var sortOrder =(dto.SortOrder == true || dto.SortOrder == null) ? SortDirection.Ascending : SortDirection.Descending;
                 // With no SortBy the list is ordered by contact name, using the company view's
                 // enum member name.
                 orderByClause.Add(string.IsNullOrEmpty(dto.SortBy) ? AddressBookCompanyView.IndexedSQLColumns.Contact_name.ToString() :
@@ -275,7 +275,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 
                 var orderByClause = new JobContactAdvancedList.OrderByTerms(dto.Skip,dto.Take);
                 // A null SortOrder is treated as ascending; only false gives descending.
-                var sortOrder = (dto.SortOrder == true || dto.SortOrder == null) ? SortDirection.ASC : SortDirection.DESC;
+                var sortOrder = (dto.SortOrder == true || dto.SortOrder == null) ? SortDirection.Ascending : SortDirection.Descending;
                 // With no SortBy the list is ordered by job number description, and a given SortBy
                 // must name a column of this view.
                 orderByClause.Add(string.IsNullOrEmpty(dto.SortBy) ? JobContactAdvancedList.IndexedSQLColumns.JobNumberDescription.ToString() :

@@ -42,7 +42,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 				filters.Add("FilenameExtension", ComparisonOperator.Equals, false, filenameExtension);
 
 				// The row range from zero to int.MaxValue asks for every matching row in one page.
-				var orderByTerms = new OrderByTerms(startRow: 0, endRow: int.MaxValue);
+				var orderByTerms = new OrderByTerms(0, int.MaxValue);
 				orderByTerms.Add(SQLColumns.FileCodeId, OrderByDirection.Ascending);
 
 				var fileCodeList = SelectEnhancedList_WithCriteriaOrderBy(transaction, filters, orderByTerms);

@@ -1,10 +1,8 @@
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Interfaces.DataConnection;
-using VelreLor.AccountingCore.Interfaces.Services;
 using VelreLor.AccountingCore.Properties;
 using VelreLor.AccountingSQLRepositories.DTO;
 
-using VelreLor.AccountingSQLRepositories.Interfaces.DTO;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
 using Sage.PersistentStorage.Interfaces;
 using Sage.SQL;

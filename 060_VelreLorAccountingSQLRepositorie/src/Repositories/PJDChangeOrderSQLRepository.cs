@@ -1,5 +1,4 @@
 using VelreLor.AccountingCore.Interfaces.DataConnection;
-using VelreLor.AccountingCore.Interfaces.Repositories;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Properties;
 using VelreLor.AccountingSQLRepositories.DTO;

@@ -1,8 +1,6 @@
-using Sage.BI.SQLLib;
 using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Interfaces.DataConnection;
-using VelreLor.SDKRepository.Common;
 using Sage.PersistentStorage.Interfaces;
 using Sage.SQL;
 using Sage.ALLAREL.dbo;
@@ -90,7 +88,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // so page boundaries stay consistent.
                 if (selectProperties.SortField != "Drawing_Title")
                 {
-                    orderByTerms.Add(PJD_DOCUMENT__DRAWING_Thin.SQLColumns.RecordCreator, SortDirection.ASC.ToString());
+                    orderByTerms.Add(PJD_DOCUMENT__DRAWING_Thin.SQLColumns.RecordCreator, SortDirection.Ascending.ToString());
                 }
 
                 return PJD_DOCUMENT__DRAWING_Thin.SelectEnhancedList_WithCriteriaOrderBy(transaction, where, orderByTerms);

@@ -1,3 +1,4 @@
+using SUDA = Sage.ALLAREL;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingSQLRepositories.DTO;
 

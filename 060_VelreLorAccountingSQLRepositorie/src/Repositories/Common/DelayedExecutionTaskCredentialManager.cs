@@ -4,7 +4,7 @@ using VelreLor.AccountingSQLRepositories.Interfaces.Repositories.Common;
 using Sage.PersistentStorage.Interfaces;
 using Sage.SQL;
 using Sage.SQL.Security;
-using Sage.SQL.Server;
+using static Sage.SQL.Server;
 using System;
 
 namespace VelreLor.AccountingSQLRepositories.Repositories.Common

@@ -7,8 +7,10 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.Common
     using VelreLor.AccountingCore.Interfaces.DataConnection;
     using VelreLor.AccountingSQLRepositories.DTO;
     using Sage.GeneratedORM.Common;
+    using GeneratedORM = Sage.GeneratedORM;
     using Sage.PersistentStorage.Interfaces;
     using Sage.SQL;
+    using SQL = Sage.SQL;
     using Sage.SQL.Common;
     using Sage.SQL.Security;
     using static VelreLor.AccountingSQLRepositories.DTO.InboxListExtentions;

@@ -5,6 +5,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.Common
     using Sage.GeneratedORM.Common;
     using Sage.PersistentStorage.Interfaces;
     using Sage.SQL;
+    using SQL = Sage.SQL;
     using Sage.SQL.Security;
     using System;
 

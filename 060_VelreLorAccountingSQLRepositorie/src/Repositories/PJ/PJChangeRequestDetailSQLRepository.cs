@@ -1,6 +1,5 @@
 using Sage.BISQL;
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingCore.Interfaces.Factories.PJ;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories.PJ;
 using System;
 using System.Collections.Generic;
@@ -89,7 +88,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.PJ
     public PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW.EnhancedList GetChangeRequestDetailList(PJChangeRequestDetailSearchDTO dto)
     {
       if (dto == null)
-        throw new ArgumentNullException(ValidationMessages.NoValuePassed);
+        throw new ArgumentNullException(VelreLor.AccountingCore.Properties.ValidationMessages.NoValuePassed);
 
       PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW.WhereTerms whereTerms = new PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW.WhereTerms(DyadicOperator.And);
       // Page size is capped at 1000, and zero also means 1000; for example Take 5000 returns at

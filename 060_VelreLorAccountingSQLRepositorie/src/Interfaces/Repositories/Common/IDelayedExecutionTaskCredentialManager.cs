@@ -1,6 +1,5 @@
 using System;
-using Sage.SQL.Server;
-using Sage.SQL.Timing;
+using static Sage.SQL.Server;
 
 namespace VelreLor.AccountingSQLRepositories.Interfaces.Repositories.Common
 {

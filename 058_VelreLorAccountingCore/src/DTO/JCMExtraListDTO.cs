@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// Request for the extras of a job.
+    /// </summary>
+    public class JCMExtraListDTO
+    {
+    }
+}
