@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using VelreLor.AccountingCore.DTO.ErrorDTO;
+using static VelreLor.AccountingCore.DTO.ErrorDTO;
 using VelreLor.AccountingCore.Extensions;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using VelreLor.AccountingCore.Metadata;

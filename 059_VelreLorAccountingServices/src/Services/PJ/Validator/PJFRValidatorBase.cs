@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Globalization;
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingCore.DTO.ErrorDTO;
+using static VelreLor.AccountingCore.DTO.ErrorDTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;

@@ -1,7 +1,7 @@
 using Microsoft.Practices.ObjectBuilder2;
 using VelreLor.AccountingCore.Constants;
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingCore.DTO.ErrorDTO;
+using static VelreLor.AccountingCore.DTO.ErrorDTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Extensions;
 using VelreLor.AccountingCore.Interfaces;

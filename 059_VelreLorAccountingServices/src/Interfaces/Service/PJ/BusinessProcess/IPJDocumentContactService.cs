@@ -18,9 +18,9 @@ namespace VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess
         void Delete(double documentIndex, PJDocumentContactUsage contactUsage);
 
         /// <summary>
-        /// By default only entries for the NoContacts usage are returned.
+        /// By default only entries for the Default usage are returned.
         /// </summary>
-        IEnumerable<PJDocumentContactEntry> Retrieve(double documentIndex, PJDocumentContactUsage contactUsage = PJDocumentContactUsage.NoContacts);
+        IEnumerable<PJDocumentContactEntry> Retrieve(double documentIndex, PJDocumentContactUsage contactUsage = PJDocumentContactUsage.Default);
 
         /// <summary>
         /// Links contacts, given by Guid, to a document for one usage within a job.

@@ -1,0 +1,8 @@
+using VelreLor.AccountingCore.Entities;
+
+namespace VelreLor.AccountingServices.Interfaces.Service.PJ.Validator
+{
+    public interface IPJFRWeatherSiteConditionsFullServiceValidator : IPJFRObservationServiceValidator<PJFRWeatherSiteConditions, PJFRWeatherSiteConditionsKey, PJFRWeatherSiteConditionsFull>
+    {
+    }
+}
