@@ -1,4 +1,4 @@
-// Written from its callers (FldTablesCursorFactory; the columns are those DataSchemaBuilder and 051's format reader read); no source of it was in the first commit, nor any file holding the rows (FldFile is an empty placeholder), so the tables start empty.
+// Written from its callers (FldTablesCursorFactory; the columns are those DataSchemaBuilder and SystemStoredProcedures read); no source of it was in the first commit, nor any file holding the rows (FldFile is an empty placeholder), so the tables start empty.
 using System;
 using System.Data;
 
@@ -37,7 +37,7 @@ namespace Sage.Data.CRE.Transactional
 			DataColumn code = table.Columns.Add("FIELD_CODE", typeof(Int32));
 			DataColumn id = table.Columns.Add("ID", typeof(Int32));
 			table.Columns.Add("DESCRIPTION", typeof(string));
-			table.Columns.Add("DEFAULT", typeof(Boolean));
+			table.Columns.Add("LIST_DEFAULT", typeof(Boolean));
 			table.PrimaryKey = new DataColumn[] { code, id };
 			return table;
 		}
