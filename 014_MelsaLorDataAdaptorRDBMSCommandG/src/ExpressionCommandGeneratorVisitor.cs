@@ -37,6 +37,11 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
 
         #region Properties
 
+        /// <summary>
+        /// A fresh visitor for generators that only format text already generated.
+        /// </summary>
+        public static ExpressionCommandGeneratorVisitor Instance => new ExpressionCommandGeneratorVisitor();
+
         public Dictionary<System.Guid, string> NodeData
         {
             get { return _nodeData; }

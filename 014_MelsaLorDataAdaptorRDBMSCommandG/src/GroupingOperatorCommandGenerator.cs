@@ -114,11 +114,11 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                 string filter = GenerateFilterCondition(node);
                 if (!string.IsNullOrEmpty(filter))
                 {
-                    command = string.Format("({0}) WHERE {1} {2}", command, filter, groupByCommand);
+                    command = string.Format("{0} WHERE {1} {2}", command, filter, groupByCommand);
                 }
                 else
                 {
-                    command = string.Format("({0}) {1}", command, groupByCommand);
+                    command = string.Format("{0} {1}", command, groupByCommand);
                 }
             }
             else
@@ -130,8 +130,8 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                 // below.
                 var allAggregatedFilters = node.FilterFields.Where(x => FieldUtil.IsValueToken(x) || !FieldUtil.IsAggregatedFilterField(x)).ToList();
                 var nonAggregatedFilters = node.FilterFields.Where(x => FieldUtil.IsAggregatedFilterField(x)).ToList();
-                var isNormalFilterForCalculatedToken = node.FilterFields.Where(x => x.Type == FilterType.AndFilter).ToList();
-                var isAggregatedFilterForCalculatedToken = node.FilterFields.Where(x => x.Type == FilterType.OrFilter).ToList();
+                var isNormalFilterForCalculatedToken = node.FilterFields.Where(x => x.Type == FilterFieldType.AndFilter).ToList();
+                var isAggregatedFilterForCalculatedToken = node.FilterFields.Where(x => x.Type == FilterFieldType.OrFilter).ToList();
                 if (allAggregatedFilters.Count == 0)
                 {
                     normalFilters = GenerateFilterCondition(node);
@@ -219,17 +219,14 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
 
                 if (string.IsNullOrWhiteSpace(aggregatedFilters))
                 {
-                    // With no aggregate conditions, the normal conditions follow GROUP BY
-                    // directly.
-                    command = string.Format("({0}) {1} {2}", command, groupByCommand, normalFilters);
+                    // With no row conditions, the aggregate conditions follow GROUP BY as HAVING.
+                    command = string.Format("{0} {1}{2}", command, groupByCommand, Having(normalFilters));
                 }
                 else
                 {
-                    // With aggregate conditions, the grouped inner select is wrapped and aliased
-                    // as a derived table, and the WHERE built from those conditions filters its
-                    // output. The order of the pieces in this format string sets where each one
-                    // lands in the SQL.
-                    command = string.Format("(({0}) {1})) 	tablename1	 WHERE {2}{3} ", command, aggregatedFilters, groupByCommand, normalFilters);
+                    // The row conditions go into WHERE before GROUP BY, the aggregate conditions
+                    // into HAVING after it.
+                    command = string.Format("{0} WHERE {1} {2}{3}", command, aggregatedFilters, groupByCommand, Having(normalFilters));
                 }
             }
 
@@ -291,6 +288,20 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                 result.AddRange(rightFieldNames);
             }
             return result;
+        }
+
+        private static string Having(string condition)
+        {
+            return string.IsNullOrWhiteSpace(condition) ? string.Empty : " HAVING " + condition;
+        }
+
+        /// <summary>
+        /// True for a grouping that regroups rows already grouped, as the drill-down tree
+        /// adjustment places it.
+        /// </summary>
+        protected virtual bool IsAdjustTreeGroupingForDrilldown(GroupingOperator node)
+        {
+            return node.IsReGrouping;
         }
 
         private string FieldName(ReportField field)

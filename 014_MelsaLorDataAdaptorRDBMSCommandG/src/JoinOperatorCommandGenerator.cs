@@ -178,6 +178,24 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         }
 
         /// <summary>
+        /// Adds a key-join condition that compares a join field with a value (a = 5) rather than
+        /// with another field: the value comes from GetForeignFieldCommand.
+        /// </summary>
+        protected void ProcessRelationshipKeyJoinOnValue(JoinOperator joinOperator, StringBuilder query, bool trimTimeInJoin, string leftTable, RelationshipKeyJoin keyJoin, string defaultOperator = "")
+        {
+            bool isFieldComparison;
+            var valueCommand = GetForeignFieldCommand(keyJoin, out isFieldComparison);
+            if (string.IsNullOrEmpty(valueCommand))
+            {
+                return;
+            }
+            var comparisonOperator = string.IsNullOrEmpty(defaultOperator) ? keyJoin.Operator : defaultOperator;
+            var joinFieldCommand = GetJoinFieldCommand(joinOperator, keyJoin.JoinFieldId, keyJoin.JoinSourceAlias, trimTimeInJoin);
+            var joinOn = GetJoinOnOperator(keyJoin);
+            query.Append(string.Format(" {0} {1}.{2} {3} {4}", comparisonOperator, leftTable, joinFieldCommand, joinOn, valueCommand));
+        }
+
+        /// <summary>
         /// True only for plain operator comparisons where both the join field and the foreign field
         /// ids are set and non-empty.
         /// </summary>
@@ -364,7 +382,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             // The date function is a format pattern around the field name; the result is parsed as
             // an expression so the adapter's own SQL function text is produced.
             var generatedCommand = string.Format(fieldFormat, fieldName);
-            var expressionParser = new ExpressionParser(generatedCommand, false, Enumerable.Empty<SpecialCharacter>());
+            var expressionParser = new ExpressionParser(generatedCommand, false);
             var tokenTree = expressionParser.BuildTree();
             var result = this.ExpressionCommandGenerator.GenerateCommand(tokenTree);
             return result;
@@ -374,7 +392,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         {
             // For example, an alias "T.F" yields "{T.F} {{T.F}}" before the outer formatting
             // passes.
-            return string.Format("{1}.{2} {0}{2}{0}", "{", reportField.GenerateFieldAlias(visitor.ContextData), "}");
+            return string.Format("{1}.{2} {0}{2}{0}", "{", FieldUtil.GenerateFieldAlias(reportField, visitor.ContextData), "}");
         }
     }
 }

@@ -46,7 +46,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             string functionName = FieldUtil.TrimBracket(this.GetMappingFunctionName(token.TokenString));
             // Only functions listed in the visitor's SupportedFunctions can be mapped; any other
             // name throws below.
-            mappingFunction = this.visitor.SupportedFunctions.FirstOrDefault(x => x.FunctionName == functionName)?.ReportCustomFunction;
+            mappingFunction = this.visitor.SupportedFunctions.FirstOrDefault(x => x.Name == functionName)?.ReportCustomFunction;
 
             if (mappingFunction == null)
             {

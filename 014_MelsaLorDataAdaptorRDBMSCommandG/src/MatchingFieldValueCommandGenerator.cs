@@ -45,6 +45,24 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             return string.Format(matchingFieldValueCommand, returnQuery, condition);
         }
 
+        /// <summary>
+        /// Writes one listed value as a SQL literal: NULL, a number as it is, anything else as a
+        /// quoted string with its quotes doubled.
+        /// </summary>
+        private static string FormatValue(object value)
+        {
+            if (value == null || value is System.DBNull)
+                return "NULL";
+            if (value is bool)
+                return (bool)value ? "1" : "0";
+            if (value is sbyte || value is byte || value is short || value is ushort || value is int || value is uint
+                || value is long || value is ulong || value is float || value is double || value is decimal)
+                return System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+            if (value is System.DateTime)
+                return "'" + ((System.DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "'" + value.ToString().Replace("'", "''") + "'";
+        }
+
         private static string QuoteIdentifierPart(string name)
         {
             return name == null ? name : name.Replace("]", "]]");

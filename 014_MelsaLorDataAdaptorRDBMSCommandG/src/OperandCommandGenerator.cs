@@ -52,7 +52,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         {
             get
             {
-                return new DateAddTokenCommandGenerator(visitor.ContextData);
+                return new DateAddTokenCommandGenerator(ExpressionCommandGeneratorVisitor.Instance);
             }
         }
 
@@ -60,7 +60,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         {
             get
             {
-                return new CastTokenCommandGenerator(visitor.ContextData);
+                return new CastTokenCommandGenerator(ExpressionCommandGeneratorVisitor.Instance);
             }
         }
 
@@ -68,7 +68,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         {
             get
             {
-                return new RightTrimTokenCommandGenerator(visitor.ContextData);
+                return new RightTrimTokenCommandGenerator(ExpressionCommandGeneratorVisitor.Instance);
             }
         }
 
@@ -86,7 +86,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
 
             // {0} takes the comma-separated field list and {1} takes the source. Both are filled
             // only after the source has been settled below.
-            commandBuilder.Append(" SELECT {0} {1} ");
+            commandBuilder.Append(" SELECT {0} FROM {1} ");
             StringBuilder fieldBuilder = new StringBuilder();
             string source = string.Format("{0}.[{1}]", operand.QuerySource.QuerySourceCategoryName, operand.QuerySource.Name);
 
@@ -334,6 +334,14 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// The value a used parameter filter hands to the procedure.
+        /// </summary>
+        protected virtual string ModifiedFilterParamValue(ReportFilterField filterParam)
+        {
+            return filterParam?.Value ?? string.Empty;
         }
 
         protected bool IsParameterField(QuerySourceField field)

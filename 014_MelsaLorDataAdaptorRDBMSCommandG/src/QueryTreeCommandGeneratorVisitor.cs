@@ -29,7 +29,10 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         {
             NodeData = new Dictionary<Guid, string>();
             TempData = new Dictionary<string, object>();
+            QueryCommandOptions = new QueryCommandOptions();
         }
+
+        public QueryCommandOptions QueryCommandOptions { get; set; }
 
         public Dictionary<Guid, string> NodeData
         {

@@ -5,6 +5,9 @@ using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Utility.Reflections;
+using System.Collections.Generic;
+using MelsaLor.DataAdaptor.RDBMS.Constants;
+using MelsaLor.Framework.Models;
 using System.Text;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
@@ -18,9 +21,9 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         private string _specificNamespaceForConvertNullToEmpty;
 
         /// <summary>
-        /// The trailing dot lets a type name be appended to form a full name in this namespace.
+        /// Filled with the dialect folder, the type prefix and the assembly name of the subclass.
         /// </summary>
-        protected string ConvertNullToEmptyNamespace = "MelsaLor.DataAdaptor.RDBMS.CommandGenerators.ConvertNullToEmptyGenerator.";
+        protected string ConvertNullToEmptyNamespace = "MelsaLor.DataAdaptor.RDBMS.{0}.CommandGenerators.ConvertNullToEmptyGenerator.{1}NullToEmptyConvertor, {2}";
 
         public SelectFieldCommandGenerator(QueryTreeCommandGeneratorVisitor visitor)
             : base(visitor)
@@ -55,6 +58,67 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         public override string GenerateCommand(QueryTreeNode treeNode, string childCommand)
         {
             return string.Empty;
+        }
+
+        /// <summary>
+        /// Builds "SELECT list FROM (child) alias" for the given fields. A field with a calculated
+        /// tree is computed where the node asks for it (or where a grouping aggregates it);
+        /// otherwise its column alias from the child is taken. At the top, string columns go
+        /// through the database's null-to-empty conversion when that setting is on.
+        /// </summary>
+        public virtual string GenerateCommand(string childCommand, List<ReportField> fields, QueryTreeNode node, bool isTopProjection, bool includeAllFieldFromChild, bool performCalculatedField)
+        {
+            var selectBuilder = new StringBuilder();
+            var grouping = node as GroupingOperator;
+            var convertor = isTopProjection ? GetNullToEmptyConvertor() : null;
+            var selected = new HashSet<string>();
+
+            if (includeAllFieldFromChild)
+            {
+                selectBuilder.Append(" *,");
+            }
+
+            foreach (var field in fields ?? new List<ReportField>())
+            {
+                var fieldAlias = FieldUtil.GenerateFieldAlias(field, visitor.ContextData, false, true);
+                if (string.IsNullOrEmpty(fieldAlias) || !selected.Add(fieldAlias))
+                    continue;
+
+                bool compute = field.CalculatedTree != null
+                               && (performCalculatedField || (grouping != null && !field.NonAggregatedFunction && !grouping.IsReGrouping));
+                if (compute)
+                {
+                    var expression = ExpressionCommandGenerator.GenerateCommand(field.CalculatedTree);
+                    selectBuilder.AppendFormat(" {0} AS {1}{2}{3},", expression, SqlConstant.ColumPrefix, fieldAlias, SqlConstant.ColumSurfix);
+                    continue;
+                }
+                if (includeAllFieldFromChild)
+                    continue;
+
+                QuerySourceField sourceField;
+                if (convertor != null && visitor.ContextData.Fields.TryGetValue(field.FieldId, out sourceField)
+                    && string.Equals(sourceField.TelteraDataType, "STRING", StringComparison.OrdinalIgnoreCase))
+                {
+                    selectBuilder.Append(" ");
+                    convertor.GenerateSelectCommandFormat(selectBuilder, fieldAlias, null);
+                    selectBuilder.Append(",");
+                    continue;
+                }
+                selectBuilder.AppendFormat(" {0}{1}{2},", SqlConstant.ColumPrefix, fieldAlias, SqlConstant.ColumSurfix);
+            }
+
+            var selectList = selectBuilder.ToString().TrimEnd(',');
+            if (string.IsNullOrWhiteSpace(selectList))
+                selectList = " *";
+            return string.Format("SELECT{0} FROM ({1}) {2}", selectList, childCommand, TableAlias(node));
+        }
+
+        /// <summary>
+        /// The alias of the derived table a node selects from, unique per node.
+        /// </summary>
+        protected virtual string TableAlias(QueryTreeNode node)
+        {
+            return "T" + (node == null ? Guid.Empty : node.Id).ToString("N").Substring(0, 8);
         }
 
         /// <summary>

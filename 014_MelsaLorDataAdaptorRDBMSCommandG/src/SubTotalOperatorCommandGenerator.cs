@@ -126,7 +126,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                                                      ISubTotalCommandBuilderStrategy subTotalGroupByGroupingSet)
         {
             // Indexes ReportPart by ReportPartIndex; an index out of range throws.
-            if (visitor.ContextData.OriginalReportDefinition.ReportPart[visitor.ContextData.ReportPartIndex].ReportPartContent as TabularReportPartContent != null)
+            if (visitor.ContextData.OriginalReportDefinition.ReportPart[visitor.ContextData.ReportPartIndex].ReportPartContent as MelsaLor.Framework.Models.ReportDesigner.ReportPartGrid != null)
             {
                 if (subTotalOperator.IsApplyOnSimpleGrid)
                 {

@@ -86,7 +86,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators
                 return string.Format("({0} {1} {2})", left, token is AndOperatorToken ? "AND" : "OR", right);
             }
 
-            var filterField = filterFields.FirstOrDefault(f => f.FieldAlias == token.TokenString);
+            var filterField = filterFields.FirstOrDefault(f => f.Position.ToString() == token.TokenString);
             if (filterField == null)
             {
                 throw new ArgumentException(string.Format("The filter condition names {0}, which is no filter field.", token.TokenString));
@@ -149,7 +149,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators
                     return item;
                 }
 
-                var name = FieldUtil.AddToAutoIncreaseDictionary(contextData.Parameters, DatabasePrefix + filterField.FieldAlias, item);
+                var name = FieldUtil.AddToAutoIncreaseDictionary(contextData.Parameters, DatabasePrefix + "filter" + filterField.Position, item);
                 return "@" + name;
             });
             return string.Join(separator, items);

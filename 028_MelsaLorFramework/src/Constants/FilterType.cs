@@ -17,7 +17,9 @@ namespace MelsaLor.Framework.Constants
         BaseFilter = 0,
         HiddenFilter = 1,
         ExtraFilter = 2,
-        TenantFieldFilter = 3
+        TenantFieldFilter = 3,
+        AndFilter = 4,
+        OrFilter = 5
     }
 
     /// <summary>

@@ -291,6 +291,28 @@ namespace MelsaLor.Framework.Utility
         }
 
         /// <summary>
+        /// For a filter compared with another field ("Field" values), gives that field's column
+        /// alias from its id; any other value is given back as it is.
+        /// </summary>
+        public static string GenerateFieldAliasForFilterFieldValue(string value, string valueKind, FusionContextData context)
+        {
+            Guid fieldId;
+            if (valueKind == "Field" && Guid.TryParse(value, out fieldId))
+            {
+                return GenerateFieldAlias(fieldId, null, string.Empty, null, null, context);
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// Same as above with the given prefix in front of the name.
+        /// </summary>
+        public static string GenerateQuerySourceName(string querySourceName, Guid querySourceId, string prefix)
+        {
+            return $"{prefix}{GenerateQuerySourceName(querySourceName, querySourceId)}";
+        }
+
+        /// <summary>
         /// Generates the query source expression for the grouping query to produce value accordingly
         /// </summary>
         /// <param name="function">The function.</param>

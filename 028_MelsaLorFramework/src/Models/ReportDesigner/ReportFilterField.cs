@@ -236,6 +236,16 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         // Set when a comparison with a sub report's calculated field is mapped onto the master
         // report: the mapped field id, kept apart from Value.
         public string SavedGuidValue { get; set; }
+
+        /// <summary>
+        /// The stored-procedure parameter this filter feeds: its source field's name, with "@".
+        /// </summary>
+        public string ParameterName => "@" + QuerySourceFieldName?.TrimStart('@');
+
+        /// <summary>
+        /// The source field's name as the database knows it.
+        /// </summary>
+        public string DbName => QuerySourceFieldName;
         public bool IsCalculatedComparison { get; set; }
 
         public bool HasModifiedCalculatedTree
