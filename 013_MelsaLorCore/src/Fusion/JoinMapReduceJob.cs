@@ -38,6 +38,63 @@ namespace MelsaLor.Core.Fusion
 
         protected override string Name => "JoinMapReduceJob";
 
+        protected override void Map(Dictionary<Guid, List<IDictionary<string, object>>> dataStorage)
+        {
+            var joinOperator = (JoinOperator)queryTreeNode;
+            var leftDataList = dataStorage[joinOperator.LeftOperation.Id] ?? reuseData[joinOperator.LeftOperation.Id];
+            var rightDataList = dataStorage[joinOperator.RightOperation.Id] ?? reuseData[joinOperator.RightOperation.Id];
+            // A reversed join holds the foreign side on the left; the join fields are named from
+            // the join side, so the sides are put back first.
+            if (joinOperator.IsReversed)
+            {
+                var foreignDataList = leftDataList;
+                leftDataList = rightDataList;
+                rightDataList = foreignDataList;
+            }
+
+            selectLeftChildOnly = joinOperator.SelectLeftChildOnly;
+            allowNullValueInJoin = joinOperator.AllowJoinOnNull;
+            trimTime = !joinOperator.IgnoreFieldValueFormat && contextData.OtherSetting != null && contextData.OtherSetting.TrimTimeInJoinsValue;
+            GroupAggregatedFields(joinOperator);
+
+            var relationship = joinOperator.JoinRelationship;
+            var joinType = relationship?.JoinType ?? JoinType.Left;
+            if (joinType.Equals(JoinType.Cross, StringComparison.OrdinalIgnoreCase))
+            {
+                dataStorage[joinOperator.Id] = CrossJoin(leftDataList, rightDataList);
+                return;
+            }
+
+            FillJoinFields(joinOperator, leftDataList.FirstOrDefault(), rightDataList.FirstOrDefault());
+            // The single-field merge reads joinFields[0] only, so it is not used for several keys.
+            disableMergeJoin = joinFields.Count > 1;
+
+            List<IDictionary<string, object>> result;
+            if (relationship == null)
+            {
+                // Join fields given without a relationship keep every left row (master-detail).
+                result = MergeJoin(leftDataList, joinFields.Select(x => x.Key).ToList(), rightDataList, joinFields.Select(x => x.Value).ToList(), joinOperator.AllowJoinOnNull);
+            }
+            else if (joinType.Equals(JoinType.Left, StringComparison.OrdinalIgnoreCase))
+            {
+                result = LeftJoin(joinOperator, leftDataList, rightDataList);
+            }
+            else if (joinType.Equals(JoinType.Right, StringComparison.OrdinalIgnoreCase))
+            {
+                result = RightJoin(joinOperator, leftDataList, rightDataList);
+            }
+            else if (joinType.Equals(JoinType.Full, StringComparison.OrdinalIgnoreCase))
+            {
+                result = FullJoin(joinOperator, leftDataList, rightDataList);
+            }
+            else
+            {
+                result = InnerJoin(joinOperator, leftDataList, rightDataList);
+            }
+
+            dataStorage[joinOperator.Id] = result;
+        }
+
         private bool selectLeftChildOnly { get; set; }
 
         private bool allowNullValueInJoin { get; set; }

@@ -9,6 +9,7 @@ namespace MelsaLor.Framework.Constants
 
         // Culture set on the thread when no culture name is given.
         public const string DefaultCulture = "en-US";
+        public static readonly System.Globalization.CultureInfo DefaultCultureInfo = new System.Globalization.CultureInfo(DefaultCulture);
 
         // Message of the error thrown when no enum member carries a given Uid: {0} the Uid, {1} the enum type.
         public const string GetEnumExceptionMessage = "No member of {1} has the Uid {0}.";

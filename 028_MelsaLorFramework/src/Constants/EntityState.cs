@@ -18,6 +18,7 @@ namespace MelsaLor.Framework.Constants
         Active = None,
         Added = Insert,
         Deleted = Delete,
+        Removed = Delete,
         Modified = Update
     }
 }

@@ -13,6 +13,14 @@ namespace MelsaLor.Framework.Constants
     public static class FilterFieldOperator
     {
         /// <summary>
+        /// Whether the operator compares the field with another field or a special value.
+        /// </summary>
+        public static bool IsFieldComparisonGroup(Guid? operatorId)
+        {
+            return operatorId.HasValue && EnumExtensions.GetEnumFromUid<Enums.FilterOperator.FilterOperator>(operatorId.Value).IsFieldComparisonAndSpecialValue();
+        }
+
+        /// <summary>
         /// Shared mutable static list, so any caller's Add or Remove changes it for every later
         /// reader.
         /// </summary>

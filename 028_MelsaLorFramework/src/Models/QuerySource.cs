@@ -35,6 +35,23 @@ namespace MelsaLor.Framework.Models
 
         public string RealName;
 
+        /// <summary>The table or view name a unique name refers to.</summary>
+        public string TableViewName => Name;
+
+        /// <summary>
+        /// Display format of a value of the given data type: numbers get two decimals after the
+        /// given separator, other types none.
+        /// </summary>
+        public static string GetDefaultFormatString(string dataType, string decimalSeparator)
+        {
+            if (Constants.DataType.Numeric.Equals(dataType, StringComparison.OrdinalIgnoreCase)
+                || Constants.FieldDataTypes.DATA_TYPE_MONEY.Equals(dataType, StringComparison.OrdinalIgnoreCase))
+            {
+                return "#,##0" + decimalSeparator + "00";
+            }
+            return Constants.FieldDataTypes.DATA_TYPE_INT.Equals(dataType, StringComparison.OrdinalIgnoreCase) ? "#,##0" : string.Empty;
+        }
+
         public string Type
         {
             get { return type; }

@@ -83,6 +83,8 @@ namespace MelsaLor.Framework.Models
             Inaccessible = false;
         }
 
+        public string FieldName => Name;
+
         [EntityMember]
         public string Name
         {

@@ -61,6 +61,12 @@ namespace MelsaLor.Framework.Models
         public string ConnectionName { get { return _querySourceConnectionName == null ? null : _querySourceConnectionName.Trim(); } set { _querySourceConnectionName = value; } }
         public string QuerySourceAlias { get { return _querySourceAlias == null ? null : _querySourceAlias.Trim(); } set { _querySourceAlias = value; } }
         public string QuerySourceRelationshipAlias { get { return _querySourceRelationshipAlias == null ? null : _querySourceRelationshipAlias.Trim(); } set { _querySourceRelationshipAlias = value; } }
+        /// <summary>The field's id under the name the report adaptors use.</summary>
+        public Guid FieldId { get { return Id; } set { Id = value; } }
+        /// <summary>The database (category) and data source the field belongs to, as relationships name them.</summary>
+        public string DatabaseName => QuerySourceCategoryName;
+        public QuerySource QuerySource => new QuerySource { Id = QuerySourceId, Name = QuerySourceName };
+        public ComputedColumn ComputedColumn { get; set; } = new ComputedColumn();
         public string FieldAlias { get { return _fieldAlias == null ? null : _fieldAlias.Trim(); } set { _fieldAlias = value; } }
         /// <summary>
         /// Reads the raw fields, not the trimmed properties, so whitespace and nulls pass through.

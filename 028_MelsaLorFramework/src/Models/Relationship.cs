@@ -246,6 +246,13 @@ namespace MelsaLor.Framework.Models
         public string TempId { get; set; }
 
         public string AliasTempId { get; set; }
+
+        /// <summary>The table or view the alias stands for: the foreign data source.</summary>
+        public string TableViewName => ForeignQuerySourceName;
+
+        /// <summary>The left-hand (join) side of the relationship.</summary>
+        public string LhsVirtualDatabaseName => JoinDataSourceCategoryName;
+        public string LhsVirtualQuerySourceName => JoinQuerySourceName;
         private Guid _originalId;
         public Guid OriginalId
         {

@@ -65,6 +65,74 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
         {
             Replace(oldValue, newValue, (replacer, block) => replacer.ReplaceField(block, oldValue, newValue, settings));
         }
+        private static readonly Regex TermAndOperator = new Regex(@"([^+\-*/%(),{}\s]+)\s*([+\-*/%(),]?)");
+        private static readonly Regex FieldIdInTerm = new Regex(@"[\w\-]{32}(?=]?$)");
+
+        /// <summary>
+        /// Splits an expression into its terms, each with the operator that follows it (empty at
+        /// the end). A field term such as "[2].[id]" is keyed by its 32-character id; function
+        /// names and number literals are not terms. A term used twice keeps its first operator.
+        /// </summary>
+        public Dictionary<string, string> SplitTermsAndOperators(string expression)
+        {
+            var terms = new Dictionary<string, string>();
+            foreach (Match match in TermAndOperator.Matches(expression ?? string.Empty))
+            {
+                var term = match.Groups[1].Value;
+                var followingOperator = match.Groups[2].Value;
+                if (followingOperator == "(" || decimal.TryParse(term, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out _))
+                {
+                    continue;
+                }
+                var fieldId = FieldIdInTerm.Match(term);
+                var key = fieldId.Success ? fieldId.Value : term;
+                if (!terms.ContainsKey(key))
+                {
+                    terms.Add(key, followingOperator);
+                }
+            }
+            return terms;
+        }
+
+        /// <summary>
+        /// Returns the values the expression's terms stand for: the unique name (or, without
+        /// data-source formatting, the name) of each field whose id is a term, and, with
+        /// includeLiterals, each number literal written with the given format and culture.
+        /// </summary>
+        public List<string> Replace(string expression, List<Models.QuerySourceFieldInfo> fields, System.Globalization.CultureInfo culture, string format, bool includeLiterals, bool dataSourceFormatting = false)
+        {
+            var values = new List<string>();
+            foreach (Match match in TermAndOperator.Matches(expression ?? string.Empty))
+            {
+                var term = match.Groups[1].Value;
+                if (match.Groups[2].Value == "(") continue;
+                if (decimal.TryParse(term, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var number))
+                {
+                    if (includeLiterals) values.Add(number.ToString(string.IsNullOrEmpty(format) ? null : format, culture));
+                    continue;
+                }
+                var fieldId = FieldIdInTerm.Match(term);
+                var field = fieldId.Success ? fields?.FirstOrDefault(f => f.FieldId.ToString("N").Equals(fieldId.Value, StringComparison.OrdinalIgnoreCase)) : null;
+                if (field != null) values.Add(dataSourceFormatting ? field.FieldUniqueName : field.Name);
+            }
+            return values;
+        }
+
+        /// <summary>
+        /// Reads an amount written in the given culture (currency symbol, group and decimal
+        /// separators) and returns it in invariant form; canParse tells whether it was one. Any
+        /// other expression, or an empty culture name, comes back unchanged.
+        /// </summary>
+        public static string ReplaceCurrencyDecimalSeparator(string expression, string cultureName, out bool canParse)
+        {
+            canParse = false;
+            if (string.IsNullOrEmpty(cultureName) || string.IsNullOrWhiteSpace(expression)) return expression;
+
+            var culture = new System.Globalization.CultureInfo(cultureName);
+            canParse = decimal.TryParse(expression.Trim(), System.Globalization.NumberStyles.Currency, culture, out var amount);
+            return canParse ? amount.ToString(System.Globalization.CultureInfo.InvariantCulture) : expression;
+        }
+
         private void Replace(string oldValue, string newValue, Func<BlockReplacer, string, string> func)
         {
             // Quoted spans are found again on every call, because earlier replacements may have

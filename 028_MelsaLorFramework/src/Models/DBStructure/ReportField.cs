@@ -108,6 +108,21 @@ namespace MelsaLor.Framework.Models.DBStructure
         }
 
         public Guid FieldId { get; set; }
+
+        /// <summary>
+        /// The field as it reads inside an aggregated expression: "FUNCTION(unique name)" when it
+        /// carries a function, else its unique name.
+        /// </summary>
+        public static string ConvertToFunctionExpression(ReportField field)
+        {
+            return string.IsNullOrEmpty(field.Function) ? field.FieldUniqueName : $"{field.Function}({field.FieldUniqueName})";
+        }
+
+        public static string ConvertToFunctionExpression(QuerySourceFieldInfo field)
+        {
+            return field.FieldUniqueName;
+        }
+
         public string FieldUniqueName { get; set; }
         /// <summary>
         /// Several string properties store the raw value but return it trimmed, or null when unset.

@@ -13,6 +13,9 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         {
         }
 
+        public System.Guid ConnectionId { get; set; }
+        public string ConnectionName { get; set; }
+
         public List<string> QuerySourceNames
         {
             get { return _querySourceNames; }

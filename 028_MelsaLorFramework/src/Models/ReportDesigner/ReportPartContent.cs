@@ -53,6 +53,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         }
 
         public string SelectedMetric { get; set; }
+        public string ReportPartParsedHTML { get; set; }
 
         public KeyValue Settings
         {

@@ -13,6 +13,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         {
         }
 
+        /// <summary>Culture name the part's content was written in; empty means the default culture.</summary>
+        public string ContentCulture { get; set; }
+        /// <summary>Data type of the part's aggregated value.</summary>
+        public string FieldType { get; set; }
+
         #region Abstract Impementation
 
         public ReportPartContent ReportPartContent

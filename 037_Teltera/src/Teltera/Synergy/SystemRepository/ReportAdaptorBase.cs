@@ -71,11 +71,11 @@ namespace Teltera.Synergy.SystemRepository
             // list empty, so the result is empty.
             if (fieldType == ExpressionFieldType.Calculated && calculatedFields != null && calculatedFields.Any())
             {
-                calculatedFields.ForEach(cf => fieldsIds.Add(cf));
+                calculatedFields.ForEach(cf => fieldsIds.Add(new ReportField(cf)));
             }
             else if (fieldType == ExpressionFieldType.ReportParameter && reportPart.Any())
             {
-                reportPart.ForEach(rp => fieldsIds.Add(rp));
+                reportPart.ForEach(rp => fieldsIds.AddRange(rp.ReportPartContent.GetAllFields()));
             }
             else if (fieldType == ExpressionFieldType.Where)
             {
@@ -107,7 +107,7 @@ namespace Teltera.Synergy.SystemRepository
                 // deserialized and stored back on the report.
                 report.ReportRelationship = report.ReportRelationship != null && report.ReportRelationship.Any() ? report.ReportRelationship : JsonConvert.DeserializeObject<List<Relationship>>(report.Relationships);
                 // Only relationships that have an alias and are not marked Removed take part.
-                var aliasedRelationship = report.ReportRelationship.Where(x => !string.IsNullOrEmpty(x.Alias) && x.State != ObjectState.Removed);
+                var aliasedRelationship = report.ReportRelationship.Where(x => !string.IsNullOrEmpty(x.Alias) && x.State != EntityState.Removed);
                 if (aliasedRelationship != null)
                 {
                     if (aliasedRelationship.Any())
@@ -138,7 +138,7 @@ namespace Teltera.Synergy.SystemRepository
             return fieldInfos;
         }
 
-        public void ConvertFieldInAggregatedExpressionToUniqueName(ReportDefinition report, bool convertToRealName)
+        public void ConvertFieldInAggregatedExpressionToUniqueName(ReportDefinition report, bool convertToRealName = false)
         {
             var groupBySummaryFields = report.GetAllFields().Where(x => !string.IsNullOrWhiteSpace(x.FieldFunctionExpression)).ToList();
             // This local list hides the class-level fields dictionary for the rest of the method.

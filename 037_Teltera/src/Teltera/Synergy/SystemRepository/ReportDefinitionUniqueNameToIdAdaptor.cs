@@ -427,7 +427,7 @@ namespace Teltera.Synergy.SystemRepository
             // no category with this id.
             Connection connection = connections.First(c => c.Id == connId);
 
-            QuerySourceCategory category = connection.DBSource.QuerySources.First(c => c.CategoryId == categoryId);
+            QuerySourceCategory category = connection.DBSource.QuerySources.First(c => c.Id == categoryId);
 
             QuerySource retVal = category.QuerySources.FirstOrDefault(q => q.TableViewName == qsName);
 
@@ -616,7 +616,7 @@ namespace Teltera.Synergy.SystemRepository
             RestoreFormSpecialTag(ref html, FormSpecialTag.FormSpecialTags);
 
             // The older tag set is replaced without being restored.
-            ReplaceFormSpecialTag(ref html, FormSpecialTag.OldReportSpecialTags, ignoreUpdateProperties: true);
+            ReplaceFormSpecialTag(ref html, FormSpecialTag.OldReportSpecialTags);
 
             return html;
         }

@@ -7,6 +7,23 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators.DateTimeGener
 {
     public class QuarterBase
     {
+        /// <summary>
+        /// The filter for a relative quarter period: the current quarter's bounds are moved by
+        /// whole quarters (three months) to the period's first and last quarter.
+        /// </summary>
+        protected Func<IDictionary<string, object>, bool> QuarterCommon(FilterValueDescriptions filterValue, MetaSqlFilterOperator typeFilter, string fieldName, List<DateTimePeriod> periods)
+        {
+            switch (filterValue)
+            {
+                case FilterValueDescriptions.Current_Calendar_And_Next_Quarter: return QuarterCommon(0, 3, fieldName, periods);
+                case FilterValueDescriptions.Current_And_Previous_Calendar_Quarter: return QuarterCommon(-3, 0, fieldName, periods);
+                case FilterValueDescriptions.Next_Calendar_Quarter: return QuarterCommon(3, 3, fieldName, periods);
+                case FilterValueDescriptions.Previous_Calendar_Quarter: return QuarterCommon(-3, -3, fieldName, periods);
+                case FilterValueDescriptions.Current_Calendar_And_Next_3_Quarters: return QuarterCommon(0, 9, fieldName, periods);
+                default: return QuarterCommon(0, 0, fieldName, periods);
+            }
+        }
+
         protected Func<IDictionary<string, object>, bool> QuarterCommon(int fromIncrement, int toIncrement, string fieldName, List<DateTimePeriod> periods)
         {
             // Both bounds are strict, so the current period is not found when the current time
