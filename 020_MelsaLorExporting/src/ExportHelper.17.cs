@@ -207,7 +207,8 @@ namespace MelsaLor.Exporting
                             TextFormatRowTotal = GetStringValue(total, "rowTotal"),
                             TextFormatEvenTotal = GetStringValue(total, "evenTotal"),
                             TextFormatGrandTotal = GetStringValue(total, "grandTotal"),
-                            IsSideBySide = e.IsSideBySide
+                            IsSideBySide = e.IsSideBySide,
+                            Visible = e.IsVisible()
                         },
                         GetDataIntancee(properties[ReportElementPropertyKeyConstants.DATA_INSTANCE])
                         );

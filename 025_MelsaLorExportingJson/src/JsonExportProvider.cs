@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using MelsaLor.Exporting;
-using MelsaLor.Exporting.Helpers;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Exporting;

@@ -9,6 +9,12 @@ namespace MelsaLor.Framework.Constants
 
         // Culture set on the thread when no culture name is given.
         public const string DefaultCulture = "en-US";
+
+        /// <summary>Keys of a report part's visualization properties.</summary>
+        public static class VisualizationProperty
+        {
+            public const string GridDisplayType = "gridDisplayType";
+        }
         public static readonly System.Globalization.CultureInfo DefaultCultureInfo = new System.Globalization.CultureInfo(DefaultCulture);
 
         // Message of the error thrown when no enum member carries a given Uid: {0} the Uid, {1} the enum type.

@@ -13,6 +13,11 @@ namespace MelsaLor.Framework.Constants
         Xml = 6, // Xml file
         Pdf = 7, // Pdf file
         Query = 8, // Query
-        Definition = 9 // Report definition to xml
+        Definition = 9, // Report definition to xml
+        FreeFormText = 10, // Free-form text part, which data exports skip
+        // The same types under the names the exporters' metadata uses.
+        HTML = Html,
+        XML = Xml,
+        DEFINITION = Definition
     }
 }
