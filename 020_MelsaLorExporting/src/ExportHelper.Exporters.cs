@@ -33,5 +33,40 @@ namespace MelsaLor.Exporting
             }
             return FormatDataType(value, fieldStyle?.TextFormat);
         }
+
+        /// <summary>
+        /// The record's value in the column that columnMap gives for the key; null when the key or
+        /// the column is missing, unless throwIfMissing is set.
+        /// </summary>
+        public static object GetValue(string key, IDictionary<string, object> record, Dictionary<string, string> columnMap, bool throwIfMissing)
+        {
+            if (key != null && columnMap.TryGetValue(key, out var column) && record.ContainsKey(column))
+            {
+                return record[column];
+            }
+            if (throwIfMissing)
+            {
+                throw new KeyNotFoundException(key);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The record's value in the column, or null when the record has no such column.
+        /// </summary>
+        public static object GetValue(IDictionary<string, object> record, string column)
+        {
+            return record.TryGetValue(column, out var value) ? value : null;
+        }
+
+        /// <summary>
+        /// A value as text exports write it: null as empty text, otherwise formatted by the
+        /// field's style (FormatData) with the percent value its alternate texts may use.
+        /// </summary>
+        public static string FormatValue(object value, FieldStyle fieldStyle, object percentValue)
+        {
+            var text = GetValueAsString(value);
+            return IsNullValue(text) ? string.Empty : FormatData(text, fieldStyle, percentValue);
+        }
     }
 }
