@@ -15,6 +15,16 @@ namespace VelreLor.Accounting
 		private const int CUSTOM_LIST_SIZE = 4096;
 
 		/// <summary>
+		/// Term codes whose names, in brackets (with an F suffix for the capitalised form), ReplaceCustomDescriptions replaces.
+		/// </summary>
+		public enum TermCode
+		{
+			Job,
+			Extra,
+			CostCode
+		}
+
+		/// <summary>
 		/// Replaces the bracketed field codes in source with their custom descriptions; the result has room for twice the source plus a margin.
 		/// </summary>
 		public static string ReplaceCustomDescriptions(string source)

@@ -20,7 +20,9 @@ public class ARMasterDefs
         AdjustReceivables,
         EnterInvoices,
         AgeBalances,
-        BillRetainage
+        BillRetainage,
+        // The journal of the AR transaction file's general record, which cash receipt transactions are written under.
+        ARTGeneral
     }
 
     public const int ProcessingControlsHeaderNum = 1;

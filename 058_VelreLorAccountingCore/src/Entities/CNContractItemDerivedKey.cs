@@ -20,4 +20,12 @@ namespace VelreLor.AccountingCore.Entities
         /// </summary>
         public String ContractItem { get; set; }
     }
+
+    /// <summary>
+    /// Index numbers of the derived contract item record.
+    /// </summary>
+    public enum CNContractItemDerivedKeyNums
+    {
+        PrimaryKey = 0,
+    }
 }

@@ -220,4 +220,28 @@ namespace VelreLor.AccountingCore.Entities
         public override string Notes { get; set; }
         #endregion Properties
     }
+
+	/// <summary>
+	/// Index numbers of the change request record (CE) in the project data file, named by their fields; the same numbers PJChangeRequestDataMapper reads by.
+	/// </summary>
+	public enum PJDCRHeaderKeyNum {
+		PJDCRHeaderKeyByCEID = 0,
+		PJDCRHeaderKeyByCEJOBIDCESORTNCESEQ = 31,
+		PJDCRHeaderKeyByCEJOBIDCERFCCESORTNCESEQ = 32,
+		PJDCRHeaderKeyByCEJOBIDCESRCCESRCNMCESORTNCESEQ = 33,
+		PJDCRHeaderKeyByCEJOBIDCESSCESORTNCESEQ = 34,
+		PJDCRHeaderKeyByCEJOBCESORTNCESEQ = 41,
+		PJDCRHeaderKeyByCECOIDCEID = 46,
+		PJDCRHeaderKeyByCEJOBCEID = 47,
+		PJDCRHeaderKeyByCEJOBIDCEID = 48,
+		PJDCRHeaderKeyByCEJOBIDCENUMCEID = 53,
+		PJDCRHeaderKeyByCEJOBIDCESEQ = 54,
+		PJDCRHeaderKeyByCEJOBIDCESORTNCEID = 56,
+		PJDCRHeaderKeyByCEJOBIDCESTATCESORTNCESEQ = 57,
+		PJDCRHeaderKeyByCESTATCEJOBIDCESORTNCESEQ = 58,
+		PJDCRHeaderKeyByCEJOBIDCECOIDCESORTNCESEQ = 62,
+		PJDCRHeaderKeyByCEJOBIDCERFIIDCESORTNCEID = 64,
+		PJDCRHeaderKeyByCERWID = 91,
+		PJDCRHeaderKeyByCERWVR = 92,
+	}
 }

@@ -7,6 +7,51 @@ namespace VelreLor.AccountingCore.Entities {
 	/// </summary>
 	public class PJCommitmentCoDetail : EntityBase<PJCommitmentCoDetailKey> {
 
+		/// <summary>
+		/// Field codes of the detail record, by property name (the data mapper's switch labels and key fields).
+		/// </summary>
+		public static class FieldProperty {
+			public const string CommitmentCODetailIndx = "CCDID";
+			public const string CommitmentCOIndex = "CCDCCID";
+			public const string Description = "CCDDESC";
+			public const string Units = "CCDUNIT";
+			public const string UnitCost = "CCDUNCT";
+			public const string UnitDescription = "CCDUNTD";
+			public const string TaxGroup = "CCDTAXG";
+			public const string PreTaxAmount = "CCDPTAX";
+			public const string Tax = "CCDTAX";
+			public const string Amount = "CCDAMT";
+			public const string JobIndex = "CCDJID";
+			public const string Job = "CCDJOB";
+			public const string Extra = "CCDEXTR";
+			public const string CostCode = "CCDCTCD";
+			public const string Category = "CCDCAT";
+			public const string ReferenceNo = "CCDREF";
+			public const string PriceDate = "CCDPRDT";
+			public const string SourceType = "CCDSRC";
+			public const string SourceNumber = "CCDSRCN";
+			public const string Reason = "CCDREAS";
+			public const string BackCharge = "CCDMCB";
+			public const string MiscText = "CCDMTXT";
+			public const string MiscDate = "CCDMDAT";
+			public const string MiscList = "CCDMLST";
+			public const string MiscAmount = "CCDMAMT";
+			public const string CommitmentItemIndex = "CCDCIID";
+			public const string Commitment = "CCDC";
+			public const string CommitmentItem = "CCDCI";
+			public const string ChangeOrderIndex = "CCDCOID";
+			public const string ChangeRequestIndex = "CCDCRID";
+			public const string ChangeRequestDetlIndex = "CCDCDID";
+			public const string LastUsedNonCostedTax = "CCDLNCT";
+			public const string UserPreTaxAmount = "CCDUPTA";
+			public const string UserAmount = "CCDUAMT";
+			public const string Row_ID = "CCDRWID";
+			public const string Row_Version = "CCDRWVR";
+			public const string OperatorStamp = "CCDOSTP";
+			public const string DateTimeStamp = "CCDDSTP";
+			public const string TimeStamp = "CCDTSTP";
+		}
+
 		#region Public Properties
 
 		/// <summary>

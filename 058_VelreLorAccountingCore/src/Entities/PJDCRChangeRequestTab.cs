@@ -26,6 +26,31 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class PJDCRChangeRequestTab : EntityBaseNotesAndAttachments<PJDCRChangeRequestTabKey>
     {
+        /// <summary>
+        /// Index numbers of the change request record (CE) in the project data file.
+        /// </summary>
+        public enum KeyNum
+        {
+            CEIDX = 0,
+            Parent_IDX = 31,
+            Needing_Revenue_Status_IDX = 32,
+            Source_Type_IDX = 33,
+            Status_IDX = 34,
+            Parent_Alternate = 41,
+            Change_Order_Tab_IDX = 46,
+            Job_Alt = 47,
+            Jobid_Alt = 48,
+            CENUM_IDX = 53,
+            Jobid_Seq_Alt = 54,
+            Parent_IDN = 56,
+            Parent_Status_Alternate_IDX = 57,
+            Status_Alternate_IDX = 58,
+            Change_Order_IDX = 62,
+            ChangeRequestTypeIndex = 64,
+            CERWID_Index = 91,
+            CERWVR_Index = 92,
+        }
+
         #region Fields And Properties
         private PJDCRChangeRequestTabData _data;
 

@@ -10,6 +10,17 @@ namespace VelreLor.AccountingCore.Entities
     {
         #region Fields And Properties
         public double Commitment_CO_Detail_Index { get; set; }	
+
+        // Index numbers of the commitment change order detail record (the same as PJCommitmentCoDetailDataMapper's).
+        public const int PK = 0;
+        public const int CommitmentItem = 67;
+        public const int CRSKey = 68;
+        public const int CQKey = 69;
+        public const int CCKey = 70;
+        public const int JCECKey = 71;
+        public const int COKey = 72;
+        public const int RowIDIndex = 105;
+        public const int RowVersionIndex = 106;
         #endregion
 
         #region Constructors

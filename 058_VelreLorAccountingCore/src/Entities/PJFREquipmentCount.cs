@@ -90,4 +90,15 @@ namespace VelreLor.AccountingCore.Entities {
 		public double Equipment_Index { get; set; }
 	}
 
+
+	/// <summary>
+	/// Index numbers of the equipment record in the field report data file (between the field report's and the event record's numbers).
+	/// </summary>
+	public enum PJFREquipmentCountKeyNum {
+		PJFREquipmentCountKeyByEQID = 0,
+		PJFREquipmentCountKeyByEQFRIDEQDSTMPEQTSTMP = 6,
+		PJFREquipmentCountKeyByEQFRIDEQID = 20,
+		PJFREquipmentCountKeyByEQRWID = 34,
+		PJFREquipmentCountKeyByEQRWVR = 35,
+	}
 }

@@ -19,6 +19,16 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class PRSPay : EntityBase<PRSPayKey>
     {
+        /// <summary>
+        /// Index numbers of the pay record (record 1 of SYSTEM.PRS, whose row keys follow the file's two per record number).
+        /// </summary>
+        public enum Keys
+        {
+            PRSPayID = 0,
+            RowID = 2,
+            RowVersion = 3,
+        }
+
         private PRSPayData _data;
         
         /// <summary>

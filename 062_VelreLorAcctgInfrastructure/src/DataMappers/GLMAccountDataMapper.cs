@@ -680,10 +680,9 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						dataInstance.Account_Title = (string)value;
 						break;
 					case "ATYPE":
-						// Small integer fields arrive boxed as short. The value is unboxed to
-						// short first and then widened to int. A direct cast to int of a boxed
-						// short throws InvalidCastException.
-						dataInstance.Account_Type = (int)(short)value;
+						// Small integer fields arrive boxed as short; a cast to any other type
+						// throws InvalidCastException.
+						dataInstance.Account_Type = (short)value;
 						break;
 					case "ABGTS":
 						dataInstance.Store_Budgets = (bool)value;
@@ -701,20 +700,19 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						dataInstance.Summarize_Activity_Ledger = (bool)value;
 						break;
 					case "AICSTS":
-						// The value must be unboxed to short first, for the same reason as the
-						// account type field.
-						dataInstance.Intercompany_Status = (int)(short)value;
+						// The value arrives boxed as short, as for the account type field.
+						dataInstance.Intercompany_Status = (short)value;
 						break;
 					case "AOWNACT":
 						dataInstance.Owners_Account = (string)value;
 						break;
 					case "ACTLTY":
-						// The value is unboxed as short and then widened to int.
-						dataInstance.Control_Account_Type = (int)(short)value;
+						// The value is unboxed as short.
+						dataInstance.Control_Account_Type = (short)value;
 						break;
 					case "AWRNLV":
-						// The value is unboxed as short and then widened to int.
-						dataInstance.Warning_Level = (int)(short)value;
+						// The value is unboxed as short.
+						dataInstance.Warning_Level = (short)value;
 						break;
 					case "AFSCPCT":
 					{

@@ -12,6 +12,16 @@ namespace VelreLor.AccountingCore.Enums.JC
         Subcontract,
         Equipment,
         Overhead,
-        Other
+        Other,
+        // The amount codes as JCTransactionDataMapper reads them from TATYPE (and writes them back as numbers).
+        Cost = 1,
+        Management = 2,
+        Billing = 3,
+        Quantity = 4,
+        Revenue = 5,
+        Pricing = 6,
+        Invoicing = 7,
+        // JCTransactionRepository's name for code 7.
+        Units = 7,
     }
 }
