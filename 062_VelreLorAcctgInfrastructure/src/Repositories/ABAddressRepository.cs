@@ -2,8 +2,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 {
 	using System;
 	using Sage.Data.CRE;
-	using CRE300.AccountingCore.Entities;
-	using CRE300.AccountingCore.Interfaces;
+	using VelreLor.AccountingCore.Entities;
+	using VelreLor.AccountingCore.Interfaces;
 	using VelreLor.AcctgInfrastructure.DataMappers;
 
 	public class ABAddressRepository : EnhancedRepositoryBase<ABAddress, ABAddressKey>, IABAddressRepository

@@ -103,7 +103,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 var ABCompanyTradeRec = new GenericRecord<ABCompanyTrade>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new ABCompanyTrade { PrimaryKey = key } };
                 // The row is locked while it is checked, so it cannot change between the check and
                 // the delete; a key that does not exist is ignored without error.
-                if (ABCompanyTradeRec.Exists(lockForUpdate: true))
+                if (ABCompanyTradeRec.Exists(doLock: true))
                     ABCompanyTradeRec.Delete();
             }
         }
@@ -120,7 +120,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             var ABCompanyTradeRec = new GenericRecord<ABCompanyTrade>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new ABCompanyTrade { PrimaryKey = entity.PrimaryKey } };
             // The stored row is read and locked before the comparisons, so no other writer can
             // slip in between the check and the write.
-            if (ABCompanyTradeRec.FetchEQ(lockForUpdate: true))
+            if (ABCompanyTradeRec.FetchEQ(doLock: true))
             {
                 // Optimistic concurrency: a different timestamp means someone saved the row after
                 // this entity was read. The lock is released before throwing so the row is not
@@ -320,6 +320,11 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             }
         }
         #endregion
+
+        public string GetFieldNameForProperty(string propertyName)
+        {
+            return DataMapper.GetFieldMapping(propertyName);
+        }
 
         /// <summary>
         /// Gets the data mapper.

@@ -200,7 +200,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                                                 DataMapper) { Data = new ABGroupMember { PrimaryKey = entity.PrimaryKey } };
             // The record is locked while the stored DateTimeStamp and Row_ID are checked against
             // the entity, so a conflict found here leaves the stored record unchanged.
-            if (ABGroupMemberRec.FetchEQ(lockRecord: true))
+            if (ABGroupMemberRec.FetchEQ(doLock: true))
             {
                 // A differing DateTimeStamp means the record was changed since the caller loaded
                 // it; locks are released before throwing so the record is not left locked.

@@ -322,6 +322,11 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             }
         }
 		
+        public string GetFieldNameForProperty(string propertyName)
+        {
+            return DataMapper.GetFieldMapping(propertyName);
+        }
+
         /// <summary>
         /// Created lazily on first use. It is given GetFieldDef so it can look up field definitions
         /// through this repository's cache.

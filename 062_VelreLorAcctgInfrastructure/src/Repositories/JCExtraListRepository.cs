@@ -94,7 +94,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
                 // The record is locked by the fetch before deletion; a missing key deletes nothing
                 // and raises no error.
-                if (record.FetchEQ(lockRecord: true))
+                if (record.FetchEQ(doLock: true))
                 {
                     record.Delete();
                 }

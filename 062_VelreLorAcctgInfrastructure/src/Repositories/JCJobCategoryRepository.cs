@@ -85,7 +85,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 };
 
                 // Locks the record before deleting it; an absent key is silently ignored.
-                if (record.FetchEQ(lockRecord: true)) {
+                if (record.FetchEQ(doLock: true)) {
                     record.Delete();
                 }
             }
@@ -104,7 +104,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     }
                 };
 
-                if (record.FetchEQ(lockRecord: true)) {
+                if (record.FetchEQ(doLock: true)) {
                     // A differing timestamp means someone changed the record since it was read.
                     if (record.Data.DateTimeStamp.Equals(entity.DateTimeStamp)) {
                         record.Data = entity;

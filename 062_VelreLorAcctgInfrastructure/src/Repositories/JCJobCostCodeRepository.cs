@@ -85,7 +85,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 };
 
                 // Locks the record before deleting it; an absent key is silently ignored.
-                if (record.FetchEQ(lockRecord: true)) {
+                if (record.FetchEQ(doLock: true)) {
                     record.Delete();
                 }
             }
@@ -103,7 +103,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     }
                 };
 
-                if (record.FetchEQ(lockRecord: true)) {
+                if (record.FetchEQ(doLock: true)) {
                     // A differing timestamp means the record changed after the caller read it.
                     if (record.Data.DateTimeStamp.Equals(entity.DateTimeStamp)) {
                         record.Data = entity;

@@ -4,6 +4,7 @@ using VelreLor.AcctgInfrastructure.DataMappers;
 
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Repositories;
+using VelreLor.AccountingCore.Interfaces;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using System.Collections;

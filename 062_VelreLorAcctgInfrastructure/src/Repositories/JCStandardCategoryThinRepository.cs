@@ -117,7 +117,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 };
                 // The record is locked while checking it exists, so it can't change between the
                 // check and the delete; a missing key does nothing.
-                if (info.Exists(lockRecord: true))
+                if (info.Exists(doLock: true))
                 {
                     info.Delete();
                 }
@@ -130,7 +130,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             {
                 Data = new JCStandardCategoryThin {PrimaryKey = entity.PrimaryKey}
             };
-            if (info.FetchEQ(lockRecord: true))
+            if (info.FetchEQ(doLock: true))
             {
                 // Optimistic concurrency: the stored stamp must match the one the caller read, or
                 // another edit happened in between and this one is rejected.

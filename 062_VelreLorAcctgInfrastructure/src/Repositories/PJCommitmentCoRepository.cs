@@ -42,7 +42,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 				var newData = new GenericRecord<PJCommitmentCo>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJCommitmentCo { CommitmentCOIndex = key } };
 
 				//Retrieve data
-				if (newData.FetchEQ(readLocking: false))
+				if (newData.FetchEQ(doLock: false))
 				{
 					// Entities that are read are stamped with this repository's name, so that
 					// later saves can be routed back here.
@@ -67,7 +67,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 				var entity = new GenericRecord<PJCommitmentCo>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJCommitmentCo { CommitmentCOIndex = key } };
 
 				//Retrieve data
-				if (entity.FetchEQ(readLocking: true))
+				if (entity.FetchEQ(doLock: true))
 					entity.Delete();
 			}
 		}
@@ -168,7 +168,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 			if (_fileNum == 0) return false;
 			var data = new GenericRecord<PJCommitmentCo>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJCommitmentCo { PrimaryKey = key } };
 
-			return data.Exists(readLocking: false);
+			return data.Exists(doLock: false);
 		}
 
 		/// <summary>
@@ -184,7 +184,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 				var newData = new GenericRecord<PJCommitmentCo>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJCommitmentCo { PrimaryKey = key } };
 
 				//Retrieve data
-				if (newData.FetchEQ(readLocking: false))
+				if (newData.FetchEQ(doLock: false))
 				{
 					newData.Data.RepositoryQualifiedName = QName;                    
                     return newData.Data;
@@ -207,7 +207,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 			newData.Insert();
 			// The insert is confirmed by reading the record back by key; if the read fails, the
 			// add is treated as a conflict.
-			if (!newData.FetchEQ(readLocking: false))
+			if (!newData.FetchEQ(doLock: false))
 				throw new DataException(String.Format("Data Conflict: PJCommitmentCo could not be added."));
 		}
 
@@ -223,7 +223,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 				var entity = new GenericRecord<PJCommitmentCo>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJCommitmentCo { PrimaryKey = key } };
 
 				//Retrieve data
-				if (entity.Exists(readLocking: true))
+				if (entity.Exists(doLock: true))
 					entity.Delete();
 			}
 		}
@@ -238,7 +238,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 			//Open data record
 			var newData = new GenericRecord<PJCommitmentCo>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJCommitmentCo { PrimaryKey = entity.PrimaryKey } };
 			//Retrieve data
-			if (newData.FetchEQ(readLocking: true))
+			if (newData.FetchEQ(doLock: true))
 			{
 				// The stamp read under a lock must match the one the caller loaded; a mismatch
 				// means someone else saved in between, so the lock is released before throwing and
@@ -262,7 +262,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 				newData.Update();
 				// A re-read after the write refreshes the entity held by the record object; its
 				// result is not checked.
-				newData.FetchEQ(readLocking: false);
+				newData.FetchEQ(doLock: false);
 			}
 			else
 			{

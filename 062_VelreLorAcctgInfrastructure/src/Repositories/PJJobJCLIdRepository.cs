@@ -160,7 +160,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 };
                 // The lock is held until the delete. When no record matches, the call returns
                 // quietly.
-                if (rec.FetchEQ(lockRec: true))
+                if (rec.FetchEQ(doLock: true))
                 {
                     rec.Delete();
 
@@ -181,7 +181,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 };
                 // The current record is locked before its timestamp is compared, so no other
                 // writer can slip in between the check and the write.
-                if (rec.FetchEQ(lockRec: true))
+                if (rec.FetchEQ(doLock: true))
                 {
                     //have to check for data conflict
                     bool hasDataConflict = !rec.Data.DateTimeStamp.Equals(entity.DateTimeStamp);
@@ -196,7 +196,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                         rec.Update();
 
                         //Retrieve the updated record to get new timestamp value
-                        rec.FetchEQ(lockRec: false);
+                        rec.FetchEQ(doLock: false);
                     }
                     else //Data Conflict occurs
                     {

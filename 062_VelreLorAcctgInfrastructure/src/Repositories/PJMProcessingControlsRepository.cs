@@ -116,7 +116,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                       };
             
 
-            if (gh2.FetchCurrent(lockRec: true))
+            if (gh2.FetchCurrent(doLock: true))
             {
                 int currNum;
                 // An int overflows past int.MaxValue, because the increment runs unchecked.

@@ -120,7 +120,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                   gh2.Update();
 
                   //since its a header, replace the current value 
-                  gh2.FetchCurrent(lockRec: false);
+                  gh2.FetchCurrent(doLock: false);
                }
                else //Data Conflict occurs
                {

@@ -93,7 +93,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
             // Locks the header so two callers cannot read the same value and hand out the same
             // batch number.
-            bool found = record.FetchCurrent(lockit: true);
+            bool found = record.FetchCurrent(doLock: true);
             if (found)
             {
 

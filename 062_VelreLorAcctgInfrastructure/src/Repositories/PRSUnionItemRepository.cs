@@ -22,6 +22,11 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         {
         }
         private PRSUnionItemDataMapper _dataMapper;
+        public string GetFieldNameForProperty(string propertyName)
+        {
+            return DataMapper.GetFieldMapping(propertyName);
+        }
+
         /// <summary>
         /// Created on first use and handed GetFieldDef, so the mapper reads field layouts through
         /// this repository's cache.
@@ -117,7 +122,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             var accessor = new GenericRecord<PRSUnionItem>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PRSUnionItem { PrimaryKey = key } };
             // Checks for the record in update mode so it is locked before the delete; a missing
             // key is ignored.
-            if (accessor.Exists(updateMode: true)) accessor.Delete();
+            if (accessor.Exists(doLock: true)) accessor.Delete();
         }
 
         public override void Update(PRSUnionItem entity)
@@ -125,7 +130,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             if (_fileNum == 0) return;
             var accessor = new GenericRecord<PRSUnionItem>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PRSUnionItem { PrimaryKey = entity.PrimaryKey } };
             // Fetches with a lock so the stored record can be checked before it is overwritten.
-            if (accessor.FetchEQ(updateMode: true))
+            if (accessor.FetchEQ(doLock: true))
             {
                 // Optimistic concurrency: if another writer saved the record after this entity was
                 // read, the timestamp differs. Locks are released and the stored record is

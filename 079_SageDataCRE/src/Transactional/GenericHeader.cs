@@ -44,7 +44,7 @@ namespace Sage.Data.CRE.Transactional
 			get{ return this._header.Dictionary;}
 		}
 
-		public bool FetchCurrent(bool doLock)
+		public bool FetchCurrent(bool doLock = false)
 		{
 			// Mapped fields are copied into Data only when the fetch succeeds; on failure Data
 			// keeps its earlier values.

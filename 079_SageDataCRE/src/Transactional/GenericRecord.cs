@@ -9,7 +9,7 @@ namespace Sage.Data.CRE.Transactional
 	/// <summary>
 	/// Wraps a XioRecord object with the Sage.Data.CRE.Transactional abstraction.
 	/// </summary>
-	public class GenericRecord<T> : IVirtualGenericRecord
+	public class GenericRecord<T> : IVirtualGenericRecord, IDisposable
 	{
 		/// <summary>
 		/// Builds its own field dictionary for the file number and passes the same dictionary to
@@ -110,7 +110,7 @@ namespace Sage.Data.CRE.Transactional
 			return _record.GetRLSStatus();
 		}
 
-		public bool FetchCurrent(int keyNum, bool doLock)
+		public bool FetchCurrent(int keyNum = 0, bool doLock = false)
 		{
 			bool fetched = _record.FetchCurrent(keyNum, doLock);
 			if (fetched)
@@ -118,6 +118,19 @@ namespace Sage.Data.CRE.Transactional
 				RetrieveFieldData();
 			}
 			return fetched;
+		}
+
+		// The repositories' short forms: the primary key (0), with or without a lock.
+		public bool FetchCurrent(bool doLock) => FetchCurrent(0, doLock);
+		public bool FetchEQ(bool doLock) => FetchEQ(0, doLock);
+		public bool Exists(bool doLock) => Exists(0, doLock);
+
+		/// <summary>
+		/// The record holds no handle of its own (the data folder and the dictionary own theirs): disposing drops the record buffer.
+		/// </summary>
+		public void Dispose()
+		{
+			_record = null;
 		}
 
 		/// <summary>
@@ -133,7 +146,7 @@ namespace Sage.Data.CRE.Transactional
 		/// Key fields are copied from Data into the buffer first, so Data must hold the search key
 		/// before calling; the mapped object is refreshed only when a record is found.
 		/// </summary>
-		public bool FetchEQ(int keyNum, bool doLock)
+		public bool FetchEQ(int keyNum = 0, bool doLock = false)
 		{
 			PutKeyFields(keyNum);
 			bool fetched = _record.FetchEQ(keyNum, doLock);
@@ -148,13 +161,13 @@ namespace Sage.Data.CRE.Transactional
 		/// Same key lookup as FetchEQ but leaves Data untouched, so it only reports whether the key
 		/// exists.
 		/// </summary>
-		public bool Exists(int keyNum, bool doLock)
+		public bool Exists(int keyNum = 0, bool doLock = false)
 		{
 			PutKeyFields(keyNum);
 			return _record.FetchEQ(keyNum, doLock);
 		}
 
-		public bool FetchFirst(int keyNum, bool doLock)
+		public bool FetchFirst(int keyNum = 0, bool doLock = false)
 		{
 			bool fetched = _record.FetchFirst(keyNum, doLock);
 			if (fetched)
@@ -164,7 +177,7 @@ namespace Sage.Data.CRE.Transactional
 			return fetched;
 		}
 
-		public bool FetchGE(int keyNum, bool doLock)
+		public bool FetchGE(int keyNum = 0, bool doLock = false)
 		{
 			PutKeyFields(keyNum);
 			bool fetched = _record.FetchGE(keyNum, doLock);
@@ -175,7 +188,7 @@ namespace Sage.Data.CRE.Transactional
 			return fetched;
 		}
 
-		public bool FetchGT(int keyNum, bool doLock)
+		public bool FetchGT(int keyNum = 0, bool doLock = false)
 		{
 			PutKeyFields(keyNum);
 			bool fetched = _record.FetchGT(keyNum, doLock);
@@ -186,7 +199,7 @@ namespace Sage.Data.CRE.Transactional
 			return fetched;
 		}
 
-		public bool FetchLast(int keyNum, bool doLock)
+		public bool FetchLast(int keyNum = 0, bool doLock = false)
 		{
 			bool fetched = _record.FetchLast(keyNum, doLock);
 			if (fetched)
@@ -196,7 +209,7 @@ namespace Sage.Data.CRE.Transactional
 			return fetched;
 		}
 
-		public bool FetchNext(int keyNum, bool doLock)
+		public bool FetchNext(int keyNum = 0, bool doLock = false)
 		{
 			bool fetched = _record.FetchNext(keyNum, doLock);
 			if (fetched)
@@ -206,7 +219,7 @@ namespace Sage.Data.CRE.Transactional
 			return fetched;
 		}
 
-		public bool FetchPrevious(int keyNum, bool doLock)
+		public bool FetchPrevious(int keyNum = 0, bool doLock = false)
 		{
 			bool fetched = _record.FetchPrevious(keyNum, doLock);
 			if (fetched)

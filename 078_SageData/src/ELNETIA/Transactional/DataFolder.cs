@@ -19,6 +19,10 @@ namespace Sage.Data.CRE.Transactional
         private bool m_exclusive; // true if this is to be the most exclusive connection possible
         private bool m_upgradeControlFile;
 
+        // The repositories open a folder by its path alone, or with a cursor mode, with no user or password.
+        public DataFolder(string folder) : this(folder, CursorMode.Read, string.Empty, string.Empty) { }
+        public DataFolder(string folder, CursorMode mode) : this(folder, mode, string.Empty, string.Empty) { }
+
         public DataFolder(string folder, CursorMode mode, string uid, string pwd)
         {
             m_handle = nint.Zero;
