@@ -7,5 +7,7 @@ namespace VelreLor.Accounting.Domain
     {
         AlwaysUse = 1,
         NeverUse = 2,
+        PayCategory = 3,
+        JCCategoryNotUsedForCompany = NeverUse,
     }
 }

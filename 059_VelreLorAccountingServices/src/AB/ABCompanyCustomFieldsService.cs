@@ -6,7 +6,6 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Interfaces.Repository_Interfaces;
 using VelreLor.AccountingServices.AB.Interfaces;
-using VelreLor.AccountingServices.Helpers;
 
 namespace VelreLor.AccountingServices.AB
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Enums;
-using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingServices.Interfaces.Service.AR;

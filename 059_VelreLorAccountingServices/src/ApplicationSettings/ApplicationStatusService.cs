@@ -1,7 +1,5 @@
 using Microsoft.Practices.Unity;
-using VelreLor.SetupInfrastructure.Services;
 using System;
-using VelreLor.AccountingServices.Helpers;
 using System.Collections.Generic;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AccountingServices.Interfaces;

@@ -15,7 +15,6 @@ using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Properties;
 using VelreLor.Accounting;
-using VelreLor.AccountingServices.Helpers;
 
 namespace VelreLor.AccountingServices.Common
 {

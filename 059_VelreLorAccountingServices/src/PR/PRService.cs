@@ -1,7 +1,6 @@
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
-using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingServices.Interfaces.Service.PR;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.Interfaces.Repository_Interfaces;
-using VelreLor.AccountingServices.Helpers;
 
 namespace VelreLor.AccountingServices.Services.Common
 {

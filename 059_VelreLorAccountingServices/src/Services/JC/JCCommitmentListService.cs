@@ -6,7 +6,6 @@ using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.SecurityHelpers;
-using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
 using BusinessEntity = VelreLor.AccountingCore.BusinessEntity;
 

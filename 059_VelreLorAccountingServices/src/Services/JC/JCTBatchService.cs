@@ -1,4 +1,3 @@
-using VelreLor.MvvmInfrastructure.Enums;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.Mobile.RolesProviderService;
 using VelreLor.AccountingCore.Constants;
@@ -12,8 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
-using VelreLor.AccountingCore.Entities.Extensions;
-using VelreLor.AccountingCore.Constants.PJ;
 
 namespace VelreLor.AccountingServices.Services.JC
 {

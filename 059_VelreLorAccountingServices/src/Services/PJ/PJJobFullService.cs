@@ -5,7 +5,6 @@ namespace VelreLor.AccountingServices.Services.PJ
 
     using VelreLor.AccountingCore.Entities;
     using VelreLor.AccountingCore.Interfaces;
-    using VelreLor.AccountingServices.Helpers;
     using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess;
     using VelreLor.AccountingServices.Properties;
 

@@ -3,9 +3,7 @@ using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.PR;
 using System;
 using System.Collections.Generic;
-using Sage.Data.CRE.Interfaces;
 using Microsoft.Practices.Unity;
-using VelreLor.AccountingServices.Helpers;
 
 namespace VelreLor.AccountingServices.Services.PR
 {

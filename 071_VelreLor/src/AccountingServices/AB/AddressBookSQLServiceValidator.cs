@@ -1,12 +1,10 @@
 using Microsoft.Practices.Unity;
-using VelreLor.AccountingCore.AddressBookDTO;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.AB.Interfaces;
 using VelreLor.AccountingServices.Properties;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
 using Sage.ALLAREL.dbo;
-using SUDA;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -8,10 +8,8 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Sage.SQL;
-using Sage.Extensions;
 using System.Data.SqlTypes;
 using Sage.BISQL;
-using VelreLor.ApplicationSettings;
 
 namespace VelreLor.AccountingServices.ApplicationSettings
 {

@@ -10,7 +10,6 @@ using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using VelreLor.AccountingCore.Models;
 
 using VelreLor.AccountingServices.CN.Interfaces;
-using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingServices.Properties;
 
 using VelreLor.AccountingSQLRepositories;

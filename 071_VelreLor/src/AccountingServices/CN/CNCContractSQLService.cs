@@ -6,7 +6,6 @@ using Microsoft.Practices.Unity;
 
 using Sage.ALLAREL.dbo;
 
-using VelreLor.AccountingServices.Helpers;
 
 using VelreLor.AccountingSQLRepositories;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories.CN;

@@ -1,4 +1,3 @@
-using Sage.BISQL.Exceptions;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Enums;

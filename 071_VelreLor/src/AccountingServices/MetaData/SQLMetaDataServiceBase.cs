@@ -5,7 +5,6 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Enums;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using VelreLor.AccountingCore.Metadata;
-using VelreLor.AccountingServices.Helpers;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,7 +1,6 @@
 using System;
 using VelreLor.AccountingCore.DTO.Enum;
 using VelreLor.AccountingCore.Enums.JC;
-using VelreLor.AccountingServices.Helpers;
 using VelreLor.Accounting.Domain;
 
 namespace VelreLor.AccountingServices.Interfaces.Helpers.TransactionPropertyHandlers

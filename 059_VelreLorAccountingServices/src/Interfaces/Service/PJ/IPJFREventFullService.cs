@@ -1,6 +1,5 @@
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces.Factory;
-using VelreLor.AccountingServices.Service;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ
 {

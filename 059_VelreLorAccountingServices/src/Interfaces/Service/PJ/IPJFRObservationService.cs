@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces.Factory;
-using VelreLor.AccountingServices.Service;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ

@@ -1,7 +1,6 @@
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Enums.PJ;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces.Factory;
-using VelreLor.AccountingServices.Service;
  
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ
 {

@@ -1,5 +1,4 @@
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingServices.Service;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ
 {

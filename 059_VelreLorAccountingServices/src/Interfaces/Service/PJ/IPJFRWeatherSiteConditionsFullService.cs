@@ -1,7 +1,6 @@
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Enums.PJ;
-using VelreLor.AccountingServices.Service;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces.Factory;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ

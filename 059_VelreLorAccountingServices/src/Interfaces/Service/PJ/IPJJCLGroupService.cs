@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.Exceptions;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.Exceptions;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ
 {

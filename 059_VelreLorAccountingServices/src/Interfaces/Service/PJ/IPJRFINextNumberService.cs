@@ -1,6 +1,4 @@
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.Exceptions;
-using VelreLor.AccountingCore.Paging;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ
 {

@@ -5,7 +5,6 @@ using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingCore.Properties;
-using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.CommitmentChangeOrder.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.Validator;
 using System;

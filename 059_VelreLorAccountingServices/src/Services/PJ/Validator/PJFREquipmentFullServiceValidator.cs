@@ -14,7 +14,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using VelreLor.AccountingServices.MetaData.Exceptions;
 
 namespace VelreLor.AccountingServices.Services.PJ.Validator
 {

@@ -1,7 +1,6 @@
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Models;
-using VelreLor.AccountingCore.ValidationBase;
 using VelreLor.AccountingServices.AB.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.Validator;
 using System;

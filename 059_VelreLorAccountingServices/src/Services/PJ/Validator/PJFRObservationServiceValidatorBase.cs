@@ -5,7 +5,6 @@ using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.Validator;
-using VelreLor.AccountingServices.MetaData.Exceptions;
 using VelreLor.AccountingServices.MetaData.Interfaces;
 using VelreLor.AccountingServices.Properties;
 using VelreLor.Mobile.RolesProviderService;

@@ -2,7 +2,6 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
 {
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingCore.Entities;
-    using VelreLor.AccountingCore.Exceptions;
     using VelreLor.AccountingCore.Interfaces;
     using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
     using VelreLor.AccountingCore.Models;

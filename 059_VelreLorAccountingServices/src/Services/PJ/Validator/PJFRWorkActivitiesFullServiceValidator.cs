@@ -2,8 +2,6 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
 {
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingCore.Entities;
-    using VelreLor.AccountingCore.Entities.Enums;
-    using VelreLor.AccountingCore.Exceptions;
     using VelreLor.AccountingCore.Extensions;
     using VelreLor.AccountingCore.Interfaces;
     using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using VelreLor.ApplicationSettingsServiceConfiguration.Models;
 
 namespace VelreLor.AccountingServices.ApplicationSettings.Interfaces
 {

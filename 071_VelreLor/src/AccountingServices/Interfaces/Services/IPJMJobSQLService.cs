@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using VelreLor.AccountingCore.BusinessEntity;
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingServices.BusinessIntegration.Interfaces;
 using Sage.ALLAREL.dbo;
 
 namespace VelreLor.AccountingServices.Interfaces.Services

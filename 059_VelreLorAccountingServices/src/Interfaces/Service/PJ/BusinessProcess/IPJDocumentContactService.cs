@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelreLor.AccountingCore.BusinessEntity;
-using VelreLor.AccountingCore.Exceptions;
 using VelreLor.AccountingCore.Enums.PJ;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess

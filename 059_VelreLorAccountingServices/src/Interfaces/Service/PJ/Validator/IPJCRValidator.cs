@@ -1,9 +1,6 @@
 using System;
 using VelreLor.AccountingCore.BusinessEntity;
-using VelreLor.AccountingCore.Exceptions;
 using VelreLor.AccountingCore.Interfaces;
-using VelreLor.AccountingCore.Interfaces.Entities;
-using VelreLor.AccountingCore.Exceptions.BusinessEntity;
 using System.Reflection;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ.Validator

@@ -1,6 +1,4 @@
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingCore.Exceptions.Prefill;
-using VelreLor.AccountingCore.JsonApi;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Validator;

@@ -7,7 +7,6 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Models;
-using VelreLor.AccountingServices.Extensions;
 using VelreLor.AccountingServices.Interfaces.Services.PJ;
 using VelreLor.AccountingServices.Properties;
 using Microsoft.Practices.ObjectBuilder2;

@@ -1,6 +1,4 @@
 using VelreLor.AccountingCore.BusinessEntity;
-using VelreLor.AccountingCore.Exceptions;
-using VelreLor.AccountingCore.Interfaces.Entities;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.PJ.ChangeManagement.ChangeRequest.Validator
 {

@@ -1,0 +1,14 @@
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingServices.Interfaces.Service.CM
+{
+    /// <summary>
+    /// The members of CMTLastRunService that its callers reach through the container.
+    /// </summary>
+    public interface ICMTLastRunService
+    {
+        uint GetAndIncrementLastRun();
+        uint GetAndIncrementLastCashDetailRun();
+    }
+}
