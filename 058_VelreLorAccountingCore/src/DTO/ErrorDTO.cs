@@ -31,6 +31,12 @@ namespace VelreLor.AccountingCore.DTO
             /// A add on category.
             /// </summary>
             AddOn = 3,
+
+            Business = 4,
+
+            Details = ChangeRequestDetail,
+
+            Validation = 6,
         }
 
         /// <summary>
@@ -261,6 +267,88 @@ namespace VelreLor.AccountingCore.DTO
             /// same.
             /// </summary>
             ChangeRequestCIUnitPriceAmtInvalid = 50,
+
+            AN_INVALID_DATA_FIELD = 51,
+
+            CategoryExtraNotValid = 52,
+
+            Required = 53,
+
+            NotAllowed = 54,
+
+            InvalidContactDataType = 55,
+
+            None = 56,
+
+            InvalidBillingType = 57,
+
+            JobDoesNotMatch = 58,
+
+            NoAssociatedContract = 59,
+
+            InvalidUnitPrice = 60,
+
+            InvalidPriceAmount = 61,
+
+            MissingContractItem = 62,
+
+            NotFound = 63,
+
+            VendorNotAssociated = 64,
+
+            CommitmentRequired = 65,
+
+            CommitmentNotAssociated = 66,
+
+            NotFoundWithIndex = 67,
+
+            DetailNotFound = 68,
+
+            TotalNotFound = 69,
+
+            Null = 70,
+
+            AddOnSimultaneousDeleteAndUpdate = 71,
+
+            AddOnConcurrencyError = 72,
+
+            InvalidStatus = 73,
+
+            StatusAuth = 74,
+
+            ChangeRequestConcurrencyError = 75,
+
+            InvalidChangeRequestPricingMethod = 76,
+
+            InvalidLineType = 77,
+
+            InvalidSubtotal = 78,
+
+            DetailSimultaneousDeleteAndUpdate = 79,
+
+            InvalidDetailIndex = 80,
+
+            DetailConcurrencyError = 81,
+
+            NotValidForJob = 82,
+
+            ExtraNotValid = 83,
+
+            CostCodeRequired = 84,
+
+            GroupNotAllowed = 85,
+
+            CategoryNotValid = 86,
+
+            MissingRelatedCostCode = 87,
+
+            RequiredField = 88,
+
+            InvalidContract = 89,
+
+            InvalidCONumber = 90,
+
+            InvalidEmployeeID = 91,
         }
 
         /// <summary>
@@ -287,6 +375,14 @@ namespace VelreLor.AccountingCore.DTO
             /// A delete operation.
             /// </summary>
             Delete = 3,
+
+            Added = Add,
+
+            Updated = Update,
+
+            Deleted = Delete,
+
+            Change = Update,
         }
 
         #endregion
