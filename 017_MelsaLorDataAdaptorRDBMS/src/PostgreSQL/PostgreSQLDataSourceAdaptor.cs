@@ -1,5 +1,4 @@
 using Dapper;
-using MelsaLor.DataAdaptor.RDBMS.Connections;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Components.SequenceWorkflows;
 using MelsaLor.Framework.Constants;
@@ -20,9 +19,8 @@ using System.Text.RegularExpressions;
 using MelsaLor.DataAdaptor;
 using MelsaLor.DataAdaptor.RDBMS.CommandGenerators;
 using MelsaLor.DataAdaptor.RDBMS.PostgreSQL.CommandGenerators;
-using MelsaLor.DataAdaptor.RDBMS.PostgreSQL.Constants;
-using MelsaLor.DataAdaptor.RDBMS.SchemaLoader;
 using MelsaLor.DataAdaptor.SQL.SchemaLoader;
+using MelsaLor.DataAdaptor.RDBMS.PostgreSQL.Constants;
 
 namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL
 {
@@ -106,7 +104,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL
                     // Only the syntax-error and missing-table codes map to the incorrect-syntax
                     // message. Every other Npgsql error becomes a generic could-not-query message.
                     // The original exception is only logged, not chained.
-                    if (queryInCorrectSyntaxErrorCodes.Contains(exception.Code))
+                    if (queryInCorrectSyntaxErrorCodes.Contains((exception as PostgresException)?.SqlState))
                     {
                         throw new TelteraException(Messages.FusionQueryInCorrectSyntax);
                     }
@@ -147,7 +145,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL
                 {
                     Log("Npgsql Exception: " + exception.ToString());
                     var queryInCorrectSyntaxErrorCodes = new List<string>() { PostgreSQLExceptionConstant.SYNTAX_ERROR_CODE, PostgreSQLExceptionConstant.TABLE_NOT_EXIST_CODE };
-                    if (queryInCorrectSyntaxErrorCodes.Contains(exception.Code))
+                    if (queryInCorrectSyntaxErrorCodes.Contains((exception as PostgresException)?.SqlState))
                     {
                         throw new TelteraException(Messages.FusionQueryInCorrectSyntax);
                     }

@@ -1,12 +1,11 @@
-using MelsaLor.DataAdaptor.RDBMS.PostgreSQL.Constants;
 using MelsaLor.DataAdaptor.SQL.SchemaLoader;
+using MelsaLor.DataAdaptor.RDBMS.PostgreSQL.Constants;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logging;
 using MelsaLor.Resource;
 using MelsaLor.RDBMS.Model;
-using MelsaLor.Utility.Helpers.QueryDbValue;
 using Npgsql;
 using System;
 using System.Collections.Generic;
@@ -16,16 +15,12 @@ using System.Text.RegularExpressions;
 using System.Transactions;
 using Dapper;
 using MelsaLor.DataAdaptor.RDBMS.Constants;
-using MelsaLor.DataAdaptor.SQL.Exceptions;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.SerializableClasses;
 using MelsaLor.Utility;
-using MelsaLor.Utility.Extension;
 using MelsaLor.Utility.List;
-using MelsaLor.RDBMS.Provider;
 
 namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL
 {
@@ -121,14 +116,14 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL
         protected IList<QuerySourceCategory> GetSchemas(NpgsqlConnection conn, string excludeSchemas)
         {
             // Schemas are read from the routine catalog with the exclusion filter appended. A
-            // schema appears only when a routine row matches one of the two type values, and
-            // distinct keeps each name once.
+            // schema appears only when it holds a function or procedure, and distinct keeps each
+            // name once.
             var sql = string.Format("select distinct r.routine_schema as Name\r\n" +
                                      " from pg_proc pp \r\n" +
                                      " inner join pg_namespace pn on (pp.pronamespace = pn.oid)\r\n" +
                                      " inner join pg_language pl on (pp.prolang = pl.oid)\r\n" +
                                      " inner join information_schema.routines r on r.routine_name = pp.proname and r.routine_schema = pn.nspname\r\n" +
-                                     " WHERE r.routine_type IN ('{0}', '{1}')  {2}", StoreProcedureSqlTypes.Table, StoreProcedureSqlTypes.View, excludeSchemas);
+                                     " WHERE r.routine_type IN ('{0}', '{1}')  {2}", FUNCTION_TYPE, "PROCEDURE", excludeSchemas);
             var result = conn.Query(sql).Select(s => new QuerySourceCategory
             {
                 Name = s.Name

@@ -13,6 +13,11 @@ namespace MelsaLor.Framework.Constants
         /// The gap before 99 leaves room for more specific codes. Success is zero and therefore the
         /// default.
         /// </summary>
-        Fail = 99
+        Fail = 99,
+        DBNameNotSpecifiedInConnectionString,
+        ConnectionStringInvalid,
+        DBNameNotExist,
+        ConnectionDBNotExistInConnectionString,
+        UnKnownError
     }
 }

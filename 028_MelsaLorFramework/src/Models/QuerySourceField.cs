@@ -213,6 +213,9 @@ namespace MelsaLor.Framework.Models
             set { position = value; }
         }
 
+        /// <summary>The value the field is read with; schema loaders set DBNull.</summary>
+        public object Value { get; set; }
+
         [EntityMember]
         public string ExtendedProperties
         {

@@ -50,6 +50,23 @@ namespace MelsaLor.Framework.Utility
         }
 
         /// <summary>
+        /// Removes the given characters from both ends; null or empty characters leave the value as
+        /// it is.
+        /// </summary>
+        public static string TrimCharacters(this string value, string characters)
+        {
+            return string.IsNullOrEmpty(value) || string.IsNullOrEmpty(characters) ? value : value.Trim(characters.ToCharArray());
+        }
+
+        /// <summary>
+        /// Drops what would end a statement or open a comment from text put into SQL.
+        /// </summary>
+        public static string SqlParameterlizeCharacter(this string value)
+        {
+            return value?.Replace(";", string.Empty).Replace("--", string.Empty).Replace("/*", string.Empty);
+        }
+
+        /// <summary>
         /// Replaces each whole-word occurrence of oldValue (ignoring case) that is neither inside
         /// single quotes nor inside square brackets.
         /// </summary>

@@ -44,7 +44,7 @@ namespace MelsaLor.PostgreSQL
                     return result;
                 }
             }
-            catch (NpgsqlException ex)
+            catch (PostgresException ex)
             {
                 // These are PostgreSQL SQLSTATE codes. The checks below run in order, so a code
                 // that appears in an earlier list gets that list's status.
@@ -52,15 +52,15 @@ namespace MelsaLor.PostgreSQL
                 const string DatabaseNotFoundCode = "3D000";
                 var databaseCodeNotExist = new List<string> { "08P01", "08006" };
 
-                if (connectionStringInvalidCode.Contains(ex.Code))
+                if (connectionStringInvalidCode.Contains(ex.SqlState))
                 {
                     result.Status = ConnectDBStatus.ConnectionStringInvalid;
                 }
-                else if (ex.Code == DatabaseNotFoundCode)
+                else if (ex.SqlState == DatabaseNotFoundCode)
                 {
                     result.Status = ConnectDBStatus.DBNameNotExist;
                 }
-                else if (databaseCodeNotExist.Contains(ex.Code))
+                else if (databaseCodeNotExist.Contains(ex.SqlState))
                 {
                     result.Status = ConnectDBStatus.ConnectionDBNotExistInConnectionString;
                 }
@@ -104,7 +104,7 @@ namespace MelsaLor.PostgreSQL
         public string GetUserName(string connectionString)
         {
             var builder = new NpgsqlConnectionStringBuilder(connectionString);
-            return builder.UserName;
+            return builder.Username;
         }
     }
 }
