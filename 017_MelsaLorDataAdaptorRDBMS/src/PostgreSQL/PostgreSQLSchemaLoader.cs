@@ -126,7 +126,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL
                                      " WHERE r.routine_type IN ('{0}', '{1}')  {2}", FUNCTION_TYPE, "PROCEDURE", excludeSchemas);
             var result = conn.Query(sql).Select(s => new QuerySourceCategory
             {
-                Name = s.Name
+                Name = s.name // PostgreSQL folds the unquoted alias to lower case
             }).ToList();
 
             return result;
