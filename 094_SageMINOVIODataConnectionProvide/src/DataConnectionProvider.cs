@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using Sage.AOF;
-using Sage.ApplicationServices.UI;
 using Sage.Business.Security;
 using Sage.Data.AOF;
 using Sage.Data.CRE.Transactional;
@@ -199,7 +198,7 @@ namespace Sage.MINOVIO.DataConnectionProvider
             EstablishCoreConnection();
 
             // Check that the data folder exists
-            if (!Directory.Exists(_dataFolderPath))
+            if (!System.IO.Directory.Exists(_dataFolderPath))
             {
                 throw new DataConnectionProviderException(string.Format(StringResource.PathForCompanyError, _dataFolderPath));
             }

@@ -12,5 +12,14 @@ namespace Sage.IO
         {
             return path == null ? string.Empty : path.Trim().TrimEnd('\\', '/');
         }
+
+        /// <summary>
+        /// Ends the path with one backslash unless it already ends with a separator.
+        /// </summary>
+        public static void AddTrailingSeparator(ref string path)
+        {
+            if (!string.IsNullOrEmpty(path) && !path.EndsWith("\\") && !path.EndsWith("/"))
+                path += "\\";
+        }
     }
 }

@@ -40,7 +40,7 @@ namespace Sage.Business.Security
         {
             using (IEntityService entityService = Open())
             {
-                UserServices users = new UserServices { EntityService = entityService, UserIdentifier = userName, ClearTextPassword = password };
+                UserServices users = new UserServices { EntityService = entityService, UserIdentifier = userName, ClearTextPassword = new System.Net.NetworkCredential(string.Empty, password).SecurePassword };
                 if (!users.ValidateCredentials(identifier, false))
                     return false;
                 _loggedInUser = users.CachedUserClass.UserName;

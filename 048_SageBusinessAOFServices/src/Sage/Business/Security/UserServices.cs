@@ -33,7 +33,7 @@ namespace Sage.Business.Security
 
         public IEntityService EntityService { get; set; }
         public string UserIdentifier { get; set; }
-        public string ClearTextPassword { get; set; }
+        public System.Security.SecureString ClearTextPassword { get; set; }
         public UserClass CachedUserClass { get; private set; }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace Sage.Business.Security
                 : Find(UserClass.UserNameColumn, UserIdentifier);
             bool valid = CachedUserClass != null && (identifier == AuthenticationIdentifier.WindowsUser
                 || !SecurityServices.CachedPasswordPolicy().AuthenticationRequired
-                || string.Equals(CachedUserClass.PasswordHash, HashPassword(ClearTextPassword), StringComparison.Ordinal));
+                || string.Equals(CachedUserClass.PasswordHash, HashPassword(new System.Net.NetworkCredential(string.Empty, ClearTextPassword).Password), StringComparison.Ordinal));
             _lastError = valid ? UserError.None : UserError.InvalidCredentials;
             return valid;
         }
