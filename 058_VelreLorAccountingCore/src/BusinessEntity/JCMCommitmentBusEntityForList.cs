@@ -19,7 +19,9 @@ namespace VelreLor.AccountingCore.BusinessEntity
 		public enum CommitmentTypes
 		{
 			Subcontract = 1,
-			PurchaseOrder = 2
+			PurchaseOrder = 2,
+			// The name JCCommitmentListService gives type 1.
+			CostToComplete = Subcontract
 		}
 
 		public string Commitment { get; set; }

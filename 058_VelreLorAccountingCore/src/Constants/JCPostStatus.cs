@@ -11,6 +11,11 @@ namespace VelreLor.AccountingCore.Constants
         NotPosting = 1,
         NoSecurityAccessToPost = NotPosting + 1,
         PostIncomplete = NoSecurityAccessToPost + 1,
-        PostSuccussful = PostIncomplete + 1
+        PostSuccussful = PostIncomplete + 1,
+        // The outcomes JCTBatchService reports when a post cannot run or fails.
+        InsufficientPermissions = NoSecurityAccessToPost,
+        BatchDoesNotExist = PostSuccussful + 1,
+        ErrorFromJC = BatchDoesNotExist + 1,
+        UnknownError = ErrorFromJC + 1
     }
 }

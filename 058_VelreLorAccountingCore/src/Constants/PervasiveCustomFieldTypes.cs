@@ -27,7 +27,8 @@ namespace VelreLor.AccountingCore.Constants
             X_TIME,
             X_PHONE,
             X_SOCSEC,
-            X_COMBO = 9
+            X_COMBO = 9,
+            ComboBox = X_COMBO
         }
 
         /// <summary>

@@ -26,5 +26,10 @@ namespace VelreLor.AccountingCore.DTO
         /// Estimate Status: Denied, Voided
         /// </summary>
         Denied_Voided = 3,
+
+        /// <summary>
+        /// The status number of a new change request ("Not issued"), which counts as unapproved.
+        /// </summary>
+        Draft = Unapproved,
     }
 }

@@ -302,7 +302,9 @@ namespace VelreLor.AccountingCore.Entities
             EditRegister = 2,
             Reconcile = 3,
             SetupAssistant = 4,
-            BankTransfers = 5
+            BankTransfers = 5,
+            // Batches that Accounts Payable hands to CM are interface transactions.
+            AccountsPayable = InterfaceTransaction
         }
     }
 }

@@ -12,6 +12,27 @@ namespace VelreLor.AccountingCore.Entities
 	/// </summary>
 	public class PJChangeRequest : EntityBaseNotesAndAttachments<PJChangeRequestKey>
 	{
+		// The status numbers, as NumberDescriptionHelper.ChangeRequestStatus describes them (1 "Not issued" to 9 "Voided").
+		public const short PJCRStatus_Pending = 1;
+		public const short PJCRStatus_Potential = 2;
+		public const short PJCRStatus_COsubmitted = 3;
+		public const short PJCRStatus_Verbal = 4;
+		public const short PJCRStatus_Approved = 5;
+		public const short PJCRStatus_Complete = 6;
+		public const short PJCRStatus_Invoiced = 7;
+		public const short PJCRStatus_CODenied = 8;
+		public const short PJCRStatus_Voided = 9;
+
+		// The status names a caller may send in place of the numbers.
+		public const string PJCRStatus_STRING_PotentialCO = "PotentialCO";
+		public const string PJCRStatus_STRING_COSubmitted = "COSubmitted";
+		public const string PJCRStatus_STRING_Verbal = "Verbal";
+		public const string PJCRStatus_STRING_Approved = "Approved";
+		public const string PJCRStatus_STRING_Complete = "Complete";
+		public const string PJCRStatus_STRING_Invoiced = "Invoiced";
+		public const string PJCRStatus_STRING_Denied = "Denied";
+		public const string PJCRStatus_STRING_DeniedNotBilled = "DeniedNotBilled";
+
 		/// <summary>
 		/// The key is rebuilt from Change_Request_Index on every read, so two reads return separate
 		/// objects holding the same index.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
+using VelreLor.AccountingCore.Constants;
 
 namespace VelreLor.AccountingCore.Models
 {
@@ -11,6 +12,21 @@ namespace VelreLor.AccountingCore.Models
         /// Every constructor requires an errorCode. ErrorCode is get-only, so it is fixed once the
         /// exception is built.
         /// </summary>
+        // Callers that give no error code report a validation failure.
+        public ServiceValidationException(string message) : this(message, (int)ValidationExceptionErrorCodes.ValidationFailure)
+        {
+        }
+
+        public ServiceValidationException(string message, string resourceName, IEnumerable<string> validationErrors)
+            : this(message, resourceName, validationErrors, (int)ValidationExceptionErrorCodes.ValidationFailure)
+        {
+        }
+
+        public ServiceValidationException(string message, string resourceName, string validationError)
+            : this(message, resourceName, validationError, (int)ValidationExceptionErrorCodes.ValidationFailure)
+        {
+        }
+
         public ServiceValidationException(string message, int errorCode) : base(message)
         {
             this.ErrorCode = errorCode;

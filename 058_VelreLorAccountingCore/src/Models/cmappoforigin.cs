@@ -12,6 +12,7 @@ namespace VelreLor.AccountingCore.Models
         /// <summary>
         /// Adding a member in the middle would change the numbers of those after it.
         /// </summary>
-        AP
+        AP,
+        AccountsPayable = AP
     }
 }

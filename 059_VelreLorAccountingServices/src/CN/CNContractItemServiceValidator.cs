@@ -145,7 +145,7 @@ namespace VelreLor.AccountingServices.CN
                 ThrowValidationException(ValidationMessages.InvalidJob, job);
             }
 
-            var jcValidationHelper = new JCValidationHelper(_jcMasterRepository, _jcJobExtraRepository);
+            var jcValidationHelper = new JCValidationHelper(_jcMasterRepository, _jcJobExtraRepository, null, null, null, null);
 
             string extra = contractItemToAdd.Extra;
             // ValidateJobExtra takes the job and extra by ref, so it can change the local copies;

@@ -1,4 +1,5 @@
 using Microsoft.Practices.Unity;
+using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.PR;

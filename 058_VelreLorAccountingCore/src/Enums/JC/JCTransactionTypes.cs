@@ -44,5 +44,7 @@ namespace VelreLor.AccountingCore.Enums.JC
         ApprovedCommitmentChange = 17,
         ScheduleValue = 24,
         PendingScheduleValueChange3 = 34,
+        // Transactions entered in the back office, which PJ does not post; no TRANTYP code has this value.
+        BackOffice = -1,
     }
 }

@@ -149,5 +149,8 @@ namespace VelreLor.AccountingCore.Enums.PJ
         /// JPN_ByJobAndRFI
         /// </summary>
         RFI = PJChangeRequestSortOptions.JobAndRFI,
+        // The names the change request validators use for the number order.
+        Number = PJChangeRequestSortOptions.JobAndNumberAndId,
+        NumberAscending = PJChangeRequestSortOptions.JobAndNumberAndId,
     }
 }

@@ -119,6 +119,16 @@ namespace VelreLor.AccountingCore.Enums.PJ
         /// <summary>
         /// Field report work activity
         /// </summary>
-        FieldReportWorkActivities
+        FieldReportWorkActivities,
+
+        // The names the document type helpers use for the same types.
+        Rfi = RFI,
+        Submittal = Submittals,
+        Equipment = FieldReportEquipment,
+        Event = FieldReportEvent,
+        Extra = FieldReportExtra,
+        Labor = FieldReportLabor,
+        Material = FieldReportMaterial,
+        Subcontractor = FieldReportSubcontractor
     }
 }

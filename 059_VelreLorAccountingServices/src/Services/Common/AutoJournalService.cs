@@ -1,4 +1,5 @@
 using System;
+using VelreLor.AccountingServices.Helpers;
 using System.Globalization;
 using System.IO;
 using Microsoft.Practices.Unity;

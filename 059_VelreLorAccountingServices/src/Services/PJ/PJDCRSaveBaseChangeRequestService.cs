@@ -147,7 +147,7 @@ namespace VelreLor.AccountingServices.Services.PJ
                     // If the status text does not map to a known value, the request falls back to
                     // Draft. Pricing method falls back to time and material the same way.
                     baseChangeRequest.Status = NumberDescriptionHelper.GetValue(NumberDescriptionHelper.ChangeRequestStatus, request.Status, _customDescriptionService) ?? (short)PJChangeRequestStatus.Draft;
-                    baseChangeRequest.Pricing_Method = NumberDescriptionHelper.GetValue(NumberDescriptionHelper.ChangeRequestPricingMethod, request.PricingMethod, _customDescriptionService) ?? (short)PJChangeRequestPricingMethod.TimeAndMaterial;
+                    baseChangeRequest.Pricing_Method = NumberDescriptionHelper.GetValue(NumberDescriptionHelper.ChangeRequestPricingMethod, request.PricingMethod, _customDescriptionService) ?? (short)PJDChangeRequestPricingMethod.TimeAndMaterial;
                     // The default is applied only when the incoming list is empty. A non-empty
                     // value is left as ToEntity set it.
                     if (string.IsNullOrEmpty(request.CrMiscList))

@@ -1,6 +1,7 @@
 namespace VelreLor.AccountingServices.Services.PJ
 {
-    using System;
+        using System;
+    using VelreLor.AccountingServices.Helpers;
     using System.Globalization;
 
     using VelreLor.AccountingCore.Entities;

@@ -1,4 +1,5 @@
 using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.PR;
 using System;

@@ -1,4 +1,5 @@
 using System;
+using static VelreLor.AccountingCore.Constants.PervasiveDataTableNames;
 using System.Collections.Generic;
 using VelreLor.AccountingCore.BusinessEntity;
 using VelreLor.AccountingSQLRepositories;

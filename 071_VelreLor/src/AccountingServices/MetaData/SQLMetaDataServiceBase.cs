@@ -1,4 +1,5 @@
 using Sage.BISQL.Entities;
+using VelreLor.AccountingServices.Helpers;
 using Sage.BISQL.StoredProcedureDTOs;
 using VelreLor.AccountingCore.Constants;
 using VelreLor.AccountingCore.Entities;

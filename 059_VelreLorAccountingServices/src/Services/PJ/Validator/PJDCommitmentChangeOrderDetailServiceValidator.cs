@@ -1,4 +1,5 @@
 using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Extensions;
 using VelreLor.AccountingCore.Interfaces;

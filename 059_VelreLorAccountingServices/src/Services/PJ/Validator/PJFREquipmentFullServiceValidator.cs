@@ -1,4 +1,5 @@
 using VelreLor.AccountingCore.Constants;
+using VelreLor.AccountingServices.MetaData.Exceptions;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
@@ -215,7 +216,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
 			{
 				// On update, a unit of measure that matches the stored row may be accepted even if
 				// it is no longer in the custom list.
-				generalValidationErrors.AddRange(MetadataIsInCustomListOrDatabaseEntityCheck<PJFREquipment, PJFREquipmentKey>(dbEntity, entity, nameof(PJFREquipment.Reading_Unit_Of_Measure)));
+				generalValidationErrors.AddRange(MetadataIsInCustomListOrDatabaseEntityCheck(dbEntity, entity, nameof(PJFREquipment.Reading_Unit_Of_Measure)));
 			}
 
 			generalValidationErrors.AddRange(MetadataReadonlyFieldCheck(dbEntity, entity, nameof(PJFREquipment.Operator_Stamp)));

@@ -1,4 +1,5 @@
 using VelreLor.AccountingCore;
+using VelreLor.AccountingServices.MetaData.Exceptions;
 using VelreLor.AccountingCore.Constants;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;

@@ -66,7 +66,7 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
 
 			var prefillDTO = new PJFRWorkActivitiesListDTO
 			{
-				FRID = previousFieldReport.Field_Report_Index.Value,
+				FRID = (double)previousFieldReport.Field_Report_Index.Value,
 				Skip = dto.Skip,
 				Take = dto.Take,
 				SortDirection = dto.SortDirection,
@@ -79,7 +79,7 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
 
 			return new PJFRObservationPrefillListDTO<PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS.EnhancedList>
 			{
-				FRID = previousFieldReport.FieldReportIndex.Value,
+				FRID = (double)previousFieldReport.FieldReportIndex.Value,
 				PrefillList = prefillList
 			};
 		}

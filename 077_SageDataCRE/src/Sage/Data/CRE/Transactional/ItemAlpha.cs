@@ -13,5 +13,8 @@ namespace Sage.Data.CRE.Transactional
 		public string Value { get; set; }
 
 		public string Description { get; set; }
+
+		// The name the VelreLor repositories and services read the description under.
+		public string ItemDesc { get { return Description; } set { Description = value; } }
 	}
 }

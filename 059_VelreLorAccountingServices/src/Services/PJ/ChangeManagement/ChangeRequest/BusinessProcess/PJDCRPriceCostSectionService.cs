@@ -1,4 +1,6 @@
 using System;
+using VelreLor.AccountingCore.Constants;
+using VelreLor.AccountingServices.Helpers;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
