@@ -1,3 +1,4 @@
+using MelsaLor.Core.Helpers;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Exceptions;

@@ -17,6 +17,9 @@ namespace MelsaLor.Core.Fusion
     /// </summary>
     public class GroupPercentForTotalFieldMapReduceJob : CalculateTotalMapReduceJob
     {
+        // Alias of a total's subtotal column, as FieldUtil.GenerateSubTotalAlias forms it.
+        private const string SubTotalFormat = "subtotal_{0}";
+
         private readonly IDataGroupExtraction _dataGroupExtraction;
 
         #region Override

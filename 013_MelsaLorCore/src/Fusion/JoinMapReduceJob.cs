@@ -17,6 +17,9 @@ namespace MelsaLor.Core.Fusion
 {
     public class JoinMapReduceJob : MapReduceJobBase
     {
+        // Stands for a null key value in the stringified join keys.
+        private const string NullValue = "\0null\0";
+
         private string dateType;
         private List<KeyValuePair<string, string>> joinFields;
         private Dictionary<string, string> fieldMappings;

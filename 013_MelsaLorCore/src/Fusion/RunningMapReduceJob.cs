@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Constants;
 using MelsaLor.Core.CalculatedFields;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;

@@ -294,7 +294,7 @@ namespace MelsaLor.Core.Utility
         {
             // Deleted parts are ignored. Either an HTML report-text tag or an element with a
             // sub-report id counts as a sub-report.
-            foreach (var reportPart in report.ReportPart.Where(rp => rp.State != ExecuteState.Deleted))
+            foreach (var reportPart in report.ReportPart.Where(rp => rp.State != EntityState.Deleted))
             {
                 var htmlContent = reportPart.ReportPartContent.GetHtmlContent();
                 if (!string.IsNullOrEmpty(htmlContent))
@@ -326,7 +326,7 @@ namespace MelsaLor.Core.Utility
         public static List<Guid> GetSubReportIds(ReportDefinition report)
         {
             var subReportIds = new List<Guid>();
-            foreach (var reportPart in report.ReportPart.Where(rp => rp.State != ExecuteState.Deleted))
+            foreach (var reportPart in report.ReportPart.Where(rp => rp.State != EntityState.Deleted))
             {
                 var htmlContent = reportPart.ReportPartContent.GetHtmlContent();
                 if (!string.IsNullOrEmpty(htmlContent))
@@ -626,7 +626,7 @@ namespace MelsaLor.Core.Utility
             reportDefinition.DynamicQuerySourceFields = reportDefinition.DynamicQuerySourceFields ?? new List<QuerySourceField>();
             reportDefinition.ReportRelationship = reportDefinition.ReportRelationship ?? new List<Relationship>();
 
-            var normalRelationships = reportDefinition.ReportRelationship.Where(r => r.State != ExecuteState.Deleted);
+            var normalRelationships = reportDefinition.ReportRelationship.Where(r => r.State != EntityState.Deleted);
             foreach (var relationship in normalRelationships)
             {
                 // Cross joins have no join fields, so they add no ids.
@@ -635,15 +635,15 @@ namespace MelsaLor.Core.Utility
                     // Non-cross-join relationships must have both field ids set, or .Value throws.
                     result.Add(relationship.JoinFieldId.Value);
                     result.Add(relationship.ForeignFieldId.Value);
-                    result.AddRange(relationship.RelationshipKeyJoins.Where(rk => rk.State != ExecuteState.Deleted).Select(rk => rk.JoinFieldId.Value));
-                    result.AddRange(relationship.RelationshipKeyJoins.Where(rk => rk.State != ExecuteState.Deleted && rk.ForeignFieldId.HasValue).Select(rk => rk.ForeignFieldId.Value));
+                    result.AddRange(relationship.RelationshipKeyJoins.Where(rk => rk.State != EntityState.Deleted).Select(rk => rk.JoinFieldId.Value));
+                    result.AddRange(relationship.RelationshipKeyJoins.Where(rk => rk.State != EntityState.Deleted && rk.ForeignFieldId.HasValue).Select(rk => rk.ForeignFieldId.Value));
                 }
             }
             // filter
-            result.AddRange(reportDefinition.ReportFilter.FilterFields.Where(rf => rf.State != ExecuteState.Deleted).Select(f => f.QuerySourceFieldId));
+            result.AddRange(reportDefinition.ReportFilter.FilterFields.Where(rf => rf.State != EntityState.Deleted).Select(f => f.QuerySourceFieldId));
             // report component                     
             var reportFields = new List<ReportField>();
-            var reportParts = reportDefinition.ReportPart.Where(rp => rp.State != ExecuteState.Deleted);
+            var reportParts = reportDefinition.ReportPart.Where(rp => rp.State != EntityState.Deleted);
             foreach (var reportPart in reportParts)
             {
                 if (reportPart.ReportPartContent != null)

@@ -8,5 +8,8 @@ namespace MelsaLor.Framework.Constants
         public const string ASC = "ASC";
         public const string DESC = "DESC";
         public const string Unsorted = "Unsorted";
+        // The forms a pivot column's sort takes.
+        public const string Asc = ASC;
+        public const string None = "none";
     }
 }

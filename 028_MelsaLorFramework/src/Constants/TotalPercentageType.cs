@@ -7,6 +7,11 @@ namespace MelsaLor.Framework.Constants
     {
         PercentOfSubTotal = 0,
         PercentOfGrandTotal = 1,
-        PercentOfSideTotal = 2
+        PercentOfSideTotal = 2,
+
+        // The same kinds under the names the total-percentage mappers use.
+        SubTotal = PercentOfSubTotal,
+        GrandTotal = PercentOfGrandTotal,
+        TotalPercentageSideAligned = PercentOfSideTotal
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using MelsaLor.Core;
 using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities;
 using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Constants;

@@ -1,3 +1,4 @@
+using MelsaLor.Core.Helpers;
 using System.Collections.Generic;
 using System.Linq;
 using App.Tuples;

@@ -12,7 +12,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {
     public class BuildDefaultSideTotalActivity : DefaultTotalActivity
     {
-        public override int Order { get { return (int)QueryTreeBuilderActivityOrder.BuildDefaultSideTotal; } }
+        public override int Order { get { return (int)BuilderOrder.BuildDefaultSideTotal; } }
 
         public override void Execute(QueryTreeBuilderContext context)
         {

@@ -20,7 +20,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         {
             // The position comes from a shared constant rather than a literal, unlike the other
             // activities here.
-            get { return ActivityOrder.Distinct; }
+            get { return (int)BuilderOrder.Distinct; }
         }
 
         // Execute to build Distinct operator

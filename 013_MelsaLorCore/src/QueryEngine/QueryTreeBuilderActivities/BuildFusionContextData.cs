@@ -24,7 +24,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         {
             get
             {
-                return (int)QueryActivityOrder.BuildFusionContextData;
+                return (int)BuilderOrder.BuildFusionContextData;
             }
         }
 

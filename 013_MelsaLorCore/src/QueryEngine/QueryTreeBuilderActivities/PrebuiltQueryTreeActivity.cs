@@ -1,3 +1,4 @@
+using MelsaLor.Core.Helpers;
 using App.Tuples;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Models;

@@ -71,12 +71,12 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             {
                 // Deleted rows must go before merging, or they would become key joins in the
                 // merged relationship.
-                context.ReportDefinition.ReportRelationship.RemoveAll(r => r.State == RowState.Deleted);
+                context.ReportDefinition.ReportRelationship.RemoveAll(r => r.State == EntityState.Deleted);
                 context.ReportDefinition.ReportRelationship.ForEach(r =>
                     {
                         if (r.RelationshipKeyJoins != null)
                         {
-                            r.RelationshipKeyJoins.RemoveAll(k => k.State == RowState.Deleted);
+                            r.RelationshipKeyJoins.RemoveAll(k => k.State == EntityState.Deleted);
                         }
                     });
                 context.ReportDefinition.ReportRelationship = MergeIntoKeyJoinsAdvancedMode(context.ReportDefinition.ReportRelationship);

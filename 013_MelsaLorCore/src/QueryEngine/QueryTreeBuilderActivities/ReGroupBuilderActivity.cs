@@ -1,6 +1,7 @@
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {
     using App.Tuples;
+    using MelsaLor.Core.Helpers;
     using MelsaLor.Framework.Components.ExpressionEvaluations;
     using MelsaLor.Framework.Components.QueryExpressionTree;
     using MelsaLor.Framework.Components.QueryExpressionTree.Operator;

@@ -1,0 +1,17 @@
+using System;
+using System.Resources;
+
+namespace MelsaLor.Core
+{
+    /// <summary>
+    /// Reader of the type handle the core's hidden dynamic binders take as their context. It is
+    /// kept in the hidden resource, which is not shipped, so every read fails.
+    /// </summary>
+    internal static class ObjectTypeHandles
+    {
+        public static RuntimeTypeHandle GetTypeHandle()
+        {
+            throw new MissingManifestResourceException("The hidden type resource of MelsaLor.Core is not shipped.");
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using MelsaLor.Framework.Constants;
+
+namespace MelsaLor.Core
+{
+    /// <summary>
+    /// Comparison operators of the joins the core builds.
+    /// </summary>
+    internal static class ComparisonOperatorConstant
+    {
+        public const string Equal = JoinComparisonOperatorKey.EqualValue;
+    }
+}
