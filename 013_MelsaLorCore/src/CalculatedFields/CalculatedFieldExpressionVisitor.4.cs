@@ -13,13 +13,13 @@ namespace MelsaLor.Core.CalculatedFields
         /// </summary>
         public override void Visit(DateAddToken dateAddToken)
         {
-            var intervalToken = dateAddToken.SubTrees[(int)DateAddArgumentType.Interval].DerefToken();
+            var intervalToken = dateAddToken.SubTrees[(int)DateAddArgumentType.Interval].GetToken();
             // The casts require the interval to evaluate to a string, the amount to a double and
             // the date to a DateTime; any other type throws InvalidCastException.
             var interval = (string)ExecuteSubTreOnDataSourceForSingleResult(intervalToken);
-            var numberToken = dateAddToken.SubTrees[(int)DateAddArgumentType.Number].DerefToken();
+            var numberToken = dateAddToken.SubTrees[(int)DateAddArgumentType.Number].GetToken();
             var number = (double)ExecuteSubTreOnDataSourceForSingleResult(numberToken);
-            var dateToken = dateAddToken.SubTrees[(int)DateAddArgumentType.Date].DerefToken();
+            var dateToken = dateAddToken.SubTrees[(int)DateAddArgumentType.Date].GetToken();
             var date = (DateTime)ExecuteSubTreOnDataSourceForSingleResult(dateToken);
 
             // An interval name matching no case leaves this value, so unknown intervals yield

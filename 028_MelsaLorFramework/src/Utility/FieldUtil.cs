@@ -181,7 +181,7 @@ namespace MelsaLor.Framework.Utility
         /// <param name="useFieldOption">if set to <c>true</c> [use field option].</param>
         /// <param name="withFormat">if set to <c>true</c> [with format].</param>
         /// <returns></returns>
-        public static string GenerateFieldAlias(ReportField field, FusionContextData context, bool useFieldOption = false, bool withFormat = true)
+        public static string GenerateFieldAlias(this ReportField field, FusionContextData context, bool useFieldOption = false, bool withFormat = true)
         {
             // When the context has options for this field, the alias is the bracket-free name
             // alias with a lower-case first letter, and no hash or format is applied.

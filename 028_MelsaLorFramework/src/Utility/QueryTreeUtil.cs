@@ -10,6 +10,14 @@ namespace MelsaLor.Framework.Utility
 {
     public static class QueryTreeUtil
     {
+        // Typed views of a node: the node as the given kind, or null when it is not one.
+        public static BinaryOperator AsBinaryOperator(this QueryTreeNode node) { return node as BinaryOperator; }
+        public static UnaryOperator AsUnaryOperator(this QueryTreeNode node) { return node as UnaryOperator; }
+        public static Operand AsOperand(this QueryTreeNode node) { return node as Operand; }
+        public static GroupingOperator ToGroupingOperator(this QueryTreeNode node) { return node as GroupingOperator; }
+        public static DistinctOperator AsDistinctOperator(this QueryTreeNode node) { return node as DistinctOperator; }
+        public static DefaultPercentOperator AsDefaultPercentOperator(this QueryTreeNode node) { return node as DefaultPercentOperator; }
+
         /// <summary>
         /// Returns the operator whose direct child is the node, comparing by reference, or null
         /// when the node is not in the tree or is the root itself.
@@ -90,7 +98,7 @@ namespace MelsaLor.Framework.Utility
         /// <param name="selector">the selector function.</param>
         /// <returns>QueryTreeNode if found.</returns>
 
-        public static T FindNodeType<T>(QueryTreeNode root, Func<T, bool> selector = null) where T : QueryTreeNode
+        public static T FindNodeType<T>(this QueryTreeNode root, Func<T, bool> selector = null) where T : QueryTreeNode
         {
             T nodeTypeT = root as T;
 

@@ -12,7 +12,7 @@ namespace MelsaLor.Utility
         /// <summary>
         /// The value of the named field of the row, or null when the row or field is missing.
         /// </summary>
-        public static object GetField(IDictionary<string, object> row, string fieldName)
+        public static object GetField(this IDictionary<string, object> row, string fieldName)
         {
             if (row == null || fieldName == null)
                 return null;

@@ -8,6 +8,12 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
     /// </summary>
     public static class TokenExtension
     {
+        // A function's argument, as its SubTrees hold it.
+        public static Token GetToken(this object subTree)
+        {
+            return subTree as Token;
+        }
+
         public static FieldToken AsFieldToken(this Token token)
         {
             return token as FieldToken;

@@ -18,6 +18,15 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         }
 
         /// <summary>
+        /// The connection this parameter stands for: its Id.
+        /// </summary>
+        public System.Guid ConnectionId
+        {
+            get { return this.Id; }
+            set { this.Id = value; }
+        }
+
+        /// <summary>
         /// Gets or sets Categories.
         /// </summary>
         public System.Collections.Generic.List<ReportCategoryParam> Categories
