@@ -686,5 +686,32 @@ namespace MelsaLor.SystemRepository.RDBMS
         string GetAllRolesWithQuerySources { get; }
         string UpdateRoleVisibleQuerySources { get; }
         string UpdateSubscriptionEmailWhenUpdatingUser { get; }
+
+        #region Members the repository calls
+        string DeleteReportFilterParameterDefinition { get; }
+        string DeleteReportFilterSetting { get; }
+        string DeleteReportPartDefinition { get; }
+        string DeleteReportPartParameterDefinition { get; }
+        string UpdateReportDataSourceParameterDefinition { get; }
+        string InsertDashboardDefinition { get; }
+        string InsertDashboardPart { get; }
+        string UpdateDashboard { get; }
+        string IsUniqueConnectionName { get; }
+        string FilterReportCategoryStructure(string name);
+        string GenerateCheckExistingTemporaryDataByPrimaryKeyQuery(Guid id);
+        string GenerateDeleteSubscriptionByReport(Guid reportId);
+        string GenerateDeleteReportScheduleTimeByReport(Guid reportId);
+        string GenerateDeleteSubscriptionByDashboard(Guid dashboardId);
+        string GenerateDeleteDashboardScheduleTimeByDashboard(Guid dashboardId);
+        string Scheduling_Schedule_Insert { get; }
+        string Scheduling_Schedule_Update { get; }
+        string Scheduling_Schedule_CheckExists(Guid scheduleId);
+        string Scheduling_Schedule_Delete(Guid? scheduleId, Guid? partId, Guid userId);
+        string Scheduling_ScheduleOptionItem_Insert { get; }
+        string Scheduling_ScheduleOptionItem_DeleteByScheduleId(Guid scheduleId);
+        string Scheduling_ScheduleOptionItem_SelectByScheduleId(Guid scheduleId);
+        string Scheduling_ValidateScheduleColumns(List<ScheduleColumn> scheduleColumns);
+        string Scheduling_ValidateScheduleColumnsWithAllUsers(List<ScheduleColumn> scheduleColumns);
+        #endregion
     }
 }

@@ -15,11 +15,6 @@ using MelsaLor.Logging;
 using MelsaLor.Framework.Models.Dashboard;
 
 using C = MelsaLor.SystemRepository.RDBMS.Constants.Tables;
-using M = MelsaLor.SystemRepository.Utils.Method;
-using R = MelsaLor.Framework.Constants.Resources;
-using E = MelsaLor.SystemRepository.Settings.ConfigSettings;
-using Q = MelsaLor.SystemRepository.RDBMS.Utils.RDBMSUtil;
-using EosArt = MelsaLor.Framework.Constants.Constants.ElasticsearchObjectNames.ApiRequestTracking;
 using System.Transactions;
 
 namespace MelsaLor.SystemRepository.RDBMS

@@ -10,7 +10,6 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.DBStructure;
 using System.Linq;
 using MelsaLor.Framework.Models;
-using User = MelsaLor.Framework.Models.Authentication.User;
 using System.Transactions;
 using Newtonsoft.Json;
 using MelsaLor.Logging;

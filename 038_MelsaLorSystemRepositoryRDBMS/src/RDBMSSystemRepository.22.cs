@@ -1,12 +1,9 @@
 namespace MelsaLor.SystemRepository.RDBMS
 {
-    using NbTransaction = MelsaLor.Framework.Models.Transaction;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Transactions;
-    using Consts;
-    using DynamicTableRelationshipModels;
     using Framework;
     using Framework.Constants;
     using Framework.Enums;

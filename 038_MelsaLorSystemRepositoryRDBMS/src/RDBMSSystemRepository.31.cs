@@ -10,7 +10,6 @@ using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
 using MelsaLor.RDBMS;
-using TelteraSystemTable = MelsaLor.Framework.Models.DBStructure.SystemTable;
 using MelsaLor.Logging;
 using System.Transactions;
 using MelsaLor.Framework.Models.CopyManagement;

@@ -7,7 +7,6 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
 using MelsaLor.SystemRepository;
-using Utility = MelsaLor.Framework.Utility.Utility;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Models.Common;

@@ -21,11 +21,8 @@ using System.Data.SqlClient;
 using MelsaLor.Framework.Models.Dashboard;
 
 using ReportDesignerFrameworkModels = MelsaLor.Framework.Models.ReportDesigner;
-using ReportBuilderFrameworkModels = MelsaLor.Framework.Models.ReportBuilder;
-using ExecutionTokenModel = MelsaLor.Framework.Models.ExecutionToken;
 
 using ReportParameter = MelsaLor.Framework.Models.ReportDesigner.ReportParameter;
-using ParameterGroup = MelsaLor.Framework.Models.System.ParameterGroup;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -13,7 +13,6 @@ using System.Data;
 using System.Dynamic;
 using System.Linq;
 using System.Linq.Expressions;
-using Unit = MelsaLor.Framework.Models.DBStructure.Unit;
 using System.Transactions;
 
 namespace MelsaLor.SystemRepository.RDBMS

@@ -5,7 +5,6 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Queries = MelsaLor.SystemRepository.RDBMS.Queries;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -1,0 +1,2236 @@
+// Members of IQueryCommand whose command text is still to be worked out from their callers in RDBMSSystemRepository (issue 13, in progress).
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Models;
+using MelsaLor.Framework.Models.Common;
+using MelsaLor.Framework.Models.Paging;
+using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Models.SearchCriterias;
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace MelsaLor.SystemRepository.RDBMS
+{
+    public abstract partial class QueryCommandBase
+    {
+        public virtual string GetAllSystemSettings
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllSystemSettings: its command text is not written yet"); }
+        }
+
+        public virtual string CountChangedQuerySource(List<int> physicalChange, List<int> approval, bool? selected)
+        {
+            throw new NotSupportedException("QueryCommandBase.CountChangedQuerySource: its command text is not written yet");
+        }
+
+        public virtual string CountChangedQuerySourceType(List<int> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.CountChangedQuerySourceType: its command text is not written yet");
+        }
+
+        public virtual string DeleteAllLicenseSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteAllLicenseSetting: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllLicenseSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllLicenseSetting: its command text is not written yet"); }
+        }
+
+        public virtual string AddLicenseSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddLicenseSetting: its command text is not written yet"); }
+        }
+
+        public virtual string SelectAllConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.SelectAllConnection: its command text is not written yet"); }
+        }
+
+        public virtual string SelectAllSystemConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.SelectAllSystemConnection: its command text is not written yet"); }
+        }
+
+        public virtual string SelectAllTenantConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.SelectAllTenantConnection: its command text is not written yet"); }
+        }
+
+        public virtual string GetConnectionByTenants(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetConnectionByTenants: its command text is not written yet");
+        }
+
+        public virtual string UpdateVisibleConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateVisibleConnection: its command text is not written yet"); }
+        }
+
+        public virtual string AddConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddConnection: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateConnection: its command text is not written yet"); }
+        }
+
+        public virtual string SetSelectedQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.SetSelectedQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string ResetQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.ResetQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string ResetQuerySourceField
+        {
+            get { throw new NotSupportedException("QueryCommandBase.ResetQuerySourceField: its command text is not written yet"); }
+        }
+
+        public virtual string ResetParameterQuerySourceField(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.ResetParameterQuerySourceField: its command text is not written yet");
+        }
+
+        public virtual string UpdateChangeStatusOfQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateChangeStatusOfQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateQuerySourceAlias
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceAlias: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteQuerySourceById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceById: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteQuerySourceFieldByQuerySourceId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceFieldByQuerySourceId: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteQuerySourceCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceCategory: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteQuerySourceCategoryById(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceCategoryById: its command text is not written yet");
+        }
+
+        public virtual string AddQuerySourceCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddQuerySourceCategory: its command text is not written yet"); }
+        }
+
+        public virtual string AddQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string GetSystemConnectionByConnectionString
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSystemConnectionByConnectionString: its command text is not written yet"); }
+        }
+
+        public virtual string GetTenantConnectionByConnectionString
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetTenantConnectionByConnectionString: its command text is not written yet"); }
+        }
+
+        public virtual string GetSystemConnectionByName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSystemConnectionByName: its command text is not written yet"); }
+        }
+
+        public virtual string GetTenantConnectionByName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetTenantConnectionByName: its command text is not written yet"); }
+        }
+
+        public virtual string CountVisibleConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CountVisibleConnection: its command text is not written yet"); }
+        }
+
+        public virtual string GetConnectionById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetConnectionById: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceCategoryByConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByConnection: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceByCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceByCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceByConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceByConnection: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportQuerySources(List<string> querySourceParams)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportQuerySources: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateToken
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateToken: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceFieldByQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceFieldByQuerySourceAndType
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByQuerySourceAndType: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceById: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceFieldById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldById: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceFieldInfoById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldInfoById: its command text is not written yet"); }
+        }
+
+        public virtual string AddQuerySourceField
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddQuerySourceField: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateQuerySourceField(bool systemUpdate = false)
+        {
+            throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceField: its command text is not written yet");
+        }
+
+        public virtual string UpdateChangeStatusOfQuerySourceField
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateChangeStatusOfQuerySourceField: its command text is not written yet"); }
+        }
+
+        public virtual string SetVisibleQuerySourceFieldByQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.SetVisibleQuerySourceFieldByQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllDisallowDistinctFields(List<Guid?> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetAllDisallowDistinctFields: its command text is not written yet");
+        }
+
+        public virtual string DeleteQuerySourceField
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceField: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteQuerySourceFieldById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceFieldById: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteQuerySourceFieldByPhysicalChange
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceFieldByPhysicalChange: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateDeletedQuerySourceField
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateDeletedQuerySourceField: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteObsoleteQuerySourceField(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.DeleteObsoleteQuerySourceField: its command text is not written yet");
+        }
+
+        public virtual string DeleteAllQuerySourceField
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteAllQuerySourceField: its command text is not written yet"); }
+        }
+
+        public virtual string AddDataSourceCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddDataSourceCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetDataSouceCategoryByName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetDataSouceCategoryByName: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceOfVisibleConnection(QuerySourcePagedRequest pageRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceOfVisibleConnection: its command text is not written yet");
+        }
+
+        public virtual string GetAdvancedSettings
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAdvancedSettings: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateAdvancedSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateAdvancedSetting: its command text is not written yet"); }
+        }
+
+        public virtual string GetUpdateQuerySourceCommand(string querySourceType, bool systemUpdate = false)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetUpdateQuerySourceCommand: its command text is not written yet");
+        }
+
+        public virtual string GetDataSourceCategories
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetDataSourceCategories: its command text is not written yet"); }
+        }
+
+        public virtual string GetDataSouceCategoryById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetDataSouceCategoryById: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateDataSourceCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateDataSourceCategory: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateUncategorizedQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateUncategorizedQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteDataSourceCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteDataSourceCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceSchema
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceSchema: its command text is not written yet"); }
+        }
+
+        public virtual string GetBasicConnectionInfo
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetBasicConnectionInfo: its command text is not written yet"); }
+        }
+
+        public virtual string GetBasicQuerySourceCategoryInfo
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetBasicQuerySourceCategoryInfo: its command text is not written yet"); }
+        }
+
+        public virtual string GetBasicQuerySourceInfo
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetBasicQuerySourceInfo: its command text is not written yet"); }
+        }
+
+        public virtual string GetBasicQuerySourceFieldInfo
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetBasicQuerySourceFieldInfo: its command text is not written yet"); }
+        }
+
+        public virtual string GetAdvancedSettingByNameAndTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAdvancedSettingByNameAndTenant: its command text is not written yet"); }
+        }
+
+        public virtual string AddAdvancedSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddAdvancedSetting: its command text is not written yet"); }
+        }
+
+        public virtual string GetTotalQuerySourcesQuery(QuerySourcePagedRequest pageRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTotalQuerySourcesQuery: its command text is not written yet");
+        }
+
+        public virtual string GetReportDataSourceCategories()
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportDataSourceCategories: its command text is not written yet");
+        }
+
+        public virtual string GetAllReportCategories
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllReportCategories: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportByIds(string filterField,List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportByIds: its command text is not written yet");
+        }
+
+        public virtual string GetReportInfoById(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportInfoById: its command text is not written yet");
+        }
+
+        public virtual string AddReport
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddReport: its command text is not written yet"); }
+        }
+
+        public virtual string AddReportDataSource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddReportDataSource: its command text is not written yet"); }
+        }
+
+        public virtual string AddCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetSubCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSubCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportByCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportByCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportByCategoryAndSubCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportByCategoryAndSubCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetCategories(string name)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetCategories: its command text is not written yet");
+        }
+
+        public virtual string GetSubCategories(string name)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetSubCategories: its command text is not written yet");
+        }
+
+        public virtual string CheckReportExistsInCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CheckReportExistsInCategory: its command text is not written yet"); }
+        }
+
+        public virtual string CheckReportExistsInSubCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CheckReportExistsInSubCategory: its command text is not written yet"); }
+        }
+
+        public virtual string CheckReportExistsWithoutCategorization
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CheckReportExistsWithoutCategorization: its command text is not written yet"); }
+        }
+
+        public virtual string GetDashboardById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetDashboardById: its command text is not written yet"); }
+        }
+
+        public virtual string CheckDashboardExistsInCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CheckDashboardExistsInCategory: its command text is not written yet"); }
+        }
+
+        public virtual string CheckDashboardExistsInSubCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CheckDashboardExistsInSubCategory: its command text is not written yet"); }
+        }
+
+        public virtual string CheckDashboardExistsWithoutCategorization
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CheckDashboardExistsWithoutCategorization: its command text is not written yet"); }
+        }
+
+        public virtual string GetSchemaRelationship
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSchemaRelationship: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateQuerySourceFieldAsTenant(bool updateVisible)
+        {
+            throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceFieldAsTenant: its command text is not written yet");
+        }
+
+        public virtual string ResetTenantFields
+        {
+            get { throw new NotSupportedException("QueryCommandBase.ResetTenantFields: its command text is not written yet"); }
+        }
+
+        public virtual string GetAdvancedSettingByType
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAdvancedSettingByType: its command text is not written yet"); }
+        }
+
+        public virtual string GetRelationships(RelationshipPagedRequest pageRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetRelationships: its command text is not written yet");
+        }
+
+        public virtual string GetTotalRelationships(RelationshipPagedRequest pageRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTotalRelationships: its command text is not written yet");
+        }
+
+        public virtual string GetRelationshipsByQuerySource(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetRelationshipsByQuerySource: its command text is not written yet");
+        }
+
+        public virtual string GetRelationshipsByQuerySourceTwoWay(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetRelationshipsByQuerySourceTwoWay: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceFieldTelteraDataType(List<Guid?> querySourceFieldId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldTelteraDataType: its command text is not written yet");
+        }
+
+        public virtual string UpdateRelationship
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateRelationship: its command text is not written yet"); }
+        }
+
+        public virtual string GetRelationshipById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipById: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteRelationship
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteRelationship: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteRelationshipOfUnselectedQuerySource(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.DeleteRelationshipOfUnselectedQuerySource: its command text is not written yet");
+        }
+
+        public virtual string DeleteRelationshipByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.DeleteRelationshipByIds: its command text is not written yet");
+        }
+
+        public virtual string GetRelationshipsOfConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipsOfConnection: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteAllObsoleteRelationships
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteAllObsoleteRelationships: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllTenants
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllTenants: its command text is not written yet"); }
+        }
+
+        public virtual string GetTenantById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetTenantById: its command text is not written yet"); }
+        }
+
+        public virtual string AddRelationship
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddRelationship: its command text is not written yet"); }
+        }
+
+        public virtual string GetTenantByTenantID
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetTenantByTenantID: its command text is not written yet"); }
+        }
+
+        public virtual string GetTenantByName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetTenantByName: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateConnectionColor
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateConnectionColor: its command text is not written yet"); }
+        }
+
+        public virtual string AddTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddTenant: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateTenant: its command text is not written yet"); }
+        }
+
+        public virtual string GetSelectedReportDataSource(ReportSelectedPagedRequest reportPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetSelectedReportDataSource: its command text is not written yet");
+        }
+
+        public virtual string GetTotalSelectedReportDataSource(ReportSelectedPagedRequest reportPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTotalSelectedReportDataSource: its command text is not written yet");
+        }
+
+        public virtual string GetTotalReportHistory(ReportHistoryPagedRequest reportHistoryPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTotalReportHistory: its command text is not written yet");
+        }
+
+        public virtual string GetReportHistory(ReportHistoryPagedRequest reportHistoryPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportHistory: its command text is not written yet");
+        }
+
+        public virtual string GetTotalSubscription(SubscriptionPagedRequest subscriptionPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTotalSubscription: its command text is not written yet");
+        }
+
+        public virtual string GetSubscription(SubscriptionPagedRequest subscriptionPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetSubscription: its command text is not written yet");
+        }
+
+        public virtual string GetTotalReportDefinition(ReportPagedRequest reportPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTotalReportDefinition: its command text is not written yet");
+        }
+
+        public virtual string GetReportDefinition(ReportPagedRequest reportPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportDefinition: its command text is not written yet");
+        }
+
+        public virtual string GetRelationshipQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateTenantActivationStatus
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateTenantActivationStatus: its command text is not written yet"); }
+        }
+
+        public virtual string GenerateDeleteTenantQuery(Guid tenantId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteTenantQuery: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceFieldsByQuerySource(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldsByQuerySource: its command text is not written yet");
+        }
+
+        public virtual string GetTenantByActivationStatus
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetTenantByActivationStatus: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportsByFieldId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportsByFieldId: its command text is not written yet"); }
+        }
+
+        public virtual string GenerateSelectReportRelationshipAndChildren(Guid reportId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateSelectReportRelationshipAndChildren: its command text is not written yet");
+        }
+
+        public virtual string GenerateSelectReportFilterFields(Guid reportId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateSelectReportFilterFields: its command text is not written yet");
+        }
+
+        public virtual string GenerateDeleteReportChildrenOfReportRelationship(Guid reportId, bool hardDelete = false)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportChildrenOfReportRelationship: its command text is not written yet");
+        }
+
+        public virtual string GenerateDeleteReportChildrenOfReportFilter(Guid reportId, bool hardDelete = false)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportChildrenOfReportFilter: its command text is not written yet");
+        }
+
+        public virtual string GetRelationshipKeyJoinByReportID
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipKeyJoinByReportID: its command text is not written yet"); }
+        }
+
+        public virtual string GetRelationshipKeyJoinByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetRelationshipKeyJoinByIds: its command text is not written yet");
+        }
+
+        public virtual string GetAvailableReportFields(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetAvailableReportFields: its command text is not written yet");
+        }
+
+        public virtual string GetAvailableReportFieldsByFieldIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetAvailableReportFieldsByFieldIds: its command text is not written yet");
+        }
+
+        public virtual string GetReportFilterByReportId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportFilterByReportId: its command text is not written yet"); }
+        }
+
+        public virtual string GetFilterFieldByFilterId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetFilterFieldByFilterId: its command text is not written yet"); }
+        }
+
+        public virtual string GetFilterFieldById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetFilterFieldById: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceFieldDetailById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldDetailById: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportQuerySourceField(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportQuerySourceField: its command text is not written yet");
+        }
+
+        public virtual string GetReportRelationshipById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportRelationshipById: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportDataSourceById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportDataSourceById: its command text is not written yet"); }
+        }
+
+        public virtual string GenerateSelectReportQueryByProperty(Guid reportId, ReportProperty reportProperty, ref object param, ReportExtraProperty extraProperty = ReportExtraProperty.None)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateSelectReportQueryByProperty: its command text is not written yet");
+        }
+
+        public virtual string GenerateDeleteReportQuery(Guid reportId, bool hardDelete = false, bool deleteSubscription = true, bool deleteAccessRight = true)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportQuery: its command text is not written yet");
+        }
+
+        public virtual string GetReportQuerySourceFieldDetail
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportQuerySourceFieldDetail: its command text is not written yet"); }
+        }
+
+        public virtual string GetFilterOperator
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetFilterOperator: its command text is not written yet"); }
+        }
+
+        public virtual string GetFilterOperatorRules
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetFilterOperatorRules: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateSystemSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateSystemSetting: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportQuerySourceFieldTelteraTypeByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportQuerySourceFieldTelteraTypeByIds: its command text is not written yet");
+        }
+
+        public virtual string GetDataSourceCategoryByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetDataSourceCategoryByIds: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceFieldByQuerySourceIdsAscAlphabet(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByQuerySourceIdsAscAlphabet: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceFieldByQuerySourceIdsAscPosition(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByQuerySourceIdsAscPosition: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceFieldByIds(List<Guid> ids, bool includeDeleted = false)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByIds: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceByIds(List<Guid> ids, bool? selected = true)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceByIds: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceFieldByFullName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByFullName: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceFunction
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFunction: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportCategoryStructure(string name)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportCategoryStructure: its command text is not written yet");
+        }
+
+        public virtual string UpdateReportCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateReportCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportCategoryByNameAndParent
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportCategoryByNameAndParent: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteReportCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteReportCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportCategoryByParent
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportCategoryByParent: its command text is not written yet"); }
+        }
+
+        public virtual string SearchReportsOrTemplates(ReportDashboardSearchCriteria criterion)
+        {
+            throw new NotSupportedException("QueryCommandBase.SearchReportsOrTemplates: its command text is not written yet");
+        }
+
+        public virtual string GetReportsOrTemplates(ReportDashboardSearchCriteria criterion)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportsOrTemplates: its command text is not written yet");
+        }
+
+        public virtual string CheckReportDataSourceAvailableInPhysical(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.CheckReportDataSourceAvailableInPhysical: its command text is not written yet");
+        }
+
+        public virtual string CheckReportDatasourcePhysical(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.CheckReportDatasourcePhysical: its command text is not written yet");
+        }
+
+        public virtual string CheckReportFieldsAvailableInPhysical(List<Guid> ids, bool includeCalculatedFields = true)
+        {
+            throw new NotSupportedException("QueryCommandBase.CheckReportFieldsAvailableInPhysical: its command text is not written yet");
+        }
+
+        public virtual string GetReportsOfSpecificCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportsOfSpecificCategory: its command text is not written yet"); }
+        }
+
+        public virtual string CountReportsOfSpecificCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CountReportsOfSpecificCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportOrTemplateOfCategoryByName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportOrTemplateOfCategoryByName: its command text is not written yet"); }
+        }
+
+        public virtual string MoveReportOrTemplateToOtherCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.MoveReportOrTemplateToOtherCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllActiveSubscriptions
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllActiveSubscriptions: its command text is not written yet"); }
+        }
+
+        public virtual string ResetAllSubscriptionScheduleStatuses
+        {
+            get { throw new NotSupportedException("QueryCommandBase.ResetAllSubscriptionScheduleStatuses: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateSubscriptionScheduleStatuses
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateSubscriptionScheduleStatuses: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateSubscriptionRunSchedule
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateSubscriptionRunSchedule: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllExpiredSubscriptions
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllExpiredSubscriptions: its command text is not written yet"); }
+        }
+
+        public virtual string GetSubscriptionById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSubscriptionById: its command text is not written yet"); }
+        }
+
+        public virtual string GetSubscriptionFilterFieldsBySubscriptionId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSubscriptionFilterFieldsBySubscriptionId: its command text is not written yet"); }
+        }
+
+        public virtual string AddReportTemporaryData
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddReportTemporaryData: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateReportTemporaryData
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateReportTemporaryData: its command text is not written yet"); }
+        }
+
+        public virtual string AddReportPartDefinition
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddReportPartDefinition: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateReportPartDefinition
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateReportPartDefinition: its command text is not written yet"); }
+        }
+
+        public virtual string AddReportHistory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddReportHistory: its command text is not written yet"); }
+        }
+
+        public virtual string GetDashboardPartFilterFields(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetDashboardPartFilterFields: its command text is not written yet");
+        }
+
+        public virtual string GetFilterFieldByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetFilterFieldByIds: its command text is not written yet");
+        }
+
+        public virtual string GetDashboardsOfSpecificCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetDashboardsOfSpecificCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetWorkspacesByTenantAndCreator
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetWorkspacesByTenantAndCreator: its command text is not written yet"); }
+        }
+
+        public virtual string GetWorkspacesByName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetWorkspacesByName: its command text is not written yet"); }
+        }
+
+        public virtual string GetWorkspaceById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetWorkspaceById: its command text is not written yet"); }
+        }
+
+        public virtual string GetWorkspaceTenantsByWorkspaceId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetWorkspaceTenantsByWorkspaceId: its command text is not written yet"); }
+        }
+
+        public virtual string GetWorkspaceMappingsByWorkspaceId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetWorkspaceMappingsByWorkspaceId: its command text is not written yet"); }
+        }
+
+        public virtual string GetWorkspaceMappingTenantsByWorkspaceId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetWorkspaceMappingTenantsByWorkspaceId: its command text is not written yet"); }
+        }
+
+        public virtual string AddWorkspace
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddWorkspace: its command text is not written yet"); }
+        }
+
+        public virtual string AddWorkspaceTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddWorkspaceTenant: its command text is not written yet"); }
+        }
+
+        public virtual string AddWorkspaceMapping
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddWorkspaceMapping: its command text is not written yet"); }
+        }
+
+        public virtual string AddWorkspaceMappingTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.AddWorkspaceMappingTenant: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateWorkspace
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateWorkspace: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteWorkspace
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteWorkspace: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteWorkspaceTenantsByWorkspaceId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteWorkspaceTenantsByWorkspaceId: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteWorkspaceMappingsByWorkspaceId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteWorkspaceMappingsByWorkspaceId: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteWorkspaceMappingTenantsByWorkspaceId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteWorkspaceMappingTenantsByWorkspaceId: its command text is not written yet"); }
+        }
+
+        public virtual string DetectDashboardFielterFieldChange(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.DetectDashboardFielterFieldChange: its command text is not written yet");
+        }
+
+        public virtual string MoveDashboardToOtherCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.MoveDashboardToOtherCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GenerateDeleteDashboardQuery(Guid dashboardId, bool hardDelete = false, bool deleteSubscription = true, bool deleteAccessRight = true)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteDashboardQuery: its command text is not written yet");
+        }
+
+        public virtual string GetDashboardsByCategory(ReportDashboardSearchCriteria criterion, bool includeGlobalCategory)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetDashboardsByCategory: its command text is not written yet");
+        }
+
+        public virtual string GetUserPermissions
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetUserPermissions: its command text is not written yet"); }
+        }
+
+        public virtual string GetUsersByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetUsersByIds: its command text is not written yet");
+        }
+
+        public virtual string GetRoles
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRoles: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportIdByFilterFieldIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportIdByFilterFieldIds: its command text is not written yet");
+        }
+
+        public virtual string SearchDashboards(ReportDashboardSearchCriteria criterion, bool includeGlobalCategory)
+        {
+            throw new NotSupportedException("QueryCommandBase.SearchDashboards: its command text is not written yet");
+        }
+
+        public virtual string GetTotalUser(UserPagedRequest userPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTotalUser: its command text is not written yet");
+        }
+
+        public virtual string GetUsers(UserPagedRequest userPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetUsers: its command text is not written yet");
+        }
+
+        public virtual string GetRolesByUser
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRolesByUser: its command text is not written yet"); }
+        }
+
+        public virtual string GenerateDeleteConnectionQuery(Guid connectionId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteConnectionQuery: its command text is not written yet");
+        }
+
+        public virtual string GetReportSchedulesByReportId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportSchedulesByReportId: its command text is not written yet"); }
+        }
+
+        public virtual string GetEmailVariables(int reportingType)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetEmailVariables: its command text is not written yet");
+        }
+
+        public virtual string GetAccessesByDashboard(Guid? dashboardId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetAccessesByDashboard: its command text is not written yet");
+        }
+
+        public virtual string GetSubscriptionByDashboardId(Guid dashboardId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetSubscriptionByDashboardId: its command text is not written yet");
+        }
+
+        public virtual string GetRolesByTenantWithoutPermission
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRolesByTenantWithoutPermission: its command text is not written yet"); }
+        }
+
+        public virtual string GetRolesByTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRolesByTenant: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateRoleActivationStatus
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateRoleActivationStatus: its command text is not written yet"); }
+        }
+
+        public virtual string GenerateDeleteRoleQuery(Guid roleId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteRoleQuery: its command text is not written yet");
+        }
+
+        public virtual string InsertRole
+        {
+            get { throw new NotSupportedException("QueryCommandBase.InsertRole: its command text is not written yet"); }
+        }
+
+        public virtual string InsertRoleForUser
+        {
+            get { throw new NotSupportedException("QueryCommandBase.InsertRoleForUser: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteRoleForUser
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteRoleForUser: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateRole
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateRole: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateRolePermission
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateRolePermission: its command text is not written yet"); }
+        }
+
+        public virtual string GetUsersByTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetUsersByTenant: its command text is not written yet"); }
+        }
+
+        public virtual string GetUsersByRole
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetUsersByRole: its command text is not written yet"); }
+        }
+
+        public virtual string GetRoleById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRoleById: its command text is not written yet"); }
+        }
+
+        public virtual string GetUserById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetUserById: its command text is not written yet"); }
+        }
+
+        public virtual string GetRoleDetailByRoleName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRoleDetailByRoleName: its command text is not written yet"); }
+        }
+
+        public virtual string GetRolesByRoleIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetRolesByRoleIds: its command text is not written yet");
+        }
+
+        public virtual string GetSystemCategoriesAndSubCategoriesUsedInTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSystemCategoriesAndSubCategoriesUsedInTenant: its command text is not written yet"); }
+        }
+
+        public virtual string GetCategoriesAndSubCategoriesUsedByUserIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetCategoriesAndSubCategoriesUsedByUserIds: its command text is not written yet");
+        }
+
+        public virtual string GetCategoriesAndSubCategoriesUsedByTenantId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetCategoriesAndSubCategoriesUsedByTenantId: its command text is not written yet"); }
+        }
+
+        public virtual string GetSystemCategoriesSubCategories
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSystemCategoriesSubCategories: its command text is not written yet"); }
+        }
+
+        public virtual string GetCitiesInfo(List<string> searchKey, List<string> searchValues)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetCitiesInfo: its command text is not written yet");
+        }
+
+        public virtual string GetPostalCodeInfo(List<string> searchKeys, List<string> searchValues)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetPostalCodeInfo: its command text is not written yet");
+        }
+
+        public virtual string GetCountryCodes
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetCountryCodes: its command text is not written yet"); }
+        }
+
+        public virtual string GetCitiesInfo(List<Tuple<string, List<string>, List<string>>> searchCriterias)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetCitiesInfo: its command text is not written yet");
+        }
+
+        public virtual string GetPostalCodeInfo(List<Tuple<string, List<string>, List<string>>> searchCriterias)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetPostalCodeInfo: its command text is not written yet");
+        }
+
+        public virtual string UpdateReportRenderTimeAndNumberOfView
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateReportRenderTimeAndNumberOfView: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateDasboardRenderTimeAndNumberOfView
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateDasboardRenderTimeAndNumberOfView: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportsByTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportsByTenant: its command text is not written yet"); }
+        }
+
+        public virtual string GetEmbededReportInfo
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetEmbededReportInfo: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportSubscriptionFilterField
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportSubscriptionFilterField: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateUserActivationStatus
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateUserActivationStatus: its command text is not written yet"); }
+        }
+
+        public virtual string ResetPassword
+        {
+            get { throw new NotSupportedException("QueryCommandBase.ResetPassword: its command text is not written yet"); }
+        }
+
+        public virtual string ResetSecurityQuestion
+        {
+            get { throw new NotSupportedException("QueryCommandBase.ResetSecurityQuestion: its command text is not written yet"); }
+        }
+
+        public virtual string SavePassword
+        {
+            get { throw new NotSupportedException("QueryCommandBase.SavePassword: its command text is not written yet"); }
+        }
+
+        public virtual string GetSecurityQuestion
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSecurityQuestion: its command text is not written yet"); }
+        }
+
+        public virtual string GetUserByUserNameAndTenantId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetUserByUserNameAndTenantId: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateRelatedObjectOfDeletedUser(Guid userId)
+        {
+            throw new NotSupportedException("QueryCommandBase.UpdateRelatedObjectOfDeletedUser: its command text is not written yet");
+        }
+
+        public virtual string GenerateDeleteSubscriptionByUser(Guid userId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteSubscriptionByUser: its command text is not written yet");
+        }
+
+        public virtual string GetTotalSystemScheduling(SystemSchedulingPagedRequest systemSchedulingPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTotalSystemScheduling: its command text is not written yet");
+        }
+
+        public virtual string GetSystemScheduling(SystemSchedulingPagedRequest systemSchedulingPagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetSystemScheduling: its command text is not written yet");
+        }
+
+        public virtual string GetTotalUserDetails(PagedRequest pagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTotalUserDetails: its command text is not written yet");
+        }
+
+        public virtual string GetUserDetails(PagedRequest pagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetUserDetails: its command text is not written yet");
+        }
+
+        public virtual string GetTotalImportHistory(PagedRequest pagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTotalImportHistory: its command text is not written yet");
+        }
+
+        public virtual string GetImportHistory(PagedRequest pagedRequest)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetImportHistory: its command text is not written yet");
+        }
+
+        public virtual string GetReportDashboardNames
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportDashboardNames: its command text is not written yet"); }
+        }
+
+        public virtual string GetScheduleRecipients
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetScheduleRecipients: its command text is not written yet"); }
+        }
+
+        public virtual string GetRoleNames
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRoleNames: its command text is not written yet"); }
+        }
+
+        public virtual string GetScheduleCreators
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetScheduleCreators: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteSubscriptionsAndRelatedSubscriptionFilterFields(List<Guid> subscriptionIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.DeleteSubscriptionsAndRelatedSubscriptionFilterFields: its command text is not written yet");
+        }
+
+        public virtual string GetReportDashboardCategoriesByIds(List<Guid> categoryIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportDashboardCategoriesByIds: its command text is not written yet");
+        }
+
+        public virtual string ResetLastTimeAccessed
+        {
+            get { throw new NotSupportedException("QueryCommandBase.ResetLastTimeAccessed: its command text is not written yet"); }
+        }
+
+        public virtual string GetSecurityQuestionByUserId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSecurityQuestionByUserId: its command text is not written yet"); }
+        }
+
+        public virtual string GetSecurityPolicyByTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSecurityPolicyByTenant: its command text is not written yet"); }
+        }
+
+        public virtual string GetTenantsByTenantDisplayIds(List<string> tenantDisplayIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetTenantsByTenantDisplayIds: its command text is not written yet");
+        }
+
+        public virtual string GetUserByUserNameAndTenantDisplayIds
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetUserByUserNameAndTenantDisplayIds: its command text is not written yet"); }
+        }
+
+        public virtual string GetUserByUserNameAndTenantDisplayName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetUserByUserNameAndTenantDisplayName: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllRoleOfUser
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllRoleOfUser: its command text is not written yet"); }
+        }
+
+        public virtual string GetDeletedQuerySourcesById(List<Guid> querySourceIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetDeletedQuerySourcesById: its command text is not written yet");
+        }
+
+        public virtual string GetDefaultExportMarginSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetDefaultExportMarginSetting: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportIdByCategoryNameAndSubCategoryName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportIdByCategoryNameAndSubCategoryName: its command text is not written yet"); }
+        }
+
+        public virtual string GetEmailSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetEmailSetting: its command text is not written yet"); }
+        }
+
+        public virtual string GetRolesByUserIdAndTenantId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRolesByUserIdAndTenantId: its command text is not written yet"); }
+        }
+
+        public virtual string GetRolePermissionByRoleIds(List<Guid> roleIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetRolePermissionByRoleIds: its command text is not written yet");
+        }
+
+        public virtual string GetAllAdminUser
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllAdminUser: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateLastEditedSecurityQuestion
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateLastEditedSecurityQuestion: its command text is not written yet"); }
+        }
+
+        public virtual string CalculatePerformanceStatisticsTrend
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CalculatePerformanceStatisticsTrend: its command text is not written yet"); }
+        }
+
+        public virtual string GetLatestPerformanceStatisticsTrend
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetLatestPerformanceStatisticsTrend: its command text is not written yet"); }
+        }
+
+        public virtual string GetActiveConnectionString
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetActiveConnectionString: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllRolesPermission
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesPermission: its command text is not written yet"); }
+        }
+
+        public virtual string GetSystemAdminUsers
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSystemAdminUsers: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllUserRoles
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllUserRoles: its command text is not written yet"); }
+        }
+
+        public virtual string CountAllTenants
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CountAllTenants: its command text is not written yet"); }
+        }
+
+        public virtual string CountAllUsers
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CountAllUsers: its command text is not written yet"); }
+        }
+
+        public virtual string CountAllDistinctUsers
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CountAllDistinctUsers: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteOldTemporaryData
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteOldTemporaryData: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteTemporaryDataByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.DeleteTemporaryDataByIds: its command text is not written yet");
+        }
+
+        public virtual string GetSimpleReportDetail(Guid reportId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetSimpleReportDetail: its command text is not written yet");
+        }
+
+        public virtual string GetUserAndRoles
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetUserAndRoles: its command text is not written yet"); }
+        }
+
+        public virtual string GenerateGetReportById(Guid reportId, ReportProperty reportProperty, ref object param, ReportExtraProperty extraProperty = ReportExtraProperty.None)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateGetReportById: its command text is not written yet");
+        }
+
+        public virtual string GetReportListAccessRights(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportListAccessRights: its command text is not written yet");
+        }
+
+        public virtual string GetDashboardListAccessRights(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetDashboardListAccessRights: its command text is not written yet");
+        }
+
+        public virtual string UnlockUserWhenActivating
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UnlockUserWhenActivating: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllTenantsPermissions
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllTenantsPermissions: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllCategoriesAndSubCategories
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllCategoriesAndSubCategories: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllRolesAndUsers
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesAndUsers: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateTenantPermission
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateTenantPermission: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllRolesPermissions
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesPermissions: its command text is not written yet"); }
+        }
+
+        public virtual string GetUserPermissionByDashboardReports(List<Guid> ids, string fieldName)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetUserPermissionByDashboardReports: its command text is not written yet");
+        }
+
+        public virtual string GetRoleByTenants(List<Guid?> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetRoleByTenants: its command text is not written yet");
+        }
+
+        public virtual string GetRoleByTenantsAndNames(List<Guid?> ids, List<string> roleNames)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetRoleByTenantsAndNames: its command text is not written yet");
+        }
+
+        public virtual string GetRoleByRoleIds(List<Guid?> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetRoleByRoleIds: its command text is not written yet");
+        }
+
+        public virtual string DeleteEmptyReportCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteEmptyReportCategory: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteEmptyDashboardCategory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteEmptyDashboardCategory: its command text is not written yet"); }
+        }
+
+        public virtual string GetServerTypeOfQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetServerTypeOfQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportIdsByQuerySourceIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportIdsByQuerySourceIds: its command text is not written yet");
+        }
+
+        public virtual string UpdateReportPartDefinitionContent
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateReportPartDefinitionContent: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateCalculatedField
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateCalculatedField: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportIdsByConnectionId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportIdsByConnectionId: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceHasNoField(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceHasNoField: its command text is not written yet");
+        }
+
+        public virtual string DeleteAllArchivedVersionsOfReport
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteAllArchivedVersionsOfReport: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateStatusOfReportSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateStatusOfReportSetting: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteReportVersionByIds(List<Guid> Ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.DeleteReportVersionByIds: its command text is not written yet");
+        }
+
+        public virtual string UpdateReportSettingScheduledStatus
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateReportSettingScheduledStatus: its command text is not written yet"); }
+        }
+
+        public virtual string CleanDeletedDataQuery
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CleanDeletedDataQuery: its command text is not written yet"); }
+        }
+
+        public virtual string GetSystemSettingIdByKey
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSystemSettingIdByKey: its command text is not written yet"); }
+        }
+
+        public virtual string GetRoleIdsByUserIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetRoleIdsByUserIds: its command text is not written yet");
+        }
+
+        public virtual string GetUserPermissionByAssignedType
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetUserPermissionByAssignedType: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportDefinitionsByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportDefinitionsByIds: its command text is not written yet");
+        }
+
+        public virtual string GetDashboardDefinitionsByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetDashboardDefinitionsByIds: its command text is not written yet");
+        }
+
+        public virtual string GetFieldUniqueNamesByIds(List<Guid> ids, bool inlcudeFieldIdInResult = false)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetFieldUniqueNamesByIds: its command text is not written yet");
+        }
+
+        public virtual string GetFieldUniqueNamesWithAliasByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetFieldUniqueNamesWithAliasByIds: its command text is not written yet");
+        }
+
+        public virtual string GetReportPartIdsAndNamesByReportIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportPartIdsAndNamesByReportIds: its command text is not written yet");
+        }
+
+        public virtual string GetFieldUniqueNamesByCategoryIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetFieldUniqueNamesByCategoryIds: its command text is not written yet");
+        }
+
+        public virtual string GetConnectionOrCategoryNameByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetConnectionOrCategoryNameByIds: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceFieldsByQuerySourceIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldsByQuerySourceIds: its command text is not written yet");
+        }
+
+        public virtual string UpdateQuerySourceFieldFilterableAndVisible
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceFieldFilterableAndVisible: its command text is not written yet"); }
+        }
+
+        public virtual string GetConnectionDetails(Guid? tenantId, bool sortByName)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetConnectionDetails: its command text is not written yet");
+        }
+
+        public virtual string GetConnectionByQuerySources(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetConnectionByQuerySources: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceInfoByNames
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceInfoByNames: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllRole
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllRole: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllUser
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllUser: its command text is not written yet"); }
+        }
+
+        public virtual string GetSpecificSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetSpecificSetting: its command text is not written yet"); }
+        }
+
+        public virtual string InsertReportDefinition
+        {
+            get { throw new NotSupportedException("QueryCommandBase.InsertReportDefinition: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateReportDefinition(bool ignoreConcurrent = false, bool increaseVersion = true)
+        {
+            throw new NotSupportedException("QueryCommandBase.UpdateReportDefinition: its command text is not written yet");
+        }
+
+        public virtual string GetConnectionIdsOfQuerySources(List<Guid> querySourceIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetConnectionIdsOfQuerySources: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceCategoryByConnectionIds(List<Guid> connectionIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByConnectionIds: its command text is not written yet");
+        }
+
+        public virtual string GetLocalReportDashboardCategories
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetLocalReportDashboardCategories: its command text is not written yet"); }
+        }
+
+        public virtual string GetGlobalReportDashboardCategories
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetGlobalReportDashboardCategories: its command text is not written yet"); }
+        }
+
+        public virtual string CountUncategorizedGlobalReportDashboard(CategoryType type)
+        {
+            throw new NotSupportedException("QueryCommandBase.CountUncategorizedGlobalReportDashboard: its command text is not written yet");
+        }
+
+        public virtual string GetAllRolesWithoutPermission(bool isGlobal)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetAllRolesWithoutPermission: its command text is not written yet");
+        }
+
+        public virtual string GetAllRoles(bool isGlobal)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetAllRoles: its command text is not written yet");
+        }
+
+        public virtual string InsertAccessRight
+        {
+            get { throw new NotSupportedException("QueryCommandBase.InsertAccessRight: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateAccessRights
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateAccessRights: its command text is not written yet"); }
+        }
+
+        public virtual string GetDashboardSchedulesByDashboardId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetDashboardSchedulesByDashboardId: its command text is not written yet"); }
+        }
+
+        public virtual string GetTemporaryData
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetTemporaryData: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteTemporaryData
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteTemporaryData: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceCategoryById
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryById: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateDeletedObsoleteQuerySourceField(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.UpdateDeletedObsoleteQuerySourceField: its command text is not written yet");
+        }
+
+        public virtual string UpdateCustomQuerySource
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateCustomQuerySource: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportDefinitionByName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportDefinitionByName: its command text is not written yet"); }
+        }
+
+        public virtual string GetDashboardDefinitionByName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetDashboardDefinitionByName: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllQuerySourceByCategory(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetAllQuerySourceByCategory: its command text is not written yet");
+        }
+
+        public virtual string UpdateReportPart
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateReportPart: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceFieldInfoByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldInfoByIds: its command text is not written yet");
+        }
+
+        public virtual string UpdateReportWhenUpdateUser
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateReportWhenUpdateUser: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateDashBoardWhenUpdateUser
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateDashBoardWhenUpdateUser: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateSubscriptionWhenUpdateUser
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateSubscriptionWhenUpdateUser: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportListById(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportListById: its command text is not written yet");
+        }
+
+        public virtual string GetCountConnectionVisibleByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetCountConnectionVisibleByIds: its command text is not written yet");
+        }
+
+        public virtual string CountVisibleQuerySourceFieldByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.CountVisibleQuerySourceFieldByIds: its command text is not written yet");
+        }
+
+        public virtual string GetReportDefinitionByReportPartName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportDefinitionByReportPartName: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllTenantsWithBasicInfos
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllTenantsWithBasicInfos: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllTenantsWithNamesOnly
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllTenantsWithNamesOnly: its command text is not written yet"); }
+        }
+
+        public virtual string GetUserAndRolesByIds(List<Guid> userIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetUserAndRolesByIds: its command text is not written yet");
+        }
+
+        public virtual string FindReportByQuerySourceName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.FindReportByQuerySourceName: its command text is not written yet"); }
+        }
+
+        public virtual string GetBasicVisibleQuerySourceCategoryInfo
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetBasicVisibleQuerySourceCategoryInfo: its command text is not written yet"); }
+        }
+
+        public virtual string GetCustomQuerySources(List<Guid> querySourceIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetCustomQuerySources: its command text is not written yet");
+        }
+
+        public virtual string UpdateQuerySourceDisabledStatus
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceDisabledStatus: its command text is not written yet"); }
+        }
+
+        public virtual string GetRelationshipUsingDeleteField
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipUsingDeleteField: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateCalculatedFieldInfo
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateCalculatedFieldInfo: its command text is not written yet"); }
+        }
+
+        public virtual string GetGlobalDatabaseMapping
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetGlobalDatabaseMapping: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportsBySourceIds(List<Guid> sourceIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportsBySourceIds: its command text is not written yet");
+        }
+
+        public virtual string GetReportPartsBySourceIds(List<Guid> sourceIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportPartsBySourceIds: its command text is not written yet");
+        }
+
+        public virtual string GetUserPermissionByRoleTypeOfGlobal
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetUserPermissionByRoleTypeOfGlobal: its command text is not written yet"); }
+        }
+
+        public virtual string GetGlobalReportIdsByIds(List<Guid> reportIDs)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetGlobalReportIdsByIds: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceFieldSuccinctDetail(List<Guid> querySourceFieldIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldSuccinctDetail: its command text is not written yet");
+        }
+
+        public virtual DataTable GetQuerySourceFieldTable(List<QuerySourceField> querySourceFields)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldTable: its command text is not written yet");
+        }
+
+        public virtual DataTable GetQuerySourceTable(List<QuerySource> querySources)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceTable: its command text is not written yet");
+        }
+
+        public virtual string ResetQuerySourceFieldsStatusOfUnselectedQuerySources
+        {
+            get { throw new NotSupportedException("QueryCommandBase.ResetQuerySourceFieldsStatusOfUnselectedQuerySources: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceFields
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFields: its command text is not written yet"); }
+        }
+
+        public virtual string GetCategoryByIds(List<Guid> categoryIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetCategoryByIds: its command text is not written yet");
+        }
+
+        public virtual string GetTenantIdFromConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetTenantIdFromConnection: its command text is not written yet"); }
+        }
+
+        public virtual string GetConnectionWithSchemaByTenantId(Guid? tenantId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetConnectionWithSchemaByTenantId: its command text is not written yet");
+        }
+
+        public virtual string GetConnectionByConnectionIds(List<Guid> connectionIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetConnectionByConnectionIds: its command text is not written yet");
+        }
+
+        public virtual string InsertImport
+        {
+            get { throw new NotSupportedException("QueryCommandBase.InsertImport: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportDefinitionsByNames(List<string> reportNames)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetReportDefinitionsByNames: its command text is not written yet");
+        }
+
+        public virtual string GetDashboardDefinitionsByNames(List<string> dashboardNames)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetDashboardDefinitionsByNames: its command text is not written yet");
+        }
+
+        public virtual string GetImportDetails(List<Guid> ids, List<int> status = null)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetImportDetails: its command text is not written yet");
+        }
+
+        public virtual string GetAllCategoriesByTenant
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllCategoriesByTenant: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllReportsOrTemplates(ReportDashboardSearchCriteria parameter)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetAllReportsOrTemplates: its command text is not written yet");
+        }
+
+        public virtual string GetAllDashboards(ReportDashboardSearchCriteria parameter)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetAllDashboards: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourcesByCategoryIds(List<Guid> categoryIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourcesByCategoryIds: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceCategoryByIds(List<Guid> categoryIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByIds: its command text is not written yet");
+        }
+
+        public virtual string GetQuerySourceCategoryBasicInfo(List<Guid> categoryIds)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryBasicInfo: its command text is not written yet");
+        }
+
+        public virtual string UpdateImportStatus
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateImportStatus: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateImportStatusByIds(List<Guid> ids)
+        {
+            throw new NotSupportedException("QueryCommandBase.UpdateImportStatusByIds: its command text is not written yet");
+        }
+
+        public virtual string CheckReportExistBySourceId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CheckReportExistBySourceId: its command text is not written yet"); }
+        }
+
+        public virtual string CheckDashboardExistBySourceId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.CheckDashboardExistBySourceId: its command text is not written yet"); }
+        }
+
+        public virtual string GetReportPartsByReportId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetReportPartsByReportId: its command text is not written yet"); }
+        }
+
+        public virtual string GetQuerySourceCategoryByNameAndConnection
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByNameAndConnection: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateImportDestinationId
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateImportDestinationId: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteImportHistory
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteImportHistory: its command text is not written yet"); }
+        }
+
+        public virtual string GetActiveUserDetails(bool includeSystemAdmin = false)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetActiveUserDetails: its command text is not written yet");
+        }
+
+        public virtual string GetUserRoleAssociations(bool loadActiveRole = true)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetUserRoleAssociations: its command text is not written yet");
+        }
+
+        public virtual string GetDataModelAccessConnectionDetails(Guid? tenantId, bool sortByName, bool visibleOnly)
+        {
+            throw new NotSupportedException("QueryCommandBase.GetDataModelAccessConnectionDetails: its command text is not written yet");
+        }
+
+        public virtual string GetRoleQuerySources
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetRoleQuerySources: its command text is not written yet"); }
+        }
+
+        public virtual string GetAllRolesWithQuerySources
+        {
+            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesWithQuerySources: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateRoleVisibleQuerySources
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateRoleVisibleQuerySources: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateSubscriptionEmailWhenUpdatingUser
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateSubscriptionEmailWhenUpdatingUser: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteReportFilterParameterDefinition
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteReportFilterParameterDefinition: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteReportFilterSetting
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteReportFilterSetting: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteReportPartDefinition
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteReportPartDefinition: its command text is not written yet"); }
+        }
+
+        public virtual string DeleteReportPartParameterDefinition
+        {
+            get { throw new NotSupportedException("QueryCommandBase.DeleteReportPartParameterDefinition: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateReportDataSourceParameterDefinition
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateReportDataSourceParameterDefinition: its command text is not written yet"); }
+        }
+
+        public virtual string InsertDashboardDefinition
+        {
+            get { throw new NotSupportedException("QueryCommandBase.InsertDashboardDefinition: its command text is not written yet"); }
+        }
+
+        public virtual string InsertDashboardPart
+        {
+            get { throw new NotSupportedException("QueryCommandBase.InsertDashboardPart: its command text is not written yet"); }
+        }
+
+        public virtual string UpdateDashboard
+        {
+            get { throw new NotSupportedException("QueryCommandBase.UpdateDashboard: its command text is not written yet"); }
+        }
+
+        public virtual string IsUniqueConnectionName
+        {
+            get { throw new NotSupportedException("QueryCommandBase.IsUniqueConnectionName: its command text is not written yet"); }
+        }
+
+        public virtual string FilterReportCategoryStructure(string name)
+        {
+            throw new NotSupportedException("QueryCommandBase.FilterReportCategoryStructure: its command text is not written yet");
+        }
+
+        public virtual string GenerateCheckExistingTemporaryDataByPrimaryKeyQuery(Guid id)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateCheckExistingTemporaryDataByPrimaryKeyQuery: its command text is not written yet");
+        }
+
+        public virtual string GenerateDeleteSubscriptionByReport(Guid reportId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteSubscriptionByReport: its command text is not written yet");
+        }
+
+        public virtual string GenerateDeleteReportScheduleTimeByReport(Guid reportId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportScheduleTimeByReport: its command text is not written yet");
+        }
+
+        public virtual string GenerateDeleteSubscriptionByDashboard(Guid dashboardId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteSubscriptionByDashboard: its command text is not written yet");
+        }
+
+        public virtual string GenerateDeleteDashboardScheduleTimeByDashboard(Guid dashboardId)
+        {
+            throw new NotSupportedException("QueryCommandBase.GenerateDeleteDashboardScheduleTimeByDashboard: its command text is not written yet");
+        }
+
+        public virtual string Scheduling_Schedule_Insert
+        {
+            get { throw new NotSupportedException("QueryCommandBase.Scheduling_Schedule_Insert: its command text is not written yet"); }
+        }
+
+        public virtual string Scheduling_Schedule_Update
+        {
+            get { throw new NotSupportedException("QueryCommandBase.Scheduling_Schedule_Update: its command text is not written yet"); }
+        }
+
+        public virtual string Scheduling_Schedule_CheckExists(Guid scheduleId)
+        {
+            throw new NotSupportedException("QueryCommandBase.Scheduling_Schedule_CheckExists: its command text is not written yet");
+        }
+
+        public virtual string Scheduling_Schedule_Delete(Guid? scheduleId, Guid? partId, Guid userId)
+        {
+            throw new NotSupportedException("QueryCommandBase.Scheduling_Schedule_Delete: its command text is not written yet");
+        }
+
+        public virtual string Scheduling_ScheduleOptionItem_Insert
+        {
+            get { throw new NotSupportedException("QueryCommandBase.Scheduling_ScheduleOptionItem_Insert: its command text is not written yet"); }
+        }
+
+        public virtual string Scheduling_ScheduleOptionItem_DeleteByScheduleId(Guid scheduleId)
+        {
+            throw new NotSupportedException("QueryCommandBase.Scheduling_ScheduleOptionItem_DeleteByScheduleId: its command text is not written yet");
+        }
+
+        public virtual string Scheduling_ScheduleOptionItem_SelectByScheduleId(Guid scheduleId)
+        {
+            throw new NotSupportedException("QueryCommandBase.Scheduling_ScheduleOptionItem_SelectByScheduleId: its command text is not written yet");
+        }
+
+        public virtual string Scheduling_ValidateScheduleColumns(List<ScheduleColumn> scheduleColumns)
+        {
+            throw new NotSupportedException("QueryCommandBase.Scheduling_ValidateScheduleColumns: its command text is not written yet");
+        }
+
+        public virtual string Scheduling_ValidateScheduleColumnsWithAllUsers(List<ScheduleColumn> scheduleColumns)
+        {
+            throw new NotSupportedException("QueryCommandBase.Scheduling_ValidateScheduleColumnsWithAllUsers: its command text is not written yet");
+        }
+    }
+}
