@@ -219,9 +219,9 @@ namespace MelsaLor.SystemRepository.RDBMS
                 if (!string.IsNullOrEmpty(blocks))
                 {
                     var blockParts = blocks.Split(Consts.UniqueName.UNIQUENAME_SEPARATE, StringSplitOptions.RemoveEmptyEntries);
-                    connectionName = blockParts[0].Substring(blockParts[1].IndexOf(Consts.UniqueName.UNIQUENAME_FRONT_BLOCK) + 1,
+                    connectionName = blockParts[0].Substring(blockParts[0].IndexOf(Consts.UniqueName.UNIQUENAME_FRONT_BLOCK) + 1,
                         blockParts[0].IndexOf(Consts.UniqueName.UNIQUENAME_BACK_BLOCK) - blockParts[0].IndexOf(Consts.UniqueName.UNIQUENAME_FRONT_BLOCK) - 1);
-                    querySourceCategoryName = blockParts[1].Substring(blockParts[2].IndexOf(Consts.UniqueName.UNIQUENAME_FRONT_BLOCK) + 1,
+                    querySourceCategoryName = blockParts[1].Substring(blockParts[1].IndexOf(Consts.UniqueName.UNIQUENAME_FRONT_BLOCK) + 1,
                         blockParts[1].IndexOf(Consts.UniqueName.UNIQUENAME_BACK_BLOCK) - blockParts[1].IndexOf(Consts.UniqueName.UNIQUENAME_FRONT_BLOCK) - 1);
                 }
                 else

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Models.Common;
 
@@ -9,5 +11,50 @@ namespace MelsaLor.Framework.Models
     [Entity("TelteraConnection")]
     public class Connection : Entity
     {
+        public Connection()
+        {
+            DBSource = new DBSource();
+            Relationships = new List<Relationship>();
+        }
+
+        [EntityMember]
+        public string Name { get; set; }
+
+        [EntityMember]
+        public string ConnectionString { get; set; }
+
+        [EntityMember]
+        public Guid ServerTypeId { get; set; }
+
+        [EntityMember]
+        public Guid? TenantId { get; set; }
+
+        [EntityMember]
+        public bool Visible { get; set; }
+
+        [EntityMember]
+        public string Color { get; set; }
+
+        /// <summary>
+        /// The name the connection had when it was loaded; a rename is found by comparing it with
+        /// Name.
+        /// </summary>
+        public string OriginalName { get; set; }
+
+        /// <summary>
+        /// The connection's query sources, grouped by category.
+        /// </summary>
+        public DBSource DBSource { get; set; }
+
+        /// <summary>
+        /// The categories of DBSource, under the name the loaders fill.
+        /// </summary>
+        public List<QuerySourceCategory> QuerySourceCategories
+        {
+            get { return DBSource.QuerySources; }
+            set { DBSource.QuerySources = value; }
+        }
+
+        public List<Relationship> Relationships { get; set; }
     }
 }
