@@ -1,6 +1,7 @@
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.SubTotalGenerator
 {
 	using System.Collections.Generic;
+	using MelsaLor.DataAdaptor.RDBMS.Constants;
 	using System.Linq;
 	using Framework.Components.QueryExpressionTree;
 	using Framework.Components.QueryExpressionTree.Operator;
@@ -38,7 +39,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.SubTotalGenerator
 
 		private string GetSortByOrder(string sortOrder)
 		{
-			if (sortOrder.NotNullAndEquals(SubTotalGeneratorFormat.BlankSortOrder))
+			if (sortOrder.IsNotNullAndEquals(SubTotalGeneratorFormat.BlankSortOrder))
 				return SubTotalGeneratorFormat.Ascending;
 			return sortOrder;
 		}

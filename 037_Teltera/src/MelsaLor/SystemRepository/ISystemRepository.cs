@@ -17,6 +17,7 @@ using MelsaLor.Framework.Models.SearchCriterias;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
 using MelsaLor.Framework.Models.UserManagement;
+using ReportCustomFunction = MelsaLor.Framework.Models.ReportCustomFunction.ReportCustomFunction;
 
 namespace MelsaLor.SystemRepository
 {
