@@ -13,10 +13,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 {
     public abstract partial class QueryCommandBase
     {
-        public virtual string GetAllSystemSettings
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllSystemSettings: its command text is not written yet"); }
-        }
 
         public virtual string CountChangedQuerySource(List<int> physicalChange, List<int> approval, bool? selected)
         {
@@ -43,40 +39,12 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.AddLicenseSetting: its command text is not written yet"); }
         }
 
-        public virtual string SelectAllConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.SelectAllConnection: its command text is not written yet"); }
-        }
 
-        public virtual string SelectAllSystemConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.SelectAllSystemConnection: its command text is not written yet"); }
-        }
 
-        public virtual string SelectAllTenantConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.SelectAllTenantConnection: its command text is not written yet"); }
-        }
 
-        public virtual string GetConnectionByTenants(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetConnectionByTenants: its command text is not written yet");
-        }
 
-        public virtual string UpdateVisibleConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateVisibleConnection: its command text is not written yet"); }
-        }
 
-        public virtual string AddConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddConnection: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateConnection: its command text is not written yet"); }
-        }
 
         public virtual string SetSelectedQuerySource
         {
@@ -138,55 +106,23 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceCategoryById: its command text is not written yet");
         }
 
-        public virtual string AddQuerySourceCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddQuerySourceCategory: its command text is not written yet"); }
-        }
 
-        public virtual string AddQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddQuerySource: its command text is not written yet"); }
-        }
 
-        public virtual string GetSystemConnectionByConnectionString
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSystemConnectionByConnectionString: its command text is not written yet"); }
-        }
 
-        public virtual string GetTenantConnectionByConnectionString
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetTenantConnectionByConnectionString: its command text is not written yet"); }
-        }
 
-        public virtual string GetSystemConnectionByName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSystemConnectionByName: its command text is not written yet"); }
-        }
 
-        public virtual string GetTenantConnectionByName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetTenantConnectionByName: its command text is not written yet"); }
-        }
 
         public virtual string CountVisibleConnection
         {
             get { throw new NotSupportedException("QueryCommandBase.CountVisibleConnection: its command text is not written yet"); }
         }
 
-        public virtual string GetConnectionById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetConnectionById: its command text is not written yet"); }
-        }
 
         public virtual string GetQuerySourceCategoryByConnection
         {
             get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByConnection: its command text is not written yet"); }
         }
 
-        public virtual string GetQuerySourceByCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceByCategory: its command text is not written yet"); }
-        }
 
         public virtual string GetQuerySourceByConnection
         {
@@ -208,15 +144,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.UpdateToken: its command text is not written yet"); }
         }
 
-        public virtual string GetQuerySourceFieldByQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByQuerySource: its command text is not written yet"); }
-        }
 
-        public virtual string GetQuerySourceFieldByQuerySourceAndType
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByQuerySourceAndType: its command text is not written yet"); }
-        }
 
         public virtual string GetQuerySourceById
         {
@@ -233,10 +161,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldInfoById: its command text is not written yet"); }
         }
 
-        public virtual string AddQuerySourceField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddQuerySourceField: its command text is not written yet"); }
-        }
 
         public virtual string UpdateQuerySourceField(bool systemUpdate = false)
         {
@@ -288,15 +212,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.DeleteAllQuerySourceField: its command text is not written yet"); }
         }
 
-        public virtual string AddDataSourceCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddDataSourceCategory: its command text is not written yet"); }
-        }
 
-        public virtual string GetDataSouceCategoryByName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetDataSouceCategoryByName: its command text is not written yet"); }
-        }
 
         public virtual string GetQuerySourceOfVisibleConnection(QuerySourcePagedRequest pageRequest)
         {
@@ -318,15 +234,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetUpdateQuerySourceCommand: its command text is not written yet");
         }
 
-        public virtual string GetDataSourceCategories
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetDataSourceCategories: its command text is not written yet"); }
-        }
 
-        public virtual string GetDataSouceCategoryById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetDataSouceCategoryById: its command text is not written yet"); }
-        }
 
         public virtual string UpdateDataSourceCategory
         {
@@ -448,40 +356,12 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetSubCategories: its command text is not written yet");
         }
 
-        public virtual string CheckReportExistsInCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CheckReportExistsInCategory: its command text is not written yet"); }
-        }
 
-        public virtual string CheckReportExistsInSubCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CheckReportExistsInSubCategory: its command text is not written yet"); }
-        }
 
-        public virtual string CheckReportExistsWithoutCategorization
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CheckReportExistsWithoutCategorization: its command text is not written yet"); }
-        }
 
-        public virtual string GetDashboardById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetDashboardById: its command text is not written yet"); }
-        }
 
-        public virtual string CheckDashboardExistsInCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CheckDashboardExistsInCategory: its command text is not written yet"); }
-        }
 
-        public virtual string CheckDashboardExistsInSubCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CheckDashboardExistsInSubCategory: its command text is not written yet"); }
-        }
 
-        public virtual string CheckDashboardExistsWithoutCategorization
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CheckDashboardExistsWithoutCategorization: its command text is not written yet"); }
-        }
 
         public virtual string GetSchemaRelationship
         {
@@ -513,10 +393,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetTotalRelationships: its command text is not written yet");
         }
 
-        public virtual string GetRelationshipsByQuerySource(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetRelationshipsByQuerySource: its command text is not written yet");
-        }
 
         public virtual string GetRelationshipsByQuerySourceTwoWay(List<Guid> ids)
         {
@@ -533,10 +409,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.UpdateRelationship: its command text is not written yet"); }
         }
 
-        public virtual string GetRelationshipById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipById: its command text is not written yet"); }
-        }
 
         public virtual string DeleteRelationship
         {
@@ -563,30 +435,14 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.DeleteAllObsoleteRelationships: its command text is not written yet"); }
         }
 
-        public virtual string GetAllTenants
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllTenants: its command text is not written yet"); }
-        }
 
-        public virtual string GetTenantById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetTenantById: its command text is not written yet"); }
-        }
 
-        public virtual string AddRelationship
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddRelationship: its command text is not written yet"); }
-        }
 
         public virtual string GetTenantByTenantID
         {
             get { throw new NotSupportedException("QueryCommandBase.GetTenantByTenantID: its command text is not written yet"); }
         }
 
-        public virtual string GetTenantByName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetTenantByName: its command text is not written yet"); }
-        }
 
         public virtual string UpdateConnectionColor
         {
@@ -658,10 +514,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GenerateDeleteTenantQuery: its command text is not written yet");
         }
 
-        public virtual string GetQuerySourceFieldsByQuerySource(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldsByQuerySource: its command text is not written yet");
-        }
 
         public virtual string GetTenantByActivationStatus
         {
@@ -803,10 +655,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByIds: its command text is not written yet");
         }
 
-        public virtual string GetQuerySourceByIds(List<Guid> ids, bool? selected = true)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceByIds: its command text is not written yet");
-        }
 
         public virtual string GetQuerySourceFieldByFullName
         {
@@ -1093,10 +941,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetUsers: its command text is not written yet");
         }
 
-        public virtual string GetRolesByUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRolesByUser: its command text is not written yet"); }
-        }
 
         public virtual string GenerateDeleteConnectionQuery(Guid connectionId)
         {
@@ -1128,10 +972,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetRolesByTenantWithoutPermission: its command text is not written yet"); }
         }
 
-        public virtual string GetRolesByTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRolesByTenant: its command text is not written yet"); }
-        }
 
         public virtual string UpdateRoleActivationStatus
         {
@@ -1148,10 +988,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.InsertRole: its command text is not written yet"); }
         }
 
-        public virtual string InsertRoleForUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.InsertRoleForUser: its command text is not written yet"); }
-        }
 
         public virtual string DeleteRoleForUser
         {
@@ -1168,35 +1004,19 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.UpdateRolePermission: its command text is not written yet"); }
         }
 
-        public virtual string GetUsersByTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUsersByTenant: its command text is not written yet"); }
-        }
 
-        public virtual string GetUsersByRole
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUsersByRole: its command text is not written yet"); }
-        }
 
         public virtual string GetRoleById
         {
             get { throw new NotSupportedException("QueryCommandBase.GetRoleById: its command text is not written yet"); }
         }
 
-        public virtual string GetUserById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUserById: its command text is not written yet"); }
-        }
 
         public virtual string GetRoleDetailByRoleName
         {
             get { throw new NotSupportedException("QueryCommandBase.GetRoleDetailByRoleName: its command text is not written yet"); }
         }
 
-        public virtual string GetRolesByRoleIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetRolesByRoleIds: its command text is not written yet");
-        }
 
         public virtual string GetSystemCategoriesAndSubCategoriesUsedInTenant
         {
@@ -1728,10 +1548,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetSpecificSetting: its command text is not written yet"); }
         }
 
-        public virtual string InsertReportDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.InsertReportDefinition: its command text is not written yet"); }
-        }
 
         public virtual string UpdateReportDefinition(bool ignoreConcurrent = false, bool increaseVersion = true)
         {
@@ -1743,10 +1559,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetConnectionIdsOfQuerySources: its command text is not written yet");
         }
 
-        public virtual string GetQuerySourceCategoryByConnectionIds(List<Guid> connectionIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByConnectionIds: its command text is not written yet");
-        }
 
         public virtual string GetLocalReportDashboardCategories
         {
@@ -2138,10 +1950,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.UpdateReportDataSourceParameterDefinition: its command text is not written yet"); }
         }
 
-        public virtual string InsertDashboardDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.InsertDashboardDefinition: its command text is not written yet"); }
-        }
 
         public virtual string InsertDashboardPart
         {
@@ -2153,10 +1961,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.UpdateDashboard: its command text is not written yet"); }
         }
 
-        public virtual string IsUniqueConnectionName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.IsUniqueConnectionName: its command text is not written yet"); }
-        }
 
         public virtual string FilterReportCategoryStructure(string name)
         {

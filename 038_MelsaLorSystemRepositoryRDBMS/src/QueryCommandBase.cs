@@ -77,6 +77,23 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         /// <summary>
+        /// The table a logical name (an [Entity] name such as "TelteraReport") stands under in
+        /// this dialect's schema; the base keeps the logical name.
+        /// </summary>
+        protected virtual string TableName(string logicalName)
+        {
+            return logicalName;
+        }
+
+        /// <summary>
+        /// The quoted table of a logical name.
+        /// </summary>
+        protected string T(string logicalName)
+        {
+            return Q(TableName(logicalName));
+        }
+
+        /// <summary>
         /// Quotes one identifier.
         /// </summary>
         protected string Q(string name)
@@ -99,7 +116,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         protected string TableOf(Type type)
         {
             var attribute = type.GetCustomAttribute<EntityAttribute>(true);
-            return attribute != null ? attribute.Name : type.Name;
+            return TableName(attribute != null ? attribute.Name : type.Name);
         }
 
         /// <summary>
@@ -232,10 +249,18 @@ namespace MelsaLor.SystemRepository.RDBMS
         {
             object v = value;
             if (v == null) return "NULL";
-            if (v is bool) return (bool)v ? "1" : "0";
+            if (v is bool) return BooleanLiteral((bool)v);
             if (v is int || v is long || v is short || v is decimal || v is double || v is float || v is byte) return Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
             if (v is Enum) return Convert.ToInt32(v).ToString();
             return "'" + v.ToString().Replace("'", "''") + "'";
+        }
+
+        /// <summary>
+        /// A boolean written into command text; PostgreSQL has a boolean type of its own.
+        /// </summary>
+        protected virtual string BooleanLiteral(bool value)
+        {
+            return value ? "1" : "0";
         }
 
         #endregion

@@ -6,6 +6,7 @@ using MelsaLor.Framework;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.SearchCriterias;
+using MessageCatalog = MelsaLor.SystemRepository.RDBMS.QueryHelpers.MessageCatalog;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

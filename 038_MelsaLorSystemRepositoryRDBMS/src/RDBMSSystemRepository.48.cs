@@ -5,6 +5,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using EmbeddedKeyStore = MelsaLor.SystemRepository.RDBMS.QueryHelpers.EmbeddedKeyStore;
+using MessageCatalog = MelsaLor.SystemRepository.RDBMS.QueryHelpers.MessageCatalog;
+using StringCache = MelsaLor.SystemRepository.RDBMS.QueryHelpers.StringCache;
+using ArgumentInfoFactory = MelsaLor.SystemRepository.RDBMS.QueryHelpers.ArgumentInfoFactory;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

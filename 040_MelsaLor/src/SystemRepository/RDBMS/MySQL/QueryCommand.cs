@@ -36,6 +36,22 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
             get { return "`"; }
         }
 
+        /// <summary>
+        /// MySQL tables carry the IZ_ prefix of this dialect's own queries (IZ_Category,
+        /// IZ_DashboardDefinition, IZ_QuerySourceField, IZ_PerformanceStatisticsTrend...).
+        /// </summary>
+        protected override string TableName(string logicalName)
+        {
+            switch (logicalName)
+            {
+                case "TelteraReportCategory": return "IZ_Category";
+                case "TelteraDashboard": return "IZ_DashboardDefinition";
+                case "TelteraPerformanceStatsTrend": return "IZ_PerformanceStatisticsTrend";
+            }
+
+            return "IZ_" + (logicalName.StartsWith("Teltera") ? logicalName.Substring("Teltera".Length) : logicalName);
+        }
+
         protected override string GenerateDateTimeWithTimestampOffset(string table, string column, decimal timestampOffset)
         {
             // Shifts the column by a number of minutes. Table "R", column "Created" and offset 90

@@ -32,6 +32,26 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
         }
 
         /// <summary>
+        /// PostgreSQL tables are named as this dialect's own queries name them ("Report",
+        /// "Dashboard", "Role", "Tenant", "User", "QuerySourceFields"...): the logical name
+        /// without its Teltera prefix.
+        /// </summary>
+        protected override string TableName(string logicalName)
+        {
+            switch (logicalName)
+            {
+                case "TelteraQuerySourceField": return "QuerySourceFields";
+            }
+
+            return logicalName.StartsWith("Teltera") ? logicalName.Substring("Teltera".Length) : logicalName;
+        }
+
+        protected override string BooleanLiteral(bool value)
+        {
+            return value ? "TRUE" : "FALSE";
+        }
+
+        /// <summary>
         /// No prefix is returned for Unicode strings with this provider.
         /// </summary>
         protected override string SqlUnicodeString
