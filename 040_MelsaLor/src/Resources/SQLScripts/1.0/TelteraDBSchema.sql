@@ -1,0 +1,756 @@
+-- System database of the reporting engine (MySQL/MariaDB): one table per stored model, under the IZ_ names of this dialect's queries.
+
+CREATE TABLE `IZ_AccessRight` (
+    `Name` LONGTEXT,
+    `Type` INT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_CommonFilterField` (
+    `Name` LONGTEXT,
+    `DisplayName` LONGTEXT,
+    `Value` LONGTEXT,
+    `OperatorId` CHAR(36),
+    `OperatorSetting` LONGTEXT,
+    `DataType` LONGTEXT,
+    `DashboardId` CHAR(36),
+    `Position` INT,
+    `FilterFieldContent` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Connection` (
+    `Name` LONGTEXT,
+    `ConnectionString` LONGTEXT,
+    `ServerTypeId` CHAR(36),
+    `TenantId` CHAR(36),
+    `Visible` TINYINT(1),
+    `Color` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_DashboardDefinition` (
+    `Name` LONGTEXT,
+    `Description` LONGTEXT,
+    `CategoryId` CHAR(36),
+    `SubCategoryId` CHAR(36),
+    `TenantId` CHAR(36),
+    `ImageUrl` LONGTEXT,
+    `StretchImage` TINYINT(1),
+    `BackgroundColor` LONGTEXT,
+    `ShowFilterDescription` TINYINT(1),
+    `LastViewed` DATETIME(3),
+    `Owner` LONGTEXT,
+    `OwnerId` CHAR(36),
+    `CreatedById` CHAR(36),
+    `ModifiedById` CHAR(36),
+    `NumberOfView` BIGINT,
+    `RenderingTime` DOUBLE,
+    `SourceId` CHAR(36),
+    `IsGlobal` TINYINT(1),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_DashboardPart` (
+    `DashboardId` CHAR(36),
+    `Type` LONGTEXT,
+    `Title` LONGTEXT,
+    `ReportId` CHAR(36),
+    `ReportPartId` CHAR(36),
+    `Content` LONGTEXT,
+    `FilterDescription` LONGTEXT,
+    `NumberOfRecord` INT,
+    `PositionX` INT,
+    `PositionY` INT,
+    `Width` INT,
+    `Height` INT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_DashboardPartFilterField` (
+    `FilterFieldId` CHAR(36),
+    `Value` LONGTEXT,
+    `OperatorId` CHAR(36),
+    `OperatorSetting` LONGTEXT,
+    `DashboardPartId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_DataSourceCategory` (
+    `Name` LONGTEXT,
+    `TenantId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_EmailSetting` (
+    `DisplayName` LONGTEXT,
+    `EmailFromAddress` LONGTEXT,
+    `UseSystemConfiguration` TINYINT(1),
+    `Server` LONGTEXT,
+    `Port` INT,
+    `SecureConnection` TINYINT(1),
+    `Login` LONGTEXT,
+    `Password` LONGTEXT,
+    `TenantId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_FilterField` (
+    `FilterId` CHAR(36),
+    `ReportFieldAlias` LONGTEXT,
+    `ReportPartTitle` LONGTEXT,
+    `QuerySourceFieldId` CHAR(36),
+    `QuerySourceType` LONGTEXT,
+    `QuerySourceId` CHAR(36),
+    `RelationshipId` CHAR(36),
+    `Alias` LONGTEXT,
+    `Position` INT,
+    `Visible` TINYINT(1),
+    `Required` TINYINT(1),
+    `Cascading` TINYINT(1),
+    `OperatorId` CHAR(36),
+    `OperatorSetting` LONGTEXT,
+    `Value` LONGTEXT,
+    `DataFormatId` CHAR(36),
+    `SortType` LONGTEXT,
+    `FontFamily` LONGTEXT,
+    `FontSize` INT,
+    `TextColor` LONGTEXT,
+    `BackgroundColor` LONGTEXT,
+    `FontBold` TINYINT(1),
+    `FontItalic` TINYINT(1),
+    `FontUnderline` TINYINT(1),
+    `QuerySourceUniqueName` LONGTEXT,
+    `QuerySourceFieldName` LONGTEXT,
+    `ComparisonFieldUniqueName` LONGTEXT,
+    `IsNegative` TINYINT(1),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_FilterOperator` (
+    `Name` LONGTEXT,
+    `OperatorGroupId` CHAR(36),
+    `Label` LONGTEXT,
+    `AllowParameter` TINYINT(1),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_FilterOperatorGroup` (
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_FilterOperatorRule` (
+    `OperatorId` CHAR(36),
+    `AllowNull` TINYINT(1),
+    `IsPairedValues` TINYINT(1),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_GlobalDatabaseMapping` (
+    `FromServer` LONGTEXT,
+    `ToServer` LONGTEXT,
+    `FromDatabaseName` LONGTEXT,
+    `Type` INT,
+    `FromObject` LONGTEXT,
+    `ToDatabaseName` LONGTEXT,
+    `ToObject` LONGTEXT,
+    `SelectAllTenants` TINYINT(1),
+    `TenantIds` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Import` (
+    `ObjectName` LONGTEXT,
+    `FileKey` LONGTEXT,
+    `Status` INT,
+    `StatusName` LONGTEXT,
+    `ErrorCode` INT,
+    `ErrorMessage` LONGTEXT,
+    `Type` INT,
+    `TypeName` LONGTEXT,
+    `CategoryId` CHAR(36),
+    `CategoryName` LONGTEXT,
+    `SubCategoryId` CHAR(36),
+    `SubCategoryName` LONGTEXT,
+    `IsGlobal` TINYINT(1),
+    `SaveInto` LONGTEXT,
+    `SourceId` CHAR(36),
+    `ObjectId` CHAR(36),
+    `FileName` LONGTEXT,
+    `TenantId` CHAR(36),
+    `DestinationObjectId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Language` (
+    `Language` LONGTEXT,
+    `CultureName` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_PasswordHistory` (
+    `UserId` CHAR(36),
+    `PasswordHash` LONGTEXT,
+    `PasswordSalt` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_PerformanceStatisticsTrend` (
+    `NumberOfCore` INT,
+    `NumberOfServer` INT,
+    `NumberOfReport` BIGINT,
+    `NumberOfReportCreator` BIGINT,
+    `NumberOfDashboard` BIGINT,
+    `NumberOfDashboardCreator` BIGINT,
+    `NumberOfReportView` BIGINT,
+    `NumberOfDashboardView` BIGINT,
+    `NumberOfActiveTenant` BIGINT,
+    `NumberOfInactiveTenant` BIGINT,
+    `NumberOfActiveUser` BIGINT,
+    `NumberOfInactiveUser` BIGINT,
+    `NumberOfCreateReportUser` BIGINT,
+    `NumberOfCreateDashboardUser` BIGINT,
+    `TelteraVersion` LONGTEXT,
+    `TelteraConfigurationDatabase` LONGTEXT,
+    `DatabaseTypesInUse` LONGTEXT,
+    `ClientLicenseKey` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_QuerySource` (
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Name` LONGTEXT,
+    `Type` LONGTEXT,
+    `ParentQuerySourceId` CHAR(36),
+    `CategoryId` CHAR(36),
+    `Selected` TINYINT(1),
+    `Deleted` TINYINT(1),
+    `ConnectionId` CHAR(36),
+    `DataSourceCategoryId` CHAR(36),
+    `Alias` LONGTEXT,
+    `OriginalAlias` LONGTEXT,
+    `OriginalQuerySourceId` CHAR(36),
+    `ExtendedProperties` LONGTEXT,
+    `PhysicalChange` INT,
+    `Approval` INT,
+    `CustomDefinition` LONGTEXT,
+    `IsCustomQuerySource` TINYINT(1),
+    `Disabled` TINYINT(1),
+    `Modified` DATETIME(3),
+    `UserCreated` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_QuerySourceCategory` (
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Name` LONGTEXT,
+    `ParentCategoryId` CHAR(36),
+    `ConnectionId` CHAR(36),
+    `PhysicalChange` INT,
+    `Deleted` TINYINT(1),
+    `UserCreated` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_QuerySourceField` (
+    `Name` LONGTEXT,
+    `Alias` LONGTEXT,
+    `DataType` LONGTEXT,
+    `TelteraDataType` LONGTEXT,
+    `AllowDistinct` TINYINT(1),
+    `Visible` TINYINT(1),
+    `Filterable` TINYINT(1),
+    `QuerySourceId` CHAR(36),
+    `ParentId` CHAR(36),
+    `FilteredValue` LONGTEXT,
+    `Type` INT,
+    `GroupPosition` INT,
+    `Position` INT,
+    `ExtendedProperties` LONGTEXT,
+    `PhysicalChange` INT,
+    `Approval` INT,
+    `MatchedTenant` TINYINT(1),
+    `FunctionName` LONGTEXT,
+    `Expression` LONGTEXT,
+    `IsRunningField` TINYINT(1),
+    `SupportDefaultTotal` TINYINT(1),
+    `ReportId` CHAR(36),
+    `IsCalculated` TINYINT(1),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Relationship` (
+    `Alias` LONGTEXT,
+    `SystemRelationship` TINYINT(1),
+    `JoinType` LONGTEXT,
+    `ParentRelationshipId` CHAR(36),
+    `RelationshipPosition` INT,
+    `ReportId` CHAR(36),
+    `ForeignAlias` LONGTEXT,
+    `JoinQuerySourceId` CHAR(36),
+    `JoinFieldId` CHAR(36),
+    `ForeignQuerySourceId` CHAR(36),
+    `ForeignFieldId` CHAR(36),
+    `ComparisonOperator` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_RelationshipKeyJoin` (
+    `RelationshipId` CHAR(36),
+    `Operator` LONGTEXT,
+    `JoinSourceAlias` LONGTEXT,
+    `ForeignSourceAlias` LONGTEXT,
+    `Position` INT,
+    `JoinQuerySourceUniqueName` LONGTEXT,
+    `JoinFieldUniqueName` LONGTEXT,
+    `ForgeinQuerySourceUniqueName` LONGTEXT,
+    `ForgeinFieldUniqueName` LONGTEXT,
+    `ComparisonValue` LONGTEXT,
+    `JoinQuerySourceId` CHAR(36),
+    `JoinFieldId` CHAR(36),
+    `ForeignQuerySourceId` CHAR(36),
+    `ForeignFieldId` CHAR(36),
+    `ComparisonOperator` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Report` (
+    `Name` LONGTEXT,
+    `Type` INT,
+    `PreviewRecord` INT,
+    `AdvancedMode` TINYINT(1),
+    `AllowNulls` TINYINT(1),
+    `IsDistinct` TINYINT(1),
+    `CategoryId` CHAR(36),
+    `SubCategoryId` CHAR(36),
+    `TenantId` CHAR(36),
+    `Description` LONGTEXT,
+    `Title` LONGTEXT,
+    `LastViewed` DATETIME(3),
+    `Owner` LONGTEXT,
+    `OwnerId` CHAR(36),
+    `HeaderContent` LONGTEXT,
+    `FooterContent` LONGTEXT,
+    `ExcludedRelationships` LONGTEXT,
+    `NumberOfView` BIGINT,
+    `RenderingTime` DOUBLE,
+    `CreatedById` CHAR(36),
+    `ModifiedById` CHAR(36),
+    `SnapToGrid` TINYINT(1),
+    `UsingFields` LONGTEXT,
+    `UsingFieldNames` LONGTEXT,
+    `TitleDescriptionContent` LONGTEXT,
+    `ExportFormatSettingData` LONGTEXT,
+    `SourceId` CHAR(36),
+    `Params` LONGTEXT,
+    `Relationships` LONGTEXT,
+    `IsGlobal` TINYINT(1),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Category` (
+    `Type` INT,
+    `ParentId` CHAR(36),
+    `TenantId` CHAR(36),
+    `IsGlobal` TINYINT(1),
+    `CreatedById` CHAR(36),
+    `Name` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_ReportDataSource` (
+    `ReportId` CHAR(36),
+    `QuerySourceId` CHAR(36),
+    `QuerySourceUniqueName` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_ReportFilter` (
+    `Logic` LONGTEXT,
+    `Visible` TINYINT(1),
+    `ReportId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_ReportHistory` (
+    `ReportId` CHAR(36),
+    `ReportName` LONGTEXT,
+    `Description` LONGTEXT,
+    `Definition` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_ReportPart` (
+    `Title` LONGTEXT,
+    `PositionX` INT,
+    `PositionY` INT,
+    `Width` INT,
+    `Height` INT,
+    `ReportId` CHAR(36),
+    `NumberOfRecord` INT,
+    `Content` LONGTEXT,
+    `SourceId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_ReportSetting` (
+    `EnforceVersionHistory` TINYINT(1),
+    `NumOfArchivedVersionToKeep` INT,
+    `RemoveArchivedVersions` TINYINT(1),
+    `IsScheduled` TINYINT(1),
+    `LocalCategoryName` LONGTEXT,
+    `GlobalCategoryName` LONGTEXT,
+    `RecurrentReportSettingData` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Role` (
+    `Name` LONGTEXT,
+    `TenantId` CHAR(36),
+    `Active` TINYINT(1),
+    `ShowCheckedQuerySource` TINYINT(1),
+    `PermissionData` LONGTEXT,
+    `QuerySources` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_SecurityPolicy` (
+    `MinNumberOfPasswordLenght` INT,
+    `MaxNumberOfPasswordLenght` INT,
+    `MinNumberOfSpecialCharacter` INT,
+    `MaxNumberOfSpecialCharacter` INT,
+    `MinNumberOfUppercaseCharacter` INT,
+    `MaxNumberOfUppercaseCharacter` INT,
+    `MinNumberOfLowercaseCharacter` INT,
+    `MaxNumberOfLowercaseCharacter` INT,
+    `MinNumberOfNumericCharacter` INT,
+    `MaxNumberOfNumericCharacter` INT,
+    `MaxNumberOfRepeatSequential` INT,
+    `MinNumberOfPasswordAge` INT,
+    `MaxNumberOfPasswordAge` INT,
+    `NotifyUseDuring` INT,
+    `NumberOfPasswordToKeep` INT,
+    `PasswordLinkValidity` INT,
+    `NumberOfQuestionProfile` INT,
+    `NumberOfQuestionResetPassword` INT,
+    `NumberOfFailedLogonAllowed` INT,
+    `NumberOfFailedAnswerAllowed` INT,
+    `TenantId` CHAR(36),
+    `LockoutPeriod` INT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_SecurityQuestion` (
+    `TenantId` CHAR(36),
+    `Question` LONGTEXT,
+    `OrderNumber` INT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Server` (
+    `ServerName` LONGTEXT,
+    `ServerCore` INT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_ServerTypeMapping` (
+    `ServerTypeId` CHAR(36),
+    `DataType` LONGTEXT,
+    `UnitDataType` LONGTEXT,
+    `NetFrameworkType` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_SubsCommonFilterField` (
+    `CommonFilterFieldId` CHAR(36),
+    `Value` LONGTEXT,
+    `OperatorId` CHAR(36),
+    `OperatorSetting` LONGTEXT,
+    `SubscriptionId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Subscription` (
+    `Name` LONGTEXT,
+    `Schedule` LONGTEXT,
+    `Type` LONGTEXT,
+    `TimeZoneName` LONGTEXT,
+    `TimeZoneValue` LONGTEXT,
+    `StartDate` DATETIME(3),
+    `StartDateUtc` DATETIME(3),
+    `StartTime` DATETIME(3),
+    `RecurrenceType` INT,
+    `RecurrencePattern` INT,
+    `RecurrencePatternValue` LONGTEXT,
+    `IsEndless` TINYINT(1),
+    `IsScheduled` TINYINT(1),
+    `Occurrence` INT,
+    `EndDate` DATETIME(3),
+    `EndDateUtc` DATETIME(3),
+    `DeliveryType` LONGTEXT,
+    `DeliveryMethod` LONGTEXT,
+    `ExportFileType` LONGTEXT,
+    `ExportAttachmentType` LONGTEXT,
+    `EmailSubject` LONGTEXT,
+    `EmailBody` LONGTEXT,
+    `ReportId` CHAR(36),
+    `DashboardId` CHAR(36),
+    `FilterValueSelection` LONGTEXT,
+    `Recipients` LONGTEXT,
+    `LastSuccessfulRun` LONGTEXT,
+    `NextScheduledRun` LONGTEXT,
+    `NextScheduledRunDate` DATETIME(3),
+    `IsSubscription` TINYINT(1),
+    `CreatedById` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_SubscriptionFilterField` (
+    `FilterFieldId` CHAR(36),
+    `Value` LONGTEXT,
+    `OperatorId` CHAR(36),
+    `OperatorSetting` LONGTEXT,
+    `SubscriptionId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_SystemSetting` (
+    `Name` LONGTEXT,
+    `Value` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_TemporaryData` (
+    `ObjectId` CHAR(36),
+    `ObjectData` LONGTEXT,
+    `TenantId` CHAR(36),
+    `UserId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Tenant` (
+    `TenantID` LONGTEXT,
+    `Name` LONGTEXT,
+    `Description` LONGTEXT,
+    `Active` TINYINT(1),
+    `Modules` LONGTEXT,
+    `PermissionData` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_User` (
+    `UserName` LONGTEXT,
+    `EmailAddress` LONGTEXT,
+    `FirstName` LONGTEXT,
+    `LastName` LONGTEXT,
+    `PasswordHash` LONGTEXT,
+    `PasswordSalt` LONGTEXT,
+    `CurrentTokenHash` LONGTEXT,
+    `TenantId` CHAR(36),
+    `DataOffset` DECIMAL(18,4),
+    `TimestampOffset` DECIMAL(18,4),
+    `InitPassword` TINYINT(1),
+    `Active` TINYINT(1),
+    `RetryLoginTime` SMALLINT,
+    `LastTimeAccessed` DATETIME(3),
+    `PasswordLastChanged` DATETIME(3),
+    `Locked` TINYINT(1),
+    `LockedDate` DATETIME(3),
+    `CultureName` LONGTEXT,
+    `SecurityQuestionLastChanged` DATETIME(3),
+    `DateFormat` LONGTEXT,
+    `SystemAdmin` TINYINT(1),
+    `NumberOfFailedSecurityQuestion` INT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_UserPermission` (
+    `ReportId` CHAR(36),
+    `DashboardId` CHAR(36),
+    `AssignedTo` LONGTEXT,
+    `AssignedToNames` LONGTEXT,
+    `AssignedType` INT,
+    `AccessRightId` CHAR(36),
+    `Position` INT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_UserRole` (
+    `UserId` CHAR(36),
+    `RoleId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_UserSecurityQuestion` (
+    `UserId` CHAR(36),
+    `SecurityQuestionId` CHAR(36),
+    `Answer` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
