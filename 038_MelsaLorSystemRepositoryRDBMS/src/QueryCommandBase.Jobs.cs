@@ -353,5 +353,60 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         #endregion
+
+        #region More connection, user and role look-ups
+
+        /// <summary>
+        /// Deletes a connection with its relationships, fields, query sources and categories.
+        /// Each statement ends with a semicolon, so the text can be appended to others (the tenant
+        /// delete joins several).
+        /// </summary>
+        public virtual string GenerateDeleteConnectionQuery(Guid connectionId)
+        {
+            var id = Literal(connectionId);
+            var sources = string.Format("SELECT {0} FROM {1} WHERE {2} = {3}", Q("Id"), T("TelteraQuerySource"), Q("ConnectionId"), id);
+            return string.Format("DELETE FROM {0} WHERE {1} IN ({5}) OR {2} IN ({5});\r\n" +
+                                 "DELETE FROM {3} WHERE {4} IN ({5});\r\n" +
+                                 "DELETE FROM {6} WHERE {7} = {8};\r\n" +
+                                 "DELETE FROM {9} WHERE {7} = {8};\r\n" +
+                                 "DELETE FROM {10} WHERE {11} = {8};\r\n",
+                T("TelteraRelationship"), Q("JoinQuerySourceId"), Q("ForeignQuerySourceId"),
+                T("TelteraQuerySourceField"), Q("QuerySourceId"), sources,
+                T("TelteraQuerySource"), Q("ConnectionId"), id,
+                T("TelteraQuerySourceCategory"),
+                T("TelteraConnection"), Q("Id"));
+        }
+
+        public virtual string CountVisibleConnection
+        {
+            get { return string.Format("SELECT COUNT(*) FROM {0} WHERE {1} = {2} AND {3}", T("TelteraConnection"), Q("Visible"), BooleanLiteral(true), NullableEquals(Q("TenantId"), "tenantId")); }
+        }
+
+        public virtual string GetTenantIdFromConnection
+        {
+            get { return string.Format("SELECT {0} FROM {1} WHERE {2} = {3}", Q("TenantId"), T("TelteraConnection"), Q("Id"), FormatParam("connectionId")); }
+        }
+
+        public virtual string GetAllRole
+        {
+            get { return string.Format("{0} WHERE {1} ORDER BY {2}", GenerateSelectAllQuery<Role>(), NullableEquals(Q("TenantId"), "tenant_ID"), Q("Name")); }
+        }
+
+        public virtual string GetAllUser
+        {
+            get { return string.Format("{0} WHERE {1} ORDER BY {2}", GenerateSelectAllQuery<User>(), NullableEquals(Q("TenantId"), "tenant_ID"), Q("UserName")); }
+        }
+
+        public virtual string GetUserByUserNameAndTenantId
+        {
+            get { return string.Format("{0} WHERE {1} = {2} AND {3}", GenerateSelectAllQuery<User>(), Q("UserName"), FormatParam("UserName"), NullableEquals(Q("TenantId"), "TenantId")); }
+        }
+
+        public virtual string GetReportsOfSpecificCategory
+        {
+            get { return string.Format("{0} WHERE {1} = {2} OR {3} = {2}", GenerateSelectAllQuery<Report>(), Q("CategoryId"), FormatParam("cid"), Q("SubCategoryId")); }
+        }
+
+        #endregion
     }
 }

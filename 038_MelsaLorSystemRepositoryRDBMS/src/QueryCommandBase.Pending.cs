@@ -112,10 +112,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string CountVisibleConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CountVisibleConnection: its command text is not written yet"); }
-        }
 
 
         public virtual string GetQuerySourceCategoryByConnection
@@ -716,10 +712,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.CheckReportFieldsAvailableInPhysical: its command text is not written yet");
         }
 
-        public virtual string GetReportsOfSpecificCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportsOfSpecificCategory: its command text is not written yet"); }
-        }
 
         public virtual string CountReportsOfSpecificCategory
         {
@@ -942,10 +934,6 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string GenerateDeleteConnectionQuery(Guid connectionId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteConnectionQuery: its command text is not written yet");
-        }
 
         public virtual string GetReportSchedulesByReportId
         {
@@ -1113,10 +1101,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetSecurityQuestion: its command text is not written yet"); }
         }
 
-        public virtual string GetUserByUserNameAndTenantId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUserByUserNameAndTenantId: its command text is not written yet"); }
-        }
 
         public virtual string UpdateRelatedObjectOfDeletedUser(Guid userId)
         {
@@ -1533,15 +1517,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceInfoByNames: its command text is not written yet"); }
         }
 
-        public virtual string GetAllRole
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllRole: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllUser: its command text is not written yet"); }
-        }
 
         public virtual string GetSpecificSetting
         {
@@ -1785,10 +1761,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetCategoryByIds: its command text is not written yet");
         }
 
-        public virtual string GetTenantIdFromConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetTenantIdFromConnection: its command text is not written yet"); }
-        }
 
         public virtual string GetConnectionWithSchemaByTenantId(Guid? tenantId)
         {
