@@ -24,20 +24,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.CountChangedQuerySourceType: its command text is not written yet");
         }
 
-        public virtual string DeleteAllLicenseSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteAllLicenseSetting: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllLicenseSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllLicenseSetting: its command text is not written yet"); }
-        }
 
-        public virtual string AddLicenseSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddLicenseSetting: its command text is not written yet"); }
-        }
 
 
 
@@ -51,10 +39,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.SetSelectedQuerySource: its command text is not written yet"); }
         }
 
-        public virtual string UpdateQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySource: its command text is not written yet"); }
-        }
 
         public virtual string ResetQuerySource
         {
@@ -76,35 +60,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.UpdateChangeStatusOfQuerySource: its command text is not written yet"); }
         }
 
-        public virtual string UpdateQuerySourceAlias
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceAlias: its command text is not written yet"); }
-        }
-
-        public virtual string DeleteQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySource: its command text is not written yet"); }
-        }
-
-        public virtual string DeleteQuerySourceById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceById: its command text is not written yet"); }
-        }
-
-        public virtual string DeleteQuerySourceFieldByQuerySourceId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceFieldByQuerySourceId: its command text is not written yet"); }
-        }
-
-        public virtual string DeleteQuerySourceCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceCategory: its command text is not written yet"); }
-        }
-
-        public virtual string DeleteQuerySourceCategoryById(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceCategoryById: its command text is not written yet");
-        }
 
 
 
@@ -114,48 +69,25 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetQuerySourceCategoryByConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByConnection: its command text is not written yet"); }
-        }
 
 
-        public virtual string GetQuerySourceByConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceByConnection: its command text is not written yet"); }
-        }
+
+
+
+
+
 
         public virtual string GetReportQuerySources(List<string> querySourceParams)
         {
             throw new NotSupportedException("QueryCommandBase.GetReportQuerySources: its command text is not written yet");
         }
 
-        public virtual string GetQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySource: its command text is not written yet"); }
-        }
-
-        public virtual string UpdateToken
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateToken: its command text is not written yet"); }
-        }
 
 
 
-        public virtual string GetQuerySourceById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceById: its command text is not written yet"); }
-        }
 
-        public virtual string GetQuerySourceFieldById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldById: its command text is not written yet"); }
-        }
 
-        public virtual string GetQuerySourceFieldInfoById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldInfoById: its command text is not written yet"); }
-        }
+
 
 
         public virtual string UpdateQuerySourceField(bool systemUpdate = false)
@@ -178,15 +110,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetAllDisallowDistinctFields: its command text is not written yet");
         }
 
-        public virtual string DeleteQuerySourceField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceField: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteQuerySourceFieldById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceFieldById: its command text is not written yet"); }
-        }
 
         public virtual string DeleteQuerySourceFieldByPhysicalChange
         {
@@ -203,10 +127,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.DeleteObsoleteQuerySourceField: its command text is not written yet");
         }
 
-        public virtual string DeleteAllQuerySourceField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteAllQuerySourceField: its command text is not written yet"); }
-        }
 
 
 
@@ -215,15 +135,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetQuerySourceOfVisibleConnection: its command text is not written yet");
         }
 
-        public virtual string GetAdvancedSettings
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAdvancedSettings: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateAdvancedSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateAdvancedSetting: its command text is not written yet"); }
-        }
 
         public virtual string GetUpdateQuerySourceCommand(string querySourceType, bool systemUpdate = false)
         {
@@ -232,20 +144,8 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string UpdateDataSourceCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateDataSourceCategory: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateUncategorizedQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateUncategorizedQuerySource: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteDataSourceCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteDataSourceCategory: its command text is not written yet"); }
-        }
 
         public virtual string GetQuerySourceSchema
         {
@@ -272,15 +172,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetBasicQuerySourceFieldInfo: its command text is not written yet"); }
         }
 
-        public virtual string GetAdvancedSettingByNameAndTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAdvancedSettingByNameAndTenant: its command text is not written yet"); }
-        }
 
-        public virtual string AddAdvancedSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddAdvancedSetting: its command text is not written yet"); }
-        }
 
         public virtual string GetTotalQuerySourcesQuery(QuerySourcePagedRequest pageRequest)
         {
@@ -297,60 +189,16 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetAllReportCategories: its command text is not written yet"); }
         }
 
-        public virtual string GetReportByIds(string filterField,List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportByIds: its command text is not written yet");
-        }
 
-        public virtual string GetReportInfoById(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportInfoById: its command text is not written yet");
-        }
 
-        public virtual string AddReport
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddReport: its command text is not written yet"); }
-        }
 
-        public virtual string AddReportDataSource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddReportDataSource: its command text is not written yet"); }
-        }
 
-        public virtual string AddCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddCategory: its command text is not written yet"); }
-        }
 
-        public virtual string GetCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetCategory: its command text is not written yet"); }
-        }
 
-        public virtual string GetSubCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSubCategory: its command text is not written yet"); }
-        }
 
-        public virtual string GetReportByCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportByCategory: its command text is not written yet"); }
-        }
 
-        public virtual string GetReportByCategoryAndSubCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportByCategoryAndSubCategory: its command text is not written yet"); }
-        }
 
-        public virtual string GetCategories(string name)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCategories: its command text is not written yet");
-        }
 
-        public virtual string GetSubCategories(string name)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetSubCategories: its command text is not written yet");
-        }
 
 
 
@@ -374,10 +222,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.ResetTenantFields: its command text is not written yet"); }
         }
 
-        public virtual string GetAdvancedSettingByType
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAdvancedSettingByType: its command text is not written yet"); }
-        }
 
         public virtual string GetRelationships(RelationshipPagedRequest pageRequest)
         {
@@ -434,26 +278,10 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetTenantByTenantID
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetTenantByTenantID: its command text is not written yet"); }
-        }
 
 
-        public virtual string UpdateConnectionColor
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateConnectionColor: its command text is not written yet"); }
-        }
 
-        public virtual string AddTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddTenant: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateTenant: its command text is not written yet"); }
-        }
 
         public virtual string GetSelectedReportDataSource(ReportSelectedPagedRequest reportPagedRequest)
         {
@@ -500,21 +328,9 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetRelationshipQuerySource: its command text is not written yet"); }
         }
 
-        public virtual string UpdateTenantActivationStatus
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateTenantActivationStatus: its command text is not written yet"); }
-        }
-
-        public virtual string GenerateDeleteTenantQuery(Guid tenantId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteTenantQuery: its command text is not written yet");
-        }
 
 
-        public virtual string GetTenantByActivationStatus
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetTenantByActivationStatus: its command text is not written yet"); }
-        }
+
 
         public virtual string GetReportsByFieldId
         {
@@ -596,10 +412,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetReportDataSourceById: its command text is not written yet"); }
         }
 
-        public virtual string GenerateSelectReportQueryByProperty(Guid reportId, ReportProperty reportProperty, ref object param, ReportExtraProperty extraProperty = ReportExtraProperty.None)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateSelectReportQueryByProperty: its command text is not written yet");
-        }
 
         public virtual string GenerateDeleteReportQuery(Guid reportId, bool hardDelete = false, bool deleteSubscription = true, bool deleteAccessRight = true)
         {
@@ -621,20 +433,12 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetFilterOperatorRules: its command text is not written yet"); }
         }
 
-        public virtual string UpdateSystemSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateSystemSetting: its command text is not written yet"); }
-        }
 
         public virtual string GetReportQuerySourceFieldTelteraTypeByIds(List<Guid> ids)
         {
             throw new NotSupportedException("QueryCommandBase.GetReportQuerySourceFieldTelteraTypeByIds: its command text is not written yet");
         }
 
-        public virtual string GetDataSourceCategoryByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetDataSourceCategoryByIds: its command text is not written yet");
-        }
 
         public virtual string GetQuerySourceFieldByQuerySourceIdsAscAlphabet(List<Guid> ids)
         {
@@ -646,10 +450,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByQuerySourceIdsAscPosition: its command text is not written yet");
         }
 
-        public virtual string GetQuerySourceFieldByIds(List<Guid> ids, bool includeDeleted = false)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByIds: its command text is not written yet");
-        }
 
 
         public virtual string GetQuerySourceFieldByFullName
@@ -763,25 +563,9 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetSubscriptionFilterFieldsBySubscriptionId: its command text is not written yet"); }
         }
 
-        public virtual string AddReportTemporaryData
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddReportTemporaryData: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateReportTemporaryData
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateReportTemporaryData: its command text is not written yet"); }
-        }
 
-        public virtual string AddReportPartDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddReportPartDefinition: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateReportPartDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateReportPartDefinition: its command text is not written yet"); }
-        }
 
         public virtual string AddReportHistory
         {
@@ -903,15 +687,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetUserPermissions: its command text is not written yet"); }
         }
 
-        public virtual string GetUsersByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetUsersByIds: its command text is not written yet");
-        }
 
-        public virtual string GetRoles
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRoles: its command text is not written yet"); }
-        }
 
         public virtual string GetReportIdByFilterFieldIds(List<Guid> ids)
         {
@@ -961,31 +737,11 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string UpdateRoleActivationStatus
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateRoleActivationStatus: its command text is not written yet"); }
-        }
-
-        public virtual string GenerateDeleteRoleQuery(Guid roleId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteRoleQuery: its command text is not written yet");
-        }
-
-        public virtual string InsertRole
-        {
-            get { throw new NotSupportedException("QueryCommandBase.InsertRole: its command text is not written yet"); }
-        }
 
 
-        public virtual string DeleteRoleForUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteRoleForUser: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateRole
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateRole: its command text is not written yet"); }
-        }
+
+
 
         public virtual string UpdateRolePermission
         {
@@ -994,16 +750,8 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetRoleById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRoleById: its command text is not written yet"); }
-        }
 
 
-        public virtual string GetRoleDetailByRoleName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRoleDetailByRoleName: its command text is not written yet"); }
-        }
 
 
         public virtual string GetSystemCategoriesAndSubCategoriesUsedInTenant
@@ -1076,10 +824,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetReportSubscriptionFilterField: its command text is not written yet"); }
         }
 
-        public virtual string UpdateUserActivationStatus
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateUserActivationStatus: its command text is not written yet"); }
-        }
 
         public virtual string ResetPassword
         {
@@ -1292,30 +1036,14 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.CountAllDistinctUsers: its command text is not written yet"); }
         }
 
-        public virtual string DeleteOldTemporaryData
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteOldTemporaryData: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteTemporaryDataByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.DeleteTemporaryDataByIds: its command text is not written yet");
-        }
 
-        public virtual string GetSimpleReportDetail(Guid reportId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetSimpleReportDetail: its command text is not written yet");
-        }
 
         public virtual string GetUserAndRoles
         {
             get { throw new NotSupportedException("QueryCommandBase.GetUserAndRoles: its command text is not written yet"); }
         }
 
-        public virtual string GenerateGetReportById(Guid reportId, ReportProperty reportProperty, ref object param, ReportExtraProperty extraProperty = ReportExtraProperty.None)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateGetReportById: its command text is not written yet");
-        }
 
         public virtual string GetReportListAccessRights(List<Guid> ids)
         {
@@ -1442,10 +1170,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.CleanDeletedDataQuery: its command text is not written yet"); }
         }
 
-        public virtual string GetSystemSettingIdByKey
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSystemSettingIdByKey: its command text is not written yet"); }
-        }
 
         public virtual string GetRoleIdsByUserIds(List<Guid> ids)
         {
@@ -1519,16 +1243,8 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetSpecificSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSpecificSetting: its command text is not written yet"); }
-        }
 
 
-        public virtual string UpdateReportDefinition(bool ignoreConcurrent = false, bool increaseVersion = true)
-        {
-            throw new NotSupportedException("QueryCommandBase.UpdateReportDefinition: its command text is not written yet");
-        }
 
         public virtual string GetConnectionIdsOfQuerySources(List<Guid> querySourceIds)
         {
@@ -1576,20 +1292,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetDashboardSchedulesByDashboardId: its command text is not written yet"); }
         }
 
-        public virtual string GetTemporaryData
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetTemporaryData: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteTemporaryData
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteTemporaryData: its command text is not written yet"); }
-        }
 
-        public virtual string GetQuerySourceCategoryById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryById: its command text is not written yet"); }
-        }
 
         public virtual string UpdateDeletedObsoleteQuerySourceField(List<Guid> ids)
         {
@@ -1601,25 +1305,13 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.UpdateCustomQuerySource: its command text is not written yet"); }
         }
 
-        public virtual string GetReportDefinitionByName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportDefinitionByName: its command text is not written yet"); }
-        }
 
-        public virtual string GetDashboardDefinitionByName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetDashboardDefinitionByName: its command text is not written yet"); }
-        }
 
         public virtual string GetAllQuerySourceByCategory(List<Guid> ids)
         {
             throw new NotSupportedException("QueryCommandBase.GetAllQuerySourceByCategory: its command text is not written yet");
         }
 
-        public virtual string UpdateReportPart
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateReportPart: its command text is not written yet"); }
-        }
 
         public virtual string GetQuerySourceFieldInfoByIds(List<Guid> ids)
         {
@@ -1756,10 +1448,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFields: its command text is not written yet"); }
         }
 
-        public virtual string GetCategoryByIds(List<Guid> categoryIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCategoryByIds: its command text is not written yet");
-        }
 
 
         public virtual string GetConnectionWithSchemaByTenantId(Guid? tenantId)
@@ -1767,10 +1455,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetConnectionWithSchemaByTenantId: its command text is not written yet");
         }
 
-        public virtual string GetConnectionByConnectionIds(List<Guid> connectionIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetConnectionByConnectionIds: its command text is not written yet");
-        }
 
         public virtual string InsertImport
         {
@@ -1807,15 +1491,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetAllDashboards: its command text is not written yet");
         }
 
-        public virtual string GetQuerySourcesByCategoryIds(List<Guid> categoryIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourcesByCategoryIds: its command text is not written yet");
-        }
 
-        public virtual string GetQuerySourceCategoryByIds(List<Guid> categoryIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByIds: its command text is not written yet");
-        }
 
         public virtual string GetQuerySourceCategoryBasicInfo(List<Guid> categoryIds)
         {
@@ -1842,10 +1518,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.CheckDashboardExistBySourceId: its command text is not written yet"); }
         }
 
-        public virtual string GetReportPartsByReportId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportPartsByReportId: its command text is not written yet"); }
-        }
 
         public virtual string GetQuerySourceCategoryByNameAndConnection
         {
@@ -1923,15 +1595,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string InsertDashboardPart
-        {
-            get { throw new NotSupportedException("QueryCommandBase.InsertDashboardPart: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateDashboard
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateDashboard: its command text is not written yet"); }
-        }
 
 
         public virtual string FilterReportCategoryStructure(string name)
@@ -1939,10 +1603,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.FilterReportCategoryStructure: its command text is not written yet");
         }
 
-        public virtual string GenerateCheckExistingTemporaryDataByPrimaryKeyQuery(Guid id)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateCheckExistingTemporaryDataByPrimaryKeyQuery: its command text is not written yet");
-        }
 
         public virtual string GenerateDeleteSubscriptionByReport(Guid reportId)
         {

@@ -192,7 +192,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public ReportDefinition GetReportBase(Guid reportId, ReportProperty reportProperty, Func<Guid, List<ReportConnectionParam>> getReportConnectionParamsByTenant = null, ReportExtraProperty extraProperty = ReportExtraProperty.None)
         {
-            var parameters = new DynamicParameters();
+            object parameters = new DynamicParameters();
             var queryCommand = Queries.GenerateGetReportById(reportId, reportProperty, ref parameters, extraProperty);
             var commandTimeout = SystemRepoSettings.CommandTimeout;
 

@@ -754,3 +754,23 @@ CREATE TABLE `IZ_UserSecurityQuestion` (
     `ModifiedBy` LONGTEXT
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE `IZ_LicenseSetting` (
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `LicenseKey` LONGTEXT,
+    `Token` LONGTEXT,
+    `Online` TINYINT(1),
+    `Deleted` TINYINT(1) NOT NULL DEFAULT 0,
+    `LastRefresh` DATETIME(3),
+    `IsCurrentServer` TINYINT(1)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_AdvancedSetting` (
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Name` LONGTEXT,
+    `Value` LONGTEXT,
+    `DefaultValue` LONGTEXT,
+    `Type` LONGTEXT,
+    `TenantId` CHAR(36),
+    `Deleted` TINYINT(1) NOT NULL DEFAULT 0,
+    `Modified` DATETIME(3)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -52,6 +52,11 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
             return "IZ_" + (logicalName.StartsWith("Teltera") ? logicalName.Substring("Teltera".Length) : logicalName);
         }
 
+        protected override string NewGuidExpression
+        {
+            get { return "UUID()"; }
+        }
+
         protected override string GenerateDateTimeWithTimestampOffset(string table, string column, decimal timestampOffset)
         {
             // Shifts the column by a number of minutes. Table "R", column "Created" and offset 90

@@ -758,3 +758,23 @@ CREATE TABLE "UserSecurityQuestion" (
     "ModifiedBy" text
 );
 
+CREATE TABLE "LicenseSetting" (
+    "Id" uuid NOT NULL PRIMARY KEY,
+    "LicenseKey" text,
+    "Token" text,
+    "Online" boolean,
+    "Deleted" boolean NOT NULL DEFAULT FALSE,
+    "LastRefresh" timestamp,
+    "IsCurrentServer" boolean
+);
+
+CREATE TABLE "AdvancedSetting" (
+    "Id" uuid NOT NULL PRIMARY KEY,
+    "Name" text,
+    "Value" text,
+    "DefaultValue" text,
+    "Type" text,
+    "TenantId" uuid,
+    "Deleted" boolean NOT NULL DEFAULT FALSE,
+    "Modified" timestamp
+);

@@ -46,6 +46,11 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
             return logicalName.StartsWith("Teltera") ? logicalName.Substring("Teltera".Length) : logicalName;
         }
 
+        protected override string NewGuidExpression
+        {
+            get { return "gen_random_uuid()"; }
+        }
+
         protected override string BooleanLiteral(bool value)
         {
             return value ? "TRUE" : "FALSE";
