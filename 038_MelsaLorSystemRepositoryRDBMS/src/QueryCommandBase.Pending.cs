@@ -413,10 +413,6 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string GenerateDeleteReportQuery(Guid reportId, bool hardDelete = false, bool deleteSubscription = true, bool deleteAccessRight = true)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportQuery: its command text is not written yet");
-        }
 
         public virtual string GetReportQuerySourceFieldDetail
         {
@@ -513,20 +509,12 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string CountReportsOfSpecificCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CountReportsOfSpecificCategory: its command text is not written yet"); }
-        }
 
         public virtual string GetReportOrTemplateOfCategoryByName
         {
             get { throw new NotSupportedException("QueryCommandBase.GetReportOrTemplateOfCategoryByName: its command text is not written yet"); }
         }
 
-        public virtual string MoveReportOrTemplateToOtherCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.MoveReportOrTemplateToOtherCategory: its command text is not written yet"); }
-        }
 
         public virtual string GetAllActiveSubscriptions
         {
@@ -553,10 +541,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetAllExpiredSubscriptions: its command text is not written yet"); }
         }
 
-        public virtual string GetSubscriptionById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSubscriptionById: its command text is not written yet"); }
-        }
 
         public virtual string GetSubscriptionFilterFieldsBySubscriptionId
         {
@@ -582,10 +566,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetFilterFieldByIds: its command text is not written yet");
         }
 
-        public virtual string GetDashboardsOfSpecificCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetDashboardsOfSpecificCategory: its command text is not written yet"); }
-        }
 
         public virtual string GetWorkspacesByTenantAndCreator
         {
@@ -667,15 +647,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.DetectDashboardFielterFieldChange: its command text is not written yet");
         }
 
-        public virtual string MoveDashboardToOtherCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.MoveDashboardToOtherCategory: its command text is not written yet"); }
-        }
 
-        public virtual string GenerateDeleteDashboardQuery(Guid dashboardId, bool hardDelete = false, bool deleteSubscription = true, bool deleteAccessRight = true)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteDashboardQuery: its command text is not written yet");
-        }
 
         public virtual string GetDashboardsByCategory(ReportDashboardSearchCriteria criterion, bool includeGlobalCategory)
         {
@@ -721,15 +693,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetEmailVariables: its command text is not written yet");
         }
 
-        public virtual string GetAccessesByDashboard(Guid? dashboardId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAccessesByDashboard: its command text is not written yet");
-        }
 
-        public virtual string GetSubscriptionByDashboardId(Guid dashboardId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetSubscriptionByDashboardId: its command text is not written yet");
-        }
 
         public virtual string GetRolesByTenantWithoutPermission
         {
@@ -846,15 +810,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string UpdateRelatedObjectOfDeletedUser(Guid userId)
-        {
-            throw new NotSupportedException("QueryCommandBase.UpdateRelatedObjectOfDeletedUser: its command text is not written yet");
-        }
 
-        public virtual string GenerateDeleteSubscriptionByUser(Guid userId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteSubscriptionByUser: its command text is not written yet");
-        }
 
         public virtual string GetTotalSystemScheduling(SystemSchedulingPagedRequest systemSchedulingPagedRequest)
         {
@@ -931,25 +887,9 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetSecurityPolicyByTenant: its command text is not written yet"); }
         }
 
-        public virtual string GetTenantsByTenantDisplayIds(List<string> tenantDisplayIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetTenantsByTenantDisplayIds: its command text is not written yet");
-        }
 
-        public virtual string GetUserByUserNameAndTenantDisplayIds
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUserByUserNameAndTenantDisplayIds: its command text is not written yet"); }
-        }
 
-        public virtual string GetUserByUserNameAndTenantDisplayName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUserByUserNameAndTenantDisplayName: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllRoleOfUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllRoleOfUser: its command text is not written yet"); }
-        }
 
         public virtual string GetDeletedQuerySourcesById(List<Guid> querySourceIds)
         {
@@ -981,10 +921,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetRolePermissionByRoleIds: its command text is not written yet");
         }
 
-        public virtual string GetAllAdminUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllAdminUser: its command text is not written yet"); }
-        }
 
         public virtual string UpdateLastEditedSecurityQuestion
         {
@@ -1011,30 +947,10 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetAllRolesPermission: its command text is not written yet"); }
         }
 
-        public virtual string GetSystemAdminUsers
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSystemAdminUsers: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllUserRoles
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllUserRoles: its command text is not written yet"); }
-        }
 
-        public virtual string CountAllTenants
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CountAllTenants: its command text is not written yet"); }
-        }
 
-        public virtual string CountAllUsers
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CountAllUsers: its command text is not written yet"); }
-        }
 
-        public virtual string CountAllDistinctUsers
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CountAllDistinctUsers: its command text is not written yet"); }
-        }
 
 
 
@@ -1090,20 +1006,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetUserPermissionByDashboardReports: its command text is not written yet");
         }
 
-        public virtual string GetRoleByTenants(List<Guid?> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetRoleByTenants: its command text is not written yet");
-        }
 
-        public virtual string GetRoleByTenantsAndNames(List<Guid?> ids, List<string> roleNames)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetRoleByTenantsAndNames: its command text is not written yet");
-        }
 
-        public virtual string GetRoleByRoleIds(List<Guid?> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetRoleByRoleIds: its command text is not written yet");
-        }
 
         public virtual string DeleteEmptyReportCategory
         {
@@ -1171,10 +1075,6 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string GetRoleIdsByUserIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetRoleIdsByUserIds: its command text is not written yet");
-        }
 
         public virtual string GetUserPermissionByAssignedType
         {
@@ -1277,15 +1177,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetAllRoles: its command text is not written yet");
         }
 
-        public virtual string InsertAccessRight
-        {
-            get { throw new NotSupportedException("QueryCommandBase.InsertAccessRight: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateAccessRights
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateAccessRights: its command text is not written yet"); }
-        }
 
         public virtual string GetDashboardSchedulesByDashboardId
         {
@@ -1353,15 +1245,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetReportDefinitionByReportPartName: its command text is not written yet"); }
         }
 
-        public virtual string GetAllTenantsWithBasicInfos
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllTenantsWithBasicInfos: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllTenantsWithNamesOnly
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllTenantsWithNamesOnly: its command text is not written yet"); }
-        }
 
         public virtual string GetUserAndRolesByIds(List<Guid> userIds)
         {
@@ -1604,25 +1488,9 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string GenerateDeleteSubscriptionByReport(Guid reportId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteSubscriptionByReport: its command text is not written yet");
-        }
 
-        public virtual string GenerateDeleteReportScheduleTimeByReport(Guid reportId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportScheduleTimeByReport: its command text is not written yet");
-        }
 
-        public virtual string GenerateDeleteSubscriptionByDashboard(Guid dashboardId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteSubscriptionByDashboard: its command text is not written yet");
-        }
 
-        public virtual string GenerateDeleteDashboardScheduleTimeByDashboard(Guid dashboardId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteDashboardScheduleTimeByDashboard: its command text is not written yet");
-        }
 
         public virtual string Scheduling_Schedule_Insert
         {

@@ -338,5 +338,281 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         #endregion
+
+        #region Deletes of reports, dashboards, subscriptions and users
+
+        /// <summary>
+        /// Deletes a report with its data sources, relationships, filters, parts, calculated
+        /// fields and history, and (as asked) its subscriptions and access rights. The models
+        /// carry no deleted flag, so a delete always removes the rows.
+        /// </summary>
+        public virtual string GenerateDeleteReportQuery(Guid reportId, bool hardDelete = false, bool deleteSubscription = true, bool deleteAccessRight = true)
+        {
+            var id = Literal(reportId);
+            var sb = new System.Text.StringBuilder();
+            sb.AppendFormat("DELETE FROM {0} WHERE {1} IN (SELECT {2} FROM {3} WHERE {4} = {5});\r\n", T("TelteraRelationshipKeyJoin"), Q("RelationshipId"), Q("Id"), T("TelteraRelationship"), Q("ReportId"), id);
+            sb.AppendFormat("DELETE FROM {0} WHERE {1} IN (SELECT {2} FROM {3} WHERE {4} = {5});\r\n", T("TelteraFilterField"), Q("FilterId"), Q("Id"), T("TelteraReportFilter"), Q("ReportId"), id);
+            foreach (var table in new[] { "TelteraReportDataSource", "TelteraRelationship", "TelteraReportFilter", "TelteraReportPart", "TelteraQuerySourceField", "TelteraReportHistory" })
+            {
+                sb.AppendFormat("DELETE FROM {0} WHERE {1} = {2};\r\n", T(table), Q("ReportId"), id);
+            }
+            if (deleteSubscription)
+            {
+                sb.Append(GenerateDeleteSubscriptionByReport(reportId));
+            }
+            if (deleteAccessRight)
+            {
+                sb.AppendFormat("DELETE FROM {0} WHERE {1} = {2};\r\n", T("TelteraUserPermission"), Q("ReportId"), id);
+            }
+            sb.AppendFormat("DELETE FROM {0} WHERE {1} = {2};\r\n", T("TelteraReport"), Q("Id"), id);
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Deletes a dashboard with its parts, their filter fields, its common filter fields, and
+        /// (as asked) its subscriptions and access rights.
+        /// </summary>
+        public virtual string GenerateDeleteDashboardQuery(Guid dashboardId, bool hardDelete = false, bool deleteSubscription = true, bool deleteAccessRight = true)
+        {
+            var id = Literal(dashboardId);
+            var sb = new System.Text.StringBuilder();
+            sb.AppendFormat("DELETE FROM {0} WHERE {1} IN (SELECT {2} FROM {3} WHERE {4} = {5});\r\n", T("TelteraDashboardPartFilterField"), Q("DashboardPartId"), Q("Id"), T("TelteraDashboardPart"), Q("DashboardId"), id);
+            sb.AppendFormat("DELETE FROM {0} WHERE {1} = {2};\r\n", T("TelteraDashboardPart"), Q("DashboardId"), id);
+            if (deleteSubscription)
+            {
+                sb.Append(GenerateDeleteSubscriptionByDashboard(dashboardId));
+            }
+            sb.AppendFormat("DELETE FROM {0} WHERE {1} = {2};\r\n", T("TelteraCommonFilterField"), Q("DashboardId"), id);
+            if (deleteAccessRight)
+            {
+                sb.AppendFormat("DELETE FROM {0} WHERE {1} = {2};\r\n", T("TelteraUserPermission"), Q("DashboardId"), id);
+            }
+            sb.AppendFormat("DELETE FROM {0} WHERE {1} = {2};\r\n", T("TelteraDashboard"), Q("Id"), id);
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Deletes the subscriptions whose column matches, with their filter fields.
+        /// </summary>
+        private string DeleteSubscriptionsWhere(string column, Guid value)
+        {
+            var subscriptions = string.Format("SELECT {0} FROM {1} WHERE {2} = {3}", Q("Id"), T("TelteraSubscription"), Q(column), Literal(value));
+            return string.Format("DELETE FROM {0} WHERE {1} IN ({2});\r\nDELETE FROM {3} WHERE {1} IN ({2});\r\nDELETE FROM {4} WHERE {5} = {6};\r\n",
+                T("TelteraSubscriptionFilterField"), Q("SubscriptionId"), subscriptions, T("TelteraSubsCommonFilterField"), T("TelteraSubscription"), Q(column), Literal(value));
+        }
+
+        public virtual string GenerateDeleteSubscriptionByReport(Guid reportId)
+        {
+            return DeleteSubscriptionsWhere("ReportId", reportId);
+        }
+
+        public virtual string GenerateDeleteSubscriptionByDashboard(Guid dashboardId)
+        {
+            return DeleteSubscriptionsWhere("DashboardId", dashboardId);
+        }
+
+        public virtual string GenerateDeleteSubscriptionByUser(Guid userId)
+        {
+            return DeleteSubscriptionsWhere("CreatedById", userId);
+        }
+
+        /// <summary>
+        /// A schedule's times are columns of its subscription rows, which the subscription delete
+        /// before it removes: nothing is left to delete.
+        /// </summary>
+        public virtual string GenerateDeleteReportScheduleTimeByReport(Guid reportId)
+        {
+            return string.Empty;
+        }
+
+        public virtual string GenerateDeleteDashboardScheduleTimeByDashboard(Guid dashboardId)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// The reports and dashboards a deleted user owned lose their owner; the user's role
+        /// memberships go.
+        /// </summary>
+        public virtual string UpdateRelatedObjectOfDeletedUser(Guid userId)
+        {
+            var id = Literal(userId);
+            return string.Format("UPDATE {0} SET {1} = NULL, {2} = NULL WHERE {1} = {3};\r\nUPDATE {4} SET {1} = NULL, {2} = NULL WHERE {1} = {3};\r\nDELETE FROM {5} WHERE {6} = {3};\r\n",
+                T("TelteraReport"), Q("OwnerId"), Q("Owner"), id, T("TelteraDashboard"), T("TelteraUserRole"), Q("UserId"));
+        }
+
+        #endregion
+
+        #region Subscriptions and access rights
+
+        public virtual string GetSubscriptionById
+        {
+            get { return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<Subscription>(), Q("Id"), FormatParam("subscriptionId")); }
+        }
+
+        public virtual string GetSubscriptionByDashboardId(Guid dashboardId)
+        {
+            return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<Subscription>(), Q("DashboardId"), Literal(dashboardId));
+        }
+
+        public virtual string GetAccessesByDashboard(Guid? dashboardId)
+        {
+            return string.Format("{0} WHERE {1} ORDER BY {2}", GenerateSelectAllQuery<UserPermission>(),
+                dashboardId.HasValue ? string.Format("{0} = {1}", Q("DashboardId"), Literal(dashboardId.Value)) : Q("DashboardId") + " IS NULL", Q("Position"));
+        }
+
+        public virtual string InsertAccessRight
+        {
+            get { return GenerateInsertQuery<UserPermission>(); }
+        }
+
+        public virtual string UpdateAccessRights
+        {
+            get { return GenerateUpdateQuery<UserPermission>(); }
+        }
+
+        #endregion
+
+        #region Counts, users, roles and tenants
+
+        public virtual string CountAllTenants
+        {
+            get { return string.Format("SELECT COUNT(*) FROM {0}", T("TelteraTenant")); }
+        }
+
+        public virtual string CountAllUsers
+        {
+            get { return string.Format("SELECT COUNT(*) FROM {0}", T("TelteraUser")); }
+        }
+
+        public virtual string CountAllDistinctUsers
+        {
+            get { return string.Format("SELECT COUNT(DISTINCT {0}) FROM {1}", Q("UserName"), T("TelteraUser")); }
+        }
+
+        public virtual string GetAllUserRoles
+        {
+            get { return GenerateSelectAllQuery<UserRole>(); }
+        }
+
+        public virtual string GetAllRoleOfUser
+        {
+            get { return string.Format("SELECT r.* FROM {0} r JOIN {1} ur ON ur.{2} = r.{3} WHERE ur.{4} = {5}", T("TelteraRole"), T("TelteraUserRole"), Q("RoleId"), Q("Id"), Q("UserId"), FormatParam("UserId")); }
+        }
+
+        public virtual string GetRoleIdsByUserIds(List<Guid> ids)
+        {
+            return string.Format("SELECT DISTINCT {0} FROM {1} WHERE {2}", Q("RoleId"), T("TelteraUserRole"), CustomizeFilterInCondition(Q("UserId"), ids));
+        }
+
+        /// <summary>
+        /// Roles with the tenant again as the last column: the caller's format slot {0} names it
+        /// (" AS TenantId") when Guid.Empty stands for roles without a tenant, so those read
+        /// Guid.Empty.
+        /// </summary>
+        private string RolesWithTenantSlot(string condition)
+        {
+            return string.Format("SELECT r.*, COALESCE(r.{0}, {1}){{0}} FROM {2} r WHERE {3}", Q("TenantId"), Literal(Guid.Empty), T("TelteraRole"), condition);
+        }
+
+        private string TenantCondition(List<Guid?> ids)
+        {
+            var condition = CustomizeFilterInCondition("r." + Q("TenantId"), ids.Where(i => i.HasValue && i.Value != Guid.Empty).Select(i => i.Value).ToList());
+            return ids.Any(i => !i.HasValue || i.Value == Guid.Empty) ? string.Format("({0} OR r.{1} IS NULL)", condition, Q("TenantId")) : condition;
+        }
+
+        public virtual string GetRoleByTenants(List<Guid?> ids)
+        {
+            return RolesWithTenantSlot(TenantCondition(ids));
+        }
+
+        public virtual string GetRoleByTenantsAndNames(List<Guid?> ids, List<string> roleNames)
+        {
+            return RolesWithTenantSlot(string.Format("{0} AND {1}", TenantCondition(ids), CustomizeFilterInCondition("r." + Q("Name"), roleNames)));
+        }
+
+        public virtual string GetRoleByRoleIds(List<Guid?> ids)
+        {
+            return RolesWithTenantSlot(CustomizeFilterInCondition("r." + Q("Id"), ids.Where(i => i.HasValue).Select(i => i.Value).ToList()));
+        }
+
+        public virtual string GetSystemAdminUsers
+        {
+            get { return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<User>(), Q("SystemAdmin"), BooleanLiteral(true)); }
+        }
+
+        public virtual string GetAllAdminUser
+        {
+            get { return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<User>(), Q("SystemAdmin"), BooleanLiteral(true)); }
+        }
+
+        public virtual string GetAllTenantsWithBasicInfos
+        {
+            get { return string.Format("SELECT {0} FROM {1} ORDER BY {2}", Columns("Id", ColumnOf<Tenants>("TenantID"), "Name", "Description", "Active"), T("TelteraTenant"), Q("Name")); }
+        }
+
+        public virtual string GetAllTenantsWithNamesOnly
+        {
+            get { return string.Format("SELECT {0} FROM {1} ORDER BY {2}", Columns("Id", "Name"), T("TelteraTenant"), Q("Name")); }
+        }
+
+        public virtual string GetTenantsByTenantDisplayIds(List<string> tenantDisplayIds)
+        {
+            return string.Format("{0} WHERE {1}", GenerateSelectAllQuery<Tenants>(), CustomizeFilterInCondition(Q(ColumnOf<Tenants>("TenantID")), tenantDisplayIds));
+        }
+
+        public virtual string GetUserByUserNameAndTenantDisplayIds
+        {
+            get
+            {
+                return string.Format("SELECT u.* FROM {0} u LEFT JOIN {1} t ON t.{2} = u.{3} WHERE u.{4} = {5} AND (t.{6} = {7} OR ({7} IS NULL AND u.{3} IS NULL))",
+                    T("TelteraUser"), T("TelteraTenant"), Q("Id"), Q("TenantId"), Q("UserName"), FormatParam("UserName"), Q(ColumnOf<Tenants>("TenantID")), FormatParam("TenantDisplayId"));
+            }
+        }
+
+        public virtual string GetUserByUserNameAndTenantDisplayName
+        {
+            get
+            {
+                return string.Format("SELECT u.* FROM {0} u LEFT JOIN {1} t ON t.{2} = u.{3} WHERE u.{4} = {5} AND (t.{6} = {7} OR ({7} IS NULL AND u.{3} IS NULL))",
+                    T("TelteraUser"), T("TelteraTenant"), Q("Id"), Q("TenantId"), Q("UserName"), FormatParam("UserName"), Q("Name"), FormatParam("TenantName"));
+            }
+        }
+
+        #endregion
+
+        #region Categories of reports and dashboards
+
+        public virtual string GetDashboardsOfSpecificCategory
+        {
+            get { return string.Format("{0} WHERE {1} = {2} OR {3} = {2}", GenerateSelectAllQuery<Dashboard>(), Q("CategoryId"), FormatParam("cid"), Q("SubCategoryId")); }
+        }
+
+        public virtual string CountReportsOfSpecificCategory
+        {
+            get { return string.Format("SELECT COUNT(*) FROM {0} WHERE {1} = {2} OR {3} = {2}", T("TelteraReport"), Q("CategoryId"), FormatParam("cid"), Q("SubCategoryId")); }
+        }
+
+        public virtual string MoveReportOrTemplateToOtherCategory
+        {
+            get
+            {
+                return string.Format("UPDATE {0} SET {1} WHERE {2} = {3}", T("TelteraReport"),
+                    string.Join(", ", new[] { "Name", "CategoryId", "SubCategoryId", "IsGlobal", "Modified", "ModifiedBy", "ModifiedById" }.Select(c => string.Format("{0} = {1}", Q(c), FormatParam(c)))),
+                    Q("Id"), FormatParam("ReportId"));
+            }
+        }
+
+        public virtual string MoveDashboardToOtherCategory
+        {
+            get
+            {
+                return string.Format("UPDATE {0} SET {1} WHERE {2} = {3}", T("TelteraDashboard"),
+                    string.Join(", ", new[] { "Name", "CategoryId", "SubCategoryId", "IsGlobal" }.Select(c => string.Format("{0} = {1}", Q(c), FormatParam(c)))),
+                    Q("Id"), FormatParam("id"));
+            }
+        }
+
+        #endregion
     }
 }
