@@ -244,31 +244,15 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldTelteraDataType: its command text is not written yet");
         }
 
-        public virtual string UpdateRelationship
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateRelationship: its command text is not written yet"); }
-        }
 
 
-        public virtual string DeleteRelationship
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteRelationship: its command text is not written yet"); }
-        }
 
         public virtual string DeleteRelationshipOfUnselectedQuerySource(List<Guid> ids)
         {
             throw new NotSupportedException("QueryCommandBase.DeleteRelationshipOfUnselectedQuerySource: its command text is not written yet");
         }
 
-        public virtual string DeleteRelationshipByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.DeleteRelationshipByIds: its command text is not written yet");
-        }
 
-        public virtual string GetRelationshipsOfConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipsOfConnection: its command text is not written yet"); }
-        }
 
         public virtual string DeleteAllObsoleteRelationships
         {
@@ -357,15 +341,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportChildrenOfReportFilter: its command text is not written yet");
         }
 
-        public virtual string GetRelationshipKeyJoinByReportID
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipKeyJoinByReportID: its command text is not written yet"); }
-        }
 
-        public virtual string GetRelationshipKeyJoinByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetRelationshipKeyJoinByIds: its command text is not written yet");
-        }
 
         public virtual string GetAvailableReportFields(List<Guid> ids)
         {
@@ -377,20 +353,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetAvailableReportFieldsByFieldIds: its command text is not written yet");
         }
 
-        public virtual string GetReportFilterByReportId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportFilterByReportId: its command text is not written yet"); }
-        }
 
-        public virtual string GetFilterFieldByFilterId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetFilterFieldByFilterId: its command text is not written yet"); }
-        }
 
-        public virtual string GetFilterFieldById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetFilterFieldById: its command text is not written yet"); }
-        }
 
         public virtual string GetQuerySourceFieldDetailById
         {
@@ -402,15 +366,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetReportQuerySourceField: its command text is not written yet");
         }
 
-        public virtual string GetReportRelationshipById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportRelationshipById: its command text is not written yet"); }
-        }
 
-        public virtual string GetReportDataSourceById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportDataSourceById: its command text is not written yet"); }
-        }
 
 
 
@@ -419,15 +375,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetReportQuerySourceFieldDetail: its command text is not written yet"); }
         }
 
-        public virtual string GetFilterOperator
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetFilterOperator: its command text is not written yet"); }
-        }
 
-        public virtual string GetFilterOperatorRules
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetFilterOperatorRules: its command text is not written yet"); }
-        }
 
 
         public virtual string GetReportQuerySourceFieldTelteraTypeByIds(List<Guid> ids)
@@ -561,10 +509,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetDashboardPartFilterFields: its command text is not written yet");
         }
 
-        public virtual string GetFilterFieldByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetFilterFieldByIds: its command text is not written yet");
-        }
 
 
         public virtual string GetWorkspacesByTenantAndCreator
@@ -763,15 +707,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetPostalCodeInfo: its command text is not written yet");
         }
 
-        public virtual string UpdateReportRenderTimeAndNumberOfView
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateReportRenderTimeAndNumberOfView: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateDasboardRenderTimeAndNumberOfView
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateDasboardRenderTimeAndNumberOfView: its command text is not written yet"); }
-        }
 
         public virtual string GetReportsByTenant
         {
@@ -789,25 +725,9 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string ResetPassword
-        {
-            get { throw new NotSupportedException("QueryCommandBase.ResetPassword: its command text is not written yet"); }
-        }
 
-        public virtual string ResetSecurityQuestion
-        {
-            get { throw new NotSupportedException("QueryCommandBase.ResetSecurityQuestion: its command text is not written yet"); }
-        }
 
-        public virtual string SavePassword
-        {
-            get { throw new NotSupportedException("QueryCommandBase.SavePassword: its command text is not written yet"); }
-        }
 
-        public virtual string GetSecurityQuestion
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSecurityQuestion: its command text is not written yet"); }
-        }
 
 
 
@@ -872,20 +792,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetReportDashboardCategoriesByIds: its command text is not written yet");
         }
 
-        public virtual string ResetLastTimeAccessed
-        {
-            get { throw new NotSupportedException("QueryCommandBase.ResetLastTimeAccessed: its command text is not written yet"); }
-        }
 
-        public virtual string GetSecurityQuestionByUserId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSecurityQuestionByUserId: its command text is not written yet"); }
-        }
 
-        public virtual string GetSecurityPolicyByTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSecurityPolicyByTenant: its command text is not written yet"); }
-        }
 
 
 
@@ -906,10 +814,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetReportIdByCategoryNameAndSubCategoryName: its command text is not written yet"); }
         }
 
-        public virtual string GetEmailSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetEmailSetting: its command text is not written yet"); }
-        }
 
         public virtual string GetRolesByUserIdAndTenantId
         {
@@ -922,10 +826,6 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string UpdateLastEditedSecurityQuestion
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateLastEditedSecurityQuestion: its command text is not written yet"); }
-        }
 
         public virtual string CalculatePerformanceStatisticsTrend
         {
@@ -971,10 +871,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetDashboardListAccessRights: its command text is not written yet");
         }
 
-        public virtual string UnlockUserWhenActivating
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UnlockUserWhenActivating: its command text is not written yet"); }
-        }
 
         public virtual string GetAllTenantsPermissions
         {
@@ -1054,20 +950,12 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.DeleteAllArchivedVersionsOfReport: its command text is not written yet"); }
         }
 
-        public virtual string UpdateStatusOfReportSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateStatusOfReportSetting: its command text is not written yet"); }
-        }
 
         public virtual string DeleteReportVersionByIds(List<Guid> Ids)
         {
             throw new NotSupportedException("QueryCommandBase.DeleteReportVersionByIds: its command text is not written yet");
         }
 
-        public virtual string UpdateReportSettingScheduledStatus
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateReportSettingScheduledStatus: its command text is not written yet"); }
-        }
 
         public virtual string CleanDeletedDataQuery
         {
@@ -1282,10 +1170,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.UpdateCalculatedFieldInfo: its command text is not written yet"); }
         }
 
-        public virtual string GetGlobalDatabaseMapping
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetGlobalDatabaseMapping: its command text is not written yet"); }
-        }
 
         public virtual string GetReportsBySourceIds(List<Guid> sourceIds)
         {
@@ -1340,10 +1224,6 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string InsertImport
-        {
-            get { throw new NotSupportedException("QueryCommandBase.InsertImport: its command text is not written yet"); }
-        }
 
         public virtual string GetReportDefinitionsByNames(List<string> reportNames)
         {
@@ -1382,15 +1262,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryBasicInfo: its command text is not written yet");
         }
 
-        public virtual string UpdateImportStatus
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateImportStatus: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateImportStatusByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.UpdateImportStatusByIds: its command text is not written yet");
-        }
 
         public virtual string CheckReportExistBySourceId
         {
@@ -1408,15 +1280,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByNameAndConnection: its command text is not written yet"); }
         }
 
-        public virtual string UpdateImportDestinationId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateImportDestinationId: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteImportHistory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteImportHistory: its command text is not written yet"); }
-        }
 
         public virtual string GetActiveUserDetails(bool includeSystemAdmin = false)
         {

@@ -6,6 +6,8 @@ using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.SearchCriterias;
+using MelsaLor.Framework.Models.Setting;
+using MelsaLor.Framework.Models.UserManagement;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -318,6 +320,211 @@ namespace MelsaLor.SystemRepository.RDBMS
         public virtual string GetDataSourceCategoryByIds(List<Guid> ids)
         {
             return string.Format("{0} WHERE {1}", GenerateSelectAllQuery<DataSourceCategory>(), CustomizeFilterInCondition(Q("Id"), ids));
+        }
+
+        #endregion
+
+        #region Security settings and passwords
+
+        public virtual string GetEmailSetting
+        {
+            get { return string.Format("{0} WHERE {1} = {2} OR {1} IS NULL", GenerateSelectAllQuery<EmailSetting>(), Q("TenantId"), FormatParam("TenantId")); }
+        }
+
+        public virtual string GetSecurityPolicyByTenant
+        {
+            get { return string.Format("{0} WHERE {1}", GenerateSelectAllQuery<SecurityPolicy>(), NullableEquals(Q("TenantId"), "TenantId")); }
+        }
+
+        public virtual string GetSecurityQuestion
+        {
+            get { return string.Format("{0} WHERE {1} = {2} AND {3}", GenerateSelectAllQuery<SecurityQuestion>(), Q("Question"), FormatParam("Question"), NullableEquals(Q("TenantId"), "TenantId")); }
+        }
+
+        public virtual string GetSecurityQuestionByUserId
+        {
+            get { return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<UserSecurityQuestion>(), Q("UserId"), FormatParam("UserId")); }
+        }
+
+        public virtual string ResetSecurityQuestion
+        {
+            get { return string.Format("DELETE FROM {0} WHERE {1} = {2}", T("TelteraUserSecurityQuestion"), Q("UserId"), FormatParam("UserId")); }
+        }
+
+        /// <summary>
+        /// The user must set a new password at the next sign-in.
+        /// </summary>
+        public virtual string ResetPassword
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2} WHERE {3} = {4}", T("TelteraUser"), Q("InitPassword"), BooleanLiteral(true), Q("Id"), FormatParam("Id")); }
+        }
+
+        public virtual string SavePassword
+        {
+            get
+            {
+                return string.Format("UPDATE {0} SET {1} WHERE {2} = {3}", T("TelteraUser"),
+                    string.Join(", ", new[] { "PasswordHash", "PasswordSalt", "InitPassword", "PasswordLastChanged", "Modified", "ModifiedBy" }.Select(c => string.Format("{0} = {1}", Q(c), FormatParam(c)))),
+                    Q("Id"), FormatParam("Id"));
+            }
+        }
+
+        public virtual string ResetLastTimeAccessed
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2} WHERE {3} = {4} AND {5}", T("TelteraUser"), Q("LastTimeAccessed"), FormatParam("LastTimeAccessed"), Q("UserName"), FormatParam("UserName"), NullableEquals(Q("TenantId"), "TenantId")); }
+        }
+
+        public virtual string UnlockUserWhenActivating
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2}, {3} = NULL, {4} = 0, {5} = 0 WHERE {6} = {7}", T("TelteraUser"), Q("Locked"), BooleanLiteral(false), Q("LockedDate"), Q("RetryLoginTime"), Q("NumberOfFailedSecurityQuestion"), Q("Id"), FormatParam("Id")); }
+        }
+
+        public virtual string UpdateLastEditedSecurityQuestion
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2} WHERE {3} = {4}", T("TelteraUser"), Q("SecurityQuestionLastChanged"), FormatParam("SecurityQuestionLastChanged"), Q("Id"), FormatParam("Id")); }
+        }
+
+        #endregion
+
+        #region Filters, relationships and report children
+
+        public virtual string GetFilterOperator
+        {
+            get { return string.Format("{0} ORDER BY {1}, {2}", GenerateSelectAllQuery<FilterOperator>(), Q("OperatorGroupId"), Q("Name")); }
+        }
+
+        public virtual string GetFilterOperatorRules
+        {
+            get { return GenerateSelectAllQuery<FilterOperatorRule>(); }
+        }
+
+        public virtual string GetReportFilterByReportId
+        {
+            get { return string.Format("SELECT * FROM {0} WHERE {1} = {2}", T("TelteraReportFilter"), Q("ReportId"), FormatParam("reportId")); }
+        }
+
+        public virtual string GetFilterFieldByFilterId
+        {
+            get { return string.Format("{0} WHERE {1} = {2} ORDER BY {3}", GenerateSelectAllQuery<FilterField>(), Q("FilterId"), FormatParam("filterId"), Q("Position")); }
+        }
+
+        public virtual string GetFilterFieldById
+        {
+            get { return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<FilterField>(), Q("Id"), FormatParam("fieldId")); }
+        }
+
+        public virtual string GetFilterFieldByIds(List<Guid> ids)
+        {
+            return string.Format("{0} WHERE {1}", GenerateSelectAllQuery<FilterField>(), CustomizeFilterInCondition(Q("Id"), ids));
+        }
+
+        public virtual string GetReportRelationshipById
+        {
+            get { return string.Format("{0} WHERE {1} = {2} ORDER BY {3}", GenerateSelectAllQuery<Relationship>(), Q("ReportId"), FormatParam("Id"), Q("RelationshipPosition")); }
+        }
+
+        public virtual string GetReportDataSourceById
+        {
+            get { return string.Format("SELECT * FROM {0} WHERE {1} = {2}", T("TelteraReportDataSource"), Q("ReportId"), FormatParam("Id")); }
+        }
+
+        public virtual string GetRelationshipKeyJoinByReportID
+        {
+            get { return string.Format("SELECT k.* FROM {0} k JOIN {1} r ON r.{2} = k.{3} WHERE r.{4} = {5} ORDER BY k.{6}", T("TelteraRelationshipKeyJoin"), T("TelteraRelationship"), Q("Id"), Q("RelationshipId"), Q("ReportId"), FormatParam("Id"), Q("Position")); }
+        }
+
+        public virtual string GetRelationshipKeyJoinByIds(List<Guid> ids)
+        {
+            return string.Format("SELECT * FROM {0} WHERE {1} ORDER BY {2}", T("TelteraRelationshipKeyJoin"), CustomizeFilterInCondition(Q("RelationshipId"), ids), Q("Position"));
+        }
+
+        public virtual string UpdateRelationship
+        {
+            get { return GenerateUpdateQuery<Relationship>(); }
+        }
+
+        public virtual string DeleteRelationship
+        {
+            get { return string.Format("DELETE FROM {0} WHERE {1} = {2}", T("TelteraRelationship"), Q("Id"), FormatParam("relationshipId")); }
+        }
+
+        public virtual string DeleteRelationshipByIds(List<Guid> ids)
+        {
+            return string.Format("DELETE FROM {0} WHERE {1}", T("TelteraRelationship"), CustomizeFilterInCondition(Q("Id"), ids));
+        }
+
+        /// <summary>
+        /// The data model's relationships (no report) whose joined or foreign source belongs to
+        /// the connection.
+        /// </summary>
+        public virtual string GetRelationshipsOfConnection
+        {
+            get
+            {
+                return string.Format("SELECT r.* FROM {0} r WHERE r.{1} IS NULL AND (r.{2} IN (SELECT {3} FROM {4} WHERE {5} = {6}) OR r.{7} IN (SELECT {3} FROM {4} WHERE {5} = {8}))",
+                    T("TelteraRelationship"), Q("ReportId"), Q("JoinQuerySourceId"), Q("Id"), T("TelteraQuerySource"), Q("ConnectionId"), FormatParam("joinConnectionId"), Q("ForeignQuerySourceId"), FormatParam("foreignConnectionId"));
+            }
+        }
+
+        #endregion
+
+        #region Imports, mappings, view statistics and report settings
+
+        public virtual string InsertImport
+        {
+            get { return GenerateInsertQuery<Import>(); }
+        }
+
+        public virtual string UpdateImportStatus
+        {
+            get
+            {
+                return string.Format("UPDATE {0} SET {1} WHERE {2} = {3}", T("TelteraImport"),
+                    string.Join(", ", new[] { "Status", "StatusName", "ErrorCode", "ErrorMessage", "Modified", "ModifiedBy" }.Select(c => string.Format("{0} = {1}", Q(c), FormatParam(c)))), Q("Id"), FormatParam("Id"));
+            }
+        }
+
+        public virtual string UpdateImportStatusByIds(List<Guid> ids)
+        {
+            return string.Format("UPDATE {0} SET {1} = {2} WHERE {3} AND {1} = {4}", T("TelteraImport"), Q("Status"), FormatParam("newStatus"), CustomizeFilterInCondition(Q("Id"), ids), FormatParam("oldStatus"));
+        }
+
+        public virtual string UpdateImportDestinationId
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2} WHERE {3} = {4}", T("TelteraImport"), Q("DestinationObjectId"), FormatParam("DestinationObjectId"), Q("Id"), FormatParam("Id")); }
+        }
+
+        public virtual string DeleteImportHistory
+        {
+            get { return string.Format("DELETE FROM {0} WHERE {1} = {2}", T("TelteraImport"), Q("Id"), FormatParam("id")); }
+        }
+
+        public virtual string GetGlobalDatabaseMapping
+        {
+            get { return GenerateSelectAllQuery<GlobalDatabaseMapping>(); }
+        }
+
+        public virtual string UpdateReportRenderTimeAndNumberOfView
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2}, {3} = {4}, {5} = {6} WHERE {7} = {8}", T("TelteraReport"), Q("RenderingTime"), FormatParam("RenderingTime"), Q("NumberOfView"), FormatParam("NumberOfView"), Q("LastViewed"), FormatParam("LastViewed"), Q("Id"), FormatParam("Id")); }
+        }
+
+        public virtual string UpdateDasboardRenderTimeAndNumberOfView
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2}, {3} = {4}, {5} = {6} WHERE {7} = {8}", T("TelteraDashboard"), Q("RenderingTime"), FormatParam("RenderingTime"), Q("NumberOfView"), FormatParam("NumberOfView"), Q("LastViewed"), FormatParam("LastViewed"), Q("Id"), FormatParam("Id")); }
+        }
+
+        public virtual string UpdateStatusOfReportSetting
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2}, {3} = {4} WHERE {5} = {6}", T("TelteraReportSetting"), Q("IsScheduled"), FormatParam("IsScheduled"), Q("Modified"), FormatParam("Modified"), Q("Id"), FormatParam("Id")); }
+        }
+
+        /// <summary>
+        /// Clears the scheduled flag of every report setting.
+        /// </summary>
+        public virtual string UpdateReportSettingScheduledStatus
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2}", T("TelteraReportSetting"), Q("IsScheduled"), BooleanLiteral(false)); }
         }
 
         #endregion
