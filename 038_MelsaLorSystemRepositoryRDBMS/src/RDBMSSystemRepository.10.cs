@@ -255,10 +255,10 @@ namespace MelsaLor.SystemRepository.RDBMS
             // may differ by a few ticks.
             var querySourceFields = querySources.SelectMany(x => x.QuerySourceFields).Select(x =>
             {
-                x.CreateDate = DateTime.Now;
-                x.ModifyDate = DateTime.Now;
-                x.UserCreated = CurrentEnvironment.SecurityDataAccess.GetCurrentUserName();
-                x.UserModified = CurrentEnvironment.SecurityDataAccess.GetCurrentUserName();
+                x.Created = DateTime.Now;
+                x.Modified = DateTime.Now;
+                x.CreatedBy = CurrentEnvironment.SecurityDataAccess.GetCurrentUserName();
+                x.ModifiedBy = CurrentEnvironment.SecurityDataAccess.GetCurrentUserName();
                 return x;
             }).ToList();
 

@@ -204,7 +204,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         {
             relationships.ForEach(r =>
             {
-                r.ModifiedDate = DateTime.UtcNow;
+                r.Modified = DateTime.UtcNow;
             });
             return Execute(Queries.AddRelationship, relationships);
         }

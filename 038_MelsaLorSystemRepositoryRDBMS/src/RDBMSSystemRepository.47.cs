@@ -103,8 +103,8 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             // DateTime.Now is local time and is read again for each item, so stamps in one save
             // can differ slightly.
-            querySources.ForEach(c => c.ModifiedDate = DateTime.Now);
-            querySources.SelectMany(q => q.QuerySourceFields).ToList().ForEach(c => c.ModifiedDate = DateTime.Now);
+            querySources.ForEach(c => c.Modified = DateTime.Now);
+            querySources.SelectMany(q => q.QuerySourceFields).ToList().ForEach(c => c.Modified = DateTime.Now);
 
             StampQuerySources(querySources, true);
 

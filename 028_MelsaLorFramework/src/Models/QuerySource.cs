@@ -76,6 +76,25 @@ namespace MelsaLor.Framework.Models
         public QuerySourceCategory QuerySourceCategory { get; set; }
 
         public DateTime? Modified { get; set; }
+
+        /// <summary>
+        /// Name of the user who first saved the source.
+        /// </summary>
+        public string UserCreated { get; set; }
+
+        /// <summary>
+        /// Ids of the sources whose fields go when the selection of this source changes.
+        /// </summary>
+        public Guid? ClientMapKey { get; set; }
+
+        public Guid? ClientMapKey2 { get; set; }
+
+        /// <summary>
+        /// Whether a selection update keeps or clears the client keys of the source.
+        /// </summary>
+        public bool NeedKeepClientKey { get; set; }
+
+        public bool NeedRemoveClientKey { get; set; }
         public string ExtendedProperties
         {
             get { return extendedProperties; }

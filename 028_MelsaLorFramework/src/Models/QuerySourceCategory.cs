@@ -133,6 +133,11 @@ namespace MelsaLor.Framework.Models
             }
         }
 
+        /// <summary>
+        /// Name of the user who first saved the category.
+        /// </summary>
+        public string UserCreated { get; set; }
+
         public bool Deleted
         {
             get

@@ -21,6 +21,11 @@ namespace MelsaLor.Framework.Models
     public class QuerySourceField : Entity, IHierarchyComparable, ICloneable
     {
         /// <summary>
+        /// Whether a re-insert of the field clears its client key.
+        /// </summary>
+        public bool NeedRemoveClientKey { get; set; }
+
+        /// <summary>
         /// Key name under which compute-name settings for this type are stored.
         /// </summary>
         public const string ComputeFieldsKey = "QuerySourceFieldProperties";
