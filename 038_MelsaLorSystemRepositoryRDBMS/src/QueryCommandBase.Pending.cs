@@ -406,30 +406,10 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFunction: its command text is not written yet"); }
         }
 
-        public virtual string GetReportCategoryStructure(string name)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportCategoryStructure: its command text is not written yet");
-        }
 
-        public virtual string UpdateReportCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateReportCategory: its command text is not written yet"); }
-        }
 
-        public virtual string GetReportCategoryByNameAndParent
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportCategoryByNameAndParent: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteReportCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteReportCategory: its command text is not written yet"); }
-        }
 
-        public virtual string GetReportCategoryByParent
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportCategoryByParent: its command text is not written yet"); }
-        }
 
         public virtual string SearchReportsOrTemplates(ReportDashboardSearchCriteria criterion)
         {
@@ -464,30 +444,10 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string GetAllActiveSubscriptions
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllActiveSubscriptions: its command text is not written yet"); }
-        }
 
-        public virtual string ResetAllSubscriptionScheduleStatuses
-        {
-            get { throw new NotSupportedException("QueryCommandBase.ResetAllSubscriptionScheduleStatuses: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateSubscriptionScheduleStatuses
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateSubscriptionScheduleStatuses: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateSubscriptionRunSchedule
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateSubscriptionRunSchedule: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllExpiredSubscriptions
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllExpiredSubscriptions: its command text is not written yet"); }
-        }
 
 
         public virtual string GetSubscriptionFilterFieldsBySubscriptionId
@@ -1346,10 +1306,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string FilterReportCategoryStructure(string name)
-        {
-            throw new NotSupportedException("QueryCommandBase.FilterReportCategoryStructure: its command text is not written yet");
-        }
 
 
 

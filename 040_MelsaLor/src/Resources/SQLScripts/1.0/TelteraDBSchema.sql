@@ -774,3 +774,40 @@ CREATE TABLE `IZ_AdvancedSetting` (
     `Deleted` TINYINT(1) NOT NULL DEFAULT 0,
     `Modified` DATETIME(3)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Report and dashboard category procedures (GetReportDashboardCategory, GetReportCategoryByNameAndParent).
+-- Each body is one statement, so the script needs no delimiter; columns are always qualified, as
+-- MySQL reads a bare name that matches a parameter as the parameter.
+CREATE PROCEDURE GetReportCategoryStructure(IN TenantId CHAR(36), IN Type INT, IN IsGlobal TINYINT(1))
+    SELECT c.`Id`, c.`Name`, c.`Type`, c.`ParentId`, c.`TenantId`, c.`IsGlobal`, c.`CreatedById`, c.`Created`, c.`CreatedBy`, c.`Modified`, c.`ModifiedBy`,
+        (SELECT COUNT(*) FROM `IZ_Category` s WHERE s.`ParentId` = c.`Id`) AS `NumOfChilds`
+    FROM `IZ_Category` c
+    WHERE c.`Type` = Type AND c.`TenantId` <=> TenantId AND COALESCE(c.`IsGlobal`, 0) = COALESCE(IsGlobal, 0)
+    ORDER BY c.`Name`;
+
+-- The categories whose name holds the text, with their parents and sub-categories.
+CREATE PROCEDURE FilterReportCategoryStructure(IN TenantId CHAR(36), IN Type INT, IN IsGlobal TINYINT(1), IN Name LONGTEXT)
+    SELECT c.`Id`, c.`Name`, c.`Type`, c.`ParentId`, c.`TenantId`, c.`IsGlobal`, c.`CreatedById`, c.`Created`, c.`CreatedBy`, c.`Modified`, c.`ModifiedBy`,
+        (SELECT COUNT(*) FROM `IZ_Category` s WHERE s.`ParentId` = c.`Id`) AS `NumOfChilds`
+    FROM `IZ_Category` c
+    WHERE c.`Type` = Type AND c.`TenantId` <=> TenantId AND COALESCE(c.`IsGlobal`, 0) = COALESCE(IsGlobal, 0)
+        AND (c.`Name` LIKE CONCAT('%', Name, '%')
+            OR EXISTS (SELECT 1 FROM `IZ_Category` p WHERE p.`Id` = c.`ParentId` AND p.`Name` LIKE CONCAT('%', Name, '%'))
+            OR EXISTS (SELECT 1 FROM `IZ_Category` s WHERE s.`ParentId` = c.`Id` AND s.`Name` LIKE CONCAT('%', Name, '%')))
+    ORDER BY c.`Name`;
+
+-- The category of that name (any case, as the column's collation compares) under the same parent, type and tenant.
+CREATE PROCEDURE GetReportCategoryByNameAndParent(IN Name LONGTEXT, IN Type INT, IN ParentId CHAR(36), IN TenantId CHAR(36))
+    SELECT c.* FROM `IZ_Category` c
+    WHERE c.`Name` = Name AND c.`Type` = Type AND c.`ParentId` <=> ParentId AND c.`TenantId` <=> TenantId;
+
+-- Subscriptions the subscription job still has to schedule: not scheduled yet and not past their end.
+CREATE PROCEDURE GetAllActiveSubscriptions(IN CurrentUTCTime DATETIME(3))
+    SELECT s.* FROM `IZ_Subscription` s
+    WHERE COALESCE(s.`IsScheduled`, 0) = 0
+        AND (COALESCE(s.`IsEndless`, 0) = 1 OR s.`EndDateUtc` IS NULL OR s.`EndDateUtc` > CurrentUTCTime);
+
+-- Subscriptions whose end has passed; the job drops their delivery jobs.
+CREATE PROCEDURE GetAllExpiredSubscriptions(IN CurrentUTCTime DATETIME(3))
+    SELECT s.* FROM `IZ_Subscription` s
+    WHERE COALESCE(s.`IsEndless`, 0) = 0 AND s.`EndDateUtc` IS NOT NULL AND s.`EndDateUtc` <= CurrentUTCTime;

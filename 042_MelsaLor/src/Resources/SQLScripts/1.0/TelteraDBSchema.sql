@@ -778,3 +778,56 @@ CREATE TABLE "AdvancedSetting" (
     "Deleted" boolean NOT NULL DEFAULT FALSE,
     "Modified" timestamp
 );
+
+-- Report and dashboard category procedures (GetReportDashboardCategory, GetReportCategoryByNameAndParent).
+-- Npgsql calls them with named arguments ("TenantId" := ...), so the parameters keep the callers' names.
+CREATE FUNCTION GetReportCategoryStructure("TenantId" uuid, "Type" integer, "IsGlobal" boolean)
+RETURNS TABLE("Id" uuid, "Name" text, "Type" integer, "ParentId" uuid, "TenantId" uuid, "IsGlobal" boolean, "CreatedById" uuid,
+    "Created" timestamp, "CreatedBy" text, "Modified" timestamp, "ModifiedBy" text, "NumOfChilds" integer)
+AS $$
+    SELECT c."Id", c."Name", c."Type", c."ParentId", c."TenantId", c."IsGlobal", c."CreatedById", c."Created", c."CreatedBy", c."Modified", c."ModifiedBy",
+        (SELECT COUNT(*) FROM "ReportCategory" s WHERE s."ParentId" = c."Id")::integer
+    FROM "ReportCategory" c
+    WHERE c."Type" = $2 AND c."TenantId" IS NOT DISTINCT FROM $1 AND COALESCE(c."IsGlobal", FALSE) = COALESCE($3, FALSE)
+    ORDER BY c."Name";
+$$ LANGUAGE sql STABLE;
+
+-- The categories whose name holds the text, with their parents and sub-categories.
+CREATE FUNCTION FilterReportCategoryStructure("TenantId" uuid, "Type" integer, "IsGlobal" boolean, "Name" text)
+RETURNS TABLE("Id" uuid, "Name" text, "Type" integer, "ParentId" uuid, "TenantId" uuid, "IsGlobal" boolean, "CreatedById" uuid,
+    "Created" timestamp, "CreatedBy" text, "Modified" timestamp, "ModifiedBy" text, "NumOfChilds" integer)
+AS $$
+    SELECT c."Id", c."Name", c."Type", c."ParentId", c."TenantId", c."IsGlobal", c."CreatedById", c."Created", c."CreatedBy", c."Modified", c."ModifiedBy",
+        (SELECT COUNT(*) FROM "ReportCategory" s WHERE s."ParentId" = c."Id")::integer
+    FROM "ReportCategory" c
+    WHERE c."Type" = $2 AND c."TenantId" IS NOT DISTINCT FROM $1 AND COALESCE(c."IsGlobal", FALSE) = COALESCE($3, FALSE)
+        AND (c."Name" ILIKE '%' || $4 || '%'
+            OR EXISTS (SELECT 1 FROM "ReportCategory" p WHERE p."Id" = c."ParentId" AND p."Name" ILIKE '%' || $4 || '%')
+            OR EXISTS (SELECT 1 FROM "ReportCategory" s WHERE s."ParentId" = c."Id" AND s."Name" ILIKE '%' || $4 || '%'))
+    ORDER BY c."Name";
+$$ LANGUAGE sql STABLE;
+
+-- The category of that name (any case) under the same parent, type and tenant.
+CREATE FUNCTION GetReportCategoryByNameAndParent("Name" text, "Type" integer, "ParentId" uuid, "TenantId" uuid)
+RETURNS SETOF "ReportCategory"
+AS $$
+    SELECT c.* FROM "ReportCategory" c
+    WHERE LOWER(c."Name") = LOWER($1) AND c."Type" = $2 AND c."ParentId" IS NOT DISTINCT FROM $3 AND c."TenantId" IS NOT DISTINCT FROM $4;
+$$ LANGUAGE sql STABLE;
+
+-- Subscriptions the subscription job still has to schedule: not scheduled yet and not past their end.
+CREATE FUNCTION GetAllActiveSubscriptions("CurrentUTCTime" timestamp)
+RETURNS SETOF "Subscription"
+AS $$
+    SELECT s.* FROM "Subscription" s
+    WHERE COALESCE(s."IsScheduled", FALSE) = FALSE
+        AND (COALESCE(s."IsEndless", FALSE) = TRUE OR s."EndDateUtc" IS NULL OR s."EndDateUtc" > $1);
+$$ LANGUAGE sql STABLE;
+
+-- Subscriptions whose end has passed; the job drops their delivery jobs.
+CREATE FUNCTION GetAllExpiredSubscriptions("CurrentUTCTime" timestamp)
+RETURNS SETOF "Subscription"
+AS $$
+    SELECT s.* FROM "Subscription" s
+    WHERE COALESCE(s."IsEndless", FALSE) = FALSE AND s."EndDateUtc" IS NOT NULL AND s."EndDateUtc" <= $1;
+$$ LANGUAGE sql STABLE;
