@@ -471,80 +471,20 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetWorkspacesByTenantAndCreator
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetWorkspacesByTenantAndCreator: its command text is not written yet"); }
-        }
 
-        public virtual string GetWorkspacesByName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetWorkspacesByName: its command text is not written yet"); }
-        }
 
-        public virtual string GetWorkspaceById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetWorkspaceById: its command text is not written yet"); }
-        }
 
-        public virtual string GetWorkspaceTenantsByWorkspaceId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetWorkspaceTenantsByWorkspaceId: its command text is not written yet"); }
-        }
 
-        public virtual string GetWorkspaceMappingsByWorkspaceId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetWorkspaceMappingsByWorkspaceId: its command text is not written yet"); }
-        }
 
-        public virtual string GetWorkspaceMappingTenantsByWorkspaceId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetWorkspaceMappingTenantsByWorkspaceId: its command text is not written yet"); }
-        }
 
-        public virtual string AddWorkspace
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddWorkspace: its command text is not written yet"); }
-        }
 
-        public virtual string AddWorkspaceTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddWorkspaceTenant: its command text is not written yet"); }
-        }
 
-        public virtual string AddWorkspaceMapping
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddWorkspaceMapping: its command text is not written yet"); }
-        }
 
-        public virtual string AddWorkspaceMappingTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddWorkspaceMappingTenant: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateWorkspace
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateWorkspace: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteWorkspace
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteWorkspace: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteWorkspaceTenantsByWorkspaceId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteWorkspaceTenantsByWorkspaceId: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteWorkspaceMappingsByWorkspaceId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteWorkspaceMappingsByWorkspaceId: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteWorkspaceMappingTenantsByWorkspaceId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteWorkspaceMappingTenantsByWorkspaceId: its command text is not written yet"); }
-        }
 
         public virtual string DetectDashboardFielterFieldChange(List<Guid> ids)
         {

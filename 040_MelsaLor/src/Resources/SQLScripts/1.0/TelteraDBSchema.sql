@@ -811,3 +811,74 @@ CREATE PROCEDURE GetAllActiveSubscriptions(IN CurrentUTCTime DATETIME(3))
 CREATE PROCEDURE GetAllExpiredSubscriptions(IN CurrentUTCTime DATETIME(3))
     SELECT s.* FROM `IZ_Subscription` s
     WHERE COALESCE(s.`IsEndless`, 0) = 0 AND s.`EndDateUtc` IS NOT NULL AND s.`EndDateUtc` <= CurrentUTCTime;
+
+-- Workspaces (copy management): the stored members of Workspace, WorkspaceTenant, WorkspaceMapping and WorkspaceMappingTenant.
+CREATE TABLE `IZ_Workspace` (
+    `Name` LONGTEXT,
+    `Description` LONGTEXT,
+    `TenantId` CHAR(36),
+    `OwnerId` CHAR(36),
+    `CopyRoles` TINYINT(1),
+    `CopyRolePermission` TINYINT(1),
+    `CopyAdvancedSettings` TINYINT(1),
+    `CopyDataModel` TINYINT(1),
+    `CopyReport` TINYINT(1),
+    `CopyDashboard` TINYINT(1),
+    `CopyTenantPermissions` TINYINT(1),
+    `SourceId` CHAR(36),
+    `SelectAllTenants` TINYINT(1),
+    `SourceDataModel` LONGTEXT,
+    `SourceReportModel` LONGTEXT,
+    `SourceTemplateModel` LONGTEXT,
+    `SourceDashboardModel` LONGTEXT,
+    `SourceHashCode` LONGTEXT,
+    `CopiedRolesData` LONGTEXT,
+    `CopiedRolePermissionData` LONGTEXT,
+    `TotalHashCode` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_WorkspaceTenant` (
+    `WorkspaceId` CHAR(36),
+    `TenantId` CHAR(36),
+    `Status` INT,
+    `PhysicalDataModel` LONGTEXT,
+    `SourceDataModel` LONGTEXT,
+    `DestinationHashCode` LONGTEXT,
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_WorkspaceMapping` (
+    `WorkspaceId` CHAR(36),
+    `FromServer` LONGTEXT,
+    `ToServer` LONGTEXT,
+    `FromDatabaseName` LONGTEXT,
+    `Type` INT,
+    `FromObject` LONGTEXT,
+    `ToDatabaseName` LONGTEXT,
+    `ToObject` LONGTEXT,
+    `IsGlobal` TINYINT(1),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_WorkspaceMappingTenant` (
+    `WorkspaceMappingId` CHAR(36),
+    `TenantId` CHAR(36),
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Created` DATETIME(3),
+    `CreatedBy` LONGTEXT,
+    `Modified` DATETIME(3),
+    `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

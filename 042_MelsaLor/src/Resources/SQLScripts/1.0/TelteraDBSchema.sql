@@ -831,3 +831,74 @@ AS $$
     SELECT s.* FROM "Subscription" s
     WHERE COALESCE(s."IsEndless", FALSE) = FALSE AND s."EndDateUtc" IS NOT NULL AND s."EndDateUtc" <= $1;
 $$ LANGUAGE sql STABLE;
+
+-- Workspaces (copy management): the stored members of Workspace, WorkspaceTenant, WorkspaceMapping and WorkspaceMappingTenant.
+CREATE TABLE "Workspace" (
+    "Name" text,
+    "Description" text,
+    "TenantId" uuid,
+    "OwnerId" uuid,
+    "CopyRoles" boolean,
+    "CopyRolePermission" boolean,
+    "CopyAdvancedSettings" boolean,
+    "CopyDataModel" boolean,
+    "CopyReport" boolean,
+    "CopyDashboard" boolean,
+    "CopyTenantPermissions" boolean,
+    "SourceId" uuid,
+    "SelectAllTenants" boolean,
+    "SourceDataModel" text,
+    "SourceReportModel" text,
+    "SourceTemplateModel" text,
+    "SourceDashboardModel" text,
+    "SourceHashCode" text,
+    "CopiedRolesData" text,
+    "CopiedRolePermissionData" text,
+    "TotalHashCode" text,
+    "Id" uuid NOT NULL PRIMARY KEY,
+    "Created" timestamp,
+    "CreatedBy" text,
+    "Modified" timestamp,
+    "ModifiedBy" text
+);
+
+CREATE TABLE "WorkspaceTenant" (
+    "WorkspaceId" uuid,
+    "TenantId" uuid,
+    "Status" integer,
+    "PhysicalDataModel" text,
+    "SourceDataModel" text,
+    "DestinationHashCode" text,
+    "Id" uuid NOT NULL PRIMARY KEY,
+    "Created" timestamp,
+    "CreatedBy" text,
+    "Modified" timestamp,
+    "ModifiedBy" text
+);
+
+CREATE TABLE "WorkspaceMapping" (
+    "WorkspaceId" uuid,
+    "FromServer" text,
+    "ToServer" text,
+    "FromDatabaseName" text,
+    "Type" integer,
+    "FromObject" text,
+    "ToDatabaseName" text,
+    "ToObject" text,
+    "IsGlobal" boolean,
+    "Id" uuid NOT NULL PRIMARY KEY,
+    "Created" timestamp,
+    "CreatedBy" text,
+    "Modified" timestamp,
+    "ModifiedBy" text
+);
+
+CREATE TABLE "WorkspaceMappingTenant" (
+    "WorkspaceMappingId" uuid,
+    "TenantId" uuid,
+    "Id" uuid NOT NULL PRIMARY KEY,
+    "Created" timestamp,
+    "CreatedBy" text,
+    "Modified" timestamp,
+    "ModifiedBy" text
+);
