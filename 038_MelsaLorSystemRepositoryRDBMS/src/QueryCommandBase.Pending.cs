@@ -825,20 +825,12 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetReportIdsByQuerySourceIds: its command text is not written yet");
         }
 
-        public virtual string UpdateReportPartDefinitionContent
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateReportPartDefinitionContent: its command text is not written yet"); }
-        }
 
         public virtual string UpdateCalculatedField
         {
             get { throw new NotSupportedException("QueryCommandBase.UpdateCalculatedField: its command text is not written yet"); }
         }
 
-        public virtual string GetReportIdsByConnectionId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportIdsByConnectionId: its command text is not written yet"); }
-        }
 
         public virtual string GetQuerySourceHasNoField(List<Guid> ids)
         {
@@ -998,20 +990,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldInfoByIds: its command text is not written yet");
         }
 
-        public virtual string UpdateReportWhenUpdateUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateReportWhenUpdateUser: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateDashBoardWhenUpdateUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateDashBoardWhenUpdateUser: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateSubscriptionWhenUpdateUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateSubscriptionWhenUpdateUser: its command text is not written yet"); }
-        }
 
         public virtual string GetReportListById(List<Guid> ids)
         {
@@ -1164,15 +1144,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string CheckReportExistBySourceId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CheckReportExistBySourceId: its command text is not written yet"); }
-        }
 
-        public virtual string CheckDashboardExistBySourceId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CheckDashboardExistBySourceId: its command text is not written yet"); }
-        }
 
 
         public virtual string GetQuerySourceCategoryByNameAndConnection
