@@ -88,6 +88,8 @@ namespace MelsaLor.Framework.Models
             Inaccessible = false;
         }
 
+        public string FieldName => Name;
+
         [EntityMember]
         public string Name
         {
@@ -217,6 +219,9 @@ namespace MelsaLor.Framework.Models
             get { return position; }
             set { position = value; }
         }
+
+        /// <summary>The value the field is read with; schema loaders set DBNull.</summary>
+        public object Value { get; set; }
 
         [EntityMember]
         public string ExtendedProperties

@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.Linq;
+using MelsaLor.Framework.Models.Exporting;
+
+namespace MelsaLor.Exporting
+{
+    // Members of ExportHelper that the exporter plug-ins call and that no file held.
+    public static partial class ExportHelper
+    {
+        /// <summary>
+        /// The record's value in the column that columnDisplayNames (column name to display name)
+        /// shows under the given display name; empty when no column has that display name.
+        /// </summary>
+        public static string GetRecordValue(string displayName, IDictionary<string, object> record, Dictionary<string, string> columnDisplayNames)
+        {
+            var column = columnDisplayNames.FirstOrDefault(c => c.Value == displayName).Key;
+            return column == null ? string.Empty : GetRecordValue(record, column);
+        }
+
+        /// <summary>
+        /// A value as an export without formats writes it: read as the field's data type, a null
+        /// value as empty text. The display-name value stands in when the value itself is empty.
+        /// </summary>
+        public static object GetDefaultFormatedValue(string value, FieldStyle fieldStyle, string keyDisplayValue)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                value = keyDisplayValue;
+            }
+            if (string.IsNullOrEmpty(value) || IsNullValue(value))
+            {
+                return string.Empty;
+            }
+            return FormatDataType(value, fieldStyle?.TextFormat);
+        }
+
+        /// <summary>
+        /// The record's value in the column that columnMap gives for the key; null when the key or
+        /// the column is missing, unless throwIfMissing is set.
+        /// </summary>
+        public static object GetValue(string key, IDictionary<string, object> record, Dictionary<string, string> columnMap, bool throwIfMissing)
+        {
+            if (key != null && columnMap.TryGetValue(key, out var column) && record.ContainsKey(column))
+            {
+                return record[column];
+            }
+            if (throwIfMissing)
+            {
+                throw new KeyNotFoundException(key);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The record's value in the column, or null when the record has no such column.
+        /// </summary>
+        public static object GetValue(IDictionary<string, object> record, string column)
+        {
+            return record.TryGetValue(column, out var value) ? value : null;
+        }
+
+        /// <summary>
+        /// A value as text exports write it: null as empty text, otherwise formatted by the
+        /// field's style (FormatData) with the percent value its alternate texts may use.
+        /// </summary>
+        public static string FormatValue(object value, FieldStyle fieldStyle, object percentValue)
+        {
+            var text = GetValueAsString(value);
+            return IsNullValue(text) ? string.Empty : FormatData(text, fieldStyle, percentValue);
+        }
+    }
+}
