@@ -14,15 +14,6 @@ namespace MelsaLor.SystemRepository.RDBMS
     public abstract partial class QueryCommandBase
     {
 
-        public virtual string CountChangedQuerySource(List<int> physicalChange, List<int> approval, bool? selected)
-        {
-            throw new NotSupportedException("QueryCommandBase.CountChangedQuerySource: its command text is not written yet");
-        }
-
-        public virtual string CountChangedQuerySourceType(List<int> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.CountChangedQuerySourceType: its command text is not written yet");
-        }
 
 
 
@@ -34,31 +25,12 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string SetSelectedQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.SetSelectedQuerySource: its command text is not written yet"); }
-        }
 
 
-        public virtual string ResetQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.ResetQuerySource: its command text is not written yet"); }
-        }
 
-        public virtual string ResetQuerySourceField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.ResetQuerySourceField: its command text is not written yet"); }
-        }
 
-        public virtual string ResetParameterQuerySourceField(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.ResetParameterQuerySourceField: its command text is not written yet");
-        }
 
-        public virtual string UpdateChangeStatusOfQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateChangeStatusOfQuerySource: its command text is not written yet"); }
-        }
+
 
 
 
@@ -90,42 +62,14 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string UpdateQuerySourceField(bool systemUpdate = false)
-        {
-            throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceField: its command text is not written yet");
-        }
-
-        public virtual string UpdateChangeStatusOfQuerySourceField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateChangeStatusOfQuerySourceField: its command text is not written yet"); }
-        }
-
-        public virtual string SetVisibleQuerySourceFieldByQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.SetVisibleQuerySourceFieldByQuerySource: its command text is not written yet"); }
-        }
-
-        public virtual string GetAllDisallowDistinctFields(List<Guid?> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllDisallowDistinctFields: its command text is not written yet");
-        }
 
 
 
-        public virtual string DeleteQuerySourceFieldByPhysicalChange
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteQuerySourceFieldByPhysicalChange: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateDeletedQuerySourceField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateDeletedQuerySourceField: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteObsoleteQuerySourceField(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.DeleteObsoleteQuerySourceField: its command text is not written yet");
-        }
+
+
+
 
 
 
@@ -137,40 +81,16 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetUpdateQuerySourceCommand(string querySourceType, bool systemUpdate = false)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetUpdateQuerySourceCommand: its command text is not written yet");
-        }
 
 
 
 
 
 
-        public virtual string GetQuerySourceSchema
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceSchema: its command text is not written yet"); }
-        }
 
-        public virtual string GetBasicConnectionInfo
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetBasicConnectionInfo: its command text is not written yet"); }
-        }
 
-        public virtual string GetBasicQuerySourceCategoryInfo
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetBasicQuerySourceCategoryInfo: its command text is not written yet"); }
-        }
 
-        public virtual string GetBasicQuerySourceInfo
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetBasicQuerySourceInfo: its command text is not written yet"); }
-        }
 
-        public virtual string GetBasicQuerySourceFieldInfo
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetBasicQuerySourceFieldInfo: its command text is not written yet"); }
-        }
 
 
 
@@ -207,20 +127,8 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetSchemaRelationship
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSchemaRelationship: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateQuerySourceFieldAsTenant(bool updateVisible)
-        {
-            throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceFieldAsTenant: its command text is not written yet");
-        }
 
-        public virtual string ResetTenantFields
-        {
-            get { throw new NotSupportedException("QueryCommandBase.ResetTenantFields: its command text is not written yet"); }
-        }
 
 
         public virtual string GetRelationships(RelationshipPagedRequest pageRequest)
@@ -234,30 +142,14 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string GetRelationshipsByQuerySourceTwoWay(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetRelationshipsByQuerySourceTwoWay: its command text is not written yet");
-        }
-
-        public virtual string GetQuerySourceFieldTelteraDataType(List<Guid?> querySourceFieldId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldTelteraDataType: its command text is not written yet");
-        }
 
 
 
 
-        public virtual string DeleteRelationshipOfUnselectedQuerySource(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.DeleteRelationshipOfUnselectedQuerySource: its command text is not written yet");
-        }
 
 
 
-        public virtual string DeleteAllObsoleteRelationships
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteAllObsoleteRelationships: its command text is not written yet"); }
-        }
+
 
 
 
@@ -316,10 +208,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetReportsByFieldId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportsByFieldId: its command text is not written yet"); }
-        }
 
         public virtual string GenerateSelectReportRelationshipAndChildren(Guid reportId)
         {

@@ -342,6 +342,7 @@ CREATE TABLE "QuerySourceFields" (
     "SupportDefaultTotal" boolean,
     "ReportId" uuid,
     "IsCalculated" boolean,
+    "Deleted" boolean,
     "Id" uuid NOT NULL PRIMARY KEY,
     "Created" timestamp,
     "CreatedBy" text,
