@@ -231,15 +231,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetAvailableReportFields(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAvailableReportFields: its command text is not written yet");
-        }
 
-        public virtual string GetAvailableReportFieldsByFieldIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAvailableReportFieldsByFieldIds: its command text is not written yet");
-        }
 
 
 
@@ -249,10 +241,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldDetailById: its command text is not written yet"); }
         }
 
-        public virtual string GetReportQuerySourceField(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportQuerySourceField: its command text is not written yet");
-        }
 
 
 
@@ -266,21 +254,9 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetReportQuerySourceFieldTelteraTypeByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportQuerySourceFieldTelteraTypeByIds: its command text is not written yet");
-        }
 
 
-        public virtual string GetQuerySourceFieldByQuerySourceIdsAscAlphabet(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByQuerySourceIdsAscAlphabet: its command text is not written yet");
-        }
 
-        public virtual string GetQuerySourceFieldByQuerySourceIdsAscPosition(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByQuerySourceIdsAscPosition: its command text is not written yet");
-        }
 
 
 
@@ -309,20 +285,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetReportsOrTemplates: its command text is not written yet");
         }
 
-        public virtual string CheckReportDataSourceAvailableInPhysical(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.CheckReportDataSourceAvailableInPhysical: its command text is not written yet");
-        }
 
-        public virtual string CheckReportDatasourcePhysical(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.CheckReportDatasourcePhysical: its command text is not written yet");
-        }
 
-        public virtual string CheckReportFieldsAvailableInPhysical(List<Guid> ids, bool includeCalculatedFields = true)
-        {
-            throw new NotSupportedException("QueryCommandBase.CheckReportFieldsAvailableInPhysical: its command text is not written yet");
-        }
 
 
 
@@ -352,10 +316,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.AddReportHistory: its command text is not written yet"); }
         }
 
-        public virtual string GetDashboardPartFilterFields(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetDashboardPartFilterFields: its command text is not written yet");
-        }
 
 
 
@@ -374,10 +334,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string DetectDashboardFielterFieldChange(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.DetectDashboardFielterFieldChange: its command text is not written yet");
-        }
 
 
 
@@ -393,10 +349,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetReportIdByFilterFieldIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportIdByFilterFieldIds: its command text is not written yet");
-        }
 
         public virtual string SearchDashboards(ReportDashboardSearchCriteria criterion, bool includeGlobalCategory)
         {
@@ -455,10 +407,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetSystemCategoriesAndSubCategoriesUsedInTenant: its command text is not written yet"); }
         }
 
-        public virtual string GetCategoriesAndSubCategoriesUsedByUserIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCategoriesAndSubCategoriesUsedByUserIds: its command text is not written yet");
-        }
 
         public virtual string GetCategoriesAndSubCategoriesUsedByTenantId
         {
@@ -570,15 +518,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetScheduleCreators: its command text is not written yet"); }
         }
 
-        public virtual string DeleteSubscriptionsAndRelatedSubscriptionFilterFields(List<Guid> subscriptionIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.DeleteSubscriptionsAndRelatedSubscriptionFilterFields: its command text is not written yet");
-        }
-
-        public virtual string GetReportDashboardCategoriesByIds(List<Guid> categoryIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportDashboardCategoriesByIds: its command text is not written yet");
-        }
 
 
 
@@ -587,10 +526,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetDeletedQuerySourcesById(List<Guid> querySourceIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetDeletedQuerySourcesById: its command text is not written yet");
-        }
+
 
         public virtual string GetDefaultExportMarginSetting
         {
@@ -608,10 +544,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetRolesByUserIdAndTenantId: its command text is not written yet"); }
         }
 
-        public virtual string GetRolePermissionByRoleIds(List<Guid> roleIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetRolePermissionByRoleIds: its command text is not written yet");
-        }
 
 
 

@@ -300,5 +300,146 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         #endregion
+
+        #region Fields and sources by ids
+
+        public virtual string GetAvailableReportFields(List<Guid> ids)
+        {
+            return string.Format("{0} WHERE {1} AND {2} = {3} ORDER BY {4}", GenerateSelectAllQuery<QuerySourceField>(), CustomizeFilterInCondition(Q("QuerySourceId"), ids), Q("Visible"), BooleanLiteral(true), Q("Position"));
+        }
+
+        public virtual string GetAvailableReportFieldsByFieldIds(List<Guid> ids)
+        {
+            return string.Format("SELECT f.*, qs.{0} AS {1} FROM {2} f INNER JOIN {3} qs ON qs.{4} = f.{5} WHERE {6} AND f.{7} = {8}",
+                Q("Name"), Q("QuerySourceName"), T("TelteraQuerySourceField"), T("TelteraQuerySource"), Q("Id"), Q("QuerySourceId"), CustomizeFilterInCondition("f." + Q("Id"), ids), Q("Visible"), BooleanLiteral(true));
+        }
+
+        /// <summary>
+        /// The fields of the sources with their source, category and connection names; Ins1
+        /// marks a dropped field, Ins2 a parameter. {0} is the sort column ("Name" or "Alias")
+        /// the caller writes in.
+        /// </summary>
+        public virtual string GetReportQuerySourceField(List<Guid> ids)
+        {
+            return string.Format("SELECT f.{0}, f.{1}, f.{2}, f.{3}, f.{4}, f.{5}, f.{6}, f.{7}, f.{8}, qs.{1} AS {9}, qs.{10} AS {11}, cat.{1} AS {12}, c.{1} AS {13}, {14} AS {15}, {16} AS {17} " +
+                                 "FROM {18} f INNER JOIN {19} qs ON qs.{0} = f.{5} INNER JOIN {20} c ON c.{0} = qs.{21} LEFT JOIN {22} cat ON cat.{0} = qs.{23} WHERE {24} ORDER BY CASE '{{0}}' WHEN 'Name' THEN f.{1} ELSE f.{25} END",
+                Q("Id"), Q("Name"), Q("TelteraDataType"), Q("Visible"), Q("Filterable"), Q("QuerySourceId"), Q("ReportId"), Q("IsCalculated"), Q("Type"),
+                Q("SourceDataObjectName"), Q("Type"), Q("QuerySourceType"), Q("QuerySourceCategoryName"), Q("ConnectionName"),
+                DroppedFieldFlag("f."), Q("Ins1"), string.Format("CASE WHEN f.{0} = {1} THEN 1 ELSE 0 END", Q("Type"), (int)QuerySourceFieldType.Parameter), Q("Ins2"),
+                T("TelteraQuerySourceField"), T("TelteraQuerySource"), T("TelteraConnection"), Q("ConnectionId"), T("TelteraQuerySourceCategory"), Q("CategoryId"),
+                CustomizeFilterInCondition("f." + Q("QuerySourceId"), ids), Q("Alias"));
+        }
+
+        /// <summary>
+        /// '1' for a field that is dropped from its source, else '0'.
+        /// </summary>
+        private string DroppedFieldFlag(string alias)
+        {
+            return string.Format("CASE WHEN COALESCE({0}{1}, {2}) = {3} THEN '1' ELSE '0' END", alias, Q("Deleted"), BooleanLiteral(false), BooleanLiteral(true));
+        }
+
+        public virtual string GetReportQuerySourceFieldTelteraTypeByIds(List<Guid> ids)
+        {
+            return string.Format("SELECT {0}, {1}, {2}, {3}, {4} FROM {5} WHERE {6}", Q("Id"), Q("Name"), Q("DataType"), Q("TelteraDataType"), Q("QuerySourceId"), T("TelteraQuerySourceField"), CustomizeFilterInCondition(Q("Id"), ids));
+        }
+
+        /// <summary>
+        /// The fields of the sources by name; Ins1 marks a dropped field. {0} is the column the
+        /// caller sorts by ("Name" or "Alias").
+        /// </summary>
+        public virtual string GetQuerySourceFieldByQuerySourceIdsAscAlphabet(List<Guid> ids)
+        {
+            return string.Format("SELECT f.*, {0} AS {1} FROM {2} f WHERE {3} ORDER BY CASE '{{0}}' WHEN 'Name' THEN f.{4} ELSE f.{5} END",
+                DroppedFieldFlag("f."), Q("Ins1"), T("TelteraQuerySourceField"), CustomizeFilterInCondition("f." + Q("QuerySourceId"), ids), Q("Name"), Q("Alias"));
+        }
+
+        public virtual string GetQuerySourceFieldByQuerySourceIdsAscPosition(List<Guid> ids)
+        {
+            return string.Format("{0} WHERE {1} ORDER BY {2}", GenerateSelectAllQuery<QuerySourceField>(), CustomizeFilterInCondition(Q("QuerySourceId"), ids), Q("Position"));
+        }
+
+        /// <summary>
+        /// How many of the sources are selected and not dropped.
+        /// </summary>
+        public virtual string CheckReportDataSourceAvailableInPhysical(List<Guid> ids)
+        {
+            return string.Format("SELECT COUNT(*) FROM {0} WHERE {1} AND {2} = {3} AND COALESCE({4}, {5}) = {5}", T("TelteraQuerySource"), CustomizeFilterInCondition(Q("Id"), ids), Q("Selected"), BooleanLiteral(true), Q("Deleted"), BooleanLiteral(false));
+        }
+
+        /// <summary>
+        /// How many of the sources still stand (not dropped), selected or not.
+        /// </summary>
+        public virtual string CheckReportDatasourcePhysical(List<Guid> ids)
+        {
+            return string.Format("SELECT COUNT(*) FROM {0} WHERE {1} AND COALESCE({2}, {3}) = {3}", T("TelteraQuerySource"), CustomizeFilterInCondition(Q("Id"), ids), Q("Deleted"), BooleanLiteral(false));
+        }
+
+        /// <summary>
+        /// The fields of the list that still stand; calculated fields only when asked for.
+        /// </summary>
+        public virtual string CheckReportFieldsAvailableInPhysical(List<Guid> ids, bool includeCalculatedFields = true)
+        {
+            return string.Format("SELECT {0} FROM {1} WHERE {2} AND COALESCE({3}, {4}) = {4}{5}", Q("Id"), T("TelteraQuerySourceField"), CustomizeFilterInCondition(Q("Id"), ids), Q("Deleted"), BooleanLiteral(false),
+                includeCalculatedFields ? string.Empty : string.Format(" AND COALESCE({0}, {1}) = {1}", Q("IsCalculated"), BooleanLiteral(false)));
+        }
+
+        public virtual string GetDashboardPartFilterFields(List<Guid> ids)
+        {
+            return string.Format("SELECT * FROM {0} WHERE {1}", T("TelteraDashboardPartFilterField"), CustomizeFilterInCondition(Q("DashboardPartId"), ids));
+        }
+
+        /// <summary>
+        /// How many of the filter fields still stand (fewer than asked: some changed).
+        /// </summary>
+        public virtual string DetectDashboardFielterFieldChange(List<Guid> ids)
+        {
+            return string.Format("SELECT {0} FROM {1} WHERE {2}", CountAsInt, T("TelteraFilterField"), CustomizeFilterInCondition(Q("Id"), ids));
+        }
+
+        /// <summary>
+        /// A row count that reads back as an Int32 (callers cast the scalar to int).
+        /// </summary>
+        protected virtual string CountAsInt
+        {
+            get { return "CAST(COUNT(*) AS INT)"; }
+        }
+
+        public virtual string GetReportIdByFilterFieldIds(List<Guid> ids)
+        {
+            return string.Format("SELECT DISTINCT rf.{0} FROM {1} ff INNER JOIN {2} rf ON rf.{3} = ff.{4} WHERE {5}", Q("ReportId"), T("TelteraFilterField"), T("TelteraReportFilter"), Q("Id"), Q("FilterId"), CustomizeFilterInCondition("ff." + Q("Id"), ids));
+        }
+
+        /// <summary>
+        /// The categories and subcategories of the reports and dashboards the users own.
+        /// </summary>
+        public virtual string GetCategoriesAndSubCategoriesUsedByUserIds(List<Guid> ids)
+        {
+            var owned = string.Join(" UNION ", new[] { "TelteraReport", "TelteraDashboard" }.SelectMany(t => new[] { "CategoryId", "SubCategoryId" }.Select(c =>
+                string.Format("SELECT {0} FROM {1} WHERE {2}", Q(c), T(t), CustomizeFilterInCondition(Q("OwnerId"), ids)))));
+            return string.Format("{0} WHERE {1} IN ({2})", GenerateSelectAllQuery<Category>(), Q("Id"), owned);
+        }
+
+        public virtual string DeleteSubscriptionsAndRelatedSubscriptionFilterFields(List<Guid> subscriptionIds)
+        {
+            return string.Format("DELETE FROM {0} WHERE {1};\r\nDELETE FROM {2} WHERE {3};", T("TelteraSubscriptionFilterField"), CustomizeFilterInCondition(Q("SubscriptionId"), subscriptionIds),
+                T("TelteraSubscription"), CustomizeFilterInCondition(Q("Id"), subscriptionIds));
+        }
+
+        public virtual string GetReportDashboardCategoriesByIds(List<Guid> categoryIds)
+        {
+            return string.Format("{0} WHERE {1}", GenerateSelectAllQuery<Category>(), CustomizeFilterInCondition(Q("Id"), categoryIds));
+        }
+
+        public virtual string GetDeletedQuerySourcesById(List<Guid> querySourceIds)
+        {
+            return string.Format("SELECT {0} FROM {1} WHERE {2} AND {3} = {4}", Q("Id"), T("TelteraQuerySource"), CustomizeFilterInCondition(Q("Id"), querySourceIds), Q("Deleted"), BooleanLiteral(true));
+        }
+
+        public virtual string GetRolePermissionByRoleIds(List<Guid> roleIds)
+        {
+            return string.Format("{0} WHERE {1}", GenerateSelectAllQuery<Role>(), CustomizeFilterInCondition(Q("Id"), roleIds));
+        }
+
+        #endregion
     }
 }
