@@ -581,15 +581,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string GetReportListAccessRights(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportListAccessRights: its command text is not written yet");
-        }
 
-        public virtual string GetDashboardListAccessRights(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetDashboardListAccessRights: its command text is not written yet");
-        }
 
 
         public virtual string GetAllTenantsPermissions
@@ -617,10 +609,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetAllRolesPermissions: its command text is not written yet"); }
         }
 
-        public virtual string GetUserPermissionByDashboardReports(List<Guid> ids, string fieldName)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetUserPermissionByDashboardReports: its command text is not written yet");
-        }
 
 
 
@@ -640,10 +628,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetServerTypeOfQuerySource: its command text is not written yet"); }
         }
 
-        public virtual string GetReportIdsByQuerySourceIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportIdsByQuerySourceIds: its command text is not written yet");
-        }
 
 
         public virtual string UpdateCalculatedField
@@ -652,10 +636,6 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string GetQuerySourceHasNoField(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceHasNoField: its command text is not written yet");
-        }
 
         public virtual string DeleteAllArchivedVersionsOfReport
         {
@@ -663,10 +643,6 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string DeleteReportVersionByIds(List<Guid> Ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.DeleteReportVersionByIds: its command text is not written yet");
-        }
 
 
         public virtual string CleanDeletedDataQuery
@@ -681,60 +657,20 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetUserPermissionByAssignedType: its command text is not written yet"); }
         }
 
-        public virtual string GetReportDefinitionsByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportDefinitionsByIds: its command text is not written yet");
-        }
 
-        public virtual string GetDashboardDefinitionsByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetDashboardDefinitionsByIds: its command text is not written yet");
-        }
 
-        public virtual string GetFieldUniqueNamesByIds(List<Guid> ids, bool inlcudeFieldIdInResult = false)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetFieldUniqueNamesByIds: its command text is not written yet");
-        }
 
-        public virtual string GetFieldUniqueNamesWithAliasByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetFieldUniqueNamesWithAliasByIds: its command text is not written yet");
-        }
 
-        public virtual string GetReportPartIdsAndNamesByReportIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportPartIdsAndNamesByReportIds: its command text is not written yet");
-        }
 
-        public virtual string GetFieldUniqueNamesByCategoryIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetFieldUniqueNamesByCategoryIds: its command text is not written yet");
-        }
 
-        public virtual string GetConnectionOrCategoryNameByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetConnectionOrCategoryNameByIds: its command text is not written yet");
-        }
 
-        public virtual string GetQuerySourceFieldsByQuerySourceIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldsByQuerySourceIds: its command text is not written yet");
-        }
 
         public virtual string UpdateQuerySourceFieldFilterableAndVisible
         {
             get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceFieldFilterableAndVisible: its command text is not written yet"); }
         }
 
-        public virtual string GetConnectionDetails(Guid? tenantId, bool sortByName)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetConnectionDetails: its command text is not written yet");
-        }
 
-        public virtual string GetConnectionByQuerySources(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetConnectionByQuerySources: its command text is not written yet");
-        }
 
         public virtual string GetQuerySourceInfoByNames
         {
@@ -746,10 +682,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetConnectionIdsOfQuerySources(List<Guid> querySourceIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetConnectionIdsOfQuerySources: its command text is not written yet");
-        }
 
 
         public virtual string GetLocalReportDashboardCategories
