@@ -160,5 +160,133 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         #endregion
+
+        #region Field details, permissions, roles and categories
+
+        /// <summary>
+        /// A field with its source, category and connection, under the names both callers read.
+        /// </summary>
+        public virtual string GetQuerySourceFieldDetailById
+        {
+            get
+            {
+                return string.Format("SELECT f.{0}, c.{1} AS {2}, cat.{1} AS {3}, f.{4}, f.{1} AS {5}, f.{1} AS {6}, f.{1} AS {7}, qs.{1} AS {8}, qs.{1} AS {9}, qs.{1} AS {10}, " +
+                                     "f.{11} AS {12}, f.{13} AS {14}, qs.{15} AS {16}, qs.{15} AS {17}, qs.{15} AS {18}, c.{1} AS {19}, cat.{1} AS {20}, f.{21} " +
+                                     "FROM {22} f INNER JOIN {23} qs ON qs.{0} = f.{21} INNER JOIN {24} c ON c.{0} = qs.{25} LEFT JOIN {26} cat ON cat.{0} = qs.{27} WHERE f.{0} = {28}",
+                    Q("Id"), Q("Name"), Q("ConnectionName"), Q("QuerySourceCategoryName"), Q("DataType"), Q("SourceFieldName"), Q("SOURCE_FIELD_NAME"), Q("FIELD_NAME"),
+                    Q("SourceDataObjectName"), Q("SOURCE_DATA_OBJECT_NAME"), Q("DATA_OBJECT_NAME"), Q("Visible"), Q("SourceFieldVisible"), Q("Filterable"), Q("SourceFieldFilterable"),
+                    Q("Alias"), Q("ObjectName"), Q("ObjectField"), Q("SOURCE_DATA_OBJECT_SCHEMA"), Q("SOURCE_DATA_SERVER_ALIAS"), Q("SOURCE_DATA_OBJECT_CATEGORY"), Q("QuerySourceId"),
+                    T("TelteraQuerySourceField"), T("TelteraQuerySource"), T("TelteraConnection"), Q("ConnectionId"), T("TelteraQuerySourceCategory"), Q("CategoryId"), FormatParam("Id"));
+            }
+        }
+
+        public virtual string GetReportQuerySourceFieldDetail
+        {
+            get
+            {
+                return string.Format("SELECT qs.{0}, qs.{1}, qs.{2}, f.{0} AS {3}, f.{1} AS {4}, f.{5} AS {6}, f.{7}, f.{8}, f.{9}, f.{10} FROM {11} f INNER JOIN {12} qs ON qs.{0} = f.{13} WHERE f.{0} = {14}",
+                    Q("Id"), Q("Name"), Q("Type"), Q("FieldId"), Q("FieldName"), Q("Alias"), Q("FieldAlias"), Q("DataType"), Q("TelteraDataType"), Q("Visible"), Q("Filterable"),
+                    T("TelteraQuerySourceField"), T("TelteraQuerySource"), Q("QuerySourceId"), FormatParam("fieldId"));
+            }
+        }
+
+        /// <summary>
+        /// The field of a "database.table.field" name: category, source and field names.
+        /// </summary>
+        public virtual string GetQuerySourceFieldByFullName
+        {
+            get
+            {
+                return string.Format("SELECT f.* FROM {0} f INNER JOIN {1} qs ON qs.{2} = f.{3} LEFT JOIN {4} cat ON cat.{2} = qs.{5} WHERE cat.{6} = {7} AND qs.{6} = {8} AND f.{6} = {9}",
+                    T("TelteraQuerySourceField"), T("TelteraQuerySource"), Q("Id"), Q("QuerySourceId"), T("TelteraQuerySourceCategory"), Q("CategoryId"), Q("Name"),
+                    FormatParam("databaseName"), FormatParam("databaseTableName"), FormatParam("databaseFieldName"));
+            }
+        }
+
+        /// <summary>
+        /// The selected functions of the tenant's connections, with their connection.
+        /// </summary>
+        public virtual string GetQuerySourceFunction
+        {
+            get
+            {
+                return string.Format("SELECT qs.*, qs.{0} AS {1}, c.{2}, c.{3} FROM {4} qs INNER JOIN {5} c ON c.{6} = qs.{7} WHERE qs.{8} = 'Function' AND qs.{9} = {10} AND {11}",
+                    Q("Name"), Q("QuerySourceName"), Q("ServerTypeId"), Q("ConnectionString"), T("TelteraQuerySource"), T("TelteraConnection"), Q("Id"), Q("ConnectionId"), Q("Type"), Q("Selected"), BooleanLiteral(true),
+                    NullableEquals("c." + Q("TenantId"), "TenantId"));
+            }
+        }
+
+        public virtual string GetReportOrTemplateOfCategoryByName
+        {
+            get { return string.Format("{0} WHERE {1} = {2} AND {3} AND {4}", GenerateSelectAllQuery<Report>(), Q("Name"), FormatParam("Name"), NullableEquals(Q("CategoryId"), "CategoryId"), NullableEquals(Q("SubCategoryId"), "SubCategoryId")); }
+        }
+
+        public virtual string GetSubscriptionFilterFieldsBySubscriptionId
+        {
+            get { return string.Format("SELECT * FROM {0} WHERE {1} = {2}", T("TelteraSubscriptionFilterField"), Q("SubscriptionId"), FormatParam("SubscriptionId")); }
+        }
+
+        public virtual string AddReportHistory
+        {
+            get
+            {
+                var columns = new[] { "Id", "ReportId", "ReportName", "Description", "Definition", "Created", "CreatedBy" };
+                return string.Format("INSERT INTO {0} ({1}) VALUES ({2})", T("TelteraReportHistory"), Columns(columns), Params(columns));
+            }
+        }
+
+        public virtual string GetUserPermissions
+        {
+            get { return string.Format("SELECT * FROM {0} WHERE {1} = {2} OR {3} = {4} ORDER BY {5}", T("TelteraUserPermission"), Q("ReportId"), FormatParam("ReportId"), Q("DashboardId"), FormatParam("DashboardId"), Q("Position")); }
+        }
+
+        public virtual string GetReportSchedulesByReportId
+        {
+            get { return string.Format("SELECT * FROM {0} WHERE {1} = {2}", T("TelteraSubscription"), Q("ReportId"), FormatParam("reportId")); }
+        }
+
+        public virtual string GetRolesByTenantWithoutPermission
+        {
+            get { return string.Format("SELECT {0} FROM {1} WHERE {2} ORDER BY {3}", Columns("Id", "Name", "TenantId", "Active"), T("TelteraRole"), NullableEquals(Q("TenantId"), "tenantId"), Q("Name")); }
+        }
+
+        public virtual string UpdateRolePermission
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2} WHERE {3} = {4}", T("TelteraRole"), Q("PermissionData"), FormatParam("PermissionData"), Q("Id"), FormatParam("Id")); }
+        }
+
+        /// <summary>
+        /// The categories and subcategories that reports and dashboards matching the condition use.
+        /// </summary>
+        private string CategoriesUsedBy(string condition)
+        {
+            return string.Join(" UNION ", new[] { "TelteraReport", "TelteraDashboard" }.SelectMany(t => new[] { "CategoryId", "SubCategoryId" }.Select(c =>
+                string.Format("SELECT {0} FROM {1} WHERE {2}", Q(c), T(t), condition))));
+        }
+
+        /// <summary>
+        /// The system (tenant-less) categories that the tenant's reports and dashboards use.
+        /// </summary>
+        public virtual string GetSystemCategoriesAndSubCategoriesUsedInTenant
+        {
+            get { return string.Format("{0} WHERE {1} IS NULL AND {2} IN ({3})", GenerateSelectAllQuery<Category>(), Q("TenantId"), Q("Id"), CategoriesUsedBy(string.Format("{0} = {1}", Q("TenantId"), FormatParam("TenantId")))); }
+        }
+
+        public virtual string GetCategoriesAndSubCategoriesUsedByTenantId
+        {
+            get { return string.Format("{0} WHERE {1} IN ({2})", GenerateSelectAllQuery<Category>(), Q("Id"), CategoriesUsedBy(NullableEquals(Q("TenantId"), "TenantId"))); }
+        }
+
+        public virtual string GetSystemCategoriesSubCategories
+        {
+            get { return string.Format("{0} WHERE {1} IS NULL", GenerateSelectAllQuery<Category>(), Q("TenantId")); }
+        }
+
+        public virtual string GetReportsByTenant
+        {
+            get { return string.Format("SELECT * FROM {0} WHERE {1}", T("TelteraReport"), NullableEquals(Q("TenantId"), "TenantId")); }
+        }
+
+        #endregion
     }
 }

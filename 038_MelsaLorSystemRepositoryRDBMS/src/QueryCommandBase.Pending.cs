@@ -236,20 +236,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetQuerySourceFieldDetailById
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldDetailById: its command text is not written yet"); }
-        }
-
-
-
-
-
-
-        public virtual string GetReportQuerySourceFieldDetail
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportQuerySourceFieldDetail: its command text is not written yet"); }
-        }
 
 
 
@@ -260,15 +246,13 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetQuerySourceFieldByFullName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldByFullName: its command text is not written yet"); }
-        }
 
-        public virtual string GetQuerySourceFunction
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFunction: its command text is not written yet"); }
-        }
+
+
+
+
+
+
 
 
 
@@ -290,10 +274,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetReportOrTemplateOfCategoryByName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportOrTemplateOfCategoryByName: its command text is not written yet"); }
-        }
 
 
 
@@ -302,19 +282,11 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetSubscriptionFilterFieldsBySubscriptionId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSubscriptionFilterFieldsBySubscriptionId: its command text is not written yet"); }
-        }
 
 
 
 
 
-        public virtual string AddReportHistory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.AddReportHistory: its command text is not written yet"); }
-        }
 
 
 
@@ -342,10 +314,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetDashboardsByCategory: its command text is not written yet");
         }
 
-        public virtual string GetUserPermissions
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUserPermissions: its command text is not written yet"); }
-        }
 
 
 
@@ -367,10 +335,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetReportSchedulesByReportId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportSchedulesByReportId: its command text is not written yet"); }
-        }
 
         public virtual string GetEmailVariables(int reportingType)
         {
@@ -379,10 +343,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetRolesByTenantWithoutPermission
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRolesByTenantWithoutPermission: its command text is not written yet"); }
-        }
 
 
 
@@ -391,10 +351,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string UpdateRolePermission
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateRolePermission: its command text is not written yet"); }
-        }
 
 
 
@@ -402,21 +358,9 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetSystemCategoriesAndSubCategoriesUsedInTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSystemCategoriesAndSubCategoriesUsedInTenant: its command text is not written yet"); }
-        }
 
 
-        public virtual string GetCategoriesAndSubCategoriesUsedByTenantId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetCategoriesAndSubCategoriesUsedByTenantId: its command text is not written yet"); }
-        }
 
-        public virtual string GetSystemCategoriesSubCategories
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetSystemCategoriesSubCategories: its command text is not written yet"); }
-        }
 
         public virtual string GetCitiesInfo(List<string> searchKey, List<string> searchValues)
         {
@@ -445,10 +389,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetReportsByTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportsByTenant: its command text is not written yet"); }
-        }
 
         public virtual string GetEmbededReportInfo
         {

@@ -23,7 +23,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             if (result == null)
                 return null;
 
-            var querySourceFieldRow = Query<dynamic>(Queries.GetQuerySourceFieldDetailById, new { result.QuerySourceFieldId }).FirstOrDefault();
+            var querySourceFieldRow = Query<dynamic>(Queries.GetQuerySourceFieldDetailById, new { Id = result.QuerySourceFieldId }).FirstOrDefault();
             if (querySourceFieldRow != null)
             {
                 // An empty or null SOURCE_FIELD_NAME falls back to FIELD_NAME.

@@ -39,7 +39,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             if (report.IsGlobal)
             {
                 userPermissions = SelectByField<UserPermission>(p => p.ReportId, report.Id, false).Where(r => r.UserId == SystemConfiguration.AdminUserId).ToList();
-                deletedScheduleIds = Query<Subscription>(Queries.GetReportSchedulesByReportId, new { Value = report.Id }, false).Select(s => s.Id).ToList();
+                deletedScheduleIds = Query<Subscription>(Queries.GetReportSchedulesByReportId, new { reportId = report.Id }, false).Select(s => s.Id).ToList();
             }
 
             // The permission deletion, the category move and the removal of the captured

@@ -23,11 +23,11 @@ namespace MelsaLor.SystemRepository.RDBMS
 		/// <param name="reportId">The report identifier.</param>
 		public List<UserPermission> LoadReportAccess(Guid reportId)
 		{
-			// A null TenantId is passed so the lookup is by report alone.
+			// A null DashboardId is passed so the lookup is by report alone.
 			return this.Query<UserPermission>(this.Queries.GetUserPermissions, new
 			{
 				ReportId = reportId,
-				TenantId = (Guid?)null
+				DashboardId = (Guid?)null
 			});
 		}
 
