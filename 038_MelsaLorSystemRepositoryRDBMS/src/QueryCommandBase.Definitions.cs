@@ -288,5 +288,68 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         #endregion
+
+        #region Roles, empty categories and archived versions
+
+        public virtual string GetRoleNames
+        {
+            get { return string.Format("SELECT {0} FROM {1} WHERE {2} ORDER BY {0}", Q("Name"), T("TelteraRole"), NullableEquals(Q("TenantId"), "TenantId")); }
+        }
+
+        public virtual string GetRolesByUserIdAndTenantId
+        {
+            get
+            {
+                return string.Format("SELECT r.* FROM {0} r INNER JOIN {1} ur ON ur.{2} = r.{3} WHERE ur.{4} = {5} AND {6} ORDER BY r.{7}", T("TelteraRole"), T("TelteraUserRole"), Q("RoleId"), Q("Id"),
+                    Q("UserId"), FormatParam("userId"), NullableEquals("r." + Q("TenantId"), "tenantId"), Q("Name"));
+            }
+        }
+
+        public virtual string GetAllRolesPermission
+        {
+            get { return GenerateSelectAllQuery<Role>(); }
+        }
+
+        public virtual string DeleteEmptyReportCategory
+        {
+            get { return DeleteEmptyCategories(); }
+        }
+
+        public virtual string DeleteEmptyDashboardCategory
+        {
+            get { return DeleteEmptyCategories(); }
+        }
+
+        /// <summary>
+        /// Categories of the type @RDLType that hold no report, dashboard or subcategory (the
+        /// subcategories are read through a derived table, as MySQL asks when a DELETE reads its own table).
+        /// </summary>
+        private string DeleteEmptyCategories()
+        {
+            var used = string.Join(" UNION ", new[] { "TelteraReport", "TelteraDashboard" }.SelectMany(t => new[] { "CategoryId", "SubCategoryId" }.Select(c =>
+                string.Format("SELECT {0} AS {1} FROM {2}", Q(c), Q("Id"), T(t)))));
+            return string.Format("DELETE FROM {0} WHERE {1} = {2} AND {3} NOT IN (SELECT u.{3} FROM ({4}) u WHERE u.{3} IS NOT NULL) AND {3} NOT IN (SELECT p.{5} FROM (SELECT {5} FROM {0} WHERE {5} IS NOT NULL) p)",
+                T("TelteraReportCategory"), Q("Type"), FormatParam("RDLType"), Q("Id"), used, Q("ParentId"));
+        }
+
+        public virtual string GetServerTypeOfQuerySource
+        {
+            get { return string.Format("SELECT c.{0} FROM {1} qs INNER JOIN {2} c ON c.{3} = qs.{4} WHERE qs.{3} = {5}", Q("ServerTypeId"), T("TelteraQuerySource"), T("TelteraConnection"), Q("Id"), Q("ConnectionId"), FormatParam("QuerySourceId")); }
+        }
+
+        /// <summary>
+        /// Every archived report version goes.
+        /// </summary>
+        public virtual string DeleteAllArchivedVersionsOfReport
+        {
+            get { return string.Format("DELETE FROM {0}", T("TelteraReportHistory")); }
+        }
+
+        public virtual string GetUserPermissionByAssignedType
+        {
+            get { return string.Format("SELECT * FROM {0} WHERE {1} = {2}", T("TelteraUserPermission"), Q("AssignedType"), FormatParam("assignedType")); }
+        }
+
+        #endregion
     }
 }

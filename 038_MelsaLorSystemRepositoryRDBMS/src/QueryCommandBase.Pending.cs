@@ -448,10 +448,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetScheduleRecipients: its command text is not written yet"); }
         }
 
-        public virtual string GetRoleNames
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRoleNames: its command text is not written yet"); }
-        }
 
         public virtual string GetScheduleCreators
         {
@@ -479,10 +475,6 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
 
-        public virtual string GetRolesByUserIdAndTenantId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRolesByUserIdAndTenantId: its command text is not written yet"); }
-        }
 
 
 
@@ -502,10 +494,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetActiveConnectionString: its command text is not written yet"); }
         }
 
-        public virtual string GetAllRolesPermission
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesPermission: its command text is not written yet"); }
-        }
 
 
 
@@ -553,20 +541,8 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string DeleteEmptyReportCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteEmptyReportCategory: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteEmptyDashboardCategory
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteEmptyDashboardCategory: its command text is not written yet"); }
-        }
 
-        public virtual string GetServerTypeOfQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetServerTypeOfQuerySource: its command text is not written yet"); }
-        }
 
 
 
@@ -577,10 +553,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string DeleteAllArchivedVersionsOfReport
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteAllArchivedVersionsOfReport: its command text is not written yet"); }
-        }
 
 
 
@@ -592,10 +564,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetUserPermissionByAssignedType
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUserPermissionByAssignedType: its command text is not written yet"); }
-        }
 
 
 
