@@ -4,10 +4,8 @@ namespace Sage.Data.CRE.Transactional
 	/// <summary>A record-level security authorization of a data file.</summary>
 	public class AuthDef
 	{
-		public int FileID { get; set; }
-
-		public int AuthID { get; set; }
-
-		public string AuthDescription { get; set; }
+		[Field("FILE_ID", 1, Key=true)] public int FileID;
+		[Field("AUTH_ID", 2, Key=true)] public int AuthID;
+		[Field("AUTH_DESCRIPTION", 3)] public string AuthDescription;
 	}
 }

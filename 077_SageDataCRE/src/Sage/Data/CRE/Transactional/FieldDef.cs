@@ -6,35 +6,23 @@ namespace Sage.Data.CRE.Transactional
 	/// <summary>A field of a data file as the engine's dictionary defines it.</summary>
 	public class FieldDef
 	{
-		public int FileID { get; set; }
+		[Field("FILE_ID", 1, Key=true)] public int FileID;
+		[Field("FIELD_ID", 2, Key=true)] public int FieldID;
+		[Field("FIELD_NAME", 3)] public string FieldName;
+		[Field("FIELD_DESCRIPTION", 4)] public string FieldDescription;
+		[Field("FIELD_TYPE", 5)] public int FieldType;
+		[Field("FIELD_LENGTH", 6)] public int FieldLength;
+		[Field("NUM_ITEMS", 7)] public int NumItems;
+		[Field("INITIAL_VALUE", 8)] public string InitialValue;
+		[Field("NUMERIC_DECIMAL_PLACES", 9)] public int NumericDecimalPlaces;
+		[Field("NUMERIC_SIGNED", 10)] public bool NumericSigned;
+		[Field("FORMATTED", 11)] public bool Formatted;
+		[Field("SECTION_NUMBER", 12)] public int SectionNumber;
+		[Field("CORRESPONDENCE_CODE", 13)] public int CorrespondenceCode;
+		[Field("NO_REPORT", 14)] public bool NoReport;
 
-		public int FieldID { get; set; }
-
-		public string FieldName { get; set; }
-
-		public string FieldDescription { get; set; }
-
+		/// <summary>The field's .NET type; no column of the dictionary's field table.</summary>
 		public Type DataType { get; set; }
-
-		public int FieldType { get; set; }
-
-		public int FieldLength { get; set; }
-
-		public int NumItems { get; set; }
-
-		public string InitialValue { get; set; }
-
-		public int NumericDecimalPlaces { get; set; }
-
-		public bool NumericSigned { get; set; }
-
-		public bool Formatted { get; set; }
-
-		public int SectionNumber { get; set; }
-
-		public int CorrespondenceCode { get; set; }
-
-		public bool NoReport { get; set; }
 
 		/// <summary>FileID under the name FieldDefCursor sets.</summary>
 		public int FileId { get { return FileID; } set { FileID = value; } }

@@ -4,14 +4,10 @@ namespace Sage.Data.CRE.Transactional
 	/// <summary>A header of a data file: its fields are StartField .. StartField+NumFields-1.</summary>
 	public class HeadDef
 	{
-		public int FileID { get; set; }
-
-		public int HeaderID { get; set; }
-
-		public string HeaderDescription { get; set; }
-
-		public int StartField { get; set; }
-
-		public int NumFields { get; set; }
+		[Field("FILE_ID", 1, Key=true)] public int FileID;
+		[Field("HEADER_ID", 2, Key=true)] public int HeaderID;
+		[Field("HEADER_DESCRIPTION", 3)] public string HeaderDescription;
+		[Field("START_FIELD", 4)] public int StartField;
+		[Field("NUM_FIELDS", 5)] public int NumFields;
 	}
 }

@@ -4,14 +4,10 @@ namespace Sage.Data.CRE.Transactional
 	/// <summary>One item of a list field: its number, text and description.</summary>
 	public class ItemAlpha
 	{
-		public int FileID { get; set; }
-
-		public int FieldID { get; set; }
-
-		public int ItemID { get; set; }
-
-		public string Value { get; set; }
-
-		public string Description { get; set; }
+		[Field("FILE_ID", 1, Key=true)] public int FileID;
+		[Field("FIELD_ID", 2, Key=true)] public int FieldID;
+		[Field("ITEM_ID", 3, Key=true)] public int ItemID;
+		[Field("VALUE", 4)] public string Value;
+		[Field("DESCRIPTION", 5)] public string Description;
 	}
 }

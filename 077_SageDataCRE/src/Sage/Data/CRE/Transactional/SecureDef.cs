@@ -4,10 +4,8 @@ namespace Sage.Data.CRE.Transactional
 	/// <summary>A record-level security definition of a data file.</summary>
 	public class SecureDef
 	{
-		public int FileID { get; set; }
-
-		public int SecureID { get; set; }
-
-		public string SecureDescription { get; set; }
+		[Field("FILE_ID", 1, Key=true)] public int FileID;
+		[Field("SECURE_ID", 2, Key=true)] public int SecureID;
+		[Field("SECURE_DESCRIPTION", 3)] public string SecureDescription;
 	}
 }

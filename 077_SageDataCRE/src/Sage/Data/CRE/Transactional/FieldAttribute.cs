@@ -1,11 +1,11 @@
-// Written from its callers (DataBuffer reads it, the system-table cursors' row types carry it); no source of it was in the first commit.
+// Written from its callers (079's DataBuffer reads it, the dictionary definitions and system-table cursors' row types carry it); no source of it was in the first commit.
 using System;
 
 namespace Sage.Data.CRE.Transactional
 {
 	/// <summary>Marks a public field of a system-table row type as a column: its name and number, and whether it is key, internal or ignored.</summary>
 	[AttributeUsage(AttributeTargets.Field)]
-	internal sealed class FieldAttribute : Attribute
+	public sealed class FieldAttribute : Attribute
 	{
 		public FieldAttribute(string name, int number)
 		{
