@@ -29,7 +29,7 @@ namespace Backend.Tests.SageDataCRE
 			IDataFieldSchema schema = cursor.RecordBuffer.FieldSchema;
 
 			string[] columns = Enumerable.Range(0, schema.FieldCount).Select(i => schema.GetFieldName(schema.GetFieldNumByOrdinal(i))).ToArray();
-			Assert.Equal(14, columns.Length);
+			Assert.Equal(49, columns.Length);
 			Assert.Contains("FIELD_NAME", columns);
 			Assert.Contains("NUMERIC_DECIMAL_PLACES", columns);
 			Assert.Equal(typeof(bool), schema.GetFieldType(schema.GetFieldNum("NUMERIC_SIGNED")));

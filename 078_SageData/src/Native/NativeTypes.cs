@@ -134,6 +134,7 @@ public unsafe struct xio_file_def
 	internal short num_alt_keys;
 	internal short num_secure_defs;
 	internal short num_auth_defs;
+	internal short file_code;
 }
 
 /// <summary>A header definition: its fields run from start_field for num_fields.</summary>

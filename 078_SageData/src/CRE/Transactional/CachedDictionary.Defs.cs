@@ -24,7 +24,8 @@ namespace Sage.Data.CRE.Transactional
 					NumFields = p->num_fields,
 					NumAltKeys = p->num_alt_keys,
 					NumSecureDefs = p->num_secure_defs,
-					NumAuthDefs = p->num_auth_defs
+					NumAuthDefs = p->num_auth_defs,
+					FileCode = p->file_code
 				};
 			}
 			return m_pFileDef;
@@ -63,6 +64,10 @@ namespace Sage.Data.CRE.Transactional
 			return m_pKeyDefs[num];
 		}
 
+		// The engine's field type codes by the X_ names the callers compare with (the custom field types of
+		// PervasiveCustomFieldTypes); 7 and 8 are named nowhere and stay numbers.
+		private static readonly string[] FieldTypeNames = { "X_ALPHA", "X_NUMERIC", "X_CHECKBOX", "X_DATE", "X_TIME", "X_PHONE", "X_SOCSEC", null, null, "X_COMBO" };
+
 		public virtual unsafe FieldDef GetFieldDef(int num)
 		{
 			if (!m_pFieldDefs.ContainsKey(num))
@@ -75,9 +80,10 @@ namespace Sage.Data.CRE.Transactional
 					FieldID = num,
 					FieldName = new string(p->field_name),
 					FieldDescription = new string(p->field_desc),
-					InitialValue = new string(p->field_init),
+					InitialValue = int.TryParse(new string(p->field_init), out int init) ? init : 0,
 					DataType = Module1.GetFieldType(p),
-					FieldType = p->field_type,
+					FieldType = p->field_type >= 0 && p->field_type < FieldTypeNames.Length && FieldTypeNames[p->field_type] != null ? FieldTypeNames[p->field_type] : p->field_type.ToString(),
+					Bytes = p->field_bytes,
 					FieldLength = p->field_length,
 					NumItems = p->field_num_items,
 					NumericDecimalPlaces = p->field_decimal,

@@ -4,6 +4,9 @@ namespace Sage.Data.CRE.Transactional
 {
 	public sealed class XioTransaction : IDataTransaction, IDisposable
 	{
+		/// <summary>The group number that starts a serializable (read-write) transaction; RepositoryUnitOfWork saves under it.</summary>
+		public const short XIO_SERIALIZABLE = (short)XioTransactionMode.tsxmSerializable;
+
 		private IDataConnection m_con;
 
 		private short m_tgn;

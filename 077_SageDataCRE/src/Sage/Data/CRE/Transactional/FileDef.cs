@@ -13,5 +13,6 @@ namespace Sage.Data.CRE.Transactional
 		[Field("NUM_ALT_KEYS", 7)] public int NumAltKeys;
 		[Field("NUM_SECURE_DEFS", 8)] public int NumSecureDefs;
 		[Field("NUM_AUTH_DEFS", 9)] public int NumAuthDefs;
+		[Field("FILE_CODE", 10)] public int FileCode;
 	}
 }

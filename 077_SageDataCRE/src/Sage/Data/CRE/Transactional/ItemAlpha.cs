@@ -9,5 +9,8 @@ namespace Sage.Data.CRE.Transactional
 		[Field("ITEM_ID", 3, Key=true)] public int ItemID;
 		[Field("VALUE", 4)] public string Value;
 		[Field("DESCRIPTION", 5)] public string Description;
+
+		/// <summary>Description under the name the metadata repositories read.</summary>
+		public string ItemDesc { get { return Description; } }
 	}
 }
