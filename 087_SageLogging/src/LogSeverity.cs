@@ -19,6 +19,9 @@ namespace Sage.Logging
         /// </summary>
         Informational = Information,
 
+        // The audit repositories' name for an ordinary entry.
+        Normal = Information,
+
         /// <summary>
         /// Warning
         /// </summary>

@@ -65,6 +65,9 @@ namespace Sage.Logging
         /// <summary>
         /// No log type chosen yet (a new LogEntry, or a log message that names none); no stored log type has this id.
         /// </summary>
+        // The audit entries of data changes (062's audit repositories).
+        DataLogging,
+
         Unknown = -1
     }
 }

@@ -9,6 +9,13 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class PJFRHeaderJob : EntityBase<PJFRHeaderJobKey>, IEditableObject
     {
+        /// <summary>The indexes the repository reads by, numbered as the data mapper's GetKeyFields numbers them.</summary>
+        public enum KeyNum
+        {
+            PJFRHeaderJob = 0,
+            IndexKey_Job = 1
+        }
+
         /// <summary>
         /// Being a struct, assigning this to another field copies every value, which is what lets
         /// BeginEdit take a snapshot and CancelEdit restore it.

@@ -17,6 +17,13 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class PJFRJournalEntryCount : EntityBase<PJFRJournalEntryCountKey>
     {
+        /// <summary>The indexes the repository reads by, numbered as the data mapper's GetKeyFields numbers them.</summary>
+        public enum KeyNum
+        {
+            PJFRJournalEntryCount = 0,
+            IndexKey_FieldReport = 9
+        }
+
         struct PJFRJournalEntryCountData
         {
             internal double Journal_Entry_Index;

@@ -6,6 +6,7 @@ using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
+using VelreLor.AcctgInfrastructure.Constants;
 using VelreLor.AcctgInfrastructure.DataMappers;
 
 namespace VelreLor.AcctgInfrastructure.Repositories
@@ -469,7 +470,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 rec.Data = new ABGroupMember { Contact_ID = contactID.ToString().ToUpper() };
 
                 // If no exact match exists the result is an empty list, never null.
-                if (rec.FetchEQ(SelectIndex.ByContact) == true)
+                if (rec.FetchEQ(ABConstants.ABMRecordRowSortOrderKeys.GroupMemberTable.ByContactID) == true)
                 {
                     do
                     {
@@ -482,7 +483,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                         // A fresh entity per row keeps each added result distinct from the next
                         // fetched record.
                         rec.Data = new ABGroupMember();
-                    } while (rec.FetchNext(SelectIndex.ByContact));
+                    } while (rec.FetchNext(ABConstants.ABMRecordRowSortOrderKeys.GroupMemberTable.ByContactID));
                 }
             }
             return pagedResults;

@@ -62,7 +62,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 				// The search key is seeded with the invoice's customer, date and sequence plus
 				// distribution sequence zero, so FetchGE on index 15 lands on the first
 				// distribution of this invoice.
-				gRec.Data.StatusType = (short)InvoiceTransactionType.Invoice;
+				gRec.Data.StatusType = (short)ARDistribution.StatusTypeValues.Invoice;
 				gRec.Data.StatusDate = invoiceKey.StatusDate;
 				gRec.Data.StatusSeq = invoiceKey.StatusSeq;
 				gRec.Data.DistSeq = 0;
@@ -71,7 +71,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 				// The scan stops at the first record whose key prefix differs from the invoice,
 				// which relies on index 15 ordering records by customer, type, date and sequence.
 				while (isOk && gRec.Data.Customer.Equals(invoiceKey.Customer, System.StringComparison.CurrentCultureIgnoreCase) 
-					&& gRec.Data.StatusType == (short)InvoiceTransactionType.Invoice 
+					&& gRec.Data.StatusType == (short)ARDistribution.StatusTypeValues.Invoice 
 					&& gRec.Data.StatusDate.Equals(invoiceKey.StatusDate) && gRec.Data.StatusSeq == invoiceKey.StatusSeq)
 				{
                     double amountRetainageDiff = 0;

@@ -186,13 +186,13 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 				gRec.Data.Customer = customer;
 				// The key is seeded with the customer, the invoice type and sequence zero, so
 				// FetchGE on index 0 starts at the customer's first invoice.
-				gRec.Data.StatusType = (short)InvoiceTransactionType.Invoice;
+				gRec.Data.StatusType = (short)ARStatus.StatusTypeValues.Invoice;
 				gRec.Data.StatusSeq = 0;
 				bool isOk = gRec.FetchGE(0, false);
 				// The scan stops once the customer or the record type changes, which assumes index
 				// 0 groups records by customer and then by type.
 				while (isOk && gRec.Data.Customer.Equals(customer, System.StringComparison.CurrentCultureIgnoreCase)
-					&& gRec.Data.StatusType == (short)InvoiceTransactionType.Invoice)
+					&& gRec.Data.StatusType == (short)ARStatus.StatusTypeValues.Invoice)
 				{
 					// Only invoices with an outstanding amount greater than zero are kept; the
 					// comparison goes through AcctgMath rather than a raw double test.

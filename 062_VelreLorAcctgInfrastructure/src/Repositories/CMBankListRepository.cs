@@ -16,6 +16,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
         private const string QName = "VelreLor.AcctgInfrastructure.Repositories.CMBankListRepository";
         private const int RecordNum = 1;
+        private const int KeyNum = 0;
 
         private CMBankListDataMapper _dataMapper;
 

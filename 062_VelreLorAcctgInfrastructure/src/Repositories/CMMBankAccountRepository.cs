@@ -17,6 +17,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
         private const string QName = "VelreLor.AcctgInfrastructure.Repositories.CMMBankAccountRepository";
         private const int RecordNum = 1;
+        private const int KeyNum = 0;
         
         private CMMBankAccountDataMapper _dataMapper;
         private CMBankListDataMapper _dataMapperList;

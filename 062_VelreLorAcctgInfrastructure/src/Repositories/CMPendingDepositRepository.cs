@@ -18,6 +18,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
         private CMPendingDepositDataMapper _dataMapper;
         private const int _recordNum = 7;
+        private const int KeyNum = 0;
         public override void OpenSession(string dataFolder, int fileNum)
         {
             _dataFolder = new DataFolder(dataFolder, CursorMode.Auto, "", "");

@@ -19,6 +19,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         private CMTBatchDataMapper _dataMapper;
 
         private const int RecordNum = 6;
+        private const int KeyNum = 0;
         public override void OpenSession(string dataFolder, int fileNum)
         {
             _dataFolder = new DataFolder(dataFolder, CursorMode.Auto, "", "");

@@ -181,7 +181,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         // Gathers information from the dictionary file
         public IList<IDataField> FetchCustomFieldsMetaData()
         {
-            Accounting.XioDictionary _dic;
+            XioDictionary _dic;
             RecordDef _recDef;
             FieldDef _fDef;
 

@@ -91,7 +91,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
                 // Hardcode the RecordNum to 1 since it does not really matter what record number is used to extract the dictionary from.
                 var record = new GenericRecord<JobAllFields>(_fileNum, _dataFolder, 1, _dataMapper);
-                IList<string> fieldNames = _dataMapper.GetFields();
+                IList<string> fieldNames = (IList<string>)_dataMapper.GetFields();
 
                 foreach (string fieldName in fieldNames)
                 {

@@ -81,7 +81,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 					}
 				};
 				// The row is locked before deleting; a missing key is silently ignored.
-				if (genericRecord.FetchEQ(0, fLock: true))
+				if (genericRecord.FetchEQ(0, doLock: true))
 				{
 					genericRecord.Delete();
 				}
@@ -101,7 +101,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 					PrimaryKey = entity.PrimaryKey
 				}
 			};
-			if (genericRecord.FetchEQ(0, fLock: true))
+			if (genericRecord.FetchEQ(0, doLock: true))
 			{
 				// Optimistic concurrency: the update only proceeds when the stored timestamp still
 				// matches the one the caller loaded.

@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Entities;
+using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using VelreLor.AcctgInfrastructure.DataMappers;
 

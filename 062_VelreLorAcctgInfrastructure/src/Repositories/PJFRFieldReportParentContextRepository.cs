@@ -182,7 +182,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
                 // The record is locked while it is read so that the delete acts on the same row
                 // that was found; a missing key is ignored and nothing is deleted.
-                if (record.FetchEQ((int)PJFRFieldReportParentContext.KeyNum.PJFRFieldReportParentContext, locking: true))
+                if (record.FetchEQ((int)PJFRFieldReportParentContext.KeyNum.PJFRFieldReportParentContext, doLock: true))
                 {
                     record.Delete();
                 }
@@ -212,7 +212,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
                 // The lock taken here is held until the update writes the record or the conflict
                 // branch releases it.
-                if (record.FetchEQ((int)PJFRFieldReportParentContext.KeyNum.PJFRFieldReportParentContext, locking: true))
+                if (record.FetchEQ((int)PJFRFieldReportParentContext.KeyNum.PJFRFieldReportParentContext, doLock: true))
                 {
                     // Optimistic concurrency: the stored time stamp must equal the one on the
                     // entity passed in, so the entity must come from a recent Get. If another

@@ -173,7 +173,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
                 // The record is locked while it is read, and the delete acts on that row. A key
                 // that does not exist is ignored.
-                if (record.FetchEQ((int)PJFRHeaderJob.KeyNum.PJFRHeaderJob, locking: true))
+                if (record.FetchEQ((int)PJFRHeaderJob.KeyNum.PJFRHeaderJob, doLock: true))
                 {
                     record.Delete();
                 }
@@ -201,7 +201,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     }
                 };
 
-                if (record.FetchEQ((int)PJFRHeaderJob.KeyNum.PJFRHeaderJob, locking: true))
+                if (record.FetchEQ((int)PJFRHeaderJob.KeyNum.PJFRHeaderJob, doLock: true))
                 {
                     // Optimistic concurrency check: the stored time stamp must equal the entity's
                     // stamp, otherwise another writer has changed the record since it was read.

@@ -193,7 +193,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 };
 
                 // The record is locked while it is read, and a key that does not exist is ignored.
-                if (record.FetchEQ((int)PJFRJournalEntryCount.KeyNum.PJFRJournalEntryCount, locking: true))
+                if (record.FetchEQ((int)PJFRJournalEntryCount.KeyNum.PJFRJournalEntryCount, doLock: true))
                 {
                     record.Delete();
                 }
@@ -221,7 +221,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     }
                 };
 
-                if (record.FetchEQ((int)PJFRJournalEntryCount.KeyNum.PJFRJournalEntryCount, locking: true))
+                if (record.FetchEQ((int)PJFRJournalEntryCount.KeyNum.PJFRJournalEntryCount, doLock: true))
                 {
                     // The stored time stamp must equal the entity's stamp, so a record changed by
                     // another writer since it was read is not overwritten.

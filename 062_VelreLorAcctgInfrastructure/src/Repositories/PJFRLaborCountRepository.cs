@@ -253,7 +253,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     GenericRecord<PJFRLaborCount> genericRecord = new GenericRecord<PJFRLaborCount>(_fileNum, _dataFolder, RecordNum, DataMapper);
                     String fieldName = DataMapper.GetFieldMapping(propertyName);
                     Int32 fieldNum = genericRecord.Dictionary.GetFieldNum(fieldName);
-                    DataFieldDef defn1 = genericRecord.Dictionary.GetFieldDef(fieldNum);
+                    FieldDef defn1 = genericRecord.Dictionary.GetFieldDef(fieldNum);
                     // The dictionary length is narrowed to UInt16 for the caller.
                     fieldLength = (UInt16)defn1.FieldLength;
                 }

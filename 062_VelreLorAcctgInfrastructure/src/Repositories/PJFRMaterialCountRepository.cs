@@ -243,7 +243,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     GenericRecord<PJFRMaterialCount> genericRecord = new GenericRecord<PJFRMaterialCount>(_fileNum, _dataFolder, RecordNum, DataMapper);
                     String fieldName = DataMapper.GetFieldMapping(propertyName);
                     Int32 fieldNum = genericRecord.Dictionary.GetFieldNum(fieldName);
-                    DataFieldDef defn1 = genericRecord.Dictionary.GetFieldDef(fieldNum);
+                    FieldDef defn1 = genericRecord.Dictionary.GetFieldDef(fieldNum);
                     // The field length from the file's dictionary is cast to UInt16.
                     fieldLength = (UInt16)defn1.FieldLength;
                 }

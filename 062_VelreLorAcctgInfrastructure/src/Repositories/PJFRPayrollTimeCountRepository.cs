@@ -240,7 +240,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     GenericRecord<PJFRPayrollTimeCount> genericRecord = new GenericRecord<PJFRPayrollTimeCount>(_fileNum, _dataFolder, RecordNum, DataMapper);
                     String fieldName = DataMapper.GetFieldMapping(propertyName);
                     Int32 fieldNum = genericRecord.Dictionary.GetFieldNum(fieldName);
-                    DataFieldDef defn1 = genericRecord.Dictionary.GetFieldDef(fieldNum);
+                    FieldDef defn1 = genericRecord.Dictionary.GetFieldDef(fieldNum);
                     // The dictionary field length is narrowed to UInt16.
                     fieldLength = (UInt16)defn1.FieldLength;
                 }

@@ -201,8 +201,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 				Data = new PRSTaxAccount { PrimaryKey = entity.PrimaryKey }
 			};
 
-			// Fetch with lockOnRead so the record stays locked until it is updated.
-			if (obj.FetchEQ(0, lockOnRead: true))
+			// Fetch with a lock so the record stays locked until it is updated.
+			if (obj.FetchEQ(0, doLock: true))
 			{
 				// Optimistic concurrency: a differing timestamp means another writer saved first.
 				// The lock is released before throwing so the record is not left held.

@@ -414,7 +414,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         {
             entity.RepositoryQualifiedName = this.QualifiedName;
             // Marks the entity as new so a later save is treated as an add.
-            entity.EditedState = IsNewEntity;
+            entity.EditedState = EditedState.New;
         }
 
         /// <summary>

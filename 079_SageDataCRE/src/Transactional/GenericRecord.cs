@@ -24,6 +24,11 @@ namespace Sage.Data.CRE.Transactional
             _fieldOverrides = fieldOverrides;   // optional parm to override complete list of fields to be mapped rather than using mapper to define
         }
 
+		/// <summary>A record without a data mapper: its fields are read and written by number (GetField, PutField).</summary>
+		public GenericRecord(int fileNum, IVirtualDataFolder df, int recNum) : this(fileNum, df, recNum, null)
+		{
+		}
+
 		#region IVirtualGenericRecordWithNotes Members
 
 		public T Data
@@ -124,6 +129,10 @@ namespace Sage.Data.CRE.Transactional
 		public bool FetchCurrent(bool doLock) => FetchCurrent(0, doLock);
 		public bool FetchEQ(bool doLock) => FetchEQ(0, doLock);
 		public bool Exists(bool doLock) => Exists(0, doLock);
+		// The key number as unsigned, as the job cost code repositories pass it.
+		public bool FetchEQ(uint keyNum, bool doLock) => FetchEQ((int)keyNum, doLock);
+		public bool FetchGE(uint keyNum, bool doLock) => FetchGE((int)keyNum, doLock);
+		public bool FetchNext(uint keyNum, bool doLock) => FetchNext((int)keyNum, doLock);
 
 		/// <summary>
 		/// The record holds no handle of its own (the data folder and the dictionary own theirs): disposing drops the record buffer.

@@ -1,3 +1,4 @@
+using System;
 
 namespace Sage.Data.CRE.Transactional
 {
@@ -54,6 +55,26 @@ namespace Sage.Data.CRE.Transactional
 		{
 			Module1.CheckStatus(Module1.te(DataFolder, (short)m_fileNum, (short)num, p0), "GetFieldDef");
 			return p0;
+		}
+
+		/// <summary>
+		/// Writes a new description (label) for the named field into the dictionary: the field's definition is read, its
+		/// description replaced (cut to the 39 characters the definition holds) and written back; the cached definition follows.
+		/// </summary>
+		public unsafe void PutXioFieldDescription(string fieldName, string description)
+		{
+			int num = FindFieldNum(fieldName);
+			if (num < 0)
+				throw new ArgumentException("No such field: " + fieldName, nameof(fieldName));
+			xio_fld_def def = default(xio_fld_def);
+			Module1.CheckStatus(Module1.te(DataFolder, (short)m_fileNum, (short)num, &def), "GetFieldDef");
+			string text = description ?? string.Empty;
+			int length = Math.Min(text.Length, 39);
+			for (int i = 0; i < length; i++)
+				def.field_desc[i] = (sbyte)text[i];
+			def.field_desc[length] = 0;
+			Module1.CheckStatus(Module1.sl(DataFolder, (short)m_fileNum, (short)num, &def, false), "PutFieldDef");
+			GetFieldDef(num).FieldDescription = text.Substring(0, length);
 		}
 
 		protected override unsafe xio_rls_secure_def* GetXioSecureDef(xio_rls_secure_def* p0, int num)
