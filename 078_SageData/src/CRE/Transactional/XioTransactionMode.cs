@@ -1,12 +1,10 @@
-// Written from its caller (062's PervasiveTransaction); no source of it was in the first commit.
+// Written from its callers (062's RepositoryUnitOfWork and PervasiveTransaction); no source of it was in the first commit.
 namespace Sage.Data.CRE.Transactional
 {
-	/// <summary>
-	/// The transaction group a XioTransaction is started in when no connection supplies one. Group 0
-	/// means no group (TransactionGroup), so the read-only group is 1.
-	/// </summary>
+	/// <summary>The kinds of transaction XioTransaction starts, passed as its group number: serializable for saves, read-only for reads.</summary>
 	public enum XioTransactionMode : short
 	{
+		tsxmSerializable = 0,
 		tsxmReadOnly = 1
 	}
 }
