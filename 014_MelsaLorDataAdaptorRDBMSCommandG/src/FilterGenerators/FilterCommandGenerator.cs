@@ -150,6 +150,12 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators
                 }
 
                 var name = FieldUtil.AddToAutoIncreaseDictionary(contextData.Parameters, DatabasePrefix + "filter" + filterField.Position, item);
+                // A number filter passes a number, so databases that do not convert text compare it.
+                decimal number;
+                if (IsNumericType(filterField.DataType) && decimal.TryParse(item, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
+                {
+                    contextData.Parameters[name] = number;
+                }
                 return "@" + name;
             });
             return string.Join(separator, items);
