@@ -297,6 +297,9 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         /// case), and its FilteredValue is one of the two bested types. For the Name type, at least
         /// one non-blank user value must remain.
         /// </summary>
+        /// <summary>Whether a procedure source with no parameter fields runs.</summary>
+        protected virtual bool DoNotCheckUseParameterValue => true;
+
         protected virtual bool CheckUsedAllowParameterValue(QuerySourceField querySourceField, ReportFilterField filterParam)
         {
             //Not Used

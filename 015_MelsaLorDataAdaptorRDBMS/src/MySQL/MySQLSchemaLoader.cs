@@ -586,6 +586,37 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL
         /// </summary>
         /// <param name="connectionString">Connection string</param>
         /// <returns></returns>
+        public List<QuerySourceField> LoadCustomQuerySourceFields(string connectionString, string customQueryDefinition)
+        {
+            var result = new List<QuerySourceField>();
+            var supportDataType = new MySQLSupportDataType();
+
+            using (var conn = new MySqlConnection(connectionString))
+            {
+                conn.Open();
+                var cmd = new MySqlCommand(customQueryDefinition, conn);
+                // SchemaOnly asks only for the column description, so no result rows are read.
+                using (var reader = cmd.ExecuteReader(CommandBehavior.SchemaOnly))
+                {
+                    for (var i = 0; i < reader.FieldCount; i++)
+                    {
+                        var dataType = reader.GetDataTypeName(i).ToLowerInvariant();
+                        result.Add(new QuerySourceField
+                        {
+                            Name = reader.GetName(i),
+                            DataType = dataType,
+                            TelteraDataType = supportDataType.GetTelteraDataType(dataType),
+                            AllowDistinct = supportDataType.GetAllowDistinct(dataType),
+                            ExtendedProperties = "",
+                            Position = i + 1
+                        });
+                    }
+                }
+            }
+
+            return result;
+        }
+
         public List<QuerySourceField> LoadQuerySourceFields(string connectionString)
         {
             // With no schema and no table, the result covers the columns of all tables and views

@@ -18,6 +18,13 @@ namespace MelsaLor.Framework.Constants
         ConnectionStringInvalid,
         DBNameNotExist,
         ConnectionDBNotExistInConnectionString,
-        UnKnownError
+        UnKnownError,
+        CONNECTION_STATUS_NOT_ALLOW_CONNECTION,
+        // The MySQL connection test's names for the statuses above.
+        CONNECTION_STATUS_NORMAL = Success,
+        CONNECTION_STATUS_INVALID_SERVER = ServerNotValid,
+        CONNECTION_STATUS_INVALID_DB = DatabaseNotValid,
+        CONNECTION_STATUS_INVALID_LOGIN = LoginFail,
+        CONNECTION_STATUS_MISSING_INITIAL_CATALOG = DBNameNotSpecifiedInConnectionString
     }
 }

@@ -6,5 +6,8 @@ namespace MelsaLor.Framework.Models
     public class QuerySourceType : Item
     {
         public QuerySourceType() { }
+
+        /// <summary>The type name of a stored procedure source.</summary>
+        public const string StoredProcedure = "StoredProcedure";
     }
 }

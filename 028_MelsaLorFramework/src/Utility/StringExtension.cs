@@ -49,6 +49,12 @@ namespace MelsaLor.Framework.Utility
             return usedMySql ? value.Trim().Trim('`') : value.Trim().TrimStart('[').TrimEnd(']');
         }
 
+        /// <summary>A MySQL name in back ticks, whatever quotes it had.</summary>
+        public static string MySqlGetSqlValue(this string value)
+        {
+            return "`" + value.Trim().Trim('`') + "`";
+        }
+
         /// <summary>
         /// Removes the given characters from both ends; null or empty characters leave the value as
         /// it is.

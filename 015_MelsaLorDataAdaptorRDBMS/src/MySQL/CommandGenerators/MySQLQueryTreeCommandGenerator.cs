@@ -1,7 +1,6 @@
 using MelsaLor.DataAdaptor.RDBMS.CommandGenerators;
 using MelsaLor.DataAdaptor.RDBMS.Constants;
 using MelsaLor.Framework.Components.QueryExpressionTree;
-using MelsaLor.Framework.Components.QueryExpressionTree.Operand;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
