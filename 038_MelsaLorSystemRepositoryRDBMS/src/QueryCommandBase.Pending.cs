@@ -362,30 +362,10 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetCitiesInfo(List<string> searchKey, List<string> searchValues)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCitiesInfo: its command text is not written yet");
-        }
 
-        public virtual string GetPostalCodeInfo(List<string> searchKeys, List<string> searchValues)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetPostalCodeInfo: its command text is not written yet");
-        }
 
-        public virtual string GetCountryCodes
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetCountryCodes: its command text is not written yet"); }
-        }
 
-        public virtual string GetCitiesInfo(List<Tuple<string, List<string>, List<string>>> searchCriterias)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCitiesInfo: its command text is not written yet");
-        }
 
-        public virtual string GetPostalCodeInfo(List<Tuple<string, List<string>, List<string>>> searchCriterias)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetPostalCodeInfo: its command text is not written yet");
-        }
 
 
 
@@ -438,21 +418,9 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetImportHistory: its command text is not written yet");
         }
 
-        public virtual string GetReportDashboardNames
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportDashboardNames: its command text is not written yet"); }
-        }
 
-        public virtual string GetScheduleRecipients
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetScheduleRecipients: its command text is not written yet"); }
-        }
 
 
-        public virtual string GetScheduleCreators
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetScheduleCreators: its command text is not written yet"); }
-        }
 
 
 
@@ -464,35 +432,15 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetDefaultExportMarginSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetDefaultExportMarginSetting: its command text is not written yet"); }
-        }
 
-        public virtual string GetReportIdByCategoryNameAndSubCategoryName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportIdByCategoryNameAndSubCategoryName: its command text is not written yet"); }
-        }
 
 
 
 
 
 
-        public virtual string CalculatePerformanceStatisticsTrend
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CalculatePerformanceStatisticsTrend: its command text is not written yet"); }
-        }
 
-        public virtual string GetLatestPerformanceStatisticsTrend
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetLatestPerformanceStatisticsTrend: its command text is not written yet"); }
-        }
 
-        public virtual string GetActiveConnectionString
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetActiveConnectionString: its command text is not written yet"); }
-        }
 
 
 
@@ -503,39 +451,15 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetUserAndRoles
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUserAndRoles: its command text is not written yet"); }
-        }
 
 
 
 
 
-        public virtual string GetAllTenantsPermissions
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllTenantsPermissions: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllCategoriesAndSubCategories
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllCategoriesAndSubCategories: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllRolesAndUsers
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesAndUsers: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateTenantPermission
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateTenantPermission: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllRolesPermissions
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesPermissions: its command text is not written yet"); }
-        }
 
 
 
@@ -546,10 +470,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string UpdateCalculatedField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateCalculatedField: its command text is not written yet"); }
-        }
 
 
 
@@ -557,10 +477,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string CleanDeletedDataQuery
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CleanDeletedDataQuery: its command text is not written yet"); }
-        }
 
 
 
@@ -573,17 +489,9 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string UpdateQuerySourceFieldFilterableAndVisible
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceFieldFilterableAndVisible: its command text is not written yet"); }
-        }
 
 
 
-        public virtual string GetQuerySourceInfoByNames
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceInfoByNames: its command text is not written yet"); }
-        }
 
 
 
@@ -592,37 +500,13 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetLocalReportDashboardCategories
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetLocalReportDashboardCategories: its command text is not written yet"); }
-        }
 
-        public virtual string GetGlobalReportDashboardCategories
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetGlobalReportDashboardCategories: its command text is not written yet"); }
-        }
 
-        public virtual string CountUncategorizedGlobalReportDashboard(CategoryType type)
-        {
-            throw new NotSupportedException("QueryCommandBase.CountUncategorizedGlobalReportDashboard: its command text is not written yet");
-        }
 
-        public virtual string GetAllRolesWithoutPermission(bool isGlobal)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllRolesWithoutPermission: its command text is not written yet");
-        }
 
-        public virtual string GetAllRoles(bool isGlobal)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllRoles: its command text is not written yet");
-        }
 
 
 
-        public virtual string GetDashboardSchedulesByDashboardId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetDashboardSchedulesByDashboardId: its command text is not written yet"); }
-        }
 
 
 
@@ -632,10 +516,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.UpdateDeletedObsoleteQuerySourceField: its command text is not written yet");
         }
 
-        public virtual string UpdateCustomQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateCustomQuerySource: its command text is not written yet"); }
-        }
 
 
 
@@ -705,10 +585,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             get { throw new NotSupportedException("QueryCommandBase.GetRelationshipUsingDeleteField: its command text is not written yet"); }
         }
 
-        public virtual string UpdateCalculatedFieldInfo
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateCalculatedFieldInfo: its command text is not written yet"); }
-        }
 
 
         public virtual string GetReportsBySourceIds(List<Guid> sourceIds)

@@ -883,3 +883,54 @@ CREATE TABLE `IZ_WorkspaceMappingTenant` (
     `Modified` DATETIME(3),
     `ModifiedBy` LONGTEXT
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_ExportMarginSetting` (
+    `Type` INT,
+    `TopValue` FLOAT,
+    `BottomValue` FLOAT,
+    `LeftValue` FLOAT,
+    `RightValue` FLOAT,
+    `HeaderValue` FLOAT,
+    `FooterValue` FLOAT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_City` (
+    `GeonameId` VARCHAR(255),
+    `Name` VARCHAR(255),
+    `AsciiName` VARCHAR(255),
+    `AlternateNames` VARCHAR(255),
+    `Latitude` VARCHAR(255),
+    `Longitude` VARCHAR(255),
+    `FeatureClasss` VARCHAR(255),
+    `FeatureCode` VARCHAR(255),
+    `CountryCode` VARCHAR(255),
+    `CountryCode3` VARCHAR(255),
+    `CountryName` VARCHAR(255),
+    `Cc2` VARCHAR(255),
+    `Admin1Code` VARCHAR(255),
+    `Admin2Code` VARCHAR(255),
+    `Admin3Code` VARCHAR(255),
+    `Admin4Code` VARCHAR(255),
+    `Population` VARCHAR(255),
+    `Elevation` VARCHAR(255),
+    `Dem` VARCHAR(255),
+    `Timezone` VARCHAR(255),
+    `ModificationDate` DATETIME(3)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_PostalCode` (
+    `PostalCode` VARCHAR(255),
+    `PlaceName` VARCHAR(255),
+    `Province` VARCHAR(255),
+    `Latitude` VARCHAR(255),
+    `Longitude` VARCHAR(255),
+    `CountryCode` VARCHAR(255),
+    `CountryName` VARCHAR(255)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_CountryCode` (
+    `Name` VARCHAR(255),
+    `Code2` VARCHAR(255),
+    `Code3` VARCHAR(255),
+    `Continent` VARCHAR(255)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -903,3 +903,54 @@ CREATE TABLE "WorkspaceMappingTenant" (
     "Modified" timestamp,
     "ModifiedBy" text
 );
+
+CREATE TABLE "ExportMarginSetting" (
+    "Type" integer,
+    "TopValue" real,
+    "BottomValue" real,
+    "LeftValue" real,
+    "RightValue" real,
+    "HeaderValue" real,
+    "FooterValue" real
+);
+
+CREATE TABLE "City" (
+    "GeonameId" text,
+    "Name" text,
+    "AsciiName" text,
+    "AlternateNames" text,
+    "Latitude" text,
+    "Longitude" text,
+    "FeatureClasss" text,
+    "FeatureCode" text,
+    "CountryCode" text,
+    "CountryCode3" text,
+    "CountryName" text,
+    "Cc2" text,
+    "Admin1Code" text,
+    "Admin2Code" text,
+    "Admin3Code" text,
+    "Admin4Code" text,
+    "Population" text,
+    "Elevation" text,
+    "Dem" text,
+    "Timezone" text,
+    "ModificationDate" timestamp
+);
+
+CREATE TABLE "PostalCode" (
+    "PostalCode" text,
+    "PlaceName" text,
+    "Province" text,
+    "Latitude" text,
+    "Longitude" text,
+    "CountryCode" text,
+    "CountryName" text
+);
+
+CREATE TABLE "CountryCode" (
+    "Name" text,
+    "Code2" text,
+    "Code3" text,
+    "Continent" text
+);
