@@ -311,5 +311,309 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         #endregion
+
+        #region Sources, fields, definitions and roles by ids and names
+
+        /// <summary>
+        /// The sources of the connections bound as the given parameters.
+        /// </summary>
+        public virtual string GetReportQuerySources(List<string> querySourceParams)
+        {
+            var parameters = (querySourceParams ?? new List<string>()).Select(p => p.StartsWith("@") ? p : FormatParam(p)).ToList();
+            return string.Format("{0} WHERE {1} = {2} AND {3}", "SELECT * FROM " + T("TelteraQuerySource"), Q("Deleted"), BooleanLiteral(false),
+                parameters.Count == 0 ? "1 = 0" : string.Format("{0} IN ({1})", Q("ConnectionId"), string.Join(", ", parameters)));
+        }
+
+        /// <summary>
+        /// Ids of the given sources' obsolete fields are marked deleted.
+        /// </summary>
+        public virtual string UpdateDeletedObsoleteQuerySourceField(List<Guid> ids)
+        {
+            return string.Format("UPDATE {0} SET {1} = {2} WHERE {3}", T("TelteraQuerySourceField"), Q("Deleted"), BooleanLiteral(true), CustomizeFilterInCondition(Q("Id"), ids));
+        }
+
+        public virtual string GetAllQuerySourceByCategory(List<Guid> ids)
+        {
+            return string.Format("{0} WHERE {1} AND {2} = {3}", "SELECT * FROM " + T("TelteraQuerySource"), CustomizeFilterInCondition(Q("CategoryId"), ids), Q("Deleted"), BooleanLiteral(false));
+        }
+
+        /// <summary>
+        /// A field with the names and ids of its source, category and connection.
+        /// </summary>
+        public virtual string GetQuerySourceFieldInfoByIds(List<Guid> ids)
+        {
+            return string.Format("SELECT f.{0}, f.{1}, f.{2}, qs.{1} AS {3}, qs.{4} AS {5}, c.{1} AS {6}, qs.{7} AS {8}, f.{9}, f.{10}, f.{11} FROM {12} f INNER JOIN {13} qs ON qs.{0} = f.{2} LEFT JOIN {14} c ON c.{0} = qs.{4} WHERE {15}",
+                Q("Id"), Q("Name"), Q("QuerySourceId"), Q("QuerySourceName"), Q("CategoryId"), Q("QuerySourceCategoryId"), Q("QuerySourceCategoryName"), Q("ConnectionId"), Q("ConnectionStringId"), Q("Alias"), Q("DataType"), Q("TelteraDataType"),
+                T("TelteraQuerySourceField"), T("TelteraQuerySource"), T("TelteraQuerySourceCategory"), CustomizeFilterInCondition("f." + Q("Id"), ids));
+        }
+
+        public virtual string GetQuerySourceFieldSuccinctDetail(List<Guid> querySourceFieldIds)
+        {
+            return GetQuerySourceFieldInfoByIds(querySourceFieldIds);
+        }
+
+        /// <summary>
+        /// The reports of the list with their categories: category, sub-category and report
+        /// columns, each beginning with Id.
+        /// </summary>
+        public virtual string GetReportListById(List<Guid> ids)
+        {
+            return string.Format("SELECT {0}, {1}, {2} FROM {3} r INNER JOIN {4} c ON c.{5} = r.{6} LEFT JOIN {4} sc ON sc.{5} = r.{7} WHERE {8}",
+                EntityIdFirst<Category>("c"), EntityIdFirst<Category>("sc"), EntityIdFirst<Report>("r"), T("TelteraReport"), T("TelteraReportCategory"), Q("Id"), Q("CategoryId"), Q("SubCategoryId"), CustomizeFilterInCondition("r." + Q("Id"), ids));
+        }
+
+        public virtual string GetCountConnectionVisibleByIds(List<Guid> ids)
+        {
+            return string.Format("SELECT {0} FROM {1} WHERE {2} AND {3} = {4}", CountAsInt, T("TelteraConnection"), CustomizeFilterInCondition(Q("Id"), ids), Q("Visible"), BooleanLiteral(true));
+        }
+
+        public virtual string CountVisibleQuerySourceFieldByIds(List<Guid> ids)
+        {
+            return string.Format("SELECT {0} FROM {1} WHERE {2} AND {3} = {4}", CountAsInt, T("TelteraQuerySourceField"), CustomizeFilterInCondition(Q("Id"), ids), Q("Visible"), BooleanLiteral(true));
+        }
+
+        /// <summary>
+        /// The reports of @TenantId holding a part titled @ReportPartName.
+        /// </summary>
+        public virtual string GetReportDefinitionByReportPartName
+        {
+            get
+            {
+                return string.Format("SELECT r.* FROM {0} r WHERE {1} AND EXISTS (SELECT 1 FROM {2} p WHERE p.{3} = r.{4} AND p.{5} = {6})",
+                    T("TelteraReport"), NullableEquals("r." + Q("TenantId"), "TenantId"), T("TelteraReportPart"), Q("ReportId"), Q("Id"), Q("Title"), FormatParam("ReportPartName"));
+            }
+        }
+
+        public virtual string GetUserAndRolesByIds(List<Guid> userIds)
+        {
+            return string.Format("SELECT {0}, {1}, {2} FROM {3} u LEFT JOIN {4} ur ON ur.{5} = u.{6} LEFT JOIN {7} r ON r.{6} = ur.{8} WHERE {9}",
+                EntityIdFirst<User>("u"), EntityIdFirst<Role>("r"), EntityIdFirst<UserRole>("ur"), T("TelteraUser"), T("TelteraUserRole"), Q("UserId"), Q("Id"), T("TelteraRole"), Q("RoleId"), CustomizeFilterInCondition("u." + Q("Id"), userIds));
+        }
+
+        /// <summary>
+        /// The reports reading the source named @QuerySourceName.
+        /// </summary>
+        public virtual string FindReportByQuerySourceName
+        {
+            get
+            {
+                return string.Format("SELECT r.* FROM {0} r WHERE EXISTS (SELECT 1 FROM {1} ds INNER JOIN {2} qs ON qs.{3} = ds.{4} WHERE ds.{5} = r.{3} AND qs.{6} = {7})",
+                    T("TelteraReport"), T("TelteraReportDataSource"), T("TelteraQuerySource"), Q("Id"), Q("QuerySourceId"), Q("ReportId"), Q("Name"), FormatParam("QuerySourceName"));
+            }
+        }
+
+        public virtual string GetBasicVisibleQuerySourceCategoryInfo
+        {
+            get
+            {
+                return string.Format("SELECT c.* FROM {0} c WHERE c.{1} = {2} AND c.{3} = {4} AND EXISTS (SELECT 1 FROM {5} qs WHERE qs.{6} = c.{7} AND qs.{8} = {9} AND qs.{3} = {4})",
+                    T("TelteraQuerySourceCategory"), Q("ConnectionId"), FormatParam("ConnectionId"), Q("Deleted"), BooleanLiteral(false), T("TelteraQuerySource"), Q("CategoryId"), Q("Id"), Q("Selected"), BooleanLiteral(true));
+            }
+        }
+
+        /// <summary>
+        /// The custom sources of the list with their definitions as QueryString.
+        /// </summary>
+        public virtual string GetCustomQuerySources(List<Guid> querySourceIds)
+        {
+            return string.Format("SELECT {0}, {1}, {2} AS {3} FROM {4} WHERE {5} AND {6} = {7}", Q("Id"), Q("Name"), Q("CustomDefinition"), Q("QueryString"), T("TelteraQuerySource"), CustomizeFilterInCondition(Q("Id"), querySourceIds), Q("IsCustomQuerySource"), BooleanLiteral(true));
+        }
+
+        public virtual string UpdateQuerySourceDisabledStatus
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2} WHERE {3} = {4}", T("TelteraQuerySource"), Q("Disabled"), FormatParam("IsDisabled"), Q("Id"), FormatParam("QuerySourceId")); }
+        }
+
+        /// <summary>
+        /// The relationships of the tenant's reports (or the shared ones) joining a deleted field.
+        /// </summary>
+        public virtual string GetRelationshipUsingDeleteField
+        {
+            get
+            {
+                return string.Format("SELECT rl.{0} FROM {1} rl LEFT JOIN {2} r ON r.{0} = rl.{3} WHERE ({4} OR rl.{3} IS NULL) AND EXISTS (SELECT 1 FROM {5} f WHERE f.{6} = {7} AND (f.{0} = rl.{8} OR f.{0} = rl.{9}))",
+                    Q("Id"), T("TelteraRelationship"), T("TelteraReport"), Q("ReportId"), NullableEquals("r." + Q("TenantId"), "TenantId"), T("TelteraQuerySourceField"), Q("Deleted"), BooleanLiteral(true), Q("JoinFieldId"), Q("ForeignFieldId"));
+            }
+        }
+
+        public virtual string GetReportsBySourceIds(List<Guid> sourceIds)
+        {
+            return string.Format("SELECT * FROM {0} WHERE {1} AND {2}", T("TelteraReport"), CustomizeFilterInCondition(Q("SourceId"), sourceIds), NullableEquals(Q("TenantId"), "tenantId"));
+        }
+
+        public virtual string GetReportPartsBySourceIds(List<Guid> sourceIds)
+        {
+            return string.Format("SELECT p.* FROM {0} p INNER JOIN {1} r ON r.{2} = p.{3} WHERE {4} AND {5}", T("TelteraReportPart"), T("TelteraReport"), Q("Id"), Q("ReportId"), CustomizeFilterInCondition("p." + Q("SourceId"), sourceIds), NullableEquals("r." + Q("TenantId"), "tenantId"));
+        }
+
+        /// <summary>
+        /// The permissions of @AssignedType on the global reports and dashboards.
+        /// </summary>
+        public virtual string GetUserPermissionByRoleTypeOfGlobal
+        {
+            get
+            {
+                return string.Format("SELECT p.* FROM {0} p LEFT JOIN {1} r ON r.{2} = p.{3} LEFT JOIN {4} d ON d.{2} = p.{5} WHERE p.{6} = {7} AND (r.{8} = {9} OR d.{8} = {9})",
+                    T("TelteraUserPermission"), T("TelteraReport"), Q("Id"), Q("ReportId"), T("TelteraDashboard"), Q("DashboardId"), Q("AssignedType"), FormatParam("AssignedType"), Q("IsGlobal"), BooleanLiteral(true));
+            }
+        }
+
+        public virtual string GetGlobalReportIdsByIds(List<Guid> reportIDs)
+        {
+            return string.Format("SELECT {0} FROM {1} WHERE {2} AND {3} = {4}", Q("Id"), T("TelteraReport"), CustomizeFilterInCondition(Q("Id"), reportIDs), Q("IsGlobal"), BooleanLiteral(true));
+        }
+
+        /// <summary>
+        /// The fields of the unselected sources of @connectionId lose their approval and change
+        /// marks.
+        /// </summary>
+        public virtual string ResetQuerySourceFieldsStatusOfUnselectedQuerySources
+        {
+            get
+            {
+                return string.Format("UPDATE {0} SET {1} = 0, {2} = 0 WHERE {3} IN (SELECT {4} FROM {5} WHERE {6} = {7} AND {8} = {9})",
+                    T("TelteraQuerySourceField"), Q("PhysicalChange"), Q("Approval"), Q("QuerySourceId"), Q("Id"), T("TelteraQuerySource"), Q("ConnectionId"), FormatParam("connectionId"), Q("Selected"), BooleanLiteral(false));
+            }
+        }
+
+        /// <summary>
+        /// The fields of the sources of @connection_id, with their source id as ResourceId.
+        /// </summary>
+        public virtual string GetQuerySourceFields
+        {
+            get
+            {
+                return string.Format("SELECT f.*, f.{0} AS {1} FROM {2} f INNER JOIN {3} qs ON qs.{4} = f.{0} WHERE qs.{5} = {6} AND f.{7} = {8}",
+                    Q("QuerySourceId"), Q("ResourceId"), T("TelteraQuerySourceField"), T("TelteraQuerySource"), Q("Id"), Q("ConnectionId"), FormatParam("connection_id"), Q("Deleted"), BooleanLiteral(false));
+            }
+        }
+
+        /// <summary>
+        /// The connections of the tenant with their categories, split on each table's Id.
+        /// </summary>
+        public virtual string GetConnectionWithSchemaByTenantId(Guid? tenantId)
+        {
+            return string.Format("SELECT {0}, {1} FROM {2} cn LEFT JOIN {3} c ON c.{4} = cn.{5} AND c.{6} = {7} WHERE {8} ORDER BY cn.{9}",
+                EntityIdFirst<Connection>("cn"), IdFirst("c", QuerySourceCategoryColumns), T("TelteraConnection"), T("TelteraQuerySourceCategory"), Q("ConnectionId"), Q("Id"), Q("Deleted"), BooleanLiteral(false),
+                tenantId.HasValue ? "cn." + Q("TenantId") + " = " + Literal(tenantId.Value) : "cn." + Q("TenantId") + " IS NULL", Q("Name"));
+        }
+
+        public virtual string GetReportDefinitionsByNames(List<string> reportNames)
+        {
+            return string.Format("SELECT * FROM {0} WHERE {1} AND {2}", T("TelteraReport"), CustomizeFilterInCondition(Q("Name"), reportNames), NullableEquals(Q("TenantId"), "tenantId"));
+        }
+
+        public virtual string GetDashboardDefinitionsByNames(List<string> dashboardNames)
+        {
+            return string.Format("SELECT * FROM {0} WHERE {1} AND {2}", T("TelteraDashboard"), CustomizeFilterInCondition(Q("Name"), dashboardNames), NullableEquals(Q("TenantId"), "tenantId"));
+        }
+
+        public virtual string GetImportDetails(List<Guid> ids, List<int> status = null)
+        {
+            return string.Format("SELECT * FROM {0} WHERE {1}{2}", T("TelteraImport"), CustomizeFilterInCondition(Q("Id"), ids), status == null ? string.Empty : " AND " + CustomizeFilterInCondition(Q("Status"), status));
+        }
+
+        public virtual string GetAllCategoriesByTenant
+        {
+            get { return string.Format("SELECT * FROM {0} WHERE {1} = {2} AND {3} ORDER BY {4}", T("TelteraReportCategory"), Q("Type"), FormatParam("type"), NullableEquals(Q("TenantId"), "tenantId"), Q("Name")); }
+        }
+
+        /// <summary>
+        /// The categories (schemas) of the list with their connections.
+        /// </summary>
+        public virtual string GetQuerySourceCategoryBasicInfo(List<Guid> categoryIds)
+        {
+            return string.Format("SELECT c.{0} AS {1}, c.{2} AS {3}, cn.{0} AS {4}, cn.{2} AS {5} FROM {6} c INNER JOIN {7} cn ON cn.{0} = c.{8} WHERE {9}",
+                Q("Id"), Q("SchemaId"), Q("Name"), Q("SchemaName"), Q("ConnectionId"), Q("ConnectionName"), T("TelteraQuerySourceCategory"), T("TelteraConnection"), Q("ConnectionId"), CustomizeFilterInCondition("c." + Q("Id"), categoryIds));
+        }
+
+        public virtual string GetQuerySourceCategoryByNameAndConnection
+        {
+            get { return string.Format("SELECT * FROM {0} WHERE {1} = {2} AND {3} = {4} AND {5} = {6}", T("TelteraQuerySourceCategory"), Q("ConnectionId"), FormatParam("connectionId"), Q("Name"), FormatParam("schemaName"), Q("Deleted"), BooleanLiteral(false)); }
+        }
+
+        public virtual string GetActiveUserDetails(bool includeSystemAdmin = false)
+        {
+            return string.Format("{0} WHERE {1} = {2} AND {3}{4}", GenerateSelectAllQuery<User>(), Q("Active"), BooleanLiteral(true), NullableEquals(Q("TenantId"), "tenantId"), includeSystemAdmin ? string.Empty : " AND " + Q("SystemAdmin") + " = " + BooleanLiteral(false));
+        }
+
+        /// <summary>
+        /// The user-role links of the tenant's users, of active roles only when loadActiveRole.
+        /// </summary>
+        public virtual string GetUserRoleAssociations(bool loadActiveRole = true)
+        {
+            return string.Format("SELECT ur.* FROM {0} ur INNER JOIN {1} u ON u.{2} = ur.{3} INNER JOIN {4} r ON r.{2} = ur.{5} WHERE {6}{7}",
+                T("TelteraUserRole"), T("TelteraUser"), Q("Id"), Q("UserId"), T("TelteraRole"), Q("RoleId"), NullableEquals("u." + Q("TenantId"), "tenantId"), loadActiveRole ? " AND r." + Q("Active") + " = " + BooleanLiteral(true) : string.Empty);
+        }
+
+        public virtual string GetRoleQuerySources
+        {
+            get { return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<Role>(), Q("Id"), FormatParam("id")); }
+        }
+
+        /// <summary>
+        /// Roles with their visible sources: those of @TenantId, or the one role @RoleId; the
+        /// callers bind one of the two.
+        /// </summary>
+        public virtual string GetAllRolesWithQuerySources
+        {
+            get { return string.Format("{0} WHERE {1} IS NOT NULL", GenerateSelectAllQuery<Role>(), Q("QuerySources")); }
+        }
+
+        public virtual string UpdateRoleVisibleQuerySources
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2} WHERE {3} = {4}", T("TelteraRole"), Q("QuerySources"), FormatParam("QuerySources"), Q("Id"), FormatParam("Id")); }
+        }
+
+        /// <summary>
+        /// @Email is the user's new address between % wildcards. The subscriptions the user made
+        /// default to the owner's address as their recipients; those that do not hold the new
+        /// address yet get it in place of the recipient the owner stood under (the first one).
+        /// </summary>
+        public virtual string UpdateSubscriptionEmailWhenUpdatingUser
+        {
+            get
+            {
+                var newAddress = string.Format("SUBSTRING({0}, 2, CHAR_LENGTH({0}) - 2)", FormatParam("Email"));
+                return string.Format("UPDATE {0} SET {1} = CONCAT({2}, ';', CASE WHEN POSITION(';' IN {1}) > 0 THEN SUBSTRING({1}, POSITION(';' IN {1}) + 1) ELSE '' END) WHERE {3} = {4} AND {1} IS NOT NULL AND {1} NOT LIKE {5}",
+                    T("TelteraSubscription"), Q("Recipients"), newAddress, Q("CreatedById"), FormatParam("UserId"), FormatParam("Email"));
+            }
+        }
+
+        public virtual string GetEmbededReportInfo
+        {
+            get
+            {
+                return string.Format("SELECT r.{0} AS {1}, r.{2} AS {3}, p.{0} AS {4}, p.{5} AS {6} FROM {7} r LEFT JOIN {8} p ON p.{9} = r.{0} AND p.{5} = {10} WHERE r.{0} = {11} AND {12}",
+                    Q("Id"), Q("Report_ID"), Q("Name"), Q("Report_Name"), Q("ReportPart_ID"), Q("Title"), Q("ReportPartTitle"), T("TelteraReport"), T("TelteraReportPart"), Q("ReportId"), FormatParam("rpn"), FormatParam("ri"), NullableEquals("r." + Q("TenantId"), "id"));
+            }
+        }
+
+        public virtual string GetReportSubscriptionFilterField
+        {
+            get { return string.Format("SELECT sf.* FROM {0} sf INNER JOIN {1} s ON s.{2} = sf.{3} WHERE s.{4} = {5}", T("TelteraSubscriptionFilterField"), T("TelteraSubscription"), Q("Id"), Q("SubscriptionId"), Q("ReportId"), FormatParam("ReportId")); }
+        }
+
+        /// <summary>
+        /// The sources related to @querySource_id through a system relationship, either side.
+        /// </summary>
+        public virtual string GetRelationshipQuerySource
+        {
+            get
+            {
+                return string.Format("SELECT DISTINCT qs.{0} AS {1}, qs.{2}, qs.{3}, {4} AS {5} FROM {6} rl INNER JOIN {7} qs ON (qs.{0} = rl.{8} OR qs.{0} = rl.{9}) AND qs.{0} <> {10} WHERE (rl.{8} = {10} OR rl.{9} = {10})",
+                    Q("Id"), Q("QuerySourceId"), Q("PhysicalChange"), Q("Selected"), BooleanLiteral(false), Q("IsNew"), T("TelteraRelationship"), T("TelteraQuerySource"), Q("JoinQuerySourceId"), Q("ForeignQuerySourceId"), FormatParam("querySource_id"));
+            }
+        }
+
+        /// <summary>
+        /// The e-mail variables of the reporting type (0 for every type).
+        /// </summary>
+        public virtual string GetEmailVariables(int reportingType)
+        {
+            return string.Format("SELECT {0} FROM {1} WHERE {2} IN (0, {3}) ORDER BY {4}", Columns("Name", "DataType", "Description", "Scope"), T("TelteraSystemVariable"), Q("ReportingType"), reportingType, Q("Name"));
+        }
+
+        #endregion
     }
 }

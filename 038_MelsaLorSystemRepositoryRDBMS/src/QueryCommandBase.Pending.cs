@@ -49,10 +49,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetReportQuerySources(List<string> querySourceParams)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportQuerySources: its command text is not written yet");
-        }
 
 
 
@@ -199,10 +195,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetReportDefinition: its command text is not written yet");
         }
 
-        public virtual string GetRelationshipQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipQuerySource: its command text is not written yet"); }
-        }
 
 
 
@@ -336,10 +328,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetEmailVariables(int reportingType)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetEmailVariables: its command text is not written yet");
-        }
 
 
 
@@ -370,15 +358,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetEmbededReportInfo
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetEmbededReportInfo: its command text is not written yet"); }
-        }
 
-        public virtual string GetReportSubscriptionFilterField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportSubscriptionFilterField: its command text is not written yet"); }
-        }
 
 
 
@@ -511,106 +491,34 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string UpdateDeletedObsoleteQuerySourceField(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.UpdateDeletedObsoleteQuerySourceField: its command text is not written yet");
-        }
 
 
 
 
-        public virtual string GetAllQuerySourceByCategory(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllQuerySourceByCategory: its command text is not written yet");
-        }
-
-
-        public virtual string GetQuerySourceFieldInfoByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldInfoByIds: its command text is not written yet");
-        }
 
 
 
 
-        public virtual string GetReportListById(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportListById: its command text is not written yet");
-        }
-
-        public virtual string GetCountConnectionVisibleByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCountConnectionVisibleByIds: its command text is not written yet");
-        }
-
-        public virtual string CountVisibleQuerySourceFieldByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.CountVisibleQuerySourceFieldByIds: its command text is not written yet");
-        }
-
-        public virtual string GetReportDefinitionByReportPartName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportDefinitionByReportPartName: its command text is not written yet"); }
-        }
 
 
 
-        public virtual string GetUserAndRolesByIds(List<Guid> userIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetUserAndRolesByIds: its command text is not written yet");
-        }
-
-        public virtual string FindReportByQuerySourceName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.FindReportByQuerySourceName: its command text is not written yet"); }
-        }
-
-        public virtual string GetBasicVisibleQuerySourceCategoryInfo
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetBasicVisibleQuerySourceCategoryInfo: its command text is not written yet"); }
-        }
-
-        public virtual string GetCustomQuerySources(List<Guid> querySourceIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCustomQuerySources: its command text is not written yet");
-        }
-
-        public virtual string UpdateQuerySourceDisabledStatus
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceDisabledStatus: its command text is not written yet"); }
-        }
-
-        public virtual string GetRelationshipUsingDeleteField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipUsingDeleteField: its command text is not written yet"); }
-        }
 
 
 
-        public virtual string GetReportsBySourceIds(List<Guid> sourceIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportsBySourceIds: its command text is not written yet");
-        }
 
-        public virtual string GetReportPartsBySourceIds(List<Guid> sourceIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportPartsBySourceIds: its command text is not written yet");
-        }
 
-        public virtual string GetUserPermissionByRoleTypeOfGlobal
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUserPermissionByRoleTypeOfGlobal: its command text is not written yet"); }
-        }
 
-        public virtual string GetGlobalReportIdsByIds(List<Guid> reportIDs)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetGlobalReportIdsByIds: its command text is not written yet");
-        }
 
-        public virtual string GetQuerySourceFieldSuccinctDetail(List<Guid> querySourceFieldIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldSuccinctDetail: its command text is not written yet");
-        }
+
+
+
+
+
+
+
+
+
+
 
         public virtual DataTable GetQuerySourceFieldTable(List<QuerySourceField> querySourceFields)
         {
@@ -622,44 +530,16 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetQuerySourceTable: its command text is not written yet");
         }
 
-        public virtual string ResetQuerySourceFieldsStatusOfUnselectedQuerySources
-        {
-            get { throw new NotSupportedException("QueryCommandBase.ResetQuerySourceFieldsStatusOfUnselectedQuerySources: its command text is not written yet"); }
-        }
-
-        public virtual string GetQuerySourceFields
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFields: its command text is not written yet"); }
-        }
 
 
 
-        public virtual string GetConnectionWithSchemaByTenantId(Guid? tenantId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetConnectionWithSchemaByTenantId: its command text is not written yet");
-        }
 
 
 
-        public virtual string GetReportDefinitionsByNames(List<string> reportNames)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportDefinitionsByNames: its command text is not written yet");
-        }
 
-        public virtual string GetDashboardDefinitionsByNames(List<string> dashboardNames)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetDashboardDefinitionsByNames: its command text is not written yet");
-        }
 
-        public virtual string GetImportDetails(List<Guid> ids, List<int> status = null)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetImportDetails: its command text is not written yet");
-        }
 
-        public virtual string GetAllCategoriesByTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllCategoriesByTenant: its command text is not written yet"); }
-        }
+
 
         public virtual string GetAllReportsOrTemplates(ReportDashboardSearchCriteria parameter)
         {
@@ -673,57 +553,25 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetQuerySourceCategoryBasicInfo(List<Guid> categoryIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryBasicInfo: its command text is not written yet");
-        }
 
 
 
 
 
 
-        public virtual string GetQuerySourceCategoryByNameAndConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByNameAndConnection: its command text is not written yet"); }
-        }
 
 
 
-        public virtual string GetActiveUserDetails(bool includeSystemAdmin = false)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetActiveUserDetails: its command text is not written yet");
-        }
 
-        public virtual string GetUserRoleAssociations(bool loadActiveRole = true)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetUserRoleAssociations: its command text is not written yet");
-        }
 
         public virtual string GetDataModelAccessConnectionDetails(Guid? tenantId, bool sortByName, bool visibleOnly)
         {
             throw new NotSupportedException("QueryCommandBase.GetDataModelAccessConnectionDetails: its command text is not written yet");
         }
 
-        public virtual string GetRoleQuerySources
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRoleQuerySources: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllRolesWithQuerySources
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesWithQuerySources: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateRoleVisibleQuerySources
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateRoleVisibleQuerySources: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateSubscriptionEmailWhenUpdatingUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateSubscriptionEmailWhenUpdatingUser: its command text is not written yet"); }
-        }
 
         public virtual string DeleteReportFilterParameterDefinition
         {

@@ -1,4 +1,4 @@
-using Dapper;
+﻿using Dapper;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models;
@@ -554,9 +554,8 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// <returns>List&lt;ReportDataSource&gt;.</returns>
         public List<ReportDataSource> GetQuerySourceInfoByNames(List<string> querySourceNames)
         {
-            // Each name is bound as its own parameter with the "queryname_" prefix instead of
-            // being written into the SQL text.
-            return ParameterizeInOperator<string, ReportDataSource>("queryname_", querySourceNames, Queries.GetQuerySourceInfoByNames, SystemConstants.FriendlyFieldName);
+            // The names are bound as one list parameter instead of being written into the SQL text.
+            return ParameterizeInOperator<string, ReportDataSource>(SystemConstants.FriendlyFieldName, querySourceNames, Queries.GetQuerySourceInfoByNames);
         }
 
         #endregion

@@ -934,3 +934,11 @@ CREATE TABLE `IZ_CountryCode` (
     `Code3` VARCHAR(255),
     `Continent` VARCHAR(255)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_SystemVariable` (
+    `Name` VARCHAR(255),
+    `DataType` VARCHAR(255),
+    `Description` LONGTEXT,
+    `Scope` INT,
+    `ReportingType` INT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -954,3 +954,11 @@ CREATE TABLE "CountryCode" (
     "Code3" text,
     "Continent" text
 );
+
+CREATE TABLE "SystemVariable" (
+    "Name" text,
+    "DataType" text,
+    "Description" text,
+    "Scope" integer,
+    "ReportingType" integer
+);
