@@ -615,5 +615,70 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         #endregion
+
+        #region Report sections
+
+        /// <summary>
+        /// The report's filter (@Id) with its filter fields.
+        /// </summary>
+        public virtual string DeleteReportFilterSetting
+        {
+            get { return GenerateDeleteReportChildrenOfReportFilter(Guid.Empty).Replace(Literal(Guid.Empty), FormatParam("Id")); }
+        }
+
+        /// <summary>
+        /// The report's parameter definitions (its Params text); the data source update that
+        /// follows writes the new ones.
+        /// </summary>
+        public virtual string DeleteReportFilterParameterDefinition
+        {
+            get { return string.Format("UPDATE {0} SET {1} = NULL WHERE {2} = {3}", T("TelteraReport"), Q("Params"), Q("Id"), FormatParam("Id")); }
+        }
+
+        public virtual string DeleteReportPartDefinition
+        {
+            get { return string.Format("DELETE FROM {0} WHERE {1} = {2}", T("TelteraReportPart"), Q("ReportId"), FormatParam("Id")); }
+        }
+
+        public virtual string DeleteReportPartParameterDefinition
+        {
+            get { return DeleteReportFilterParameterDefinition; }
+        }
+
+        /// <summary>
+        /// The report's parameters and relationships as its data sources now give them.
+        /// </summary>
+        public virtual string UpdateReportDataSourceParameterDefinition
+        {
+            get { return string.Format("UPDATE {0} SET {1} = {2}, {3} = {4} WHERE {5} = {6}", T("TelteraReport"), Q("Params"), FormatParam("Params"), Q("Relationships"), FormatParam("Relationships"), Q("Id"), FormatParam("Id")); }
+        }
+
+        /// <summary>
+        /// The report's relationships and their key joins.
+        /// </summary>
+        public virtual string GenerateSelectReportRelationshipAndChildren(Guid reportId)
+        {
+            return string.Format("SELECT * FROM {0} WHERE {1} = {2}; SELECT k.* FROM {3} k INNER JOIN {0} r ON r.{4} = k.{5} WHERE r.{1} = {2}", T("TelteraRelationship"), Q("ReportId"), Literal(reportId), T("TelteraRelationshipKeyJoin"), Q("Id"), Q("RelationshipId"));
+        }
+
+        public virtual string GenerateSelectReportFilterFields(Guid reportId)
+        {
+            return string.Format("SELECT ff.* FROM {0} ff INNER JOIN {1} f ON f.{2} = ff.{3} WHERE f.{4} = {5} ORDER BY ff.{6}", T("TelteraFilterField"), T("TelteraReportFilter"), Q("Id"), Q("FilterId"), Q("ReportId"), Literal(reportId), Q("Position"));
+        }
+
+        /// <summary>
+        /// Rows are removed (there is no deleted flag on these tables), whatever hardDelete says.
+        /// </summary>
+        public virtual string GenerateDeleteReportChildrenOfReportRelationship(Guid reportId, bool hardDelete = false)
+        {
+            return string.Format("DELETE FROM {0} WHERE {1} IN (SELECT {2} FROM {3} WHERE {4} = {5}); DELETE FROM {3} WHERE {4} = {5}", T("TelteraRelationshipKeyJoin"), Q("RelationshipId"), Q("Id"), T("TelteraRelationship"), Q("ReportId"), Literal(reportId));
+        }
+
+        public virtual string GenerateDeleteReportChildrenOfReportFilter(Guid reportId, bool hardDelete = false)
+        {
+            return string.Format("DELETE FROM {0} WHERE {1} IN (SELECT {2} FROM {3} WHERE {4} = {5}); DELETE FROM {3} WHERE {4} = {5}", T("TelteraFilterField"), Q("FilterId"), Q("Id"), T("TelteraReportFilter"), Q("ReportId"), Literal(reportId));
+        }
+
+        #endregion
     }
 }

@@ -201,25 +201,9 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GenerateSelectReportRelationshipAndChildren(Guid reportId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateSelectReportRelationshipAndChildren: its command text is not written yet");
-        }
 
-        public virtual string GenerateSelectReportFilterFields(Guid reportId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateSelectReportFilterFields: its command text is not written yet");
-        }
 
-        public virtual string GenerateDeleteReportChildrenOfReportRelationship(Guid reportId, bool hardDelete = false)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportChildrenOfReportRelationship: its command text is not written yet");
-        }
 
-        public virtual string GenerateDeleteReportChildrenOfReportFilter(Guid reportId, bool hardDelete = false)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportChildrenOfReportFilter: its command text is not written yet");
-        }
 
 
 
@@ -573,30 +557,10 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string DeleteReportFilterParameterDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteReportFilterParameterDefinition: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteReportFilterSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteReportFilterSetting: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteReportPartDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteReportPartDefinition: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteReportPartParameterDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteReportPartParameterDefinition: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateReportDataSourceParameterDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateReportDataSourceParameterDefinition: its command text is not written yet"); }
-        }
 
 
 
