@@ -680,5 +680,67 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         #endregion
+
+        #region Report and dashboard searches
+
+        /// <summary>
+        /// One row per report or template of the tenant (@TenantId, as text) and the global ones,
+        /// with its category and sub-category names, in categories whose names match
+        /// @IncludedDeleted; the repository's MoveReportToSpecificCategory applies the criteria
+        /// and builds the category tree from the rows.
+        /// </summary>
+        public virtual string SearchReportsOrTemplates(ReportDashboardSearchCriteria criterion)
+        {
+            return ReportsWithCategories("TelteraReport", TypeCondition(criterion), true);
+        }
+
+        public virtual string GetReportsOrTemplates(ReportDashboardSearchCriteria criterion)
+        {
+            return ReportsWithCategories("TelteraReport", TypeCondition(criterion), true);
+        }
+
+        public virtual string GetAllReportsOrTemplates(ReportDashboardSearchCriteria parameter)
+        {
+            return ReportsWithCategories("TelteraReport", "1 = 1", true);
+        }
+
+        /// <summary>
+        /// Every report of @tenantId and the global ones with their category names.
+        /// </summary>
+        public virtual string GetAllReportCategories
+        {
+            get { return ReportsWithCategories("TelteraReport", "1 = 1", false).Replace(FormatParam("TenantId"), FormatParam("tenantId")); }
+        }
+
+        public virtual string GetDashboardsByCategory(ReportDashboardSearchCriteria criterion, bool includeGlobalCategory)
+        {
+            return ReportsWithCategories("TelteraDashboard", includeGlobalCategory ? "1 = 1" : "i." + Q("IsGlobal") + " = " + BooleanLiteral(false), true);
+        }
+
+        public virtual string SearchDashboards(ReportDashboardSearchCriteria criterion, bool includeGlobalCategory)
+        {
+            return GetDashboardsByCategory(criterion, includeGlobalCategory);
+        }
+
+        public virtual string GetAllDashboards(ReportDashboardSearchCriteria parameter)
+        {
+            return ReportsWithCategories("TelteraDashboard", "1 = 1", true);
+        }
+
+        private string TypeCondition(ReportDashboardSearchCriteria criterion)
+        {
+            return criterion == null || criterion.Type == CategoryType.ReportTemplate
+                ? "1 = 1"
+                : string.Format("i.{0} = {1}", Q("Type"), (int)criterion.Type);
+        }
+
+        private string ReportsWithCategories(string table, string condition, bool categoryNamePattern)
+        {
+            return string.Format("SELECT i.*, c.{0} AS {1}, sc.{0} AS {2} FROM {3} i LEFT JOIN {4} c ON c.{5} = i.{6} LEFT JOIN {4} sc ON sc.{5} = i.{7} WHERE ((CAST(i.{8} AS CHAR(36)) = {9} OR ({9} IS NULL AND i.{8} IS NULL)) OR i.{10} = {11}) AND {12}{13} ORDER BY c.{0}, sc.{0}, i.{0}",
+                Q("Name"), Q("CategoryName"), Q("SubCategoryName"), T(table), T("TelteraReportCategory"), Q("Id"), Q("CategoryId"), Q("SubCategoryId"), Q("TenantId"), FormatParam("TenantId"), Q("IsGlobal"), BooleanLiteral(true), condition,
+                categoryNamePattern ? string.Format(" AND COALESCE(c.{0}, '') LIKE {1}", Q("Name"), FormatParam("IncludedDeleted")) : string.Empty);
+        }
+
+        #endregion
     }
 }

@@ -100,10 +100,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetReportDataSourceCategories: its command text is not written yet");
         }
 
-        public virtual string GetAllReportCategories
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllReportCategories: its command text is not written yet"); }
-        }
 
 
 
@@ -235,15 +231,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string SearchReportsOrTemplates(ReportDashboardSearchCriteria criterion)
-        {
-            throw new NotSupportedException("QueryCommandBase.SearchReportsOrTemplates: its command text is not written yet");
-        }
-
-        public virtual string GetReportsOrTemplates(ReportDashboardSearchCriteria criterion)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportsOrTemplates: its command text is not written yet");
-        }
 
 
 
@@ -285,19 +272,12 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetDashboardsByCategory(ReportDashboardSearchCriteria criterion, bool includeGlobalCategory)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetDashboardsByCategory: its command text is not written yet");
-        }
 
 
 
 
 
-        public virtual string SearchDashboards(ReportDashboardSearchCriteria criterion, bool includeGlobalCategory)
-        {
-            throw new NotSupportedException("QueryCommandBase.SearchDashboards: its command text is not written yet");
-        }
+
 
         public virtual string GetTotalUser(UserPagedRequest userPagedRequest)
         {
@@ -525,15 +505,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetAllReportsOrTemplates(ReportDashboardSearchCriteria parameter)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllReportsOrTemplates: its command text is not written yet");
-        }
 
-        public virtual string GetAllDashboards(ReportDashboardSearchCriteria parameter)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllDashboards: its command text is not written yet");
-        }
 
 
 

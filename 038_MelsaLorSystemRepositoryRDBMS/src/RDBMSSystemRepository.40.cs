@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dapper;
@@ -6,6 +6,8 @@ using MelsaLor.Framework;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.SearchCriterias;
+using Constant = MelsaLor.Framework.Constants.Constant;
+using Category = MelsaLor.Framework.Models.Category;
 using MessageCatalog = MelsaLor.SystemRepository.RDBMS.QueryHelpers.MessageCatalog;
 
 namespace MelsaLor.SystemRepository.RDBMS
@@ -24,6 +26,45 @@ namespace MelsaLor.SystemRepository.RDBMS
             var list = this.Query<object>(procedure, parameters, null, true, null).ToList();
             var categoryList = MoveReportToSpecificCategory(list, filter);
             return this.ArrangeCategories(categoryList);
+        }
+
+        /// <summary>
+        /// Builds the category tree of the search rows (one per report, with its CategoryName and
+        /// SubCategoryName): reports without a category go to the "none" category, those with a
+        /// sub-category under it; rows failing a criterion (the column named by its key not
+        /// holding its value, case-insensitively) are left out.
+        /// </summary>
+        private List<Category> MoveReportToSpecificCategory(List<object> rows, ReportDashboardSearchCriteria filter)
+        {
+            return MoveToSpecificCategory<Framework.Models.DBStructure.Report>(rows, filter, (c, items) => c.Reports = items);
+        }
+
+        private List<Category> MoveDashboardToSpecificCategory(List<object> rows, ReportDashboardSearchCriteria filter)
+        {
+            return MoveToSpecificCategory<Framework.Models.DBStructure.Dashboard>(rows, filter, (c, items) => c.Dashboards = items);
+        }
+
+        private List<Category> MoveToSpecificCategory<T>(List<object> rows, ReportDashboardSearchCriteria filter, Action<Category, List<T>> setItems)
+        {
+            var records = rows.Select(r => new Dictionary<string, object>((IDictionary<string, object>)r, StringComparer.OrdinalIgnoreCase))
+                .Where(r => (filter.Criterias ?? new List<SearchCriteria>()).All(c => string.IsNullOrEmpty(c.Value) || c.Key == null || !r.ContainsKey(c.Key)
+                    || Convert.ToString(r[c.Key]).IndexOf(c.Value, StringComparison.OrdinalIgnoreCase) >= 0))
+                .ToList();
+            Func<IEnumerable<Dictionary<string, object>>, List<T>> items = g => g.Where(r => r["Id"] != null)
+                .Select(r => Newtonsoft.Json.Linq.JObject.FromObject(r).ToObject<T>()).ToList();
+            Func<object, Guid?> id = v => v == null ? (Guid?)null : Guid.Parse(v.ToString());
+            return records.GroupBy(r => id(r["CategoryId"])).Select(g =>
+            {
+                var category = new Category { Id = g.Key ?? Guid.Empty, Name = g.Key.HasValue ? Convert.ToString(g.First()["CategoryName"]) : Constant.NoneCategoryName, Type = filter.Type };
+                setItems(category, items(g.Where(r => r["SubCategoryId"] == null)));
+                category.SubCategories = g.Where(r => r["SubCategoryId"] != null).GroupBy(r => id(r["SubCategoryId"])).Select(sg =>
+                {
+                    var subCategory = new Category { Id = sg.Key.Value, ParentId = category.Id, Name = Convert.ToString(sg.First()["SubCategoryName"]), Type = filter.Type };
+                    setItems(subCategory, items(sg));
+                    return subCategory;
+                }).ToList();
+                return category;
+            }).ToList();
         }
 
         /// <summary>

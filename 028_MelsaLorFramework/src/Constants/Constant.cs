@@ -10,6 +10,9 @@ namespace MelsaLor.Framework.Constants
         // Culture set on the thread when no culture name is given.
         public const string DefaultCulture = "en-US";
 
+        // Name of the category that lists reports and dashboards without one.
+        public const string NoneCategoryName = "None";
+
         /// <summary>Keys of a report part's visualization properties.</summary>
         public static class VisualizationProperty
         {
