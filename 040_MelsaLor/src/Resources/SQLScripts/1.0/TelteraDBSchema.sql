@@ -342,6 +342,7 @@ CREATE TABLE `IZ_QuerySourceField` (
     `SupportDefaultTotal` TINYINT(1),
     `ReportId` CHAR(36),
     `IsCalculated` TINYINT(1),
+    `Index` INT,
     `Deleted` TINYINT(1),
     `Id` CHAR(36) NOT NULL PRIMARY KEY,
     `Created` DATETIME(3),

@@ -342,6 +342,7 @@ CREATE TABLE "QuerySourceFields" (
     "SupportDefaultTotal" boolean,
     "ReportId" uuid,
     "IsCalculated" boolean,
+    "Index" integer,
     "Deleted" boolean,
     "Id" uuid NOT NULL PRIMARY KEY,
     "Created" timestamp,
