@@ -15,9 +15,9 @@ namespace PelraRo.PEPService
         /// Returns one AddressBook pair, or an empty list if the file does not open or counting
         /// fails.
         /// </summary>
-        public IEnumerable<KeyValuePair<PEP.Client.PEPTransCountType, int>> GetInformation(String companyPath)
+        public IEnumerable<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> GetInformation(String companyPath)
         {
-            List<KeyValuePair<PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<PEP.Client.PEPTransCountType, int>>();
+            List<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>>();
             short fileNumber = 0;
             FileOpenerUtility fileOpener = null;
             try
@@ -31,7 +31,7 @@ namespace PelraRo.PEPService
                     ABMasterRepository repo = new ABMasterRepository();
                     repo.OpenSession(companyPath, fileNumber);
                     int count = repo.GetABContactCount();
-                    returnValue.Add(new KeyValuePair<PEP.Client.PEPTransCountType, int>(PEP.Client.PEPTransCountType.AddressBook, count));
+                    returnValue.Add(new KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>(Sage.PEP.Client.PEPTransCountType.AddressBook, count));
                 }
             }
             catch (Exception ex)

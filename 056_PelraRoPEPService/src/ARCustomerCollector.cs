@@ -11,9 +11,9 @@ namespace PelraRo.PEPService
     /// </summary>
     public class ARCustomerCollector : IPEPDataCollector
     {
-        public IEnumerable<KeyValuePair<PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath)
+        public IEnumerable<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath)
         {
-            List<KeyValuePair<PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<PEP.Client.PEPTransCountType, int>>();
+            List<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>>();
             short fileNumber = 0;
             FileOpenerUtility fileOpener = null;
             try
@@ -25,7 +25,7 @@ namespace PelraRo.PEPService
                     ARMasterRepository repo = new ARMasterRepository();
                     repo.OpenSession(companyPath, fileNumber);
                     int count = repo.GetActiveCustomerCount();
-                    returnValue.Add(new KeyValuePair<PEP.Client.PEPTransCountType, int>(PEP.Client.PEPTransCountType.AccountsReceivable, count));
+                    returnValue.Add(new KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>(Sage.PEP.Client.PEPTransCountType.AccountsReceivable, count));
                     // Closed here on success. On failure the catch closes it, because there is no
                     // finally block.
                     fileOpener.CloseDataFile(fileNumber);

@@ -8,6 +8,6 @@ namespace PelraRo.PEPService
         /// Implementations need a public parameterless constructor to be found. The shown ones
         /// return an empty sequence on failure.
         /// </summary>
-        IEnumerable<KeyValuePair<PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath);
+        IEnumerable<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath);
     }
 }

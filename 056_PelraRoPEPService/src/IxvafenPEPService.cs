@@ -7,7 +7,6 @@ using System.Reflection;
 using System.ServiceProcess;
 using System.Threading;
 using Microsoft.Win32;
-using Sage.ApplicationServices.UI;
 using Sage.Business.AOF;
 using Sage.Business.Security;
 using Sage.Data.CRE;

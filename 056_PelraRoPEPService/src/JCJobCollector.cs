@@ -9,9 +9,9 @@ namespace PelraRo.PEPService
 {
     public class JCJobCollector : IPEPDataCollector
     {
-        public IEnumerable<KeyValuePair<PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath)
+        public IEnumerable<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath)
         {
-            List<KeyValuePair<PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<PEP.Client.PEPTransCountType, int>>();
+            List<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>>();
             short fileNumber = 0;
             FileOpenerUtility fileOpener = null;
             try
@@ -29,9 +29,9 @@ namespace PelraRo.PEPService
                     int totalCount = activeCount + closedCount;
                     // The catch clears the list, so either all three pairs are returned or none
                     // are.
-                    returnValue.Add(new KeyValuePair<PEP.Client.PEPTransCountType, int>(PEP.Client.PEPTransCountType.JobCostingMasterData, totalCount));
-                    returnValue.Add(new KeyValuePair<PEP.Client.PEPTransCountType, int>(PEP.Client.PEPTransCountType.ActiveJobStatus, activeCount));
-                    returnValue.Add(new KeyValuePair<PEP.Client.PEPTransCountType, int>(PEP.Client.PEPTransCountType.ClosedJobStatus, closedCount));
+                    returnValue.Add(new KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>(Sage.PEP.Client.PEPTransCountType.JobCostingMasterData, totalCount));
+                    returnValue.Add(new KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>(Sage.PEP.Client.PEPTransCountType.ActiveJobStatus, activeCount));
+                    returnValue.Add(new KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>(Sage.PEP.Client.PEPTransCountType.ClosedJobStatus, closedCount));
                 }
             }
             catch (Exception ex)

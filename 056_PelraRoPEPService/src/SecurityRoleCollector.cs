@@ -11,9 +11,9 @@ namespace PelraRo.PEPService
     /// </summary>
     public class SecurityRoleCollector : IPEPDataCollector
     {
-        public IEnumerable<KeyValuePair<PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath)
+        public IEnumerable<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath)
         {
-            List<KeyValuePair<PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<PEP.Client.PEPTransCountType, int>>();
+            List<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>>();
             short fileNumber = 0;
             FileOpenerUtility fileOpener = null;
             try
@@ -27,7 +27,7 @@ namespace PelraRo.PEPService
                     QXMasterRepository repo = new QXMasterRepository();
                     repo.OpenSession(companyPath, fileNumber);
                     int count = repo.GetRoleCount();
-                    returnValue.Add(new KeyValuePair<PEP.Client.PEPTransCountType, int>(PEP.Client.PEPTransCountType.Security, count));
+                    returnValue.Add(new KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>(Sage.PEP.Client.PEPTransCountType.Security, count));
                 }
             }
             catch (Exception ex)

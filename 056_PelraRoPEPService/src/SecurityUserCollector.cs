@@ -11,9 +11,9 @@ namespace PelraRo.PEPService
     /// </summary>
     public class SecurityUserCollector : IPEPDataCollector
     {
-        public IEnumerable<KeyValuePair<PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath)
+        public IEnumerable<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> GetInformation(string companyPath)
         {
-            List<KeyValuePair<PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<PEP.Client.PEPTransCountType, int>>();
+            List<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>> returnValue = new List<KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>>();
             short fileNumber = 0;
             FileOpenerUtility fileOpener = null;
             try
@@ -28,7 +28,7 @@ namespace PelraRo.PEPService
                     repo.OpenSession(companyPath, fileNumber);
                     int count = repo.GetUserCount();
                     // The user count is reported under Employees.
-                    returnValue.Add(new KeyValuePair<PEP.Client.PEPTransCountType, int>(PEP.Client.PEPTransCountType.Employees, count));
+                    returnValue.Add(new KeyValuePair<Sage.PEP.Client.PEPTransCountType, int>(Sage.PEP.Client.PEPTransCountType.Employees, count));
                 }
             }
             catch (Exception ex)

@@ -6,7 +6,7 @@ namespace Sage.Data.CRE
    /// One data folder entry in the register. The description, type and hide flag are copied from
    /// the file and are persisted only when the list is written.
    /// </summary>
-   public class DataFolderHintPath
+   public class DataFolderHintPath : IDataFolderInfo
     {
         #region Properties and Fields
         /// <summary>
@@ -25,6 +25,11 @@ namespace Sage.Data.CRE
         {
             get { return _dataFolderPath; }
             set { _dataFolderPath = value; }
+        }
+
+        string IDataFolderInfo.Path
+        {
+            get { return _dataFolderPath; }
         }
 
         private string _cachedDescription;

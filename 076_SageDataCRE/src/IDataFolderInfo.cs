@@ -1,0 +1,10 @@
+namespace Sage.Data.CRE
+{
+    /// <summary>
+    /// One registered data folder as a DataFolderList hands it out.
+    /// </summary>
+    public interface IDataFolderInfo
+    {
+        string Path { get; }
+    }
+}
