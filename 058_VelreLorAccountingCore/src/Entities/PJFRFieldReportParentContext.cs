@@ -6,6 +6,11 @@ namespace VelreLor.AccountingCore.Entities {
 	/// </summary>
 	public class PJFRFieldReportParentContext : EntityBase<PJFRFieldReportParentContextKey> {
 
+		/// <summary>The indexes the repository reads by, numbered as the data mapper's GetKeyFields numbers them.</summary>
+		public enum KeyNum {
+			PJFRFieldReportParentContext = 0
+		}
+
 		#region Public Properties
 
 		/// <summary>
