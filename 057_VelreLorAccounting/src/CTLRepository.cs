@@ -52,7 +52,7 @@ namespace VelreLor.Accounting
 
             if (_fileNum != 0)
             {
-                GenericRecord<ControlFileLocations> oControlLocationsRecord = new GenericRecord<ControlFileLocations>(_fileNum, _dataFolder, (int)FileStructures.CTLLocations, ControlFileLocationsDataMapper);
+                GenericRecord<ControlFileLocations> oControlLocationsRecord = new GenericRecord<ControlFileLocations>(_fileNum, _dataFolder, ControlFileDefs.FileLocationsRecordNum, ControlFileLocationsDataMapper);
                 oControlLocationsRecord.Data = new ControlFileLocations();
 
                 bool bfound = oControlLocationsRecord.FetchFirst();

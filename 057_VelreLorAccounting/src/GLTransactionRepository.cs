@@ -40,7 +40,7 @@ namespace VelreLor.Accounting
             if (_fileNum != 0)
             {
                 XioDictionary oGLTransactionRecordDictary = new XioDictionary(_dataFolder, _fileNum);
-                XioRecord oGLTransactionRecord = new XioRecord(_dataFolder, _fileNum, (int)GLXFileStructures.NewTransactions, oGLTransactionRecordDictary);
+                XioRecord oGLTransactionRecord = new XioRecord(_dataFolder, _fileNum, GLTransactionDefs.TransactionRecordNum, oGLTransactionRecordDictary);
                 // The count comes from the file's record total rather than from reading each
                 // transaction. It is zero when no file is open.
                 recordCount = oGLTransactionRecord.NumRecords;
