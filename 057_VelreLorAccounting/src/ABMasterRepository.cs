@@ -32,7 +32,11 @@ namespace VelreLor.Accounting
 
         public void OpenSession(string dataFolder, int fileNum)
         {
+<<<<<<< HEAD
             _dataFolder = new Sage.Data.CRE.Transactional.DataFolder(dataFolder, Sage.Data.CRE.Transactional.CursorMode.None, "", "");
+=======
+            _dataFolder = new Sage.Data.CRE.Transactional.DataFolder(dataFolder, CursorMode.None, "", "");
+>>>>>>> i17
             _fileNum = fileNum;
         }
 
