@@ -168,7 +168,8 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL
             {
                 result.Add(new QuerySource
                 {
-                    Name = row["name"].ToString(),
+                    // MySql.Data 8 reads the routines from information_schema.ROUTINES (ROUTINE_NAME).
+                    Name = row["ROUTINE_NAME"].ToString(),
                     Type = type
                 });
             }

@@ -214,9 +214,6 @@ namespace MelsaLor.Framework.Models
         }
 
         [EntityMember]
-        /// <summary>Place of a parameter among its procedure's parameters.</summary>
-        public int Index { get; set; }
-
         public int Position
         {
             get { return position; }

@@ -87,7 +87,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL.CommandGenerators
             foreach (var filterParameter in inputFilterParameterList)
             {
                 var values = string.Empty;
-                var reportFilter = filterParameters.FirstOrDefault(x => x.FilterParameterIndex == filterParameter.Index);
+                var reportFilter = filterParameters.FirstOrDefault(x => x.QuerySourceFieldId == filterParameter.Id);
                 // The first parameter that may not be used stops the loop, and the parameters
                 // after it are not added.
                 used = CheckUsedAllowParameterValue(filterParameter, reportFilter);

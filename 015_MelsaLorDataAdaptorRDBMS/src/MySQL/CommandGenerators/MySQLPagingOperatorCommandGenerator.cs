@@ -25,7 +25,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL.CommandGenerators
             childCommand = childCommand.Replace("SET ROWCOUNT 0", "");
             // Doubled braces leave a literal {INDEX} placeholder in the output for a later step to
             // fill.
-            string pagingCommand = @"({0}) AS {{INDEX}} LIMIT {1} OFFSET {2}";
+            string pagingCommand = @"SELECT * FROM ({0}) AS {{INDEX}} LIMIT {1} OFFSET {2}";
             var pagingInfo = visitor.ContextData.Paging;
             // Rows to skip: page 3 with a size of 20 gives (3-1)*20 = 40.
             var ignoreSum = (pagingInfo.PageIndex - 1) * pagingInfo.PageSize;

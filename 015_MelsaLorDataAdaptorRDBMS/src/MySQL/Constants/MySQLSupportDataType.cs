@@ -40,9 +40,9 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL.Constants
         }
 
         /// <summary>The reporting type of a reader column, given by the .NET type of its schema row.</summary>
-        public string GetTelteraDataType(object netType) => GetTelteraDataType(DatabaseTypeOf(netType));
+        public string GetTelteraDataType(object netType) => base.GetTelteraDataType(DatabaseTypeOf(netType));
 
-        public bool GetAllowDistinct(object netType) => GetAllowDistinct(DatabaseTypeOf(netType));
+        public bool GetAllowDistinct(object netType) => base.GetAllowDistinct(DatabaseTypeOf(netType));
 
         /// <summary>
         /// A database type registered with the given .NET type; of the names in order, the last,

@@ -237,9 +237,6 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         // report: the mapped field id, kept apart from Value.
         public string SavedGuidValue { get; set; }
 
-        /// <summary>Index of the procedure parameter this filter gives a value to.</summary>
-        public int FilterParameterIndex { get; set; }
-
         /// <summary>
         /// The stored-procedure parameter this filter feeds: its source field's name, with "@".
         /// </summary>
