@@ -16,7 +16,6 @@ using System.Linq;
 using System.Transactions;
 using MelsaLor.Resource;
 using MelsaLor.Utility;
-using SharedState;
 
 namespace MelsaLor.DataAdaptor.RDBMS.SQL
 {
@@ -251,6 +250,38 @@ namespace MelsaLor.DataAdaptor.RDBMS.SQL
                     });
                 return result.ToList();
             }
+        }
+
+        /// <summary>
+        /// The columns a custom query (a SELECT written by the user) returns, read from the
+        /// result's schema without reading rows.
+        /// </summary>
+        public List<QuerySourceField> LoadCustomQuerySourceFields(string connectionString, string customQueryDefinition)
+        {
+            var result = new List<QuerySourceField>();
+            var supportDataType = new SQLSupportDataType();
+            using (var conn = new SqlConnection(connectionString))
+            {
+                conn.Open();
+                var cmd = new SqlCommand(customQueryDefinition, conn);
+                using (var reader = cmd.ExecuteReader(CommandBehavior.SchemaOnly))
+                {
+                    for (var i = 0; i < reader.FieldCount; i++)
+                    {
+                        var dataType = reader.GetDataTypeName(i).ToLowerInvariant();
+                        result.Add(new QuerySourceField
+                        {
+                            Name = reader.GetName(i),
+                            DataType = dataType,
+                            TelteraDataType = supportDataType.GetTelteraDataType(dataType),
+                            AllowDistinct = supportDataType.AllowDistinctAggregateFunction(dataType),
+                            ExtendedProperties = "",
+                            Position = i + 1
+                        });
+                    }
+                }
+            }
+            return result;
         }
 
         /// <summary>

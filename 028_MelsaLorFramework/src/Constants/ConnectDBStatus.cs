@@ -25,6 +25,13 @@ namespace MelsaLor.Framework.Constants
         CONNECTION_STATUS_INVALID_SERVER = ServerNotValid,
         CONNECTION_STATUS_INVALID_DB = DatabaseNotValid,
         CONNECTION_STATUS_INVALID_LOGIN = LoginFail,
-        CONNECTION_STATUS_MISSING_INITIAL_CATALOG = DBNameNotSpecifiedInConnectionString
+        CONNECTION_STATUS_MISSING_INITIAL_CATALOG = DBNameNotSpecifiedInConnectionString,
+        // The SQL Server and Oracle connection tests' names for the statuses above.
+        Connected = Success,
+        MissingDBName = DBNameNotSpecifiedInConnectionString,
+        LoginFailed = LoginFail,
+        InvalidDBName = DatabaseNotValid,
+        DBNotExist = DBNameNotExist,
+        FailedOther = Fail
     }
 }

@@ -4,9 +4,7 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.DataAdaptor.RDBMS.CommandGenerators;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
-using MelsaLor.Framework.Components.QueryExpressionTree.Base;
 using MelsaLor.Framework.Utility;
-using MelsaLor.DataAdaptor.RDBMS.QueryExpression;
 using MelsaLor.Framework.Models;
 
 namespace MelsaLor.DataAdaptor.RDBMS.SQL.CommandGenerators

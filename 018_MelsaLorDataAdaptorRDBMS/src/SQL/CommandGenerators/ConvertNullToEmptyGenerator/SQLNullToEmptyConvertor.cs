@@ -6,6 +6,11 @@ namespace MelsaLor.DataAdaptor.RDBMS.SQL.CommandGenerators.ConvertNullToEmptyGen
 {
     public class SQLNullToEmptyConvertor : NullToEmptyConvertor
     {
+        /// <summary>{0}: the value, {1}: the alias; a null value reads as an empty string.</summary>
+        private const string SELECT_CASE_EMPTY_STR = "CASE WHEN {0} IS NULL THEN '' ELSE {0} END AS {1}";
+        /// <summary>As SELECT_CASE_EMPTY_STR, with the alias in brackets so it may hold spaces or reserved words.</summary>
+        private const string SELECT_CASE_EMPTY_FORMAT_STR = "CASE WHEN {0} IS NULL THEN '' ELSE {0} END AS [{1}]";
+
         public SQLNullToEmptyConvertor() { }
 
         /// <summary>

@@ -1,6 +1,4 @@
 using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators;
-using MelsaLor.DataAdaptor.RDBMS.EnumUtils;
-using MelsaLor.DataAdaptor.RDBMS.RSQLTokenParser;
 using MelsaLor.DataAdaptor.RDBMS.CommandGenerators;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.QueryExpressionTree;
