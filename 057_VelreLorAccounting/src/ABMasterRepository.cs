@@ -32,11 +32,7 @@ namespace VelreLor.Accounting
 
         public void OpenSession(string dataFolder, int fileNum)
         {
-<<<<<<< HEAD
             _dataFolder = new Sage.Data.CRE.Transactional.DataFolder(dataFolder, Sage.Data.CRE.Transactional.CursorMode.None, "", "");
-=======
-            _dataFolder = new Sage.Data.CRE.Transactional.DataFolder(dataFolder, CursorMode.None, "", "");
->>>>>>> i17
             _fileNum = fileNum;
         }
 
