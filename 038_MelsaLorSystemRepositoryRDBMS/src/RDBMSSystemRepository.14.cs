@@ -38,7 +38,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 : null, null, null, null, null);
 
             var query = Queries.GetReportHistory(reportHistoryPagedRequest);
-            var categories = Query<dynamic>(query, parameters);
+            var categories = Query<dynamic>(query, WithPage(parameters, reportHistoryPagedRequest));
 
             // An empty page returns right away with Total 0, and no count query is run.
             if (!categories.Any())

@@ -54,7 +54,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             // Rows are read as dynamic, so a column missing from the SQL shows up only at runtime
             // when its property is read.
-            var dynamicResult = Query<dynamic>(sql, parameters).ToList();
+            var dynamicResult = Query<dynamic>(sql, WithPage(parameters, reportPagedRequest)).ToList();
 
             foreach (var reportQuerySource in dynamicResult)
             {

@@ -36,7 +36,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             var query = Queries.GetSubscription(subscriptionPagedRequest);
 
-            var rows = Query<dynamic>(query, parameters);
+            var rows = Query<dynamic>(query, WithPage(parameters, subscriptionPagedRequest));
             if (!rows.Any())
             {
                 // An empty page comes back with Total 0 and IsLastPage left at its default, and no

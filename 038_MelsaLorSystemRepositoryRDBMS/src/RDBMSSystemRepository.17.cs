@@ -47,7 +47,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             // Runs as a stored procedure when UsingStoreProc says so; the same params_ are reused
             // below for the total query, so both must accept the same parameter set.
-            var queryObjectResult = Query<dynamic>(query, params_, commandType: UsingStoreProc);
+            var queryObjectResult = Query<dynamic>(query, WithPage(params_, systemSchedulingPagedRequest), commandType: UsingStoreProc);
 
             // With no rows, the page keeps Total and IsLastPage at their defaults and the tenant
             // name that was already resolved.

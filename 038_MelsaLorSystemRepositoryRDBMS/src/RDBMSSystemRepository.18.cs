@@ -41,7 +41,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // above.
             var query = Queries.GetReportDefinition(reportPagedRequest);
 
-            var reportDefinitions = Query<object>(query, searchParams);
+            var reportDefinitions = Query<object>(query, WithPage(searchParams, reportPagedRequest));
             
             // Returning early keeps the no-match case to one path and skips the mapping loop.
             if (!reportDefinitions.Any())

@@ -10,6 +10,20 @@ namespace MelsaLor.SystemRepository.RDBMS
 {
     public abstract partial class RDBMSSystemRepository : ISystemRepository
     {
+        protected const string ParamTenantId = "TenantId";
+        protected const string ParamQuerySourceType = "QuerySourceType";
+
+        /// <summary>
+        /// The caller's parameters with the @PageSize and @Offset of the request's page, which
+        /// the paged queries of QueryCommandBase bind.
+        /// </summary>
+        protected static DynamicParameters WithPage(object param, PagingInfo request)
+        {
+            var parameters = new DynamicParameters(param);
+            parameters.Add("PageSize", request.PageSize);
+            parameters.Add("Offset", Math.Max(request.PageIndex - 1, 0) * request.PageSize);
+            return parameters;
+        }
 
         /// <summary>
         /// Lists one page of query sources reachable through the tenant's visible connections. The
@@ -30,7 +44,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             parameters.Add(ParamTenantId, tenantId != null ? tenantId.ToString() : null);
 
             var sql = Queries.GetQuerySourceOfVisibleConnection(pageRequest);
-            var records = this.Query<dynamic>(sql, parameters).ToList();
+            var records = this.Query<dynamic>(sql, WithPage(parameters, pageRequest)).ToList();
             var dataSourceQuerySourceIds = new List<Guid>();
             foreach (var record in records)
             {

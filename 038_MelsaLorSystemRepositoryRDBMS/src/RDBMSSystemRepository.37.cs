@@ -67,7 +67,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             criteriaParams.Add("TenantId", tenantId == null ? (string)null : tenantId.ToString());
 
             var sqlLoadUserDetails = Queries.GetUserDetails(pagedRequest);
-            var userIds = this.Query<dynamic>(sqlLoadUserDetails, criteriaParams).ToList();
+            var userIds = this.Query<dynamic>(sqlLoadUserDetails, WithPage(criteriaParams, pagedRequest)).ToList();
             // The count and role queries run only when the page has rows. An empty page returns
             // Total 0 and IsLastPage true.
             if (userIds.Any())

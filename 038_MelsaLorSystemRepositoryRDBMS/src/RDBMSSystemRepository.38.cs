@@ -260,7 +260,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             };
 
             var sqlCommand = Queries.GetImportHistory(pagedRequest);
-            returnedImportAudits = Query<Framework.Models.Import>(sqlCommand, new { tenantId }).ToList();
+            returnedImportAudits = Query<Framework.Models.Import>(sqlCommand, WithPage(new { tenantId }, pagedRequest)).ToList();
             result.Result = returnedImportAudits;
 
             // The total is queried only when the page has rows. An empty page keeps Total 0 and

@@ -44,7 +44,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             
             var query = Queries.GetUsers(request);
 
-            var items = Query<dynamic>(query, parameters, isTextCommand: true);
+            var items = Query<dynamic>(query, WithPage(parameters, request), isTextCommand: true);
             // An empty page returns Total 0 without running the count query.
             if (!items.Any())
             {

@@ -37,7 +37,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             param.Add(DBConstant.PARAM_NAME_OBJECT_ID, pageRequest.ObjectId?.ToString(), DbType.String, ParameterDirection.Input, null, 255);
             param.Add(DBConstant.PARAM_NAME_TENANT_ID, pageRequest.TenantId?.ToString(), DbType.String, ParameterDirection.Input, null, 255);
             var sql = Queries.GetRelationships(pageRequest);
-            var data = this.Query<dynamic>(sql, param).ToList();
+            var data = this.Query<dynamic>(sql, WithPage(param, pageRequest)).ToList();
             foreach (var item in data)
             {
                 Relationship rel = new Relationship();

@@ -6,6 +6,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Paging
     using System.Reflection;
     using System.Text;
     using System.Linq;
+    using MelsaLor.Framework.Models;
     using MelsaLor.Framework.Models.Setting;
 
     public class ReportHistoryOrderingBuilder

@@ -51,6 +51,14 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
             get { return "gen_random_uuid()"; }
         }
 
+        /// <summary>
+        /// Ids bound as text are cast to uuid before they meet a uuid column.
+        /// </summary>
+        protected override string GuidParam(string name)
+        {
+            return string.Format("CAST({0} AS uuid)", FormatParam(name));
+        }
+
         protected override string BooleanLiteral(bool value)
         {
             return value ? "TRUE" : "FALSE";
