@@ -11,7 +11,7 @@ namespace VelreLor.AccountingServices.Common
         /// <summary>
         /// Backing field for Metadata, which is created lazily.
         /// </summary>
-        private IList<MetaData> _metadata;
+        private IList<Sage.SQL.Common.MetaData> _metadata;
 
         /// <summary>
         /// File contents
@@ -36,11 +36,11 @@ namespace VelreLor.AccountingServices.Common
         /// <summary>
         /// Additional metadata, created on first use
         /// </summary>
-        public IList<MetaData> Metadata
+        public IList<Sage.SQL.Common.MetaData> Metadata
         {
             // Reading never returns null, so callers can add to it directly; assigning null resets
             // it to a new empty list on the next read.
-            get { return _metadata ?? (_metadata = new List<MetaData>()); }
+            get { return _metadata ?? (_metadata = new List<Sage.SQL.Common.MetaData>()); }
             set { _metadata = value; }
         }
 

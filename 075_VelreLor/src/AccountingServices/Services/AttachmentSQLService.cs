@@ -62,7 +62,7 @@ namespace VelreLor.AccountingServices.Services
             return _repository.Search(dto);
         }
 
-        public Attachment UpdateMetadata(Guid attachmentId, ICollection<MetaData> metadata)
+        public Attachment UpdateMetadata(Guid attachmentId, ICollection<Sage.SQL.Common.MetaData> metadata)
         {
             if (metadata == null) throw new ArgumentNullException(nameof(metadata));
             return _repository.UpdateMetadata(attachmentId, metadata);
@@ -91,16 +91,16 @@ namespace VelreLor.AccountingServices.Services
             // with the same name sits next to the system one rather than being replaced.
             foreach (var kvp in dto.Metadata)
                 attachment.MetaData.Add(kvp);
-            attachment.MetaData.Add(new MetaData { Name = "sys-mediatype", Text = dto.MediaType });
+            attachment.MetaData.Add(new Sage.SQL.Common.MetaData { Name = "sys-mediatype", Text = dto.MediaType });
             // For "report.pdf" this gives "report" and the extension entry below gives ".pdf"; the
             // "filename" entry starts as the same base name.
-            attachment.MetaData.Add(new MetaData { Name = "sys-originalfilename", Text = Path.GetFileNameWithoutExtension(dto.FileName) });
-            attachment.MetaData.Add(new MetaData { Name = "sys-fileextension", Text = Path.GetExtension(dto.FileName) });
-            attachment.MetaData.Add(new MetaData { Name = "sys-thumbnail", Binary = dto.Thumbnail });
-            attachment.MetaData.Add(new MetaData { Name = "filename", Text = Path.GetFileNameWithoutExtension(dto.FileName) });
-            attachment.MetaData.Add(new MetaData { Name = "description" });
+            attachment.MetaData.Add(new Sage.SQL.Common.MetaData { Name = "sys-originalfilename", Text = Path.GetFileNameWithoutExtension(dto.FileName) });
+            attachment.MetaData.Add(new Sage.SQL.Common.MetaData { Name = "sys-fileextension", Text = Path.GetExtension(dto.FileName) });
+            attachment.MetaData.Add(new Sage.SQL.Common.MetaData { Name = "sys-thumbnail", Binary = dto.Thumbnail });
+            attachment.MetaData.Add(new Sage.SQL.Common.MetaData { Name = "filename", Text = Path.GetFileNameWithoutExtension(dto.FileName) });
+            attachment.MetaData.Add(new Sage.SQL.Common.MetaData { Name = "description" });
             // Null contents store a null size instead of throwing.
-            attachment.MetaData.Add(new MetaData { Name = "sys-filesize", Integer = dto.Contents?.Length });
+            attachment.MetaData.Add(new Sage.SQL.Common.MetaData { Name = "sys-filesize", Integer = dto.Contents?.Length });
 
             return _repository.UploadAttachment(attachment);
         }

@@ -111,7 +111,7 @@ namespace VelreLor.AccountingServices.Services
                 {
                     // The background operation is cancelled only while it is queued or running;
                     // finished items are just deleted.
-                    if (status == InboxItemStatus.Queued || status == InboxItemStatus.InProcess)
+                    if (status == InboxItemStatus.Queued || status == InboxItemStatus.InProgress)
                     {
                         CancelInboxItem(inboxItem.OperationId);
                     }
@@ -157,7 +157,7 @@ namespace VelreLor.AccountingServices.Services
         public void CancelInboxItem(string operationId)
         {
             // A new worker engine client is created for each cancel call.
-            IBackgroundOperation workerEngineClient = new WorkerEngineClient(_server);
+            IBackgroundOperation workerEngineClient = new VelreLor.WorkerEngineClient.WorkerEngineClient(_server);
             workerEngineClient.CancelOperation(operationId);
         }
     }

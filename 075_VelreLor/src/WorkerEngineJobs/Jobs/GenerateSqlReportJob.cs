@@ -5,7 +5,6 @@ using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingSQLRepositories.DTO;
 using VelreLor.AccountingSQLRepositories.Repositories.Common;
 using VelreLor.AccountingServiceConfiguration;
-using VelreLor.AccountingServices.Interfaces.Common;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingSQLRepositories;
 using VelreLor.WorkerEngineJobs.Logging;
@@ -41,7 +40,7 @@ namespace VelreLor.WorkerEngineJobs.Jobs
             {
                 // The item is marked Processing before any work, so a failure further on always
                 // moves it out of that state.
-                inboxReportStatusService.SetInboxItemStatus(request.ReportInboxItemId, InboxItemStatus.Processing);
+                inboxReportStatusService.SetInboxItemStatus(request.ReportInboxItemId, InboxItemStatus.InProgress);
                 ReplicatedDatabase replicatedDatabase = GetReplicatedDatabaseInfo(request);
                 // .Value throws when ReportAttachmentId is null. The catch below turns that into a
                 // Failed item.
