@@ -3,7 +3,6 @@ using Sage.BISQL;
 using Sage.BISQL.SecuredAccounts;
 using VelreLor.AccountingCore.Interfaces.DataConnection;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories.Common;
-using VelreLor.AccountingServices.Interfaces.Contracts.TaskScheduler;
 using VelreLor.DatabaseConnections.SQL;
 using VelreLor.Mobile.CompanyInfoService;
 using Sage.PersistentStorage.Interfaces;
@@ -45,7 +44,7 @@ namespace VelreLor.WorkerEngineJobs.Common
                     _DATABASEINSTANCE = !string.IsNullOrEmpty(appConfigValue) ? appConfigValue : Server_Extensions.GetIxvafenCREInstanceName();
                     if (string.IsNullOrEmpty(_DATABASEINSTANCE))
                     {
-                        throw new InvalidOperationException(Resources.Strings.DatabaseInstanceNull);
+                        throw new InvalidOperationException(Strings.DatabaseInstanceNull);
                     }
                 }
 
@@ -65,7 +64,7 @@ namespace VelreLor.WorkerEngineJobs.Common
                     _GLOBALCONFIGDATABASE = !string.IsNullOrEmpty(appConfigValue) ? appConfigValue : "PelraRoGlobalConfiguration"; // default value
                     if (string.IsNullOrEmpty(_GLOBALCONFIGDATABASE))
                     {
-                        throw new InvalidOperationException(Resources.Strings.GlobalConfigurationDatabaseNull);
+                        throw new InvalidOperationException(Strings.GlobalConfigurationDatabaseNull);
                     }
                 }
 
