@@ -16,7 +16,6 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Utility.Comparer;
 using MelsaLor.Framework;
 using MelsaLor.RDBMS.Models;
-using MelsaLor.Core.Interface;
 using MelsaLor.Logging;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.HierachyComparer;

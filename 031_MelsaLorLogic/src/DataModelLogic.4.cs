@@ -6,36 +6,22 @@ using System.Collections.Generic;
 
 using MelsaLor.Framework;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Filter;
-using MelsaLor.Framework.Models.QueryEngine;
-using MelsaLor.Framework.Models.AdhocReport;
-using MelsaLor.Framework.Models.Json;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.Permissions.UserSetup;
-using MelsaLor.Framework.Models.PersonalSettings;
-using MelsaLor.Framework.Models.Search;
 using MelsaLor.Framework.Models.Common;
-using MelsaLor.Framework.Models.Licensing;
-using MelsaLor.Framework.Models.ControlPanel;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Utility;
-using MelsaLor.Logic.Mapper.DataModel;
-using MelsaLor.Logic.Validator.DataModel;
-using MelsaLor.Logic.Configuration;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Contracts;
 
 using Newtonsoft.Json;
 using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities;
-using MelsaLor.Core.Cache;
 using MelsaLor.Logging;
 using MelsaLor.Core;
-using MelsaLor.Logic.Mapper;
 using System.Collections.Concurrent;
 using MelsaLor.Resource;
 using MelsaLor.Core.CalculatedFields;
-using MelsaLor.Framework.Models.Statistic;
 using App.Reporting;
 
 namespace MelsaLor.Logic

@@ -1,28 +1,18 @@
 using MelsaLor.Core;
-using MelsaLor.Framework.EventArgs;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportDesigner.ExpressionModel;
-using MelsaLor.Framework.Models.Tenant;
-using MelsaLor.Framework.Models.UserSettings;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Logic.Helpers;
-using MelsaLor.Logic.Resources;
-using MelsaLor.Logic.Static.TableRelationshipDeterminer.data_extraction;
 using MelsaLor.Logic.Tenant;
 using MelsaLor.Resource;
-using MelsaLor.ResourceAuthorization;
-using MelsaLor.SystemRepository.MetaData;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using MelsaLor.Framework.Components.ExpressionEvaluations.ExpressionEvaluators.Attributes;
 
 namespace MelsaLor.Logic
 {

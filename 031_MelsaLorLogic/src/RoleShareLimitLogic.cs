@@ -1,6 +1,5 @@
 using App.Reporting;
 using MelsaLor.Core.Factories;
-using MelsaLor.Framework.Interfaces;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Utility.Linq;

@@ -5,7 +5,6 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Setting;
-using MelsaLor.Framework.Utilities.DataTablePrinting;
 
 namespace MelsaLor.Logic.Contracts
 {

@@ -11,7 +11,6 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.HierachyComparer;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.SearchCriterias;
-using MelsaLor.Framework.Models.Settings;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Contracts;

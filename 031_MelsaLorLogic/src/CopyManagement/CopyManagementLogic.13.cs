@@ -8,16 +8,10 @@ namespace MelsaLor.Logic.CopyManagement
     using MelsaLor.Framework.Constants;
     using MelsaLor.Framework.Exceptions;
     using MelsaLor.Framework.Models;
-    using MelsaLor.Framework.Models.Compare;
-    using MelsaLor.Framework.Models.Compare.CompareRequest;
     using MelsaLor.Framework.Models.Dashboard;
     using MelsaLor.Framework.Models.DBStructure;
-    using MelsaLor.Framework.Models.Utility;
     using MelsaLor.Logic.Contracts;
-    using MelsaLor.Logic.Dashboards;
     using MelsaLor.Logic.Tenant;
-    using MelsaLor.Logic.ReportServices.DataSourceManagement;
-    using MelsaLor.Logic.Comparers;
     using MelsaLor.Framework.Enums;
     using Framework.Models.CopyManagement;
     using Framework.Models.Common;

@@ -1,6 +1,5 @@
 using MelsaLor.Core;
 using MelsaLor.Framework;
-using MelsaLor.Framework.Database;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.CopyManagement;
 using MelsaLor.Framework.Models.Common;

@@ -1,35 +1,25 @@
-using MelsaLor.DataSourceAdapter;
-using MelsaLor.DataSourceAdapter.SqlDataSourceAdapter;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.LicenseValidate;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.CopyManagement;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Logic;
-using MelsaLor.Logic.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using Newtonsoft.Json;
-using MelsaLor.Framework.Exceptions.Consts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.SearchCriterias;
 using MelsaLor.Framework.Models.Setting;
-using MelsaLor.Framework.Models.Parameters;
-using MelsaLor.RDBMS.Base;
-using MelsaLor.Framework.Helpers;
 
-using MelsaLor.Logic.Utils.Helpers;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.CacheProvider;
-using MelsaLor.Framework.Dtos.Dashboard;
 
 
 namespace MelsaLor.Logic.CopyManagement

@@ -2,18 +2,11 @@ namespace MelsaLor.Logic.CopyManagement
 {
     using Core.Utility;
     using Framework.Constants;
-    using Framework.Models.Cache;
-    using Framework.Models.ChartDesigner;
     using Framework.Models.Common;
     using Framework.Models.CopyManagement;
-    using Framework.Models.DashboardDesigner;
-    using Framework.Models.DataDefinition.DataSource;
-    using Framework.Models.DataDefinition.JoinDesigner;
     using Framework.Models.DBStructure;
     using Framework.Models.HierachyComparer;
-    using Framework.Models.License;
     using Framework.Models.ReportDesigner;
-    using Framework.Resource;
     using Logging;
     using Microsoft.CSharp.RuntimeBinder;
     using Newtonsoft.Json;
@@ -25,12 +18,6 @@ namespace MelsaLor.Logic.CopyManagement
     using SystemRepository;
     using Contracts;
     using Authorization;
-    using Models;
-    using Framework.Models.HierachyComparer.Dashboard;
-    using Framework.Models.EmailAdhoc;
-    using Framework.Models.UserSession;
-    using Core.Constants;
-    using Authorization.FilteringHandler.ReportFilter;
     using Authorization.FilteringHandler.ConnectionFilter;
     using Connection = Framework.Models.Connection;
 

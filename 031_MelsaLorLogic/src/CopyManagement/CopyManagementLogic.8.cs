@@ -1,7 +1,5 @@
-using MelsaLor.Framework.Engines;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.CopyManagement;
-using MelsaLor.Framework.Models.DataSource;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Resource;
 using Newtonsoft.Json;

@@ -1,9 +1,7 @@
 using MelsaLor.Core.Factories;
 using MelsaLor.Framework;
-using MelsaLor.Framework.Components.Caches;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Logging;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.CopyManagement;
@@ -15,7 +13,6 @@ using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Logic.CopyManagement.TokenMapping;
 using MelsaLor.Logic.Tenant;
-using MelsaLor.Logic.Tenant.RetrieveStrategy;
 using MelsaLor.Resource;
 using System;
 using System.Collections.Generic;

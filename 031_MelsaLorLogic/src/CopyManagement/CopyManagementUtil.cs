@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelsaLor.Framework.Models.SecurityResources;
 using MelsaLor.Framework.Models.ReportDesigner;
 using System.Text.RegularExpressions;
 using MelsaLor.Framework.Constants;

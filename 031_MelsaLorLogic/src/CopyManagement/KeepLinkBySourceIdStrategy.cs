@@ -1,7 +1,5 @@
 using MelsaLor.Core.Utility;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.CopyManagement.Model;
-using MelsaLor.Framework.Extension;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
 using MelsaLor.SystemRepository;

@@ -1,9 +1,6 @@
 using MelsaLor.Core.Utility;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.CopyManagement.Model;
-using MelsaLor.Framework.Extension;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportDesigner.ReportPart;
 using MelsaLor.Framework.Utility;
 using System;
 

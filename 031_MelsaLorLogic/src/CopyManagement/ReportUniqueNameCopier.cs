@@ -5,9 +5,7 @@ using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.CopyManagement;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Parameters;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Logic.TenantData;
 using MelsaLor.SystemRepository;
 using MelsaLor.Utility;
 using Newtonsoft.Json;
@@ -17,7 +15,6 @@ using System.Linq;
 using System.Security.Principal;
 using System.Threading;
 using MelsaLor.Core.Utility;
-using MelsaLor.Core.Processors;
 
 namespace MelsaLor.Logic.CopyManagement
 {

@@ -1,5 +1,4 @@
 using MelsaLor.Framework;
-using MelsaLor.Framework.Constants.Reports;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Logic.Contracts;
 using Nancy.TinyIoc;

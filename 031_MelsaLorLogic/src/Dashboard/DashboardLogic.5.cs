@@ -5,7 +5,6 @@ using System.Linq;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;
-using MelsaLor.Framework.SystemConfiguration;
 using System;
 using MelsaLor.Logic.Authorization;
 using Dashboards = MelsaLor.Framework.Models.Permissions.Dashboards;

@@ -4,7 +4,6 @@ using System.Linq;
 using App.Reporting;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Extensions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Contexts;

@@ -7,9 +7,6 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Logging;
-using MelsaLor.Framework.Models.QueryInfo;
-using MelsaLor.Framework.Models.SecurityInfo;
-using MelsaLor.Framework.Models.Notification;
 using MelsaLor.Utility;
 
 namespace MelsaLor.Logic.Dashboard

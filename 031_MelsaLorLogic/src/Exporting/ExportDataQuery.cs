@@ -15,7 +15,6 @@ using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logging;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Logic.Utilities;
 using MelsaLor.Resource;
 using MelsaLor.SystemRepository;
 using Teltera.Synergy.SystemRepository;

@@ -13,9 +13,6 @@ using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Constants.OperatorFilter;
-using MelsaLor.Framework.Models.Printing;
-using MelsaLor.Framework.Models.Emailing;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Permissions;
@@ -25,13 +22,10 @@ using MelsaLor.Framework.Utility;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Core;
 using MelsaLor.Exporting;
-using MelsaLor.Framework.Models.Domains;
-using MelsaLor.Core.Extended;
 using MelsaLor.Resource;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Authorization.Validators;
 using MelsaLor.Logic.License;
-using MelsaLor.Framework.Common;
 
 namespace MelsaLor.Logic.Exporting
 {

@@ -7,24 +7,13 @@ using MelsaLor.Framework.Contracts;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.QuerySource;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Constant;
 using MelsaLor.Framework.Utility;
-using MelsaLor.Framework.MultiTenancy;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.Framework.Components.Query;
 using MelsaLor.Framework.Components;
-using MelsaLor.Framework.Models.Interfaces;
-using MelsaLor.Framework.Report;
-using MelsaLor.Framework.Factories;
-using MelsaLor.Framework.Models.Elements;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
-using MelsaLor.Framework.Logging;
-using MelsaLor.Logic.RdmsServices;
-using MelsaLor.Framework.Models.QuerySource.XmlaCube;
 
 namespace MelsaLor.Logic.Fusion
 {

@@ -5,11 +5,9 @@ using System.Linq;
 using Newtonsoft.Json;
 using MelsaLor.Framework.Converters;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.FilterSort;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Models.CategoryModule;
 using System.Data;
 
 namespace MelsaLor.Logic.Fusion

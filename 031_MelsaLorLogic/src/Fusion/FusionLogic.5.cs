@@ -5,16 +5,9 @@ using System.Reflection;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Logic.RuleEngine;
 using MelsaLor.Framework.Enums;
-using MelsaLor.Framework.Models.Core;
-using MelsaLor.Framework.Serializer;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Enums.ReportDesigner;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Core.AppSettings;
-using MelsaLor.Core.AppSettings.Classes;
-using MelsaLor.Logic.Common;
 
 namespace MelsaLor.Logic.Fusion
 {

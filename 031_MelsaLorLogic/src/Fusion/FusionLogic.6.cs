@@ -5,25 +5,12 @@ using MelsaLor.Framework.Components;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Admin;
-using MelsaLor.Framework.Models.DataSource;
-using MelsaLor.Framework.Models.ExportImport;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.SchedulerState;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Framework.Models.ReportFieldMapping;
-using MelsaLor.Framework.Models.Security;
 using MelsaLor.Licensing.Validator;
 using MelsaLor.Framework.Serializers;
-using MelsaLor.Framework.Constants.Fusion;
-using MelsaLor.Framework.Models.Fusion;
 
-using MelsaLor.DataSourceAdapter.SqlDialect;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Logic.Fusion.StarSchema;
-using MelsaLor.Logic.Fusion.StarSchema.Models;
-using MelsaLor.Framework.Models.ReportDesigner.Field;
-using MelsaLor.Resource.StringResource;
 
 namespace MelsaLor.Logic.Fusion
 {

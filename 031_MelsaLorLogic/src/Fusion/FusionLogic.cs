@@ -1,26 +1,18 @@
 using MelsaLor.Core.Factories;
 using MelsaLor.Core.QueryEngine;
-using MelsaLor.DataSourceAdapter;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Helpers;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.RDBMS.QueryEngine;
 using MelsaLor.SystemRepository;
-using MelsaLor.Utility.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.XPath;
-using MelsaLor.Framework.DataSourceAdapter;
 using MelsaLor.Framework.Models.Contexts;
-using MelsaLor.Framework.Models.CubeDataSource;
-using MelsaLor.Framework.Models.PowerBI;
-using MelsaLor.Core.CubeQueryEngine;
 using MelsaLor.Core.Utility;
 using IF = MelsaLor.Framework;
 

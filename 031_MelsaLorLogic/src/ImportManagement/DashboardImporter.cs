@@ -1,4 +1,3 @@
-using MelsaLor.Exceptions.BaseException;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Contexts;
@@ -7,11 +6,9 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ImportManagement;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.Security;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Logic.CopyManagement;
-using MelsaLor.Logic.DashboardManagement;
 using MelsaLor.SystemRepository;
 using MelsaLor.Utility;
 using System;

@@ -2,25 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using MelsaLor.Core.Components;
-using MelsaLor.Core.Components.Contracts;
-using MelsaLor.Core.Contracts.BusinessComponent;
-using MelsaLor.Core.Contracts.Repository;
-using MelsaLor.Core.Extensions;
 using MelsaLor.Core.Utility;
-using MelsaLor.DataSourceAdapter;
 using MelsaLor.Exporting;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Extensions;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Items;
-using MelsaLor.Framework.Models.Reporting;
 using MelsaLor.Logging;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Resource;
 using MelsaLor.Utility;
 using Newtonsoft.Json;
-using MelsaLor.Framework.Models.Embedded;
 
 namespace MelsaLor.Logic.ImportManagement
 {

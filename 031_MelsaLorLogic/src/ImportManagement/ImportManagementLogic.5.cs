@@ -1,14 +1,8 @@
-using MelsaLor.Framework.Attribute;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Authentication;
-using MelsaLor.Framework.Models.Embed;
 using MelsaLor.Framework.Models.ImportManagement;
 using MelsaLor.Framework.Models.ImportManagement.OverrideValidation;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Utils;
-using MelsaLor.Logger.Extentions;
-using MelsaLor.Logic.SecurityManagement;
 using MelsaLor.Resource;
 using System;
 using System.Collections.Generic;
@@ -17,11 +11,6 @@ using System.Transactions;
 using System.Web.Script.Serialization;
 using Diagnostics = System.Diagnostics;
 using Newtonsoft.Json;
-using MelsaLor.Framework.SearchCriteria;
-using MelsaLor.Framework.EventArgsModel;
-using MelsaLor.Framework.Models.ReportDesigner.Responses;
-using MelsaLor.Logic.SecurityManagement.Contracts;
-using MelsaLor.Logic.StoreProcedure;
 
 namespace MelsaLor.Logic.ImportManagement
 {

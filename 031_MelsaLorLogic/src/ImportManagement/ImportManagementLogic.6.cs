@@ -1,19 +1,15 @@
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Enums.Logging;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ImportManagement;
 using MelsaLor.Framework.Models.ImportManagement.OverrideValidation;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
-using MelsaLor.Logger;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Models;
-using MelsaLor.Logic.ImportManagement.OverrideValidation;
 using System;
 using Teltera.Synergy.StorageProvider;
-using MelsaLor.Core.Models.EncryptionHub;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Logic.CopyManagement;
 using MelsaLor.Framework.Models.Comparer;
@@ -22,14 +18,8 @@ using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
 using Nancy.Json;
-using MelsaLor.Framework.Constants.Core;
 using MelsaLor.Core;
-using MelsaLor.Framework.Import;
-using MelsaLor.Framework.Validation;
-using MelsaLor.Logic.Mapper;
 using MelsaLor.SystemRepository;
-using MelsaLor.SystemRepository.Import;
-using MelsaLor.Logger.Extension;
 
 namespace MelsaLor.Logic.ImportManagement
 {

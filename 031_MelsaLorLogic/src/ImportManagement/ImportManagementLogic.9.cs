@@ -5,16 +5,13 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ImportManagement;
 using MelsaLor.Framework.Models.ImportManagement.OverrideValidation;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Security;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Logic.ReportDesigner;
 using MelsaLor.SystemRepository;
 using MelsaLor.CacheProvider;
-using MelsaLor.Framework.Models.Reports;
 using MelsaLor.Utility;
 using Teltera.Synergy.StorageProvider;
-using MelsaLor.SystemRepository.Contracts;
 
 namespace MelsaLor.Logic.ImportManagement
 {

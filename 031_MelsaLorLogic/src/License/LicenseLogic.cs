@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Models.Permissions.Dashboards;
 using MelsaLor.Framework.Models.Permissions.Reports;
-using MelsaLor.Framework.Models.Security;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Licensing.Validator;
 using MelsaLor.Framework.Constants;
@@ -21,7 +20,6 @@ using System.Net;
 using MelsaLor.Framework;
 using System.Management;
 using MelsaLor.Framework.CustomAttributes;
-using MelsaLor.Framework.Models.License;
 using MelsaLor.Resource;
 using App.Reporting;
 

@@ -1,17 +1,13 @@
 using MelsaLor.Logic.Authorization.Filters;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Logic.Events;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Interfaces;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Setting;
-using MelsaLor.Framework.Providers;
-using MelsaLor.Framework.StorageProvider;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Utility;
 using System;

@@ -2,7 +2,6 @@ namespace MelsaLor.Logic.ReportDesigner
 {
     using Framework.Constants;
     using Framework.Models.DBStructure;
-    using Framework.Models.Reports;
     using Framework.Models.ReportDesigner;
     using Framework.Utility;
     using SystemRepository;
@@ -17,7 +16,6 @@ namespace MelsaLor.Logic.ReportDesigner
     using MelsaLor.Framework.Models;
     using MelsaLor.Framework.Models.ReportDesigner;
     using MelsaLor.Framework.Models.Contexts;
-    using MelsaLor.Framework.Models.Reports;
     using MelsaLor.Framework.Models.Common;
     using MelsaLor.Framework.Constants;
     using MelsaLor.Framework.Models.DBStructure;

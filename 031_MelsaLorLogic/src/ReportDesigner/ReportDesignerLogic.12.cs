@@ -6,10 +6,8 @@ using MelsaLor.Core.Utility;
 using MelsaLor.Framework.Components.Report;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Extensibility;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Master;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.Permissions.Reports;
 using MelsaLor.Framework.Models.ReportDesigner;
@@ -21,7 +19,6 @@ using MelsaLor.Logic.Authorization.Filters;
 using MelsaLor.Logic.Authorization.Validators;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Resource;
-using MelsaLor.SystemRepository.Services;
 
 namespace MelsaLor.Logic.ReportDesigner
 {

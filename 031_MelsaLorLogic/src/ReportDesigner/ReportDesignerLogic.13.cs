@@ -9,11 +9,9 @@ using System.Linq.Expressions;
 using MelsaLor.Framework.Exceptions;
 using System.Linq;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Security.Authorization;
 using MelsaLor.Logic.Authorization.Validators;
 using MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess;
 using MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess.Handler;
-using MelsaLor.Logic.Authorization.AuthorizeHandler.Report;
 using MelsaLor.Resource;
 using MelsaLor.Framework.Models;
 

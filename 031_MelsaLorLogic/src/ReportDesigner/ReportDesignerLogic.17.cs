@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Transactions;
-using MelsaLor.Logic.ApplicationManager;
-using MelsaLor.Logic.Calendar;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Calendar;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.DBStructure.AggregateFunction;
-using MelsaLor.Framework.Models.DBStructure.Function;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Models.Main;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.SystemManager;
 using MelsaLor.Resource;
 
 namespace MelsaLor.Logic.ReportDesigner

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Contexts;
-using MelsaLor.Framework.Models.License;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models;

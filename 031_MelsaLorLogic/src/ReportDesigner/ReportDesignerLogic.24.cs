@@ -11,16 +11,12 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.SearchCriterias;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Resource;
-using MelsaLor.SystemRepository.Extension;
 using MelsaLor.Logging;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.RDBMS.Adapter;
-using MelsaLor.Framework.Models.Permission;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.QueryExpressions;
 using MelsaLor.Framework.Models.HierachyComparer;
 
 namespace MelsaLor.Logic.ReportDesigner

@@ -1,35 +1,19 @@
 using MelsaLor.Core;
-using MelsaLor.Framework.Models.Template;
-using MelsaLor.Framework.Services.Template;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Log;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Helpers;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
-using MelsaLor.Framework.Models.Category;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Parameter;
 using MelsaLor.Framework.Models.Setting;
-using MelsaLor.Framework.Models.User;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Logic.LayoutConfigurations.Profiles.Types;
 using Constant = MelsaLor.Framework.Constants.Constants;
-using MelsaLor.Framework.Services.Category;
-using MelsaLor.Framework.Services.Parameter;
-using MelsaLor.Framework.Utils;
-using MelsaLor.Framework.Webs.PinReport;
 using MelsaLor.Resource;
 using Rhino.Licensing;
 using MelsaLor.Licensing.Validator;
-using MelsaLor.Logic.LAF;
-using MelsaLor.Logic.Services.Models;
-using MelsaLor.Logic.Services.Parameter;
-using MelsaLor.Logic.Validators;
 
 namespace MelsaLor.Logic.ReportDesigner
 {

@@ -2,13 +2,9 @@ using System;
 using System.Linq;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.Email;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Visualization;
-using MelsaLor.Framework.Models.Identity;
 using MelsaLor.Framework.Models;
 using System.Xml.XPath;
-using MelsaLor.Framework.Models.Authorize;
 
 namespace MelsaLor.Logic.ReportDesigner
 {

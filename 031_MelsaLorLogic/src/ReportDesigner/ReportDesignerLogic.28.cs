@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelsaLor.Core.Serializer.Interfaces;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.QueryExpressionTree;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logic.Contracts;
@@ -13,24 +11,13 @@ using Newtonsoft.Json.Linq;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models;
-using MelsaLor.AdHoc;
 using System.Linq.Expressions;
-using MelsaLor.Core.Localization;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Models.Exceptions;
-using MelsaLor.Framework.Models.Localization;
-using MelsaLor.Core.Exceptions;
-using MelsaLor.Framework.Utility.DelegateUtils;
-using MelsaLor.Framework.Models.Cache;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Licensing;
 using MelsaLor.Logic.Authorization;
 using static MelsaLor.Framework.Constants.Constants;
-using MelsaLor.SystemRepository.RequestProcessor.UserAccountProcessor.Contract;
-using MelsaLor.Core.Config.Contracts;
-using MelsaLor.Framework.Models.ReportSchedule;
-using MelsaLor.Core.Helpers;
 using Newtonsoft.Json;
 
 namespace MelsaLor.Logic.ReportDesigner

@@ -7,15 +7,11 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Attributes;
 using MelsaLor.SystemRepository;
-using MelsaLor.Framework.Translation;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Logic.Helpers;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Authorization.Filters;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Framework.Utils;
-using MelsaLor.Logic.Authorization.Replication;
 using MelsaLor.Framework.Models.Permissions;
 
 namespace MelsaLor.Logic.ReportDesigner

@@ -1,11 +1,9 @@
 using HtmlAgilityPack;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Exports;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Logic.Common;
 using MelsaLor.Logic.Contracts;
 using Teltera.Synergy.SystemRepository;
 using System;
@@ -17,10 +15,7 @@ using MelsaLor.RDBMS;
 using MelsaLor.Framework;
 using MelsaLor.Utility;
 using MelsaLor.Resource;
-using MelsaLor.Framework.Models.Aggregators;
 using System.Text.RegularExpressions;
-using MelsaLor.Framework.Constants.Extension;
-using MelsaLor.Framework.Exports.Xml;
 using System.Dynamic;
 using System.Xml.Linq;
 

@@ -1,34 +1,22 @@
 using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Logic.Constants;
-using MelsaLor.Logic.Models;
-using MelsaLor.Framework.PureLogic;
-using MelsaLor.Logic.QueryEngine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Logic.Authorization;
-using MelsaLor.Core.ExtendedApi;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
-using MelsaLor.Framework.Serialization;
-using MelsaLor.Logic.MultiTenancy;
 using TelteraSecurityContext = MelsaLor.Framework.Models.TelteraSecurityContext;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Logic.Core;
-using MelsaLor.Logic.Security;
 using MelsaLor.Logic.Setting;
 using MelsaLor.Framework.Utility;
-using MelsaLor.Core.Security.VisualReportPermissions;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Logic.Authorization.Filters;
-using MelsaLor.Logic.Fit;
-using MelsaLor.Logic.Models.Json.ReportDesigner;
 using CommonResources = MelsaLor.Resource.Messages;
 
 namespace MelsaLor.Logic.ReportDesigner

@@ -2,15 +2,11 @@ namespace MelsaLor.Logic.ReportDesigner
 {
     using Framework.Constants;
     using Framework.Models.Common;
-    using Framework.Models.ComponentModel;
     using Framework.Models.Contexts;
     using Framework.Models.DBStructure;
-    using Framework.Models.EditorMetaData;
-    using Framework.Models.ExportedModels;
     using Framework.Models.Paging;
     using Framework.Models.Permissions;
     using Framework.Models.ReportDesigner;
-    using Framework.Models.Security;
     using Authorization;
     using Authorization.AuthorizeHandler;
     using Authorization.AuthorizeHandler.ReportAccess;
@@ -19,18 +15,13 @@ namespace MelsaLor.Logic.ReportDesigner
     using Contracts;
     using CustomConfiguration;
     using Framework.Models;
-    using Framework.Models.PickerSelector;
     using Utility;
-    using StorageProvider;
     using SystemRepository;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Linq.Expressions;
     using Framework;
-    using Framework.Models.DBStructure.Extended;
-    using Framework.Utilities;
-    using MelsaLor.Framework.SharingSettings.Enums;
     using RDBMS;
     using SystemRepository.Constants;
     using SystemRepository.Models;

@@ -18,32 +18,14 @@ using MelsaLor.Framework.Utility;
 using System.Linq.Expressions;
 using MelsaLor.Logic.Authorization;
 using System.Text.RegularExpressions;
-using MelsaLor.Logic.Utility;
 using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Logging;
-using MelsaLor.Core.QueryEngine.Generators;
-using MelsaLor.Core.QueryEngine.QueryGenerators;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Logic.Authorization.Validators;
 using MelsaLor.Core;
-using MelsaLor.Core.EventHandlers;
-using MelsaLor.Core.Events;
-using MelsaLor.Framework.Models.DataSource;
 using MelsaLor.Utility;
-using MelsaLor.Framework.Models.Setting.ReportInstance;
-using MelsaLor.Core.Util;
-using MelsaLor.Logic.Interaction;
-using MelsaLor.Framework.Services;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
-using MelsaLor.Core.QueryEngine.MicrosoftSqlTransformer;
-using MelsaLor.Core.QueryEngine.StoredContextTransformer;
-using MelsaLor.Core.QueryEngine.StoredContextInParserTransformer;
-using MelsaLor.Core.QueryEngine.ContextVariableTransformer;
-using MelsaLor.Core.QueryEngine.DataTransformer;
-using MelsaLor.Logic.Utility.Singletones;
-using MelsaLor.Framework.Extensions;
-using MelsaLor.Framework.Models.Import;
 
 namespace MelsaLor.Logic.ReportDesigner
 {

@@ -6,7 +6,6 @@ using MelsaLor.Core.Utility;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
-using MelsaLor.Framework.Extensions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Contexts;
@@ -15,7 +14,6 @@ using MelsaLor.Framework.Models.HierachyComparer;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Logic.Authorization;
-using MelsaLor.Logic.Common;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Utility;
 

@@ -1,37 +1,26 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MelsaLor.Framework.Models.Reporting;
 using MelsaLor.Framework.Constants;
 using System.Transactions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Logging;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.SearchCriterias;
-using MelsaLor.Core.Extension;
 using System.Text;
-using MelsaLor.Core.Extensibility;
 using MelsaLor.Core;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Core.QueryEngine;
 using MelsaLor.Logic.Authorization.Filters;
-using MelsaLor.Framework.Models.Exceptions;
-using MelsaLor.Framework.Models.Designers;
-using MelsaLor.Logic.Extension;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Resource;
 using MelsaLor.Framework.Models.Common;
-using MelsaLor.Framework.Models.AuthenticationSettings;
-using MelsaLor.Core.CachedResources;
-using MelsaLor.Core.CacheLibrary;
 using MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities;
-using MelsaLor.Framework.Models.QueryTreeBuilder;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportCaching;
 using MelsaLor.Core.CalculatedFields;
-using MelsaLor.Framework.Models.Dashboards;
 
 namespace MelsaLor.Logic.ReportDesigner
 {

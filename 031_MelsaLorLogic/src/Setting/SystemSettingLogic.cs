@@ -15,13 +15,10 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
-using MelsaLor.Framework.Security;
-using MelsaLor.Framework.SystemConfiguration;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Authorization.Validators;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Logic.Recurrent;
 using MelsaLor.Resource;
 
 namespace MelsaLor.Logic.Setting

@@ -4,9 +4,7 @@ using App.Reporting;
 using MelsaLor.Framework.Attributes;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.SelfService;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Logic.Contracts.Common;
 using MelsaLor.Resource;
 using Subscription = MelsaLor.Framework.Models.DBStructure.Subscription;
 #endregion

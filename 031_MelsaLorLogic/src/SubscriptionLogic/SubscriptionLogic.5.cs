@@ -1,15 +1,9 @@
 namespace MelsaLor.Logic.SubscriptionLogic
 {
     using MelsaLor.Framework.Constants;
-    using MelsaLor.Framework.Constants.Reports;
     using MelsaLor.Framework.Enums;
-    using MelsaLor.Framework.Helper;
     using MelsaLor.Framework.Models;
     using MelsaLor.Framework.Models.DBStructure;
-    using MelsaLor.Framework.Models.Requests;
-    using MelsaLor.Framework.Models.Responses;
-    using MelsaLor.Framework.Models.Tenants;
-    using MelsaLor.Framework.Models.Users;
     using MelsaLor.Logic.Contracts;
     using MelsaLor.Resource;
     using System;

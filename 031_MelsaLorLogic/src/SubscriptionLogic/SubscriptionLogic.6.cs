@@ -7,21 +7,16 @@ using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.MessageBox;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportPart;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logic.Authorization;
-using MelsaLor.Logic.Common;
 using MelsaLor.Logic.Authorization.FilteringHandler.DataPermission;
 using MelsaLor.Resource;
 using Newtonsoft.Json;
 using Quartz;
 using System.Text;
-using MelsaLor.Exporting.ExportingCore;
 using TimeZoneInfo = MelsaLor.Core.Utility.TimeZoneInfo;
 using MelsaLor.Licensing.Validator;
-using MelsaLor.Framework.SystemRepository.Extension;
 
 namespace MelsaLor.Logic.SubscriptionLogic
 {

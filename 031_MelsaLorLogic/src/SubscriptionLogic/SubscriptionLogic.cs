@@ -11,7 +11,6 @@ using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
-using MelsaLor.Logging.AspNet;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Contracts;
 using Newtonsoft.Json;

@@ -2,7 +2,6 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.Framework.Models.Tenant;
 using System;
 using System.Collections.Generic;
 

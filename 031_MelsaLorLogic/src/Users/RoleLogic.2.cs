@@ -9,20 +9,11 @@ using MelsaLor.Logic.Authorization.Validators;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Models.DTO;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Export;
 using MelsaLor.Framework.Models.Paging;
-using MelsaLor.Framework.Models.Parameter;
 using MelsaLor.Framework.Models.HierachyComparer;
-using MelsaLor.Framework.Models.Query;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.Permissions.RoleSetup;
-using MelsaLor.Framework.Models.Permissions.Special;
-using MelsaLor.Framework.Models.Dashboards;
-using MelsaLor.Framework.Models.Reports;
-using MelsaLor.Framework.Models.AdhocReports;
-using MelsaLor.Framework.Models.Users;
 namespace MelsaLor.Logic.Users
 {
     /// <summary>

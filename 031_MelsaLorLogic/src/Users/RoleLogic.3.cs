@@ -4,7 +4,6 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
-using MelsaLor.Framework.Models.ComplicateType;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.DBStructure;

@@ -11,14 +11,9 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Attributes;
 using MelsaLor.Framework.Utility;
-using MelsaLor.Framework.Extension;
-using MelsaLor.Logic.DataOperations;
 using MelsaLor.Framework.Enums;
 using System.Data.SqlClient;
 using MelsaLor.Logging;
-using MelsaLor.Framework.Models.SearchResult;
-using MelsaLor.Logic.Interceptors;
-using MelsaLor.Logic.Util;
 using MelsaLor.SystemRepository;
 using App.Reporting;
 

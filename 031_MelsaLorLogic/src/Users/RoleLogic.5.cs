@@ -9,7 +9,6 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.Permissions.Access;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.StorageProvider;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logging;

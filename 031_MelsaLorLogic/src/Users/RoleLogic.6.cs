@@ -4,7 +4,6 @@ using System.Linq;
 
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.Exceptions;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.Contexts;

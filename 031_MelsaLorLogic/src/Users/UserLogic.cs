@@ -27,7 +27,6 @@ using MelsaLor.Framework.Models.Permissions.UserSetup;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Framework.Models.Permissions.Reports;
 using MelsaLor.Framework.Models.Permissions.Dashboards;
-using MelsaLor.Logic.AuthenticationLogic;
 using App.Reporting;
 
 namespace MelsaLor.Logic.Users

@@ -8,7 +8,6 @@ using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.CopyManagement;
-using MelsaLor.Framework.Models.Enums;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.SystemRepository;
 using Newtonsoft.Json;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MelsaLor.Framework.Helpers;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Logic.Authorization.Filters;
 
