@@ -25,7 +25,6 @@ using MelsaLor.Logic.Authorization.Validators;
 using MelsaLor.Logic.DatabaseSetup;
 using Microsoft.CSharp;
 using System.Linq.Expressions;
-using ModelBase = MelsaLor.Framework.Models.Common.Model;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Core.Factories;
 using MelsaLor.Framework.Models.Permissions.DataSetup;

@@ -24,11 +24,9 @@ using MelsaLor.RDBMS;
 using Quartz;
 using System.Data;
 using System.IO;
-using Reports = MelsaLor.Framework.Models.Common.Reports;
 using Newtonsoft.Json.Linq;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logic.Contracts;
-using LookupColumn = MelsaLor.Framework.Models.BaseObjects.LookupColumn;
 
 namespace MelsaLor.Logic
 {

@@ -10,7 +10,6 @@ using MelsaLor.Logic.Contracts;
 using MelsaLor.SystemRepository;
 using MelsaLor.Logic.Tenant;
 using Newtonsoft.Json;
-using Language = MelsaLor.Framework.Models.Extensibility.Language;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -14,7 +14,6 @@ using MelsaLor.Utility.Comparer;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
-using Nancy;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -18,7 +18,6 @@ using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Authorization.Filters;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Resource;
-using Framework = MelsaLor.Framework.Resources.Framework;
 using MelsaLor.Framework.Models;
 namespace MelsaLor.Logic.Dashboard
 {

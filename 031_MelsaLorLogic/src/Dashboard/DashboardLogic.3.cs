@@ -6,7 +6,6 @@ using MelsaLor.Logic.Contracts;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.DBStructure;
-using DefaultModel = MelsaLor.Framework.Models.Default;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Contexts;

@@ -24,7 +24,6 @@ using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.Permissions.Dashboards;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Models.HierachyComparer;
-using Nancy.Extensions;
 
 namespace MelsaLor.Logic.Dashboard
 {

@@ -199,6 +199,56 @@ namespace MelsaLor.Logic.Exporting
         }
         #endregion
 
+        #region SendEmail
+
+        /// <summary>
+        /// Delivers one subscription: exports its report or dashboard in its file type and mails it,
+        /// with the placeholders of subject and body filled, to its recipients. With no recipients
+        /// and the disk method the file goes to the tenant's disk path instead. Returns whether it
+        /// was delivered.
+        /// </summary>
+        public bool ExportSubscription(Subscription subscription)
+        {
+            var tenantId = GetTenantAndGlobalSettings(subscription).Key?.Id;
+            SendEmailAuthorize(subscription, true, tenantId);
+
+            var reportName = GetReportNameForSubscription(subscription);
+            var exportType = GetExportType(subscription.ExportFileType);
+            var extension = string.Empty;
+            System.Net.Mail.Attachment attachment = null;
+            if (exportType != ExportType.Invalid)
+            {
+                var result = Export(this.BuildExportRequest(subscription, tenantId), exportType);
+                extension = GetFileExtension(exportType, subscription.DashboardId != null);
+                if (subscription.DeliveryType == "NoRecipientDeliveryType" && subscription.DeliveryMethod == "DiskDeliveryMethod")
+                {
+                    var path = Repository.GetAdvancedSettingByNameAndTenant("DiskPathSettingName", subscription.TenantId)?.Value;
+                    if (string.IsNullOrWhiteSpace(path)) return false;
+                    using (var file = File.Create(Path.Combine(path, reportName + "_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + extension)))
+                        result.FileContent.CopyTo(file);
+                    return true;
+                }
+                attachment = new System.Net.Mail.Attachment(result.FileContent, reportName + extension, result.MIMEType);
+            }
+
+            var emailSetting = Repository.GetEmailSetting(tenantId);
+            if (emailSetting == null)
+            {
+                logger.Error(Messages.EmailSettingHasNotConfigured);
+                return false;
+            }
+            var createUser = GetExecutionUser(subscription.CreatedBy);
+            var createDate = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm");
+            var content = GetExportContentFor(subscription, tenantId);
+            var subject = ReplaceEmailPlaceHolder(subscription.EmailSubject ?? string.Empty, subscription.CreatedBy, reportName, createDate, createUser, string.Empty, extension, string.Empty);
+            var body = ReplaceEmailPlaceHolder(subscription.EmailBody ?? string.Empty, subscription.CreatedBy, reportName, createDate, createUser, string.Empty, extension, content);
+            var recipients = (subscription.Recipients ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(r => r.Trim()).Where(r => r.Length > 0).ToList();
+            return EmailUtils.Send(emailSetting, subject, body, recipients, null, attachment, logger);
+        }
+
+        #endregion
+
         #region SendEmail - Helpers
         /// <summary>
         /// Builds the request for a scheduled email export. CheckExportPermission is false, so

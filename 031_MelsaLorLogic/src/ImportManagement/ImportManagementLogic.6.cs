@@ -17,7 +17,6 @@ using MelsaLor.Logic.Contracts;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
-using Nancy.Json;
 using MelsaLor.Core;
 using MelsaLor.SystemRepository;
 

@@ -3,6 +3,7 @@ using App.Reporting;
 using MelsaLor.Core.Factories;
 using MelsaLor.Logic.License;
 using Quartz;
+using Teltera.Licensing;
 
 namespace MelsaLor.Logic.Job
 {
@@ -17,7 +18,7 @@ namespace MelsaLor.Logic.Job
 
 		public RequestTokenJob()
 		{
-			_licenseLogic = new LicenseLogic(new LicenseClock(), new LicenseManagerProxy(Extensibility), Extensibility);
+			_licenseLogic = new LicenseLogic(new TelteraLicenseValidator(), new LicenseManagerProxy(Extensibility), Extensibility);
 		}
 
 		public RequestTokenJob(ILicenseLogic licenseLogic, IExtensibilityFactory extensibility) : base(extensibility)

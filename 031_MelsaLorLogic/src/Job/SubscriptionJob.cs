@@ -46,9 +46,9 @@ namespace MelsaLor.Logic.Job
                 // Deleting the existing job also removes its triggers. Every run therefore
                 // rebuilds the triggers from the current subscription settings, and the
                 // trigger-existence checks further down normally find nothing.
-                if (scheduler.CheckExists(jobKey))
+                if (scheduler.CheckExists(jobKey).GetAwaiter().GetResult())
                 {
-                    var del = scheduler.DeleteJob(jobKey);
+                    var del = scheduler.DeleteJob(jobKey).GetAwaiter().GetResult();
                 }
 
                 logger?.Info(string.Format("Job created for subscription ({0})", subscription.Id));
@@ -63,7 +63,7 @@ namespace MelsaLor.Logic.Job
                     .Build();
 
                 // Passing true replaces any stored job with the same key instead of throwing.
-                scheduler.AddJob(job, true);
+                scheduler.AddJob(job, true).GetAwaiter().GetResult();
 
                 // Must run after AddJob, because the triggers are built with ForJob(job) and need
                 // the job already stored.
@@ -77,10 +77,10 @@ namespace MelsaLor.Logic.Job
             foreach (var expiredSubscription in expiredSubscriptions)
             {
                 var jobKey = new JobKey(expiredSubscription.Id.ToString(), jobGroupName);
-                if (scheduler.CheckExists(jobKey))
+                if (scheduler.CheckExists(jobKey).GetAwaiter().GetResult())
                 {
                     logger?.Info(string.Format("Delete job for subscription ({0})", expiredSubscription.Id));
-                    scheduler.DeleteJob(jobKey);
+                    scheduler.DeleteJob(jobKey).GetAwaiter().GetResult();
                 }
             }
         }
@@ -194,7 +194,7 @@ namespace MelsaLor.Logic.Job
                 var triggerId = string.Format("{0}_{1}", subscription.Id.ToString(), selectedDay.ToString());
                 var triggerKey = new TriggerKey(triggerId, subscription.Id.ToString());
 
-                if (!scheduler.CheckExists(triggerKey))
+                if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
                 {
                     // Moves the start date to the selected weekday within the start week. The
                     // difference can be negative. For example, if the selected day's value is 2
@@ -234,7 +234,7 @@ namespace MelsaLor.Logic.Job
                                     .StartAt(startDate)
                                     .ForJob(job)
                                     .Build();
-                    var schedule = scheduler.ScheduleJob(trigger);
+                    var schedule = scheduler.ScheduleJob(trigger).GetAwaiter().GetResult();
                     logger?.Info(string.Format("Subscription ({0}) Scheduled to Start and will run at ({1})"
                        , subscription.Id, trigger.GetNextFireTimeUtc()));
                 }
@@ -251,7 +251,7 @@ namespace MelsaLor.Logic.Job
             var triggerKey = new TriggerKey(subscription.Id.ToString(), subscription.Id.ToString());
             // Trigger key is the subscription id in a group named after that id. An existing
             // trigger is left untouched.
-            if (scheduler.CheckExists(triggerKey)) { return; }
+            if (scheduler.CheckExists(triggerKey).GetAwaiter().GetResult()) { return; }
 
             var isAdjusted = false;
             var timeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(subscription.TimeZoneValue);
@@ -296,7 +296,7 @@ namespace MelsaLor.Logic.Job
             }
 
             ITrigger finalTrigger = trigger.Build();
-            scheduler.ScheduleJob(finalTrigger);
+            scheduler.ScheduleJob(finalTrigger).GetAwaiter().GetResult();
 
             if (isAdjusted)
             {
@@ -315,7 +315,7 @@ namespace MelsaLor.Logic.Job
         private void Trigger_SelectedDays_WithRecurrenceSchedule(IScheduler scheduler, Subscription subscription, IJobDetail job)
         {
             var triggerKey = new TriggerKey(subscription.Id.ToString(), subscription.Id.ToString());
-            if (scheduler.CheckExists(triggerKey)) { return; }
+            if (scheduler.CheckExists(triggerKey).GetAwaiter().GetResult()) { return; }
 
             var isAdjusted = false;
             var timeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(subscription.TimeZoneValue);
@@ -354,7 +354,7 @@ namespace MelsaLor.Logic.Job
             }
 
             ITrigger finalTrigger = trigger.Build();
-            scheduler.ScheduleJob(finalTrigger);
+            scheduler.ScheduleJob(finalTrigger).GetAwaiter().GetResult();
 
             if (isAdjusted)
             {
@@ -387,7 +387,7 @@ namespace MelsaLor.Logic.Job
             var adjustDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
             var startDateTimeVal = new DateTimeOffset(adjustDate, TimeSpan.Zero);
 
-            if (!scheduler.CheckExists(triggerKey))
+            if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
             {
                 ITrigger trigger = TriggerBuilder.Create()
                                .WithIdentity(triggerKey)
@@ -395,7 +395,7 @@ namespace MelsaLor.Logic.Job
                                .StartAt(startDateTimeVal)
                                .ForJob(job)
                                .Build();
-                DateTimeOffset ft = scheduler.ScheduleJob(trigger);
+                DateTimeOffset ft = scheduler.ScheduleJob(trigger).GetAwaiter().GetResult();
                 logger?.Info(string.Format("Subscription ({0}) Scheduled to Start and will run at ({1})"
                    , subscription.Id, trigger.GetNextFireTimeUtc()));
             }
@@ -413,7 +413,7 @@ namespace MelsaLor.Logic.Job
             var adjustDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
             var startDateTimeVal = new DateTimeOffset(adjustDate, TimeSpan.Zero);
 
-            if (!scheduler.CheckExists(triggerKey))
+            if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
             {
                 ITrigger trigger = TriggerBuilder.Create()
                                .WithIdentity(triggerKey)
@@ -421,7 +421,7 @@ namespace MelsaLor.Logic.Job
                                .StartAt(startDateTimeVal)
                                .ForJob(job)
                                .Build();
-                scheduler.ScheduleJob(trigger);
+                scheduler.ScheduleJob(trigger).GetAwaiter().GetResult();
                 logger?.Info(string.Format("Subscription ({0}) Scheduled to Start and will run at ({1})"
                    , subscription.Id, trigger.GetNextFireTimeUtc()));
             }
@@ -438,7 +438,7 @@ namespace MelsaLor.Logic.Job
             var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
             var startDateTimeVal = new DateTimeOffset(startDate, TimeSpan.Zero);
 
-            if (!scheduler.CheckExists(triggerKey))
+            if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
             {
                 ITrigger trigger = TriggerBuilder.Create()
                                .WithIdentity(triggerKey)
@@ -446,7 +446,7 @@ namespace MelsaLor.Logic.Job
                                .StartAt(startDateTimeVal)
                                .ForJob(job)
                                .Build();
-                DateTimeOffset ft = scheduler.ScheduleJob(trigger);
+                DateTimeOffset ft = scheduler.ScheduleJob(trigger).GetAwaiter().GetResult();
 
                 logger?.Info(string.Format("Subscription ({0}) Scheduled to Start and will run at ({1})"
                    , subscription.Id, trigger.GetNextFireTimeUtc()));
@@ -465,7 +465,7 @@ namespace MelsaLor.Logic.Job
             var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
             var startDateTimeVal = new DateTimeOffset(startDate, TimeSpan.Zero);
 
-            if (!scheduler.CheckExists(triggerKey))
+            if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
             {
                 ITrigger trigger = TriggerBuilder.Create()
                                .WithIdentity(triggerKey)
@@ -473,7 +473,7 @@ namespace MelsaLor.Logic.Job
                                .StartAt(startDateTimeVal)
                                .ForJob(job)
                                .Build();
-                DateTimeOffset ft = scheduler.ScheduleJob(trigger);
+                DateTimeOffset ft = scheduler.ScheduleJob(trigger).GetAwaiter().GetResult();
                 logger?.Info(string.Format("Subscription ({0}) Scheduled to Start and will run at ({1})"
                    , subscription.Id, trigger.GetNextFireTimeUtc()));
             }
@@ -494,7 +494,7 @@ namespace MelsaLor.Logic.Job
             var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
             var startDateTimeVal = new DateTimeOffset(startDate, TimeSpan.Zero);
 
-            if (!scheduler.CheckExists(triggerKey))
+            if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
             {
                 ITrigger trigger = TriggerBuilder.Create()
                                .WithIdentity(triggerKey)
@@ -502,7 +502,7 @@ namespace MelsaLor.Logic.Job
                                .StartAt(startDateTimeVal)
                                .ForJob(job)
                                .Build();
-                scheduler.ScheduleJob(trigger);
+                scheduler.ScheduleJob(trigger).GetAwaiter().GetResult();
                 logger?.Info(string.Format("Subscription ({0}) Scheduled to Start and will run at ({1})"
                    , subscription.Id, trigger.GetNextFireTimeUtc()));
             }
@@ -523,7 +523,7 @@ namespace MelsaLor.Logic.Job
             var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
             var startDateTimeVal = new DateTimeOffset(startDate, TimeSpan.Zero);
 
-            if (!scheduler.CheckExists(triggerKey))
+            if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
             {
                 ITrigger trigger = TriggerBuilder.Create()
                                .WithIdentity(triggerKey)
@@ -531,7 +531,7 @@ namespace MelsaLor.Logic.Job
                                .StartAt(startDateTimeVal)
                                .ForJob(job)
                                .Build();
-                scheduler.ScheduleJob(trigger);
+                scheduler.ScheduleJob(trigger).GetAwaiter().GetResult();
                 logger?.Info(string.Format("Subscription ({0}) Scheduled to Start and will run at ({1})"
                    , subscription.Id, trigger.GetNextFireTimeUtc()));
             }

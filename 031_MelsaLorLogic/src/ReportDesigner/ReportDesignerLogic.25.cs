@@ -10,7 +10,6 @@ using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using Constant = MelsaLor.Framework.Constants.Constants;
 using MelsaLor.Resource;
 using Rhino.Licensing;
 using MelsaLor.Licensing.Validator;

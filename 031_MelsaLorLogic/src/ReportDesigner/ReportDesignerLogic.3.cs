@@ -28,7 +28,6 @@ using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Logic.Authorization.Filters;
-using Utility = MelsaLor.Framework.Utility.Utility;
 namespace MelsaLor.Logic.ReportDesigner
 {
     /// <summary>

@@ -25,7 +25,6 @@ using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Converters;
 using System.Diagnostics;
 using Relationship = MelsaLor.Framework.Models.Relationship;
-using Nancy;
 using Quartz.Impl;
 using Quartz;
 using MelsaLor.Logic.Authorization;

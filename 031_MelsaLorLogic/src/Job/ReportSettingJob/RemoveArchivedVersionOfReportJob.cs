@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using MelsaLor.Core;
 using MelsaLor.Core.Factories;
 using Quartz;
@@ -31,6 +32,12 @@ namespace MelsaLor.Logic.Job.ReportSettingJob
 
 			// Removes archived report versions according to the current report setting.
 			repository.ClearReportVersionFollowSetting(reportSetting);
+		}
+
+		Task IJob.Execute(IJobExecutionContext context)
+		{
+			Execute(context);
+			return Task.CompletedTask;
 		}
 
 		public void Dispose()

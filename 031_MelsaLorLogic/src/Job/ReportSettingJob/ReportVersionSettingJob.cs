@@ -25,11 +25,11 @@ namespace MelsaLor.Logic.Job.ReportSettingJob
 			// The job key is the setting id within the report setting group, so each setting has
 			// at most one removal job.
 			JobKey key = new JobKey(reportSetting.Id.ToString(), jobGroup);
-			if (scheduler.CheckExists(key))
+			if (scheduler.CheckExists(key).GetAwaiter().GetResult())
 			{
 				// An existing job is deleted only when the setting is not yet marked scheduled.
 				if (!reportSetting.IsScheduled)
-					scheduler.DeleteJob(key);
+					scheduler.DeleteJob(key).GetAwaiter().GetResult();
 			}
 
 			reportSetting.IsScheduled = true;
@@ -43,7 +43,7 @@ namespace MelsaLor.Logic.Job.ReportSettingJob
 				.Build();
 			// Replace is true, so re-running overwrites any stored job with this key instead of
 			// throwing.
-			scheduler.AddJob(jobDetail, true);
+			scheduler.AddJob(jobDetail, true).GetAwaiter().GetResult();
 
 			AddTrigger(scheduler, reportSetting, jobDetail);
 		}
