@@ -15,33 +15,18 @@ using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.QuerySource;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Logic.Utility;
-using MelsaLor.Logic.DomainObjects;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Models.Script;
-using MelsaLor.DataSourceAdapter.Interface;
-using MelsaLor.Framework.Models.BaseObjects;
-using MelsaLor.Framework.Enums.ReportDesigner;
-using MelsaLor.StorageProvider;
 using MelsaLor.RDBMS;
 using Quartz;
 using System.Data;
 using System.IO;
-using Reports = MelsaLor.Framework.Models.Common.Reports;
-using MelsaLor.Framework.Models.DrillDown;
 using Newtonsoft.Json.Linq;
 using MelsaLor.Framework.Utility;
-using MelsaLor.Framework.RestModels;
-using MelsaLor.Framework.Models.Forecasting;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Logic.Contracts.Queryable;
-using MelsaLor.Framework.Models.ReportBuilder;
-using LookupColumn = MelsaLor.Framework.Models.BaseObjects.LookupColumn;
 
 namespace MelsaLor.Logic
 {

@@ -8,22 +8,16 @@ using System.Security.Principal;
 using HtmlAgilityPack;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Helpers.Extensions;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.Dashboard;
-using MelsaLor.Framework.Models.Datasources;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.ManageLanguages.Dto;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Resources;
-using MelsaLor.Framework.ResponseObject;
 using MelsaLor.Logging;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Authorization.Filters;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Resource;
-using Framework = MelsaLor.Framework.Resources.Framework;
 using MelsaLor.Framework.Models;
 namespace MelsaLor.Logic.Dashboard
 {

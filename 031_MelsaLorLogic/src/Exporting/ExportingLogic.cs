@@ -13,9 +13,6 @@ using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Constants.OperatorFilter;
-using MelsaLor.Framework.Models.Printing;
-using MelsaLor.Framework.Models.Emailing;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Permissions;
@@ -25,13 +22,10 @@ using MelsaLor.Framework.Utility;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Core;
 using MelsaLor.Exporting;
-using MelsaLor.Framework.Models.Domains;
-using MelsaLor.Core.Extended;
 using MelsaLor.Resource;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Authorization.Validators;
 using MelsaLor.Logic.License;
-using MelsaLor.Framework.Common;
 
 namespace MelsaLor.Logic.Exporting
 {
@@ -203,6 +197,56 @@ namespace MelsaLor.Logic.Exporting
                 return false;
             return AppCache.Instance.GetExportStatus(fileSession);
         }
+        #endregion
+
+        #region SendEmail
+
+        /// <summary>
+        /// Delivers one subscription: exports its report or dashboard in its file type and mails it,
+        /// with the placeholders of subject and body filled, to its recipients. With no recipients
+        /// and the disk method the file goes to the tenant's disk path instead. Returns whether it
+        /// was delivered.
+        /// </summary>
+        public bool ExportSubscription(Subscription subscription)
+        {
+            var tenantId = GetTenantAndGlobalSettings(subscription).Key?.Id;
+            SendEmailAuthorize(subscription, true, tenantId);
+
+            var reportName = GetReportNameForSubscription(subscription);
+            var exportType = GetExportType(subscription.ExportFileType);
+            var extension = string.Empty;
+            System.Net.Mail.Attachment attachment = null;
+            if (exportType != ExportType.Invalid)
+            {
+                var result = Export(this.BuildExportRequest(subscription, tenantId), exportType);
+                extension = GetFileExtension(exportType, subscription.DashboardId != null);
+                if (subscription.DeliveryType == "NoRecipientDeliveryType" && subscription.DeliveryMethod == "DiskDeliveryMethod")
+                {
+                    var path = Repository.GetAdvancedSettingByNameAndTenant("DiskPathSettingName", subscription.TenantId)?.Value;
+                    if (string.IsNullOrWhiteSpace(path)) return false;
+                    using (var file = File.Create(Path.Combine(path, reportName + "_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + extension)))
+                        result.FileContent.CopyTo(file);
+                    return true;
+                }
+                attachment = new System.Net.Mail.Attachment(result.FileContent, reportName + extension, result.MIMEType);
+            }
+
+            var emailSetting = Repository.GetEmailSetting(tenantId);
+            if (emailSetting == null)
+            {
+                logger.Error(Messages.EmailSettingHasNotConfigured);
+                return false;
+            }
+            var createUser = GetExecutionUser(subscription.CreatedBy);
+            var createDate = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm");
+            var content = GetExportContentFor(subscription, tenantId);
+            var subject = ReplaceEmailPlaceHolder(subscription.EmailSubject ?? string.Empty, subscription.CreatedBy, reportName, createDate, createUser, string.Empty, extension, string.Empty);
+            var body = ReplaceEmailPlaceHolder(subscription.EmailBody ?? string.Empty, subscription.CreatedBy, reportName, createDate, createUser, string.Empty, extension, content);
+            var recipients = (subscription.Recipients ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(r => r.Trim()).Where(r => r.Length > 0).ToList();
+            return EmailUtils.Send(emailSetting, subject, body, recipients, null, attachment, logger);
+        }
+
         #endregion
 
         #region SendEmail - Helpers
