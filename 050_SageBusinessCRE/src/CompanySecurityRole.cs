@@ -369,7 +369,7 @@ namespace Sage.Business.CRE
             {
                 StringCollection aUsers = new StringCollection();
                 CompanyManagementService cms = new CompanyManagementService();
-                string[] sPaths = cms.DataFolderPathsForCompany(sCompanyName);
+                StringCollection sPaths = cms.DataFolderPathsForCompany(sCompanyName);
 
                 foreach (string sPath in sPaths)
                 {

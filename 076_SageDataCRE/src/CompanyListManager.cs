@@ -13,7 +13,11 @@ namespace Sage.Data.CRE
         {
             ShowHidden,
             HideHidden,
-            ShowOnlyHidden
+            ShowOnlyHidden,
+            // The names CompanyManagementService asks with.
+            IncludeHidden = ShowHidden,
+            NotHidden = HideHidden,
+            Hidden = ShowOnlyHidden
         }
         #endregion
 
