@@ -20,21 +20,7 @@ namespace Backend.Tests.CompanyManagement
 	{
 		public CompanyManagementTests()
 		{
-			Directory.CreateDirectory(Path.Combine(DataRoot.Create(), "Config"));
-			foreach (string entity in SecurityEntities.All)
-			{
-				if (entity != UserServices.UserEntity)
-					SageEntityService.DefineOperation(entity, entity, SecurityEntities.Schema(entity), null, null);
-			}
-			IEntityService es = EntityServiceFactory.Create(CRESessionFactory.GetCRESession());
-			ActivityServices activities = new ActivityServices { EntityService = es };
-			activities.NewActivity();
-			activities.CachedActivity.ActivityName = "Company";
-			activities.SaveActivity();
-			ActivityCategoryServices categories = new ActivityCategoryServices { EntityService = es };
-			categories.NewActivityCategory();
-			categories.CachedActivityCategory.ActivityCategoryName = "Company";
-			categories.SaveActivityCategory();
+			CompanySecurity.Create();
 		}
 
 		[Fact]
