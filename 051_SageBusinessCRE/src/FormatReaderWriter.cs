@@ -9,10 +9,9 @@ using System.Collections;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Connect;
 using Sage.Messaging;
-using Sage.LS1.MetaData;
 using Sage.Formatting;
-using Sage.MetaData.Runtime;
 using Sage.AOF;
+using Sage.Data.AOF;
 using connect = Sage.Data.CRE;
 
 

@@ -5,14 +5,11 @@ using System.Data.Common;
 using System.Diagnostics;
 
 using Sage.Business;
-using Sage.Translation;
 using Sage.Data.CRE;
 using Sage.Data.AOF;
 using Sage.AOF;
 using Sage.Messaging;
-using Sage.LS1.MetaData;
 using Sage.Formatting;
-using Sage.Connection;
 using connect = Sage.Data.CRE;
 
 

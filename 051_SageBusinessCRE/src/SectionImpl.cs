@@ -1,7 +1,6 @@
 using System;
 using Sage.Data.AOF;
 using Sage.Data.MetaData;
-using tsMetaData;
 
 namespace Sage.Business.CRE
 {
