@@ -1,0 +1,48 @@
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using Sage.Business.CRE;
+using Xunit;
+
+namespace Backend.Tests.BusinessCRE
+{
+	/// <summary>
+	/// Texts read from a text service file, and #field# tokens filled from a record's values.
+	/// </summary>
+	public class TextReplacementTests
+	{
+		[Fact]
+		public void FieldTokensAreFilledInRecordOrder()
+		{
+			string[] record = { "Acme", "INV-42", "$10.00" };
+			FieldReplacementService service = new FieldReplacementService(record);
+			Assert.Equal("Dear Acme, invoice INV-42 is due: $10.00.", service.ReplaceFields("Dear #name#, invoice #number# is due: #amount#."));
+			Assert.Equal("No tokens", new FieldReplacementService(record).ReplaceFields("No tokens"));
+		}
+
+		[Fact]
+		public void TextItemsFollowTheCurrentCulture()
+		{
+			string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+			File.WriteAllText(file,
+				"<Texts><Greeting><Item type=\"plain\"><culture lang=\"\" value=\"Hello\"/><culture lang=\"fr-FR\" value=\"Bonjour\"/></Item></Greeting>" +
+				"<Menu><Item type=\"plain\" value=\"Open\"/><Item type=\"plain\" value=\"Ouvrir\" culture=\"fr-FR\"/></Menu></Texts>");
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			try
+			{
+				TextService texts = new TextService(file);
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+				Assert.Equal("Bonjour", texts.GetText("Greeting/Item"));
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+				Assert.Equal("Hello", texts.GetText("Greeting/Item"));
+				Assert.Equal(new object[] { "Open", "" }, texts.GetTextCollection("Menu").ToArray());
+				Assert.Equal("", texts.GetText("Missing"));
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+				File.Delete(file);
+			}
+		}
+	}
+}
