@@ -3,6 +3,7 @@ using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Models.Scheduling;
 using MelsaLor.Framework.Models.SearchCriterias;
 using System;
 using System.Collections.Generic;

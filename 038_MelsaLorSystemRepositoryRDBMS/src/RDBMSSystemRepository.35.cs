@@ -15,6 +15,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Models.Dashboard;
+using MelsaLor.Framework.Models.Scheduling;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

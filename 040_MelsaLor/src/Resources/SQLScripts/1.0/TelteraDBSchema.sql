@@ -943,3 +943,17 @@ CREATE TABLE `IZ_SystemVariable` (
     `Scope` INT,
     `ReportingType` INT
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_Schedule` (
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `UserId` CHAR(36),
+    `Report_ID` CHAR(36),
+    `ReportPart_ID` CHAR(36)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_ScheduleOptionItem` (
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `Schedule_ID` CHAR(36),
+    `Type` INT,
+    `Value` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

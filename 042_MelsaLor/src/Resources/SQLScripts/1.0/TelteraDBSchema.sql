@@ -963,3 +963,17 @@ CREATE TABLE "SystemVariable" (
     "Scope" integer,
     "ReportingType" integer
 );
+
+CREATE TABLE "Schedule" (
+    "Id" uuid NOT NULL PRIMARY KEY,
+    "UserId" uuid,
+    "Report_ID" uuid,
+    "ReportPart_ID" uuid
+);
+
+CREATE TABLE "ScheduleOptionItem" (
+    "Id" uuid NOT NULL PRIMARY KEY,
+    "Schedule_ID" uuid,
+    "Type" integer,
+    "Value" text
+);
