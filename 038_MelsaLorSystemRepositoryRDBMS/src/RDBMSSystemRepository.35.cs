@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Models.Dashboard;
 using MelsaLor.Framework.Models.Scheduling;
+using MelsaLor.Framework.Interfaces;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -270,6 +270,15 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         /// <summary>
+        /// Runs the statement once for each item (Dapper's list execution) and gives the rows
+        /// affected in all.
+        /// </summary>
+        protected virtual int BulkExecute<T>(string sql, IEnumerable<T> items, IDbTransaction transaction = null)
+        {
+            return Execute(sql, items, transaction);
+        }
+
+        /// <summary>
         /// No command timeout is passed here, so the provider default applies rather than the
         /// configured one.
         /// </summary>
