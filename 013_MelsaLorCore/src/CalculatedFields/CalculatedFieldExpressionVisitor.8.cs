@@ -18,7 +18,7 @@ namespace MelsaLor.Core.CalculatedFields
             {
                 // Null results are skipped, so rows without a value neither add to nor dilute the
                 // average.
-                value = ExecuteSubTreForRecord(runningAvgToken.SubTrees["@variableToken"], row);
+                value = ExecuteSubTreForRecord(runningAvgToken.SubTrees["@variableToken"].GetToken(), row);
                 if (value != null)
                 {
                     values.Add(value);
@@ -41,13 +41,13 @@ namespace MelsaLor.Core.CalculatedFields
         public override void Visit(RunningCountToken runningCountToken)
         {
             var rows = RowsUpToCurrentRow();
-            dynamic value = ExecuteSubTreForRecord(runningCountToken.SubTrees["@variableToken"], CurrentRow);
+            dynamic value = ExecuteSubTreForRecord(runningCountToken.SubTrees["@variableToken"].GetToken(), CurrentRow);
 
             var count = 0;
 
             foreach (var row in rows)
             {
-                var currentValue = ExecuteSubTreForRecord(runningCountToken.SubTrees["@variableToken"], row);
+                var currentValue = ExecuteSubTreForRecord(runningCountToken.SubTrees["@variableToken"].GetToken(), row);
 
                 // Only rows whose sub-expression is non-null are counted; e.g. values 3, null, 7
                 // give a count of 2.

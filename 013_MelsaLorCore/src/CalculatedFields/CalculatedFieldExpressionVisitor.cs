@@ -57,7 +57,7 @@ namespace MelsaLor.Core.CalculatedFields
                 if (RawFields != null)
                 {
                     if (RawFields.Any())
-                        rawFieldsNames = RawFields.Select(x => x.AliasName ?? x.FieldName).ToList();
+                        rawFieldsNames = RawFields.Select(x => x.FieldNameAlias ?? x.FieldName).ToList();
                 }
             }
 
@@ -176,7 +176,7 @@ namespace MelsaLor.Core.CalculatedFields
         {
             // Runs the "__default" subtree once per row in the group and collects one value per
             // row.
-            var arguments = ExecuteSubTreForRecords(avgToken.SubTrees["__default"]);
+            var arguments = ExecuteSubTreForRecords(avgToken.SubTrees["__default"].GetToken());
             // Unboxing requires a boxed decimal exactly; a boxed int or double throws here rather
             // than converting.
             var enumerableArguments = arguments.Where(x => x != null).Select(x => (decimal)x).ToList();
@@ -195,7 +195,7 @@ namespace MelsaLor.Core.CalculatedFields
 
         public override void Visit(CountToken countToken)
         {
-            var arguments = ExecuteSubTreForRecords(countToken.SubTrees["__default"]);
+            var arguments = ExecuteSubTreForRecords(countToken.SubTrees["__default"].GetToken());
             // Nulls are removed after Distinct, so null never adds to the count. Values 5, 5, null
             // give 2, or 1 when the token asks for distinct values.
             var listWithoutEqualValues = Distinct(countToken, arguments).Where(x => x != null).ToList();
@@ -211,21 +211,21 @@ namespace MelsaLor.Core.CalculatedFields
 
         public override void Visit(MaxToken maxToken)
         {
-            var arguments = ExecuteSubTreForRecords(maxToken.SubTrees["__default"]);
+            var arguments = ExecuteSubTreForRecords(maxToken.SubTrees["__default"].GetToken());
             var distinctArguments = Distinct(maxToken, arguments);
             Context[maxToken.TokenId] = distinctArguments.Max();
         }
 
         public override void Visit(MinToken minToken)
         {
-            var arguments = ExecuteSubTreForRecords(minToken.SubTrees["__default"]);
+            var arguments = ExecuteSubTreForRecords(minToken.SubTrees["__default"].GetToken());
             var distinctArguments = Distinct(minToken, arguments);
             Context[minToken.TokenId] = distinctArguments.Min();
         }
 
         public override void Visit(SumToken sumToken)
         {
-            var arguments = ExecuteSubTreForRecords(sumToken.SubTrees["__default"]);
+            var arguments = ExecuteSubTreForRecords(sumToken.SubTrees["__default"].GetToken());
             var distinctArguments = Distinct(sumToken, arguments);
             // As in Avg, only boxed decimals unbox here; nulls are skipped.
             var enumerableArguments = distinctArguments.Where(x => x != null).Select(x => (decimal)x).ToList();

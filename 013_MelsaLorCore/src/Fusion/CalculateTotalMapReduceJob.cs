@@ -390,15 +390,15 @@ namespace MelsaLor.Core.Fusion
 
                     // A field that is in neither the rows nor the columns keeps the full record
                     // set.
-                    if (!rows.Any(i => i.ReportFieldID == grandTotalField.ReportFieldID)
-                        && !columns.Any(i => i.ReportFieldID == grandTotalField.ReportFieldID))
+                    if (!rows.Any(i => i.FieldId == grandTotalField.FieldId)
+                        && !columns.Any(i => i.FieldId == grandTotalField.FieldId))
                     {
                         return records;
                     }
 
                     // A match in the columns takes precedence. The row fields are used only when
                     // the field appears in the rows alone.
-                    var numOfGrouPingFields = columns.FindIndex(i => i.ReportFieldID == grandTotalField.ReportFieldID);
+                    var numOfGrouPingFields = columns.FindIndex(i => i.FieldId == grandTotalField.FieldId);
 
                     if (numOfGrouPingFields >= 0)
                     {

@@ -5,6 +5,7 @@ using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;

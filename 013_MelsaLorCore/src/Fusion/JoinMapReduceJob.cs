@@ -536,7 +536,7 @@ namespace MelsaLor.Core.Fusion
         {
             var newFieldName = FieldUtil.GenerateFieldAlias(contextData.Fields[fieldId.Value].Name, fieldId.Value,
                 alias, string.Empty, string.Empty);
-            var selectedField = contextData.AllSelectedFields.FirstOrDefault(x => x.Id == fieldId);
+            var selectedField = contextData.AllSelectedFields.FirstOrDefault(x => x.FieldId == fieldId);
             // The generated alias is used when the field is not selected, or when the record
             // already contains that name. Otherwise the selected field's original-name alias is
             // used.

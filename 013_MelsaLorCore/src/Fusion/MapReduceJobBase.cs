@@ -4,6 +4,7 @@ using MelsaLor.Framework.Components.QueryExpressionTree;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Core.Utility;
+using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 
 namespace MelsaLor.Core.Fusion

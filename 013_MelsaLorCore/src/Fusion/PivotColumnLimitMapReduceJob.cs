@@ -34,7 +34,7 @@ namespace MelsaLor.Core.Fusion
 			PivotColumnLimitOperator pivotColumnLimitOperator = (PivotColumnLimitOperator)queryTreeNode;
 			List<IDictionary<string, object>> parentData = dataStorage[pivotColumnLimitOperator.ChildOperand.Id];
 			List<ReportField> groupFields = pivotColumnLimitOperator.GroupFields;
-			List<string> groupFieldAliases = groupFields.Select(x => x.FieldAlias).ToList();
+			List<string> groupFieldAliases = groupFields.Select(x => x.FieldNameAlias).ToList();
 			int num = pivotColumnLimitOperator.NumOfColumns;
 
 			// Always return result while the record count less than num pivot columns

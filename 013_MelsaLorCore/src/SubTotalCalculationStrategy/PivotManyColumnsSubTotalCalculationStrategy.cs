@@ -37,8 +37,8 @@ namespace MelsaLor.Core.SubTotalCalculationStrategy
             var columns = reportPartGrid.GetColumns();
             // This is null when the grid has no columns.
             var lastColumn = columns.LastOrDefault();
-            var columnAliases = columns.Select(column => column.ColumnAlias).ToArray();
-            var subTotalFieldAliases = subTotalOperator.SubTotalLevels.Seperators.Select(field => field.ColumnAlias);
+            var columnAliases = columns.Select(column => column.FieldNameAlias).ToArray();
+            var subTotalFieldAliases = subTotalOperator.SubTotalLevels.Seperators.Select(field => field.FieldNameAlias);
             // Union drops repeated aliases, keeping separators before report columns.
             var allowedFieldAliases = subTotalFieldAliases.Union(columnAliases).ToList();
             var calculationRecords = GetCalculateSubTotalRecords(inputData, subTotalOperator.SubTotalLevels, contextData.GroupingFields);

@@ -37,7 +37,7 @@ namespace MelsaLor.Core.Utility
             if (groupingFields == null || !groupingFields.Any())
                 return records;
 
-            var groupFields = groupingFields.Select(field => field.GetSelectAlias(contextData)).ToList();
+            var groupFields = groupingFields.Select(field => field.GenerateFieldAlias(contextData)).ToList();
             var groupData = records.GroupBy(record => CreateGroupByKey(record, groupFields))
                 .Select(i => i.FirstOrDefault())
                 .ToList();

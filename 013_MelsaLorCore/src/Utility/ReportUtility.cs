@@ -16,6 +16,7 @@ using MelsaLor.Framework.Models.CopyManagement;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Models.DBStructure;
@@ -104,7 +105,7 @@ namespace MelsaLor.Core.Utility
                 : context.AllQuerySources;
             var scopedQuerySourceFields = !field.QuerySourceId.Equals(Guid.Empty)
                 ? context.AllQuerySourceFields
-                    .Where(s => s.Value.Id.Equals(field.QuerySourceFieldId))
+                    .Where(s => s.Value.Id.Equals(field.FieldId))
                     .ToDictionary(k => k.Key, v => v.Value)
                 : context.AllQuerySourceFields;
             var relation = reportDefinition.GetRelationshipById(field.RelationshipId);
@@ -171,7 +172,7 @@ namespace MelsaLor.Core.Utility
                 : context.AllQuerySources;
             var scopedQuerySourceFields = !field.QuerySourceId.Equals(Guid.Empty)
                 ? context.AllQuerySourceFields
-                    .Where(s => s.Value.Id.Equals(field.QuerySourceFieldId))
+                    .Where(s => s.Value.Id.Equals(field.FieldId))
                     .ToDictionary(k => k.Key, v => v.Value)
                 : context.AllQuerySourceFields;
             var relation = reportDefinition.GetRelationshipById(field.RelationshipId);

@@ -138,7 +138,7 @@ namespace MelsaLor.Framework.Utility
             return querySourceField.ExpressionFields.Any(x => x.HasAggregatedFunction);
         }
 
-        public static bool HasAggregatedFunctionInCalculatedField(ReportField reportField)
+        public static bool HasAggregatedFunctionInCalculatedField(this ReportField reportField)
         {
             // A missing tree means no aggregate, and the flag is left untouched.
             if (reportField.CalculatedTree == null) return false;
@@ -153,7 +153,7 @@ namespace MelsaLor.Framework.Utility
             return false;
         }
 
-        public static bool HasAggregatedFunctionInCalculatedField(Token fieldExpression)
+        public static bool HasAggregatedFunctionInCalculatedField(this Token fieldExpression)
         {
             if(fieldExpression == null)
             {

@@ -37,7 +37,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 
                             // FirstOrDefault yields null when no side-total field of the main tree
                             // has the old alias; that null is passed on to GenerateFieldAlias.
-                            var commonField = this.Context.QueryTree.ContextData.SideTotalFields.FirstOrDefault((field) => field.Field.FieldNameAlias == oldFieldAlias);
+                            var commonField = this.Context.QueryTree.ContextData.SideTotalFields.FirstOrDefault((field) => field.FieldNameAlias == oldFieldAlias);
                             var fieldAlias = FieldUtil.GenerateFieldAlias(commonField, totalQueryTree.ContextData); //We have to generate the exact same alias that we use for the query tree
                             // Dictionary.Add throws when two mapping entries share the same new
                             // alias for this level.

@@ -13,6 +13,14 @@ using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
+using BinaryOperator = MelsaLor.Framework.Components.ExpressionEvaluations.Operators.BinaryToken;
+using RegularToken = MelsaLor.Framework.Components.ExpressionEvaluations.Functions.FunctionToken;
+using TableField = MelsaLor.Framework.Components.ExpressionEvaluations.Functions.RunningFunctionToken;
+using DbField = MelsaLor.Framework.Components.ExpressionEvaluations.FieldToken;
+using Running_Sum = MelsaLor.Framework.Components.ExpressionEvaluations.Functions.RunningSumToken;
+using Running_Count = MelsaLor.Framework.Components.ExpressionEvaluations.Functions.RunningCountToken;
+using Running_Avg = MelsaLor.Framework.Components.ExpressionEvaluations.Functions.RunningAvgToken;
+using UserDefinedFunction = MelsaLor.Framework.Components.ExpressionEvaluations.Functions.UserDefinedToken;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {
@@ -677,13 +685,13 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                         // brackets removed.
                         if (dbField != null && !(runningToken is TableField))
                         {
-                            var calculatedField = CreateNewReportField(reportField, () => ((DbField)runningToken).Name.Replace("[", string.Empty).Replace("]", string.Empty), calculatedFields, runningFields);
+                            var calculatedField = CreateNewReportField(reportField, () => ((DbField)runningToken).FieldName.Replace("[", string.Empty).Replace("]", string.Empty), calculatedFields, runningFields);
                             BuildRunningForSubQueryField(runningToken, reportField, calculatedField, calculatedFields, runningFields, operand, isSubNestedPart);
                             runningFields.Add(calculatedField);
                             SyncReportFieldToCalculatedField(calculatedField);
                             AddNewReportFieldToDictionaryOfRunningOperatorNode(calculatedField, reportField, operand);
                         }
-                        else if (!(runningToken is ConstantToken))
+                        else if (runningToken.GetType() != typeof(ValueToken))
                         {
                             // Constants need no helper column. Any other leaf, such as a nested
                             // function, gets its own helper field and is built recursively.

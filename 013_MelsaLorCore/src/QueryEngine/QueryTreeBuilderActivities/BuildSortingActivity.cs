@@ -35,7 +35,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             }
             else
             {
-                fields = reportDefinition.ReportFields.Where(f => !string.IsNullOrEmpty(f.FormulaText)).ToList();
+                fields = reportDefinition.ReportFields.Where(f => !string.IsNullOrEmpty(f.Expression)).ToList();
             }
 
             // Drops fields that SearchAliasOrFormulaInGroupBy finds in the query's grouping,

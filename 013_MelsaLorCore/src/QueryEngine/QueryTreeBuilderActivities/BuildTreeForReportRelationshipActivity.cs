@@ -12,6 +12,7 @@ using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Enums;
+using EqualOperator = MelsaLor.Framework.Components.QueryExpressionTree.Operand;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {
@@ -395,9 +396,9 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             {
                 if (root.LeftOperation.GetType() == typeof(EqualOperator))
                 {
-                    if (((EqualOperator)root.LeftOperation).ForeignQuerySourceId == foreignQuerySourceId)
+                    if (((EqualOperator)root.LeftOperation).QuerySourceId == foreignQuerySourceId)
                     {
-                        if (((EqualOperator)root.LeftOperation).ForeignAlias == asName)
+                        if (((EqualOperator)root.LeftOperation).Alias == asName)
                         {
                             return true;
                         }
@@ -409,9 +410,9 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             {
                 if (root.RightOperation.GetType() == typeof(EqualOperator))
                 {
-                    if (((EqualOperator)root.RightOperation).ForeignQuerySourceId == foreignQuerySourceId)
+                    if (((EqualOperator)root.RightOperation).QuerySourceId == foreignQuerySourceId)
                     {
-                        if (((EqualOperator)root.RightOperation).ForeignAlias == asName)
+                        if (((EqualOperator)root.RightOperation).Alias == asName)
                         {
                             return true;
                         }

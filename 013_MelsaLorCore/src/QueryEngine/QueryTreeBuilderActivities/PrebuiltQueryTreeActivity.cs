@@ -99,8 +99,8 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             var seperatorFields = reportTableGrouping.GetSeperatorFields();
             // These three lists keep the grouping order. An element whose field is in more than
             // one field list lands in each matching container.
-            var allRowElements = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => filterFields.Any(field => field.Name == element.DataField.Name)).ToList();
-            var allValuesElement = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => groupingFields.Any(field => field.Name == element.DataField.Name)).ToList();
+            var allRowElements = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => filterFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
+            var allValuesElement = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => groupingFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
             var seperatorElements = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => seperatorFields.Any(field => field.Name == element.DataField.Name)).ToList();
 
             var properties = new KeyValue();
@@ -136,8 +136,8 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             var grid = reportPart.ReportPartContent.AsReportPartGrid();
             if (StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleColumn) || StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleRow))
             {
-                var allRowElements = grid.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => filterFields.Any(field => field.Name == element.DataField.Name)).ToList();
-                var allValuesElement = grid.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => groupingFields.Any(gField => gField.Name == element.DataField.Name)).ToList();
+                var allRowElements = grid.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => filterFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
+                var allValuesElement = grid.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => groupingFields.Any(gField => gField.FieldName == element.Field.FieldName)).ToList();
                 // Both element lists above were materialized with ToList before this point.
                 // Clearing the containers first would leave them empty.
                 grid.Columns.Elements.Clear();
@@ -195,10 +195,10 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 // grouping field.
                 var removedCount = filteredWithGroupingOrderElements.RemoveAll(
                     element => element.AsCompositeElement() == null
-                        && element.DataField != null
-                        && !element.DataField.IsDummyField
-                        && !filterFields.Any(field => field.Name == element.DataField.Name)
-                        && !groupingFields.Any(field => field.Name == element.DataField.Name));
+                        && element.Field != null
+                        && !element.Field.IsDummyField
+                        && !filterFields.Any(field => field.FieldName == element.Field.FieldName)
+                        && !groupingFields.Any(field => field.FieldName == element.Field.FieldName));
                 // This only applies to elements that survived the removal above.
                 container.Elements.ForEach(element => PostProcessingRemoveProperties(element, "DataField.SortingOrder"));
                 container.Elements.ForEach(element => PostProcessingClearProperties(element, "DataField.Children"));

@@ -5,6 +5,7 @@ using System.Linq;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.CustomConfiguration;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;

@@ -13,6 +13,7 @@ using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Components.SequenceWorkflows;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;

@@ -6,8 +6,10 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
     using MelsaLor.Framework.Components.QueryExpressionTree;
     using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
     using static MelsaLor.Framework.Constants.Formating;
+    using MelsaLor.Framework.Constants;
     using MelsaLor.Framework.Enums;
     using MelsaLor.Framework.Enums.FilterOperator;
+    using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
     using MelsaLor.Framework.Models;
     using MelsaLor.Framework.Models.Comparer;
     using MelsaLor.Framework.Models.DBStructure;

@@ -292,6 +292,12 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             return false;
         }
 
+        /// <summary>True when the field's format or total format is the given one.</summary>
+        public bool HasFormat(string format)
+        {
+            return Formating != null && (Formating.Format == format || Formating.TotalFormat == format);
+        }
+
         public bool HasTotalSetting(string function)
         {
             // A null path result gives a null setting, which counts as having no total setting.

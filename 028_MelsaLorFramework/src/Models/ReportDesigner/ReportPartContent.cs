@@ -95,6 +95,15 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         #region Contracts
         public virtual List<ReportField> GetColumns() { return null; }
 
+        // Typed views of the content: the content as the given kind, or null when it is another.
+        public ReportPartGrid AsReportPartGrid() => this as ReportPartGrid;
+        public ReportPartGrid ToReportPartGrid() => AsReportPartGrid();
+        public ReportPartGrid AsTableContent() => AsReportPartGrid();
+        public ReportPartGrid GetSummaryReportContent() => AsReportPartGrid();
+        public ReportPartGrid GetHtmlReportContent() => AsReportPartGrid();
+        public ReportPartChart GetChartReportContent() => this as ReportPartChart;
+        public ReportPartForm AsReportPartGrouping() => this as ReportPartForm;
+
         public virtual List<ReportField> GetSortingFields()
         {
             var results = new List<ReportField>();

@@ -17,6 +17,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public string ContentCulture { get; set; }
         /// <summary>Data type of the part's aggregated value.</summary>
         public string FieldType { get; set; }
+        /// <summary>Version of the part's content layout; version 3 groups only the visible elements.</summary>
+        public int Version { get; set; }
 
         #region Abstract Impementation
 
