@@ -7,6 +7,12 @@ namespace MelsaLor.Framework.Constants
     {
         public const string EmptyString = "";
 
+        public const int INT_Zero = 0;
+        public const int INT_One = 1;
+
+        /// <summary>TempData key of the filter logic that the query tree's filter steps read.</summary>
+        public const string HiddenFilterLogic = "filterLogic";
+
         // Culture set on the thread when no culture name is given.
         public const string DefaultCulture = "en-US";
 

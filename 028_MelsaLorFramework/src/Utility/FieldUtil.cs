@@ -180,8 +180,14 @@ namespace MelsaLor.Framework.Utility
         /// <param name="context">The context.</param>
         /// <param name="useFieldOption">if set to <c>true</c> [use field option].</param>
         /// <param name="withFormat">if set to <c>true</c> [with format].</param>
+        /// <param name="withoutBrackets">The alias never carries brackets; callers may say so either way.</param>
+        /// <param name="includeFormula">if set to <c>false</c> the calculated tree does not pick the alias prefix.</param>
+        /// <param name="isGroupPercentSideTotal">if set to <c>true</c> the alias is taken without the format, as for a side total.</param>
+        /// <param name="isWithInformationKeyword">Kept for callers that name it; the alias is the same either way.</param>
+        /// <param name="isUseOriginalName">if set to <c>true</c> the original field name stands for the name alias.</param>
         /// <returns></returns>
-        public static string GenerateFieldAlias(this ReportField field, FusionContextData context, bool useFieldOption = false, bool withFormat = true)
+        public static string GenerateFieldAlias(this ReportField field, FusionContextData context, bool useFieldOption = false, bool withFormat = true,
+            bool withoutBrackets = true, bool includeFormula = true, bool isGroupPercentSideTotal = false, bool isWithInformationKeyword = true, bool isUseOriginalName = false)
         {
             // When the context has options for this field, the alias is the bracket-free name
             // alias with a lower-case first letter, and no hash or format is applied.
@@ -198,8 +204,9 @@ namespace MelsaLor.Framework.Utility
             }
 
             // Passing no format keeps the alias the same as when the field has no percent format.
-            var format = !withFormat ? string.Empty : (field.Formating == null ? null : field.Formating.Format);
-            return GenerateFieldAlias(field.FieldId, field.FieldNameAlias, field.SourceAlias, field.RelationshipId, field.CalculatedTree, context, format);
+            var format = !withFormat || isGroupPercentSideTotal ? string.Empty : (field.Formating == null ? null : field.Formating.Format);
+            var nameAlias = isUseOriginalName && !string.IsNullOrEmpty(field.OriginalName) ? field.OriginalName : field.FieldNameAlias;
+            return GenerateFieldAlias(field.FieldId, nameAlias, field.SourceAlias, field.RelationshipId, includeFormula ? field.CalculatedTree : null, context, format);
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ namespace MelsaLor.Framework.Utility
         // Typed views of a node: the node as the given kind, or null when it is not one.
         public static BinaryOperator AsBinaryOperator(this QueryTreeNode node) { return node as BinaryOperator; }
         public static UnaryOperator AsUnaryOperator(this QueryTreeNode node) { return node as UnaryOperator; }
+        public static UnaryOperator AsAggregatedFunctionOperator(this QueryTreeNode node) { return node as UnaryOperator; }
         public static Operand AsOperand(this QueryTreeNode node) { return node as Operand; }
         public static GroupingOperator ToGroupingOperator(this QueryTreeNode node) { return node as GroupingOperator; }
         public static DistinctOperator AsDistinctOperator(this QueryTreeNode node) { return node as DistinctOperator; }

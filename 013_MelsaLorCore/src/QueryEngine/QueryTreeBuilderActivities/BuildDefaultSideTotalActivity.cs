@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Utility;

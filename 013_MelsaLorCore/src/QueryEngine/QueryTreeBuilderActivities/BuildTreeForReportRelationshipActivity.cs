@@ -46,7 +46,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 // LeftJoin whatever join type was stored on the relationship.
                 if (Context.ReportDefinition.AllowNulls)
                 {
-                    Context.ReportDefinition.ReportRelationship.ForEach(i => i.JoinType = JoinTypeConstants.LeftJoin);
+                    Context.ReportDefinition.ReportRelationship.ForEach(i => i.JoinType = JoinType.Left);
                 }
 
                 BuildTreeForReportRelationships(Context.ReportDefinition, Context.QueryTree);
@@ -140,7 +140,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         /// </summary>
         private bool HasFullRelationship(List<Relationship> relationships)
         {
-            return relationships.Any(r => r.JoinType == JoinTypeConstants.FullJoin);
+            return relationships.Any(r => r.JoinType == JoinType.Full);
         }
 
         /// <summary>

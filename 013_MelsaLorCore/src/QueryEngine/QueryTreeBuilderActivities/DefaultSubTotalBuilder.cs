@@ -30,7 +30,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                     // report field.
                     var ret = treeBuilder.Invoke(new BuildQueryTreeInfo
                     {
-                        Report = DefaultTotalCloneReportDef(true, TelteraKey.DefaultTotalCacheKey),
+                        Report = DefaultTotalCloneReportDef(true, TelteraKey.DefaultGrandTotal),
                         ReportPartIndex = this.reportPartIndex,
                         ExpandedLevel = subTotalOption.Options[TelteraKey.EmptyReportField].ExpandedLevel,
                         IsPrerequisiteQueryTree = true,
@@ -40,7 +40,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                     // Union keeps each reusable node only once when several prebuilt trees share
                     // nodes.
                     prerequisiteQueryTree.ReUseableNode =  prerequisiteQueryTree.ReUseableNode.Union(ret.ContextData.ReUseableNode).ToList();
-                    prerequisiteQueryTree.PreBuiltQueryTree.Add(TelteraKey.DefaultTotalCacheKey, ret);
+                    prerequisiteQueryTree.PreBuiltQueryTree.Add(TelteraKey.DefaultGrandTotal, ret);
                     #endregion
 
                     #region subtotals
@@ -55,7 +55,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 
                             // Each field gets a fresh clone, so that columns removed for one field
                             // do not carry over into the report built for the next one.
-                            tempDef = DefaultTotalCloneReportDef(true, TelteraKey.DefaultSubTotalKey);
+                            tempDef = DefaultTotalCloneReportDef(true, TelteraKey.DefaultSubTotal);
 
                             // remove all field's subtotal
                             var tempGrid = tempDef.ReportPart[this.reportPartIndex].ReportPartContent.FindGrid();
@@ -64,7 +64,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                             {
                                 // Column removal applies only to summary-style grids. Any other
                                 // grid is built with its columns unchanged.
-                                if (tempGrid.GridStyle.Equals(TelteraKey.Summary))
+                                if (tempGrid.GridStyle.Equals(GridStyles.Summary))
                                 {
                                     // Only header summary columns whose expression is exactly
                                     // "[alias]" of this field are dropped. Other fields' summary
@@ -85,7 +85,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                             prerequisiteQueryTree.ReUseableNode = prerequisiteQueryTree.ReUseableNode.Union(result.ContextData.ReUseableNode).ToList();
                             // The cache key is the subtotal key plus the field alias, for example
                             // "<key>.Region", with one entry per field.
-                            prerequisiteQueryTree.PreBuiltQueryTree.Add(string.Format("{0}.{1}", TelteraKey.DefaultSubTotalKey, field.FieldNameAlias), result);
+                            prerequisiteQueryTree.PreBuiltQueryTree.Add(string.Format("{0}.{1}", TelteraKey.DefaultSubTotal, field.FieldNameAlias), result);
                         }
                     }
                     #endregion

@@ -57,11 +57,11 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             // For any type other than the two handled here, filterFields stays empty. Then no row
             // elements are picked, and post-processing keeps only elements that match grouping
             // fields.
-            if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultSubTotal))
+            if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultSubTotal))
             {
                 filterFields = reportPart.ReportPartContent.GetDefaultSubTotalFields();
             }
-            else if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultGrandTotal))
+            else if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal))
             {
                 filterFields = reportPart.ReportPartContent.GetDefaultGrandTotalFields();
             }
@@ -114,7 +114,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             };
 
             // A grand total has no separator breakdown, so separators are dropped.
-            if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultGrandTotal))
+            if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal))
             {
                 grid.Separators.Elements.Clear();
             }
@@ -142,7 +142,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 // Clearing the containers first would leave them empty.
                 grid.Columns.Elements.Clear();
                 grid.Rows.Elements.Clear();
-                if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultGrandTotal))
+                if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal))
                 {
                     grid.Separators.Elements.Clear();
                 }
@@ -154,7 +154,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             }
             else if (StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleMatrix))
             {
-                if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultGrandTotal) || isOuterDefaultSubTotal)
+                if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal) || isOuterDefaultSubTotal)
                 {
                     // Separators are placed ahead of the existing rows. Union drops duplicate
                     // elements under their default equality.
@@ -171,7 +171,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 {
                     grid.Columns.Elements.Clear();
                     grid.UpdateGridStyle(StringExtension.GridStyleMatrix);
-                    if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultGrandTotal))
+                    if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal))
                     {
                         var rows = grid.Separators.Elements.Union(grid.Rows.Elements).ToList();
                         grid.Rows.Elements = rows;

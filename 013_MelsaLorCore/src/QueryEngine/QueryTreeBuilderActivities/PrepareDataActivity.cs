@@ -389,7 +389,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                     var diff = arr.Where(a => !tenantId.Any(t => a.Contains(t))).ToList();
                     curField.Value = diff.Any() ? string.Join(Context.GlobalSetting.StoredProcParamDelimiter, diff) : "null";
                 }
-                else if (field.TelteraDataType == Constant.String
+                else if (field.TelteraDataType == TelteraDataType.String
                     && tenantId.Count > 1)
                 {
                     var errors = new ModelErrors();

@@ -892,30 +892,29 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         {
             var allowedFilterModes = new List<Guid>()
             {
-                FilterOperator.Is.GetUid(),
-                FilterOperator.None.GetUid(),
-                FilterOperator.StartsWith.GetUid(),
-                FilterOperator.EndsWith.GetUid(),
+                FilterOperator.Equal.GetUid(),
+                FilterOperator.ThreeDots.GetUid(),
+                FilterOperator.BeginsWith.GetUid(),
+                FilterOperator.EndWith.GetUid(),
                 FilterOperator.Between.GetUid(),
-                FilterOperator.Contains.GetUid(),
-                FilterOperator.CurrentFiscalYear.GetUid(),
-                FilterOperator.CurrentFiscalYearAndPreviousFiscalYear.GetUid(),
-                FilterOperator.CurrentMonth.GetUid(),
-                FilterOperator.CurrentMonthAndPreviousMonth.GetUid(),
-                FilterOperator.CurrentQuarter.GetUid(),
-                FilterOperator.CurrentQuarterAndPreviousQuarter.GetUid(),
-                FilterOperator.CurrentWeek.GetUid(),
-                FilterOperator.CurrentYear.GetUid(),
-                FilterOperator.CurrentYearAndTheYearBefore.GetUid(),
-                FilterOperator.LastDay.GetUid(),
+                FilterOperator.Like.GetUid(),
+                DateTimeType.CurrentFiscalYear.GetUid(),
+                DateTimeType.CurrentAndPreviousFiscalYear.GetUid(),
+                DateTimeType.ThisMonth.GetUid(),
+                DateTimeType.CurrentAndPreviousMonth.GetUid(),
+                DateTimeType.CurrentCalendarQuarter.GetUid(),
+                DateTimeType.CurrentAndPreviousCalendarQuarter.GetUid(),
+                DateTimeType.ThisWeek.GetUid(),
+                DateTimeType.CurrentYear.GetUid(),
+                DateTimeType.Yesterday.GetUid(),
                 FilterOperator.LastMonth.GetUid(),
-                FilterOperator.LastQuarter.GetUid(),
-                FilterOperator.LastWeek.GetUid(),
+                DateTimeType.PreviousCalendarQuarter.GetUid(),
+                DateTimeType.LastWeek.GetUid(),
                 FilterOperator.LastYear.GetUid(),
-                FilterOperator.NextDay.GetUid(),
+                DateTimeType.Tomorrow.GetUid(),
                 FilterOperator.NextMonth.GetUid(),
-                FilterOperator.NextQuarter.GetUid(),
-                FilterOperator.NextWeek.GetUid(),
+                DateTimeType.NextCalendarQuarter.GetUid(),
+                DateTimeType.NextWeek.GetUid(),
                 FilterOperator.NextYear.GetUid(),
                 FilterOperator.Today.GetUid(),
                 FilterOperator.Tomorrow.GetUid(),
@@ -928,7 +927,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 .ToList()
                 .ForEach(item =>
                 {
-                    item.OperatorId = FilterOperator.None.GetUid();
+                    item.OperatorId = FilterOperator.ThreeDots.GetUid();
                     item.Value = string.Empty;
                 });
         }
@@ -963,7 +962,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                             // does not have are turned off rather than rejected.
                             if (!allFieldIds.Contains(i.QuerySourceFieldId) || (i.RelationshipId != null && !allRelationshipIds.Contains((Guid)i.RelationshipId)))
                             {
-                                i.OperatorId = FilterOperator.None.GetUid();
+                                i.OperatorId = FilterOperator.ThreeDots.GetUid();
                                 i.Value = string.Empty;
                             }
                         });
@@ -980,13 +979,13 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 case ApplyDrilldownOption.All:
                     filters = context.DrillDownFilter;
                     break;
-                case ApplyDrilldownOption.DrilldownOnly:
+                case ApplyDrilldownOption.OnlyDrilldown:
                     // The filtered options return new lists, while All and the default case return
                     // the context list itself. DrillDownFilter must not be null for the filtered
                     // options.
                     filters = context.DrillDownFilter.Where(m => m.IsDrilldown).ToList();
                     break;
-                case ApplyDrilldownOption.ExcludeDrilldown:
+                case ApplyDrilldownOption.NotDrilldown:
                     filters = context.DrillDownFilter.Where(m => !m.IsDrilldown).ToList();
                     break;
                 default:

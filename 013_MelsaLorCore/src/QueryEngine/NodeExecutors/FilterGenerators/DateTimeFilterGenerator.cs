@@ -215,7 +215,7 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
         /// </summary>
         public Func<IDictionary<string, object>, bool> InTimePeriod(string value, string fieldName, string fiscalYear)
         {
-            var enumName = EnumExtensions.GetDisplayName(EnumExtensions.GetEnumFromUid<FilterOperator.DateTimeType>(Guid.Parse(value)));
+            var enumName = EnumExtensions.GetDisplayName(EnumExtensions.GetEnumFromUid<Framework.Enums.FilterOperator.DateTimeType>(Guid.Parse(value)));
             var typeName = string.Empty;
             var methodName = string.Empty;
 
