@@ -49,10 +49,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetReportQuerySources(List<string> querySourceParams)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportQuerySources: its command text is not written yet");
-        }
 
 
 
@@ -104,10 +100,6 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetReportDataSourceCategories: its command text is not written yet");
         }
 
-        public virtual string GetAllReportCategories
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllReportCategories: its command text is not written yet"); }
-        }
 
 
 
@@ -199,35 +191,15 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetReportDefinition: its command text is not written yet");
         }
 
-        public virtual string GetRelationshipQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipQuerySource: its command text is not written yet"); }
-        }
 
 
 
 
 
 
-        public virtual string GenerateSelectReportRelationshipAndChildren(Guid reportId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateSelectReportRelationshipAndChildren: its command text is not written yet");
-        }
 
-        public virtual string GenerateSelectReportFilterFields(Guid reportId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateSelectReportFilterFields: its command text is not written yet");
-        }
 
-        public virtual string GenerateDeleteReportChildrenOfReportRelationship(Guid reportId, bool hardDelete = false)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportChildrenOfReportRelationship: its command text is not written yet");
-        }
 
-        public virtual string GenerateDeleteReportChildrenOfReportFilter(Guid reportId, bool hardDelete = false)
-        {
-            throw new NotSupportedException("QueryCommandBase.GenerateDeleteReportChildrenOfReportFilter: its command text is not written yet");
-        }
 
 
 
@@ -259,15 +231,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string SearchReportsOrTemplates(ReportDashboardSearchCriteria criterion)
-        {
-            throw new NotSupportedException("QueryCommandBase.SearchReportsOrTemplates: its command text is not written yet");
-        }
 
-        public virtual string GetReportsOrTemplates(ReportDashboardSearchCriteria criterion)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportsOrTemplates: its command text is not written yet");
-        }
 
 
 
@@ -309,19 +273,11 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetDashboardsByCategory(ReportDashboardSearchCriteria criterion, bool includeGlobalCategory)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetDashboardsByCategory: its command text is not written yet");
-        }
 
 
 
 
 
-        public virtual string SearchDashboards(ReportDashboardSearchCriteria criterion, bool includeGlobalCategory)
-        {
-            throw new NotSupportedException("QueryCommandBase.SearchDashboards: its command text is not written yet");
-        }
 
         public virtual string GetTotalUser(UserPagedRequest userPagedRequest)
         {
@@ -336,10 +292,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetEmailVariables(int reportingType)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetEmailVariables: its command text is not written yet");
-        }
 
 
 
@@ -362,43 +314,15 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetCitiesInfo(List<string> searchKey, List<string> searchValues)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCitiesInfo: its command text is not written yet");
-        }
-
-        public virtual string GetPostalCodeInfo(List<string> searchKeys, List<string> searchValues)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetPostalCodeInfo: its command text is not written yet");
-        }
-
-        public virtual string GetCountryCodes
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetCountryCodes: its command text is not written yet"); }
-        }
-
-        public virtual string GetCitiesInfo(List<Tuple<string, List<string>, List<string>>> searchCriterias)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCitiesInfo: its command text is not written yet");
-        }
-
-        public virtual string GetPostalCodeInfo(List<Tuple<string, List<string>, List<string>>> searchCriterias)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetPostalCodeInfo: its command text is not written yet");
-        }
 
 
 
 
-        public virtual string GetEmbededReportInfo
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetEmbededReportInfo: its command text is not written yet"); }
-        }
 
-        public virtual string GetReportSubscriptionFilterField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportSubscriptionFilterField: its command text is not written yet"); }
-        }
+
+
+
+
 
 
 
@@ -438,21 +362,9 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetImportHistory: its command text is not written yet");
         }
 
-        public virtual string GetReportDashboardNames
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportDashboardNames: its command text is not written yet"); }
-        }
 
-        public virtual string GetScheduleRecipients
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetScheduleRecipients: its command text is not written yet"); }
-        }
 
 
-        public virtual string GetScheduleCreators
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetScheduleCreators: its command text is not written yet"); }
-        }
 
 
 
@@ -464,35 +376,15 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetDefaultExportMarginSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetDefaultExportMarginSetting: its command text is not written yet"); }
-        }
 
-        public virtual string GetReportIdByCategoryNameAndSubCategoryName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportIdByCategoryNameAndSubCategoryName: its command text is not written yet"); }
-        }
 
 
 
 
 
 
-        public virtual string CalculatePerformanceStatisticsTrend
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CalculatePerformanceStatisticsTrend: its command text is not written yet"); }
-        }
 
-        public virtual string GetLatestPerformanceStatisticsTrend
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetLatestPerformanceStatisticsTrend: its command text is not written yet"); }
-        }
 
-        public virtual string GetActiveConnectionString
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetActiveConnectionString: its command text is not written yet"); }
-        }
 
 
 
@@ -503,39 +395,15 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetUserAndRoles
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUserAndRoles: its command text is not written yet"); }
-        }
 
 
 
 
 
-        public virtual string GetAllTenantsPermissions
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllTenantsPermissions: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllCategoriesAndSubCategories
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllCategoriesAndSubCategories: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllRolesAndUsers
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesAndUsers: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateTenantPermission
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateTenantPermission: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllRolesPermissions
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesPermissions: its command text is not written yet"); }
-        }
 
 
 
@@ -546,10 +414,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string UpdateCalculatedField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateCalculatedField: its command text is not written yet"); }
-        }
 
 
 
@@ -557,10 +421,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string CleanDeletedDataQuery
-        {
-            get { throw new NotSupportedException("QueryCommandBase.CleanDeletedDataQuery: its command text is not written yet"); }
-        }
 
 
 
@@ -573,17 +433,9 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string UpdateQuerySourceFieldFilterableAndVisible
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceFieldFilterableAndVisible: its command text is not written yet"); }
-        }
 
 
 
-        public virtual string GetQuerySourceInfoByNames
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceInfoByNames: its command text is not written yet"); }
-        }
 
 
 
@@ -592,149 +444,45 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 
 
-        public virtual string GetLocalReportDashboardCategories
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetLocalReportDashboardCategories: its command text is not written yet"); }
-        }
 
-        public virtual string GetGlobalReportDashboardCategories
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetGlobalReportDashboardCategories: its command text is not written yet"); }
-        }
 
-        public virtual string CountUncategorizedGlobalReportDashboard(CategoryType type)
-        {
-            throw new NotSupportedException("QueryCommandBase.CountUncategorizedGlobalReportDashboard: its command text is not written yet");
-        }
 
-        public virtual string GetAllRolesWithoutPermission(bool isGlobal)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllRolesWithoutPermission: its command text is not written yet");
-        }
 
-        public virtual string GetAllRoles(bool isGlobal)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllRoles: its command text is not written yet");
-        }
 
 
 
-        public virtual string GetDashboardSchedulesByDashboardId
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetDashboardSchedulesByDashboardId: its command text is not written yet"); }
-        }
 
 
 
 
-        public virtual string UpdateDeletedObsoleteQuerySourceField(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.UpdateDeletedObsoleteQuerySourceField: its command text is not written yet");
-        }
 
-        public virtual string UpdateCustomQuerySource
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateCustomQuerySource: its command text is not written yet"); }
-        }
 
 
 
-        public virtual string GetAllQuerySourceByCategory(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllQuerySourceByCategory: its command text is not written yet");
-        }
 
 
-        public virtual string GetQuerySourceFieldInfoByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldInfoByIds: its command text is not written yet");
-        }
 
 
 
 
-        public virtual string GetReportListById(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportListById: its command text is not written yet");
-        }
 
-        public virtual string GetCountConnectionVisibleByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCountConnectionVisibleByIds: its command text is not written yet");
-        }
 
-        public virtual string CountVisibleQuerySourceFieldByIds(List<Guid> ids)
-        {
-            throw new NotSupportedException("QueryCommandBase.CountVisibleQuerySourceFieldByIds: its command text is not written yet");
-        }
 
-        public virtual string GetReportDefinitionByReportPartName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetReportDefinitionByReportPartName: its command text is not written yet"); }
-        }
 
 
 
-        public virtual string GetUserAndRolesByIds(List<Guid> userIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetUserAndRolesByIds: its command text is not written yet");
-        }
 
-        public virtual string FindReportByQuerySourceName
-        {
-            get { throw new NotSupportedException("QueryCommandBase.FindReportByQuerySourceName: its command text is not written yet"); }
-        }
 
-        public virtual string GetBasicVisibleQuerySourceCategoryInfo
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetBasicVisibleQuerySourceCategoryInfo: its command text is not written yet"); }
-        }
 
-        public virtual string GetCustomQuerySources(List<Guid> querySourceIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetCustomQuerySources: its command text is not written yet");
-        }
 
-        public virtual string UpdateQuerySourceDisabledStatus
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateQuerySourceDisabledStatus: its command text is not written yet"); }
-        }
 
-        public virtual string GetRelationshipUsingDeleteField
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRelationshipUsingDeleteField: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateCalculatedFieldInfo
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateCalculatedFieldInfo: its command text is not written yet"); }
-        }
 
 
-        public virtual string GetReportsBySourceIds(List<Guid> sourceIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportsBySourceIds: its command text is not written yet");
-        }
 
-        public virtual string GetReportPartsBySourceIds(List<Guid> sourceIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportPartsBySourceIds: its command text is not written yet");
-        }
 
-        public virtual string GetUserPermissionByRoleTypeOfGlobal
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetUserPermissionByRoleTypeOfGlobal: its command text is not written yet"); }
-        }
 
-        public virtual string GetGlobalReportIdsByIds(List<Guid> reportIDs)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetGlobalReportIdsByIds: its command text is not written yet");
-        }
 
-        public virtual string GetQuerySourceFieldSuccinctDetail(List<Guid> querySourceFieldIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceFieldSuccinctDetail: its command text is not written yet");
-        }
 
         public virtual DataTable GetQuerySourceFieldTable(List<QuerySourceField> querySourceFields)
         {
@@ -746,133 +494,45 @@ namespace MelsaLor.SystemRepository.RDBMS
             throw new NotSupportedException("QueryCommandBase.GetQuerySourceTable: its command text is not written yet");
         }
 
-        public virtual string ResetQuerySourceFieldsStatusOfUnselectedQuerySources
-        {
-            get { throw new NotSupportedException("QueryCommandBase.ResetQuerySourceFieldsStatusOfUnselectedQuerySources: its command text is not written yet"); }
-        }
-
-        public virtual string GetQuerySourceFields
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceFields: its command text is not written yet"); }
-        }
-
-
-
-        public virtual string GetConnectionWithSchemaByTenantId(Guid? tenantId)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetConnectionWithSchemaByTenantId: its command text is not written yet");
-        }
-
-
-
-        public virtual string GetReportDefinitionsByNames(List<string> reportNames)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetReportDefinitionsByNames: its command text is not written yet");
-        }
-
-        public virtual string GetDashboardDefinitionsByNames(List<string> dashboardNames)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetDashboardDefinitionsByNames: its command text is not written yet");
-        }
-
-        public virtual string GetImportDetails(List<Guid> ids, List<int> status = null)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetImportDetails: its command text is not written yet");
-        }
-
-        public virtual string GetAllCategoriesByTenant
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllCategoriesByTenant: its command text is not written yet"); }
-        }
-
-        public virtual string GetAllReportsOrTemplates(ReportDashboardSearchCriteria parameter)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllReportsOrTemplates: its command text is not written yet");
-        }
-
-        public virtual string GetAllDashboards(ReportDashboardSearchCriteria parameter)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetAllDashboards: its command text is not written yet");
-        }
-
-
-
-        public virtual string GetQuerySourceCategoryBasicInfo(List<Guid> categoryIds)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryBasicInfo: its command text is not written yet");
-        }
 
 
 
 
 
 
-        public virtual string GetQuerySourceCategoryByNameAndConnection
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetQuerySourceCategoryByNameAndConnection: its command text is not written yet"); }
-        }
 
 
 
-        public virtual string GetActiveUserDetails(bool includeSystemAdmin = false)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetActiveUserDetails: its command text is not written yet");
-        }
 
-        public virtual string GetUserRoleAssociations(bool loadActiveRole = true)
-        {
-            throw new NotSupportedException("QueryCommandBase.GetUserRoleAssociations: its command text is not written yet");
-        }
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 
         public virtual string GetDataModelAccessConnectionDetails(Guid? tenantId, bool sortByName, bool visibleOnly)
         {
             throw new NotSupportedException("QueryCommandBase.GetDataModelAccessConnectionDetails: its command text is not written yet");
         }
 
-        public virtual string GetRoleQuerySources
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetRoleQuerySources: its command text is not written yet"); }
-        }
 
-        public virtual string GetAllRolesWithQuerySources
-        {
-            get { throw new NotSupportedException("QueryCommandBase.GetAllRolesWithQuerySources: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateRoleVisibleQuerySources
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateRoleVisibleQuerySources: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateSubscriptionEmailWhenUpdatingUser
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateSubscriptionEmailWhenUpdatingUser: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteReportFilterParameterDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteReportFilterParameterDefinition: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteReportFilterSetting
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteReportFilterSetting: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteReportPartDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteReportPartDefinition: its command text is not written yet"); }
-        }
 
-        public virtual string DeleteReportPartParameterDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.DeleteReportPartParameterDefinition: its command text is not written yet"); }
-        }
 
-        public virtual string UpdateReportDataSourceParameterDefinition
-        {
-            get { throw new NotSupportedException("QueryCommandBase.UpdateReportDataSourceParameterDefinition: its command text is not written yet"); }
-        }
 
 
 

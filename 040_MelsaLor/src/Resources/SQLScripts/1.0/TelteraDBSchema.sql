@@ -342,6 +342,7 @@ CREATE TABLE `IZ_QuerySourceField` (
     `SupportDefaultTotal` TINYINT(1),
     `ReportId` CHAR(36),
     `IsCalculated` TINYINT(1),
+    `Index` INT,
     `Deleted` TINYINT(1),
     `Id` CHAR(36) NOT NULL PRIMARY KEY,
     `Created` DATETIME(3),
@@ -882,4 +883,63 @@ CREATE TABLE `IZ_WorkspaceMappingTenant` (
     `CreatedBy` LONGTEXT,
     `Modified` DATETIME(3),
     `ModifiedBy` LONGTEXT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_ExportMarginSetting` (
+    `Type` INT,
+    `TopValue` FLOAT,
+    `BottomValue` FLOAT,
+    `LeftValue` FLOAT,
+    `RightValue` FLOAT,
+    `HeaderValue` FLOAT,
+    `FooterValue` FLOAT
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_City` (
+    `GeonameId` VARCHAR(255),
+    `Name` VARCHAR(255),
+    `AsciiName` VARCHAR(255),
+    `AlternateNames` VARCHAR(255),
+    `Latitude` VARCHAR(255),
+    `Longitude` VARCHAR(255),
+    `FeatureClasss` VARCHAR(255),
+    `FeatureCode` VARCHAR(255),
+    `CountryCode` VARCHAR(255),
+    `CountryCode3` VARCHAR(255),
+    `CountryName` VARCHAR(255),
+    `Cc2` VARCHAR(255),
+    `Admin1Code` VARCHAR(255),
+    `Admin2Code` VARCHAR(255),
+    `Admin3Code` VARCHAR(255),
+    `Admin4Code` VARCHAR(255),
+    `Population` VARCHAR(255),
+    `Elevation` VARCHAR(255),
+    `Dem` VARCHAR(255),
+    `Timezone` VARCHAR(255),
+    `ModificationDate` DATETIME(3)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_PostalCode` (
+    `PostalCode` VARCHAR(255),
+    `PlaceName` VARCHAR(255),
+    `Province` VARCHAR(255),
+    `Latitude` VARCHAR(255),
+    `Longitude` VARCHAR(255),
+    `CountryCode` VARCHAR(255),
+    `CountryName` VARCHAR(255)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_CountryCode` (
+    `Name` VARCHAR(255),
+    `Code2` VARCHAR(255),
+    `Code3` VARCHAR(255),
+    `Continent` VARCHAR(255)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_SystemVariable` (
+    `Name` VARCHAR(255),
+    `DataType` VARCHAR(255),
+    `Description` LONGTEXT,
+    `Scope` INT,
+    `ReportingType` INT
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
