@@ -60,7 +60,7 @@ namespace MelsaLor.Core.Fusion
 
                 // The token is operand i.e Field_1325386472
                 // We need to get corresponding field in the filter fields
-                var filterField = filterFields?.FirstOrDefault(f => f.FieldAlias == tokenOperand);
+                var filterField = filterFields?.FirstOrDefault(f => f.ReportFieldAlias == tokenOperand);
 
                 // These filter comparing array field such as customer_favorite_colors_favorite_color
                 // which returns array value.

@@ -108,7 +108,7 @@ namespace MelsaLor.Core.Utility
                     .Where(s => s.Value.Id.Equals(field.FieldId))
                     .ToDictionary(k => k.Key, v => v.Value)
                 : context.AllQuerySourceFields;
-            var relation = reportDefinition.GetRelationshipById(field.RelationshipId);
+            var relation = reportDefinition.GetRelationshipById(field.RelationshipId)?.Alias;
             var expression = string.Empty;
 
             // calculate value as field
@@ -175,7 +175,7 @@ namespace MelsaLor.Core.Utility
                     .Where(s => s.Value.Id.Equals(field.FieldId))
                     .ToDictionary(k => k.Key, v => v.Value)
                 : context.AllQuerySourceFields;
-            var relation = reportDefinition.GetRelationshipById(field.RelationshipId);
+            var relation = reportDefinition.GetRelationshipById(field.RelationshipId)?.Alias;
             var expression = string.Empty;
 
             // calculate value as field

@@ -7,6 +7,7 @@ namespace MelsaLor.Framework.Constants
     {
         Database = 0,
         Mapping = 1,
-        QuerySource = 2
+        QuerySource = 2,
+        UserDefined = 3
     }
 }

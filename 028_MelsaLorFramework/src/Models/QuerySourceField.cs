@@ -90,6 +90,9 @@ namespace MelsaLor.Framework.Models
 
         public string FieldName => Name;
 
+        // Whether the report uses this field; fields start selected.
+        public bool Selected { get; set; } = true;
+
         [EntityMember]
         public string Name
         {

@@ -322,6 +322,14 @@ namespace MelsaLor.Framework.Models
         }
 
         /// <summary>
+        /// The join-side alias, or the given name when the relationship has none.
+        /// </summary>
+        public string GetJoinAlias(string fallback)
+        {
+            return string.IsNullOrEmpty(Alias) ? fallback : Alias;
+        }
+
+        /// <summary>
         /// Each key join is cloned so the copy's list can be edited without touching this one;
         /// strings and other reference members stay shared. Throws if RelationshipKeyJoins is null.
         /// </summary>

@@ -16,5 +16,6 @@ namespace MelsaLor.Framework.Models
         public FunctionType FunctionType { get; set; }
         public Models.ReportCustomFunction.ReportCustomFunction ReportCustomFunction { get; set; }
         public string DatabaseName { get; set; }
+        public ReportDesigner.ReportFunction ReportFunction { get; set; }
     }
 }

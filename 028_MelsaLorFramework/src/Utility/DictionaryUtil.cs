@@ -7,7 +7,7 @@ namespace MelsaLor.Framework.Utility
         /// <summary>
         /// A null id returns defaultValue instead of letting the lookup throw.
         /// </summary>
-        public static K GetValueOrDefault<T, K>(this Dictionary<T, K> dictionary, T id, K defaultValue)
+        public static K GetValueOrDefault<T, K>(this Dictionary<T, K> dictionary, T id, K defaultValue = default(K))
         {
             if (id != null)
             {

@@ -454,7 +454,7 @@ namespace MelsaLor.Framework.Utility
         /// </summary>
         /// <param name="filterField">The filter field.</param>
         /// <returns></returns>
-        public static bool IsFieldComparisonGroup(ReportFilterField filterField)
+        public static bool IsFieldComparisonGroup(this ReportFilterField filterField)
         {
             // Throws when OperatorId has no value, because Value is read directly.
             return EnumExtensions.GetEnumFromUid<Enums.FilterOperator.FilterOperator>(filterField.OperatorId.Value).IsFieldComparisonAndSpecialValue();

@@ -21,7 +21,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         {
             this.ClearFilterField(lowerGroupingOperator);
             var values = GetValueFields(this.Context.ReportDefinition.ReportPart[this.Context.ReportPartIndex]);
-            this.AddTrueExpressionForEmptyPositionFilter(higherGroupingOperator.FilterFields, i => values.Contains(i.FieldName));
+            this.AddTrueExpressionForEmptyPositionFilter(higherGroupingOperator.FilterFields, i => values.Contains(i.ReportFieldAlias));
         }
 
         private void ClearFilterField(GroupingOperator groupingOperator)

@@ -33,8 +33,8 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         protected override void AdjustFilterFieldGroupingNode(GroupingOperator lowerGroupingOperator, GroupingOperator higherGroupingOperator)
         {
             var values = GetValueFields(this.Context.ReportDefinition.ReportPart[this.Context.ReportPartIndex]);
-            this.AddTrueExpressionForEmptyPositionFilter(lowerGroupingOperator.FilterFields, i => !values.Contains(i.FieldName));
-            this.AddTrueExpressionForEmptyPositionFilter(higherGroupingOperator.FilterFields, i => values.Contains(i.FieldName));
+            this.AddTrueExpressionForEmptyPositionFilter(lowerGroupingOperator.FilterFields, i => !values.Contains(i.ReportFieldAlias));
+            this.AddTrueExpressionForEmptyPositionFilter(higherGroupingOperator.FilterFields, i => values.Contains(i.ReportFieldAlias));
         }
     }
 }

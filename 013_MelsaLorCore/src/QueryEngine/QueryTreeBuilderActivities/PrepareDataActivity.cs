@@ -165,6 +165,15 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             bool valid = ValidateDefaultTotalFields();
         }
 
+        /// <summary>
+        /// The AND/OR rows of the report filter only join conditions; the filter logic carries
+        /// them, so they are dropped from the filter fields.
+        /// </summary>
+        private void RemoveAllConjunctionOperators()
+        {
+            Context.ReportDefinition.ReportFilter?.FilterFields?.RemoveAll(x => x.Type == FilterFieldType.AndFilter || x.Type == FilterFieldType.OrFilter);
+        }
+
         public Dictionary<Guid, QuerySourceField> GetAllQuerySourceFields(ReportDefinition report, List<Guid> querySourceIds)
         {
             // Get all parameter id
@@ -224,7 +233,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             result.FilterFields.ForEach(field =>
                 {
                     field.IsHiddenFilter = true;
-                    field.Type = FilterFieldType.Hidden;
+                    field.Type = FilterFieldType.HiddenFilter;
                 });
 
             var report = context.ReportDefinition;
@@ -295,7 +304,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                                                         Visible = false,
                                                         SourceFieldName = tenantField.Name,
                                                         Alias = tenantField.Alias,
-                                                        Type = FilterFieldType.General
+                                                        Type = FilterFieldType.BaseFilter
                                                     }));
             }
 
@@ -324,7 +333,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 
             // This sets the type once more for all generated filters. It covers the alias filters,
             // which do not set a type when they are created.
-            tenantFilterFields.ForEach(r => r.Type = FilterFieldType.General);
+            tenantFilterFields.ForEach(r => r.Type = FilterFieldType.BaseFilter);
 
             context.OperandHiddenFilters.AddRange(tenantFilterFields);
 
@@ -417,7 +426,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                         Visible = false,
                         SourceFieldName = field.Name,
                         Alias = field.Alias,
-                        Type = FilterFieldType.Tenant
+                        Type = FilterFieldType.TenantFieldFilter
                     });
                 }
             }
@@ -433,7 +442,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         /// </summary>
         private void CheckPhysicalChange()
         {
-            var functions = GetReportFunctionsByReportMode(ReportFunctionMode.Field, Context.ReportDefinition.TenantId);
+            var functions = GetReportFunctionsByReportMode(ReportFunctionMode.FieldProperty, Context.ReportDefinition.TenantId);
             if (functions == null || !functions.Any())
             {
                 return;
@@ -455,7 +464,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             if (qs.QuerySourceFields.Any(f => f.IsParameter && f.MatchedTenant))
             {
                 return Context.AllSourceAlias.All(k => k.Value.QuerySourceFields.Any(f =>
-                    string.Equals(f.SourceFieldName.ToLower(), qs.QuerySourceFields.First(x => x.Key == 1).SourceFieldName.ToLower())
+                    string.Equals(f.Name.ToLower(), qs.QuerySourceFields.First(x => x.Type == (int)QuerySourceFieldType.Parameter).Name.ToLower())
                     &&
                     f.IsParameter == true
                     &&
@@ -492,12 +501,12 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 
                 mergedRelationship.RelationshipKeyJoins = otherRelationships.Select(x => new RelationshipKeyJoin
                 {
-                    ForeignKey = x.ForeignKey,
-                    JoinKey = x.JoinKey,
-                    RelationKeyType = x.RelationKeyType,
+                    ForeignFieldId = x.ForeignFieldId,
+                    JoinFieldId = x.JoinFieldId,
+                    JoinQuerySourceId = x.JoinQuerySourceId,
                     RelationshipId = x.Id,
-                    ConnectionOperator = x.ConnectionOperator,
-                    ConjunctionOperator = x.ConjunctionOperator,
+                    ComparisonOperator = x.ComparisonOperator,
+                    ForeignQuerySourceId = x.ForeignQuerySourceId,
                     Id = Guid.NewGuid()
                 }).ToList();
 
@@ -563,12 +572,12 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                     otherRelationships.Select(x =>
                         new RelationshipKeyJoin
                         {
-                            ForeignKey = x.ForeignKey,
-                            JoinKey = x.JoinKey,
-                            RelationKeyType = x.RelationKeyType,
+                            ForeignFieldId = x.ForeignFieldId,
+                            JoinFieldId = x.JoinFieldId,
+                            JoinQuerySourceId = x.JoinQuerySourceId,
                             RelationshipId = x.Id,
-                            ConnectionOperator = x.ConnectionOperator,
-                            ConjunctionOperator = x.ConjunctionOperator,
+                            ComparisonOperator = x.ComparisonOperator,
+                            ForeignQuerySourceId = x.ForeignQuerySourceId,
                             Id = Guid.NewGuid(),
                             JoinSourceAlias = x.GetJoinAlias(mergedRelationship.GetJoinAlias(string.IsNullOrEmpty(querySources.FirstOrDefault(r => r.Id == mergedRelationship.JoinQuerySourceId).Alias) ? querySources.FirstOrDefault(r => r.Id == mergedRelationship.JoinQuerySourceId).Name : querySources.FirstOrDefault(r => r.Id == mergedRelationship.JoinQuerySourceId).Alias))
                         }
@@ -769,8 +778,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             Func<List<FunctionFieldProperty>> actionGetFunctionsForFieldProperty = () =>
                     Context
                         .Repository
-                        .GetFunctionsForFieldProperty(tenantId)
-                        .Result;
+                        .GetFunctionsForFieldProperty(tenantId);
 
             // The loader runs only on a cache miss for this tenant.
             var fieldPropertyFunctions = AppCache.Instance.GetOrAddFunctionsForFieldProperty(tenantId, actionGetFunctionsForFieldProperty);
@@ -815,7 +823,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         private Dictionary<string, List<ReportFunction>> GetReportFunctionsByReportMode(ReportFunctionMode reportMode, Guid? tenantId)
         {
             Func<Dictionary<string, List<ReportFunction>>> actionGetFunctionsByAllDataTypes = () =>
-                                Context.Repository.GetReportFunctionsByReportMode(reportMode.ToString(), tenantId).Result;
+                                Context.Repository.GetFunctions(reportMode, tenantId, null).GroupBy(f => f.DataType ?? string.Empty).ToDictionary(g => g.Key, g => g.ToList());
 
             // Results are cached per mode and tenant, so the repository is called only on a cache
             // miss.

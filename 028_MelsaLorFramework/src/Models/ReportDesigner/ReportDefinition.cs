@@ -549,5 +549,22 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             visitor.Visit(ReportFilter);
             visitor.Visit(ReportPart);
         }
+    
+        /// <summary>
+        /// The highest position among the report's filter fields, or 0 when it has none.
+        /// </summary>
+        public int GetMaxFilterPosition()
+        {
+            var fields = ReportFilter?.FilterFields;
+            return fields == null || fields.Count == 0 ? 0 : fields.Max(x => x.Position);
+        }
+
+        /// <summary>
+        /// The report relationship with the given id, or null when there is none.
+        /// </summary>
+        public Relationship GetRelationshipById(Guid? relationshipId)
+        {
+            return ReportRelationship?.FirstOrDefault(x => x.Id == relationshipId);
+        }
     }
 }

@@ -281,6 +281,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             set { this._Type = value; }
         }
 
+        public bool IsTenantField => Type == FilterFieldType.TenantFieldFilter;
+
+        // The alias under which the filtered query source is joined, when it is joined under one.
+        public string AliasQuerySource { get; set; }
+
         public bool IsRunningField
         {
             get { return this._IsRunningField; }
