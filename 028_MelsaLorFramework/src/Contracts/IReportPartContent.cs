@@ -11,7 +11,7 @@ namespace MelsaLor.Framework.Contracts
     {
         List<ReportField> GetSelectedFields();
 
-		List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false);
+		List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false, bool addDistinctOrAggregateField = true, bool isFromReportFields = true, bool excludeResetAfterAggregateField = false);
 
         List<ReportField> GetSortingFields();
 

@@ -47,7 +47,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 return;
             }
 
-            Func<List<ReportField>> func1 = () => reportPartDefinition.ReportPartContent.GetFieldIncludeAggregatedFunction();
+            Func<List<ReportField>> func1 = () => reportPartDefinition.ReportPartContent.GetFieldIncludeAggregatedFunction(() => reportPartDefinition.ReportPartContent.GetGroupingFields());
             List<ReportField> reportPartGroupingFields = func1();
 
             // This clears IsReGroupField on the same field objects held by the report part, so
@@ -85,14 +85,14 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             ResultLimitOperator limitNode = new ResultLimitOperator();
             // With an outer query combination, the existing limit node is lifted off and the root
             // becomes its child, so the join is built on the unlimited tree.
-            if (context.QueryTree.Root.FindNodeType<OuterQueryCombinationOperator>() != null)
+            if (context.QueryTree.Root.FindNodeType<UnionOperator>() != null)
             {
                 limitNode = context.QueryTree.Root.FindNodeType<ResultLimitOperator>();
                 context.QueryTree.Root = limitNode.ChildOperand;
             }
             // This is a second list object, separate from reportPartGroupingFields, so
             // cross-filter fields appended to one list do not also grow the other.
-            Func<List<ReportField>> func5 = () => reportPartDefinition.ReportPartContent.GetFieldIncludeAggregatedFunction();
+            Func<List<ReportField>> func5 = () => reportPartDefinition.ReportPartContent.GetFieldIncludeAggregatedFunction(() => reportPartDefinition.ReportPartContent.GetAllFields());
             List<ReportField> reportFields = func5();
 
             reportFields = AddCrossFilterField(groupOperator.Fields, reportFields);
@@ -110,10 +110,69 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             // The limit goes back above the new root only when a conjunction is present. If no
             // limit was lifted at 79, this wraps the root in the fresh ResultLimitOperator from
             // line 76.
-            if (context.QueryTree.Root.FindNodeType<ConjunctionOperator>() != null)
+            if (context.QueryTree.Root.FindNodeType<JoinOperator>() != null)
             {
                 limitNode.ChildOperand = context.QueryTree.Root;
                 context.QueryTree.Root = limitNode;
+            }
+        }
+
+        /// <summary>
+        /// Puts a higher grouping over the part's grouping fields above the existing grouping: the
+        /// existing (lower) grouping is joined back to its detail rows on the lower grouping
+        /// fields, the join carries the aggregated fields up, and the higher grouping regroups
+        /// the joined rows.
+        /// </summary>
+        protected void JoinWithOperand(QueryTreeBuilderContext context,
+                                       GroupingOperator groupOperator,
+                                       SortingOperator sortingOperator,
+                                       ReportPartDefinition reportPartDefinition,
+                                       List<ReportField> reportPartGroupingFields,
+                                       List<ReportField> reportFields,
+                                       Action<SortingOperator> adjustSorting,
+                                       Action<GroupingOperator, GroupingOperator> adjustFilters)
+        {
+            MarkAggregatedReGroupFields(context, reportFields, groupOperator);
+            var aggregatedFields = GetUnmarkedReGroupFields(context, reportFields, groupOperator);
+            var parent = context.QueryTree.Root.FindNodeType<UnaryOperator>(i => i.ChildOperand == groupOperator);
+
+            var joinOperator = new JoinOperator
+            {
+                LeftOperation = GetLeftOperation(context, groupOperator),
+                RightOperation = groupOperator,
+                SelectLeftChildOnly = false,
+                GrabbingFields = new Dictionary<string, string>(),
+                JoinOnFields = groupOperator.GroupingFields.Select(i => new KeyValuePair<string, string>(
+                    FieldUtil.GenerateFieldAlias(i, context.QueryTree.ContextData, false, true),
+                    FieldUtil.GenerateFieldAlias(i, context.QueryTree.ContextData, false, false))).ToList(),
+                AllowJoinOnNull = true,
+                ReGroupAggregatedFields = aggregatedFields
+            };
+            var higherGroupingOperator = new GroupingOperator
+            {
+                GroupingFields = reportPartGroupingFields,
+                Fields = reportFields,
+                IsReGrouping = true,
+                FilterFields = groupOperator.FilterFields.Select(i => new ReportFilterField(i)).ToList(),
+                Logic = groupOperator.Logic,
+                FilterCondition = groupOperator.FilterCondition,
+                ChildOperand = joinOperator
+            };
+
+            if (parent == null)
+            {
+                context.QueryTree.Root = higherGroupingOperator;
+            }
+            else
+            {
+                parent.ChildOperand = higherGroupingOperator;
+            }
+
+            adjustFilters(groupOperator, higherGroupingOperator);
+            if (sortingOperator != null)
+            {
+                adjustSorting(sortingOperator);
+                ModifiedSortingNode(context, reportPartDefinition, sortingOperator, joinOperator);
             }
         }
 
@@ -137,7 +196,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             // parent straight to the grouping node's child.
             if (sortingOpeator.SortFields.Count == 0)
             {
-                if (joinOperator.RightOperation.FindNodeType<ConjunctionOperator>() != null)
+                if (joinOperator.RightOperation.FindNodeType<JoinOperator>() != null)
                 {
                     joinOperator.RightOperation = joinOperator.RightOperation.FindNodeType<GroupingOperator>().ChildOperand;
                 }
@@ -151,7 +210,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 
             // Only a right side that contains a conjunction gets capped by the performance
             // setting's query limit.
-            if (joinOperator.RightOperation.FindNodeType<ConjunctionOperator>() != null)
+            if (joinOperator.RightOperation.FindNodeType<JoinOperator>() != null)
             {
                 ResultLimitOperator resultLimitOperator = new ResultLimitOperator { Limit = context.PerformanceSetting.QueryLimitValue };
                 resultLimitOperator.ChildOperand = joinOperator.RightOperation;

@@ -141,7 +141,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         /// values, value labels, bubble sizes, then custom containers. Only visible fields are kept
         /// at the end.
         /// </summary>
-        public override List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false)
+        public override List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false, bool addDistinctOrAggregateField = true, bool isFromReportFields = true, bool excludeResetAfterAggregateField = false)
         {
             //Chart treats separator fields as a grouping field to format everything is correct
             var fields = new List<ReportField>();

@@ -34,7 +34,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
 
         public abstract string Type { get; }
         public abstract List<ReportField> GetSelectedFields();
-        public abstract List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false);
+        public abstract List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false, bool addDistinctOrAggregateField = true, bool isFromReportFields = true, bool excludeResetAfterAggregateField = false);
         public abstract List<ReportField> GetSeperatorFields();
         public abstract List<ReportField> GetCalculatedFields();
         public abstract void RemoveInvalidFields(List<ReportField> availableReportFields);

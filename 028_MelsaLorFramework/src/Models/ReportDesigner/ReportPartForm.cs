@@ -32,7 +32,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             return new[] { Columns }.Concat(CustomContainers).SelectMany(x => x.GetVisibleElements(true).Select(t => t.Field).Where(c => c.Visible)).ToList();
         }
 
-        public override List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false)
+        public override List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false, bool addDistinctOrAggregateField = true, bool isFromReportFields = true, bool excludeResetAfterAggregateField = false)
         {
             var result = new List<ReportField>();
             result.AddRange(GetGroupFunctionFields(Separators.GetVisibleElements(true).Select(x => x.Field).Where(x => x.Visible).ToList()));

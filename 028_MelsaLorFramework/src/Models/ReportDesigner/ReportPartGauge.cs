@@ -105,7 +105,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             return Labels.GetVisibleElements().Count() == (ExpandedLevel + 1);
         }
 
-        public override List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false)
+        public override List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false, bool addDistinctOrAggregateField = true, bool isFromReportFields = true, bool excludeResetAfterAggregateField = false)
         {
             var groupingFields = new List<ReportField>();
             // Separator fields are always kept for grouping, whatever the expanded level.

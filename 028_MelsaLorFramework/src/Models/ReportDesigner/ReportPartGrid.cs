@@ -119,7 +119,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             }
         }
 
-        public override List<Models.DBStructure.ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false)
+        public override List<Models.DBStructure.ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false, bool addDistinctOrAggregateField = true, bool isFromReportFields = true, bool excludeResetAfterAggregateField = false)
         {
             var reportFields = new List<Models.DBStructure.ReportField>();
 

@@ -63,7 +63,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             return (this.PointOptions.GetVisibleElements().Count() == this.ExpandedLevel + 1);
         }
 
-        public override List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false)
+        public override List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false, bool addDistinctOrAggregateField = true, bool isFromReportFields = true, bool excludeResetAfterAggregateField = false)
         {
             var retval = new List<ReportField>();
 
