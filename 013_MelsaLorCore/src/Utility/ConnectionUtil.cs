@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Utility;
 using MelsaLor.Framework;
+using MelsaLor.Framework.Utility;
 
 namespace MelsaLor.Core.Utility
 {
@@ -19,14 +20,14 @@ namespace MelsaLor.Core.Utility
             // Sources are checked null-safely here, but the next lines dereference DBSource
             // directly and throw on a null one.
             result.ForEach(i => i.DBSource?.Check(hasChecked));
-            result.SelectMany(i => i.DBSource.QuerySources).ToList().ForEach(i => i.HasChecked = hasChecked);
+            result.SelectMany(i => i.DBSource.QuerySources).ToList().ForEach(i => i.Checked = hasChecked);
             // Check state is set on two levels of nested query sources; deeper levels are not
             // touched.
             result
                 .SelectMany(i => i.DBSource.QuerySources)
                 .SelectMany(i => i.QuerySources)
                 .ToList()
-                .ForEach(i => i.HasChecked = hasChecked);
+                .ForEach(i => i.Checked = hasChecked);
         }
 
         public static string GetDatabaseName(Guid serverType, string connectionString, IExtensibilityFactory extensibility)

@@ -78,7 +78,7 @@ namespace MelsaLor.Core.Utility
                 var dataFormatId = Guid.NewGuid();
                 if (Guid.TryParse(extraFilter.DataFormat, out dataFormatId))
                 {
-                    var format = DataFormats.All.FirstOrDefault(df => df.DataFormatId == dataFormatId);
+                    var format = DataFormats.All.FirstOrDefault(df => df.Id == dataFormatId);
                     // Null is returned when the format id is unknown, but an empty string when
                     // DataFormat is missing or not a Guid.
                     functionFormat = format == null ? null : format.GroupBy;
@@ -247,7 +247,7 @@ namespace MelsaLor.Core.Utility
                 // DefaultIfEmpty only covers an empty relationship list; if the list has items but
                 // none matches the alias, FirstOrDefault returns null and reading Id throws.
                 field.RelationshipId = reportDefinition.ReportRelationship
-                    .DefaultIfEmpty(new Relationship()).FirstOrDefault(rel => rel.ToSqlAlias.Equals(field.SourceAlias)).Id;
+                    .DefaultIfEmpty(new Relationship()).FirstOrDefault(rel => string.Equals(rel.ForeignAlias, field.SourceAlias)).Id;
             }
             return field;
         }
@@ -465,7 +465,7 @@ namespace MelsaLor.Core.Utility
             // filled.
             ReportDefinitionUniqueNameToIdAdaptor.LoadReportParamFullInfo(new List<ReportDefinition>() { reportSource }, systemRepository);
             var workspaceMappingDetails = allWorkspaceMappingDetails
-                .Where(row => row.Destination.TenantId == destinationTenantId).ToList();
+                .Where(row => row.ToConnection.TenantId == destinationTenantId).ToList();
             var newTenantConnectionIds = new List<WorkspaceMappingDetail>();
             GetReportNewTenantConnectionIds(reportSource, sourceConnections, workspaceMappingDetails, newTenantConnectionIds);
             VerifyConnection(destinationConnections, newTenantConnectionIds);
@@ -498,7 +498,7 @@ namespace MelsaLor.Core.Utility
                 return null;
             }
             var workspaceMappingDetails = allWorkspaceMappingDetails
-                .Where(row => row.Destination.TenantId == destinationTenantId).ToList();
+                .Where(row => row.ToConnection.TenantId == destinationTenantId).ToList();
 
             var newTenantConnectionIds = new List<WorkspaceMappingDetail>();
             GetReportNewTenantConnectionIds(reportSource, sourceConnections, workspaceMappingDetails, newTenantConnectionIds);
@@ -526,11 +526,11 @@ namespace MelsaLor.Core.Utility
                 {
                     if (extraFilter.Value == null)
                     {
-                        return FilterOperator.IsBetween.GetUid();
+                        return FilterOperator.Between.GetUid();
                     }
                     else
                     {
-                        return FilterOperator.IsLessThanEqual.GetUid();
+                        return FilterOperator.LessThanOrEqual.GetUid();
                     }
                 }
             }
@@ -538,7 +538,7 @@ namespace MelsaLor.Core.Utility
             {
                 if (string.IsNullOrEmpty(extraFilter.Value))
                 {
-                    return FilterOperator.IsEqual.GetUid();
+                    return FilterOperator.Equal.GetUid();
                 }
             }
             // A field with a non-empty value keeps the operator the filter already has.
@@ -601,7 +601,7 @@ namespace MelsaLor.Core.Utility
                         Name = sources[0].QuerySourceCategoryName,
                         QuerySources = sources
                     };
-                    sources.ForEach(sframe => sframe.Fields = querySourceFields.Where(sf => sf.QuerySourceId == sframe.Id).ToList());
+                    sources.ForEach(sframe => sframe.QuerySourceFields = querySourceFields.Where(sf => sf.QuerySourceId == sframe.Id).ToList());
                     connection.QuerySourceCategories.Add(category);
                 }
             }
@@ -671,7 +671,7 @@ namespace MelsaLor.Core.Utility
             var result = new Dictionary<Guid, Guid>();
             // Later rows with the same source connection id overwrite earlier ones, so the last
             // mapping wins.
-            newTenantConnectionIds.ForEach(row => result[row.ConnectionId] = row.Destination.Id);
+            newTenantConnectionIds.ForEach(row => result[row.ConnectionId] = row.ToConnection.Id);
             return result;
         }
 
@@ -689,7 +689,7 @@ namespace MelsaLor.Core.Utility
                 {
                     // Mapping rows are found by comparing Source with the connection object
                     // through ==, so the match depends on how Connection defines equality.
-                    var reportSampleTenant = workspaceMappingDetails.FirstOrDefault(wt => wt.Source == reportParam);
+                    var reportSampleTenant = workspaceMappingDetails.FirstOrDefault(wt => wt.FromConnection == reportParam);
                     if (reportSampleTenant != null)
                     {
                         newTenantConnectionIds.Add(reportSampleTenant);
@@ -702,7 +702,7 @@ namespace MelsaLor.Core.Utility
                         newTenantConnectionIds.Add(new WorkspaceMappingDetail()
                         {
                             ConnectionId = Guid.NewGuid(),
-                            Destination = new Connection()
+                            ToConnection = new Connection()
                         });
                     }
                 }
@@ -713,7 +713,7 @@ namespace MelsaLor.Core.Utility
                     newTenantConnectionIds.Add(new WorkspaceMappingDetail()
                     {
                         ConnectionId = Guid.Empty,
-                        Destination = new Connection()
+                        ToConnection = new Connection()
                     });
                 }
             });

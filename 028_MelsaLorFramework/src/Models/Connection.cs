@@ -56,5 +56,18 @@ namespace MelsaLor.Framework.Models
         }
 
         public List<Relationship> Relationships { get; set; }
+
+        // Filled from the connection string by the connection's data source adaptor.
+        public string ServerTypeName { get; set; }
+        public string DatabaseName { get; set; }
+        public string DatabaseServer { get; set; }
+
+        /// <summary>
+        /// A connection matches when it is a stored connection, that is when it has an id.
+        /// </summary>
+        public bool IsMatch()
+        {
+            return Id != Guid.Empty;
+        }
     }
 }

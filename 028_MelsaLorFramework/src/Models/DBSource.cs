@@ -17,5 +17,13 @@ namespace MelsaLor.Framework.Models
         }
 
         public List<QuerySourceCategory> QuerySources { get { return _querySources; } set { _querySources = value; } }
+
+        /// <summary>
+        /// Checks or unchecks every category of the source.
+        /// </summary>
+        public void Check(bool hasChecked)
+        {
+            QuerySources?.ForEach(i => i.Checked = hasChecked);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using MelsaLor.Framework.Models.DBStructure;
 
@@ -91,6 +92,24 @@ namespace MelsaLor.Framework.Models.CopyManagement
         /// </summary>
         /// <value>The type of the error.</value>
         /// WorkspaceMapping error type
+        private Guid? _connectionId;
+        /// <summary>
+        /// The source connection's id; a row read with its from connection takes that one's id.
+        /// </summary>
+        public Guid ConnectionId
+        {
+            get { return _connectionId ?? FromConnection?.Id ?? Guid.Empty; }
+            set { _connectionId = value; }
+        }
+
+        /// <summary>
+        /// The row maps to a stored destination connection.
+        /// </summary>
+        public bool IsMatch()
+        {
+            return ToConnection != null && ToConnection.Id != Guid.Empty;
+        }
+
         public int ErrorType
         {
             // This is a plain integer code. Zero, the default, is what a mapping has when no error
