@@ -15,12 +15,12 @@ namespace MelsaLor.Core.CalculatedFields
         public override void Visit(DateDiffToken dateDiffToken)
         {
             // A null or non-string unit result throws here or at ToLower, before any date is read.
-            var datePart = (string)ExecuteSubTreOnDataSourceForSingleResult(dateDiffToken.SubTrees[2].Resolve());
-            var startDateToken = dateDiffToken.SubTrees[0].Resolve();
+            var datePart = (string)ExecuteSubTreOnDataSourceForSingleResult(dateDiffToken.SubTrees[2].SequenceToken());
+            var startDateToken = dateDiffToken.SubTrees[0].SequenceToken();
             // The unbox cast throws if the argument evaluates to null or to anything other than a
             // DateTime.
             var startdate =  (DateTime) ExecuteSubTreOnDataSourceForSingleResult(startDateToken);
-            var endDateToken = dateDiffToken.SubTrees[1].Resolve();
+            var endDateToken = dateDiffToken.SubTrees[1].SequenceToken();
             var endDate = (DateTime)ExecuteSubTreOnDataSourceForSingleResult(endDateToken);
             // An unrecognised unit name matches no branch below, so 0 is stored rather than an
             // error being raised.
@@ -53,11 +53,11 @@ namespace MelsaLor.Core.CalculatedFields
             }
             else if (datePartLower.Equals("week") || datePartLower.Equals("wk") || datePartLower.Equals("ww"))
             {
-                diff = DateAndTime.DateDiff(DateInterval.Week, startdate, endDate);
+                diff = DateAndTime.DateDiff(DateInterval.WeekOfYear, startdate, endDate);
             }
             else if (datePartLower.Equals("weekday") || datePartLower.Equals("dw") || datePartLower.Equals("w"))
             {
-                diff = DateAndTime.DateDiff(DateInterval.WeekDay, startdate, endDate);
+                diff = DateAndTime.DateDiff(DateInterval.Weekday, startdate, endDate);
             }
             else if (datePartLower.Equals("hour") || datePartLower.Equals("hour(s)") || datePartLower.Equals("hh"))
             {

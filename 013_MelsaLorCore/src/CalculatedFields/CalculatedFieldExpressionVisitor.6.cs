@@ -7,6 +7,7 @@ using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Logging;
 using MelsaLor.Utility.Date;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 
 namespace MelsaLor.Core.CalculatedFields
 {

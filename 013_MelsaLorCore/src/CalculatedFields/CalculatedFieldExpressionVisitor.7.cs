@@ -33,14 +33,14 @@ namespace MelsaLor.Core.CalculatedFields
             var inRange = true;
             // A lower bound at or above the upper bound makes the result false, whatever the value
             // and the InRange flag.
-            var inAfterValuesCondition = IsNull(secondTokenValue, thirdTokenValue, new Func<object, object, bool>((x, y) => Comparer.IsGreaterThanOrEquals(x, y)));
+            var inAfterValuesCondition = Compare(secondTokenValue, thirdTokenValue, new Func<object, object, bool>((x, y) => Comparer.IsGreaterThanOrEquals(x, y)));
             if (inAfterValuesCondition)
             {
                 Context[rangeToken.TokenId] = false;
                 return;
             }
 
-            var inBeforeValuesCondition = IsNull(firstTokenValue, secondTokenValue, new Func<object, object, bool>((x, y) => Comparer.IsLessThanOrEquals(x, y)));
+            var inBeforeValuesCondition = Compare(firstTokenValue, secondTokenValue, new Func<object, object, bool>((x, y) => Comparer.IsLessThanOrEquals(x, y)));
             // This early false exit applies only when InRange is false.
             if (inBeforeValuesCondition && !rangeToken.InRange)
             {
@@ -48,7 +48,7 @@ namespace MelsaLor.Core.CalculatedFields
                 return;
             }
 
-            inRange = IsNull(firstTokenValue, thirdTokenValue, new Func<object, object, bool>((x, y) => Comparer.IsGreaterThan(x, y)));
+            inRange = Compare(firstTokenValue, thirdTokenValue, new Func<object, object, bool>((x, y) => Comparer.IsGreaterThan(x, y)));
             // When InRange is set, the stored result is the negation of the
             // value-above-upper-bound test.
             if (rangeToken.InRange)

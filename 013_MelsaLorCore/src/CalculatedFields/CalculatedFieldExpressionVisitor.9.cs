@@ -36,5 +36,68 @@ namespace MelsaLor.Core.CalculatedFields
 
             Context[operatorToken.TokenId] = evaluate(leftValue, righValue);
         }
+    
+        /// <summary>
+        /// A literal text operand facing a date, number or boolean is read as that type. Returns
+        /// true when the value was converted.
+        /// </summary>
+        private static bool TryConvertValue(Token token, Token otherToken, ref dynamic value, dynamic otherValue)
+        {
+            var text = value as string;
+            if (text == null || !(token is ValueToken) || otherValue is string)
+            {
+                return false;
+            }
+
+            if (otherValue is DateTime)
+            {
+                DateTime date;
+                if (!DateTime.TryParse(text, out date)) return false;
+                value = date;
+                return true;
+            }
+
+            if (otherValue is bool)
+            {
+                bool flag;
+                if (!bool.TryParse(text, out flag)) return false;
+                value = flag;
+                return true;
+            }
+
+            decimal number = 0;
+            if (IsNumber(otherValue) && decimal.TryParse(text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out number))
+            {
+                value = number;
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Numbers of types that do not mix (decimal and double) are brought to the type of the
+        /// first value. Returns true when the other value was converted.
+        /// </summary>
+        private static bool TryConvertOtherValue(Token token, Token otherToken, dynamic value, ref dynamic otherValue)
+        {
+            if (!IsNumber(value) || !IsNumber(otherValue) || value.GetType() == otherValue.GetType())
+            {
+                return false;
+            }
+
+            if (value is decimal || value is double)
+            {
+                otherValue = Convert.ChangeType(otherValue, value.GetType());
+                return true;
+            }
+
+            return false;
+        }
+
+        private static bool IsNumber(object value)
+        {
+            return value is decimal || value is double || value is float || value is int || value is long || value is short || value is byte;
+        }
     }
 }

@@ -109,7 +109,7 @@ namespace MelsaLor.Core.CalculatedFields
         {
             // Unlike subtract and divide, this resolves + on the runtime types, so two strings
             // concatenate and mixed or null operands follow dynamic binding rules.
-            PerformOperator(addOperatorToken, (left, right) => left + right);
+            PerformOperator(addOperatorToken, (dynamic left, dynamic right) => left + right);
         }
 
         public override void Visit(DivideOperatorToken divideOperatorToken)
@@ -119,7 +119,7 @@ namespace MelsaLor.Core.CalculatedFields
 
         public override void Visit(MultipleOperatorToken multipleOperatorToken)
         {
-            PerformOperator(multipleOperatorToken, (left, right) => left * right);
+            PerformOperator(multipleOperatorToken, (dynamic left, dynamic right) => left * right);
         }
 
         public override void Visit(OrOperatorToken orOperatorToken)

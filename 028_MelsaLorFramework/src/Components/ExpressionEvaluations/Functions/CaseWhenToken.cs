@@ -15,6 +15,14 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
         AlternativeSyntax = "CASE WHEN...THEN...ELSE...END")]
     public class CaseWhenToken : FlowToken
     {
+        // Sub-trees are read from WHEN on as condition/result pairs with an optional else last.
+        // The input expression of the CASE x WHEN form is held under the CASE key when present.
+        public const string InputExpressionPositionSubTreeToken = FunctionExpressionKeyWord.Case;
+        public const int FirstConditonSubTreeTokenPosition = 0;
+        public const int ConditionPairRatio = 2;
+        public const int ConditionToResultDistance = 1;
+        public const int ElseCondition = 1;
+
         public CaseWhenToken() { }
 
         public CaseWhenToken(string token)

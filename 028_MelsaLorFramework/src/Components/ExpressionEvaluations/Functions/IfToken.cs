@@ -21,6 +21,11 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
 
         #endregion
 
+        // Sub-tree positions of the condition and the two paths.
+        public const int ConditionPositionSubTree = 0;
+        public const int TruePathPositionSubTree = 1;
+        public const int FalsePathPositionSubTree = 2;
+
         #region Public methods
 
         public override void Accept(ExpressionVisitor visitor)

@@ -20,6 +20,11 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
 
         #region Public properties
 
+        // Sub-tree positions of the tested value and the two bounds.
+        public const int EvaluateExpressionPosition = 0;
+        public const int FromValuePosition = 1;
+        public const int ToValuePosition = 2;
+
         public override int MinOfParameter
         {
             get { return 3; }
