@@ -1,4 +1,5 @@
 using MelsaLor.Framework.Components.ExpressionEvaluations;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
@@ -63,7 +64,7 @@ namespace MelsaLor.Core.CalculatedFields
             // since it reads the parsed tokens.
             string sqlMatchingString = PrepareCalculatedFieldEvaluations(relationshipAlias, expressionString, 0, keepFields);
 
-            this.InitParser(sqlMatchingString, supportedFunctions, additionalWhiteListTokens: whiteListTokens);
+            this.InitParser(sqlMatchingString, supportedFunctions, whiteListTokens: whiteListTokens);
             this.ExtractFieldTokens();
         }
 
@@ -184,7 +185,7 @@ namespace MelsaLor.Core.CalculatedFields
                 FieldName = querySourceField.Name,
                 FieldNameAlias = querySourceField.Alias,
                 DataFieldType = querySourceField.TelteraDataType,
-                HasAggregatedFunction = querySourceField.HasAggregatedFunction,
+                HasAggregatedFunction = ExpressionUtil.HasAggregatedFunctionInCalculatedField(querySourceField),
                 IsCompositeField = querySourceField.IsCompositeField
             };
             if (allQuerySources.ContainsKey(reportField.QuerySourceId.Value))
@@ -193,7 +194,7 @@ namespace MelsaLor.Core.CalculatedFields
 
             // A kept field only applies to an aggregated source field. A non-aggregated source
             // field with a formula is always expanded, even if keepFields lists it.
-            ReportField keptField = querySourceField.HasAggregatedFunction && keepFields != null && keepFields.Any(x => x.FieldId == querySourceField.Id)
+            ReportField keptField = ExpressionUtil.HasAggregatedFunctionInCalculatedField(querySourceField) && keepFields != null && keepFields.Any(x => x.FieldId == querySourceField.Id)
                 ? keepFields.FirstOrDefault(x => x.FieldId == querySourceField.Id)
                 : null;
 
@@ -227,6 +228,78 @@ namespace MelsaLor.Core.CalculatedFields
                     matchedValue.Trim(),
                     string.Format("({0})", recursiveExpressionString));
             }
+            return expressionString;
+        }
+
+        /// <summary>
+        /// Rewrites the expression for the parser: each function reference gets its qualified
+        /// name, and each field reference outside quotes becomes the quoted alias of a report
+        /// field or query source field, or that field's own formula in brackets. A reference that
+        /// names no known field throws, unless only the field names are being collected.
+        /// </summary>
+        private string PrepareCalculatedFieldEvaluations(string relationshipAlias, string expressionString, int nestedLevel, List<ReportField> keepFields = null)
+        {
+            if (nestedLevel == 0)
+            {
+                expressionAllFieldNameString = new List<string>();
+                expressionAllReportFieldString = new List<ReportField>();
+                validSourceFields = new Dictionary<string, QuerySourceField>();
+            }
+            if (string.IsNullOrEmpty(expressionString))
+            {
+                return string.Empty;
+            }
+
+            var originalExpression = expressionString;
+            var listOfQuotes = GetListOfQuotes(originalExpression);
+            foreach (Match match in Regex.Matches(originalExpression, FieldPattern))
+            {
+                if (IsInQuote(match, listOfQuotes))
+                {
+                    continue;
+                }
+                if (IsFunctionFormat(string.Format("{0}{1}", match.Value, originalExpression.Substring(match.Index + match.Length))))
+                {
+                    expressionString = ModifyFunctionInExpression(expressionString, match.Value.Trim());
+                    continue;
+                }
+
+                var parsedField = ParseField(match.Value);
+                string fieldName = parsedField.FieldName;
+                string sourceName = parsedField.QuerySourceName;
+                var reportField = string.IsNullOrEmpty(sourceName)
+                    ? allReportFields.FirstOrDefault(f => f.FieldNameAlias == fieldName || f.FieldName == fieldName)
+                    : null;
+                if (reportField != null)
+                {
+                    expressionString = ReplaceReportFieldInExpression(reportField, expressionString, match.Value, nestedLevel, relationshipAlias, keepFields);
+                    continue;
+                }
+
+                // A source named by an alias the report joins it under keeps that alias.
+                QuerySource source = null;
+                var fieldAlias = relationshipAlias;
+                if (!string.IsNullOrEmpty(sourceName) && allSourceAlias != null && allSourceAlias.TryGetValue(sourceName, out source))
+                {
+                    fieldAlias = sourceName;
+                }
+                else if (!string.IsNullOrEmpty(sourceName))
+                {
+                    source = allQuerySources.Values.FirstOrDefault(s => s.Name == sourceName || s.Alias == sourceName);
+                }
+                var querySourceField = allQuerySourceFields.Values.FirstOrDefault(f =>
+                    (source == null || f.QuerySourceId == source.Id) && (f.Name == fieldName || f.Alias == fieldName));
+                if (querySourceField == null)
+                {
+                    if (isJustFindFieldNameAlias)
+                    {
+                        continue;
+                    }
+                    throw new TelteraException(string.Format("{0} {1}.", Messages.InvalidField, match.Value.Trim()));
+                }
+                expressionString = ReplaceQuerySourceFieldInExpression(querySourceField, expressionString, match.Value, nestedLevel, relationshipAlias, fieldAlias, keepFields);
+            }
+
             return expressionString;
         }
 
