@@ -383,7 +383,7 @@ namespace MelsaLor.Core.Fusion
             {
                 var reportPart = reportPartContent.ToReportPartGrid();
 
-                if (reportPartContent.ToReportPartGrid().GridStyle.IsNotNullAndEquals(Framework.Constants.GridStyle.STYLE_PIVOT))
+                if (reportPartContent.ToReportPartGrid().GridStyle.IsNotNullAndEquals(Framework.Constants.GridStyle.Pivot))
                 {
                     List<ReportField> columns = reportPart.Columns.GetVisibleElements().Select(e => e.Field).ToList();
                     List<ReportField> rows = reportPart.Rows.GetVisibleElements().Select(e => e.Field).ToList();

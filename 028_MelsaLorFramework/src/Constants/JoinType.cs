@@ -10,6 +10,8 @@ namespace MelsaLor.Framework.Constants
         public const string Right = "Right";
         public const string Full = "Full";
         public const string Cross = "Cross";
+        // Sources read side by side with no join keys of their own.
+        public const string SelectOnly = "SelectOnly";
         public const string INNER = "INNER";
     }
 }

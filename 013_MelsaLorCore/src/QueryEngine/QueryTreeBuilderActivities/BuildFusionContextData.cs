@@ -170,7 +170,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             if (reportPartContent.Type == ReportPartContentType.Grid)
             {
                 var grid = (ReportPartGrid)reportPartContent;
-                if (grid.GridStyle.IsNotNullAndEquals(GridStyle.HIERARCHICAL))
+                if (grid.GridStyle.IsNotNullAndEquals(GridStyle.Drilldown))
                 {
                     // The true argument is passed through to GetVisibleElements unchanged. Only
                     // the fields of the returned elements are compared.

@@ -11,6 +11,7 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Resource;
+using MelsaLor.Core.QueryEngine;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {
@@ -323,7 +324,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 primaryField.DataFieldType =
                     DictionaryUtil.GetValueOrDefault(Context.AllQuerySourceFields, primaryFldId.Value,
                                                      new QuerySourceField
-                                                     { TelteraDataType = MelsaLor.Framework.Models.Data.TelteraDataType.SQLDATATYPE_VARCHAR })
+                                                     { TelteraDataType = MelsaLor.Framework.Constants.TelteraDataType.String })
                                   .TelteraDataType;
 
                 selectFields.Add(primaryField);
@@ -334,7 +335,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                                                QuerySourceId = relationship.ForeignQuerySourceId,
                                                SourceAlias = relationship.ForeignAlias
                                            };
-                foreignField.DataFieldType = DictionaryUtil.GetValueOrDefault(Context.AllQuerySourceFields, foreignFieldId.Value, new QuerySourceField { TelteraDataType = MelsaLor.Framework.Models.Data.TelteraDataType.SQLDATATYPE_VARCHAR }).TelteraDataType;
+                foreignField.DataFieldType = DictionaryUtil.GetValueOrDefault(Context.AllQuerySourceFields, foreignFieldId.Value, new QuerySourceField { TelteraDataType = MelsaLor.Framework.Constants.TelteraDataType.String }).TelteraDataType;
 
                 selectFields.Add(foreignField);
 
@@ -347,7 +348,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                         QuerySourceId = relationshipKeyJoin.JoinQuerySourceId,
                         SourceAlias = relationshipKeyJoin.JoinSourceAlias
                     };
-                    joinField.DataFieldType = DictionaryUtil.GetValueOrDefault(Context.AllQuerySourceFields, relationshipKeyJoin.JoinFieldId.Value, new QuerySourceField { TelteraDataType = MelsaLor.Framework.Models.Data.TelteraDataType.SQLDATATYPE_VARCHAR }).TelteraDataType;
+                    joinField.DataFieldType = DictionaryUtil.GetValueOrDefault(Context.AllQuerySourceFields, relationshipKeyJoin.JoinFieldId.Value, new QuerySourceField { TelteraDataType = MelsaLor.Framework.Constants.TelteraDataType.String }).TelteraDataType;
                     selectFields.Add(joinField);
 
                     //only common comparison has right operand
@@ -362,7 +363,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                             QuerySourceId = relationshipKeyJoin.ForeignQuerySourceId,
                             SourceAlias = relationshipKeyJoin.ForeignSourceAlias
                         };
-                        foreignField2.DataFieldType = DictionaryUtil.GetValueOrDefault(Context.AllQuerySourceFields, relationshipKeyJoin.ForeignFieldId.GetValueOrDefault(), new QuerySourceField { TelteraDataType = MelsaLor.Framework.Models.Data.TelteraDataType.SQLDATATYPE_VARCHAR }).TelteraDataType;
+                        foreignField2.DataFieldType = DictionaryUtil.GetValueOrDefault(Context.AllQuerySourceFields, relationshipKeyJoin.ForeignFieldId.GetValueOrDefault(), new QuerySourceField { TelteraDataType = MelsaLor.Framework.Constants.TelteraDataType.String }).TelteraDataType;
                         selectFields.Add(foreignField2);
                     }
                 }
@@ -637,7 +638,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                                               && !ExpressionUtil.HasAggregatedFunctionInCalculatedField(f.CalculatedTree))
                         || FieldUtil.HasNonAggregatedFunctionInFilter(
                             Context.ReportDefinition.ReportFilter.FilterFields
-                                .Where(f => f.Type != FilterType.Aggregated).ToList()))
+                                .Where(f => f.Type != FilterFieldType.OrFilter).ToList()))
                     {
                         throw new TelteraException(Messages.FusionRequireGroupingForFilter);
                     }

@@ -1,6 +1,7 @@
 using MelsaLor.Core.Helpers;
 using App.Tuples;
 using MelsaLor.Framework.Components.QueryExpressionTree;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
@@ -101,7 +102,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             // one field list lands in each matching container.
             var allRowElements = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => filterFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
             var allValuesElement = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => groupingFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
-            var seperatorElements = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => seperatorFields.Any(field => field.Name == element.DataField.Name)).ToList();
+            var seperatorElements = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => seperatorFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
 
             var properties = new KeyValue();
             properties.Add("style", "margin-bottom:10px;");
@@ -134,7 +135,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             }
 
             var grid = reportPart.ReportPartContent.AsReportPartGrid();
-            if (StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleColumn) || StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleRow))
+            if (StringExtension.IsNotNullAndEquals(grid.GridStyle, GridStyle.Vertical) || StringExtension.IsNotNullAndEquals(grid.GridStyle, GridStyle.Horizontal))
             {
                 var allRowElements = grid.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => filterFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
                 var allValuesElement = grid.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => groupingFields.Any(gField => gField.FieldName == element.Field.FieldName)).ToList();
@@ -148,11 +149,11 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 }
                 // The style becomes matrix before the collected elements are added back, so row
                 // and column styles end up with an empty column axis.
-                grid.UpdateGridStyle(StringExtension.GridStyleMatrix);
+                grid.UpdateGridStyle(GridStyle.Pivot);
                 grid.Rows.Elements.AddRange(allRowElements);
                 grid.Values.Elements.AddRange(allValuesElement);
             }
-            else if (StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleMatrix))
+            else if (StringExtension.IsNotNullAndEquals(grid.GridStyle, GridStyle.Pivot))
             {
                 if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal) || isOuterDefaultSubTotal)
                 {
@@ -163,14 +164,14 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                     grid.Separators.Elements.Clear();
                 }
             }
-            else if (StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleRowChart))
+            else if (StringExtension.IsNotNullAndEquals(grid.GridStyle, GridStyle.Drilldown))
             {
                 // A row chart never gets a column-side total in a default total.
                 grid.SetAddColumnSideTotal(false);
                 if (isOuterDefaultSubTotal)
                 {
                     grid.Columns.Elements.Clear();
-                    grid.UpdateGridStyle(StringExtension.GridStyleMatrix);
+                    grid.UpdateGridStyle(GridStyle.Pivot);
                     if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal))
                     {
                         var rows = grid.Separators.Elements.Union(grid.Rows.Elements).ToList();
@@ -194,7 +195,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 // kept. Any other element survives only if its field name matches a filter or
                 // grouping field.
                 var removedCount = filteredWithGroupingOrderElements.RemoveAll(
-                    element => element.AsCompositeElement() == null
+                    element => !(element.Field?.IsCompositeField ?? false)
                         && element.Field != null
                         && !element.Field.IsDummyField
                         && !filterFields.Any(field => field.FieldName == element.Field.FieldName)

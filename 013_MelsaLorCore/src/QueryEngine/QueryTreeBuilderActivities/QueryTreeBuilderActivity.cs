@@ -797,6 +797,64 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         /// </summary>
         public ReportPartContent ActiveReportPart => Context.ReportPartIndex < 0 ? null : Context.ReportDefinition?.ReportPart[Context.ReportPartIndex].ReportPartContent;
 
+        /// <summary>
+        /// The report fields an expression refers to. A field's own formula is read against its
+        /// source alias; includingAllFields reads it against every loaded field, not only the
+        /// field's source.
+        /// </summary>
+        protected List<ReportField> GetRelatedFieldFromExpression(ReportDefinition reportDefinition, List<ReportField> selectFields, ReportField field, string expression, bool useSourceAlias, bool includingAllFields)
+        {
+            var querySourceFields = includingAllFields
+                ? Context.AllQuerySourceFields
+                : Context.AllQuerySourceFields.Where(i => i.Value.QuerySourceId == field.QuerySourceId).ToDictionary(i => i.Key, i => i.Value);
+            var evaluation = new CalculatedFieldExpressionEvaluation(Context.AllQuerySources, querySourceFields, Context.AllSourceAlias,
+                useSourceAlias ? field.SourceAlias : string.Empty, expression, Context.SupportedFunctions, selectFields, justFindFieldNameAlias: true);
+            return evaluation.GetAllReportFieldFromExpression();
+        }
+
+        /// <summary>
+        /// Whether the fields hold the same field as the given one: same field and source alias,
+        /// and for a field without an id the same name.
+        /// </summary>
+        protected bool HasAliasField(List<ReportField> fields, ReportField field)
+        {
+            return fields.Any(f => IsSameField(f, field));
+        }
+
+        /// <summary>
+        /// The alias the fields give the same field as the given one.
+        /// </summary>
+        protected string GetAliasField(List<ReportField> fields, ReportField field)
+        {
+            return fields.First(f => IsSameField(f, field)).FieldNameAlias;
+        }
+
+        private static bool IsSameField(ReportField x, ReportField y)
+        {
+            return x.FieldId == y.FieldId && x.SourceAlias == y.SourceAlias && (x.FieldId != Guid.Empty || x.FieldName == y.FieldName);
+        }
+
+        /// <summary>
+        /// A field selected more than once keeps one formula: copies without a formula take it
+        /// from the first copy that has one.
+        /// </summary>
+        protected void AssignExpressionForMultiReportFields(ReportDefinition reportDefinition, int reportPartIndex, QueryTree queryTree, List<ReportField> selectFields)
+        {
+            foreach (var group in selectFields.Where(f => f.FieldId != Guid.Empty).GroupBy(f => f.FieldId))
+            {
+                var source = group.FirstOrDefault(f => !string.IsNullOrEmpty(f.Expression));
+                if (source == null)
+                {
+                    continue;
+                }
+                foreach (var field in group.Where(f => string.IsNullOrEmpty(f.Expression)))
+                {
+                    field.Expression = source.Expression;
+                    field.CalculatedTree = field.CalculatedTree ?? source.CalculatedTree;
+                }
+            }
+        }
+
         protected QueryTreeNode CreateLeftOperation(GroupingOperator groupByOperator)
         {
             return groupByOperator.ChildOperand;
@@ -809,7 +867,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             if (reportPartContent.Type.EqualsIgnoreCase(ReportPartType.Grid))
             {
                 var gridPart = (ReportPartGrid)reportPartContent;
-                if (gridPart.GridStyle.EqualsIgnoreCase(GridStyle.StyleClassic) || gridPart.GridStyle.EqualsIgnoreCase(GridStyle.StyleBreak)) return true;
+                if (gridPart.GridStyle.EqualsIgnoreCase(GridStyle.Vertical) || gridPart.GridStyle.EqualsIgnoreCase(GridStyle.Horizontal)) return true;
                 return false;
             }
 

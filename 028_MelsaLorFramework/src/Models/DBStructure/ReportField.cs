@@ -159,6 +159,11 @@ namespace MelsaLor.Framework.Models.DBStructure
         public int RunningDeep { get; set; } = 1;
         public bool IsRunningField { get; set; }
         public bool IsCompositeField { get; set; }
+
+        /// <summary>
+        /// A placeholder field: backed by neither a source field nor a formula.
+        /// </summary>
+        public bool IsDummyField => FieldId == Guid.Empty && string.IsNullOrEmpty(Expression);
         public bool BuiltRunningField { get; set; }
         /// <summary>
         /// This property is a non-nullable Guid, so the value is never null and the ignore setting
