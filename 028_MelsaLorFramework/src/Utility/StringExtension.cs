@@ -30,6 +30,16 @@ namespace MelsaLor.Framework.Utility
             return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
         }
 
+        public static bool NotNullAndEqualsIgnoreCase(this string value, string other)
+        {
+            return value != null && value.Equals(other, StringComparison.OrdinalIgnoreCase);
+        }
+
+        public static bool IsNotNullOrEmpty(this string value)
+        {
+            return !string.IsNullOrEmpty(value);
+        }
+
         public static string NullToEmpty(this string value)
         {
             return value ?? string.Empty;

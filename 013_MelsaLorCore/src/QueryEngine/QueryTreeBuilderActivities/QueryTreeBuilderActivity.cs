@@ -172,9 +172,9 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         /// </summary>
         protected void FindTokenByType<T>(Token token, ref int levelToken, ref bool foundToken, ref Token sourceToken)
         {
-            if (token as MultiOperatorToken != null)
+            if (token as FunctionToken != null)
             {
-                foreach (var child in ((MultiOperatorToken)token).SubTrees.Values)
+                foreach (var child in ((FunctionToken)token).SubTrees.Values)
                 {
                     FindTokenByType<T>((Token)child, ref levelToken, ref foundToken, ref sourceToken);
                 }
@@ -276,7 +276,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             EnsureFilterLogic(reportDefinition);
             ReportCommon.EnsureFilterLogic(reportDefinition);
 
-            var filterDefinition = filterSetting as ReportFilter;
+            var filterDefinition = filterSetting as ReportFilterSetting;
             var parameterFilterFields = filterDefinition.FilterFields.Where(i => i.IsParameter).ToList();
             // A selection node is produced only for parameter filter fields. Non-parameter filters
             // give null here.
@@ -284,7 +284,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 
             if (hasFilterConditional)
             {
-                var parser = new ExpressionParser(filterDefinition.Logic, true, new FilterExpressionEvaluator());
+                var parser = new ExpressionParser(filterDefinition.Logic, true);
                 var filterCondition = parser.BuildTree();
 
                 // A null data type becomes an empty string on the filter fields themselves. This
@@ -430,12 +430,12 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             decimal offset = GetTimezoneForDataOffset();
 
             // Nothing is done when the offset is zero or no field is of date-time type.
-            if (offset.Equals(decimal.Zero) || !reportFields.Any(m => m.DataFieldType == FilterDataType.DateTimeType)) return;
+            if (offset.Equals(decimal.Zero) || !reportFields.Any(m => m.DataFieldType == TelteraDataType.DateTime)) return;
 
             var filteredReportFields =
                 reportFields.Where(
                     m => !string.IsNullOrEmpty(m.DataFieldType) &&
-                    string.Equals(m.DataFieldType, FilterDataType.DateTimeType, StringComparison.InvariantCultureIgnoreCase))
+                    string.Equals(m.DataFieldType, TelteraDataType.DateTime, StringComparison.InvariantCultureIgnoreCase))
                     .ToList();
 
             foreach (var field in filteredReportFields)
@@ -754,7 +754,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         {
             // A valid grouping field is either a plain field with a grouping function and no tree,
             // or a field whose tree has no aggregate function.
-            return i => i.CalculatedTree == null && !string.IsNullOrEmpty(i.Function) && i.Function.StartsWith(SqlFunctionType.GroupingFunctionName, Utility.Common.TypeComparison) ||
+            return i => i.CalculatedTree == null && !string.IsNullOrEmpty(i.Function) && i.Function.StartsWith(SqlFunctionType.GroupingFunctionName, StringComparison.OrdinalIgnoreCase) ||
 
                        i.CalculatedTree != null && !ExpressionUtil.HasAggregatedFunctionInCalculatedField(i.CalculatedTree);
         }

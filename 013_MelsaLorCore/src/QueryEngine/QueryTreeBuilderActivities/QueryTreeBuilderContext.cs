@@ -1,6 +1,7 @@
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {
 	using Core.Factories;
+	using System.Linq;
 	using Framework;
 	using Framework.Components;
 	using Framework.Components.ExpressionEvaluations;
@@ -56,6 +57,11 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         /// case-sensitive.
         /// </summary>
         public Dictionary<string, QuerySource> AllSourceAlias = new Dictionary<string, QuerySource>();
+
+        /// <summary>
+        /// The query sources of the report's data sources, each once.
+        /// </summary>
+        public List<Guid?> DistinctedQuerySourceIds => ReportDefinition?.ReportDataSource?.Select(x => x.QuerySourceId).Distinct().ToList() ?? new List<Guid?>();
 
         private Dictionary<string, Tuple<Token, Token, bool>> _filterCalculateds = new Dictionary<string, Tuple<Token, Token, bool>>();
 		/// <summary>

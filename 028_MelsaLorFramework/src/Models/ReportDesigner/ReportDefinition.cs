@@ -551,6 +551,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         }
     
         /// <summary>
+        /// The report's main data source: the query source of its first data source.
+        /// </summary>
+        public Guid? DataSourceId => ReportDataSource?.FirstOrDefault()?.QuerySourceId;
+
+        /// <summary>
         /// The highest position among the report's filter fields, or 0 when it has none.
         /// </summary>
         public int GetMaxFilterPosition()
