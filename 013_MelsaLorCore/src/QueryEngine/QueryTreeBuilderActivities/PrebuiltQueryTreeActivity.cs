@@ -1,6 +1,7 @@
 using MelsaLor.Core.Helpers;
 using App.Tuples;
 using MelsaLor.Framework.Components.QueryExpressionTree;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
@@ -57,11 +58,11 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             // For any type other than the two handled here, filterFields stays empty. Then no row
             // elements are picked, and post-processing keeps only elements that match grouping
             // fields.
-            if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultSubTotal))
+            if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultSubTotal))
             {
                 filterFields = reportPart.ReportPartContent.GetDefaultSubTotalFields();
             }
-            else if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultGrandTotal))
+            else if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal))
             {
                 filterFields = reportPart.ReportPartContent.GetDefaultGrandTotalFields();
             }
@@ -99,9 +100,9 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             var seperatorFields = reportTableGrouping.GetSeperatorFields();
             // These three lists keep the grouping order. An element whose field is in more than
             // one field list lands in each matching container.
-            var allRowElements = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => filterFields.Any(field => field.Name == element.DataField.Name)).ToList();
-            var allValuesElement = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => groupingFields.Any(field => field.Name == element.DataField.Name)).ToList();
-            var seperatorElements = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => seperatorFields.Any(field => field.Name == element.DataField.Name)).ToList();
+            var allRowElements = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => filterFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
+            var allValuesElement = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => groupingFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
+            var seperatorElements = reportTableGrouping.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => seperatorFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
 
             var properties = new KeyValue();
             properties.Add("style", "margin-bottom:10px;");
@@ -114,7 +115,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             };
 
             // A grand total has no separator breakdown, so separators are dropped.
-            if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultGrandTotal))
+            if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal))
             {
                 grid.Separators.Elements.Clear();
             }
@@ -134,27 +135,27 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             }
 
             var grid = reportPart.ReportPartContent.AsReportPartGrid();
-            if (StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleColumn) || StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleRow))
+            if (StringExtension.IsNotNullAndEquals(grid.GridStyle, GridStyle.Vertical) || StringExtension.IsNotNullAndEquals(grid.GridStyle, GridStyle.Horizontal))
             {
-                var allRowElements = grid.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => filterFields.Any(field => field.Name == element.DataField.Name)).ToList();
-                var allValuesElement = grid.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => groupingFields.Any(gField => gField.Name == element.DataField.Name)).ToList();
+                var allRowElements = grid.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => filterFields.Any(field => field.FieldName == element.Field.FieldName)).ToList();
+                var allValuesElement = grid.GetAllElementsWithGroupingOrder(reportPart.Version == 3).Where(element => groupingFields.Any(gField => gField.FieldName == element.Field.FieldName)).ToList();
                 // Both element lists above were materialized with ToList before this point.
                 // Clearing the containers first would leave them empty.
                 grid.Columns.Elements.Clear();
                 grid.Rows.Elements.Clear();
-                if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultGrandTotal))
+                if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal))
                 {
                     grid.Separators.Elements.Clear();
                 }
                 // The style becomes matrix before the collected elements are added back, so row
                 // and column styles end up with an empty column axis.
-                grid.UpdateGridStyle(StringExtension.GridStyleMatrix);
+                grid.UpdateGridStyle(GridStyle.Pivot);
                 grid.Rows.Elements.AddRange(allRowElements);
                 grid.Values.Elements.AddRange(allValuesElement);
             }
-            else if (StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleMatrix))
+            else if (StringExtension.IsNotNullAndEquals(grid.GridStyle, GridStyle.Pivot))
             {
-                if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultGrandTotal) || isOuterDefaultSubTotal)
+                if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal) || isOuterDefaultSubTotal)
                 {
                     // Separators are placed ahead of the existing rows. Union drops duplicate
                     // elements under their default equality.
@@ -163,15 +164,15 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                     grid.Separators.Elements.Clear();
                 }
             }
-            else if (StringExtension.IsNotNullAndEquals(grid.GridStyle, StringExtension.GridStyleRowChart))
+            else if (StringExtension.IsNotNullAndEquals(grid.GridStyle, GridStyle.Drilldown))
             {
                 // A row chart never gets a column-side total in a default total.
                 grid.SetAddColumnSideTotal(false);
                 if (isOuterDefaultSubTotal)
                 {
                     grid.Columns.Elements.Clear();
-                    grid.UpdateGridStyle(StringExtension.GridStyleMatrix);
-                    if (StringExtension.IsNotNullAndEquals(type, StringExtension.DefaultGrandTotal))
+                    grid.UpdateGridStyle(GridStyle.Pivot);
+                    if (StringExtension.IsNotNullAndEquals(type, TelteraKey.DefaultGrandTotal))
                     {
                         var rows = grid.Separators.Elements.Union(grid.Rows.Elements).ToList();
                         grid.Rows.Elements = rows;
@@ -194,11 +195,11 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 // kept. Any other element survives only if its field name matches a filter or
                 // grouping field.
                 var removedCount = filteredWithGroupingOrderElements.RemoveAll(
-                    element => element.AsCompositeElement() == null
-                        && element.DataField != null
-                        && !element.DataField.IsDummyField
-                        && !filterFields.Any(field => field.Name == element.DataField.Name)
-                        && !groupingFields.Any(field => field.Name == element.DataField.Name));
+                    element => !(element.Field?.IsCompositeField ?? false)
+                        && element.Field != null
+                        && !element.Field.IsDummyField
+                        && !filterFields.Any(field => field.FieldName == element.Field.FieldName)
+                        && !groupingFields.Any(field => field.FieldName == element.Field.FieldName));
                 // This only applies to elements that survived the removal above.
                 container.Elements.ForEach(element => PostProcessingRemoveProperties(element, "DataField.SortingOrder"));
                 container.Elements.ForEach(element => PostProcessingClearProperties(element, "DataField.Children"));

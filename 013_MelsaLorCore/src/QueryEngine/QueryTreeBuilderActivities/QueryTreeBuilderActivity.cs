@@ -13,6 +13,7 @@ using MelsaLor.Framework.Components.QueryExpressionTree.Options;
 using MelsaLor.Framework.Components.SequenceWorkflows;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
@@ -171,9 +172,9 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         /// </summary>
         protected void FindTokenByType<T>(Token token, ref int levelToken, ref bool foundToken, ref Token sourceToken)
         {
-            if (token as MultiOperatorToken != null)
+            if (token as FunctionToken != null)
             {
-                foreach (var child in ((MultiOperatorToken)token).SubTrees.Values)
+                foreach (var child in ((FunctionToken)token).SubTrees.Values)
                 {
                     FindTokenByType<T>((Token)child, ref levelToken, ref foundToken, ref sourceToken);
                 }
@@ -275,7 +276,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             EnsureFilterLogic(reportDefinition);
             ReportCommon.EnsureFilterLogic(reportDefinition);
 
-            var filterDefinition = filterSetting as ReportFilter;
+            var filterDefinition = filterSetting as ReportFilterSetting;
             var parameterFilterFields = filterDefinition.FilterFields.Where(i => i.IsParameter).ToList();
             // A selection node is produced only for parameter filter fields. Non-parameter filters
             // give null here.
@@ -283,7 +284,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 
             if (hasFilterConditional)
             {
-                var parser = new ExpressionParser(filterDefinition.Logic, true, new FilterExpressionEvaluator());
+                var parser = new ExpressionParser(filterDefinition.Logic, true);
                 var filterCondition = parser.BuildTree();
 
                 // A null data type becomes an empty string on the filter fields themselves. This
@@ -429,12 +430,12 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             decimal offset = GetTimezoneForDataOffset();
 
             // Nothing is done when the offset is zero or no field is of date-time type.
-            if (offset.Equals(decimal.Zero) || !reportFields.Any(m => m.DataFieldType == FilterDataType.DateTimeType)) return;
+            if (offset.Equals(decimal.Zero) || !reportFields.Any(m => m.DataFieldType == TelteraDataType.DateTime)) return;
 
             var filteredReportFields =
                 reportFields.Where(
                     m => !string.IsNullOrEmpty(m.DataFieldType) &&
-                    string.Equals(m.DataFieldType, FilterDataType.DateTimeType, StringComparison.InvariantCultureIgnoreCase))
+                    string.Equals(m.DataFieldType, TelteraDataType.DateTime, StringComparison.InvariantCultureIgnoreCase))
                     .ToList();
 
             foreach (var field in filteredReportFields)
@@ -753,7 +754,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         {
             // A valid grouping field is either a plain field with a grouping function and no tree,
             // or a field whose tree has no aggregate function.
-            return i => i.CalculatedTree == null && !string.IsNullOrEmpty(i.Function) && i.Function.StartsWith(SqlFunctionType.GroupingFunctionName, Utility.Common.TypeComparison) ||
+            return i => i.CalculatedTree == null && !string.IsNullOrEmpty(i.Function) && i.Function.StartsWith(SqlFunctionType.GroupingFunctionName, StringComparison.OrdinalIgnoreCase) ||
 
                        i.CalculatedTree != null && !ExpressionUtil.HasAggregatedFunctionInCalculatedField(i.CalculatedTree);
         }
@@ -796,6 +797,64 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         /// </summary>
         public ReportPartContent ActiveReportPart => Context.ReportPartIndex < 0 ? null : Context.ReportDefinition?.ReportPart[Context.ReportPartIndex].ReportPartContent;
 
+        /// <summary>
+        /// The report fields an expression refers to. A field's own formula is read against its
+        /// source alias; includingAllFields reads it against every loaded field, not only the
+        /// field's source.
+        /// </summary>
+        protected List<ReportField> GetRelatedFieldFromExpression(ReportDefinition reportDefinition, List<ReportField> selectFields, ReportField field, string expression, bool useSourceAlias, bool includingAllFields)
+        {
+            var querySourceFields = includingAllFields
+                ? Context.AllQuerySourceFields
+                : Context.AllQuerySourceFields.Where(i => i.Value.QuerySourceId == field.QuerySourceId).ToDictionary(i => i.Key, i => i.Value);
+            var evaluation = new CalculatedFieldExpressionEvaluation(Context.AllQuerySources, querySourceFields, Context.AllSourceAlias,
+                useSourceAlias ? field.SourceAlias : string.Empty, expression, Context.SupportedFunctions, selectFields, justFindFieldNameAlias: true);
+            return evaluation.GetAllReportFieldFromExpression();
+        }
+
+        /// <summary>
+        /// Whether the fields hold the same field as the given one: same field and source alias,
+        /// and for a field without an id the same name.
+        /// </summary>
+        protected bool HasAliasField(List<ReportField> fields, ReportField field)
+        {
+            return fields.Any(f => IsSameField(f, field));
+        }
+
+        /// <summary>
+        /// The alias the fields give the same field as the given one.
+        /// </summary>
+        protected string GetAliasField(List<ReportField> fields, ReportField field)
+        {
+            return fields.First(f => IsSameField(f, field)).FieldNameAlias;
+        }
+
+        private static bool IsSameField(ReportField x, ReportField y)
+        {
+            return x.FieldId == y.FieldId && x.SourceAlias == y.SourceAlias && (x.FieldId != Guid.Empty || x.FieldName == y.FieldName);
+        }
+
+        /// <summary>
+        /// A field selected more than once keeps one formula: copies without a formula take it
+        /// from the first copy that has one.
+        /// </summary>
+        protected void AssignExpressionForMultiReportFields(ReportDefinition reportDefinition, int reportPartIndex, QueryTree queryTree, List<ReportField> selectFields)
+        {
+            foreach (var group in selectFields.Where(f => f.FieldId != Guid.Empty).GroupBy(f => f.FieldId))
+            {
+                var source = group.FirstOrDefault(f => !string.IsNullOrEmpty(f.Expression));
+                if (source == null)
+                {
+                    continue;
+                }
+                foreach (var field in group.Where(f => string.IsNullOrEmpty(f.Expression)))
+                {
+                    field.Expression = source.Expression;
+                    field.CalculatedTree = field.CalculatedTree ?? source.CalculatedTree;
+                }
+            }
+        }
+
         protected QueryTreeNode CreateLeftOperation(GroupingOperator groupByOperator)
         {
             return groupByOperator.ChildOperand;
@@ -808,7 +867,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             if (reportPartContent.Type.EqualsIgnoreCase(ReportPartType.Grid))
             {
                 var gridPart = (ReportPartGrid)reportPartContent;
-                if (gridPart.GridStyle.EqualsIgnoreCase(GridStyle.StyleClassic) || gridPart.GridStyle.EqualsIgnoreCase(GridStyle.StyleBreak)) return true;
+                if (gridPart.GridStyle.EqualsIgnoreCase(GridStyle.Vertical) || gridPart.GridStyle.EqualsIgnoreCase(GridStyle.Horizontal)) return true;
                 return false;
             }
 
@@ -891,30 +950,29 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         {
             var allowedFilterModes = new List<Guid>()
             {
-                FilterOperator.Is.GetUid(),
-                FilterOperator.None.GetUid(),
-                FilterOperator.StartsWith.GetUid(),
-                FilterOperator.EndsWith.GetUid(),
+                FilterOperator.Equal.GetUid(),
+                FilterOperator.ThreeDots.GetUid(),
+                FilterOperator.BeginsWith.GetUid(),
+                FilterOperator.EndWith.GetUid(),
                 FilterOperator.Between.GetUid(),
-                FilterOperator.Contains.GetUid(),
-                FilterOperator.CurrentFiscalYear.GetUid(),
-                FilterOperator.CurrentFiscalYearAndPreviousFiscalYear.GetUid(),
-                FilterOperator.CurrentMonth.GetUid(),
-                FilterOperator.CurrentMonthAndPreviousMonth.GetUid(),
-                FilterOperator.CurrentQuarter.GetUid(),
-                FilterOperator.CurrentQuarterAndPreviousQuarter.GetUid(),
-                FilterOperator.CurrentWeek.GetUid(),
-                FilterOperator.CurrentYear.GetUid(),
-                FilterOperator.CurrentYearAndTheYearBefore.GetUid(),
-                FilterOperator.LastDay.GetUid(),
+                FilterOperator.Like.GetUid(),
+                DateTimeType.CurrentFiscalYear.GetUid(),
+                DateTimeType.CurrentAndPreviousFiscalYear.GetUid(),
+                DateTimeType.ThisMonth.GetUid(),
+                DateTimeType.CurrentAndPreviousMonth.GetUid(),
+                DateTimeType.CurrentCalendarQuarter.GetUid(),
+                DateTimeType.CurrentAndPreviousCalendarQuarter.GetUid(),
+                DateTimeType.ThisWeek.GetUid(),
+                DateTimeType.CurrentYear.GetUid(),
+                DateTimeType.Yesterday.GetUid(),
                 FilterOperator.LastMonth.GetUid(),
-                FilterOperator.LastQuarter.GetUid(),
-                FilterOperator.LastWeek.GetUid(),
+                DateTimeType.PreviousCalendarQuarter.GetUid(),
+                DateTimeType.LastWeek.GetUid(),
                 FilterOperator.LastYear.GetUid(),
-                FilterOperator.NextDay.GetUid(),
+                DateTimeType.Tomorrow.GetUid(),
                 FilterOperator.NextMonth.GetUid(),
-                FilterOperator.NextQuarter.GetUid(),
-                FilterOperator.NextWeek.GetUid(),
+                DateTimeType.NextCalendarQuarter.GetUid(),
+                DateTimeType.NextWeek.GetUid(),
                 FilterOperator.NextYear.GetUid(),
                 FilterOperator.Today.GetUid(),
                 FilterOperator.Tomorrow.GetUid(),
@@ -927,7 +985,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 .ToList()
                 .ForEach(item =>
                 {
-                    item.OperatorId = FilterOperator.None.GetUid();
+                    item.OperatorId = FilterOperator.ThreeDots.GetUid();
                     item.Value = string.Empty;
                 });
         }
@@ -962,7 +1020,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                             // does not have are turned off rather than rejected.
                             if (!allFieldIds.Contains(i.QuerySourceFieldId) || (i.RelationshipId != null && !allRelationshipIds.Contains((Guid)i.RelationshipId)))
                             {
-                                i.OperatorId = FilterOperator.None.GetUid();
+                                i.OperatorId = FilterOperator.ThreeDots.GetUid();
                                 i.Value = string.Empty;
                             }
                         });
@@ -979,13 +1037,13 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 case ApplyDrilldownOption.All:
                     filters = context.DrillDownFilter;
                     break;
-                case ApplyDrilldownOption.DrilldownOnly:
+                case ApplyDrilldownOption.OnlyDrilldown:
                     // The filtered options return new lists, while All and the default case return
                     // the context list itself. DrillDownFilter must not be null for the filtered
                     // options.
                     filters = context.DrillDownFilter.Where(m => m.IsDrilldown).ToList();
                     break;
-                case ApplyDrilldownOption.ExcludeDrilldown:
+                case ApplyDrilldownOption.NotDrilldown:
                     filters = context.DrillDownFilter.Where(m => !m.IsDrilldown).ToList();
                     break;
                 default:

@@ -34,7 +34,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
 
         public abstract string Type { get; }
         public abstract List<ReportField> GetSelectedFields();
-        public abstract List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false);
+        public abstract List<ReportField> GetGroupingFields(bool applyDeepLevelEventIfGroupingFieldIsAggreatedField = false, bool notRemoveField = false, bool addDistinctOrAggregateField = true, bool isFromReportFields = true, bool excludeResetAfterAggregateField = false);
         public abstract List<ReportField> GetSeperatorFields();
         public abstract List<ReportField> GetCalculatedFields();
         public abstract void RemoveInvalidFields(List<ReportField> availableReportFields);
@@ -94,6 +94,15 @@ namespace MelsaLor.Framework.Models.ReportDesigner
 
         #region Contracts
         public virtual List<ReportField> GetColumns() { return null; }
+
+        // Typed views of the content: the content as the given kind, or null when it is another.
+        public ReportPartGrid AsReportPartGrid() => this as ReportPartGrid;
+        public ReportPartGrid ToReportPartGrid() => AsReportPartGrid();
+        public ReportPartGrid AsTableContent() => AsReportPartGrid();
+        public ReportPartGrid GetSummaryReportContent() => AsReportPartGrid();
+        public ReportPartGrid GetHtmlReportContent() => AsReportPartGrid();
+        public ReportPartChart GetChartReportContent() => this as ReportPartChart;
+        public ReportPartForm AsReportPartGrouping() => this as ReportPartForm;
 
         public virtual List<ReportField> GetSortingFields()
         {
