@@ -13,6 +13,10 @@ namespace VelreLor.AccountingCore.Models
         {
         }
 
+        public ValidationException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+
         public ValidationException(string message, string resourceName, IEnumerable<string> validationErrors) : base(message)
         {
             ResourceName = resourceName;

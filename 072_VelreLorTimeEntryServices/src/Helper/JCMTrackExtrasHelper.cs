@@ -1,3 +1,4 @@
+using VelreLor.AccountingCore.Constants;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using VelreLor.AccountingCore.Properties;
 using System;
@@ -33,9 +34,9 @@ namespace VelreLor.TimeEntryServices.Helper
             switch (index)
             {
                 case 1:
-                    return _customDescriptionService.GetCustomDescription(string.Format("Not tracking [{0}]", (int)CustomDescriptionsCodes.Extras));
+                    return _customDescriptionService.GetCustomDescription(string.Format("Not tracking [{0}]", (int)CustomDescriptionCodeStringConstants.JCExtra));
                 case 2:
-                    return _customDescriptionService.GetCustomDescription(string.Format("Tracking [{0}]", (int)CustomDescriptionsCodes.Extras));
+                    return _customDescriptionService.GetCustomDescription(string.Format("Tracking [{0}]", (int)CustomDescriptionCodeStringConstants.JCExtra));
                 default:
                     throw new InvalidOperationException(ValidationMessages.InvalidFormat);
             }

@@ -1,4 +1,5 @@
-using VelreLor.AccountingCore.DTO.PRSTimeSheetDTO;
+using VelreLor.AccountingCore.DTO;
+using static VelreLor.AccountingCore.DTO.PRSTimeSheetDTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.TimeEntryServices.Interfaces;
 using System;

@@ -53,7 +53,7 @@ namespace VelreLor.TimeEntryServices.Services
             PRMEmployee prmEmployee = _prmEmployeeRepository.Get(transactionItem.Employee);
 
             // ... & ... if the control flag tells us that we should include this employee... 
-            if (dailyEntryControl.Equals((short)AccountingCore.Enums.System.DailyEntryControl.CertifiedJob_Or_DDIProject) && prmEmployee != null && !prmEmployee.Exclude_From_Cert_Report)
+            if (dailyEntryControl.Equals((short)AccountingCore.Enums.JC.JCM_Daily_Entry_Control.RequireDailyEntry) && prmEmployee != null && !prmEmployee.Exclude_From_Cert_Report)
             {
                 // ... consider that to be "certified" 
                 certified = true;

@@ -90,7 +90,7 @@ namespace VelreLor.TimeEntryServices.Services
             // Origin and source are stamped first, so the later prefill steps see them already
             // set.
             transactionItem.ApplicationOfOrigin = application;
-            transactionItem.Source = (short)AccountingCore.Views.Sources.TimeEntry;
+            transactionItem.Source = (short)AccountingCore.Enums.PR.PRT_Source.PR_SRC_ENTER_TIME;
             // The union must be resolved before the union local and union class, which run after
             // it on the same transaction.
             transactionItem.UnionID = _unionPrefillService.Value.PrefillUnion(transactionItem);

@@ -37,8 +37,8 @@ namespace VelreLor.TimeEntryServices.Services
                     // employee.
                     data.List = data.List.Where(employee =>  (!employee.Termination_Date.HasValue || employee.Rehire_Date.HasValue) && !(employee.Termination_Date.HasValue && employee.Termination_Date > employee.Rehire_Date)).ToList();
                     break;
-                case PRMEmployeeStatus.Inactive:
-                    // Inactive is the exact complement of Active: terminated with no rehire, or
+                case PRMEmployeeStatus.Terminated:
+                    // Terminated is the exact complement of Active: terminated with no rehire, or
                     // terminated after the last rehire.
                     data.List = data.List.Where(employee => (employee.Termination_Date.HasValue && !employee.Rehire_Date.HasValue) || (employee.Termination_Date.HasValue && (employee.Termination_Date > employee.Rehire_Date))).ToList();
                     break;

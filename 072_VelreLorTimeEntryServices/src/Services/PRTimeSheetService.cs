@@ -1,6 +1,5 @@
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Interfaces;
-using VelreLor.AccountingServices.Authorization;
 using VelreLor.AccountingServices.Interfaces.Service.PR;
 using VelreLor.AccountingServices.PR.Interfaces.Services.Prefill;
 using VelreLor.LicenseAdmin.Core.Entities;

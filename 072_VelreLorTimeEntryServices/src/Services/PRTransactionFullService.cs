@@ -100,8 +100,8 @@ namespace VelreLor.TimeEntryServices.Services
             if (!prTransactions.Any(x => x.Validation.Processed.Equals(true)))
             {
                 // The batch key must match the one built in CreateBatch: same application, batch
-                // number, Payroll_Entry source, and an empty site.
-                RevertBatch(application, batch, PRT_Source.Payroll_Entry);
+                // number, enter-time source, and an empty site.
+                RevertBatch(application, batch, PRT_Source.PR_SRC_ENTER_TIME);
             }
 
             return prTransactions;
@@ -138,9 +138,9 @@ namespace VelreLor.TimeEntryServices.Services
                 Source_Description = sourceDescription,
                 Date = DateTime.Today,
                 Description = task,
-                Source = (short)PRT_Source.Payroll_Entry,
+                Source = (short)PRT_Source.PR_SRC_ENTER_TIME,
                 Site = null,
-                Type = (short)PRT_Type.Unprocessed
+                Type = (short)PRT_New_Batch_Type.Unprocessed
             };
 
             _prtNewBatchRepository.Value.Add(prBatch);

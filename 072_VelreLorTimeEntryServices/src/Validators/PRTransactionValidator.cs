@@ -2,7 +2,7 @@ using VelreLor.AccountingCore.Models;
 
 namespace VelreLor.TimeEntryServices.Validators
 {
-    using AccountingCore.DTO.PRSTimeSheetDTO;
+    using static AccountingCore.DTO.PRSTimeSheetDTO;
     using Interfaces.Helper;
     using VelreLor.AccountingServices.ApplicationSettings.Interfaces;
     using System;

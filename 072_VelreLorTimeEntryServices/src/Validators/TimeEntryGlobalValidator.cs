@@ -1,5 +1,6 @@
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Enums.JC;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingCore.Properties;
@@ -203,9 +204,9 @@ namespace VelreLor.TimeEntryServices.Validators
 
             if (job != null)
             {
-                // Any Extras setting other than TrackedExtras.yes rejects an extra that is
+                // Any Extras setting other than JCM_Track_Extras.Tracking rejects an extra that is
                 // supplied.
-                if (!job.Extras.Equals((short)TrackedExtras.yes))
+                if (!job.Extras.Equals((short)JCM_Track_Extras.Tracking))
                 {
                     if (!string.IsNullOrEmpty(level?.Text))
                     {

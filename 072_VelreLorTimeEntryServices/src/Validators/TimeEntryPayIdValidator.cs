@@ -4,7 +4,7 @@ namespace VelreLor.TimeEntryServices.Validators
     using System.Globalization;
 
     using AccountingCore.Models;
-    using VelreLor.AccountingCore.DTO.PRSTimeSheetDTO;
+    using static VelreLor.AccountingCore.DTO.PRSTimeSheetDTO;
 
     using VelreLor.AccountingCore.Interfaces;
     using ValidationMessages = VelreLor.AccountingCore.Properties.ValidationMessages;

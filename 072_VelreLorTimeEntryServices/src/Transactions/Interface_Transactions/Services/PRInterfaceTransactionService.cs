@@ -108,7 +108,7 @@ namespace VelreLor.TimeEntryServices.Transactions.Interface_Transactions.Service
             {
                 // The batch header is removed when nothing posted, so an empty interface batch is
                 // not left behind.
-                RevertBatch(application, batch, PRT_Source.TimeSheet);
+                RevertBatch(application, batch, PRT_Source.PR_SRC_INTERFACE);
             }
 
             return prTransactions;
@@ -141,7 +141,7 @@ namespace VelreLor.TimeEntryServices.Transactions.Interface_Transactions.Service
                 Source_Description = sourceDescription,
                 Date = DateTime.Today,
                 Description = task,
-                Source = (short)PRT_BatchSource.Interface,
+                Source = (short)PRT_Source.PR_SRC_INTERFACE,
                 Site = null,
                 Type = (short)PRT_New_Batch_Type.Interface,
             };

@@ -5,7 +5,6 @@ using VelreLor.AccountingCore.Properties;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingServices.PR.Interfaces.Services.Prefill;
-using VelreLor.AccountingServices.Authorization;
 
 namespace VelreLor.TimeEntryServices.Transactions.Interface_Transactions.Validators
 {

@@ -3,8 +3,6 @@ using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Properties;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingServices.Authorization;
-using VelreLor.AccountingCore.Providers;
 
 namespace VelreLor.TimeEntryServices.Transactions.Interface_Transactions.Validators
 {

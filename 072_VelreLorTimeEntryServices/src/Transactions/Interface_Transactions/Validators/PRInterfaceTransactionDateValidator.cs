@@ -4,7 +4,6 @@ using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.PR.Interfaces;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingServices.Authorization;
 
 namespace VelreLor.TimeEntryServices.Transactions.Interface_Transactions.Validators
 {

@@ -116,7 +116,7 @@ namespace VelreLor.TimeEntryServices.Transactions.Interface_Transactions.Validat
                 var jcControls = _jcMasterRepository.Value.GetJobCostControls();
                 // If the controls record is missing, the null-conditional makes this false, and
                 // any category given is then rejected.
-                bool isCategoryRequired = jcControls?.CategoryUsage == JCCategoryUsage.TrackedTypes;
+                bool isCategoryRequired = jcControls?.CategoryUsage == JCCategoryUsage.AlwaysUse;
 
                 if (isCategoryRequired)
                 {
