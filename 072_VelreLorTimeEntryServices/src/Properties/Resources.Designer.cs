@@ -59,7 +59,7 @@ namespace VelreLor.TimeEntryServices.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to PRDPP.
+        ///   Looks up a localized string similar to PR.
         /// </summary>
         public static string DPPBatchApplication {
             get {

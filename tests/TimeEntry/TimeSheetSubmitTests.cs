@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Microsoft.Practices.Unity;
+using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Interfaces;
+using VelreLor.AccountingCore.Models;
+using VelreLor.AccountingCore.Properties;
+using VelreLor.AccountingServices.Interfaces.Service.PR;
+using VelreLor.AccountingServices.PR.Interfaces.Services.Prefill;
+using VelreLor.TimeEntryServices.Interfaces;
+using VelreLor.TimeEntryServices.Interfaces.Services;
+using VelreLor.TimeEntryServices.Interfaces.Validators;
+using VelreLor.TimeEntryServices.Services;
+using Xunit;
+
+namespace Backend.Tests.TimeEntry
+{
+    /// <summary>
+    /// Time sheets submitted through the services as DppApi's container builds them (convention
+    /// registration of the VelreLor classes, then its time entry registrations), with the Pervasive
+    /// tables and connection handed in from memory. The licence server stand-in refuses.
+    /// </summary>
+    public class TimeSheetSubmitTests : IDisposable
+    {
+        readonly string _dataRoot = Path.Combine(Path.GetTempPath(), "timeentry-" + Guid.NewGuid().ToString("N"));
+        readonly InMemoryTables _tables = new InMemoryTables();
+
+        public TimeSheetSubmitTests()
+        {
+            Directory.CreateDirectory(_dataRoot);
+            Environment.SetEnvironmentVariable("Sage.DataRoot", _dataRoot);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("Sage.DataRoot", null);
+            Directory.Delete(_dataRoot, true);
+        }
+
+        IUnityContainer CreateContainer()
+        {
+            // The parts the API loads before its container is first used.
+            GC.KeepAlive(new[] { typeof(PRTimeSheetService), typeof(VelreLor.LicenseAdmin.Core.Services.MobileLicenseService),
+                typeof(VelreLor.LicenseAdmin.Infrastructure.Services.LicenseProxyService), typeof(VelreLor.Mobile.RolesProviderService.RolesProviderService),
+                typeof(VelreLor.AccountingServices.ApplicationSettings.ApplicationInterfacesService), typeof(VelreLor.Accounting.CustomDescriptionsRepository) });
+
+            var container = new UnityContainer();
+            // As UnityManager (064) does.
+            var types = AllClasses.FromLoadedAssemblies(false, false, false, true)
+                .Where(type => type.AssemblyQualifiedName.StartsWith("VelreLor.", StringComparison.Ordinal));
+            container.RegisterTypes(types, WithMappings.FromMatchingInterface, WithName.Default);
+
+            // As UnityDppApiCustomRegistration (065) registers the time entry path.
+            container.RegisterType<Sage.Data.CRE.Transactional.IDataFormat, Sage.Data.CRE.Transactional.DataFormatter>();
+            container.RegisterType<VelreLor.AccountingCore.Interfaces.ServiceInterfaces.ICustomDescriptionService, VelreLor.AccountingServices.Common.CustomDescriptionService>();
+            container.RegisterType<IPRAmountPrefillService, PRTimeEntryAmountPrefillService>();
+            container.RegisterType<IPRCategoryPrefillService, PRTimeEntryCategoryPrefillService>();
+            container.RegisterType<IPRCertifiedClassPrefillService, PRTimeEntryCertifiedClassPrefillService>();
+            container.RegisterType<IPRCertifiedPrefillService, PRTimeEntryCertifiedPrefillService>();
+            container.RegisterType<IPRCheckSequencePrefillService, PRTimeEntryCheckSequencePrefillService>();
+            container.RegisterType<IPRDepartmentPrefillService, PRTimeEntryDepartmentPrefillService>();
+            container.RegisterType<IPREQCostCodePrefillService, PRTimeEntryEQCostCodePrefillService>();
+            container.RegisterType<IPRLocalPrefillService, PRTimeEntryLocalPrefillService>();
+            container.RegisterType<IPRMisc1PrefillService, PRTimeEntryMisc1PrefillService>();
+            container.RegisterType<IPRMisc2PrefillService, PRTimeEntryMisc2PrefillService>();
+            container.RegisterType<IPRPayGroupCheckPrefillService, PRTimeEntryPayGroupCheckPrefillService>();
+            container.RegisterType<IPRPayGroupPrefillService, PRTimeEntryPayGroupPrefillService>();
+            container.RegisterType<IPRPayIdPrefillService, PRTimeEntryPayIdPrefillService>();
+            container.RegisterType<IPRPayTotalsPrefillService, PRTimeEntryPayTotalsPrefillService>();
+            container.RegisterType<IPRPayTypePrefillService, PRTimeEntryPayTypePrefillService>();
+            container.RegisterType<IPRPrefillService, PRTimeEntryPrefillService>();
+            container.RegisterType<IPRRatePrefillService, PRTimeEntryRatePrefillService>();
+            container.RegisterType<IPRRunPrefillService, PRTimeEntryRunPrefillService>();
+            container.RegisterType<IPRShiftPrefillService, PRTimeEntryShiftPrefillService>();
+            container.RegisterType<IPRStatePrefillService, PRTimeEntryStatePrefillService>();
+            container.RegisterType<IPRUnionClassPrefillService, PRTimeEntryUnionClassPrefillService>();
+            container.RegisterType<IPRUnionLocalPrefillService, PRTimeEntryUnionLocalPrefillService>();
+            container.RegisterType<IPRUnionPrefillService, PRTimeEntryUnionPrefillService>();
+            container.RegisterType<IPRUnitsPrefillService, PRTimeEntryUnitsPrefillService>();
+            container.RegisterType<IPRWCCodePrefillService, PRTimeEntryWCCodePrefillService>();
+            container.RegisterType<IPRWCStatePrefillService, PRTimeEntryWCStatePrefillService>();
+            container.RegisterType<IPRTransactionService, PRTransactionFullService>("PRTransactionFullService");
+            container.RegisterType<IPRTimeSheetService, PRTimeSheetService>(new InjectionConstructor(new ResolvedParameter<IPRTransactionService>("PRTransactionFullService"), new ResolvedParameter<ITimeEntryGlobalValidator>(), new ResolvedParameter<ITimeEntryValidator>(), new ResolvedParameter<IPRTransactionValidator>(), new ResolvedParameter<IPRTransactionDataMapper>(), new ResolvedParameter<IPRPrefillService>()));
+
+            // The Pervasive side: every repository the classes implement reads the in-memory tables.
+            var pervasiveParts = new[] { typeof(IPervasiveConnect), typeof(VelreLor.Accounting.ICustomDescriptionsRepository), typeof(VelreLor.AcctgInfrastructure.Repositories.JCMCostCodeRepository) };
+            foreach (var repository in pervasiveParts.SelectMany(t => t.Assembly.GetTypes()).Where(t => t.IsInterface && t.IsPublic && t.Name.EndsWith("Repository", StringComparison.Ordinal)))
+            {
+                container.RegisterInstance(repository, null, _tables.RepositoryFor(repository), new ContainerControlledLifetimeManager());
+            }
+            container.RegisterInstance((Sage.Data.CRE.Transactional.IVirtualDataFolder)_tables.RepositoryFor(typeof(Sage.Data.CRE.Transactional.IVirtualDataFolder)));
+            container.RegisterInstance<IPervasiveConnect>(new InMemoryPervasiveConnect("MASTER.PRM", "SYSTEM.PRS", "TAX.PRX"));
+            return container;
+        }
+
+        static PRSTimeSheetDTO Sheet(params PRSTimeSheetDTO.Entry[] entries) => new PRSTimeSheetDTO
+        {
+            Sheet = new List<PRSTimeSheetDTO.PRSTimeSheet>
+            {
+                new PRSTimeSheetDTO.PRSTimeSheet
+                {
+                    Date = new DateTime(2024, 3, 4),
+                    Employee = new PRSTimeSheetDTO.Employee { id = "E1" },
+                    Project = new PRSTimeSheetDTO.Project { id = "J1" },
+                    Payroll = new PRSTimeSheetDTO.Payroll { PayPeriodEndDate = "2024-03-08" },
+                    Entries = entries.ToList()
+                }
+            }
+        };
+
+        static PRSTimeSheetDTO.Entry Entry(string costCode, PRSTimeSheetDTO.Hour hour) =>
+            new PRSTimeSheetDTO.Entry { LaborActivityId = costCode, Hours = new List<PRSTimeSheetDTO.Hour> { hour } };
+
+        [Fact]
+        public void A_sheet_is_prefilled_and_posted_and_a_bad_hour_comes_back_with_its_message()
+        {
+            _tables.Add(
+                new PRMEmployee { Employee = "E1", Pay_ID = "REG", Pay_Group = "W" },
+                new PRSPayGroup { Pay_Group = "W", Pay_Frequency = 1 },
+                new JobAllFields { Job = "J1" },
+                new JCMCostCode { Job = "J1", Extra = string.Empty, CostCode = "100" },
+                new PRSPay { Pay_ID = "REG" },
+                new JCCostControlSettings())
+                .Answer("GetBatchAndIncrement", () => "00042")
+                .Answer("IncrementAndReturnLastRun", () => 7);
+
+            var service = CreateContainer().Resolve<IPRTimeSheetService>();
+            var result = service.SubmitTimeSheet(Sheet(
+                Entry("100", new PRSTimeSheetDTO.Hour { Units = 8 }),
+                Entry("999", new PRSTimeSheetDTO.Hour { Units = 2 })));
+
+            var good = result.Sheet[0].Entries[0].Hours[0];
+            var bad = result.Sheet[0].Entries[1].Hours[0];
+            Assert.Equal(new[] { ValidationMessages.CostCodeDoesNotExist }, bad.Validation.ErrorMessages);
+            Assert.False(bad.Validation.Processed);
+            Assert.True(good.Validation.Processed, string.Join("; ", good.Validation.ErrorMessages ?? new List<string>()));
+            Assert.Equal("REG", good.Type);
+            Assert.Equal("00042", result.BatchId);
+            Assert.Single(_tables.Rows<PRTNewBatch>());
+        }
+    }
+}
