@@ -141,5 +141,36 @@ namespace Backend.Tests.TimeEntry
             Assert.Equal("00042", result.BatchId);
             Assert.Single(_tables.Rows<PRTNewBatch>());
         }
+
+        [Fact]
+        public void Equipment_on_an_hour_is_refused_while_the_licence_server_refuses_equipment()
+        {
+            _tables.Add(new PRMEmployee { Employee = "E1", Pay_ID = "REG" }, new JobAllFields { Job = "J1" },
+                new JCMCostCode { Job = "J1", Extra = string.Empty, CostCode = "100" });
+
+            var service = CreateContainer().Resolve<IPRTimeSheetService>();
+            var sheet = Sheet(Entry("100", new PRSTimeSheetDTO.Hour { Units = 8, Equipment = new PRSTimeSheetDTO.Equipment { ID = "EQ1" } }));
+
+            var refused = Assert.Throws<AuthorizationException>(() => service.SubmitTimeSheet(sheet));
+            Assert.Equal(string.Format(ValidationMessages.UserNotLicensed, "EQ"), refused.Message);
+            Assert.Empty(_tables.Rows<PRTNewBatch>());
+        }
+
+        [Fact]
+        public void The_cost_code_lookup_lists_the_jobs_cost_codes_without_group_ones_and_refuses_an_unknown_job()
+        {
+            _tables.Add(new JobAllFields { Job = "J1" }, new JCMJob { Job = "J1" },
+                new JCMCostCode { Job = "J1", Extra = string.Empty, CostCode = "100", Status = 2, AccumulateAs = 1 },
+                new JCMCostCode { Job = "J1", Extra = string.Empty, CostCode = "200", Status = 2, AccumulateAs = 1, GroupCostCode = true },
+                new JCMCostCode { Job = "J2", Extra = string.Empty, CostCode = "300", Status = 2, AccumulateAs = 1 });
+            var lookup = CreateContainer().Resolve<IJCMCostCodeLookUpService>();
+
+            var response = lookup.GetJCMCostCode(new TimeEntryCostCodeRequestDTO { Job = "J1", Extra = string.Empty, SortField = "Cost_Code" });
+
+            Assert.Equal(new[] { "100" }, response.List.Select(c => c.Cost_Code));
+            Assert.Equal(3, response.TotalRowCount);
+            var unknown = Assert.Throws<ValidationException>(() => lookup.GetJCMCostCode(new TimeEntryCostCodeRequestDTO { Job = "J9" }));
+            Assert.Equal(ValidationMessages.JobDoesNotExist, unknown.Message);
+        }
     }
 }
