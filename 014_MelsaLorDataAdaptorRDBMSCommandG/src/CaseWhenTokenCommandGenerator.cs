@@ -52,8 +52,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             {
                 sqlStatement.AppendFormat(" {0} {1}", functionName.When, visitor.NodeData[conditionToken.TokenId]);
                 sqlStatement.AppendFormat(" {0} {1}", functionName.Then, visitor.NodeData[resultToken.TokenId]);
-                // The index advances by two, so only suffixes 0, 2, 4 and so on are read.
-                i += 2;
+                i++;
                 conditionToken = (Token) subTrees[string.Format("{0}_{1}", DatabaseConstants.WhenConditionKey, i)];
                 resultToken = (Token)subTrees[string.Format("{0}_{1}", DatabaseConstants.WhenResultKey, i)];
             }

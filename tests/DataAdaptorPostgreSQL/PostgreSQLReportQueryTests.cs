@@ -89,6 +89,32 @@ namespace Backend.Tests.DataAdaptorPostgreSQL
         }
 
         [Fact]
+        public void ComputesACaseWithTwoWhens()
+        {
+            // Only the second WHEN holds, so its THEN must come back: CASE's repeated WHEN/THEN parts
+            // have to reach the SQL in order.
+            var token = new MelsaLor.Framework.Components.ExpressionEvaluations.Functions.CaseWhenToken(
+                "CASE WHEN 1 > 2 THEN 'one' WHEN 2 > 1 THEN 'two' ELSE 'none' END");
+            var generator = new MelsaLor.DataAdaptor.RDBMS.CommandGenerators.ExpressionCommandGenerator { Parameters = new Dictionary<string, object>() };
+            var sql = generator.GenerateCommand(token);
+
+            using (var conn = new NpgsqlConnection(connectionString))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand("SELECT " + sql, conn))
+                {
+                    // The generator names its value parameters bare; they are bound here as @name.
+                    foreach (var p in generator.Parameters)
+                    {
+                        cmd.CommandText = cmd.CommandText.Replace(p.Key, "@" + p.Key);
+                        cmd.Parameters.AddWithValue(p.Key, p.Value);
+                    }
+                    Assert.Equal("two", cmd.ExecuteScalar());
+                }
+            }
+        }
+
+        [Fact]
         public void RejectsAFilterOnAColumnTheTableLacks()
         {
             var (tree, context) = ReportQuery("discount");

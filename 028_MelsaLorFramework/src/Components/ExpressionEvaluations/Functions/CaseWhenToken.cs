@@ -32,13 +32,13 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
             // These are the boundary keywords that split the token into sub-expressions. CASE
             // comes last because keyWords[0] sets where scanning starts.
             var keyWords = new List<string> { Database.DatabaseKeyWords.When, Database.DatabaseKeyWords.Then, Database.DatabaseKeyWords.Else, Database.DatabaseKeyWords.End, FunctionExpressionKeyWord.Case };
-            // THEN and ELSE can repeat, so their sub-tree keys get a numeric suffix to keep them
+            // WHEN and THEN repeat, so their sub-tree keys get a numeric suffix to keep them
             // unique.
             InitSubTrees(keyWords,
                 new List<string> 
                 { 
-                    Database.DatabaseKeyWords.Then, 
-                    Database.DatabaseKeyWords.Else 
+                    Database.DatabaseKeyWords.When, 
+                    Database.DatabaseKeyWords.Then 
                 });
         }
     }

@@ -87,12 +87,13 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
 
         /// <summary>
         /// Splits TokenString at top-level keywords. Each segment is parsed and stored under the
-        /// keyword that came before it, for example "CASE", "WHEN", "THEN1", "ELSE1".
+        /// keyword that came before it; a keyword in indexParams gets its occurrence number, for
+        /// example "WHEN_0", "THEN_0", "WHEN_1", "THEN_1", "ELSE".
         /// </summary>
         protected void InitSubTrees(List<string> keyWords, List<string> indexParams)
         {
-            // Counters start at 1, so the first repeated key gets suffix 2 after the increment.
-            var checkExistOfParameters = indexParams.ToDictionary(x => x, x => 1, StringComparer.OrdinalIgnoreCase);
+            // Counters start at -1, so the first key gets suffix 0 after the increment.
+            var checkExistOfParameters = indexParams.ToDictionary(x => x, x => -1, StringComparer.OrdinalIgnoreCase);
             int previousIndex = TokenString.IndexOf(keyWords[0], StringComparison.OrdinalIgnoreCase) + keyWords[0].Length;
             int pointIndex = previousIndex;
 
@@ -138,7 +139,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
                                 if (indexParams.Contains(previousC, StringComparer.OrdinalIgnoreCase))
                                 {
                                     checkExistOfParameters[previousC]++;
-                                    key = string.Format("{0}{1}", key, checkExistOfParameters[previousC]);
+                                    key = string.Format("{0}_{1}", key, checkExistOfParameters[previousC]);
                                 }
                                 SubTrees.Add(key, currentValue);
                                 previousC = value;
