@@ -14,7 +14,6 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Logging;
 using MelsaLor.Utility;
-using static MelsaLor.RDBMS.GenericQueryRepository;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {

@@ -17,7 +17,6 @@ using MelsaLor.Framework.Models.Common;
 namespace MelsaLor.SystemRepository.RDBMS
 {
     using Dapper;
-    using Framework.Models.SubTotal;
 
     public abstract partial class RDBMSSystemRepository
     {

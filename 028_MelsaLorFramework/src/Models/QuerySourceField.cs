@@ -90,6 +90,18 @@ namespace MelsaLor.Framework.Models
 
         public string FieldName => Name;
 
+        // Whether the field is dropped from its source; the row stays for the reports that use it.
+        [EntityMember]
+        public bool Deleted { get; set; }
+
+        // The formula of a calculated field and of its rollup, written by the calculated field update.
+        public string CalculatedField { get; set; }
+        public string RollupFormula { get; set; }
+
+        // Read-only flags of the field queries: Ins1 is '1' for a dropped field, Ins2 1 for a parameter.
+        public string Ins1 { get; set; }
+        public int Ins2 { get; set; }
+
         // Whether the report uses this field; fields start selected.
         public bool Selected { get; set; } = true;
 
