@@ -1,3 +1,6 @@
+using System.IO;
+using Sage.Messaging;
+using Backend.Tests.SageBase;
 using Sage.AOF;
 using Sage.Business.CRE;
 using Sage.Windows.Forms.AOF.STO;
@@ -7,9 +10,14 @@ namespace Backend.Tests.SageWindowsFormsAOFSTO
 {
     public class ControlInitializationAgentTests
     {
-        [Fact(Skip = "Needs the EVENT message board support that tests/BusinessCRE/FormattingTests.cs registers (FormattingService() reads formats through it); not wired yet")]
+        [Fact]
         public void ActivateKeepsAGivenFormattingServiceAndHandsOnTheChosenMetaDataSource()
         {
+            // FormattingService() reads its formats through the EVENT message board: register the
+            // same board support as the formatting test.
+            DataRoot.Create();
+            string proxies = Directory.CreateDirectory(Path.Combine(MessagingConfigLocator.VersionFolderPath, "SupportedProxies")).FullName;
+            File.WriteAllText(Path.Combine(proxies, "Event.xml"), "<SupportedProxies><SupportedProxy Type=\"" + typeof(Backend.Tests.BusinessCRE.FormattingTests.EventBoardSupport).AssemblyQualifiedName + "\"/></SupportedProxies>");
             WorkingSet workingSet = new WorkingSet();
             workingSet.AddValue("ControlContainer", new System.ComponentModel.Container());
             FormattingService given = new FormattingService();
