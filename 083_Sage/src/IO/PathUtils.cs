@@ -21,5 +21,40 @@ namespace Sage.IO
             if (!string.IsNullOrEmpty(path) && !path.EndsWith("\\") && !path.EndsWith("/"))
                 path += "\\";
         }
+
+        /// <summary>
+        /// Joins a folder path and a relative path.
+        /// </summary>
+        public static string Combine(string path1, string path2)
+        {
+            return System.IO.Path.Combine(path1, path2);
+        }
+
+        /// <summary>
+        /// Whether the text is a non-empty path with no characters that paths may not hold.
+        /// </summary>
+        public static bool IsPath(string path)
+        {
+            return !string.IsNullOrWhiteSpace(path) && path.IndexOfAny(System.IO.Path.GetInvalidPathChars()) < 0;
+        }
+
+        /// <summary>
+        /// Whether the path names a network share (\\server\share...).
+        /// </summary>
+        public static bool IsPathUNC(string path)
+        {
+            return path != null && (path.StartsWith(@"\\") || path.StartsWith("//"));
+        }
+
+        /// <summary>
+        /// Gives a local drive path in UNC form through the drive's administrative share of this
+        /// machine (C:\Data becomes \\MACHINE\C$\Data); any other path is given back as it is.
+        /// </summary>
+        public static string GetUNCPathForFilePath(string path)
+        {
+            if (path == null || path.Length < 2 || path[1] != ':' || !char.IsLetter(path[0]))
+                return path;
+            return @"\\" + System.Environment.MachineName + @"\" + char.ToUpperInvariant(path[0]) + "$" + path.Substring(2);
+        }
     }
 }

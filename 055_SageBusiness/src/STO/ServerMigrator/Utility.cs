@@ -5,6 +5,8 @@ using System.Security.Principal;
 using System.Threading;
 using Microsoft.Win32;
 using Sage.IO;
+using Directory = System.IO.Directory;
+using File = System.IO.File;
 
 // STO
 using Sage.Business.STO.ServerMigrator.Properties;
