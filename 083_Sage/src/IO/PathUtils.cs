@@ -19,7 +19,7 @@ namespace Sage.IO
         public static void AddTrailingSeparator(ref string path)
         {
             if (!string.IsNullOrEmpty(path) && !path.EndsWith("\\") && !path.EndsWith("/"))
-                path += "\\";
+                path += System.IO.Path.DirectorySeparatorChar;
         }
 
         /// <summary>
