@@ -11,5 +11,7 @@ namespace MelsaLor.Core
         public const string SubTotalPercentOfTotal = Formating.PercentOfSubTotalWithRoundingId;
         public const string GrandTotalPercent = Formating.PercentOfGrandTotalId;
         public const string GrandTotalPercentOfTotal = Formating.PercentOfGrandTotalWithRoundingId;
+        // The grand-total expression that sums a field.
+        public const string Sum = DatabaseOperations.SumFunction;
     }
 }

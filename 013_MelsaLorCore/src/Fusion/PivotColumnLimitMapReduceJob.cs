@@ -5,6 +5,7 @@ using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Utility;
+using MelsaLor.Framework.Utility;
 
 namespace MelsaLor.Core.Fusion
 {

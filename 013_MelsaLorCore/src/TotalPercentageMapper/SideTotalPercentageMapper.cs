@@ -24,7 +24,7 @@ namespace MelsaLor.Core.TotalPercentageMapper
             List<Tuple<string, string, bool>> result = new List<Tuple<string, string, bool>>();
             // Any other percentage type is left to other mappers, so an empty list is returned
             // rather than an error.
-            if (option.Type != TotalPercentageType.TotalPercentageSideAligned) return result;
+            if (option.Type != (int)TotalPercentageType.TotalPercentageSideAligned) return result;
 
             ReportPartDefinition reportPartDefinition = contextData.OriginalReportDefinition.ReportPart[contextData.ReportPartIndex];
             if (!reportPartDefinition.ReportPartContent.AddColumnSideTotal) return result;

@@ -16,5 +16,15 @@ namespace MelsaLor.Framework.Utility
                 return first;
             return string.Format("{0}, {1}", first, second);
         }
+
+        /// <summary>
+        /// Appends a value to a separator-joined text: ("a", 1, ",") gives "a,1"; an empty text
+        /// gives the value alone.
+        /// </summary>
+        public static string Strcat(string text, object value, string separator)
+        {
+            string valueText = value == null ? string.Empty : value.ToString();
+            return string.IsNullOrEmpty(text) ? valueText : text + separator + valueText;
+        }
     }
 }

@@ -6,6 +6,7 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using System.Linq;
 using MelsaLor.Core.CalculatedFields;
 using MelsaLor.Framework.Utility;
+using MelsaLor.Framework.Models.Setting;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 {
@@ -103,7 +104,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                                                                                        contextData.AllSelectedFields,
                                                                                        aggregatedExpression,
                                                                                        context.SupportedFunctions);
-                    Token token = expressionEvaluation.BuildTree();
+                    MelsaLor.Framework.Components.ExpressionEvaluations.Token token = expressionEvaluation.BuildTree();
                     item.SubTotalTree = token;
                 }
 

@@ -166,7 +166,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             {
                 // Builds from a clone so the tree builder cannot change the report definition
                 // shared with the main query.
-                var reportClone = ObjectCloner.Clone<ReportDefinition>(this.reportDefinition);
+                var reportClone = MelsaLor.Utility.ObjectCloner.Clone<ReportDefinition>(this.reportDefinition);
                 // Expand level 0 gives totals for the whole report rather than the drilled level.
                 // A page size of 1 limits the rows fetched.
                 var tmpQueryTree = this.treeBuilder(new BuildQueryTreeInfo

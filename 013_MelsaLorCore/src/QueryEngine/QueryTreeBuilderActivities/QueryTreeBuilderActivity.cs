@@ -35,6 +35,9 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         public QueryTreeBuilderContext Context;
         public abstract int Order { get; }
 
+        // A grand total left to the engine; the engine writes the expression itself.
+        protected const string SpecialGrandTotalExpression = TextConstants.GrandTotalAuto;
+
         #region − Methods −
         /// <summary>
         /// Overrides must call this first. Every helper reads Context, and until this runs Context

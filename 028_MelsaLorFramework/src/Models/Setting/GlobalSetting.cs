@@ -290,6 +290,14 @@ namespace MelsaLor.Framework.Models.Setting
         public string ImportFileSystemPath { get; set; } 
         #endregion
 
+        #region Query-tree constants
+        // A field subtotal left to the engine; the engine writes the expression itself.
+        public const string SubTotalExpression = "Auto";
+        public const string SumFunction = DatabaseOperations.SumFunction;
+        // Key of the subtotal node in the query-tree builder's stored nodes.
+        public const string SubTotalOperatorKey = "SubTotalOperator";
+        #endregion
+
         #region constructors
         public GlobalSetting()
         {}
