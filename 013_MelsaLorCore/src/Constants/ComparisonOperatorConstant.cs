@@ -8,5 +8,11 @@ namespace MelsaLor.Core
     internal static class ComparisonOperatorConstant
     {
         public const string Equal = JoinComparisonOperatorKey.EqualValue;
+
+        // The operator a join condition without one compares with.
+        public static string GetDefaultBinaryOperator()
+        {
+            return Equal;
+        }
     }
 }

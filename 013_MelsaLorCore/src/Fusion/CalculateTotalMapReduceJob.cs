@@ -379,7 +379,7 @@ namespace MelsaLor.Core.Fusion
             }
 
             // Only pivot grids are narrowed; every other part type keeps the full record set.
-            if (reportPartContent.Type.Is(Framework.Constants.ReportPartContentType.GRID))
+            if (reportPartContent.Type.EqualsIgnoreCase(Framework.Constants.ReportPartContentType.Grid))
             {
                 var reportPart = reportPartContent.ToReportPartGrid();
 

@@ -105,7 +105,7 @@ namespace MelsaLor.Core.Fusion
 
             // Only table content with the column grid style gives denominators. Every other layout
             // returns an empty dictionary.
-            if (reportPartContent.Type.Equals(ReportPartContent.CONST_TABLE_CONTENT_TYPE))
+            if (reportPartContent.Type.Equals(Framework.Constants.ReportPartContentType.Grid))
             {
                 ReportPartGrid reportPartGrid = reportPartContent.AsTableContent();
                 if (reportPartContent.AsTableContent().GridStyle.IsNotNullAndEquals(ReportDesignStringConstants.CONST_COLUMN_GRID_STYLE))

@@ -30,7 +30,7 @@ namespace MelsaLor.Core.SubTotalCalculationStrategy
                 var reportPartGrid = contextData.OriginalReportDefinition.ReportPart[contextData.ReportPartIndex].ReportPartContent as ReportPartGrid;
                 if (reportPartGrid != null)
                 {
-                    if (reportPartGrid.GridStyle.IsEquals(ContentDesignerConstants.GRID_STYLE_PIVOT))
+                    if (reportPartGrid.GridStyle.EqualsIgnoreCase(GridStyles.Pivot))
                     {
                         var maxColumn = reportPartGrid.GetColumns().Count;
                         // Pivot grids with two or fewer columns use the default strategy.

@@ -16,7 +16,7 @@ namespace MelsaLor.Core.Utility
         /// Returns the first index + 1 grouping fields; an index outside the list returns the whole
         /// list, the same instance, not a copy.
         /// </summary>
-        public static List<ReportField> GetSubGroupingFields(List<ReportField> groupingFields, int index)
+        public static List<ReportField> GetSubGroupingFields(this List<ReportField> groupingFields, int index)
         {
             if (index < 0 || index >= groupingFields.Count)
                 return groupingFields;
@@ -62,7 +62,7 @@ namespace MelsaLor.Core.Utility
             return result;
         }
 
-        public static List<SubTotalFieldOption> GetSubTotalLevelFields(Dictionary<ReportField, List<SubTotalFieldOption>> subTotalLevels, ReportField level)
+        public static List<SubTotalFieldOption> GetSubTotalLevelFields(this Dictionary<ReportField, List<SubTotalFieldOption>> subTotalLevels, ReportField level)
         {
             // Matches the level by reference, not by equality, and throws when no key is that
             // exact instance.

@@ -25,6 +25,14 @@ namespace MelsaLor.Framework.Utility
         }
 
         /// <summary>
+        /// The member of T whose UidAttribute holds the given Uid; default(T) when none does.
+        /// </summary>
+        public static T GetEnumFromUid<T>(this Guid uid) where T : struct, IComparable
+        {
+            return Enum.GetValues(typeof(T)).Cast<T>().FirstOrDefault(x => x.GetUid() == uid);
+        }
+
+        /// <summary>
         /// Returns an empty Guid when the attribute is absent. NegativeUid is parsed from a string,
         /// so a malformed value throws FormatException.
         /// </summary>

@@ -363,7 +363,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             // swapped, for example "a < b" turns into "b > a". A null operator is first replaced
             // by the default binary operator.
             currentRelationship.ComparisonOperator =
-                ComparisonOperatorManager.GetReverse(currentRelationship.ComparisonOperator ?? ComparisonOperatorConstants.GetDefaultBinaryOperator())
+                ComparisonOperatorManager.GetReverse(currentRelationship.ComparisonOperator ?? ComparisonOperatorConstant.GetDefaultBinaryOperator())
                 ;
 
             return currentRelationship;

@@ -73,6 +73,17 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
             public string FieldName;
             public DateTime FromDate;
             public DateTime ToDate;
+
+            // A row is in range from the first day up to, not including, the end day; a row
+            // without a date is not.
+            public bool IsInRange(System.Collections.Generic.IDictionary<string, object> record)
+            {
+                var value = record[FieldName];
+                if (value == null || value == System.DBNull.Value)
+                    return false;
+                var date = System.Convert.ToDateTime(value);
+                return date >= FromDate && date < ToDate;
+            }
         }
     }
 }
