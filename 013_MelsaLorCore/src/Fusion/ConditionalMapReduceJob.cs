@@ -10,6 +10,7 @@ using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logging;
+using MelsaLor.DataAdaptor.RDBMS.Constants;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;

@@ -244,7 +244,7 @@ namespace MelsaLor.Core.Fusion
 
             // GroupBy is deferred and is enumerated again for each field; LINQ keeps groups in
             // order of first appearance and rows in source order within each group.
-            var groupByData = childOperatorData.GroupBy(x => FieldUtil.BuildCompositeKey(x, fieldRunningAlias));
+            var groupByData = childOperatorData.GroupBy(x => CreateGroupByKey(x, fieldRunningAlias));
             Dictionary<string, ReportField> runningRelavantReportFields = new Dictionary<string, ReportField>();
             foreach (var field in runningFields)
             {

@@ -7,6 +7,9 @@ namespace MelsaLor.Framework.Constants
     {
         public const string EmptyString = "";
 
+        // Filter logic is parsed in the parser's own mode, as the query-tree filters do it.
+        public const bool CaseSensitive = true;
+
         public const int INT_Zero = 0;
         public const int INT_One = 1;
 

@@ -133,6 +133,8 @@ namespace MelsaLor.Framework.Models
         /// Left null by the constructor only if reassigned; it starts as an empty list of node ids.
         /// </summary>
         public List<Guid> ReUseableNode;
+        // Token types a filter logic parsed during fusion may hold; null allows all.
+        public List<Type> UASettings;
 
         public int ExpandLevel;
         public Dictionary<string, List<FieldValues>> FieldValues;

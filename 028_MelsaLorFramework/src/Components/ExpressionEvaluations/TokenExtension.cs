@@ -39,6 +39,22 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
             return token as OperatorToken;
         }
 
+        public static AndOperatorToken AsAndToken(this Token token)
+        {
+            return token as AndOperatorToken;
+        }
+
+        public static OrOperatorToken AsOrToken(this Token token)
+        {
+            return token as OrOperatorToken;
+        }
+
+        // An operand of a filter logic, e.g. a filter field's alias: any value or field token.
+        public static ValueToken AsOperandToken(this Token token)
+        {
+            return token as ValueToken;
+        }
+
         /// <summary>
         /// A literal value: a value token that is not a function call.
         /// </summary>

@@ -35,6 +35,11 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
 
         public OrderedDictionary SubTrees { get; set; }
 
+        // First and second argument, as a binary token names its operands; null when missing.
+        public Token LeftToken => SubTrees != null && SubTrees.Count > 0 ? SubTrees[0] as Token : null;
+
+        public Token RighToken => SubTrees != null && SubTrees.Count > 1 ? SubTrees[1] as Token : null;
+
         public override void RemoveChildren()
         {
             SubTrees?.Clear();
