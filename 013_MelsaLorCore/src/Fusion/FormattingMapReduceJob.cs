@@ -12,6 +12,7 @@ using System.Drawing.Imaging;
 using System.Drawing;
 using System.Collections;
 using MelsaLor.Framework.Utility;
+using DBStructure = MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Constants;
 
 namespace MelsaLor.Core.Fusion

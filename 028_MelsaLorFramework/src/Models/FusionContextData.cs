@@ -241,7 +241,7 @@ namespace MelsaLor.Framework.Models
         /// <summary>
         /// All the mapping field of Sub Total Field
         /// </summary>
-        public List<object> SubTotalMapping;
+        public List<dynamic> SubTotalMapping;
 
         /// <summary>
         /// All the mapping field of Side Total Field

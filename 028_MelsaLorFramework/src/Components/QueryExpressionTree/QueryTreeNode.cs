@@ -61,5 +61,41 @@ namespace MelsaLor.Framework.Components.QueryExpressionTree
         public Operator.SubTotalOperator ToSubTotalOperator() => As<Operator.SubTotalOperator>();
 
         public Operator.SubTotalOperator GetSubTotalOperator() => ToSubTotalOperator();
+
+        public Operator.DefaultPercentOperator AsDefaultPercentOperator() => As<Operator.DefaultPercentOperator>();
+
+        /// <summary>
+        /// This node when it is a T, else the first T met going down its children (left side
+        /// first); null when there is none.
+        /// </summary>
+        public T FindParentNodeType<T>() where T : QueryTreeNode
+        {
+            var found = As<T>();
+            if (found != null)
+                return found;
+            var unary = this as Operator.UnaryOperator;
+            if (unary != null)
+                return unary.ChildOperand?.FindParentNodeType<T>();
+            var binary = this as Operator.BinaryOperator;
+            if (binary != null)
+                return binary.LeftOperation?.FindParentNodeType<T>() ?? binary.RightOperation?.FindParentNodeType<T>();
+            return null;
+        }
+
+        /// <summary>
+        /// The operand that feeds this node's data: the node itself when it is one, else the
+        /// driver of its child (of the left side for a binary node).
+        /// </summary>
+        public Operand GetDriver()
+        {
+            var operand = As<Operand>();
+            if (operand != null)
+                return operand;
+            var unary = this as Operator.UnaryOperator;
+            if (unary != null)
+                return unary.ChildOperand?.GetDriver();
+            var binary = this as Operator.BinaryOperator;
+            return binary?.LeftOperation?.GetDriver();
+        }
     }
 }
