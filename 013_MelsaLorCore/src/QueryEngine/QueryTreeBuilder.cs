@@ -193,6 +193,24 @@ namespace MelsaLor.Core.QueryEngine
             return context.QueryTree;
         }
 
+        /// <summary>
+        /// Builds the trees of the default subtotals, grand totals, side totals and drill-down
+        /// normal totals that the main tree joins with. The subtotal builder already builds the
+        /// default grand-total tree when it runs, so that tree is built once.
+        /// </summary>
+        private PrerequisiteQueryTreeResult BuildPrerequisiteQueryTree()
+        {
+            var result = new PrerequisiteQueryTreeResult();
+            Func<BuildQueryTreeInfo, QueryTree> treeBuilder = buildQueryTree;
+            result = new DefaultSubTotalBuilder(_reportDefinition, _reportPartIndex, _expandLevel, treeBuilder).BuildPreTree(result);
+            if (!result.PreBuiltQueryTree.ContainsKey(result.DefaultGrandTotalQueryTreeId))
+                result = new DefaultGrandTotalBuilder(_reportDefinition, _reportPartIndex, _expandLevel, treeBuilder).BuildPreTree(result);
+            result = new DefaultSideTotalBuilder(_reportDefinition, _reportPartIndex, _expandLevel, treeBuilder).BuildPreTree(result);
+            var hasDrilldownFilter = _drillDownFilters != null && _drillDownFilters.Any();
+            result = new NormalTotalWithDrilldownLevelBuilder(_reportDefinition, _reportPartIndex, _expandLevel, treeBuilder, hasDrilldownFilter).BuildPreTree(result);
+            return result;
+        }
+
         public void SetGlobalSetting(GlobalSetting globalSetting)
         {
             this._globalSetting = globalSetting;

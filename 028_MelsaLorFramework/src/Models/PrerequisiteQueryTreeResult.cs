@@ -29,6 +29,8 @@ namespace MelsaLor.Framework.Models
 		public Dictionary<string, QueryTree> PreBuiltQueryTree { get; set; }
 		public Queue<SideTotalLevel> SideTotalLevels { get; set; }
 		public int MainTreeExpandedLevel { get; set; }
+		// Key of the default grand-total tree; also the clone type it is built from.
+		public string DefaultGrandTotalQueryTreeId => MelsaLor.Framework.Constants.TelteraKey.DefaultGrandTotal;
 
 		#endregion
 	}
