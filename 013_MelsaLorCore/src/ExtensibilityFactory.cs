@@ -140,6 +140,21 @@ namespace MelsaLor.Core
         }
 
         /// <summary>
+        /// The loaded item whose server type metadata ("id|code|name") starts with the given id;
+        /// with no id, the first loaded item. Null when none matches.
+        /// </summary>
+        private T GetLazyItem<T>(List<Lazy<T, IServerTypeMetaData>> items, Guid? serverType)
+        {
+            if (items == null)
+                return default(T);
+            var item = serverType.HasValue
+                ? items.FirstOrDefault(i => i.Metadata?.ServerType != null
+                    && Guid.TryParse(i.Metadata.ServerType.Split('|')[0], out var id) && id == serverType.Value)
+                : items.FirstOrDefault();
+            return item == null ? default(T) : item.Value;
+        }
+
+        /// <summary>
         /// The get system repository.
         /// </summary>
         /// <returns>

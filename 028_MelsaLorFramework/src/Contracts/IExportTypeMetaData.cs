@@ -9,4 +9,13 @@ namespace MelsaLor.Framework.Contracts
     {
         ExportType Type { get; }
     }
+
+    public static class ExportTypeMetaDataExtension
+    {
+        /// <summary>True when the exporter is marked with the given export type.</summary>
+        public static bool IsSupported(this IExportTypeMetaData metadata, ExportType type)
+        {
+            return metadata != null && metadata.Type == type;
+        }
+    }
 }
