@@ -77,6 +77,27 @@ namespace MelsaLor.Core.QueryEngine
             }
         }
 
+        /// <summary>
+        /// The jobs of the tree under RootNode; the tree is walked on the first call.
+        /// </summary>
+        public List<QueryTreeExecutionInfo> OrderedCommands
+        {
+            get
+            {
+                if (!QueryTreeExecutionInfo.Any() && RootNode != null)
+                    RootNode.Accept(this);
+                return QueryTreeExecutionInfo;
+            }
+        }
+
+        /// <summary>
+        /// Runs one job; it reads its inputs from and writes its result to the storage, by node id.
+        /// </summary>
+        public void ExecuteI(QueryTreeExecutionInfo info, Dictionary<Guid, List<IDictionary<string, object>>> dataStorage, Dictionary<Guid, List<IDictionary<string, object>>> reuseData)
+        {
+            info.Job.Execute(dataStorage, reuseData);
+        }
+
         public override void Visit(Operand operand)
         {
             var databaseQueryable = this.ResolveDatabaseQueriable(operand);

@@ -8,5 +8,7 @@ namespace MelsaLor.Framework.Constants
         None = 0,
         Partial = 1,
         Full = 2,
+        // A node the database runs whole on its own connection, as a driver.
+        Driver = Full,
     }
 }
