@@ -309,6 +309,25 @@ namespace MelsaLor.Core.Fusion
             return list;
         }
 
+        /// <summary>
+        /// The join key of a row: "value;" for each key field, dates trimmed as the left side of
+        /// MergeJoin trims them.
+        /// </summary>
+        private string FormatForJoin(IDictionary<string, object> record, List<string> keys)
+        {
+            var key = string.Empty;
+            foreach (var field in keys)
+            {
+                var value = record[field];
+                if (trimTime)
+                {
+                    value = TrimTime(value, field);
+                }
+                key += $"{value};";
+            }
+            return key;
+        }
+
         private IEnumerable<IGrouping<string, IDictionary<string, object>>> GroupRecordsByFieldNames(
             List<IDictionary<string, object>> leftDataList,
             List<string> leftKeys)
