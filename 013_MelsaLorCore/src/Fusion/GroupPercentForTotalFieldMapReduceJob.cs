@@ -19,6 +19,8 @@ namespace MelsaLor.Core.Fusion
     {
         // Alias of a total's subtotal column, as FieldUtil.GenerateSubTotalAlias forms it.
         private const string SubTotalFormat = "subtotal_{0}";
+        // As FieldUtil.GenerateGrandTotalAlias names a grand total column.
+        private const string GrandTotalFormat = "grandtotal_{0}";
 
         private readonly IDataGroupExtraction _dataGroupExtraction;
 

@@ -206,7 +206,7 @@ namespace MelsaLor.Core.Fusion
             {
                 // We check if tree contains any calculated field contains any aggregation function or not
                 // by select any subtree (node) that doesn't contain any aggregation function
-                var noneAggregatedNode = ExpressionUtil.GetAggregatedFunctionCalcFieldMaping(expression_tree);
+                var noneAggregatedNode = ExpressionUtil.GetAggregatedFunction(expression_tree);
                 if (noneAggregatedNode == null)
                 {
                     if (!field.IsUserDefineFunction)
@@ -364,6 +364,16 @@ namespace MelsaLor.Core.Fusion
                     row[fieldAlias] = result;
                 }
             }
+        }
+
+        /// <summary>
+        /// A calculated field whose tree holds an aggregate function; running fields are left
+        /// out, as in IsNotAggCalcFieldWithGroupedFn.
+        /// </summary>
+        private bool IsCalcFieldWithGroupedFns(ReportField field)
+        {
+            return field.CalculatedTree != null && !field.IsRunningField
+                && ExpressionUtil.GetAggregatedFunction(field.CalculatedTree) != null;
         }
 
         private bool IsCalcFieldWithGroupedFnsRegrouping(ReportField field)

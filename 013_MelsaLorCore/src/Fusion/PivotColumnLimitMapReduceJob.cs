@@ -59,6 +59,20 @@ namespace MelsaLor.Core.Fusion
 		}
 
 		/// <summary>
+		/// True when the row's group key, built as CalculateKeepRecords builds it, is one of the
+		/// kept keys.
+		/// </summary>
+		private bool ValidRecord(IDictionary<string, object> record, List<string> groupFieldAliases, List<string> keepColumnValues)
+		{
+			string compoundValue = string.Empty;
+			foreach (string fieldAlias in groupFieldAliases)
+			{
+				compoundValue = StringUtil.Strcat(compoundValue, record[fieldAlias], ",");
+			}
+			return keepColumnValues.Contains(compoundValue);
+		}
+
+		/// <summary>
 		/// Returns the first limit distinct group keys in row order, each built by joining a row's
 		/// group values with commas. With limit 2 and keys A,B,A,C the result is A,B; a limit of 0
 		/// gives an empty list.

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Dynamic;
@@ -18,6 +19,14 @@ namespace MelsaLor.Utility
                 return null;
             object value;
             return row.TryGetValue(fieldName, out value) ? value : null;
+        }
+
+        /// <summary>
+        /// A row value as a decimal; null and DBNull count as 0.
+        /// </summary>
+        public static decimal ConvertToDecimal(this object value)
+        {
+            return value == null || value == DBNull.Value ? 0M : Convert.ToDecimal(value);
         }
 
         /// <summary>
