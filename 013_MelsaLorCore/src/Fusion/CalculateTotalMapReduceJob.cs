@@ -163,7 +163,7 @@ namespace MelsaLor.Core.Fusion
                                 record[percentAlias] = calculatedFieldTotal;
 
                                 SetPercentageField(record, percent, value, !string.IsNullOrEmpty(percentFieldAlias) ? percentFieldAlias : fieldAlias,
-                                    isPercentFormat,fieldPercentage.AddNewHiddenFieldToResultSet);
+                                    isPercentFormat,fieldPercentage.AddNewFieldToResultSet);
                             }
                         }
                     }

@@ -101,6 +101,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public ReportPartGrid AsTableContent() => AsReportPartGrid();
         public ReportPartGrid GetSummaryReportContent() => AsReportPartGrid();
         public ReportPartGrid GetHtmlReportContent() => AsReportPartGrid();
+        public ReportPartGrid FindGrid() => AsReportPartGrid();
         public ReportPartChart GetChartReportContent() => this as ReportPartChart;
         public ReportPartForm AsReportPartGrouping() => this as ReportPartForm;
 
