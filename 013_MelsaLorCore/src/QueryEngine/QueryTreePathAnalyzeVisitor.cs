@@ -561,7 +561,7 @@ namespace MelsaLor.Core.QueryEngine
                 // The adaptor needs a log manager before CanQuery is called through
                 // ResolveNodeDatabaseQueriable.
                 currentDataSourceAdaptor.LogManager = extensibility.GetDefaultLogManager();
-                this.decryptedEncryptedConnectionString = StringCipher.Decrypt(connection.ConnectionString, SystemConfiguration.PassPhrase);
+                this.decryptedEncryptedConnectionString = MelsaLor.Framework.Utility.PassphraseCipherExtension.Decrypt(connection.ConnectionString, SystemConfiguration.PassPhrase);
                 // This check is on the exact type, so a subclass of UserReportOperator goes
                 // through the adaptor's CanQuery instead.
                 if (node.GetType() == typeof(UserReportOperator))
