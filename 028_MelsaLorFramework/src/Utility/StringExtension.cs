@@ -11,6 +11,15 @@ namespace MelsaLor.Framework.Utility
         /// <summary>
         /// True when value is not null and equals other exactly.
         /// </summary>
+        /// <summary>
+        /// The text without the spaces and closing parentheses a token's text can end with, as in
+        /// "[id.name] )".
+        /// </summary>
+        public static string RemoveSpaceCloseParenthesis(this string value)
+        {
+            return value?.TrimEnd(' ', ')');
+        }
+
         public static bool IsNotNullAndEquals(this string value, string other)
         {
             return value != null && value.Equals(other, StringComparison.Ordinal);
