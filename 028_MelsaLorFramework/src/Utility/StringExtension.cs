@@ -9,9 +9,6 @@ namespace MelsaLor.Framework.Utility
     public static class StringExtension
     {
         /// <summary>
-        /// True when value is not null and equals other exactly.
-        /// </summary>
-        /// <summary>
         /// The text without the spaces and closing parentheses a token's text can end with, as in
         /// "[id.name] )".
         /// </summary>
@@ -20,6 +17,9 @@ namespace MelsaLor.Framework.Utility
             return value?.TrimEnd(' ', ')');
         }
 
+        /// <summary>
+        /// True when value is not null and equals other exactly.
+        /// </summary>
         public static bool IsNotNullAndEquals(this string value, string other)
         {
             return value != null && value.Equals(other, StringComparison.Ordinal);
