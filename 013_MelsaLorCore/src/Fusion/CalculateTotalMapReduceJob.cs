@@ -163,7 +163,7 @@ namespace MelsaLor.Core.Fusion
                                 record[percentAlias] = calculatedFieldTotal;
 
                                 SetPercentageField(record, percent, value, !string.IsNullOrEmpty(percentFieldAlias) ? percentFieldAlias : fieldAlias,
-                                    isPercentFormat,fieldPercentage.AddNewHiddenFieldToResultSet);
+                                    isPercentFormat,fieldPercentage.AddNewFieldToResultSet);
                             }
                         }
                     }
@@ -379,7 +379,7 @@ namespace MelsaLor.Core.Fusion
             }
 
             // Only pivot grids are narrowed; every other part type keeps the full record set.
-            if (reportPartContent.Type.Is(Framework.Constants.ReportPartContentType.GRID))
+            if (reportPartContent.Type.EqualsIgnoreCase(Framework.Constants.ReportPartContentType.Grid))
             {
                 var reportPart = reportPartContent.ToReportPartGrid();
 

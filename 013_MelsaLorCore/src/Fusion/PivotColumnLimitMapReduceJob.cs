@@ -5,6 +5,7 @@ using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Utility;
+using MelsaLor.Framework.Utility;
 
 namespace MelsaLor.Core.Fusion
 {
@@ -55,6 +56,20 @@ namespace MelsaLor.Core.Fusion
 
 			var keepedRecords = parentData.Where(x => this.ValidRecord(x, groupFieldAliases, keepColumnValues)).ToList();
 			dataStorage[pivotColumnLimitOperator.Id] = keepedRecords;
+		}
+
+		/// <summary>
+		/// True when the row's group key, built as CalculateKeepRecords builds it, is one of the
+		/// kept keys.
+		/// </summary>
+		private bool ValidRecord(IDictionary<string, object> record, List<string> groupFieldAliases, List<string> keepColumnValues)
+		{
+			string compoundValue = string.Empty;
+			foreach (string fieldAlias in groupFieldAliases)
+			{
+				compoundValue = StringUtil.Strcat(compoundValue, record[fieldAlias], ",");
+			}
+			return keepColumnValues.Contains(compoundValue);
 		}
 
 		/// <summary>

@@ -77,6 +77,27 @@ namespace MelsaLor.Core.QueryEngine
             }
         }
 
+        /// <summary>
+        /// The jobs of the tree under RootNode; the tree is walked on the first call.
+        /// </summary>
+        public List<QueryTreeExecutionInfo> OrderedCommands
+        {
+            get
+            {
+                if (!QueryTreeExecutionInfo.Any() && RootNode != null)
+                    RootNode.Accept(this);
+                return QueryTreeExecutionInfo;
+            }
+        }
+
+        /// <summary>
+        /// Runs one job; it reads its inputs from and writes its result to the storage, by node id.
+        /// </summary>
+        public void ExecuteI(QueryTreeExecutionInfo info, Dictionary<Guid, List<IDictionary<string, object>>> dataStorage, Dictionary<Guid, List<IDictionary<string, object>>> reuseData)
+        {
+            info.Job.Execute(dataStorage, reuseData);
+        }
+
         public override void Visit(Operand operand)
         {
             var databaseQueryable = this.ResolveDatabaseQueriable(operand);
@@ -540,7 +561,7 @@ namespace MelsaLor.Core.QueryEngine
                 // The adaptor needs a log manager before CanQuery is called through
                 // ResolveNodeDatabaseQueriable.
                 currentDataSourceAdaptor.LogManager = extensibility.GetDefaultLogManager();
-                this.decryptedEncryptedConnectionString = StringCipher.Decrypt(connection.ConnectionString, SystemConfiguration.PassPhrase);
+                this.decryptedEncryptedConnectionString = MelsaLor.Framework.Utility.PassphraseCipherExtension.Decrypt(connection.ConnectionString, SystemConfiguration.PassPhrase);
                 // This check is on the exact type, so a subclass of UserReportOperator goes
                 // through the adaptor's CanQuery instead.
                 if (node.GetType() == typeof(UserReportOperator))

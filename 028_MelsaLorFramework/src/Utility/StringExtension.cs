@@ -9,6 +9,15 @@ namespace MelsaLor.Framework.Utility
     public static class StringExtension
     {
         /// <summary>
+        /// The text without the spaces and closing parentheses a token's text can end with, as in
+        /// "[id.name] )".
+        /// </summary>
+        public static string RemoveSpaceCloseParenthesis(this string value)
+        {
+            return value?.TrimEnd(' ', ')');
+        }
+
+        /// <summary>
         /// True when value is not null and equals other exactly.
         /// </summary>
         public static bool IsNotNullAndEquals(this string value, string other)
