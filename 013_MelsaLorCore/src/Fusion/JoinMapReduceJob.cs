@@ -437,8 +437,8 @@ namespace MelsaLor.Core.Fusion
         {
             bool IsEqual()
             {
-                var leftJoinFieldValue = left[relationship.JoinField.Name];
-                var joinFieldValue = right[relationship.ForeignField.Name];
+                var leftJoinFieldValue = left[relationship.JoinFieldName];
+                var joinFieldValue = right[relationship.ForeignFieldName];
 
                 return leftJoinFieldValue != null && joinFieldValue != null &&
                        !Equals(leftJoinFieldValue, joinFieldValue);

@@ -187,7 +187,8 @@ namespace MelsaLor.Framework.Utility
         /// <param name="isUseOriginalName">if set to <c>true</c> the original field name stands for the name alias.</param>
         /// <returns></returns>
         public static string GenerateFieldAlias(this ReportField field, FusionContextData context, bool useFieldOption = false, bool withFormat = true,
-            bool withoutBrackets = true, bool includeFormula = true, bool isGroupPercentSideTotal = false, bool isWithInformationKeyword = true, bool isUseOriginalName = false)
+            bool withoutBrackets = true, bool includeFormula = true, bool isGroupPercentSideTotal = false, bool isWithInformationKeyword = true, bool isUseOriginalName = false,
+            bool ignoreCalculatedField = false, bool isAlias = true, bool useCategoryAnyway = false)
         {
             // When the context has options for this field, the alias is the bracket-free name
             // alias with a lower-case first letter, and no hash or format is applied.
@@ -206,7 +207,7 @@ namespace MelsaLor.Framework.Utility
             // Passing no format keeps the alias the same as when the field has no percent format.
             var format = !withFormat || isGroupPercentSideTotal ? string.Empty : (field.Formating == null ? null : field.Formating.Format);
             var nameAlias = isUseOriginalName && !string.IsNullOrEmpty(field.OriginalName) ? field.OriginalName : field.FieldNameAlias;
-            return GenerateFieldAlias(field.FieldId, nameAlias, field.SourceAlias, field.RelationshipId, includeFormula ? field.CalculatedTree : null, context, format);
+            return GenerateFieldAlias(field.FieldId, nameAlias, field.SourceAlias, field.RelationshipId, includeFormula && !ignoreCalculatedField ? field.CalculatedTree : null, context, format);
         }
 
         /// <summary>

@@ -109,5 +109,12 @@ namespace App.Tuples
             Context.QueryTree.Root = totalGroupPercentNode;
         }
         #endregion
+
+        // An element carries a tag when its format or total format is that tag's name.
+        private static bool IsGrandTotalTag(Element element, string tag) => tag.StartsWith(Constants.GrandTotal) && element.HasFormat(tag);
+
+        private static bool IsSubTotalTag(Element element, string tag) => tag.StartsWith(Constants.SubTotal) && element.HasFormat(tag);
+
+        private static bool IsGroupTag(Element element, string tag) => tag.StartsWith(Constants.GroupTotal) && element.HasFormat(tag);
     }
 }

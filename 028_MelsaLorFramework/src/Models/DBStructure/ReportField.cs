@@ -238,6 +238,10 @@ namespace MelsaLor.Framework.Models.DBStructure
         public bool NonAggregatedFunction { get; set; }
         [TelteraJsonIgnore]
         public bool IsReGroupField { get; set; }
+        public bool IsHidden { get; set; }
+        public bool IsGroupingField { get; set; }
+        public bool AppearOnGrandTotal { get; set; }
+        public bool AppearOnSideTotal { get; set; }
 
         /// <summary>
         /// This is used to define if the current field is valid

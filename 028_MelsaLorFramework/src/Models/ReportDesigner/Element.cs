@@ -24,6 +24,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public string ChartType { get; set; }
         public bool ShowTotal { get; set; }
         public int Position { get; set; }
+        public bool HeaderSummaryType { get; set; }
+        public string Expression { get; set; }
 
         public bool IsVisible()
             => Properties != null && Properties.ContainsKey(FieldItemVisible)

@@ -293,6 +293,12 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             return result;
         }
 
+        /// <summary>Fields of the given sections; the part content is the only section this part holds.</summary>
+        public List<ReportField> GetAllFields(params Constants.SECTIONS[] sections)
+        {
+            return sections.Contains(Constants.SECTIONS.PartContent) ? GetAllFieldsForGroupPecentage() : new List<ReportField>();
+        }
+
         public virtual List<ReportField> GetAllFieldsForGroupPecentage()
         {
             // Same as GetAllFields, but always applies the deep level even when the grouping field

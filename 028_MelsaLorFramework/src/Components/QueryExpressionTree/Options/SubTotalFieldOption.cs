@@ -17,5 +17,9 @@ namespace MelsaLor.Framework.Components.QueryExpressionTree.Options
         public string SubTotalExpression { get; set; }
 
         public List<ReportField> GroupFields { get; set; }
+
+        public bool AppearOnGrandTotal { get; set; }
+
+        public bool AppearOnSubTotalLevel { get; set; }
     }
 }
