@@ -82,6 +82,9 @@ namespace MelsaLor.Core.Fusion
             return AdHocConfig.Instance.InnerLoadCustomDataFormat();
         }
 
+        // No setting here asks for empty numbers to take the default value, so the format string stays in use.
+        private static bool IsEmptyNumberFormatDefaultValue() => false;
+
         private void Format(List<FormatOperation> formatOperations, List<IDictionary<string, object>> data)
         {
             // With no operations or no rows there is nothing to change.

@@ -37,5 +37,20 @@ namespace MelsaLor.Framework.Constants
         /// so anyone who changes one changes it for every caller.
         /// </summary>
         public static List<string> DefaultPercentFormatIds = new List<string> { PercentOfSubTotalWithRoundingId, PercentOfGrandTotalWithRoundingId, PercentOfSideTotalWithRoundingId, PercentOfSubTotalId, PercentOfGrandTotalId, PercentOfSideTotalId };
-    }
+    
+        /// <summary>Alias patterns for the total and the expression value kept beside a field; {0} is the field alias.</summary>
+        public static class CustomFormat
+        {
+            public const string PERCENT_FORMAT_USER = "{0}_PercentTotal";
+            public const string EXPRESSION_FORMAT_DYNAMIC_ALIAS = "{0}_Expression";
+        }
+
+        /// <summary>The numeric percent format, and the suffixes of a field's raw and percent values.</summary>
+        public static class NumericFormatIds
+        {
+            public const string Percent = "Percent";
+            public const string Format = "Format";
+            public const string Percentage = "Percentage";
+        }
+}
 }

@@ -210,6 +210,19 @@ namespace MelsaLor.Framework.Utility
             return GenerateFieldAlias(field.FieldId, nameAlias, field.SourceAlias, field.RelationshipId, includeFormula && !ignoreCalculatedField ? field.CalculatedTree : null, context, format);
         }
 
+        /// <summary>True when the field carries one of the percent-of-total formats.</summary>
+        public static bool IsSpecialField(ReportField field)
+        {
+            return field.Formating != null && DefaultPercentFormatIds.Contains(field.Formating.Format);
+        }
+
+        /// <summary>True when the field's expression sums a CASE whose conditions name more than one column.</summary>
+        public static bool CaseExpressionHasMultiColumnConditionSum(ReportField field)
+        {
+            var match = Regex.Match(field.Expression ?? string.Empty, @"SUM\s*\(\s*CASE\b(.*?)\bTHEN\b", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            return match.Success && Regex.Matches(match.Groups[1].Value, @"\[[^\]]+\]").Cast<Match>().Select(m => m.Value).Distinct().Count() > 1;
+        }
+
         /// <summary>
         /// Trims the bracket.
         /// </summary>

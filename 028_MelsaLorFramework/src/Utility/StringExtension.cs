@@ -20,6 +20,12 @@ namespace MelsaLor.Framework.Utility
         /// <summary>
         /// True when value is not null and equals other exactly.
         /// </summary>
+        /// <summary>The value with a format suffix, as "alias_Format".</summary>
+        public static string CombineStringWithFormatString(this string value, string format)
+        {
+            return $"{value}_{format}";
+        }
+
         public static bool IsNotNullAndEquals(this string value, string other)
         {
             return value != null && value.Equals(other, StringComparison.Ordinal);
