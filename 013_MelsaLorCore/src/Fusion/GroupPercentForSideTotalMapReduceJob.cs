@@ -89,6 +89,34 @@ namespace MelsaLor.Core.Fusion
             CalculateSideTotalForEachGroupLevel(subTotalFields, records, records.First(), groupField, subGroupFields, groupingFields, separatorFields, groupValues);
         }
 
+        /// <summary>
+        /// Turns each record's side total at this group level into its percent of the side-total
+        /// column's denominator, then goes on to the next level.
+        /// </summary>
+        public void CalculateSideTotalForEachGroupLevel(List<ReportField> sideTotalFields, List<IDictionary<string, object>> records, IDictionary<string, object> currentRecord, ReportField groupField,
+            List<ReportField> nextStepGrouping, List<ReportField> groupingFields, List<ReportField> separatorFields, Dictionary<string, decimal> groupValues)
+        {
+            foreach (var field in sideTotalFields.Where(i => i.HasNormalGroupPercentage))
+            {
+                var alias = field.GenerateFieldAlias(contextData);
+                var sideTotalAlias = FieldUtil.GenerateSideTotalAlias(field.FieldNameAlias, groupField.FieldNameAlias);
+                var percentAlias = string.Format("#SIDETOTALPERCENTAGEOF_{0}#", sideTotalAlias);
+                var roundResult = field.Formating?.Format == Framework.Constants.Formating.PercentageOfGroupWithRoundingId;
+                foreach (var record in records.Where(i => i.ContainsKey(sideTotalAlias)))
+                {
+                    var separatorValue = string.Join("+", separatorFields.Select(i => record[i.GenerateFieldAlias(contextData, isGroupPercentSideTotal: true)]));
+                    var rowKey = string.Concat(ReportDesignStringConstants.CONST_UNDERLINE_SEPARATOR_CHARACTER, alias, ReportDesignStringConstants.CONST_UNDERLINE_SEPARATOR_CHARACTER, separatorValue);
+                    var columnKey = string.Concat(separatorValue, ReportDesignStringConstants.CONST_UNDERLINE_SEPARATOR_CHARACTER, alias, ReportDesignStringConstants.CONST_UNDERLINE_SEPARATOR_CHARACTER);
+                    decimal denominator;
+                    if (groupValues.TryGetValue(rowKey, out denominator) || groupValues.TryGetValue(columnKey, out denominator))
+                    {
+                        CalculateRecordValueToDenominator(percentAlias, sideTotalAlias, record, denominator, roundResult);
+                    }
+                }
+            }
+            CalculateSideTotalForEachGroupLevel(records, sideTotalFields, nextStepGrouping, groupingFields, separatorFields, groupValues);
+        }
+
         public Dictionary<string, decimal> GetGroupValuesBaseOnRecordSet(Dictionary<Guid, List<IDictionary<string, object>>> dataStorage, GroupPercentSideTotalOperator sideTotalGroupPercentNode)
         {
             ReportPartContent reportPartContent = contextData.OriginalReportDefinition.ReportPart[contextData.ReportPartIndex].ReportPartContent;
