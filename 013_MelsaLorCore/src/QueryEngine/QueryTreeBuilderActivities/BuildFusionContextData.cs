@@ -249,7 +249,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 return null;
             }
 
-            var activeSubReport = (ReportPartContent)Context.StoredNode[CacheParam.STORED_ACTIVE_REPORT_PART];
+            var activeSubReport = (ReportPartContent)(object)Context.StoredNode[CacheParam.STORED_ACTIVE_REPORT_PART];
             return activeSubReport.SubTotalLevels;
         }
 

@@ -42,6 +42,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public abstract List<ReportField> GetFields();
         public abstract List<Element> GetAllElements(bool visibleOnly = false);
         public abstract SubTotalOption GetSubTotals(); 
+
+        public SubTotalOption SubTotalLevels => GetSubTotals();
         #endregion
 
         #region Properties
