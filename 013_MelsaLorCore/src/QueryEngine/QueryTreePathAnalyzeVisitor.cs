@@ -555,7 +555,7 @@ namespace MelsaLor.Core.QueryEngine
             {
                 // The indexer throws KeyNotFoundException if the node's connection id is missing
                 // from the repository's connections.
-                Dictionary<Guid, SecureConnection> allConnections = extensibility.GetSystemRepository().GetAllConnectionString(true);
+                Dictionary<Guid, Connection> allConnections = extensibility.GetSystemRepository().GetAllConnectionString(true);
                 var connection = allConnections[connectionId.Value];
                 currentDataSourceAdaptor = extensibility.GetDataSourceAdaptor(connection.ServerTypeId);
                 // The adaptor needs a log manager before CanQuery is called through
