@@ -73,5 +73,13 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             return result;
         }
         #endregion
-    }
+    
+        /// <summary>The tree's grouping field with the same alias or formula as the field, or null.</summary>
+        private static ReportField SearchAliasOrFormulaInGroupBy(Framework.Components.QueryExpressionTree.QueryTree queryTree, ReportField field)
+        {
+            var grouping = queryTree.Root?.FindNodeType<GroupingOperator>();
+            return grouping?.GroupingFields?.FirstOrDefault(g => g.FieldNameAlias == field.FieldNameAlias
+                || (!string.IsNullOrEmpty(field.Expression) && g.Expression == field.Expression));
+        }
+}
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using MelsaLor.Framework.Models;
 
 namespace MelsaLor.Framework.Components.QueryExpressionTree
@@ -30,5 +31,16 @@ namespace MelsaLor.Framework.Components.QueryExpressionTree
             get { return m_ContextData; }
             set { m_ContextData = value; }
         }
-    }
+    
+        /// <summary>
+        /// A sort field takes the function of the tree's grouping field on the same column (such as
+        /// a date grouped by month), so it sorts by the grouped value; other fields are returned as they are.
+        /// </summary>
+        public Models.DBStructure.ReportField PatchDateTimeField(Models.DBStructure.ReportField field)
+        {
+            var grouping = Utility.QueryTreeUtil.FindNodeType<Operator.GroupingOperator>(Root);
+            var groupField = grouping?.GroupingFields?.FirstOrDefault(g => g.FieldId == field.FieldId && !string.IsNullOrEmpty(g.Function) && g.Function != field.Function);
+            return groupField == null ? field : new Models.DBStructure.ReportField(field) { Function = groupField.Function };
+        }
+}
 }
