@@ -528,6 +528,32 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         }
 
         /// <summary>
+        /// A running function may not sit inside another running function, nor, in a grouped
+        /// (sub-nested) part, inside an aggregate: such an expression is refused.
+        /// </summary>
+        private void ValidateRunningToken(Token token, bool isSubNestedPart, bool insideRunning, bool insideAggregate)
+        {
+            if (token == null) return;
+            var isRunning = token is TableField;
+            if (isRunning && (insideRunning || (isSubNestedPart && insideAggregate)))
+            {
+                throw new InvalidOperationException($"The running function {token.TokenString} can't be nested in another function.");
+            }
+            if (token is BinaryOperator)
+            {
+                ValidateRunningToken(((BinaryOperator)token).LeftToken, isSubNestedPart, insideRunning, insideAggregate);
+                ValidateRunningToken(((BinaryOperator)token).RighToken, isSubNestedPart, insideRunning, insideAggregate);
+            }
+            else if (token is RegularToken)
+            {
+                foreach (var subTree in ((RegularToken)token).SubTrees.Values.OfType<Token>())
+                {
+                    ValidateRunningToken(subTree, isSubNestedPart, insideRunning || isRunning, insideAggregate || token is Framework.Components.ExpressionEvaluations.Functions.AggregateToken);
+                }
+            }
+        }
+
+        /// <summary>
         /// Get all leaf of calculated token
         /// </summary>
         private List<Token> CreateListOfAllBinaryTokenLeaves(Token calculatedToken)
