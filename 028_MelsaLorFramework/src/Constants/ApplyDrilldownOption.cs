@@ -19,6 +19,18 @@ namespace MelsaLor.Framework.Constants
         /// <summary>
         /// Not_Drilldown DO = All fields except drilldow field in DrilldownField and SeriesField
         /// </summary>
-        NotDrilldown
+        NotDrilldown,
+
+        /// <summary>Apply the drill-down filter to the query tree.</summary>
+        Apply,
+
+        /// <summary>Leave the drill-down filter out.</summary>
+        Ignore,
+
+        /// <summary>Apply it after the tree is built, on a plain leaf node.</summary>
+        PostProcessing,
+
+        /// <summary>Apply it above the running operator.</summary>
+        RunningOperator
     }
 }

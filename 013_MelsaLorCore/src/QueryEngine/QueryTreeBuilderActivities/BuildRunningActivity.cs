@@ -222,6 +222,16 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         }
 
         /// <summary>
+        /// Another projection node passes the running operand's virtual fields on too: each one it
+        /// doesn't list yet (by alias) is added to its fields.
+        /// </summary>
+        private void AdjustReportFieldForProjectionNode(ProjectionOperator projection, List<ReportField> relatedRunningFields)
+        {
+            if (projection.Fields == null) return;
+            projection.Fields.AddRange(relatedRunningFields.Where(f => !projection.Fields.Any(p => p.FieldNameAlias == f.FieldNameAlias)).ToList());
+        }
+
+        /// <summary>
         /// Validate preference token
         /// </summary>
         private void ValidatePreferenceTokenForRunningFields(QueryTreeBuilderContext context, QueryTreeNode operand)
