@@ -2,6 +2,9 @@ using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Components.QueryExpressionTree.Operator;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Utility;
+using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Framework.Models.ReportDesigner;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
@@ -83,6 +86,22 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             var higherFields = reportPart.ReportPartContent.GetFieldIncludeAggregatedFunction(() => GetHigherLevelFields(reportPart));
 
             JoinWithOperand(context, groupingNode, sortingNode, reportPart, lowerFields, higherFields, null, AdjustFilterFieldGroupingNode);
+        }
+
+        /// <summary>The part's grouping fields down to its expanded level.</summary>
+        private static List<ReportField> GetLowerLevelFields(ReportPartDefinition reportPart)
+        {
+            var content = reportPart.ReportPartContent;
+            return content.RemoveGroupingFieldsByExpandedLevel(content.GetGroupingFields(), false);
+        }
+
+        /// <summary>The part's fields, less the grouping fields below its expanded level.</summary>
+        private static List<ReportField> GetHigherLevelFields(ReportPartDefinition reportPart)
+        {
+            var content = reportPart.ReportPartContent;
+            var groupingFields = content.GetGroupingFields();
+            var keptGroupingFields = content.RemoveGroupingFieldsByExpandedLevel(groupingFields, false);
+            return content.GetAllFields().Where(f => keptGroupingFields.Contains(f) || !groupingFields.Contains(f)).ToList();
         }
     }
 }
