@@ -222,6 +222,16 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         }
 
         /// <summary>
+        /// Another projection node passes the running operand's virtual fields on too: each one it
+        /// doesn't list yet (by alias) is added to its fields.
+        /// </summary>
+        private void AdjustReportFieldForProjectionNode(ProjectionOperator projection, List<ReportField> relatedRunningFields)
+        {
+            if (projection.Fields == null) return;
+            projection.Fields.AddRange(relatedRunningFields.Where(f => !projection.Fields.Any(p => p.FieldNameAlias == f.FieldNameAlias)).ToList());
+        }
+
+        /// <summary>
         /// Validate preference token
         /// </summary>
         private void ValidatePreferenceTokenForRunningFields(QueryTreeBuilderContext context, QueryTreeNode operand)
@@ -524,6 +534,32 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             foreach (var calculatedField in calculatedFields)
             {
                 ValidateRunningToken(calculatedField.CalculatedTree, isSubNestedPart, false, false);
+            }
+        }
+
+        /// <summary>
+        /// A running function may not sit inside another running function, nor, in a grouped
+        /// (sub-nested) part, inside an aggregate: such an expression is refused.
+        /// </summary>
+        private void ValidateRunningToken(Token token, bool isSubNestedPart, bool insideRunning, bool insideAggregate)
+        {
+            if (token == null) return;
+            var isRunning = token is TableField;
+            if (isRunning && (insideRunning || (isSubNestedPart && insideAggregate)))
+            {
+                throw new InvalidOperationException($"The running function {token.TokenString} can't be nested in another function.");
+            }
+            if (token is BinaryOperator)
+            {
+                ValidateRunningToken(((BinaryOperator)token).LeftToken, isSubNestedPart, insideRunning, insideAggregate);
+                ValidateRunningToken(((BinaryOperator)token).RighToken, isSubNestedPart, insideRunning, insideAggregate);
+            }
+            else if (token is RegularToken)
+            {
+                foreach (var subTree in ((RegularToken)token).SubTrees.Values.OfType<Token>())
+                {
+                    ValidateRunningToken(subTree, isSubNestedPart, insideRunning || isRunning, insideAggregate || token is Framework.Components.ExpressionEvaluations.Functions.AggregateToken);
+                }
             }
         }
 

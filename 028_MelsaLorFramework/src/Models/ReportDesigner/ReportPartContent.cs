@@ -42,6 +42,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public abstract List<ReportField> GetFields();
         public abstract List<Element> GetAllElements(bool visibleOnly = false);
         public abstract SubTotalOption GetSubTotals(); 
+
+        public SubTotalOption SubTotalLevels => GetSubTotals();
         #endregion
 
         #region Properties
@@ -291,6 +293,12 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             // across the four sources are merged by Union.
             var result = GetSelectedFields().Union(GetGroupingFields(applyDeepLevelEventIfGroupingFieldIsAggreatedField, true)).Union(GetSeperatorFields()).Union(GetCalculatedFields()).ToList();
             return result;
+        }
+
+        /// <summary>Fields of the given sections; the part content is the only section this part holds.</summary>
+        public List<ReportField> GetAllFields(params Constants.SECTIONS[] sections)
+        {
+            return sections.Contains(Constants.SECTIONS.PartContent) ? GetAllFieldsForGroupPecentage() : new List<ReportField>();
         }
 
         public virtual List<ReportField> GetAllFieldsForGroupPecentage()
