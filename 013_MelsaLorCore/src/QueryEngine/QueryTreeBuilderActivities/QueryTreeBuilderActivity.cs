@@ -1032,6 +1032,59 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             }
         }
 
+        /// <summary>
+        /// Puts the drill-down filters of the context into the tree as one selection node: under
+        /// the last sort or result-limit node when there is one, otherwise on top of the root.
+        /// Ignore leaves the tree unchanged; RunningOperator applies only the non-drill-down
+        /// filters, every other option applies all of them.
+        /// </summary>
+        protected void ApplyDrillDownFilter(QueryTreeBuilderContext context, ReportDefinition reportDefinition, ReportPartDefinition reportPart, int reportPartIndex, ApplyDrilldownOption option)
+        {
+            if (option == ApplyDrilldownOption.Ignore) return;
+            if (context.DrillDownFilter == null || !context.DrillDownFilter.Any()) return;
+
+            var filters = GetDrillDownFilterByOption(context, option == ApplyDrilldownOption.RunningOperator ? ApplyDrilldownOption.NotDrilldown : ApplyDrilldownOption.All);
+            if (filters == null || !filters.Any()) return;
+
+            var filterFields = new List<ReportFilterField>();
+            foreach (var filterItem in filters)
+            {
+                // One item at a time, so each field stays paired with the filter it came from.
+                var field = CastToReportFields(reportDefinition, reportPartIndex, new List<FilterItem> { filterItem }).FirstOrDefault();
+                if (field == null) continue;
+
+                filterFields.Add(new ReportFilterField
+                {
+                    Position = filterFields.Count,
+                    QuerySourceFieldId = field.FieldId,
+                    QuerySourceId = field.QuerySourceId,
+                    RelationshipId = GetRelationshipByAlias(reportDefinition, field.SourceAlias),
+                    Value = !string.IsNullOrEmpty(filterItem.OriginalValue) && field.Formating == null ? filterItem.OriginalValue : filterItem.Value,
+                    DataType = field.DataFieldType ?? string.Empty,
+                    OperatorId = ReportUtility.GetExtraFilterOperator(field, filterItem),
+                    ReportFieldAlias = field.FieldNameAlias,
+                    CalculatedTree = field.CalculatedTree
+                });
+            }
+            if (!filterFields.Any()) return;
+
+            var selectionOperator = new SelectionOperator();
+            selectionOperator.FilterFields.AddRange(filterFields);
+            selectionOperator.Logic = string.Join(" ", filterFields.Select(i => i.Position)).Trim();
+
+            var last = FindLast(context.QueryTree.Root);
+            if (last != null)
+            {
+                selectionOperator.ChildOperand = last.ChildOperand;
+                last.ChildOperand = selectionOperator;
+            }
+            else
+            {
+                selectionOperator.ChildOperand = context.QueryTree.Root;
+                context.QueryTree.Root = selectionOperator;
+            }
+        }
+
         private List<FilterItem> GetDrillDownFilterByOption(QueryTreeBuilderContext context, ApplyDrilldownOption option)
         {
             List<FilterItem> filters = null;
