@@ -11,6 +11,7 @@ using System.Linq;
 using System.Dynamic;
 using System.Web;
 using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Models;
 using HtmlAgilityPack;
 
@@ -74,7 +75,7 @@ namespace MelsaLor.Exporting
         /// </summary>
         private static List<FormatRule> BuildFormatRules(Element element, string key)
         {
-            var properties = element.Properties[ReportElementPropertyKeyConstants.CONDITIONAL_FORMATTING].DeserializeObject<JObject>();
+            var properties = ((object)element.Properties[ReportElementPropertyKeyConstants.CONDITIONAL_FORMATTING]).DeserializeObject<JObject>();
 
             JToken rules = null;
             // The color and background keys are nested under OBJ_FORMATTING, while the
@@ -156,7 +157,7 @@ namespace MelsaLor.Exporting
         /// </summary>
         public static string GetDataType(Element element)
         {
-            var formatting = element.Properties[ReportElementPropertyKeyConstants.CONDITIONAL_FORMATTING].DeserializeObject<JObject>()[ReportElementPropertyKeyConstants.FORMATTING_OPTIONS];
+            var formatting = ((object)element.Properties[ReportElementPropertyKeyConstants.CONDITIONAL_FORMATTING]).DeserializeObject<JObject>()[ReportElementPropertyKeyConstants.FORMATTING_OPTIONS];
             // A token can exist with type Null, so the null check on the token alone is not enough
             // before reading its value.
             if (formatting.Any() && formatting[ReportElementPropertyKeyConstants.DATA_TYPE] != null && formatting[ReportElementPropertyKeyConstants.DATA_TYPE].Type != JTokenType.Null)
@@ -190,7 +191,7 @@ namespace MelsaLor.Exporting
                 // in the mapping.
                 return partContent.GetAllElements(true).Select(e =>
                 {
-                    JObject properties = e.Properties[ReportElementPropertyKeyConstants.DESIGNER_OPTIONS].DeserializeObject<JObject>();
+                    JObject properties = ((object)e.Properties[ReportElementPropertyKeyConstants.DESIGNER_OPTIONS]).DeserializeObject<JObject>();
 
                     var total = properties[ReportElementPropertyKeyConstants.TOTAL_FORMATS];
 
@@ -225,7 +226,7 @@ namespace MelsaLor.Exporting
         /// </summary>
         private static string GetPrimaryText(Element element)
         {
-            var objFormatting = element.Properties[ReportElementPropertyKeyConstants.CONDITIONAL_FORMATTING].DeserializeObject<JObject>()["format"];
+            var objFormatting = ((object)element.Properties[ReportElementPropertyKeyConstants.CONDITIONAL_FORMATTING]).DeserializeObject<JObject>()["format"];
             if (objFormatting != null)
             {
                 if (objFormatting.Any())
@@ -245,7 +246,7 @@ namespace MelsaLor.Exporting
         /// </summary>
         private static string GetNestedText(Element element, string key)
         {
-            var properties = element.Properties[ReportElementPropertyKeyConstants.CONDITIONAL_FORMATTING].DeserializeObject<JObject>()[key];
+            var properties = ((object)element.Properties[ReportElementPropertyKeyConstants.CONDITIONAL_FORMATTING]).DeserializeObject<JObject>()[key];
             var objFormatting = properties["format"];
             if (objFormatting != null)
             {
@@ -266,7 +267,7 @@ namespace MelsaLor.Exporting
         /// </summary>
         private static string GetNodeText(Element element, string key)
         {
-            var properties = element.Properties[ReportElementPropertyKeyConstants.CONDITIONAL_FORMATTING].DeserializeObject<JObject>()[key];
+            var properties = ((object)element.Properties[ReportElementPropertyKeyConstants.CONDITIONAL_FORMATTING]).DeserializeObject<JObject>()[key];
             var value = properties.Value<string>(ReportElementPropertyKeyConstants.TEXT);
             return value ?? string.Empty;
         }

@@ -22,7 +22,7 @@ namespace Backend.Tests.MelsaLorExporting
             var result = new FusionResult();
             result.FieldsMapping.Add(mapping);
             result.Records.AddRange(records);
-            string content = "{\"type\":\"" + ReportPartTypes.Grid + "\",\"columns\":{\"elements\":[{\"name\":\"CustomerName\",\"properties\":{"
+            string content = "{\"type\":\"" + ReportPartTypes.Grid + "\",\"columns\":{\"elements\":[{\"name\":\"CustomerName\",\"field\":{\"dataFieldType\":\"String\"},\"properties\":{"
                 + "\"fieldItemVisible\":true,\"displayName\":\"Customer\",\"designerOptions\":{},"
                 + "\"conditionalFormatting\":{\"formattingOptions\":{}}}}]}}";
             return new ExportContext

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MelsaLor.Framework.Models.HierachyComparer;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace MelsaLor.Framework.Utility
@@ -28,6 +29,17 @@ namespace MelsaLor.Framework.Utility
 
             var jObject = value as JObject;
             return jObject == null ? null : jObject.ToObject<Dictionary<string, object>>();
+        }
+
+        /// <summary>
+        /// A stored property value (JSON token or JSON text) as T.
+        /// </summary>
+        public static T DeserializeObject<T>(this object value)
+        {
+            var token = value as JToken;
+            if (token != null) return token.ToObject<T>();
+            var text = value as string;
+            return text != null ? JsonConvert.DeserializeObject<T>(text) : JToken.FromObject(value).ToObject<T>();
         }
 
         public static bool IsEqualTo(this Guid value, Guid other)
