@@ -54,6 +54,15 @@ namespace MelsaLor.SystemRepository.RDBMS
                 public static CallSite<Func<CallSite, object, object>> ObjectSite2;
             }
 
+            private static class CallSiteCacheThree
+            {
+                public static CallSite<Func<CallSite, object, string>> StringSite1;
+                public static CallSite<Func<CallSite, object, string>> StringSite2;
+                public static CallSite<Func<CallSite, object, object>> ObjectSite1;
+                public static CallSite<Func<CallSite, object, object>> ObjectSite2;
+                public static CallSite<Func<CallSite, object, object>> ObjectSite3;
+            }
+
             private static class StringTypeHandles
             {
                 public static RuntimeTypeHandle GetStringType()

@@ -60,13 +60,13 @@ namespace MelsaLor.SystemRepository.RDBMS
                 if (searchCriteria.Key.Equals(nameof(RoleDetail.RoleName), StringComparison.InvariantCultureIgnoreCase))
                 {
                     inMemoryData = inMemoryData
-                        .Where(role => role.RoleName.Contains(searchCriteria.SearchTerm, StringComparison.OrdinalIgnoreCase))
+                        .Where(role => role.RoleName.Contains(searchCriteria.Value, StringComparison.OrdinalIgnoreCase))
                         .ToList();
                 }
                 else if (searchCriteria.Key.Equals(nameof(RoleDetail.Description), StringComparison.InvariantCultureIgnoreCase))
                 {
                     inMemoryData = inMemoryData
-                        .Where(role => role.Description != null && role.Description.Contains(searchCriteria.SearchTerm, StringComparison.OrdinalIgnoreCase))
+                        .Where(role => role.Description != null && role.Description.Contains(searchCriteria.Value, StringComparison.OrdinalIgnoreCase))
                         .ToList();
                 }
             }
@@ -136,7 +136,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             inMemoryData = inMemoryData.GroupBy(u => u.UserId).Select(u => u.First()).ToList();
             // Role lists are cleared on the returned users, which are the same instances held by
             // the roles.
-            inMemoryData.ForEach(u => u.Roles = new List<RoleDetail>());
+            inMemoryData.ForEach(u => u.Roles = new List<Role>());
 
             // Criteria combine with AND. Each one narrows the previous result.
             foreach (var searchCriteria in userPagedRequest.Criteria)
@@ -145,26 +145,26 @@ namespace MelsaLor.SystemRepository.RDBMS
                 if (searchCriteria.Key.Equals(nameof(UserDetail.UserName), StringComparison.InvariantCultureIgnoreCase))
                 {
                     inMemoryData = inMemoryData
-                        .Where(user => user.UserName.Contains(searchCriteria.SearchTerm, StringComparison.OrdinalIgnoreCase))
+                        .Where(user => user.UserName.Contains(searchCriteria.Value, StringComparison.OrdinalIgnoreCase))
                         .ToList();
                 }
                 else if (searchCriteria.Key.Equals(nameof(UserDetail.Email), StringComparison.InvariantCultureIgnoreCase))
                 {
                     inMemoryData = inMemoryData
-                        .Where(user => user.Email != null && user.Email.Contains(searchCriteria.SearchTerm, StringComparison.OrdinalIgnoreCase))
+                        .Where(user => user.Email != null && user.Email.Contains(searchCriteria.Value, StringComparison.OrdinalIgnoreCase))
                         .ToList();
                 }
                 else if (searchCriteria.Key.Equals(nameof(UserDetail.Department), StringComparison.InvariantCultureIgnoreCase))
                 {
                     inMemoryData = inMemoryData
-                        .Where(user => user.Department != null && user.Department.Contains(searchCriteria.SearchTerm, StringComparison.OrdinalIgnoreCase))
+                        .Where(user => user.Department != null && user.Department.Contains(searchCriteria.Value, StringComparison.OrdinalIgnoreCase))
                         .ToList();
                 }
                 else
                 {
                     // Any key other than UserName, Email or Department matches against NickName.
                     inMemoryData = inMemoryData
-                        .Where(user => user.NickName != null && user.NickName.Contains(searchCriteria.SearchTerm, StringComparison.OrdinalIgnoreCase))
+                        .Where(user => user.NickName != null && user.NickName.Contains(searchCriteria.Value, StringComparison.OrdinalIgnoreCase))
                         .ToList();
                 }
             }
@@ -208,25 +208,25 @@ namespace MelsaLor.SystemRepository.RDBMS
                 if (searchCriteria.Key.Equals(nameof(UserDetail.UserName), StringComparison.InvariantCultureIgnoreCase))
                 {
                     inMemoryData = inMemoryData
-                        .Where(user => user.UserName.Contains(searchCriteria.SearchTerm, StringComparison.OrdinalIgnoreCase))
+                        .Where(user => user.UserName.Contains(searchCriteria.Value, StringComparison.OrdinalIgnoreCase))
                         .ToList();
                 }
                 else if (searchCriteria.Key.Equals(nameof(UserDetail.Email), StringComparison.InvariantCultureIgnoreCase))
                 {
                     inMemoryData = inMemoryData
-                        .Where(user => user.Email != null && user.Email.Contains(searchCriteria.SearchTerm, StringComparison.OrdinalIgnoreCase))
+                        .Where(user => user.Email != null && user.Email.Contains(searchCriteria.Value, StringComparison.OrdinalIgnoreCase))
                         .ToList();
                 }
                 else if (searchCriteria.Key.Equals(nameof(UserDetail.Department), StringComparison.InvariantCultureIgnoreCase))
                 {
                     inMemoryData = inMemoryData
-                        .Where(user => user.Department != null && user.Department.Contains(searchCriteria.SearchTerm, StringComparison.OrdinalIgnoreCase))
+                        .Where(user => user.Department != null && user.Department.Contains(searchCriteria.Value, StringComparison.OrdinalIgnoreCase))
                         .ToList();
                 }
                 else
                 {
                     inMemoryData = inMemoryData
-                        .Where(user => user.NickName != null && user.NickName.Contains(searchCriteria.SearchTerm, StringComparison.OrdinalIgnoreCase))
+                        .Where(user => user.NickName != null && user.NickName.Contains(searchCriteria.Value, StringComparison.OrdinalIgnoreCase))
                         .ToList();
                 }
             }

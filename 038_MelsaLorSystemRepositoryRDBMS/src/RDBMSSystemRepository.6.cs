@@ -247,7 +247,8 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         #region Execute
         protected virtual List<T> Query<T>(string sql, object param = null, IDbTransaction transaction = null,
-            bool buffered = true, int? commandTimeout = null, bool isStoredProcedure = false)
+            bool buffered = true, int? commandTimeout = null, bool isStoredProcedure = false,
+            bool unbuffered = false, bool isTextCommand = true, CommandType? commandType = null)
         {
             // A null timeout falls back to the configured repository timeout for every query.
             commandTimeout = commandTimeout ?? SystemRepoSettings.CommandTimeout;
@@ -255,8 +256,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             {
                 // AsList materializes the rows before the connection is disposed, so the buffered
                 // flag must stay true for the result to be readable afterwards.
-                return connection.Query<T>(sql, param,
-                    transaction, buffered, commandTimeout, isStoredProcedure ? CommandType.StoredProcedure : CommandType.Text).AsList();
+                return connection.Query<T>(sql, param, transaction, buffered && !unbuffered, commandTimeout,
+                    commandType ?? (isStoredProcedure || !isTextCommand ? CommandType.StoredProcedure : CommandType.Text)).AsList();
             }
         }
 

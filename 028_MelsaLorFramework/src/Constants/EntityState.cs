@@ -17,6 +17,7 @@ namespace MelsaLor.Framework.Constants
         Unchanged = None,
         Active = None,
         Added = Insert,
+        New = Insert,
         Deleted = Delete,
         Removed = Delete,
         Modified = Update

@@ -11,6 +11,13 @@ namespace MelsaLor.Framework.Constants
         CalulatedField = 3,
         Scheduling = 4,
         Access = 5,
-        Report = 6
+        Report = 6,
+
+        // The sections the system repository's UpdateReport rewrites.
+        Default = 7,
+        Settings = 8,
+        ReportFilter = 9,
+        ReportParts = 10,
+        Column = 11
     }
 }

@@ -117,6 +117,13 @@ namespace MelsaLor.Framework.Models
             get { return extendedProperties; }
             set { extendedProperties = value != null ? value.Trim() : string.Empty; }
         }
+        /// <summary>PhysicalChange read as the detected change it holds.</summary>
+        public MelsaLor.Framework.Constants.QuerySourceStatus Status
+        {
+            get { return (MelsaLor.Framework.Constants.QuerySourceStatus)PhysicalChange; }
+            set { PhysicalChange = (int)value; }
+        }
+
         public int PhysicalChange { get; set; }
 
         public int Approval { get; set; }

@@ -107,6 +107,13 @@ namespace MelsaLor.Framework.Models
             }
         }
 
+        /// <summary>PhysicalChange read as the detected change it holds.</summary>
+        public MelsaLor.Framework.Constants.QuerySourceStatus Status
+        {
+            get { return (MelsaLor.Framework.Constants.QuerySourceStatus)PhysicalChange; }
+            set { PhysicalChange = (int)value; }
+        }
+
         public int PhysicalChange
         {
             get

@@ -252,6 +252,13 @@ namespace MelsaLor.Framework.Models
         }
 
         [EntityMember]
+        /// <summary>PhysicalChange read as the detected change it holds.</summary>
+        public MelsaLor.Framework.Constants.QuerySourceStatus Status
+        {
+            get { return (MelsaLor.Framework.Constants.QuerySourceStatus)PhysicalChange; }
+            set { PhysicalChange = (int)value; }
+        }
+
         public int PhysicalChange
         {
             get { return physicalChange; }

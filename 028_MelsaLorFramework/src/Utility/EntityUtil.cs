@@ -110,7 +110,7 @@ namespace MelsaLor.Framework.Utility
         /// For each non-deleted child, gives an empty Id a new Guid and marks it Added, then links
         /// it to parent through setParentId. Deleted children are left untouched.
         /// </summary>
-        public static void EnsureId<T, K>(T parent, IList<K> children, Action<T, K> setParentId)
+        public static void EnsureId<T, K>(this T parent, IList<K> children, Action<T, K> setParentId)
             where T : Entity
             where K : Entity
         {

@@ -13,7 +13,7 @@ namespace MelsaLor.Framework.Utility
         /// Sorts by the requested keys when any are given, then cuts one page. Total is always the
         /// full list count, not the page size.
         /// </summary>
-        public static PagedResult<List<T>> CreatePageResult<T>(List<T> items, PagedRequest pageRequest)
+        public static PagedResult<List<T>> CreatePageResult<T>(this List<T> items, PagedRequest pageRequest)
         {
             if (pageRequest.SortOrders.Any())
             {

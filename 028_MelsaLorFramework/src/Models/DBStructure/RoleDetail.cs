@@ -51,6 +51,15 @@ namespace MelsaLor.Framework.Models.DBStructure
             VisibleQuerySourcesTree = new List<DataSourceItem>();
         }
 
+        /// <summary>The role's Name under the name the role searches match and sort on.</summary>
+        public string RoleName
+        {
+            get => Name;
+            set => Name = value;
+        }
+
+        public string Description { get; set; }
+
         private bool _selected;
         public bool Selected
         {

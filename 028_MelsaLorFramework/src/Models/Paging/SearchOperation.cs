@@ -7,6 +7,9 @@ namespace MelsaLor.Framework.Models.Paging
     {
         Equal,
         Like,
-        NotEqual
+        NotEqual,
+
+        // The name the system repository's searches use for Like.
+        Contains = Like
     }
 }

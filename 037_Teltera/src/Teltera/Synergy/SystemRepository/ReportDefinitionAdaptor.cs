@@ -13,12 +13,12 @@ namespace Teltera.Synergy.SystemRepository
         private readonly ReportDefinition _report;
         private readonly List<ReportDefinition> _processedSubReports;
 
-        public ReportDefinitionAdaptor(ReportDefinition report, ISystemRepository repository, List<ReportDefinition> processedSubReports)
+        public ReportDefinitionAdaptor(ReportDefinition report, ISystemRepository repository, List<ReportDefinition> processedSubReports = null)
         {
             _report = report;
             _repository = repository;
             // The sub-report list is handed to both adaptors as the same instance, not copied.
-            _processedSubReports = processedSubReports;
+            _processedSubReports = processedSubReports ?? new List<ReportDefinition>();
         }
 
         public ReportDefinition ConvertToUniqueNameFormat()
