@@ -190,7 +190,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                             // Params are rebuilt against the stored report before the row is
                             // updated, so the update runs with the merged parameters.
                             report = SetParamForSavingReportUpdate(report, beforeSavingReport);
-                            Updatereport(report, ignoreConcurrent, increaseVersion, beforeSavingReport);
+                            UpdateReportDefinition(report, ignoreConcurrent, increaseVersion);
                             break;
                         case ReportSection.ReportFilter:
                             Delete(Queries.DeleteReportFilterSetting, beforeSavingReport);

@@ -245,10 +245,10 @@ namespace MelsaLor.SystemRepository.RDBMS
             {
                 // In pending changes, an entry without an Id marks a removal, matched by
                 // PrincipalId. An entry with an Id is an added or changed permission.
-                var removedIds = accessPagedRequest.Accesses.Where(x => !x.Id.HasValue)
+                var removedIds = accessPagedRequest.Accesses.Where(x => x.Id == Guid.Empty)
                     .Select(x => x.PrincipalId).ToList();
                 var modifiedPermissions =
-                    accessPagedRequest.Accesses.Where(x => x.Id.HasValue).ToList();
+                    accessPagedRequest.Accesses.Where(x => x.Id != Guid.Empty).ToList();
                 
                 // Removals run before additions, so a principal listed in both keeps the entry
                 // from the request.

@@ -309,6 +309,16 @@ namespace MelsaLor.SystemRepository.RDBMS
 		}
 
 		/// <summary>
+		/// Stores the report's connection parameters as its Params text; a report that carries no
+		/// parameter list keeps the stored report's.
+		/// </summary>
+		protected virtual ReportDefinition SetParamForSavingReportUpdate(ReportDefinition report, ReportDefinition savedReport)
+		{
+			report.Params = report.ReportParams != null ? JsonConvert.SerializeObject(report.ReportParams) : savedReport?.Params ?? report.Params;
+			return report;
+		}
+
+		/// <summary>
 		/// Inserts the report history.
 		/// </summary>
 		/// <param name="currentReport">The report.</param>

@@ -147,6 +147,17 @@ namespace MelsaLor.SystemRepository.RDBMS
             var inserted = Insert(roleDetail);
         }
 
+        protected void SetInsertDefaultValue<T>(T entity)
+            where T : Entity
+        {
+            if (entity.Id == Guid.Empty)
+            {
+                entity.Id = Guid.NewGuid();
+            }
+            entity.Created = entity.Created ?? DateTime.UtcNow;
+            entity.Modified = entity.Modified ?? entity.Created;
+        }
+
         protected void SetUpdateDefaultValue<T>(T entity)
             where T : Entity
         {

@@ -271,6 +271,27 @@ namespace MelsaLor.SystemRepository.RDBMS
         }
 
         /// <summary>
+        /// Runs a delete or update statement the query commands wrote, bound to the given object.
+        /// </summary>
+        protected virtual int Delete(string sql, object param = null)
+        {
+            return Execute(sql, param);
+        }
+
+        protected virtual int Update(string sql, object param = null)
+        {
+            return Execute(sql, param);
+        }
+
+        /// <summary>
+        /// True when the query gives any row.
+        /// </summary>
+        protected virtual bool Any(string sql, object param = null)
+        {
+            return Query<dynamic>(sql, param).Count > 0;
+        }
+
+        /// <summary>
         /// Runs the statement once for each item (Dapper's list execution) and gives the rows
         /// affected in all.
         /// </summary>

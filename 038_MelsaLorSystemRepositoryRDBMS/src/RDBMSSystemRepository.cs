@@ -358,22 +358,22 @@ namespace MelsaLor.SystemRepository.RDBMS
                         List<Guid> existingRemovedIds = new List<Guid>();
                         var oldQuerySourcesFiltered = removedClientKeyQuerySources.Where(c => removedNewIds.Contains(c.Id)).ToList();
 
-                        oldQuerySourcesFiltered.ForEach(c => existingRemovedIds.Add(c.Id.Value));
+                        oldQuerySourcesFiltered.ForEach(c => existingRemovedIds.Add(c.Id));
 
                         var querySourceFieldInDBs = oldQuerySourcesFiltered
-                            .Where(c => c.Id.HasValue)
+                            .Where(c => c.Id != Guid.Empty)
                             .SelectMany(c => c.QuerySourceFields)
-                            .Where(c => c.Id.HasValue)
+                            .Where(c => c.Id != Guid.Empty)
                             .ToList();
 
                         if (querySourceFieldInDBs.Any())
                         {
                             // Check existing querySourceFields in new QuerySources before inserts
-                            var oldQuerySourceFieldsInDb = Query<QuerySourceField>(Queries.GetQuerySourceFieldsByQuerySourceIds(oldQuerySourcesFiltered.Select(c => c.Id.Value).ToList()));
-                            var oldQuerySourceFieldIdExistingList = oldQuerySourceFieldsInDb.Where(x => x.Id.HasValue).Select(x => x.Id.Value).Distinct().ToList();
+                            var oldQuerySourceFieldsInDb = Query<QuerySourceField>(Queries.GetQuerySourceFieldsByQuerySourceIds(oldQuerySourcesFiltered.Select(c => c.Id).ToList()));
+                            var oldQuerySourceFieldIdExistingList = oldQuerySourceFieldsInDb.Where(x => x.Id != Guid.Empty).Select(x => x.Id).Distinct().ToList();
                             
                             // Added new addition from current query sources
-                            oldQuerySourceFieldIdExistingList.AddRange(oldQuerySourcesFiltered.Where(x => x.Id.HasValue).Select(x => x.Id.Value).ToList());
+                            oldQuerySourceFieldIdExistingList.AddRange(oldQuerySourcesFiltered.Where(x => x.Id != Guid.Empty).Select(x => x.Id).ToList());
                             // Re-inserted fields are flagged so their client keys are cleared as
                             // they are written.
                             querySourceFieldInDBs.ForEach(c => c.NeedRemoveClientKey = true);

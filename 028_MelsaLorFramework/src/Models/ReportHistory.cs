@@ -44,6 +44,10 @@ namespace MelsaLor.Framework.Models
             set { _definition = value; }
         }
 
+        /// <summary>The version of the report this history row keeps.</summary>
+        [EntityMember]
+        public int Version { get; set; }
+
         private string _status;
         public string Status
         {

@@ -473,6 +473,7 @@ CREATE TABLE `IZ_ReportHistory` (
     `ReportName` LONGTEXT,
     `Description` LONGTEXT,
     `Definition` LONGTEXT,
+    `Version` INT,
     `Id` CHAR(36) NOT NULL PRIMARY KEY,
     `Created` DATETIME(3),
     `CreatedBy` LONGTEXT,

@@ -473,6 +473,7 @@ CREATE TABLE "ReportHistory" (
     "ReportName" text,
     "Description" text,
     "Definition" text,
+    "Version" integer,
     "Id" uuid NOT NULL PRIMARY KEY,
     "Created" timestamp,
     "CreatedBy" text,
