@@ -14,6 +14,8 @@ using System.Linq;
 
 namespace MelsaLor.Logic.CopyManagement
 {
+    using Dashboard = MelsaLor.Framework.Models.DBStructure.Dashboard;
+
     public partial class CopyManagementLogic : BusinessLogicBase, ICopyManagementLogic
     {
         private sealed partial class DelegateCache

@@ -15,7 +15,6 @@ using MelsaLor.Logic.Authorization;
 using MelsaLor.Resource;
 using MelsaLor.SystemRepository;
 using MelsaLor.Logic.Authorization.Validators;
-using static MelsaLor.Logic.Authorization.ValueProviders;
 using DashboardPermission = MelsaLor.Framework.Models.Permissions.Dashboards.Dashboards;
 using MelsaLor.Logging;
 using Group = System.Text.RegularExpressions.Group;

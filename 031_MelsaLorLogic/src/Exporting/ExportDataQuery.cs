@@ -27,7 +27,6 @@ using System.Reflection;
 using System.Text;
 using MelsaLor.Core;
 using MelsaLor.Core.Factories;
-using Permissions = MelsaLor.Core.Utility.Common.Permissions;
 using MelsaLor.Framework.Models.Dashboard;
 
 namespace MelsaLor.Logic.Exporting
@@ -167,7 +166,7 @@ namespace MelsaLor.Logic.Exporting
             // Stored permissions are loaded only when the definition has none. After that, only
             // Normal user-level assignments are kept.
             definition.Accesses = definition.Accesses != null && definition.Accesses.Count > 0 ? definition.Accesses : _Repository.SelectByField<UserPermission>(model => model.DashboardId, definition.Id).ToList();
-            definition.Accesses = definition.Accesses.Where(g => g.AssignedType == (int)Permissions.AssignType.User && g.State == (int)Constants.Entity.ModelState.Normal).ToList();
+            definition.Accesses = definition.Accesses.Where(g => g.AssignedType == (int)AssignedType.User && g.State == (int)Constants.Entity.ModelState.Normal).ToList();
 
             CleanSensitiveInfoDashboardDefinitionForExported(definition);
 
@@ -687,7 +686,7 @@ namespace MelsaLor.Logic.Exporting
             definition.SourceId = source.SourceId ?? source.Id;
 
             // User-level permissions are left out of exported definitions.
-            definition.Accesses = _Repository.SelectByField<UserPermission>(g => g.ReportId, definition.Id).Where(g => g.AssignedType != (int)Permissions.AssignType.User).ToList();
+            definition.Accesses = _Repository.SelectByField<UserPermission>(g => g.ReportId, definition.Id).Where(g => g.AssignedType != (int)AssignedType.User).ToList();
 
             definition.UsingFieldIds = definition.UsingFieldIds ?? definition.GetUsingFieldIds();
 

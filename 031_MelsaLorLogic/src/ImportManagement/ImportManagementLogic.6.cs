@@ -288,7 +288,7 @@ namespace MelsaLor.Logic.ImportManagement
             return (sourceId, destId) => new SourceAndDest<ReportDefinition>()
             {
                 Source = sourceReports.ContainsKey(sourceId) ? sourceReports[sourceId] : null,
-                Destination = destinationReports.ContainsKey(destId) ? destinationReports[destId] : null
+                DestBeforeOverwriting = destinationReports.ContainsKey(destId) ? destinationReports[destId] : null
             };
         }
 

@@ -15,7 +15,6 @@ using MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess.Handler;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Resource;
 using System;
-using FauxCoreCommon = MelsaLor.Core.Common;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;

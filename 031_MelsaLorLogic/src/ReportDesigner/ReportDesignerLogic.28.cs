@@ -17,7 +17,6 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Licensing;
 using MelsaLor.Logic.Authorization;
-using static MelsaLor.Framework.Constants.Constants;
 using Newtonsoft.Json;
 
 namespace MelsaLor.Logic.ReportDesigner

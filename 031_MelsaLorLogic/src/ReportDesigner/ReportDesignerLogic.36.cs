@@ -9,7 +9,6 @@ using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Models.Setting.ReportVersion;
-using TelteraSecurityContext = MelsaLor.Framework.Models.TelteraSecurityContext;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Logic.Setting;
@@ -270,8 +269,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             // System admins return before the null check, so for them a null report passes without
             // an exception.
-            if (AuthorizationService.IsSystemAdmin(
-                    new TelteraSecurityContext(AuthorityApi.CurrentUsername, UserMode.Design))) return;
+            if (AuthorizationService.IsSystemAdmin()) return;
             if (report == null)
             {
                 throw new TelteraException(CommonResources.Unauthorized);
@@ -281,7 +279,7 @@ namespace MelsaLor.Logic.ReportDesigner
             if (report.IsGlobal)
             {
                 filteredReport = ReportPermissionFilter.FilterGlobalReports(
-                    new List<ReportDefinition> { report }, Repository, extensibility, AuthorityApi.CurrentUsername);
+                    new List<ReportDefinition> { report }, Repository, extensibility, null);
             }
             else
             {

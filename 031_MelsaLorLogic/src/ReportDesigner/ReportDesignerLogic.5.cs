@@ -23,8 +23,6 @@ namespace MelsaLor.Logic.ReportDesigner
     using System.Linq.Expressions;
     using Framework;
     using RDBMS;
-    using SystemRepository.Constants;
-    using SystemRepository.Models;
 
     public partial class ReportDesignerLogic : BusinessLogicBase, IReportDesignerLogic
     {

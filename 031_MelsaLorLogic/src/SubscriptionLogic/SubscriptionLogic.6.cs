@@ -15,7 +15,6 @@ using MelsaLor.Resource;
 using Newtonsoft.Json;
 using Quartz;
 using System.Text;
-using TimeZoneInfo = MelsaLor.Core.Utility.TimeZoneInfo;
 using MelsaLor.Licensing.Validator;
 
 namespace MelsaLor.Logic.SubscriptionLogic

@@ -1,5 +1,6 @@
 using System;
 using MelsaLor.Framework.Exceptions;
+using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Logic.Authorization.AuthorizeHandler;
 
 namespace MelsaLor.Logic.Authorization.Validators
@@ -30,5 +31,16 @@ namespace MelsaLor.Logic.Authorization.Validators
     /// </summary>
     public class CurrentUserAuthorizeHandler : IAuthorizationValidatorHandler<CurrentUserHandlerContext>
     {
+        /// <summary>
+        /// Only the signed-in user may act on his own account.
+        /// </summary>
+        public void Execute(CurrentUserHandlerContext context)
+        {
+            var user = UserContext.Current?.CurrentUser;
+            if (user == null || user.Id != context.UserId)
+            {
+                throw new UnAuthorizeException();
+            }
+        }
     }
 }

@@ -44,5 +44,31 @@ namespace MelsaLor.Logic.Authorization.Validators
     /// </summary>
     public class TenantAccessAuthorizeHandler : IAuthorizationValidatorHandler<TenantAccessHandlerContext>
     {
+        /// <summary>
+        /// A system admin may work in any tenant; anyone else only in the tenant of the signed-in
+        /// user (no tenant means the system level), and only while that tenant exists and is active.
+        /// </summary>
+        public void Execute(TenantAccessHandlerContext context)
+        {
+            if (AuthorizationService.IsSystemAdmin())
+            {
+                return;
+            }
+
+            var user = UserContext.Current?.CurrentUser;
+            if (user == null || context.TenantId != user.TenantId)
+            {
+                throw new UnAuthorizeException();
+            }
+
+            if (context.TenantId.HasValue && context.Repository != null)
+            {
+                var tenant = context.Repository.GetTenantById(context.TenantId);
+                if (tenant == null || !tenant.Active)
+                {
+                    throw new UnAuthorizeException();
+                }
+            }
+        }
     }
 }
