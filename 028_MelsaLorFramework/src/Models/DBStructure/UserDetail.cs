@@ -1,13 +1,35 @@
+using System;
+using System.Collections.Generic;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Models.Common;
+using MelsaLor.Framework.Models.UserManagement;
 
 namespace MelsaLor.Framework.Models.DBStructure
 {
     /// <summary>
-    /// A user of the engine, stored in the system repository.
+    /// A user of the engine, stored in the system repository: the stored user with his roles,
+    /// security answers and the values a sign-up or password form carries.
     /// </summary>
     [Entity("TelteraUser")]
-    public class UserDetail : Entity
+    public class UserDetail : User
     {
+        public List<Role> Roles { get; set; }
+
+        public List<UserRole> UserRoles { get; set; }
+
+        public List<UserSecurityQuestion> UserSecurityQuestions { get; set; }
+
+        /// <summary>The plain password a form sends; it is hashed before it is stored.</summary>
+        public string Password { get; set; }
+
+        public bool Deleted { get; set; }
+
+        public bool IsChecked { get; set; }
+
+        public bool AutoLogin { get; set; }
+
+        public string Verification { get; set; }
+
+        public DateTime IssueDate { get; set; }
     }
 }
