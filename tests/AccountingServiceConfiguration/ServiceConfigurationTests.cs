@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using Microsoft.Practices.Unity;
+using Sage.Data.CRE.Transactional;
+using VelreLor.AccountingCore.Interfaces;
+using VelreLor.AccountingServiceConfiguration;
+using VelreLor.AccountingServices.Interfaces.Service.PJ;
+using Xunit;
+
+namespace Backend.Tests.AccountingServiceConfiguration
+{
+    public class ServiceConfigurationTests
+    {
+        /// <summary>The request's open data folder, as the web app registers it (the engine's DataFolder can't open here).</summary>
+        private sealed class OpenFolder : IVirtualDataFolder
+        {
+            public OpenFolder(string path) { Path = path; }
+            public IntPtr Handle { get { return IntPtr.Zero; } }
+            public string Path { get; }
+            public string StandardDescription(string desc) { return desc; }
+            public string CustomDescription(string desc) { return desc; }
+        }
+
+        /// <summary>The request's connection with the company's files open (PervasiveConnect opens them in the engine).</summary>
+        private sealed class OpenFiles : IPervasiveConnect
+        {
+            public string Asked;
+            public string dataFolder { get; set; }
+            public int GetFileNum(string fileName, int fileCode = 0) { return GetFileNum(false, fileName, fileCode); }
+            public int GetFileNum(bool createIfNotFound, string fileName, int fileCode = 0) { Asked = fileName; return 12; }
+            public void SetFileNum(string fileName, int fileNumber, int fileCode = 0) { }
+            public void CloseFiles() { }
+            public void Dispose() { }
+        }
+
+        [Fact]
+        public void NextRfiNumberServiceIsBuiltWithTheJobRepositoryOfTheRequestsConnection()
+        {
+            string folder = Path.GetTempPath();
+            var connection = new OpenFiles { dataFolder = folder };
+            IUnityContainer container = new UnityContainer();
+            // As the RFI controller: the request's connection first, then the service's registrations.
+            container.RegisterInstance<IPervasiveConnect>(connection);
+            container.RegisterInstance<IVirtualDataFolder>(new OpenFolder(folder));
+            ServiceConfiguration.PJRFINextNumberService(container);
+
+            var service = container.Resolve<IPJRFINextNumberService>();
+            Assert.Same(service, container.Resolve<IPJRFINextNumberService>());
+
+            // The job is looked up in the company's job file before any number is made.
+            var engine = Assert.Throws<DllNotFoundException>(() => service.GetNextNumber(3));
+            Assert.Equal("master.PJM", connection.Asked);
+            Assert.Contains("PJJobRepository", engine.StackTrace);
+        }
+    }
+}
