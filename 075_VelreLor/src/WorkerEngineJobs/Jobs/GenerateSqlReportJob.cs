@@ -12,6 +12,7 @@ using VelreLor.WorkerEngineJobs.JobRequestParams;
 using VelreLor.WorkerEngineJobs.Common;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
 using RemotePrintCommonInterface;
+using RemotePrintWCFService;
 using System;
 using System.IO;
 using VelreLor.AccountingServices;
