@@ -1,3 +1,4 @@
+using Sage.BISQL;
 using System;
 using System.Configuration;
 using System.Diagnostics.CodeAnalysis;
@@ -52,8 +53,8 @@ namespace VelreLor.DppApi
                         // expose internal functionality to authenticate token
                         SecurityState SecureObj = new SecurityState();
                         // if authentication fails, set role to null to deny access
-                        if (!SecureObj.AuthenticateToken(authorizationDTORetValue.ValreVioUser,
-                            authorizationDTORetValue.ValreVioPasswordToken, false))
+                        if (!SecureObj.AuthenticateToken(authorizationDTORetValue.IxvafenCREUser,
+                            authorizationDTORetValue.IxvafenCREPasswordToken, false))
                         {
                             authorizationDTORetValue = null;
                         }
@@ -161,9 +162,9 @@ namespace VelreLor.DppApi
                     {
                         return new AuthorizationDTO
                         {
-                            ValreVioUser = SecureObj.CurrentLoggedInUser(),
-                            ValreVioDescription = SecureObj.UserDescription(user),
-                            ValreVioPasswordToken = SecureObj.UserToken(user),
+                            IxvafenCREUser = SecureObj.CurrentLoggedInUser(),
+                            IxvafenCREDescription = SecureObj.UserDescription(user),
+                            IxvafenCREPasswordToken = SecureObj.UserToken(user),
                             WindowsLogin = SecurityServices.CurrentWindowsIdentifier()
                         };
                     }
@@ -200,9 +201,9 @@ namespace VelreLor.DppApi
                                 {
                                     return new AuthorizationDTO
                                     {
-                                        ValreVioUser = SecureObj.CurrentLoggedInUser(),
-                                        ValreVioDescription = SecureObj.UserDescription(SecureObj.CurrentLoggedInUser()),
-                                        ValreVioPasswordToken = SecureObj.UserToken(SecureObj.CurrentLoggedInUser()),
+                                        IxvafenCREUser = SecureObj.CurrentLoggedInUser(),
+                                        IxvafenCREDescription = SecureObj.UserDescription(SecureObj.CurrentLoggedInUser()),
+                                        IxvafenCREPasswordToken = SecureObj.UserToken(SecureObj.CurrentLoggedInUser()),
                                         WindowsLogin = SecurityServices.CurrentWindowsIdentifier()
                                     };
                                 }

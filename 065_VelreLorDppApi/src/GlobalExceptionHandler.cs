@@ -1,4 +1,3 @@
-using static VelreLor.AccountingCore.Constants;
 using System;
 using System.Net;
 using System.Net.Http;

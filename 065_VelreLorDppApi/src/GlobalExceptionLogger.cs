@@ -83,7 +83,7 @@ namespace VelreLor.DppApi
                 try
                 {
                     var authDetails = CredentialsHelper.GetDetails(AuthorizationToken);
-                    return authDetails?.ValreVioUser;
+                    return authDetails?.IxvafenCREUser;
                 }
                 catch
                 {

@@ -1,6 +1,5 @@
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Company;
-using VelreLor.AcctgInfrastructure.Interfaces.Provider_Interfaces;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.DppApi.NamedFiles;
 using System;

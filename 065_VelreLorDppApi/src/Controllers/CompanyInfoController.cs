@@ -1,3 +1,4 @@
+using Sage.BISQL;
 using VelreLor.AccountingServices.Company;
 using VelreLor.DppApi.Attributes;
 using VelreLor.DppApi.Authentication;

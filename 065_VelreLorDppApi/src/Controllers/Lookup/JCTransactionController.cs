@@ -60,7 +60,7 @@ namespace VelreLor.DppApi.Controllers.Lookup
         /// </returns>
         [HttpGet]
         [Route("batch")]
-        [VelreLor.DppApi.Attributes.APIGroup(Constant.ApiGroup.JobCost)]
+        [APIGroup(Constant.ApiGroup.JobCost)]
         [VelreLor.DppApi.Attributes.SagePermission(Constant.SecurityTasks.PostJobCostTransactions)]
         [ResponseType(typeof(ApiSingleResponse<JCBatchGetResponseDTO[]>))]
         [SwaggerResponse(HttpStatusCode.OK, "", Type = typeof(ApiSingleResponse<JCBatchGetResponseDTO[]>))]
@@ -89,7 +89,7 @@ namespace VelreLor.DppApi.Controllers.Lookup
         /// </returns>
         [HttpPost]
         [Route("post")]
-        [VelreLor.DppApi.Attributes.APIGroup(Constant.ApiGroup.JobCost)]
+        [APIGroup(Constant.ApiGroup.JobCost)]
         [VelreLor.DppApi.Attributes.SagePermission(Constant.SecurityTasks.PostJobCostTransactions)]
         [ResponseType(typeof(ApiSingleResponse<JCBatchPostResponseDTO[]>))]
         [SwaggerResponse(HttpStatusCode.OK, "", Type = typeof(ApiSingleResponse<JCBatchPostResponseDTO[]>))]

@@ -16,7 +16,7 @@ namespace Swashbuckle.Swagger.Annotations
 
         public int StatusCode { get; }
 
-        public string Description { get; }
+        public string Description { get; set; }
 
         public Type Type { get; set; }
     }
