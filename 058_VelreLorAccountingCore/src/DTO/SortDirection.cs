@@ -8,8 +8,10 @@ namespace VelreLor.AccountingCore.DTO
         Ascending = 0,
         Descending = 1,
 
-        // The short names the named-file repository and the AP tax controller use.
+        // The short names the named-file repository, the AP tax controller and the API controllers use.
         Asc = Ascending,
-        Desc = Descending
+        Desc = Descending,
+        ASC = Ascending,
+        DESC = Descending
     }
 }

@@ -10,7 +10,7 @@ namespace VelreLor.DppApi.Controllers.FieldReport
     using DTO.FieldReports;
     using DTO.FieldReports.GetResponse;
     using DTO.Mappers;
-    using JsonApi;
+    using Sage.JsonApi;
     using Swashbuckle.Swagger.Annotations;
     using System;
     using System.Net;

@@ -7,7 +7,7 @@ namespace VelreLor.DppApi.Controllers.FieldReport
 	using Attributes;
 	using AcctgInfrastructure.Interfaces.Service_Interfaces;
     using DTO;
-    using JsonApi;
+    using Sage.JsonApi;
     using DTO.FieldReports;
     using DTO.FieldReports.GetResponse;
     using DTO.Mappers;

@@ -1,0 +1,1 @@
+<%@ Application Inherits="VelreLor.DppApi.WebApiApplication" Language="C#" %>
