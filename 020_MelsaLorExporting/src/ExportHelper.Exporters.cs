@@ -52,6 +52,17 @@ namespace MelsaLor.Exporting
         }
 
         /// <summary>
+        /// The record's value in the column that columnMap gives for the key (GetValue) as a
+        /// number, the percent value that alternate texts use; null when it is not numeric.
+        /// </summary>
+        public static decimal? GetRecordValue(string key, IDictionary<string, object> record, Dictionary<string, string> columnMap, bool throwIfMissing)
+        {
+            var value = GetValue(key, record, columnMap, throwIfMissing);
+            return decimal.TryParse(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture),
+                System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var number) ? number : (decimal?)null;
+        }
+
+        /// <summary>
         /// The record's value in the column, or null when the record has no such column.
         /// </summary>
         public static object GetValue(IDictionary<string, object> record, string column)

@@ -236,7 +236,7 @@ namespace MelsaLor.Exporting.Xml
                 }
                 object value = ExportHelper.GetRecordValue(separatorText[index].FieldAlias, itemDict, rewriteFields, true);
                 xmlWriter.WriteAttributeString(string.Format(Constants.Tags.FormatKeyName, Constants.Tags.Format, (addAttributesKey ? ((index + 1).ToString()) : String.Empty)),
-                   ExportHelper.FormatData(separatorText[index].Value, fieldStyle, value));
+                   ExportHelper.FormatData(ExportHelper.GetValueAsString(separatorText[index].Value), fieldStyle, value));
             }
         }
 
@@ -251,7 +251,7 @@ namespace MelsaLor.Exporting.Xml
                     fieldNameAlias.Add(x.FieldNameAlias, string.Format(ColumnKeyFormat, (object)x.FieldName));
                 }
             });
-            xmlWriter.WriteStartElement(Tags.Record_Sets);
+            xmlWriter.WriteStartElement(Constants.Tags.Record_Sets);
             foreach(var dictItem in data.Data.Records)
             {
                 xmlWriter.WriteStartElement(Constants.Tags.Cell);
@@ -300,7 +300,7 @@ namespace MelsaLor.Exporting.Xml
         private void WriteGridSubtotal(XmlWriter xmlWriter, List<object> subTotalMapping, IDictionary<string, object> record)
         {
             // Only subtotal entries that carry a Field key are written; others are ignored.
-            foreach (dynamic totalType in subTotalMapping.Where(p => ((IDictionary<string, object>)p).ContainsKey(Tags.Field)))
+            foreach (dynamic totalType in subTotalMapping.Where(p => ((IDictionary<string, object>)p).ContainsKey(Constants.Tags.Field)))
             {
                 var fieldStyle = FieldsData.First(p => p.Item1 == totalType.FieldNameAlias).Item3;
                 if (!fieldStyle.Visible)
@@ -344,8 +344,8 @@ namespace MelsaLor.Exporting.Xml
                 // Looks for the total entry for this field at this group's level; when none is
                 // found the group label is still written but without a value attribute.
                 object total = totalMapping.FirstOrDefault((dynamic g) => g.FieldNameAlias == fieldName &&
-                   (((IDictionary<string, object>)g).ContainsKey(Tags.Field) &&
-                    Equals(((IDictionary<string, object>)g)[Tags.Field], group.FieldNameAlias)));
+                   (((IDictionary<string, object>)g).ContainsKey(Constants.Tags.Field) &&
+                    Equals(((IDictionary<string, object>)g)[Constants.Tags.Field], group.FieldNameAlias)));
                 object datasValue = null;
                 if(total != null)
                 {
@@ -365,7 +365,7 @@ namespace MelsaLor.Exporting.Xml
                     // row carries it.
                     var item = group.Items.Cast<dynamic>().First();
                     xmlWriter.WriteAttributeString(isSideTotal ? Constants.Tags.SideValue : string.Format(Constants.Tags.FormatKeyName, Constants.Tags.Format, String.Empty),
-                                    ExportHelper.FormatData(ExportHelper.GetRecordValue(item, datasValue), fieldStyle, null, true, false));
+                                    ExportHelper.FormatData(ExportHelper.GetRecordValue(item, (string)datasValue), fieldStyle, null, true, false));
                 }
 
                 if (group.SubGroups != null)

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
+using System.Linq;
 using System.IO;
+using System.Xml.Linq;
 using MelsaLor.Core;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
@@ -17,7 +19,8 @@ namespace Backend.Tests.MelsaLorExporting
         {
             dynamic mapping = new ExpandoObject();
             mapping.FieldNameAlias = "CustomerName";
-            mapping.ColumnName = "col0";
+            // Alias, column and field share one name: the exporters read records by each of them.
+            mapping.ColumnName = "CustomerName";
             mapping.FieldName = "CustomerName";
             var result = new FusionResult();
             result.FieldsMapping.Add(mapping);
@@ -47,7 +50,7 @@ namespace Backend.Tests.MelsaLorExporting
         [Fact]
         public void Csv_export_writes_header_and_record_values()
         {
-            string text = Export(ExportType.Csv, Context(new Dictionary<string, object> { { "col0", "Acme, Inc." } }));
+            string text = Export(ExportType.Csv, Context(new Dictionary<string, object> { { "CustomerName", "Acme, Inc." } }));
             Assert.Contains("\"Customer\"", text);
             Assert.Contains("\"Acme, Inc.\"", text);
         }
@@ -55,7 +58,7 @@ namespace Backend.Tests.MelsaLorExporting
         [Fact]
         public void Json_export_writes_display_name_and_value()
         {
-            string text = Export(ExportType.Json, Context(new Dictionary<string, object> { { "col0", "Acme \"Q\"" } }));
+            string text = Export(ExportType.Json, Context(new Dictionary<string, object> { { "CustomerName", "Acme \"Q\"" } }));
             Assert.Contains("\"Customer\":\"Acme \\\"Q\\\"\"", text);
         }
 
@@ -64,6 +67,18 @@ namespace Backend.Tests.MelsaLorExporting
         {
             string text = Export(ExportType.Csv, Context());
             Assert.Equal("\"Customer\"", text);
+        }
+
+        [Fact]
+        public void Xml_export_writes_a_record_per_row_with_the_field_value()
+        {
+            var document = XDocument.Parse(Export(ExportType.XML, Context(
+                new Dictionary<string, object> { { "CustomerName", "Acme & Co" } },
+                new Dictionary<string, object> { { "CustomerName", "Beta" } })));
+            Assert.Equal("Report", document.Root.Name.LocalName);
+            var fields = document.Root.Element("Records").Elements("Record").Select(r => r.Element("Field")).ToList();
+            Assert.Equal(new[] { "Acme & Co", "Beta" }, fields.Select(f => f.Value));
+            Assert.Equal("CustomerName", (string)fields[0].Attribute("name"));
         }
     }
 }

@@ -9,5 +9,7 @@ namespace MelsaLor.Framework.Constants
         public const string Horizontal = "Horizontal";
         public const string Pivot = "Pivot";
         public const string Drilldown = "Drilldown";
+        public const string Detail = "Detail";
+        public const string DetailWithIndividualTotals = "DetailWithIndividualTotals";
     }
 }
