@@ -5,7 +5,6 @@ using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.Results;
 using MelsaLor.Framework.Services;
 using MelsaLor.Framework.SystemProviders;
-using MelsaLor.Framework.Models.DataModel;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework;
 using HtmlAgilityPack;

@@ -2,7 +2,6 @@ using MelsaLor.Exporting.Excel.Model;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Interfaces;
 using MelsaLor.Framework.Models.Contexts;
-using MelsaLor.Framework.Models.DataModel;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.Reporting;
 using MelsaLor.Framework.Models.Results;

@@ -6,7 +6,7 @@ namespace MelsaLor.Exporting.Html.Builder
     using System.Collections.Generic;
     using System.Linq;
 
-    using HtmlTags;
+    using global::HtmlTags;
 
     using MelsaLor.Framework.Constants;
     using MelsaLor.Framework.Models.Exporting;
