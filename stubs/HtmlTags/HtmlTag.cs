@@ -113,6 +113,18 @@ namespace HtmlTags
 
         public string Style(string key) => styles.Where(s => s.Key == key).Select(s => s.Value).FirstOrDefault();
 
+        public bool HasStyle(string key) => styles.Any(s => s.Key == key);
+
+        /// <summary>A tag with no name: only its content is written.</summary>
+        public static HtmlTag Empty() => new HtmlTag(string.Empty);
+
+        /// <summary>Text added HTML-encoded after what the tag already holds before its children.</summary>
+        public HtmlTag AppendText(string value)
+        {
+            innerHtml.Append(WebUtility.HtmlEncode(value));
+            return this;
+        }
+
         public HtmlTag AddClass(string className)
         {
             if (!string.IsNullOrWhiteSpace(className) && !classes.Contains(className.Trim())) classes.Add(className.Trim());
