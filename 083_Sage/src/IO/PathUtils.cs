@@ -56,5 +56,34 @@ namespace Sage.IO
                 return path;
             return @"\\" + System.Environment.MachineName + @"\" + char.ToUpperInvariant(path[0]) + "$" + path.Substring(2);
         }
+
+        /// <summary>
+        /// The server a path lives on: the host of a UNC path (\\srv\share\x gives srv), this
+        /// machine for any other path.
+        /// </summary>
+        public static string ServerNameFromPath(string path)
+        {
+            if (!IsPathUNC(path))
+                return System.Environment.MachineName;
+            string rest = path.Substring(2);
+            int end = rest.IndexOfAny(new[] { '\\', '/' });
+            return end < 0 ? rest : rest.Substring(0, end);
+        }
+
+        /// <summary>
+        /// Copies a folder with its files and sub-folders, creating the target folders; a missing
+        /// source throws DirectoryNotFoundException.
+        /// </summary>
+        public static void CopyDirectory(string sourceDirectory, string destDirectory, bool overwrite)
+        {
+            var source = new System.IO.DirectoryInfo(sourceDirectory);
+            if (!source.Exists)
+                throw new System.IO.DirectoryNotFoundException(sourceDirectory);
+            System.IO.Directory.CreateDirectory(destDirectory);
+            foreach (var file in source.GetFiles())
+                file.CopyTo(System.IO.Path.Combine(destDirectory, file.Name), overwrite);
+            foreach (var folder in source.GetDirectories())
+                CopyDirectory(folder.FullName, System.IO.Path.Combine(destDirectory, folder.Name), overwrite);
+        }
     }
 }

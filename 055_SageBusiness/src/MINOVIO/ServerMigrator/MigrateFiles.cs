@@ -13,6 +13,7 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 	using System.Windows.Forms;
 	using Sage.Business.CRE;
 	using Sage.Business.STO.ServerMigrator;
+	using Sage.Business.STO.ServerMigrator.Properties;
 	using Sage.Business.Reporting;
 	using Sage.Configuration;
 	using Sage.Diagnostics;
@@ -21,6 +22,8 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 	using Sage.MINOVIO.Security.Upgrade;
 	using Interop.tsDataConnection;
     using SMSERVERLib;
+	using Directory = System.IO.Directory;
+	using File = System.IO.File;
 
     public class MigrateFiles
 	{
@@ -1749,8 +1752,8 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 			// if an error occurred, throw an exception to let the caller know
 			if (this._errorMigratingDataFolder)
 			{
-				throw new Sage.Business.MINOVIO.Exceptions.ApplicationException(
-					StringsCustomerFacing.ErrorMessage_ErrorMigratingDataFolder, new Sage.Business.MINOVIO.Exceptions.ApplicationException());
+				throw new Sage.Business.STO.Exceptions.ApplicationException(
+					StringsCustomerFacing.ErrorMessage_ErrorMigratingDataFolder, new Sage.Business.STO.Exceptions.ApplicationException());
 			}
 		}
 
@@ -1949,8 +1952,8 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 				// in the company manager.
                 CompanyManagementService.DataFolderPathStatus dataFolderPathStatus =
                     CompanyManagementService.DataFolderPathPartOfCompany(destFileDirectory, companyName);
-                if (dataFolderPathStatus == CompanyManagementService.DataFolderPathStatus.CompanyExists ||
-                    dataFolderPathStatus == CompanyManagementService.DataFolderPathStatus.ApplicationExists)
+                if (dataFolderPathStatus == CompanyManagementService.DataFolderPathStatus.ExistsForGivenCompany ||
+                    dataFolderPathStatus == CompanyManagementService.DataFolderPathStatus.ExistsButSecurityRestricted)
                 {
                     // the entry already exists, so leave it alone
                 }
@@ -2192,13 +2195,13 @@ namespace Sage.Business.MINOVIO.ServerMigrator
                             {
                                 throw new InvalidFolderException(string.Format(StringsCustomerFacing.InvalidFolderException,
                                     StringsCustomerFacing.Attachment, oldFullFileName),
-                                    new Sage.Business.MINOVIO.Exceptions.ApplicationException());
+                                    new Sage.Business.STO.Exceptions.ApplicationException());
                             }
                             if (drAttachmentPathList[oldPathIsNotAccessibleIndex].ToString() == "True")
                             {
                                 throw new AccessDeniedException(string.Format(StringsCustomerFacing.AccessDeniedException,
                                     StringsCustomerFacing.Attachment, oldFullFileName),
-                                    new Sage.Business.MINOVIO.Exceptions.ApplicationException());
+                                    new Sage.Business.STO.Exceptions.ApplicationException());
                             }
 
                             bFoundConversion = true;
@@ -2767,8 +2770,8 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 		{
 			if (!File.Exists(oldFullPath))
 			{
-				throw new Sage.Business.MINOVIO.Exceptions.ApplicationException(
-					StringsCustomerFacing.FileDoesNotExist, new Sage.Business.MINOVIO.Exceptions.ApplicationException());
+				throw new Sage.Business.STO.Exceptions.ApplicationException(
+					StringsCustomerFacing.FileDoesNotExist, new Sage.Business.STO.Exceptions.ApplicationException());
 			}
             File.Copy(oldFullPath, newFullPath, true);
 		}
