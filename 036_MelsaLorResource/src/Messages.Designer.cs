@@ -1325,6 +1325,12 @@ namespace MelsaLor.Resource {
             }
         }
         
+        public static string MSG75 {
+            get {
+                return ResourceManager.GetString("MSG75", resourceCulture);
+            }
+        }
+        
         public static string MinPasswordLenghtInvalid {
             get {
                 return ResourceManager.GetString("MinPasswordLenghtInvalid", resourceCulture);

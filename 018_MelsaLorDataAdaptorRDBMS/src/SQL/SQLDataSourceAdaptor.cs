@@ -100,7 +100,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.SQL
                 }
                 catch (SqlException ex)
                 {
-                    Log(String.Format(Messages.MSG75, ex.ToString()), LogType.ERROR);
+                    Log(String.Format(Messages.MSG75, ex.ToString()), LogType.Error);
 
                     // Only the two listed server error numbers are reported as a syntax error;
                     // every other SqlException becomes a generic cannot-query error. The full
@@ -155,7 +155,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.SQL
                 }
                 catch (SqlException ex)
                 {
-                    Log(String.Format(Messages.MSG75, ex.ToString()), LogType.ERROR);
+                    Log(String.Format(Messages.MSG75, ex.ToString()), LogType.Error);
                     if (new List<int> { Fusion.QUERY_INCORRECT_SYNTAX_CODE_1, Fusion.QUERY_INCORRECT_SYNTAX_CODE_2 }.Contains(ex.Number))
                     {
                         throw new TelteraException(Messages.FusionQueryInCorrectSyntax);

@@ -42,6 +42,14 @@ namespace MelsaLor.Framework.Utility
             return text != null ? JsonConvert.DeserializeObject<T>(text) : JToken.FromObject(value).ToObject<T>();
         }
 
+        /// <summary>
+        /// The value as T, or the default when it is null or DBNull (a schema table's empty cell).
+        /// </summary>
+        public static T ReturnValueOrDefault<T>(this object value, T defaultValue)
+        {
+            return value == null || value is DBNull ? defaultValue : (T)value;
+        }
+
         public static bool IsEqualTo(this Guid value, Guid other)
         {
             return value.Equals(other);

@@ -16,7 +16,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.SQL.CommandGenerators
         public override string GenerateCommand(QueryTreeNode treeNode, string childCommand)
         {
             var sortingOperator = (SortingOperator)treeNode;
-            string sortingCommandFormat = "SELECT * FROM ({0}) AS orderByTable{1}";
+            string sortingCommandFormat = "SELECT * FROM ({0}) AS orderByTable ORDER BY {1}";
 
             // Missing key defaults to false; a stored value that is not a bool throws on the cast.
             var isSummaryField = (bool)DictionaryUtil.GetValueOrDefault<string, object>(visitor.TempData, TempCacheKeys.SUMMARY_FIELD, false);
@@ -34,24 +34,23 @@ namespace MelsaLor.DataAdaptor.RDBMS.SQL.CommandGenerators
             visitor.TempData[TempCacheKeys.CURRENT_SORTING_NODE_ID] = sortingOperator.Id;
 
             // Wraps the child query as a derived table so the sort applies to its output, e.g.
-            // child "SELECT a FROM t" and "[a] Ascending" give "SELECT * FROM (SELECT a FROM t) AS
-            // orderByTable[a] Ascending".
+            // child "SELECT a FROM t" and "[a] ASC" give "SELECT * FROM (SELECT a FROM t) AS
+            // orderByTable ORDER BY [a] ASC".
             return string.Format(sortingCommandFormat, childCommand, orderByCommand);
         }
 
         /// <summary>
-        /// Only sortFields is read; a field with a blank DataField falls back to its bracketed
-        /// alias, e.g. alias Total gives "[Total]". An empty list returns an empty string.
+        /// Only sortFields and contextData are read; each field is sorted by its bracketed column
+        /// alias in the child query, e.g. alias total gives "[total]". An empty list returns an
+        /// empty string.
         /// </summary>
         public static string GenerateOrderby(List<ReportField> sortFields, bool hasPaging, ExpressionCommandGenerator expressionCommandGenerator, FusionContextData contextData, bool orderByForOverFunction = false, bool performCalculatedField = true)
         {
             List<string> sortFieldListStr = new List<string>();
             sortFields.ForEach(f =>
             {
-                var fieldName = string.IsNullOrWhiteSpace(f.DataField) ? string.Format(@"[{0}]", f.Alias) : f.DataField;
-                // The sort direction is written as the enum member's name, so renaming a
-                // SortingOrder member changes the generated SQL.
-                sortFieldListStr.Add(string.Format("{0} {1}", fieldName, ((SortingOrder)f.SortingOrder).ToString()));
+                var fieldName = string.Format(@"[{0}]", FieldUtil.GenerateFieldAlias(f, contextData, false));
+                sortFieldListStr.Add(string.Format("{0} {1}", fieldName, f.Sort));
             });
 
             // Drops exact repeats only, so the same field with two directions stays twice.
