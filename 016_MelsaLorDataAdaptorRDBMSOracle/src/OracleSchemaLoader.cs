@@ -142,6 +142,37 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
             return result;
         }
 
+        public List<QuerySourceField> LoadCustomQuerySourceFields(string connectionString, string customQueryDefinition)
+        {
+            var result = new List<QuerySourceField>();
+            var supportedType = new OracleSupportDataType();
+
+            using (var conn = new OracleConnection(connectionString))
+            {
+                conn.Open();
+                var cmd = new OracleCommand(customQueryDefinition, conn);
+                // SchemaOnly asks only for the column description, so no result rows are read.
+                using (var reader = cmd.ExecuteReader(CommandBehavior.SchemaOnly))
+                {
+                    for (var i = 0; i < reader.FieldCount; i++)
+                    {
+                        var dataType = reader.GetDataTypeName(i);
+                        result.Add(new QuerySourceField
+                        {
+                            Name = reader.GetName(i),
+                            DataType = dataType,
+                            TelteraDataType = supportedType.Get(dataType),
+                            AllowDistinct = supportedType.GetAllowDistinct(dataType),
+                            ExtendedProperties = "",
+                            Position = i + 1
+                        });
+                    }
+                }
+            }
+
+            return result;
+        }
+
         public List<QuerySourceField> LoadQuerySourceFields(string connectionString)
         {
             return LoadTableOrViewFields(connectionString);

@@ -9,6 +9,7 @@ using MelsaLor.Framework.Models;
 using System;
 using System.Data;
 using System.Linq;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 
 namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
 {

@@ -1,9 +1,9 @@
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
-using MelsaLor.DataAdaptor.RDBMS.CommandGenerators.Types;
 using MelsaLor.Framework.Models;
 using System;
 using System.Collections.Specialized;
+using Token = MelsaLor.Framework.Components.ExpressionEvaluations.Token;
 
 namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
 {
