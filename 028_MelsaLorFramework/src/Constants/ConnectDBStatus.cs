@@ -32,6 +32,11 @@ namespace MelsaLor.Framework.Constants
         LoginFailed = LoginFail,
         InvalidDBName = DatabaseNotValid,
         DBNotExist = DBNameNotExist,
-        FailedOther = Fail
+        FailedOther = Fail,
+        // The Oracle connection test's names for the statuses above.
+        Disconnected = Fail,
+        CannotContactServerOrDatabase = ServerNotValid,
+        WrongLoginInformation = LoginFail,
+        WrongPasswordFormat = LoginFail
     }
 }
