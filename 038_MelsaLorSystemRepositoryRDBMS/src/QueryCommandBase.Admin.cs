@@ -416,7 +416,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// </summary>
         public virtual string GetCustomQuerySources(List<Guid> querySourceIds)
         {
-            return string.Format("SELECT {0}, {1}, {2} AS {3} FROM {4} WHERE {5} AND {6} = {7}", Q("Id"), Q("Name"), Q("CustomDefinition"), Q("QueryString"), T("TelteraQuerySource"), CustomizeFilterInCondition(Q("Id"), querySourceIds), Q("IsCustomQuerySource"), BooleanLiteral(true));
+            return string.Format("SELECT {0}, {1}, {2} FROM {3} WHERE {4} AND {5} = {6}", Q("Id"), Q("Name"), Q("CustomDefinition"), T("TelteraQuerySource"), CustomizeFilterInCondition(Q("Id"), querySourceIds), Q("IsCustomQuerySource"), BooleanLiteral(true));
         }
 
         public virtual string UpdateQuerySourceDisabledStatus

@@ -279,10 +279,10 @@ namespace MelsaLor.SystemRepository.RDBMS
         private void MarkSelectedQuerySources(Connection connection, Connection oldConnection, List<QuerySource> deleteQuerySources, List<QuerySource> updateQuerySources)
         {
             var oldQuerySources = oldConnection.DBSource.QuerySources.SelectMany(x => x.QuerySources)
-                                    .ToDictionary(x => x.QuerySourceId, x => x);
+                                    .ToDictionary(x => x.Id, x => x);
             var querySources =
                 connection.DBSource.QuerySources.SelectMany(x => x.QuerySources)
-                    .ToDictionary(x => x.QuerySourceId, x => x);
+                    .ToDictionary(x => x.Id, x => x);
 
             foreach (var pair in oldQuerySources)
             {

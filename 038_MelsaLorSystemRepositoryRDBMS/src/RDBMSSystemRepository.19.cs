@@ -267,7 +267,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             if (!unselectQuerySources.Any())
                 return;
             //SP extendedProperties save on db
-            var storedProcedureQuerySources = connection.DBSource.QuerySources.SelectMany(source => source.Value).Where(x => x.Type.Equals(DBType.STORED_PROCEDURE)).ToList();
+            var storedProcedureQuerySources = connection.DBSource.QuerySources.SelectMany(source => source.QuerySources).Where(x => x.Type.Equals(DBType.STORED_PROCEDURE)).ToList();
 
             var resetParameterQueryResource = new List<QuerySource>();
             var ResourceIds = new List<Guid>();
@@ -365,7 +365,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         {
             // Only logical sources are loaded here. The method returns before querying when there
             // are none.
-            var sources = connection.DBSource.QuerySources.SelectMany(q => q.Value).Where(q => q.Type.Equals(DBType.LOGICAL)).ToList();
+            var sources = connection.DBSource.QuerySources.SelectMany(q => q.QuerySources).Where(q => q.Type.Equals(DBType.LOGICAL)).ToList();
 
             if (!sources.Any()) return;
 

@@ -32,7 +32,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                , new { TenantId = tenantGuid }).Select(k => new Item()
                {
                    Value = k.ToStringOrEmtpy(),
-                   Name = k.ToStringOrEmtpy()
+                   Key = k.ToStringOrEmtpy()
                }).ToList();
 
         }
@@ -165,7 +165,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             {
                 // For example, " SELECT 1;; " becomes "SELECT 1". Null or blank SQL is left
                 // unchanged.
-                t.Sql = string.IsNullOrWhiteSpace(t.Sql) ? t.Sql : t.Sql.Trim().TrimEnd(';');
+                t.CustomDefinition = string.IsNullOrWhiteSpace(t.CustomDefinition) ? t.CustomDefinition : t.CustomDefinition.Trim().TrimEnd(';');
             });
             var objects = MappingQuerySourceToParams(querySources);
             return Execute(Queries.UpdateQuerySource, objects);
@@ -175,7 +175,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         {
             querySourceFields.ForEach(qst =>
             {
-                qst.DisplayName = qst.DisplayName ?? qst.OriginalName;
+                qst.Alias = string.IsNullOrEmpty(qst.Alias) ? qst.OriginalName : qst.Alias;
                 // Guid.Empty is saved as null rather than as a real connection id.
                 if (qst.QuerySourceConnectionId == Guid.Empty)
                 {
@@ -183,8 +183,6 @@ namespace MelsaLor.SystemRepository.RDBMS
                 }
 
                 qst.Selectable = qst.Selectable ?? true;
-                qst.Filterable = qst.Filterable ?? true;
-                qst.Visible = qst.Visible ?? true;
             });
 
             // Entries with the same Name and QuerySourceId, as judged by this comparer, are

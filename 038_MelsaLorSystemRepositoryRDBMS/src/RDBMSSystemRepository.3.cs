@@ -99,7 +99,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                         var customQueryString = customQuerySources.FirstOrDefault(item => item.Id == query.Id);
                         // Once any custom source matches, every other source on the page gets an
                         // empty string. With no matches, QueryString is left unset.
-                        query.QueryString = customQueryString != null ? customQueryString.QueryString : "";
+                        query.CustomDefinition = customQueryString != null ? customQueryString.CustomDefinition : "";
                     });
                 }
             }

@@ -271,7 +271,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 var units = c.QueryParentChild<Category, Category, Report>(
                     Queries.GetReportListById(ids),
                     r => r.Id,
-                    r => r.Children,
+                    r => r.SubCategories,
                     r => new List<Category>()
                     , r => new List<Report>(),
                     r => r.ParentId,

@@ -151,9 +151,9 @@ namespace MelsaLor.SystemRepository.RDBMS
             // keeping its Id and DisplayName.
             var result = querySourceCategories.Select(q => new Item
             {
-                DisplayName = q.DisplayName,
-                ItemDataType = ItemDataType.QuerySourceCategory,
-                ItemId = q.Id
+                Value = q.Name,
+                Note = nameof(QuerySourceCategory),
+                Key = q.Id.ToString()
             }).ToList();
             return result;
         }

@@ -44,12 +44,12 @@ namespace MelsaLor.SystemRepository.RDBMS
             var now = DateTime.UtcNow;
             querySources.ForEach((qs) =>
             {
-                qs.ModifiedAt = now;
+                qs.Modified = now;
                 // Field timestamps are updated only when fixJsonCollation is true. A null field
                 // list is skipped.
                 if (fixJsonCollation)
                 {
-                    qs.QuerySourceFields?.ForEach((qf) => { qf.ModifiedAt = now; });
+                    qs.QuerySourceFields?.ForEach((qf) => { qf.Modified = now; });
                 }
             });
         }

@@ -189,7 +189,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             //Find other QuerySources with the same Alias
             querySources = querySources
                 .Where(e => !e.Id.Equals(querySource.Id) &&
-                    AreEqual(e.Alias, querySource.Alias, e.Database, querySource.Database))
+                    AreEqual(e.Alias, querySource.Alias, e.QuerySourceCategoryName, querySource.QuerySourceCategoryName))
                 .ToList();
 
             QuerySource firstQuerySourceWithSameName = querySources.FirstOrDefault();
@@ -300,7 +300,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         private void UpdateQuerySourceFieldVisibility(List<QuerySource> querySourceIds, SecuritySetting securitySetting = null)
         {
             // Fields of disabled sources are not touched.
-            List<Guid> querySourceIdsList = querySourceIds.Where(e => !e.IsDisabled).Select(e => e.Id).ToList();
+            List<Guid> querySourceIdsList = querySourceIds.Where(e => !e.Disabled).Select(e => e.Id).ToList();
             if (querySourceIdsList == null || querySourceIdsList.Count == 0)
             {
                 return;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace MelsaLor.Framework.Models
@@ -9,6 +10,34 @@ namespace MelsaLor.Framework.Models
     /// </summary>
     public class Item
     {
+        public Item()
+        {
+        }
+
+        /// <summary>
+        /// An item from a text (key and display text alike) or from a row whose Id and Name
+        /// give the key and the display text.
+        /// </summary>
+        public Item(object source)
+        {
+            var row = source as IDictionary<string, object>;
+            if (row == null)
+            {
+                key = value = source == null ? null : source.ToString();
+                return;
+            }
+            object id, name;
+            row.TryGetValue("Id", out id);
+            row.TryGetValue("Name", out name);
+            key = id == null ? null : id.ToString();
+            value = name == null ? key : name.ToString();
+        }
+
+        /// <summary>Free text shown with the item.</summary>
+        public string Note { get; set; }
+
+        public object Tag { get; set; }
+
         private string key;
         /// <summary>
         /// Key selected, for now this will be mapped with id from DB

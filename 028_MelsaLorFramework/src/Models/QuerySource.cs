@@ -203,6 +203,7 @@ namespace MelsaLor.Framework.Models
         }
 
         public bool Disabled { get; set; }
+        public bool IsCrons { get; set; }
         [TelteraJsonIgnore]
         public bool IgnoredExecution { get; set; }
 

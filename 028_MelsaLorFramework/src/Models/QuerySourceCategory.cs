@@ -145,6 +145,12 @@ namespace MelsaLor.Framework.Models
         /// </summary>
         public string UserCreated { get; set; }
 
+        /// <summary>Id the category had where it was exported from; matched on import.</summary>
+        public Guid? DatabaseObjectId { get; set; }
+
+        /// <summary>A category none of whose sources is selected is hidden.</summary>
+        public bool IsHidden => QuerySources == null || !QuerySources.Any(q => q.Selected);
+
         public bool Deleted
         {
             get

@@ -126,6 +126,12 @@ namespace MelsaLor.Framework.Models
         public bool IsDisplayed { get; set; }
         public string CalculatedName { get; set; }
         public bool IsCompositeField { get; set; }
+        /// <summary>Connection the field's source reads through; null for the source's own connection.</summary>
+        public Guid? QuerySourceConnectionId { get; set; }
+        public bool? Selectable { get; set; }
+        public bool IsCrons { get; set; }
+        /// <summary>A field is disabled with its source.</summary>
+        public bool IsDisabled => QuerySource != null && QuerySource.Disabled;
 
         [TelteraJsonIgnore]
         public bool Virtual
