@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Models.Contexts;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -229,7 +230,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// </summary>
         public int AddQuerySourceCategory(List<QuerySourceCategory> querySourceCategories)
         {
-            querySourceCategories.ForEach(x => x.UserCreated = CurrentEnvironment.SecurityDataAccess.GetCurrentUserName());
+            querySourceCategories.ForEach(x => x.UserCreated = UserContext.Current?.CurrentUser?.UserName);
 
             return Execute(Queries.AddQuerySourceCategory, querySourceCategories);
         }
@@ -237,7 +238,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         public int AddQuerySource(List<QuerySource> querySources)
         {
             // Stamps the creator on the caller's objects before they are mapped to parameters.
-            querySources.ForEach(x => x.UserCreated = CurrentEnvironment.SecurityDataAccess.GetCurrentUserName());
+            querySources.ForEach(x => x.UserCreated = UserContext.Current?.CurrentUser?.UserName);
             var parameters = MappingQuerySourceToParams(querySources);
             return Execute(Queries.AddQuerySource, parameters);
         }
@@ -257,8 +258,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             {
                 x.Created = DateTime.Now;
                 x.Modified = DateTime.Now;
-                x.CreatedBy = CurrentEnvironment.SecurityDataAccess.GetCurrentUserName();
-                x.ModifiedBy = CurrentEnvironment.SecurityDataAccess.GetCurrentUserName();
+                x.CreatedBy = UserContext.Current?.CurrentUser?.UserName;
+                x.ModifiedBy = UserContext.Current?.CurrentUser?.UserName;
                 return x;
             }).ToList();
 

@@ -41,6 +41,9 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         private ILogManager logManager;
 
+        /// <summary>The names of the built-in categories.</summary>
+        private static readonly System.Resources.ResourceManager _resourceProvider = MelsaLor.Resource.Messages.ResourceManager;
+
         /// <summary>
         /// Inject LogManager instance
         /// </summary>
