@@ -149,8 +149,8 @@ namespace VelreLor.AccountingSQLRepositories
             }
             else
             {
-                // With no sort column, the newest DateUpdated comes first.
-                orderBy.Add(AttachmentRepositorySearchView.SQLColumns.DateUpdated, "DESC");
+                // With no sort column, the newest CreatedDate comes first.
+                orderBy.Add(AttachmentRepositorySearchView.SQLColumns.CreatedDate, "DESC");
             }
 
             // build the where terms
@@ -177,30 +177,30 @@ namespace VelreLor.AccountingSQLRepositories
 
             if (attachmentSearchDTO.FromDate.HasValue)
             {
-                Date.Add(AttachmentRepositorySearchView.IndexedSQLColumns.DateUpdated, ComparisonOperator.GreaterThanOrEqualTo, attachmentSearchDTO.FromDate);
+                Date.Add(AttachmentRepositorySearchView.IndexedSQLColumns.CreatedDate, ComparisonOperator.GreaterThanOrEqualTo, attachmentSearchDTO.FromDate);
             }
             else
             {
                 // A missing bound falls back to the SQL datetime limits, so the date group is
                 // always present and always has both ends.
-                Date.Add(AttachmentRepositorySearchView.IndexedSQLColumns.DateUpdated, ComparisonOperator.GreaterThanOrEqualTo, System.Data.SqlTypes.SqlDateTime.MinValue);
+                Date.Add(AttachmentRepositorySearchView.IndexedSQLColumns.CreatedDate, ComparisonOperator.GreaterThanOrEqualTo, System.Data.SqlTypes.SqlDateTime.MinValue);
             }
                 
 
             if (attachmentSearchDTO.ToDate.HasValue)
             {
-                Date.Add(AttachmentRepositorySearchView.IndexedSQLColumns.DateUpdated, ComparisonOperator.LessThanOrEqualTo, attachmentSearchDTO.ToDate);
+                Date.Add(AttachmentRepositorySearchView.IndexedSQLColumns.CreatedDate, ComparisonOperator.LessThanOrEqualTo, attachmentSearchDTO.ToDate);
             }
             else
             {
-                Date.Add(AttachmentRepositorySearchView.IndexedSQLColumns.DateUpdated, ComparisonOperator.LessThanOrEqualTo, System.Data.SqlTypes.SqlDateTime.MaxValue);
+                Date.Add(AttachmentRepositorySearchView.IndexedSQLColumns.CreatedDate, ComparisonOperator.LessThanOrEqualTo, System.Data.SqlTypes.SqlDateTime.MaxValue);
             }
 
             whereTerms.Add(Date);
 
             if (!string.IsNullOrEmpty(attachmentSearchDTO.Type))
             {
-                Type.Add(AttachmentRepositorySearchView.IndexedSQLColumns.ContentType, ComparisonOperator.Equals, attachmentSearchDTO.Type);
+                Type.Add(AttachmentRepositorySearchView.IndexedSQLColumns.sys_fileextension, ComparisonOperator.Equals, attachmentSearchDTO.Type);
                 whereTerms.Add(Type);
             }
 

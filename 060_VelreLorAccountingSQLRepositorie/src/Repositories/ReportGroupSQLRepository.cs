@@ -189,10 +189,10 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 						.Split(new char[] {'\''})
 						.Select((element, index) => index % 2 == 0 ? element.Split(new char[] {' '}, StringSplitOptions.RemoveEmptyEntries) : new string[] {element})
 						.SelectMany(element => element).ToList();
-					// With no columns given, the search falls back to the date-modified column.
+					// With no columns given, the search falls back to the name column.
 					// This changes the caller's dto.
 					if (dto.SearchableColumns == null || !dto.SearchableColumns.Any())
-						dto.SearchableColumns = new Sage.Collections.Generic.List<String> {nameof(ReportGroup.IndexedSQLColumns._Date_Modified).ToString()};
+						dto.SearchableColumns = new Sage.Collections.Generic.List<String> {nameof(ReportGroup.IndexedSQLColumns.Name).ToString()};
 					foreach (var column in dto.SearchableColumns)
 					{
 						// Each column matches if it contains any term, and the columns are OR-ed
@@ -215,7 +215,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 				var orderBy =
 					new ReportGroup.OrderByTerms(dto.Skip, takeCount);
 				if (string.IsNullOrEmpty(dto.SortField))
-					dto.SortField = nameof(ReportGroup.IndexedSQLColumns._Date_Modified).ToString();
+					dto.SortField = nameof(ReportGroup.IndexedSQLColumns.Name).ToString();
 				orderBy.Add(dto.SortField, dto.SortDirection.ToString());
 
 				return ReportGroup.SelectEnhancedList_WithCriteriaOrderBy(transaction,

@@ -1,5 +1,6 @@
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
+using VelreLor.AccountingServices.Interfaces.Services.Common;
 using VelreLor.AccountingServices.Services.Common;
 using VelreLor.AccountingServices.Validator;
 using VelreLor.AccountingSQLRepositories;

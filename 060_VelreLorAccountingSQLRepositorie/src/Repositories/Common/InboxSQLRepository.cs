@@ -325,10 +325,8 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.Common
 
                 List<string> columns = new List<string>()
                 {
-                    IndexedSQLColumns.TitlePart.ToString(),
-                    IndexedSQLColumns.MessagePart.ToString(),
-                    IndexedSQLColumns.LastModifiedBy.ToString(),
-                    IndexedSQLColumns.GeneratedBy.ToString(),
+                    IndexedSQLColumns.Name.ToString(),
+                    IndexedSQLColumns.Description.ToString(),
                     "GeneratedDate",
                 };
 

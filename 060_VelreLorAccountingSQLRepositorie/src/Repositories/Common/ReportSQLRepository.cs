@@ -72,7 +72,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.Common
                         {
                             IndexedSQLColumns.Name.ToString(),
                             IndexedSQLColumns.Instructions.ToString(),
-                            IndexedSQLColumns.ReportGroups.ToString(),
+                            IndexedSQLColumns.Groups.ToString(),
                             IndexedSQLColumns.Tags.ToString()
                         };
                     }
@@ -379,26 +379,26 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.Common
             {
                 if (string.IsNullOrEmpty(reportGroupName))
                 {
-                    whereTerms.Add(IndexedSQLColumns.ReportGroups, ComparisonOperator.IsNull);
+                    whereTerms.Add(IndexedSQLColumns.Groups, ComparisonOperator.IsNull);
                 }
                 else
                 {
                     // Group names are stored wrapped in broken bars, so matching ¦name¦ stops one
                     // group name from matching inside a longer one.
-                    whereTerms.Add(IndexedSQLColumns.ReportGroups, ComparisonOperator.Contains, string.Format(CultureInfo.InvariantCulture, "¦{0}¦", reportGroupName)); 
+                    whereTerms.Add(IndexedSQLColumns.Groups, ComparisonOperator.Contains, string.Format(CultureInfo.InvariantCulture, "¦{0}¦", reportGroupName)); 
                 }
             }
             else if (selectProperties.ViewMode.ToUpperInvariant() == "UNASSIGNED")
             {
-                whereTerms.Add(IndexedSQLColumns.ReportGroups, ComparisonOperator.IsNull);
+                whereTerms.Add(IndexedSQLColumns.Groups, ComparisonOperator.IsNull);
             }
             else if (selectProperties.ViewMode.ToUpperInvariant() == "FAVORITES")
             {
-                whereTerms.Add(IndexedSQLColumns.Favorite, ComparisonOperator.Equals, 1);
+                whereTerms.Add(IndexedSQLColumns.IsFavorite, ComparisonOperator.Equals, 1);
             }
 
             // Every view is limited to the current user's column value, whatever the view mode.
-            whereTerms.Add(IndexedSQLColumns.CurrentUser, ComparisonOperator.Equals, userId);
+            whereTerms.Add(IndexedSQLColumns.User_Id, ComparisonOperator.Equals, userId);
         }
 
 
