@@ -5,6 +5,8 @@ using Sage.BISQL;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using VelreLor.WorkerEngineJobs.JobRequestParams;
+using VelreLor.WorkerEngineJobs.Jobs;
 
 namespace VelreLor.WorkerEngine.Helpers
 {
@@ -15,10 +17,6 @@ namespace VelreLor.WorkerEngine.Helpers
     /// </summary>
     public static class ScheduleCSVHelper
     {
-        // The jobs' assembly is bound by name: the server loads it from its own folder when a schedule is set.
-        private const string JobTypeName = "VelreLor.WorkerEngineJobs.Jobs.ExecuteStoredProcedureJob, VelreLor.WorkerEngineJobs";
-        private const string RequestTypeName = "VelreLor.WorkerEngineJobs.JobRequestParams.StoredProcedureExecutionRequestParams, VelreLor.WorkerEngineJobs";
-
         /// <summary>
         /// Adds or updates one recurring job for each line of the file. No file name means no schedule.
         /// </summary>
@@ -31,16 +29,16 @@ namespace VelreLor.WorkerEngine.Helpers
 
             instanceName = ResolveInstanceName(instanceName);
             var manager = new RecurringJobManager(GetStorage(instanceName));
-            Type jobType = Type.GetType(JobTypeName, true);
-            Type requestType = Type.GetType(RequestTypeName, true);
             foreach (string[] fields in ReadLines(scheduledFile))
             {
-                object request = Activator.CreateInstance(requestType);
-                requestType.GetProperty("DatabaseInsance").SetValue(request, instanceName);
-                requestType.GetProperty("Database").SetValue(request, fields[0]);
-                requestType.GetProperty("StoredProcedureName").SetValue(request, fields[1]);
-                requestType.GetProperty("Description").SetValue(request, fields.Length > 3 ? fields[3] : null);
-                var job = new Job(jobType, jobType.GetMethod("ExecuteStoredProcedure"), request);
+                var request = new StoredProcedureExecutionRequestParams
+                {
+                    DatabaseInsance = instanceName,
+                    Database = fields[0],
+                    StoredProcedureName = fields[1],
+                    Description = fields.Length > 3 ? fields[3] : null
+                };
+                var job = Job.FromExpression<ExecuteStoredProcedureJob>(j => j.ExecuteStoredProcedure(request));
                 manager.AddOrUpdate(GetRecurringJobId(instanceName, fields), job, fields[2]);
             }
         }
