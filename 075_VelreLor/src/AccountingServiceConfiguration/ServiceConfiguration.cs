@@ -39,7 +39,7 @@ namespace VelreLor.AccountingServiceConfiguration
     /// As in ReportServiceConfiguration, each method returns when its type is registered, registers it, then what it needs.
     /// The repositories are built from the request's IPervasiveConnect and IVirtualDataFolder, which the caller registers first.
     /// </summary>
-    public class ServiceConfiguration
+    public partial class ServiceConfiguration
     {
         public static void ABContactService(IUnityContainer container)
         {
@@ -145,6 +145,7 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterType<IPJRFIFullService, PJRFIFullService>(new ContainerControlledLifetimeManager());
             container.RegisterType<IPJRFIFullServiceValidator, PJRFIFullServiceValidator>(new ContainerControlledLifetimeManager());
             PJRFINextNumberService(container);
+            PJContactService(container);
             Repository<IPJKeyFactoryRepository, PJKeyFactoryRepository>(container);
             Repository<IPJDocumentContactRepository, PJDocumentContactRepository>(container);
             Repository<IABContactRepository, ABContactRepository>(container);
