@@ -52,5 +52,27 @@ namespace Backend.Tests.AccountingServiceConfiguration
             Assert.Equal("master.PJM", connection.Asked);
             Assert.Contains("PJJobRepository", engine.StackTrace);
         }
+    
+
+        [Fact]
+        public void JobContactListServiceReadsTheJobsContactListGroupFromTheJobFile()
+        {
+            string folder = Path.GetTempPath();
+            var connection = new OpenFiles { dataFolder = folder };
+            IUnityContainer container = new UnityContainer();
+            // As the job contact list controller: the request's connection, then the group service's registrations.
+            container.RegisterInstance<IPervasiveConnect>(connection);
+            container.RegisterInstance<IVirtualDataFolder>(new OpenFolder(folder));
+            ServiceConfiguration.PJJCLGroupService(container);
+
+            var service = container.Resolve<IPJJCLGroupService>();
+
+            // No job: no list, and no file is read.
+            Assert.Empty(service.GetContactsForJob(null));
+            // A job: its contact list group is read from the job's record before any member.
+            var engine = Assert.Throws<DllNotFoundException>(() => service.GetContactsForJob(7));
+            Assert.Contains("PJJobJCLIdRepository", engine.StackTrace);
+            Assert.DoesNotContain("ABGroupMemberRepository", engine.StackTrace);
+        }
     }
 }
