@@ -37,7 +37,7 @@ namespace VelreLor.AccountingServices.Logging
 			{
 				IList<Tuple<string, string>> keyFields = GetKeyFields(newEntity);
 				IList<Tuple<string, string>> modifiedFieldsToLogAsListOfTwoTuples = GetModifiedFieldsToLogAsListOfTwoTuples(newEntity);
-				string logTitle = FormatLogTitleMessage(newEntity, VelreLor.AcctgInfrastructure.Repositories.AuditSetupRepository.LogChangeType.Insert);
+				string logTitle = FormatLogTitleMessage(newEntity, VelreLor.AcctgInfrastructure.Repositories.AuditSetupRepository.LogChangeType.Added);
 				AuditSetupRepository.AuditAddedForLogViewer(keyFields, modifiedFieldsToLogAsListOfTwoTuples, logTitle, logTaskDescription);
 			}
 		}
@@ -51,7 +51,7 @@ namespace VelreLor.AccountingServices.Logging
 			{
 				IList<Tuple<string, string>> keyFields = GetKeyFields(originalEntity);
 				IList<Tuple<string, string>> modifiedFieldsToLogAsListOfTwoTuples = GetModifiedFieldsToLogAsListOfTwoTuples(originalEntity);
-				string logTitle = FormatLogTitleMessage(originalEntity, VelreLor.AcctgInfrastructure.Repositories.AuditSetupRepository.LogChangeType.Remove);
+				string logTitle = FormatLogTitleMessage(originalEntity, VelreLor.AcctgInfrastructure.Repositories.AuditSetupRepository.LogChangeType.Deleted);
 				AuditSetupRepository.AuditDeletedForLogViewer(keyFields, modifiedFieldsToLogAsListOfTwoTuples, logTitle, logTaskDescription);
 			}
 		}
@@ -63,7 +63,7 @@ namespace VelreLor.AccountingServices.Logging
 				// Key fields come from the new record, but the title comes from the original.
 				IList<Tuple<string, string>> keyFields = GetKeyFields(newEntity);
 				List<Tuple<string, string, string>> modifiedFields = new List<Tuple<string, string, string>>();
-				string logTitle = FormatLogTitleMessage(originalEntity, VelreLor.AcctgInfrastructure.Repositories.AuditSetupRepository.LogChangeType.Update);
+				string logTitle = FormatLogTitleMessage(originalEntity, VelreLor.AcctgInfrastructure.Repositories.AuditSetupRepository.LogChangeType.Changed);
 				Dictionary<int, Tuple<string, string, string>> modifiedFieldsToLog = GetModifiedFieldsToLog(originalEntity);
 				Dictionary<int, Tuple<string, string, string>> modifiedFieldsToLog2 = GetModifiedFieldsToLog(newEntity);
 				foreach (KeyValuePair<int, Tuple<string, string, string>> item in modifiedFieldsToLog)

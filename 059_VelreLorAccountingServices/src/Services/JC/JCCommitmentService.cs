@@ -37,7 +37,7 @@ namespace VelreLor.AccountingServices.Services.JC
             {
                 // The vendor repository is created here on each call instead of being injected.
                 APVendorRepository apVendorRepo = new APVendorRepository();
-                APVendor apVendor = apVendorRepo.Get(busEntity.Commitment.Vendor);
+                VelreLor.AccountingCore.Entities.APVendor apVendor = apVendorRepo.Get(busEntity.Commitment.Vendor);
                 // An unknown vendor leaves VendorName null rather than failing the call.
                 if (apVendor != null)
                 {

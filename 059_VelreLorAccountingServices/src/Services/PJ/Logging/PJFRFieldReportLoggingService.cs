@@ -1,9 +1,7 @@
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces.Repository_Interfaces;
-using VelreLor.AccountingCore.Interfaces.Services.PJ.Logging;
 using VelreLor.AccountingCore.Metadata;
-using VelreLor.AccountingCore.Providers;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -2,7 +2,6 @@ using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces.Repository_Interfaces;
 using VelreLor.AccountingCore.Metadata;
-using VelreLor.AccountingCore.Providers;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

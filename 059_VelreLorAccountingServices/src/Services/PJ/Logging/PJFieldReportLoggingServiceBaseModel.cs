@@ -29,7 +29,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
         {
             // The title reads, for example, "FieldReportEquipment Add on 3/4/2021 at 2:05 PM for
             // Field Report 17".
-            string changeType = AuditSetupRepository.GetLogChangeTypeDescriptionFromEnum(logChangeType);
+            string changeType = VelreLor.AcctgInfrastructure.Repositories.AuditSetupRepository.GetLogChangeTypeDescriptionFromEnum(logChangeType);
 
             // Local time is used, and the short date and time formats follow the current culture
             // even though the outer format is invariant.

@@ -185,7 +185,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
                             {
                                 foreach (var msg in errors)
                                 {
-                                    Logging.AccountingServiceEventSource.Log.Warning("PJValidatorBase", "IsIndexValid", msg);
+                                    VelreLor.AccountingServices.Logging.AccountingServiceEventSource.Log.Warning("PJValidatorBase", "IsIndexValid", msg);
                                 }
 
                                 return false;

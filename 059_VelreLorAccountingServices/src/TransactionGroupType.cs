@@ -1,0 +1,10 @@
+namespace VelreLor.AccountingServices
+{
+    /// <summary>
+    /// The transaction group a change management entry is posted for.
+    /// </summary>
+    public enum TransactionGroupType
+    {
+        TRAN_GROUPTYPE_ALL
+    }
+}
