@@ -27,6 +27,8 @@ namespace VelreLor.DppApi
 		/// </summary>
 		protected void Application_Start()
 		{
+			SwaggerConfig.Register();
+			UnityWebActivator.Start();
 			// Areas are registered before Web API configuration so both routing systems are set up
 			// before the first request arrives.
 			AreaRegistration.RegisterAllAreas();

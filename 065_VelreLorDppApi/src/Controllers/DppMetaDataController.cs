@@ -1,5 +1,5 @@
 using VelreLor.AccountingCore.Metadata;
-using VelreLor.AccountingServices.MetaData.MetaDataMappings;
+using static VelreLor.AccountingServices.MetaData.MetaDataMappings;
 using VelreLor.DppApi.Attributes;
 using VelreLor.DppApi.MetaData;
 using Sage.JsonApi;

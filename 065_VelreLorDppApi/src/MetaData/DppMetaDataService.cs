@@ -14,7 +14,7 @@ using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using VelreLor.AccountingCore.Metadata;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.MetaData.Interfaces;
-using VelreLor.AccountingServices.MetaData.MetaDataMappings;
+using static VelreLor.AccountingServices.MetaData.MetaDataMappings;
 using VelreLor.AccountingServices.Properties;
 using VelreLor.DppApi.DTO.ChangeRequests;
 using VelreLor.DppApi.DTO.FieldReports;
@@ -92,23 +92,23 @@ namespace VelreLor.DppApi.MetaData
                         GetPJFRWeatherSiteConditionsTables
                     },
                     {
-                        DppMetaDataAlias.PJFWorkActivities,
+                        DppMetaDataAlias.PJFWorkActivity,
                         GetPJFRWorkActivitiesTables
                     },
                     {
-                        DppMetaDataAlias.PJFRequestForInformation,
+                        DppMetaDataAlias.PJDRFI,
                         GetPJRFITables
                     },
                     {
-                        DppMetaDataAlias.PJFRFICustomFields,
+                        DppMetaDataAlias.PJDRFICustomFields,
                         GetPJRFICustomFieldsTables
                     },
                     {
-                        DppMetaDataAlias.PJChangeRequest,
+                        DppMetaDataAlias.PJDChangeRequest,
                         PJDChangeRequestTables
                     },
                     {
-                        DppMetaDataAlias.PJChangeRequestDetail,
+                        DppMetaDataAlias.PJDChangeRequestItem,
                         PJDChangeRequestDetailTables
                     }
                 });
@@ -170,19 +170,19 @@ namespace VelreLor.DppApi.MetaData
                         typeof (PJFWeatherSiteConditionsSaveRequestDTO).GetProperties()
                     },
                     {
-                        DppMetaDataAlias.PJFWorkActivities,
+                        DppMetaDataAlias.PJFWorkActivity,
                         typeof (PJFWorkActivitiesSaveRequestDTO).GetProperties()
                     },
                     {
-                        DppMetaDataAlias.PJFRequestForInformation,
+                        DppMetaDataAlias.PJDRFI,
                         typeof (PJRFISaveRequestDTO).GetProperties()
                     },
                     {
-                        DppMetaDataAlias.PJChangeRequest,
+                        DppMetaDataAlias.PJDChangeRequest,
                         typeof (PJDChangeRequestCreateDTO).GetProperties()
                     },
                     {
-                        DppMetaDataAlias.PJChangeRequestDetail,
+                        DppMetaDataAlias.PJDChangeRequestItem,
                         typeof (PJDChangeRequestPriceCostItemCreateDTO).GetProperties()
                     }
                 });
@@ -388,14 +388,14 @@ namespace VelreLor.DppApi.MetaData
             List<PropertyMetadataKeyValuePair> metadataPropertiesAsList;
             // Custom-field aliases have no DTO to match against. Every stored field except RCID is
             // used directly, keyed by its custom description.
-            if (metadataGroupName == DppMetaDataAlias.PJFRFICustomFields)
+            if (metadataGroupName == DppMetaDataAlias.PJDRFICustomFields)
             {
                 metadataPropertiesAsList = tableMetadata.Where(m => m.Name != "RCID").Select(m => new PropertyMetadataKeyValuePair(m.CustomDescription, m)).ToList();
             }
             else
             {
                 var result = new ConcurrentBag<PropertyMetadataKeyValuePair>();
-                // PJFRFICustomFields has no entry in this mapping and never reaches this branch.
+                // PJDRFICustomFields has no entry in this mapping and never reaches this branch.
                 // Any other alias added to the table mappings must also be added here, or this
                 // indexer throws.
                 var sortedMetadataDtoProperties  = MetaDataDtoPropertiesMappings[metadataGroupName];

@@ -126,7 +126,7 @@ namespace VelreLor.DppApi.Controllers.FieldReport
         [SwaggerElement("X-DatabaseName", true, "header", "string", "The name of the company data folder.")]
         [SwaggerElement("X-Credentials", true, "header", "string", "The user credentials token.")]
         [SwaggerElement("X-DPPKey", true, "header", "string", "The license key provided for access to this API.")]
-        public ApiSingleResponse<PJFFieldReportGetResponseDTO[]> Get([FromUri]PJFieldReportSortOptions sortField = PJFieldReportSortOptions.FieldReportNumber, [FromUri]SortDirection sortDirection = SortDirection.None,
+        public ApiSingleResponse<PJFFieldReportGetResponseDTO[]> Get([FromUri]PJFieldReportSortOptions sortField = PJFieldReportSortOptions.Number, [FromUri]SortDirection sortDirection = SortDirection.Ascending,
             [FromUri]int? take = null, [FromUri]int skip = 0)
         {
             ValidateContext();

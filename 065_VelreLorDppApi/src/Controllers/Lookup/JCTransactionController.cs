@@ -67,8 +67,8 @@ namespace VelreLor.DppApi.Controllers.Lookup
         [SwaggerElement(Constant.HttpHeaderDatabaseAlias, description: Constant.HttpHeaderDatabaseAliasDescription)]
         [SwaggerElement(Constant.HttpHeaderCredentials, description: Constant.HttpHeaderCredentialsDescription)]
         [SwaggerElement(Constant.HttpHeaderDppKey, description: Constant.HttpHeaderDppKeyDescription)]
-        [SwaggerElement(NamedFilesHelpers.HttpHeaderJCTNewFileNameLabel, false, 
-            description: NamedFilesHelpers.HttpHeaderJCTNewFileNameDescription)]
+        [SwaggerElement(Constants.SwaggerElementConstants.Name.XJCTNewFileName, false, 
+            description: Constants.SwaggerElementConstants.Description.XJCTNewFileName)]
         public ApiSingleResponse<JCBatchGetResponseDTO[]> GetJCTransactionBatches([FromUri]string applicationOfOrigin)
         {
             // Context validation must come first. The named file header then configures which new
@@ -96,10 +96,10 @@ namespace VelreLor.DppApi.Controllers.Lookup
         [SwaggerElement(Constant.HttpHeaderDatabaseAlias, description: Constant.HttpHeaderDatabaseAliasDescription)]
         [SwaggerElement(Constant.HttpHeaderCredentials, description: Constant.HttpHeaderCredentialsDescription)]
         [SwaggerElement(Constant.HttpHeaderDppKey, description: Constant.HttpHeaderDppKeyDescription)]
-        [SwaggerElement(NamedFilesHelpers.HttpHeaderJCTNewFileNameLabel, false,
-            description: NamedFilesHelpers.HttpHeaderJCTNewFileNameDescription)]
-        [SwaggerElement(NamedFilesHelpers.HttpHeaderJctCurrentFileNameLabel, false,
-            description: NamedFilesHelpers.HttpHeaderJctCurrentFileNameDescription)]
+        [SwaggerElement(Constants.SwaggerElementConstants.Name.XJCTNewFileName, false,
+            description: Constants.SwaggerElementConstants.Description.XJCTNewFileName)]
+        [SwaggerElement(Constants.SwaggerElementConstants.Name.XJCTCurrentFileName, false,
+            description: Constants.SwaggerElementConstants.Description.XJCTCurrentFileName)]
         public ApiSingleResponse<JCBatchPostResponseDTO[]> PostJCBatches(IEnumerable<JCBatchPostRequestDTO> requests)
         {
             // Both the current and new file sections must be configured before the dictionary

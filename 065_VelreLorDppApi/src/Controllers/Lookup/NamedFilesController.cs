@@ -51,14 +51,14 @@ namespace VelreLor.DppApi.Controllers.Lookup
         [SwaggerElement("X-DatabaseName", true, "header", "string", "The name of the company data folder.")]
         [SwaggerElement("X-Credentials", true, "header", "string", "The user credentials token.")]
         [SwaggerElement("X-DPPKey", true, "header", "string", "The license key provided for access to this API.")]
-        public IHttpActionResult GetList(string FileExtension, FileCode FileCode = FileCode.PRM,
+        public IHttpActionResult GetList(string FileExtension, FileCode FileCode = FileCode.Default,
                                                 SortDirection SortDirection = SortDirection.Ascending, string SortField = "",
                                                   int Skip = 0, int Take = 0)
         {
             // Context is still validated even though no licence or permission attribute applies.
             ValidateContext();
 
-            // FileCode is sent as its integer value; it defaults to PRM when the caller omits it.
+            // FileCode is sent as its integer value; it defaults to Default when the caller omits it.
             var timeEntryNamedFileDTO = new TimeEntryNamedFileDTO
             {
                 FileCode = (int)FileCode,

@@ -1,7 +1,6 @@
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Enums.PJ;
-using VelreLor.AccountingCore.Resources;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Company;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
@@ -101,7 +100,7 @@ namespace VelreLor.DppApi.Controllers.RFI
         [SwaggerElement("X-DPPKey", true, "header", "string", DppApiResources.DppApiDocumentationLicense)]
         public ApiSingleResponse<IEnumerable<PJRFIGetResponseDTO>> Get(
             SortDirection sortDirection = SortDirection.ASC,
-            PJRFISortOptions sortField = PJRFISortOptions.RFI_Number,
+            PJRFISortOptions sortField = PJRFISortOptions.ByJobAndNumber,
             int? take = null, int skip = 0)
         {
             ValidateContext();

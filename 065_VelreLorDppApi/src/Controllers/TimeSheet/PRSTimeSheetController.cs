@@ -1,5 +1,4 @@
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingCore.Resources;
 using VelreLor.AccountingServices.Company;
 using VelreLor.DppApi.Attributes;
 using VelreLor.DppApi.Authentication;

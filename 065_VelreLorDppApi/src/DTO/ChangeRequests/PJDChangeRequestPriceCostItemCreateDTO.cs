@@ -1,6 +1,7 @@
 using VelreLor.AccountingCore;
 using VelreLor.DppApi.DTO.MetaData;
 using System;
+using ChangeRequestPriceCostItem = VelreLor.AccountingCore.Entities.PJChangeRequestDetail;
 
 namespace VelreLor.DppApi.DTO.ChangeRequests
 {

@@ -1,6 +1,5 @@
 using VelreLor.AccountingCore.Entities;
 using VelreLor.DppApi.DTO.FieldReports;
-using VelreLor.DppApi.DTO.Lookup.Payroll;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System.Linq;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingServices.Entities;
 using VelreLor.DppApi.DTO.FieldReports;
 using VelreLor.DppApi.DTO.FieldReports.GetResponse;
 

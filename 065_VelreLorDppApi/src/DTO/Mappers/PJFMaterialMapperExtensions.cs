@@ -1,5 +1,4 @@
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingServices.Entities;
 using VelreLor.DppApi.DTO.FieldReports;
 using VelreLor.DppApi.DTO.FieldReports.GetResponse;
 

@@ -3,9 +3,6 @@ using System;
 namespace VelreLor.DppApi.DTO.Mappers
 {
     using AccountingCore.DTO;
-    using AccountingServices.Logic.PendingChanges;
-    using CRE.Common.Web.Controller;
-    using Routes.Contracts;
 
     /// <summary>
     /// Maps generic delete requests onto the request types of specific records.
