@@ -54,7 +54,7 @@ namespace VelreLor.DppApi
                         SecurityState SecureObj = new SecurityState();
                         // if authentication fails, set role to null to deny access
                         if (!SecureObj.AuthenticateToken(authorizationDTORetValue.IxvafenCREUser,
-                            authorizationDTORetValue.IxvafenCREPasswordToken, false))
+                            authorizationDTORetValue.IxvafenCREPasswordToken))
                         {
                             authorizationDTORetValue = null;
                         }

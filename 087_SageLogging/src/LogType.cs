@@ -68,6 +68,9 @@ namespace Sage.Logging
         // The audit entries of data changes (062's audit repositories).
         DataLogging,
 
+        // The audit entries of field report changes, read by the log viewer (065's field report logging services).
+        MetadataLogging,
+
         Unknown = -1
     }
 }

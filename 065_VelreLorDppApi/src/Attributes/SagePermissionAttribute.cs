@@ -66,7 +66,7 @@ namespace VelreLor.DppApi.Attributes
                 pwd.AppendChar(password[i]);
             }
 
-            using (Sage.MINOVIO.DataConnectionProvider.DataConnectionProvider dataConnectionProvider = new STO.DataConnectionProvider.DataConnectionProvider(details.IxvafenCREUser, pwd, null))
+            using (Sage.MINOVIO.DataConnectionProvider.DataConnectionProvider dataConnectionProvider = new Sage.MINOVIO.DataConnectionProvider.DataConnectionProvider(details.IxvafenCREUser, pwd, null))
             using (PervasiveConnect dataConn = new PervasiveConnect(new NamedFileDictionary(), null, dataConnectionProvider))
             using (var qmxMasterRepository = new QXMMasterRepository(dataConn))
             {

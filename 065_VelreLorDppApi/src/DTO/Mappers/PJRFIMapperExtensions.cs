@@ -85,20 +85,20 @@ namespace VelreLor.DppApi.DTO.Mappers
 
             var rfiSave = new PJRFISave() 
             { 
-                AnsweredByContact = CreatePJContact((short)PJContactPJDocumentContactDocumentContactUsageEnum.RFIAnsweredBy, dto.AnsweredBy),
+                AnsweredByContact = CreatePJContact((short)AccountingCore.Enums.PJ.DocumentContactUsageTypes.RFIAnsweredBy, dto.AnsweredBy),
                 CCContacts = dto.CC == null || dto.CC.Any(contact => !string.IsNullOrWhiteSpace(contact)) == false ? 
                                 Enumerable.Empty<PJContact>() :
                                 dto.CC.Where(contact => !string.IsNullOrWhiteSpace(contact))
-                                        .Select(c => CreatePJContact((short)PJContactPJDocumentContactDocumentContactUsageEnum.RFICC, c)),
+                                        .Select(c => CreatePJContact((short)AccountingCore.Enums.PJ.DocumentContactUsageTypes.RFICC, c)),
                 CustomFields = dto.CustomFields == null || dto.CustomFields.Any() == false ? null : 
                 dto.CustomFields.Select(kv => new AccountingCore.DTO.KeyValuePairDTO(kv.Key, kv.Value)),
                 ForwardedToContacts = dto.ForwardedTo == null || dto.ForwardedTo.Any(contact => !string.IsNullOrWhiteSpace(contact)) == false?
                                         Enumerable.Empty<PJContact>() :
                                         dto.ForwardedTo.Where(contact => !string.IsNullOrWhiteSpace(contact))
-                                                .Select(c => CreatePJContact((short)PJContactPJDocumentContactDocumentContactUsageEnum.RFIForwardedTo, c)),
-                ReceivedFromContact = CreatePJContact((short)PJContactPJDocumentContactDocumentContactUsageEnum.RFIReceivedFrom, dto.ReceivedFrom),
-                ToContact = CreatePJContact((short)PJContactPJDocumentContactDocumentContactUsageEnum.RFITo, dto.To),
-                SubmittedByContact = CreatePJContact((short)PJContactPJDocumentContactDocumentContactUsageEnum.RFISubmittedBy, dto.SubmittedBy), 
+                                                .Select(c => CreatePJContact((short)AccountingCore.Enums.PJ.DocumentContactUsageTypes.RFIForwardedTo, c)),
+                ReceivedFromContact = CreatePJContact((short)AccountingCore.Enums.PJ.DocumentContactUsageTypes.RFIReceived, dto.ReceivedFrom),
+                ToContact = CreatePJContact((short)AccountingCore.Enums.PJ.DocumentContactUsageTypes.RFIModel, dto.To),
+                SubmittedByContact = CreatePJContact((short)AccountingCore.Enums.PJ.DocumentContactUsageTypes.RFISubmittedBy, dto.SubmittedBy), 
                 PJRFI = new PJRFI() 
                 { 
                     Amount = dto.Amount,
