@@ -64,7 +64,7 @@ namespace VelreLor.DppApi
                         statusCode = HttpStatusCode.BadRequest;
                         content = ex.Message;
                     }),
-                    TypeSwitch.Case<SageReportException>(() =>
+                    TypeSwitch.Case<RemotePrintWCFService.SageReportException>(() =>
                     {
                         statusCode = HttpStatusCode.BadRequest;
                         content = ex.Message;
@@ -129,7 +129,7 @@ namespace VelreLor.DppApi
         private void SetServiceValidationErrorDetails(Exception ex, out HttpStatusCode statusCode, out string content)
         {
             var sEx = ex as ServiceValidationException;
-            if (sEx.ErrorCode.Equals(ValidationExceptionErrorCodes.CONCURRENCY_ERROR))
+            if (sEx.ErrorCode.Equals((int)AccountingCore.Constants.ValidationExceptionErrorCodes.DateTimeStampMismatch))
             {
                 statusCode = HttpStatusCode.Conflict;
                 content = ex.Message;

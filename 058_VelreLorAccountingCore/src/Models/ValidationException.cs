@@ -31,5 +31,13 @@ namespace VelreLor.AccountingCore.Models
         public string ResourceName { get; }
 
         public IEnumerable<string> ValidationErrors { get; }
+
+        /// <summary>
+        /// The message, resource and error messages as one JSON object, the body the web apps answer with.
+        /// </summary>
+        public string GetValidationErrorsAsJsonString()
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new { Message, ResourceName, ValidationErrors = ValidationErrors ?? new List<string>() });
+        }
     }
 }

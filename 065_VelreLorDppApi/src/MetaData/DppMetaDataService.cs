@@ -322,7 +322,7 @@ namespace VelreLor.DppApi.MetaData
                 var success = Enum.TryParse(metadataAliasName, out DppMetaDataAlias metadataAlias);
                 if (!success)
                 {
-                    throw new ServiceValidationException(string.Format(CultureInfo.CurrentCulture, ValidationMessages.InvalidMetadataAlias, metadataAliasName), TSStatusReason.EntityNotExist);
+                    throw new ServiceValidationException(string.Format(CultureInfo.CurrentCulture, ValidationMessages.InvalidMetadataAlias, metadataAliasName), (int)ValidationExceptionErrorCodes.RecordNotFound);
                 }
 
                 metadataAliases.Add(metadataAlias);
@@ -344,7 +344,7 @@ namespace VelreLor.DppApi.MetaData
                 var success = DppMetaDataTypeMappings.TryGetValue(metadataAlias, out var types);
                 if (!success)
                 {
-                    throw new ServiceValidationException(string.Format(CultureInfo.CurrentCulture, ValidationMessages.InvalidMetadataAlias, metadataAlias), TSStatusReason.EntityNotExist);
+                    throw new ServiceValidationException(string.Format(CultureInfo.CurrentCulture, ValidationMessages.InvalidMetadataAlias, metadataAlias), (int)ValidationExceptionErrorCodes.RecordNotFound);
                 }
 
                 foreach (var type in types)
@@ -470,7 +470,7 @@ namespace VelreLor.DppApi.MetaData
             // example formats from the description service.
             if (dtoPropertyMetadata.FieldCode != 0)
             {
-                var keyField = _customDescriptionService.GetKeyFieldInfo(dtoPropertyMetadata.FieldCode);
+                var keyField = _customDescriptionService.GetKeyFieldInfo(dtoPropertyMetadata.FieldCode, 0);
                 dtoPropertyMetadata.ExampleFormat = keyField.ExampleFormat;
                 dtoPropertyMetadata.ExampleFormatWithSectionNames = keyField.ExampleFormatWithSectionNames;
             }
