@@ -324,15 +324,15 @@ namespace VelreLor.DppApi.DependencyInjection
             container.RegisterType<IPRPayGroupCheckPrefillService, PRInterfaceTransactionPayGroupCheckPrefillService>("PRInterfaceTransactionService");
             container.RegisterType<IPRPayGroupPrefillService, PRInterfaceTransactionPayGroupPrefillService>("PRInterfaceTransactionService");
             container.RegisterType<IPRPayTypePrefillService, PRInterfaceTransactionPayTypePrefillService>("PRInterfaceTransactionService");
-            container.RegisterType<IPRRatePrefillService, PRInterfaceTransactionRatePrefillService>("PRInterfaceTransactionService");
-            container.RegisterType<IPRRunPrefillService, PRInterfaceTransactionRunPrefillService>("PRInterfaceTransactionService");
-            container.RegisterType<IPRShiftPrefillService, PRInterfaceTransactionShiftPrefillService>("PRInterfaceTransactionService");
-            container.RegisterType<IPRStatePrefillService, PRInterfaceTransactionStatePrefillService>("PRInterfaceTransactionService");
-            container.RegisterType<IPRUnionClassPrefillService, PRInterfaceTransactionUnionClassPrefillService>("PRInterfaceTransactionService");
-            container.RegisterType<IPRUnionLocalPrefillService, PRInterfaceTransactionUnionLocalPrefillService>("PRInterfaceTransactionService");
-            container.RegisterType<IPRUnionPrefillService, PRInterfaceTransactionUnionPrefillService>("PRInterfaceTransactionService");
-            container.RegisterType<IPRWCCodePrefillService, PRInterfaceTransactionWCCodePrefillService>("PRInterfaceTransactionService");
-            container.RegisterType<IPRWCStatePrefillService, PRInterfaceTransactionWCStatePrefillService>("PRInterfaceTransactionService");
+            container.RegisterType<IPRRatePrefillService, PRTimeEntryRatePrefillService>("PRInterfaceTransactionService");
+            container.RegisterType<IPRRunPrefillService, PRTimeEntryRunPrefillService>("PRInterfaceTransactionService");
+            container.RegisterType<IPRShiftPrefillService, PRTimeEntryShiftPrefillService>("PRInterfaceTransactionService");
+            container.RegisterType<IPRStatePrefillService, PRTimeEntryStatePrefillService>("PRInterfaceTransactionService");
+            container.RegisterType<IPRUnionClassPrefillService, PRTimeEntryUnionClassPrefillService>("PRInterfaceTransactionService");
+            container.RegisterType<IPRUnionLocalPrefillService, PRTimeEntryUnionLocalPrefillService>("PRInterfaceTransactionService");
+            container.RegisterType<IPRUnionPrefillService, PRTimeEntryUnionPrefillService>("PRInterfaceTransactionService");
+            container.RegisterType<IPRWCCodePrefillService, PRTimeEntryWCCodePrefillService>("PRInterfaceTransactionService");
+            container.RegisterType<IPRWCStatePrefillService, PRTimeEntryWCStatePrefillService>("PRInterfaceTransactionService");
             // This factory needs IPervasiveConnect and IVirtualDataFolder, both per-request and
             // both dependent on request headers. The custom fields repository can therefore only
             // be resolved inside an HTTP request carrying credentials.
