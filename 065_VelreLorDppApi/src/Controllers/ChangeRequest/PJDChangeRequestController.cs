@@ -136,7 +136,7 @@ namespace VelreLor.DppApi.Controllers.ChangeRequest
             RestrictTake(ref take);
 
             // If the service returns null, the response carries a null list, not an empty one.
-            var list = _pjdChangeRequestService.GetList(jobNumber, sortField, take, skip)?
+            var list = _pjdChangeRequestService.GetList(jobNumber, (AccountingCore.Enums.PJ.PJChangeRequestSortOptionsByJob)sortField, take, skip)?
                         .Select(c => c.ToSlimResponse(NumberDescriptionHelper.GetValue(NumberDescriptionHelper.ChangeRequestStatus, c.Status, _customDescriptionService)))
                         .ToArray();
 
