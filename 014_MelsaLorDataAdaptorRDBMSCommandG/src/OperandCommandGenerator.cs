@@ -26,6 +26,13 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         /// </summary>
         protected string scaleDigits = "10,8";
 
+        /// <summary>
+        /// Stands in an inserted row for a cursor-typed parameter until the cursor block is
+        /// formatted, where it becomes repeateCursorParamHeader.
+        /// </summary>
+        public const string repeateCursorParamPlaceholder = "#CURSOR_PARAM#";
+        public const string repeateCursorParamHeader = "CURSOR_ROW";
+
         public OperandCommandGenerator(QueryTreeCommandGeneratorVisitor visitor)
         {
             this.visitor = visitor;

@@ -212,7 +212,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                             var parameters = new OracleDynamicParameters();
                             parameters.Add("v_ref_data", OracleDbType.RefCursor, ParameterDirection.Output);
                             parameters.Add("v_sql_err_msg", OracleDbType.Varchar2, ParameterDirection.Output);
-                            foreach (var val in Json.NetObjectToDictionary(param))
+                            foreach (var val in MelsaLor.Utility.ExpandoUtil.AnonymousObjectToDictionary(param))
                             {
                                 parameters.Add($@"{val.Key}", val.Value);
                             }

@@ -161,7 +161,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                         {
                             Name = reader.GetName(i),
                             DataType = dataType,
-                            TelteraDataType = supportedType.Get(dataType),
+                            TelteraDataType = supportedType.GetTelteraDataType(dataType),
                             AllowDistinct = supportedType.GetAllowDistinct(dataType),
                             ExtendedProperties = "",
                             Position = i + 1
@@ -226,7 +226,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                     CategoryName = s.CATEGORYNAME ?? "",
                     QuerySourceName = s.QUERYSOURCENAME ?? "",
                     DataType = s.DATATYPE,
-                    TelteraDataType = supportedType.Get(s.DATATYPE),
+                    TelteraDataType = supportedType.GetTelteraDataType(s.DATATYPE),
                     AllowDistinct = supportedType.GetAllowDistinct(s.DATATYPE),
                     ExtendedProperties = s.EXTENDEDPROPERTIES == 0
                     ? string.Empty
@@ -282,7 +282,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                     QuerySourceName = s.PACKAGE_NAME == null ? s.OBJECT_NAME : s.PACKAGE_NAME + "." + s.OBJECT_NAME,
                     Category = s.OWNER,
                     DataType = s.DATA_TYPE,
-                    TelteraDataType = supportedType.Get(s.DATA_TYPE),
+                    TelteraDataType = supportedType.GetTelteraDataType(s.DATA_TYPE),
                     InputMode = s.IN_OUT.Equals("IN", StringComparison.CurrentCultureIgnoreCase),
                     Result = s.ARGUMENT_NAME == null && s.IN_OUT.Equals("OUT", StringComparison.CurrentCultureIgnoreCase) && s.OBJECT_TYPE.Equals("FUNCTION", StringComparison.CurrentCultureIgnoreCase),
                     Position = (int)s.POSITION,
@@ -345,7 +345,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                     {
                         result.AddRange(schema.Rows.OfType<DataRow>().Select((row, index) =>
                         {
-                            var allowDistinct = index < parameters.Count && parameters[index].AllowDistinct.HasValue && parameters[index].AllowDistinct.Value;
+                            var allowDistinct = index < parameters.Count && parameters[index].AllowDistinct;
                             return new QuerySourceField
                             {
                                 Name = row[SchemaColumnConstants.COLUMN_NAME] as string,
@@ -353,7 +353,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                                 CategoryName = row[SchemaColumnConstants.BASE_SCHEMA_NAME] as string,
                                 QuerySourceName = row[SchemaColumnConstants.BASE_TABLE_NAME] as string,
                                 DataType = row[SchemaColumnConstants.DATA_TYPE].ToString(),
-                                TelteraDataType = supportedType.Get(row[SchemaColumnConstants.DATA_TYPE]),
+                                TelteraDataType = supportedType.GetTelteraDataType(row[SchemaColumnConstants.DATA_TYPE].ToString()),
                                 AllowDistinct = allowDistinct,
                                 ExtendedProperties = (bool)row[SchemaColumnConstants.IS_KEY] == false ? string.Empty : new FieldExtendedProperty() { PrimaryKey = true }.ToJson()
                             };

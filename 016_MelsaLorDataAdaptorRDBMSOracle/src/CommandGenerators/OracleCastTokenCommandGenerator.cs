@@ -30,15 +30,15 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
             var castToken = (DatabaseFunctionToken)token;
             var subTrees = castToken.SubTrees;
 
-            var expression = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.Expression]).TokenId];
-            var targetDataType = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.TargetDataType]).TokenId];
+            var expression = visitor.NodeData[((Token)subTrees[DatabaseConstants.ExpressionKey]).TokenId];
+            var targetDataType = visitor.NodeData[((Token)subTrees[DatabaseConstants.DataTypeKey]).TokenId];
 
             return GenerateSelfCommand(expression, targetDataType);
         }
 
         public override string GenerateSelfCommand(string expression, string targetDataType, bool isDateTimeField = false)
         {
-            if (targetDataType.Equals(DataType.Date, StringComparison.OrdinalIgnoreCase))
+            if (targetDataType.Equals(TelteraDataType.DateType, StringComparison.OrdinalIgnoreCase))
             {
                 if (isDateTimeField)
                 {
@@ -76,8 +76,8 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
             var castToken = (DatabaseFunctionToken)token;
             var subTrees = castToken.SubTrees;
 
-            var expression = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.Expression]).TokenId];
-            var targetDataType = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.TargetDataType]).TokenId];
+            var expression = visitor.NodeData[((Token)subTrees[DatabaseConstants.ExpressionKey]).TokenId];
+            var targetDataType = visitor.NodeData[((Token)subTrees[DatabaseConstants.DataTypeKey]).TokenId];
 
             return string.Format(@"{0}({1} AS {2})", DatabaseFunction.Cast, targetDataType, DatabaseSupportDataType.GetDatabaseDataType(expression) ?? expression);
         }

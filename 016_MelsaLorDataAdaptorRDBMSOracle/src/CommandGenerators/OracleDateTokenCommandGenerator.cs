@@ -35,10 +35,10 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
             var dateDiffToken = (DatabaseFunctionToken)token;
             var subTrees = dateDiffToken.SubTrees;
 
-            var datePart = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.DatePart]).TokenId];
+            var datePart = visitor.NodeData[((Token)subTrees[DatabaseConstants.DatePartKey]).TokenId];
             var tmp = GetFullDatePart(datePart);
-            var interval = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.Interval]).TokenId];
-            var date = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.Date]).TokenId];
+            var interval = visitor.NodeData[((Token)subTrees[DatabaseConstants.IntervalKey]).TokenId];
+            var date = visitor.NodeData[((Token)subTrees[DatabaseConstants.DateKey]).TokenId];
 
             return GenerateSelfCommand(tmp, interval, date);
         }
@@ -101,10 +101,10 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
             var dateDiffToken = (DatabaseFunctionToken)token;
             var subTrees = dateDiffToken.SubTrees;
 
-            var datePart = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.DatePart]).TokenId];
+            var datePart = visitor.NodeData[((Token)subTrees[DatabaseConstants.DatePartKey]).TokenId];
             var tmp = GetFullDatePart(datePart);
-            var startDate = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.StartDate]).TokenId];
-            var endDate = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.EndDate]).TokenId];
+            var startDate = visitor.NodeData[((Token)subTrees[DatabaseConstants.Date1Key]).TokenId];
+            var endDate = visitor.NodeData[((Token)subTrees[DatabaseConstants.Date2Key]).TokenId];
             var result = string.Format(GetDateDiffExp(tmp), startDate, endDate, GetDateDiffValueEnd(tmp));
 
             return string.Format("CEIL({0})", result);
@@ -177,9 +177,9 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
             var dateDiffToken = (DatabaseFunctionToken)token;
             var subTrees = dateDiffToken.SubTrees;
 
-            var datePart = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.DatePart]).TokenId];
+            var datePart = visitor.NodeData[((Token)subTrees[DatabaseConstants.DatePartKey]).TokenId];
             var tmp = GetFullDatePart(datePart);
-            var date = visitor.NodeData[((Token)subTrees[FunctionTokenConstants.Date]).TokenId];
+            var date = visitor.NodeData[((Token)subTrees[DatabaseConstants.Date1Key]).TokenId];
 
             if (tmp.Equals("MM") || tmp.Equals("YEARMONTH") || tmp.Equals("DAYOFWEEK") || tmp.Equals("DAYOFYEAR") || tmp.Equals("WEEKOFYEAR"))
             {

@@ -27,6 +27,12 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
         string queryHeader = "DECLARE V_CONTOSO_DATAADAPTER_RESULTSET {0};{1} BEGIN  {2} OPEN V_CONTOSO_DATAADAPTER_RESULTSET FOR {3};  {4} dbms_sql.return_result(V_CONTOSO_DATAADAPTER_RESULTSET); END;";
         string queryHeader_NoParamsInCommande = "DECLARE V_CONTOSO_DATAADAPTER_RESULTSET {0};{1} BEGIN OPEN V_CONTOSO_DATAADAPTER_RESULTSET FOR {2};  {3} dbms_sql.return_result(V_CONTOSO_DATAADAPTER_RESULTSET); END;";
         string cursorResultSetHeader = @"{2} DECLARE {0}_CURSOR {1};    BEGIN OPEN {0}_CURSOR FOR {2}; LOOP FETCH {0}_CURSOR INTO {3};   EXIT WHEN {0}_CURSOR%NOTFOUND; {4} END LOOP;";
+        // Prefix of the bind names given to parameter values, and the array marker dropped from them.
+        const string AutoDsColName_Prefix = "AUTODS_";
+        const string DataSourceObject = "[]";
+        const string FROM_DUAL = "FROM DUAL";
+        // Marks, in the footer, where a later query source's header goes.
+        const string SelfCommandTag = "/*{0}*/";
         string cursorAppendRow = @"{0} EXCEPTION WHEN OTHERS THEN NULL; END;";
 
         public OracleOperandCommandGenerator(QueryTreeCommandGeneratorVisitor visitor) : base(visitor) { }

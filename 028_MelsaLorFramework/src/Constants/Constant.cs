@@ -13,6 +13,9 @@ namespace MelsaLor.Framework.Constants
         public const int INT_Zero = 0;
         public const int INT_One = 1;
 
+        // Decimals that computed averages are rounded to, as many as an export shows.
+        public const int ExportedDecimalsRoundingValue = 8;
+
         /// <summary>TempData key of the filter logic that the query tree's filter steps read.</summary>
         public const string HiddenFilterLogic = "filterLogic";
 

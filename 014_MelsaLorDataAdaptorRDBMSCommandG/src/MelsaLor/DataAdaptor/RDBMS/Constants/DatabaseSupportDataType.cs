@@ -149,6 +149,25 @@ namespace MelsaLor.DataAdaptor.RDBMS.Constants
 		}
 
         /// <summary>
+        /// Maps a type name that a cast names (such as VARCHAR) onto this database's own type, for
+        /// the reporting-to-database direction only. The length is written after the type only
+        /// where the type takes one; a database-specific length, where given, wins. (hasLength is
+        /// nullable only so that four-argument calls still bind to the overload above.)
+        /// </summary>
+        protected void AddDatabaseDataType(string dataType, string databaseDataType, bool? hasLength, string defaultDatabaseLength, string defaultOracleLength = "")
+        {
+            var key = dataType.ToLowerInvariant();
+            if (!_datatypeMapping.ContainsKey(key))
+            {
+                _datatypeMapping.Add(key, new DatabaseDataType
+                {
+                    DataType = databaseDataType,
+                    DefaultDatabaseTypeLength = hasLength != true ? string.Empty : string.IsNullOrEmpty(defaultOracleLength) ? defaultDatabaseLength : defaultOracleLength
+                });
+            }
+        }
+
+        /// <summary>
         /// Matches a parenthesised integer size with surrounding spaces, such as " ( 50 ) ". A size
         /// with a comma like "(10,2)" does not match and stays.
         /// </summary>

@@ -1,5 +1,6 @@
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using System;
 using System.Collections.Specialized;

@@ -6,6 +6,10 @@ namespace MelsaLor.DataAdaptor.RDBMS.Constants
 {
     public class OracleDatabaseFunctionFormat : DatabaseFunctionFormat
     {
+        // The ISO forms that table date and time text is stored in.
+        const string DefaultDateFormatPattern = "YYYY-MM-DD";
+        const string DefaultTimeFormatPattern = "HH24:MI:SS";
+
         public OracleDatabaseFunctionFormat()
         {
 
