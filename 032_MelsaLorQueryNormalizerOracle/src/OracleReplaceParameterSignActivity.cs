@@ -24,7 +24,7 @@ namespace MelsaLor.QueryNormalizer.Oracle
             {
                 if (!this.IsInQuote(match, collection))
                 {
-                    builder = builder.Replace("@", "?", match.Index, 1);
+                    builder = builder.Replace("@", ":", match.Index, 1);
                 }
             }
 
