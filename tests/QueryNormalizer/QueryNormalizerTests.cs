@@ -21,7 +21,7 @@ namespace Backend.Tests.QueryNormalizer
             typeof(OracleQueryNormalizerActivity).ToString();
             var query = Normalize<OracleQueryNormalizerActivity>(
                 "SELECT DateTrunc([d], 1) FROM [t] WHERE [a] = @p AND [b] = 'x@y';");
-            Assert.Equal("SELECT TRUNC(\"d\") FROM \"t\" WHERE \"a\" = ?p AND \"b\" = 'x@y'", query);
+            Assert.Equal("SELECT TRUNC(\"d\") FROM \"t\" WHERE \"a\" = :p AND \"b\" = 'x@y'", query);
         }
 
         [Fact]
