@@ -3,8 +3,13 @@ using System.Data;
 using System.IO;
 using Backend.Tests.BusinessCRE;
 using Backend.Tests.CompanyManagement;
+using Microsoft.Win32;
 using Sage.Messaging;
+using Sage.Business.AOF;
 using Sage.Business.CRE;
+using Sage.Business.Security;
+using Sage.Configuration;
+using Sage.Data.CRE;
 using Sage.Business.MINOVIO.ServerMigrator;
 using Sage.Business.STO.ServerMigrator;
 using Xunit;
@@ -22,10 +27,7 @@ namespace Backend.Tests.ServerMigrator
 		[Fact]
 		public void DataFolderIsCopiedAndRegisteredAtTheNewLocation()
 		{
-			CompanySecurity.Create();
-			// The journal's formatter listens on the desktop's EVENT board, here one with no host.
-			string proxies = Directory.CreateDirectory(Path.Combine(MessagingConfigLocator.VersionFolderPath, "SupportedProxies")).FullName;
-			File.WriteAllText(Path.Combine(proxies, "Event.xml"), "<SupportedProxies><SupportedProxy Type=\"" + typeof(FormattingTests.EventBoardSupport).AssemblyQualifiedName + "\"/></SupportedProxies>");
+			Setup();
 			string root = Path.Combine(Path.GetTempPath(), "migrator-" + Guid.NewGuid().ToString("N"));
 			string oldFolder = Path.Combine(root, "old", "Acme");
 			string newFolder = Path.Combine(root, "new", "Acme");
@@ -47,6 +49,64 @@ namespace Backend.Tests.ServerMigrator
 			Assert.Equal(oldFolder, Utility.ReadOldServerLocation(newFolder));
 			Assert.Equal("Acme", cms.CompanyNameForDataFolderPath(newFolder));
 			Directory.Delete(root, true);
+		}
+
+		/// <summary>
+		/// After the server's files are moved, each application with a report or inquiry menu on
+		/// the server has its reports or inquiries security category, held by the Application
+		/// Administrator.
+		/// </summary>
+		[Fact]
+		public void ServerMigrationGivesTheMenusApplicationsTheirSecurityCategories()
+		{
+			IEntityService es = Setup();
+			RoleServices roles = new RoleServices { EntityService = es };
+			roles.NewRole();
+			roles.CachedRole.RoleName = "Application Administrator";
+			roles.SaveRole();
+			string reports = Directory.CreateDirectory(PathRegistrar.ResolveUrl("tspath://Accounting.Reports")).FullName;
+			File.WriteAllText(Path.Combine(reports, "AR.MNU"), "");
+			File.WriteAllText(Path.Combine(reports, "PJUSER.MNU"), "");
+			File.WriteAllText(Path.Combine(reports, "GLOTHER.MNU"), "");
+			File.WriteAllText(Path.Combine(Directory.CreateDirectory(PathRegistrar.ResolveUrl("tspath://Accounting.Inquiries")).FullName, "GL.INQ"), "");
+			string root = Path.Combine(Path.GetTempPath(), "migrator-" + Guid.NewGuid().ToString("N"));
+			string source = Path.Combine(root, "old");
+			foreach (string folder in new[] { @"Accounting\Dict", @"Accounting\Inquiry", @"Accounting\Report", "Word Templates" })
+				Directory.CreateDirectory(Path.Combine(source, folder));
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Timberline\General"))
+				key.SetValue("Application Data Directory", Directory.CreateDirectory(Path.Combine(root, "new")).FullName);
+			// The host hands the security steps its session through the thread's working set.
+			using (Sage.AOF.WorkingSet ws = new Sage.AOF.WorkingSet())
+			{
+				ws.AddValue(Sage.AOF.Constants.Session, CRESessionFactory.GetCRESession(), Sage.AOF.WorkingSetScope.Thread);
+				try
+				{
+					new MigrateFiles { JournalFilePath = Path.Combine(root, "journal.pdf") }.Migrate(source);
+				}
+				finally
+				{
+					ws.RemoveValue(Sage.AOF.Constants.Session, Sage.AOF.WorkingSetScope.Thread);
+					Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Timberline", false);
+				}
+			}
+
+			ActivityCategoryServices categories = new ActivityCategoryServices { EntityService = es };
+			foreach (string name in new[] { "AR Reports", "PJ Reports", "GL Inquiries" })
+			{
+				categories.GetActivityCategory(ActivityCategoryClass.GetIdFromName(es, name));
+				Assert.True(categories.CategoryRolesRelations.AssociationExistsByName("Application Administrator"), name);
+			}
+			Assert.Null(ActivityCategoryClass.GetIdFromName(es, "GL Reports"));
+			Directory.Delete(root, true);
+		}
+
+		private static IEntityService Setup()
+		{
+			IEntityService es = CompanySecurity.Create();
+			// The journal's formatter listens on the desktop's EVENT board, here one with no host.
+			string proxies = Directory.CreateDirectory(Path.Combine(MessagingConfigLocator.VersionFolderPath, "SupportedProxies")).FullName;
+			File.WriteAllText(Path.Combine(proxies, "Event.xml"), "<SupportedProxies><SupportedProxy Type=\"" + typeof(FormattingTests.EventBoardSupport).AssemblyQualifiedName + "\"/></SupportedProxies>");
+			return es;
 		}
 	}
 }
