@@ -100,6 +100,21 @@ namespace Backend.Tests.ServerMigrator
 			Directory.Delete(root, true);
 		}
 
+		/// <summary>
+		/// A location whose name is not a folder name, or that is not on a share (UNC), is refused
+		/// before the disk is touched. (Past these rules the validator reads the folder's access
+		/// control list, which Mono does not support: there every location is refused as access
+		/// denied.)
+		/// </summary>
+		[Fact]
+		public void ValidatorRefusesAnInvalidOrLocalLocation()
+		{
+			ServerLocationValidator badName = new ServerLocationValidator { ServerLocation = "bad\0name", ValidationEnabledForUNCPath = false };
+			Assert.Throws<InvalidFolderException>(() => badName.ValidateServerLocation());
+			ServerLocationValidator local = new ServerLocationValidator { ServerLocation = Path.GetTempPath() };
+			Assert.Throws<InvalidFolderException>(() => local.ValidateServerLocation());
+		}
+
 		private static IEntityService Setup()
 		{
 			IEntityService es = CompanySecurity.Create();
