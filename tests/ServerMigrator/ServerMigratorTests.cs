@@ -75,6 +75,10 @@ namespace Backend.Tests.ServerMigrator
 				Directory.CreateDirectory(Path.Combine(source, folder));
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Timberline\General"))
 				key.SetValue("Application Data Directory", Directory.CreateDirectory(Path.Combine(root, "new")).FullName);
+			// The security entities live in the process: what the migration's task security upgrade
+			// and this test add is taken out again at the end.
+			string[] changed = { SecurityEntities.Activity, SecurityEntities.ActivityCategory, SecurityEntities.RoleActivity, SecurityEntities.RoleCategory, SecurityEntities.CategoryActivity };
+			DataTable[] before = Array.ConvertAll(changed, entity => es.GetEntity(entity, entity, false).Tables[0].Copy());
 			// The host hands the security steps its session through the thread's working set.
 			using (Sage.AOF.WorkingSet ws = new Sage.AOF.WorkingSet())
 			{
@@ -97,6 +101,17 @@ namespace Backend.Tests.ServerMigrator
 				Assert.True(categories.CategoryRolesRelations.AssociationExistsByName("Application Administrator"), name);
 			}
 			Assert.Null(ActivityCategoryClass.GetIdFromName(es, "GL Reports"));
+			for (int i = 0; i < changed.Length; i++)
+			{
+				DataSet data = es.GetEntity(changed[i], changed[i], false);
+				foreach (DataRow row in data.Tables[0].Rows)
+					row.Delete();
+				es.UpdateEntity(data);
+				data = es.GetEntity(changed[i], changed[i], false);
+				foreach (DataRow row in before[i].Rows)
+					data.Tables[0].Rows.Add(row.ItemArray);
+				es.UpdateEntity(data);
+			}
 			Directory.Delete(root, true);
 		}
 
