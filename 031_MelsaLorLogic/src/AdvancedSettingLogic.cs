@@ -324,9 +324,194 @@ namespace MelsaLor.Logic
             return result;
         }
 
+        public PerformanceSetting GetPerformanceSettings(Guid? tenantId)
+        {
+            AuthorizationService.Authorize<Authorization.Validators.TenantAccessHandlerContext,
+                Authorization.Validators.TenantAccessAuthorizeHandler>(new Authorization.Validators.TenantAccessHandlerContext { Repository = Repository, TenantId = tenantId });
+            InitializeDefaults();
+            var settings = GetAdvancedSettings(tenantId, Performance);
+            return new PerformanceSetting
+            {
+                QueryTimeoutValue = IntSetting(settings, tenantId, QueryTimeoutName, _queryTimeoutValue),
+                QueryTimeoutDefaultValue = _queryTimeoutValue,
+                UseNoLockValue = BoolSetting(settings, tenantId, UseNoLockName, _useNoLockValue),
+                UseNoLockDefaultValue = _useNoLockValue,
+                DataSourceLimitValue = IntSetting(settings, tenantId, DataSourceLimitName, _dataSourceLimitValue),
+                DataSourceLimitDefaultValue = _dataSourceLimitValue,
+                QueryLimitValue = IntSetting(settings, tenantId, QueryLimitName, _queryLimitValue),
+                QueryLimitDefaultValue = _queryLimitValue,
+                PivotColumnLimitValue = IntSetting(settings, tenantId, PivotColumnLimitName, _pivotColumnLimitValue),
+                PivotColumnLimitDefaultValue = _pivotColumnLimitValue,
+                FieldLimitValue = IntSetting(settings, tenantId, FieldLimitName, _fieldLimitValue),
+                FieldLimitDefaultValue = _fieldLimitValue,
+                FilterLimitValue = IntSetting(settings, tenantId, FilterLimitName, _filterLimitValue),
+                FilterLimitDefaultValue = _filterLimitValue,
+                TenantId = tenantId,
+                Modified = settings.Select(s => s.Modified).Max()
+            };
+        }
+
+        public OtherSetting GetOtherSettings(Guid? tenantId)
+        {
+            AuthorizationService.Authorize<Authorization.Validators.TenantAccessHandlerContext,
+                Authorization.Validators.TenantAccessAuthorizeHandler>(new Authorization.Validators.TenantAccessHandlerContext { Repository = Repository, TenantId = tenantId });
+            InitializeDefaults();
+            var settings = GetAdvancedSettings(tenantId, Others);
+            return new OtherSetting
+            {
+                SortColumnNameValue = BoolSetting(settings, tenantId, SortColumnName, false),
+                TrimTimeInJoinsValue = BoolSetting(settings, tenantId, TrimTimeInJoinsName, _trimTimeInJoinsValue),
+                TrimTimeInJoinsDefaultValue = _trimTimeInJoinsValue,
+                TimezoneForDataOffsetValue = DoubleSetting(settings, tenantId, TimezoneForDataOffsetName, _timezoneForDataOffsetValue),
+                TimezoneForDataOffsetDefaultValue = _timezoneForDataOffsetValue,
+                TimezoneForTimestampOffsetValue = DoubleSetting(settings, tenantId, TimezoneForTimestampOffsetName, _timezoneForTimestampOffsetValue),
+                TimezoneForTimestampOffsetDefaultValue = _timezoneForTimestampOffsetValue,
+                ConvertNullToEmptyStringValue = BoolSetting(settings, tenantId, ConvertNullToEmptyStringName, _convertNullToEmptyStringValue),
+                ConvertNullToEmptyStringDefaultValue = _convertNullToEmptyStringValue,
+                ShowSchemaNameValue = BoolSetting(settings, tenantId, ShowSchemaNameName, _showSchemaNameValue),
+                ShowSchemaNameDefaultValue = _showSchemaNameValue,
+                ShowIntroductionTextValue = BoolSetting(settings, tenantId, ShowIntroductionTextName, _showIntroductionTextValue),
+                ShowIntroductionTextDefaultValue = _showIntroductionTextDefaultValue,
+                IntroductionTextValue = SettingValue(settings, tenantId, IntroductionTextName) ?? _introductionTextValue,
+                IntroductionTextDefaultValue = _introductionTextValue,
+                SendToDiskPathValue = SettingValue(settings, tenantId, SendToDiskPathName) ?? _sendToDiskPathValue,
+                SendToDiskPathDefaultValue = _sendToDiskPathValue,
+                CommonFilterSettingValue = IntSetting(settings, tenantId, CommonFilterSettingName, _commonFilterSettingValue),
+                CommonFilterSettingDefaultValue = _commonFilterSettingValue,
+                MultipleSortOnGridHeaderValue = BoolSetting(settings, tenantId, MultipleSortOnGridHeaderName, _multipleSortOnGridHeaderValue),
+                MultipleSortOnGridHeaderDefaultValue = _multipleSortOnGridHeaderValue,
+                ShowPreviewValue = BoolSetting(settings, tenantId, ShowPreviewName, _showPreviewValue),
+                ShowPreviewDefaultValue = _showPreviewValue,
+                HideReportHeaderAndFooterValue = BoolSetting(settings, tenantId, HideReportHeaderAndFooterName, _hideReportHeaderAndFooterValue),
+                HideReportHeaderAndFooterDefaultValue = _hideReportHeaderAndFooterValue,
+                TenantId = tenantId,
+                Modified = settings.Select(s => s.Modified).Max()
+            };
+        }
+
+        public bool SavePerformanceSettings(PerformanceSetting performanceSetting)
+        {
+            EnsurePerformanceSetting(performanceSetting);
+            var tenantId = performanceSetting.TenantId;
+            var settings = new List<AdvancedSetting>
+            {
+                NewSetting(QueryTimeoutName, performanceSetting.QueryTimeoutValue, performanceSetting.QueryTimeoutDefaultValue, tenantId),
+                NewSetting(UseNoLockName, performanceSetting.UseNoLockValue, performanceSetting.UseNoLockDefaultValue, tenantId),
+                NewSetting(DataSourceLimitName, performanceSetting.DataSourceLimitValue, performanceSetting.DataSourceLimitDefaultValue, tenantId),
+                NewSetting(QueryLimitName, performanceSetting.QueryLimitValue, performanceSetting.QueryLimitDefaultValue, tenantId),
+                NewSetting(PivotColumnLimitName, performanceSetting.PivotColumnLimitValue, performanceSetting.PivotColumnLimitDefaultValue, tenantId),
+                NewSetting(FieldLimitName, performanceSetting.FieldLimitValue, performanceSetting.FieldLimitDefaultValue, tenantId),
+                NewSetting(FilterLimitName, performanceSetting.FilterLimitValue, performanceSetting.FilterLimitDefaultValue, tenantId)
+            };
+            return SetDatabaseSecuritySettings(settings, Performance, tenantId) > 0;
+        }
+
+        public bool SaveOtherSettings(OtherSetting otherSetting)
+        {
+            AuthorizationService.RequirePermission(p => p.DataSetup.AdvancedSettings.Others);
+            EnsureOtherSetting(otherSetting);
+            var tenantId = otherSetting.TenantId;
+            var settings = new List<AdvancedSetting>
+            {
+                NewSetting(SortColumnName, otherSetting.SortColumnNameValue, otherSetting.SortColumnNameDefaultValue, tenantId),
+                NewSetting(TrimTimeInJoinsName, otherSetting.TrimTimeInJoinsValue, otherSetting.TrimTimeInJoinsDefaultValue, tenantId),
+                NewSetting(TimezoneForDataOffsetName, otherSetting.TimezoneForDataOffsetValue, otherSetting.TimezoneForDataOffsetDefaultValue, tenantId),
+                NewSetting(TimezoneForTimestampOffsetName, otherSetting.TimezoneForTimestampOffsetValue, otherSetting.TimezoneForTimestampOffsetDefaultValue, tenantId),
+                NewSetting(ConvertNullToEmptyStringName, otherSetting.ConvertNullToEmptyStringValue, otherSetting.ConvertNullToEmptyStringDefaultValue, tenantId),
+                NewSetting(ShowSchemaNameName, otherSetting.ShowSchemaNameValue, otherSetting.ShowSchemaNameDefaultValue, tenantId),
+                NewSetting(ShowIntroductionTextName, otherSetting.ShowIntroductionTextValue, otherSetting.ShowIntroductionTextDefaultValue, tenantId),
+                NewSetting(IntroductionTextName, otherSetting.IntroductionTextValue, otherSetting.IntroductionTextDefaultValue, tenantId),
+                NewSetting(SendToDiskPathName, otherSetting.SendToDiskPathValue, otherSetting.SendToDiskPathDefaultValue, tenantId),
+                NewSetting(CommonFilterSettingName, otherSetting.CommonFilterSettingValue, otherSetting.CommonFilterSettingDefaultValue, tenantId),
+                NewSetting(MultipleSortOnGridHeaderName, otherSetting.MultipleSortOnGridHeaderValue, otherSetting.MultipleSortOnGridHeaderDefaultValue, tenantId),
+                NewSetting(ShowPreviewName, otherSetting.ShowPreviewValue, otherSetting.ShowPreviewDefaultValue, tenantId),
+                NewSetting(HideReportHeaderAndFooterName, otherSetting.HideReportHeaderAndFooterValue, otherSetting.HideReportHeaderAndFooterDefaultValue, tenantId)
+            };
+            return SetDatabaseSecuritySettings(settings, Others, tenantId) > 0;
+        }
+
+        public bool SyncSecuritySettings(SecuritySetting securitySetting)
+        {
+            var tenantId = securitySetting.TenantId;
+            var settings = new List<AdvancedSetting>
+            {
+                NewSetting(TenantFieldName, securitySetting.TenantFieldValue, securitySetting.TenantFieldDefaultValue, tenantId),
+                NewSetting(ShowTenantFieldName, securitySetting.ShowTenantFieldValue, securitySetting.ShowTenantFieldDefaultValue, tenantId),
+                NewSetting(SetAdditiveFieldAutoVisibleName, securitySetting.SetAdditiveFieldAutoVisibleValue, securitySetting.SetAdditiveFieldAutoVisibleDefaultValue, tenantId),
+                NewSetting(SetAdditiveFieldAutoFilterableName, securitySetting.SetAdditiveFieldAutoFilterableValue, securitySetting.SetAdditiveFieldAutoFilterableDefaultValue, tenantId)
+            };
+            securitySetting.TenantFields = ParseAllTenantFields(securitySetting.TenantFieldValue);
+            var result = SetDatabaseSecuritySettings(settings, Security, tenantId);
+            result += UpdateTenantFieldForSecurity(securitySetting);
+            return result > 0;
+        }
+
         #endregion
 
         #region Private Methods
+
+        private void InitializeDefaults()
+        {
+            _queryTimeoutValue = 0;
+            _dataSourceLimitValue = 0;
+            _useNoLockValue = false;
+            _queryLimitValue = 1000;
+            _pivotColumnLimitValue = 0;
+            _fieldLimitValue = 0;
+            _filterLimitValue = TelteraSynchronized.QueryFiterLimit;
+            _trimTimeInJoinsValue = false;
+            _convertNullToEmptyStringValue = false;
+            _timezoneForDataOffsetValue = 0;
+            _timezoneForTimestampOffsetValue = 0;
+            _showSchemaNameValue = false;
+            _showIntroductionTextValue = false;
+            _showIntroductionTextDefaultValue = false;
+            _introductionTextValue = string.Empty;
+            _sendToDiskPathValue = string.Empty;
+            _commonFilterSettingValue = 0;
+            _multipleSortOnGridHeaderValue = false;
+            _showPreviewValue = true;
+            _hideReportHeaderAndFooterValue = false;
+            _showTenantFieldDefaultValue = false;
+            _setAdditiveFieldAutoVisibleDefaultValue = false;
+            _setAdditiveFieldAutoFilterableDefaultValue = false;
+            _tenantFieldDefaultValue = string.Empty;
+        }
+
+        /// <summary>The tenant's own value of a setting where it has one, else the system's.</summary>
+        private static string SettingValue(List<AdvancedSetting> settings, Guid? tenantId, string name)
+        {
+            var setting = settings.Where(s => s.Name == name).OrderBy(s => s.TenantId.Equals(tenantId) ? 0 : 1).FirstOrDefault();
+            return setting?.Value;
+        }
+
+        private static int IntSetting(List<AdvancedSetting> settings, Guid? tenantId, string name, int defaultValue)
+        {
+            return int.TryParse(SettingValue(settings, tenantId, name), out var value) ? value : defaultValue;
+        }
+
+        private static double DoubleSetting(List<AdvancedSetting> settings, Guid? tenantId, string name, double defaultValue)
+        {
+            return double.TryParse(SettingValue(settings, tenantId, name), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var value) ? value : defaultValue;
+        }
+
+        private static bool BoolSetting(List<AdvancedSetting> settings, Guid? tenantId, string name, bool defaultValue)
+        {
+            var value = SettingValue(settings, tenantId, name);
+            return value == null ? defaultValue : BoolUtility.ConvertStringToBool(value);
+        }
+
+        private static AdvancedSetting NewSetting(string name, object value, object defaultValue, Guid? tenantId)
+        {
+            return new AdvancedSetting
+            {
+                Name = name,
+                Value = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture),
+                DefaultValue = Convert.ToString(defaultValue, System.Globalization.CultureInfo.InvariantCulture),
+                TenantId = tenantId,
+                Modified = DateTime.UtcNow
+            };
+        }
 
         private void EnsureNoDuplicateCategoryInSameTenant(List<DataSourceCategory> categories)
         {
@@ -392,6 +577,7 @@ namespace MelsaLor.Logic
                 }
                 else
                 {
+                    setting.Id = currentSetting.Id;
                     advancedSettingToUpdate.Add(setting);
                 }
             }

@@ -752,6 +752,27 @@ namespace MelsaLor.Logic
         }
 
         /// <summary>
+        /// Loads the remote schema again and marks on it what changed against the saved connection's schema.
+        /// </summary>
+        public DBSource ReloadRemoteSchema(Guid serverType, string connectionString, Guid connectionId, out bool differentConnectionAndSchema)
+        {
+            var remoteDbSource = GetRemoteSchema(serverType, connectionString);
+            var savedConnection = GetConnection(connectionId);
+            if (savedConnection == null)
+            {
+                differentConnectionAndSchema = false;
+                return remoteDbSource;
+            }
+            differentConnectionAndSchema = !CompareConnection(
+                new Connection { ServerTypeId = serverType, ConnectionString = connectionString },
+                new Connection { ServerTypeId = savedConnection.ServerTypeId, ConnectionString = savedConnection.ConnectionString });
+            var savedDbSource = savedConnection.DBSource ?? new DBSource();
+            SelectNewFields(serverType, connectionString, connectionId, remoteDbSource, savedDbSource, true);
+            MergeDBSource(remoteDbSource, savedDbSource, connectionId);
+            return remoteDbSource;
+        }
+
+        /// <summary>
         /// Lọc ra những querysource trùng với những giá trị trước đó
         /// </summary>
         /// <param name="dbSource"></param>

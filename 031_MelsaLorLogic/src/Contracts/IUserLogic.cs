@@ -197,7 +197,7 @@ namespace MelsaLor.Logic.Contracts
         /// </summary>
         /// <param name="userId">User Id</param>
         /// <returns>User</returns>
-        User GetCurrentUser(Guid? userId);
+        User GetCurrentUser(Guid? userId = null);
 
         /// <summary>
         /// Get Allowed Sharing Users For Access

@@ -26,6 +26,33 @@ namespace MelsaLor.Logic.CopyManagement
         #region Extra Methods
 
         /// <summary>
+        /// Per destination tenant, the reports that were copied there earlier from the source's chosen reports.
+        /// </summary>
+        public List<ConflictReportDashboardItem> DetectConflictingReport(WorkspaceDetail workspace)
+        {
+            AuthorizationService.RequireSystemAdminPermission();
+            return BuildConflictReports<Report>(workspace, workspace.SourceReports, CategoryType.Report, Repository.GetAllReportsOrTemplates,
+                c => c.Reports = new List<Report>(), c => c.Reports ?? new List<Report>(), c => c.Reports ?? new List<Report>(),
+                c => c.Reports, r => r.Id, r => r.SourceId, r => { }, c => c.Reports.Count);
+        }
+
+        public List<ConflictReportDashboardItem> DetectConflictingTemplate(WorkspaceDetail workspace)
+        {
+            AuthorizationService.RequireSystemAdminPermission();
+            return BuildConflictReports<Report>(workspace, workspace.SourceTemplates, CategoryType.Template, Repository.GetAllReportsOrTemplates,
+                c => c.Reports = new List<Report>(), c => c.Reports ?? new List<Report>(), c => c.Reports ?? new List<Report>(),
+                c => c.Reports, r => r.Id, r => r.SourceId, r => { }, c => c.Reports.Count);
+        }
+
+        public List<ConflictReportDashboardItem> DetectConflictingDashboard(WorkspaceDetail workspace)
+        {
+            AuthorizationService.RequireSystemAdminPermission();
+            return BuildConflictReports<Framework.Models.DBStructure.Dashboard>(workspace, workspace.SourceDashboards, CategoryType.Dashboard, Repository.GetAllDashboards,
+                c => c.Dashboards = new List<Framework.Models.DBStructure.Dashboard>(), c => c.Dashboards ?? new List<Framework.Models.DBStructure.Dashboard>(),
+                c => c.Dashboards ?? new List<Framework.Models.DBStructure.Dashboard>(), c => c.Dashboards, d => d.Id, d => d.SourceId, d => { }, c => c.Dashboards.Count);
+        }
+
+        /// <summary>
         /// Builds, per destination tenant, the report or dashboard categories and subcategories
         /// that already exist there with the same ids as the source. Only tenant-level categories
         /// count, meaning those whose WorkspaceId is null. A tenant is returned only if at least

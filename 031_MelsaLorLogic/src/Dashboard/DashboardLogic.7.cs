@@ -27,6 +27,21 @@ namespace MelsaLor.Logic.Dashboard
 {
     public partial class DashboardLogic : BusinessLogicBase, IDashboardLogic
     {
+        /// <summary>The dashboard's common filters that its reports' filters still use, in the reports' order.</summary>
+        public List<CommonFilterField> LoadCommonFilters(DashboardDefinition dashboard)
+        {
+            ValidateTenantModuleAccess();
+            var parts = (dashboard.DashboardParts ?? new List<DashboardPart>()).Where(p => p.ReportId.HasValue).ToList();
+            var fieldIds = parts
+                .Select(p => Repository.GetReport(p.ReportId.Value, ReportProperty.DataFields | ReportProperty.ReportParameters,
+                    reportConnectionParams => Repository.GetReportConnectionParameters(reportConnectionParams), null, ReportExtraProperty.ReportFilterCommonField))
+                .Where(r => r?.ReportFilter?.FilterFields != null)
+                .SelectMany(r => r.ReportFilter.FilterFields.Select(f => f.FieldId))
+                .Distinct().ToList();
+            var fields = fieldIds.Count > 0 ? Repository.GetQuerySourceFieldByIds(fieldIds, false) : new List<QuerySourceField>();
+            return ResolveCommonFilters(dashboard.CommonFilterFields ?? new List<CommonFilterField>(), parts, GlobalSetting.CommonFilterSetting, fields);
+        }
+
         public List<CommonFilterField> LoadCommonFilters(Guid dashboardId)
         {
             ValidateTenantModuleAccess();

@@ -253,6 +253,101 @@ namespace MelsaLor.Logic.ImportManagement
 
         #endregion
 
+        #region Upload files
+
+        /// <summary>
+        /// Keeps each uploaded export (a report's or a dashboard's) in the storage provider and lists it in a new workspace.
+        /// </summary>
+        public ImportWorkspace SaveUploadFiles(List<ImportFileInfo> filesInfo)
+        {
+            AuthorizationService.RequireSystemAdminPermission();
+            var storage = extensibility.GetDefaultStorageProvider();
+            if (storage == null)
+            {
+                throw new TelteraException(Messages.CannotLoadStorageProvider);
+            }
+            var workspace = new ImportWorkspace { BatchId = filesInfo.Select(f => f.BatchId).FirstOrDefault() };
+            foreach (var file in filesInfo)
+            {
+                string json;
+                using (var reader = new System.IO.StreamReader(file.Stream))
+                {
+                    json = reader.ReadToEnd();
+                }
+                var dashboardExport = TryDeserialize<ExportDashboardDefinition>(json);
+                if (dashboardExport?.DashboardDefinition != null)
+                {
+                    var dashboard = dashboardExport.DashboardDefinition;
+                    workspace.Dashboards.Add(new DashboardFile
+                    {
+                        Id = storage.Save(dashboardExport),
+                        Name = file.Name,
+                        Content = new FileContent { Id = dashboard.Id, Name = dashboard.Name, CategoryId = dashboard.CategoryId, SubCategoryId = dashboard.SubCategoryId, Type = CategoryType.Dashboard, SourceId = dashboard.Id }
+                    });
+                    continue;
+                }
+                var reportExport = TryDeserialize<ExportReportDefinition>(json);
+                if (reportExport?.ReportDefinition != null)
+                {
+                    var report = reportExport.ReportDefinition;
+                    workspace.Reports.Add(new ReportFile
+                    {
+                        Id = storage.Save(reportExport),
+                        Name = file.Name,
+                        Content = new FileContent { Id = report.Id, Name = report.Name, CategoryId = report.CategoryId, SubCategoryId = report.SubCategoryId, Type = CategoryType.Report, SourceId = report.Id }
+                    });
+                    continue;
+                }
+                workspace.HasInvalidFile = true;
+                workspace.InvalidFileMessages.Add(string.Format("{0}: {1}", file.Name, Messages.ImportInvalidFileFormat));
+            }
+            workspace.DatabaseMappings = GeDatabaseMapping(workspace.Reports.Select(r => r.Id).Concat(workspace.Dashboards.Select(d => d.Id)).ToList());
+            return workspace;
+        }
+
+        /// <summary>
+        /// The databases and schemas that the stored exports' reports read, once each, for the caller to map.
+        /// </summary>
+        public List<DatabaseMapping> GeDatabaseMapping(List<string> fileKeys)
+        {
+            AuthorizationService.RequireSystemAdminPermission();
+            var storage = extensibility.GetDefaultStorageProvider();
+            var result = new List<DatabaseMapping>();
+            foreach (var fileKey in fileKeys ?? new List<string>())
+            {
+                var reports = new List<ReportDefinition>();
+                var dashboardExport = storage.Get<ExportDashboardDefinition>(fileKey);
+                if (dashboardExport?.DashboardDefinition != null)
+                {
+                    reports.AddRange(dashboardExport.ReportDefinitions ?? new List<ReportDefinition>());
+                }
+                else
+                {
+                    var reportExport = storage.Get<ExportReportDefinition>(fileKey);
+                    if (reportExport?.ReportDefinition != null)
+                    {
+                        reports.Add(reportExport.ReportDefinition);
+                    }
+                }
+                reports.ForEach(report => AddDatabaseMappings(result, report));
+            }
+            return result;
+        }
+
+        private T TryDeserialize<T>(string json) where T : class
+        {
+            try
+            {
+                return JsonConvert.DeserializeObject<T>(json, jsonSettings);
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
+        }
+
+        #endregion
+
         #region Delete files
 
         public bool DeleteFiles(List<string> ids)

@@ -141,6 +141,80 @@ namespace MelsaLor.Logic.ReportDesigner
             return GetFilterFieldData(ResolveSavedReport(reportSavingParameter));
         }
 
+        public List<string> GetFilterFieldData(ReportDefinition report)
+        {
+            var filterSetting = report.ReportFilter;
+            bool handled;
+            var values = adHocConfig.InnerOnPreLoadFilterData(filterSetting, out handled);
+            if (handled)
+            {
+                return values ?? new List<string>();
+            }
+            // The value query through the data adaptor is not written yet (see issue 14's report).
+            throw new NotSupportedException(nameof(GetFilterFieldData));
+        }
+
+        public ReportPartDefinition GetReportPartDefinition(Guid reportPartId, Guid? reportId = null)
+        {
+            if (reportId.HasValue)
+            {
+                return Repository.GetReportPartsByReportId(reportId.Value).FirstOrDefault(p => p.Id == reportPartId);
+            }
+            return Repository.Select<ReportPartDefinition>(reportPartId);
+        }
+
+        public List<ReportDataSourceCategory> GetSelectedReportDataSourceCategories(ReportSavingParameter reportParameter)
+        {
+            var report = ResolveSavedReport(reportParameter);
+            return GetReportDataSourceCategories(report.TenantId, new ReportKey { Key = report.Id, TenantId = report.TenantId });
+        }
+
+        /// <summary>True when the stored report differs from the one given.</summary>
+        public bool IsReportModified(ReportKey reportKey, ReportDefinition report)
+        {
+            if (reportKey?.Key == null)
+            {
+                return true;
+            }
+            var saved = Repository.GetReport(reportKey.Key.Value, GetTenantReportParams);
+            return saved == null || saved.ComputeCode() != report.ComputeCode();
+        }
+
+        public ReportRelationshipResult LoadRelationships(Framework.Models.Paging.RelationshipPagedRequest relationshipPageRequest)
+        {
+            var page = relationshipPageRequest.ObjectId.HasValue
+                ? Repository.GetReportRelationships(relationshipPageRequest)
+                : Repository.GetRelationships(relationshipPageRequest);
+            return new ReportRelationshipResult
+            {
+                Result = page.Result,
+                TotalRows = page.TotalRows,
+                HasRemovedRelationship = DectectRelationshipChangeByDataSource(relationshipPageRequest)
+            };
+        }
+
+        public bool RenameReportCategory(Category category)
+        {
+            category.Type = CategoryType.Report;
+            AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = Repository, TenantId = category.TenantId });
+            AuthorizationService.RequirePermission<Permission>(x => x.Reports.ReportCategoriesSubcategories.CanCreateNewCategory.Value);
+            return RenameCategory(category);
+        }
+
+        /// <summary>True when the report's filters (with its master's, where inherited) mix aggregated and plain fields.</summary>
+        public bool ValidateReportFilterContainedAggregatedAndNonAggregatedFilterFields(Guid reportId, Guid? masterReportId, bool inheritMasterReportFilter = false)
+        {
+            var filterFields = new List<ReportFilterField>();
+            var report = Repository.GetReport(reportId, GetTenantReportParams);
+            filterFields.AddRange(report?.ReportFilter?.FilterFields ?? new List<ReportFilterField>());
+            if (inheritMasterReportFilter && masterReportId.HasValue)
+            {
+                var master = Repository.GetReport(masterReportId.Value, GetTenantReportParams);
+                filterFields.AddRange(master?.ReportFilter?.FilterFields ?? new List<ReportFilterField>());
+            }
+            return filterFields.Any(f => f.IsAggregated) && filterFields.Any(f => !f.IsAggregated);
+        }
+
         public List<ValueTreeNode> GetFilterFieldDataAsTree(ReportSavingParameter reportSavingParameter)
         {
             ValidateReportIdForLoadReportFilterFieldData(reportSavingParameter);

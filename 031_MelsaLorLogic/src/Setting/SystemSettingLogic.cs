@@ -445,6 +445,18 @@ namespace MelsaLor.Logic.Setting
             return GlobalSetting;
         }
 
+        public bool SaveGlobalSetting(GlobalSetting setting)
+        {
+            AuthorizationService.RequireSystemAdminPermission();
+            // The caller sends only the system mode and the duplicate-user flag; the rest stays as stored.
+            var current = Repository.GetGlobalSetting();
+            current.SystemMode = setting.SystemMode;
+            current.AllowDuplicateUser = setting.AllowDuplicateUser;
+            var result = Repository.UpdateGlobalSetting(current) > 0;
+            AppCache.Instance.RemoveGlobalSetting();
+            return result;
+        }
+
         #region Private function
 
         private void TestSMTPServer(EmailSetting emailSetting)

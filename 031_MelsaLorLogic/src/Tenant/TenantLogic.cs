@@ -206,6 +206,15 @@ namespace MelsaLor.Logic.Tenant
             return GetAuthorizedTenants(allTenant);
         }
 
+        public List<Category> GetAvailableReportDashboardCategories(AvailableCategoryType type)
+        {
+            // The categories a tenant's permissions can be given come from the system level.
+            AuthorizationService.RequirePermission(x => x.TenantSetup.HasAnyTenantSetupPermission());
+            EnsureTenantManagementAccess();
+            var categoryType = type == AvailableCategoryType.Dashboard ? CategoryType.Dashboard : CategoryType.Report;
+            return Repository.GetCategoryAsTreeSturcture(null, categoryType);
+        }
+
         public List<Framework.Models.Tenants> GetAllTenantsWithBasicInfos()
         {
             var allTenant = Repository.GetAllTenantsWithBasicInfos();

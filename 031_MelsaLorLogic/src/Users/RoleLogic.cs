@@ -27,6 +27,19 @@ namespace MelsaLor.Logic.Users
             this.advancedSettingLogic = advancedSettingLogic;
         }
 
+        public List<RoleDetail> GetRolesByTenantWithoutPermission(Guid? tenantId, bool basicInfo = false, Func<Framework.Models.Permissions.Permission, bool> extraPermission = null)
+        {
+            AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = this.Repository, TenantId = tenantId });
+            var allowed = AuthorizationService.HasPermission(permission =>
+                permission.TenantSetup.HasAnyTenantSetupPermission() || permission.RoleSetup.Permissions.Value || permission.UserSetup.UserRoleAssociation.Value)
+                || (extraPermission != null && UserContext.Current != null && extraPermission(UserContext.Current.Permissions));
+            if (!allowed)
+            {
+                throw new UnAuthorizeException();
+            }
+            return Repository.GetRolesByTenantWithoutPermission(tenantId, basicInfo);
+        }
+
         /// <summary>
         /// Get roles by tenant
         /// </summary>

@@ -1389,6 +1389,218 @@ namespace MelsaLor.Logic.Users
             }
         }
 
+        public User AddOrUpdateUser(UserDetail user, bool setDefaultStatus = true)
+        {
+            AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = this.Repository, TenantId = user.TenantId });
+            var isCreated = user.Id == Guid.Empty;
+            RequirePermissionAccessTenant(user, isCreated ? (Expression<Func<Permission, bool>>)(x => x.UserSetup.Actions.Create) : x => x.UserSetup.Actions.Edit);
+            ValidateOnSave(user, isCreated);
+            if (!isCreated)
+            {
+                return UpdateUser(user, setDefaultStatus);
+            }
+            if (!string.IsNullOrEmpty(user.Password))
+            {
+                ValidateSecurityPolicy(user.Password);
+                _authenticationService.HashPassword(user);
+            }
+            var created = UpdateOrCreateUser(user, setDefaultStatus);
+            created.PasswordHash = created.PasswordSalt = created.Password = string.Empty;
+            return created;
+        }
+
+        public User GetCurrentUser(Guid? userId = null)
+        {
+            var userContext = Thread.CurrentPrincipal as UserContext;
+            var id = userId ?? userContext?.CurrentUser?.Id;
+            if (id == null)
+            {
+                ExceptionUtil.ThrowException(this, string.Empty, Messages.InvalidCredential);
+            }
+            if (userId.HasValue && userContext?.CurrentUser != null && !userId.Value.Equals(userContext.CurrentUser.Id))
+            {
+                AuthorizationService.Authorize<CurrentUserHandlerContext, CurrentUserAuthorizeHandler>(new CurrentUserHandlerContext { UserId = userId.Value });
+            }
+            var user = Repository.GetUserById(id.Value);
+            if (user != null)
+            {
+                user.PasswordHash = user.PasswordSalt = user.Password = string.Empty;
+                user.CurrentTokenHash = null;
+            }
+            return user;
+        }
+
+        public List<UserSecurityQuestion> GetSecurityQuestionForgotPassword(UserDetail userDetail)
+        {
+            var existingUser = Repository.GetUserByUserNameAndTenantDisplayId(userDetail, AllowDuplicateUserWhenSaveNewPasswordAndSQ);
+            if (existingUser == null)
+            {
+                ExceptionUtil.ThrowException(this, string.Empty, Messages.InvalidCredential);
+            }
+            var questions = Repository.GetSecurityQuestionByUserId(existingUser.Id) ?? new List<UserSecurityQuestion>();
+            var securityPolicy = Repository.GetSecurityPolicy();
+            var count = securityPolicy?.NumberOfQuestionResetPassword ?? questions.Count;
+            var random = new Random();
+            var selected = questions.OrderBy(x => random.Next()).Take(count).ToList();
+            selected.ForEach(x => x.Answer = string.Empty);
+            GetUserQuestionCulture(selected);
+            return selected;
+        }
+
+        public User UpdateUserProfile(UserDetail user)
+        {
+            AuthorizationService.Authorize<CurrentUserHandlerContext, CurrentUserAuthorizeHandler>(new CurrentUserHandlerContext { UserId = user.Id });
+            ModelUtility.Validate(user);
+            var existingUser = Repository.GetUserById(user.Id);
+            if (existingUser == null)
+            {
+                ExceptionUtil.ThrowException(this, () => user.UserName, Messages.UserManagementUserDoesNotExist);
+            }
+            var isFullNameUpdated = !existingUser.FullName.Equals(user.FullName, StringComparison.OrdinalIgnoreCase);
+            existingUser.Copy(user, false);
+            using (var ts = new TransactionScope())
+            {
+                Repository.Update(existingUser, false, false);
+                if (isFullNameUpdated)
+                {
+                    Repository.UpdateReportWhenUpdateUser(existingUser.Id, existingUser.FullName);
+                    Repository.UpdateDashBoardWhenUpdateUser(existingUser.Id, existingUser.FullName);
+                    Repository.UpdateSubscriptionWhenUpdateUser(existingUser.Id, existingUser.FullName);
+                }
+                ts.Complete();
+            }
+            existingUser.PasswordHash = existingUser.PasswordSalt = existingUser.Password = string.Empty;
+            return existingUser;
+        }
+
+        public UserVerification VerifyPasswordLink(UserVerification userVerification)
+        {
+            var info = ReadPasswordLink(userVerification.Verification);
+            var matches = info != null
+                && string.Equals(info.UserName, userVerification.UserName?.ToLower().Trim())
+                && string.Equals(info.FirstName, userVerification.FirstName?.ToLower().Trim())
+                && string.Equals(info.LastName, userVerification.LastName?.ToLower().Trim())
+                && string.Equals(info.EmailAddress ?? string.Empty, userVerification.EmailAddress?.ToLower().Trim() ?? string.Empty);
+            var existingUser = matches ? Repository.GetUserById(info.Id) : null;
+            if (existingUser == null)
+            {
+                ExceptionUtil.ThrowException(this, string.Empty, Messages.InvalidCredential);
+            }
+            if (IsPasswordLinkExpired(info, existingUser))
+            {
+                ExceptionUtil.ThrowException(this, string.Empty, Messages.ExpiryPasswordLink);
+            }
+            userVerification.Id = existingUser.Id;
+            userVerification.IssueDate = info.IssueDate;
+            userVerification.TenantId = existingUser.TenantId;
+            return userVerification;
+        }
+
+        public ValidateExpiration ValidateExpirationPasswordLink(UserDetail userVerification)
+        {
+            var info = ReadPasswordLink(userVerification.Verification);
+            var existingUser = info != null ? Repository.GetUserById(info.Id) : null;
+            return new ValidateExpiration
+            {
+                IsExpired = existingUser == null || IsPasswordLinkExpired(info, existingUser),
+                TenantId = existingUser?.TenantId
+            };
+        }
+
+        public bool ValidateSecurityQuestion(UserDetail user, SecurityPolicy securityPolicy = null)
+        {
+            securityPolicy = securityPolicy ?? Repository.GetSecurityPolicy();
+            var existingUser = GetExistingUser(user);
+            var storedQuestions = Repository.GetSecurityQuestionByUserId(existingUser.Id) ?? new List<UserSecurityQuestion>();
+            var answers = user.UserSecurityQuestions ?? new List<UserSecurityQuestion>();
+            var allCorrect = answers.Count > 0 && answers.All(answer => storedQuestions.Any(q =>
+                q.SecurityQuestionId.Equals(answer.SecurityQuestionId) &&
+                string.Equals((q.Answer ?? string.Empty).Trim(), (answer.Answer ?? string.Empty).Trim(), StringComparison.OrdinalIgnoreCase)));
+            if (!allCorrect)
+            {
+                UpdateFailedLoginAttempt(existingUser, securityPolicy);
+            }
+            return true;
+        }
+
+        private UserDetail ReadPasswordLink(string verification)
+        {
+            if (string.IsNullOrEmpty(verification))
+            {
+                return null;
+            }
+            try
+            {
+                return JsonConvert.DeserializeObject<UserDetail>(ConnectionStringCipher.Unprotect(verification));
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>A link is spent once the password has changed since it was issued, or when it is older than the policy allows (hours).</summary>
+        private bool IsPasswordLinkExpired(UserDetail info, User existingUser)
+        {
+            if (existingUser.PasswordLastChanged.HasValue && existingUser.PasswordLastChanged.Value > info.IssueDate)
+            {
+                return true;
+            }
+            var validity = Repository.GetSecurityPolicy()?.PasswordLinkValidity;
+            return validity.HasValue && validity.Value > 0 && info.IssueDate.AddHours(validity.Value) < DateTime.UtcNow;
+        }
+
+        private void ProcessSavePassword(UserDetail user, Action<UserDetail, SecurityPolicy> validateQuestionAction, Action<UserDetail> validatePasswordAction)
+        {
+            if (string.IsNullOrEmpty(user.Password))
+            {
+                var modelError = new ModelErrors();
+                modelError.AddError(() => user.UserName, Messages.PasswordRequired);
+                throw new TelteraModelException(modelError);
+            }
+            var securityPolicy = Repository.GetSecurityPolicy();
+            var existingUser = GetExistingUser(user);
+            user.Id = existingUser.Id;
+            validateQuestionAction?.Invoke(user, securityPolicy);
+            validatePasswordAction?.Invoke(user);
+            ValidateSecurityPolicy(user.Password);
+            _authenticationService.HashPassword(user);
+            user.PasswordLastChanged = DateTime.UtcNow;
+            Repository.SavePassword(user);
+        }
+
+        /// <summary>Throws with the rule the password breaks; the policy's unset limits don't apply.</summary>
+        private bool ValidatePassswordComplexity(SecurityPolicy securityPolicy, SecurityPolicyValidation validation)
+        {
+            if (securityPolicy == null)
+            {
+                return true;
+            }
+            var modelErrors = new ModelErrors();
+            Action<int?, int?, int?, string> check = (value, min, max, name) =>
+            {
+                if ((min.HasValue && value < min) || (max.HasValue && max > 0 && value > max))
+                {
+                    modelErrors.AddError(() => validation.NumberOfPasswordLenght, string.Format("{0}: {1}", Messages.UserManagementInvalidPassword, name));
+                }
+            };
+            check(validation.NumberOfPasswordLenght, securityPolicy.MinNumberOfPasswordLenght, securityPolicy.MaxNumberOfPasswordLenght, nameof(validation.NumberOfPasswordLenght));
+            check(validation.NumberOfSpecialCharacter, securityPolicy.MinNumberOfSpecialCharacter, securityPolicy.MaxNumberOfSpecialCharacter, nameof(validation.NumberOfSpecialCharacter));
+            check(validation.NumberOfUppercaseCharacter, securityPolicy.MinNumberOfUppercaseCharacter, securityPolicy.MaxNumberOfUppercaseCharacter, nameof(validation.NumberOfUppercaseCharacter));
+            check(validation.NumberOfLowercaseCharacter, securityPolicy.MinNumberOfLowercaseCharacter, securityPolicy.MaxNumberOfLowercaseCharacter, nameof(validation.NumberOfLowercaseCharacter));
+            check(validation.NumberOfNumericCharacter, securityPolicy.MinNumberOfNumericCharacter, securityPolicy.MaxNumberOfNumericCharacter, nameof(validation.NumberOfNumericCharacter));
+            check(validation.NumberOfRepeatSequential, null, securityPolicy.MaxNumberOfRepeatSequential, nameof(validation.NumberOfRepeatSequential));
+            if (validation.NumberOfUnKnownSpecialCharacter > 0)
+            {
+                modelErrors.AddError(() => validation.NumberOfUnKnownSpecialCharacter, Messages.UserManagementInvalidPassword);
+            }
+            if (modelErrors.Errors.Any())
+            {
+                throw new TelteraModelException(modelErrors);
+            }
+            return true;
+        }
+
         private Boolean AllowDuplicateUserWhenLogin()
         {
             return GlobalSetting.AllowDuplicateUser;
