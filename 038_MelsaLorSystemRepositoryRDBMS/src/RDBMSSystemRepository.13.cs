@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
@@ -126,11 +126,11 @@ namespace MelsaLor.SystemRepository.RDBMS
                         // is still marked Deleted.
                         if (categoryChange.QuerySources.Any(d => d.Status == QuerySourceStatus.Deleted))
                         {
-                            categoryChange.PhysicalChange = true;
+                            categoryChange.PhysicalChange = (int)QuerySourceStatus.PhysicalChanged;
                         }
                         else
                         {
-                            categoryChange.PhysicalChange = false;
+                            categoryChange.PhysicalChange = (int)QuerySourceStatus.Unchanged;
                         }
                     }
                 }

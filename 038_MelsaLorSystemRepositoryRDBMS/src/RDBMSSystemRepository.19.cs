@@ -1,4 +1,4 @@
-using MelsaLor.Framework;
+﻿using MelsaLor.Framework;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
@@ -133,7 +133,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             userPagedRequest.SearchByRole.ForEach(r => inMemoryData.AddRange(r.Users));
             // A user in several roles appears once per role. This keeps the first occurrence per
             // UserId.
-            inMemoryData = inMemoryData.GroupBy(u => u.UserId).Select(u => u.First()).ToList();
+            inMemoryData = inMemoryData.GroupBy(u => u.Id).Select(u => u.First()).ToList();
             // Role lists are cleared on the returned users, which are the same instances held by
             // the roles.
             inMemoryData.ForEach(u => u.Roles = new List<Role>());
@@ -274,8 +274,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             //mapping extendedProperties from client to db.
             foreach (var source in unselectQuerySources)
             {
-                source.PhysicalChange = false;
-                source.Approval = false;
+                source.PhysicalChange = (int)Framework.Constants.QuerySourceStatus.Unchanged;
+                source.Approval = 0;
                 //parameter SP
                 //client to db
                 if (source.Type.Equals(DBType.STORED_PROCEDURE))

@@ -1,4 +1,4 @@
-using Dapper;
+﻿using Dapper;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -184,7 +184,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                             Update(Queries.UpdateReportDataSourceParameterDefinition, report);
                             Delete<QuerySourceFieldAutoGenerationToken>(
                                 Queries.GenerateDeleteByFieldQuery<QuerySourceFieldAutoGenerationToken>("ReportId"),
-                                new { report.ReportId }, ignoreConcurrent);
+                                new { ReportId = report.Id }, ignoreConcurrent);
                             break;
                         case ReportSection.Settings:
                             // Params are rebuilt against the stored report before the row is
@@ -287,25 +287,25 @@ namespace MelsaLor.SystemRepository.RDBMS
             return Query<T>(Queries.GenerateSelectByFieldQuery<T>(fieldName), new { Value = value });
         }
 
-        public virtual List<T> SelectByField<T>(Expression<Func<T, object>> exp, object value, bool includedDeleted = false) where T : Entity
+        public virtual List<T> SelectByField<T>(Expression<Func<T, object>> exp, object value, bool includeDeleted = false) where T : Entity
         {
             var fieldName = this.GetFieldName(exp);
             // The column name comes from the expression, so renaming a property also renames the
             // column this queries.
-            return Query<T>(Queries.GenerateSelectByFieldQuery<T>(fieldName, null, includedDeleted), new { Value = value });
+            return Query<T>(Queries.GenerateSelectByFieldQuery<T>(fieldName, null, includeDeleted), new { Value = value });
         }
 
         public virtual List<T> SelectColumnsByField<T>(
             List<Expression<Func<T, object>>> colExp,
             Expression<Func<T, object>> exp,
             object value,
-            bool includedDeleted = false) where T : Entity
+            bool includeDeleted = false) where T : Entity
         {
             var fieldNames = this.GetFieldNames(colExp);
             var fieldName = this.GetFieldName(exp);
 
             return Query<T>(
-                Queries.GenerateSelectColumnsByFieldQuery<T>(fieldNames, fieldName, null, includedDeleted),
+                Queries.GenerateSelectColumnsByFieldQuery<T>(fieldNames, fieldName, null, includeDeleted),
                 new { Value = value });
         }
 

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Constants;
@@ -20,7 +20,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             Dictionary<Guid, List<DatabaseDataType>> baseDataTypes, List<Guid> querySourceIds = null)
         {
             var functions = Framework.Constants.ReportFunctions.BuiltInFunctions
-                .Where(f => (f.ReturnType & functionMode) != 0).ToList<ReportFunction>();
+                .Where(f => f.IsUsedIn(functionMode)).ToList<ReportFunction>();
 
             // Any mode other than None returns only the built-in functions. User-defined field
             // functions are merged in only when the mode is None.
@@ -40,7 +40,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
                 // Filter group of functions by connection id
                 userFieldFunctions = userFieldFunctions
-                    .Where(userFieldFunction => connectionIds.Contains(userFieldFunction.ConnectionId.GetValueOrDefault()))
+                    .Where(userFieldFunction => connectionIds.Contains(userFieldFunction.ConnectionId))
                     .ToList();
             }
 
@@ -60,12 +60,12 @@ namespace MelsaLor.SystemRepository.RDBMS
                         var dataTypes = baseDataTypes[Guid.Parse(userFieldFunction.ServerTypeId.ToString())];
                         // Return types are matched to local data types without regard to case. A
                         // function whose return type has no match is dropped.
-                        var func = dataTypes.FirstOrDefault(e => e.LocalDataType.ToUpper() == userFieldFunction.ReturnType.ToUpper());
+                        var func = dataTypes.FirstOrDefault(e => e.DataType.ToUpper() == userFieldFunction.ReturnType.ToUpper());
                         if (func != null)
                         {
                             // A null FormatDatatype matches nothing, which leaves FormatDataType
                             // as an empty string.
-                            var formattedDatatype = dataTypes.FirstOrDefault(e => e.LocalDataType.ToUpper() ==
+                            var formattedDatatype = dataTypes.FirstOrDefault(e => e.DataType.ToUpper() ==
                                 userFieldFunction.FormatDatatype?.ToUpper());
                             var function = new ReportFunction
                             {

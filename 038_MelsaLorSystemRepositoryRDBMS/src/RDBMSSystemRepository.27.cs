@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Constants;
@@ -120,8 +120,8 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // An unknown or unset right id falls back to the constant empty value rather than
                 // failing the row.
                 userPermission.AccessRight = accessRights.FirstOrDefault(x => x.Id == userPermission.AccessRightId)?.Name ?? RDBMSSystemRepositoryConstant.DefaultValue.Empty;
-                userPermission.DashboardAccessRights = accessRights.FirstOrDefault(x => x.Id == userPermission.DashboardAccessRightsId)?.Name ?? RDBMSSystemRepositoryConstant.DefaultValue.Empty;
-                userPermission.ReportAccessRights = accessRights.FirstOrDefault(x => x.Id == userPermission.ReportAccessRightsId)?.Name ?? RDBMSSystemRepositoryConstant.DefaultValue.Empty;
+                userPermission.DashboardAccessRights = accessRights.FirstOrDefault(x => x.Id == userPermission.DashboardAccessRightId)?.Name ?? RDBMSSystemRepositoryConstant.DefaultValue.Empty;
+                userPermission.ReportAccessRights = accessRights.FirstOrDefault(x => x.Id == userPermission.ReportAccessRightId)?.Name ?? RDBMSSystemRepositoryConstant.DefaultValue.Empty;
 
                 // Every text field used by the filters below is made non-null here, because the
                 // criteria call Contains on them directly.
@@ -214,7 +214,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 switch (filter.Key)
                 {
                     case SearchCriteriaKeys.ReportName:
-                        queryResult = queryResult.Where(x => x.ReportName.ToLower().Contains(searchValue)).ToList();
+                        queryResult = queryResult.Where(x => x.ReportDashboardName.ToLower().Contains(searchValue)).ToList();
                         break;
                     case SearchCriteriaKeys.Recipients:
                         queryResult = queryResult.Where(x => x.Recipients.ToLower().Contains(searchValue)).ToList();
@@ -223,13 +223,13 @@ namespace MelsaLor.SystemRepository.RDBMS
                         queryResult = queryResult.Where(x => x.Frequency.ToLower().Contains(searchValue)).ToList();
                         break;
                     case SearchCriteriaKeys.Format:
-                        queryResult = queryResult.Where(x => x.Format.ToLower().Contains(searchValue)).ToList();
+                        queryResult = queryResult.Where(x => x.ExportFileType.ToLower().Contains(searchValue)).ToList();
                         break;
                     case SearchCriteriaKeys.Status:
                         queryResult = queryResult.Where(x => x.Status.ToLower().Contains(searchValue)).ToList();
                         break;
                     case SearchCriteriaKeys.LastScheduledRun:
-                        queryResult = queryResult.Where(x => x.LastScheduledRun.ToLower().Contains(searchValue)).ToList();
+                        queryResult = queryResult.Where(x => x.LastSuccessfulRun.ToLower().Contains(searchValue)).ToList();
                         break;
                     case SearchCriteriaKeys.NextScheduledRun:
                         queryResult = queryResult.Where(x => x.NextScheduledRun.ToLower().Contains(searchValue)).ToList();

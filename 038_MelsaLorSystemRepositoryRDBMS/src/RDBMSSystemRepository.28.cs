@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Constants;
@@ -306,7 +306,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             // Only parts whose source is a report contribute filter definitions. Distinct ensures
             // each report is loaded once even when several parts share it.
-            var reportId = dashboard.DashboardParts.Where(p => p.SourceType == SourceType.Report).Select(c => c.SourceId).Distinct().ToList();
+            var reportId = dashboard.DashboardParts.Where(p => p.ReportId.HasValue).Select(c => c.ReportId.Value).Distinct().ToList();
             var reportFilterFields = new List<ReportFilterField>();
             foreach (var id in reportId)
             {
@@ -332,7 +332,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             {
                 // Each part gets its own filters ordered by SortOrder. A part with no filters gets
                 // an empty list rather than null.
-                dashboardPart.Filters = dashboardPartFilterFields.Where(p => p.DashboardPartId == dashboardPart.Id).OrderBy(p => p.SortOrder).ToList();
+                dashboardPart.Filters = dashboardPartFilterFields.Where(p => p.DashboardPartId == dashboardPart.Id).OrderBy(p => p.Position).ToList();
             }
         }
         #endregion

@@ -1,4 +1,4 @@
-using Dapper;
+﻿using Dapper;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
@@ -69,7 +69,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 		{
 			// Subscriptions whose Report is null are dropped, so schedules of a missing report are
 			// not returned.
-			var subscriptions = SelectByField<Subscription>(s => s.ReportId, reportId).Where(m => m.Report != null).ToList();
+			var subscriptions = SelectByField<Subscription>(s => s.ReportId, reportId).Where(m => m.ReportId != null).ToList();
 			if (subscriptions != null && subscriptions.Count > 0)
 			{
 				// One query fetches all filter fields of the report, which are then split per

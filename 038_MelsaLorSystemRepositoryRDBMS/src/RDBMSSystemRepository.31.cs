@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using Dapper;
@@ -147,7 +147,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 var affectedRows = Execute(Queries.AddWorkspaceMapping, workspace.WorkspaceMappings);
                 // The tenants of every mapping are flattened into one list so a single Execute
                 // inserts them all; each mapping's Tenants must be non-null or SelectMany throws.
-                var affectedRowsWorkspaceMappingTenant = Execute(Queries.AddWorkspaceMappingTenant, workspace.WorkspaceMappings.SelectMany(p => p.Tenants).ToList());
+                var affectedRowsWorkspaceMappingTenant = Execute(Queries.AddWorkspaceMappingTenant, workspace.WorkspaceMappings.SelectMany(p => p.WorkspaceMappingTenants).ToList());
                 tran.Complete();
                 return workspace;
             }
@@ -180,7 +180,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // or mapping missing from the workspace object is gone after this call.
                 var insertAffectedRowsWorkspaceTenant = InsertWorkspaceTenant(workspace.WorkspaceTenants);
                 var affectedRows = Execute(Queries.AddWorkspaceMapping, workspace.WorkspaceMappings);
-                var affectedRowsWorkspaceMappingTenant = Execute(Queries.AddWorkspaceMappingTenant, workspace.WorkspaceMappings.SelectMany(p => p.Tenants).ToList());
+                var affectedRowsWorkspaceMappingTenant = Execute(Queries.AddWorkspaceMappingTenant, workspace.WorkspaceMappings.SelectMany(p => p.WorkspaceMappingTenants).ToList());
                 tran.Complete();
                 // Modified is set only on the returned object after Complete, so the value stored
                 // by the update statement may differ from the one the caller sees.

@@ -1,4 +1,4 @@
-#region using
+﻿#region using
 
 using System;
 using MelsaLor.Framework;
@@ -160,7 +160,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // An empty or null list returns early, so no query is built from an empty id list.
             if (reportDataSource == null || reportDataSource.Count == 0) return new List<QuerySourceField>();
 
-            return Query<QuerySourceField>(Queries.GetAllDisallowDistinctFields(reportDataSource.Select(c => c.OwnerId).ToList()));
+            return Query<QuerySourceField>(Queries.GetAllDisallowDistinctFields(reportDataSource.Select(c => c.QuerySourceId).ToList()));
         }
 
         public string GetFullNameByUserId(Guid? userId)
@@ -273,7 +273,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public DashboardDefinition GetDashboardWithOnlyAccesses(Guid dashboardId)
         {
-            var dashboard = GetDashboard(dashboardId);
+            var dashboard = GetDashboard(dashboardId, false);
             // A missing dashboard gives an empty definition rather than null, so callers can read
             // Accesses without a null check.
             return dashboard ?? new DashboardDefinition();

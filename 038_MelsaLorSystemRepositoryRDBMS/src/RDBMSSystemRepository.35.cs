@@ -73,7 +73,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             var query = Queries.Scheduling_Schedule_CheckExists(schedule.Id);
             // Upsert: an existing row count above zero chooses update, otherwise insert. The check
             // and the write share the caller's transaction.
-            var checkIfExists = Connection.ExecuteScalar(query, transaction: trans).ConvertTo<int>() > 0;
+            var checkIfExists = trans.Connection.ExecuteScalar(query, transaction: trans).ConvertTo<int>() > 0;
             var value = 0;
             if (checkIfExists)
             {
@@ -170,7 +170,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 var query = Queries.Scheduling_ScheduleOptionItem_SelectByScheduleId(scheduleId);
                 // With no items passed in, the schedule's stored option items are read back inside
                 // the same transaction and go through the same path as new items.
-                items = Connection.ExecuteReader(query, null, trans).ReadList(reader => new ScheduleOptionItem
+                items = trans.Connection.ExecuteReader(query, null, trans).ReadList(reader => new ScheduleOptionItem
                 {
                     Id = reader.Get<Guid>("Id"),
                     Schedule_ID = reader.Get<Guid>("schedule_id"),
@@ -682,7 +682,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             var relationShips = GetUserRoleAssociations(tenantId);
             // Maps each role id to its user ids. A role with no associations gets an empty Users
             // list, never null.
-            var userGroup = relationShips.GroupBy(u => u.Role_ID)
+            var userGroup = relationShips.GroupBy(u => u.RoleId)
                 .ToDictionary(g => g.Key, g => g.Select(u => u.User_ID).ToList());
             foreach (var role in roles)
             {

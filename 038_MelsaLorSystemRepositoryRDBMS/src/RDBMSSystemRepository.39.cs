@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -322,7 +322,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
                 subscriptionFilterFields.ForEach(subsFilterField =>
                 {
-                    var reportDesignerFilterField = rightSideIsDynamicFields.FirstOrDefault(x => x.Id == subsFilterField.ReportFilterFieldId);
+                    var reportDesignerFilterField = rightSideIsDynamicFields.FirstOrDefault(x => x.Id == subsFilterField.FilterFieldId);
                     if (reportDesignerFilterField != null)
                     {
                         subsFilterField.IsRightSideDynamic = true;

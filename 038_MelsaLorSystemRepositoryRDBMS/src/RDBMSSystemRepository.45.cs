@@ -1,4 +1,4 @@
-#define TRACE
+﻿#define TRACE
 
 using Dapper;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
@@ -62,7 +62,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             reportDefinition.ReportFilter.FilterFields = reportDefinition.ReportFilter.FilterFields ?? new List<ReportFilterField>();
             reportDefinition.ReportPart = reportDefinition.ReportPart ?? new List<ReportPartDefinition>();
 
-            var reportFilterFields = reportDefinition.ReportFilter.FilterFields.Where(x => x.FieldId != Guid.Empty).ToList();
+            var reportFilterFields = reportDefinition.ReportFilter.FilterFields.Where(x => x.QuerySourceFieldId != Guid.Empty).ToList();
             if (reportFilterFields.Count == 0)
                 return;
 
@@ -182,7 +182,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 if (reportDefinition.ReportDataSource.Count == 0)
                     reportDefinition.ReportDataSource = SelectByField<ReportDataSource>(x => x.ReportId, reportDefinition.Id, includeDeleted: true);
 
-                var querySourcesId = reportDefinition.ReportDataSource.Select(x => x.SourceId).Distinct().ToList();
+                var querySourcesId = reportDefinition.ReportDataSource.Select(x => x.QuerySourceId).Distinct().ToList();
                 var querySources = GetQuerySourceByIds(querySourcesId);
                 var querySourceFields = GetQuerySourceFieldByQuerySourceIds(querySourcesId);
 

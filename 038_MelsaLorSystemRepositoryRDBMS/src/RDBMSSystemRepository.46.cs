@@ -1,4 +1,4 @@
-using MelsaLor.Framework;
+﻿using MelsaLor.Framework;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
@@ -143,8 +143,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             // Remove is the same as appending.
             foreach (Category cat in categories)
             {
-                Category defaultSubCat = cat.SubCategories.FirstOrDefault(e => e.Type == (int)CategoryType.DefaultCategory);
-                Category otherSubCat = cat.SubCategories.FirstOrDefault(e => e.Type != (int)CategoryType.DefaultCategory);
+                Category defaultSubCat = cat.SubCategories.FirstOrDefault(e => e.Type == CategoryType.DefaultCategory);
+                Category otherSubCat = cat.SubCategories.FirstOrDefault(e => e.Type != CategoryType.DefaultCategory);
                 if (defaultSubCat != null)
                 {
                     bool? defaultFolder = cat.SubCategories.Remove(defaultSubCat);
@@ -169,10 +169,10 @@ namespace MelsaLor.SystemRepository.RDBMS
             List<Guid> querySourceIdsIsModified = new List<Guid> { };
             // FirstOrDefault returns null when a source in result has no name and database match
             // in model. Reading IsDisabled on that null throws.
-            result.DBSource.QuerySources.ForEach(e => { querySourceIdsIsModified.AddRange(e.Where(s => s.IsDisabled != model.DBSource.QuerySources.FirstOrDefault(a => AreEqual(a.Name, s.Name, a.Database, s.Database)).IsDisabled).Select(s => s.Id).ToList()); });
+            result.DBSource.QuerySources.ForEach(e => { querySourceIdsIsModified.AddRange(e.QuerySources.Where(s => s.IsDisabled != model.DBSource.QuerySources.SelectMany(c => c.QuerySources).FirstOrDefault(a => AreEqual(a.Name, s.Name, a.Database, s.Database)).IsDisabled).Select(s => s.Id).ToList()); });
             // The source is looked up again in result by Id. Its id must exist there, which the
             // selection by id from result ensures.
-            model.DBSource.QuerySources.ForEach(e => e.Where(s => querySourceIdsIsModified.Contains(s.Id)).ToList().ForEach(a => { a.IsDisabled = result.DBSource.QuerySources.Find(r => r.Any(s => s.Id == a.Id)).FirstOrDefault(s => s.Id == a.Id).IsDisabled; if (!a.IsInvalidQuerySource) { a.IsInvalidQuerySource = result.DBSource.QuerySources.Find(r => r.Any(s => s.Id == a.Id)).FirstOrDefault(s => s.Id == a.Id).IsInvalidQuerySource; } }));
+            model.DBSource.QuerySources.ForEach(e => e.QuerySources.Where(s => querySourceIdsIsModified.Contains(s.Id)).ToList().ForEach(a => { a.IsDisabled = result.DBSource.QuerySources.Find(r => r.QuerySources.Any(s => s.Id == a.Id)).QuerySources.FirstOrDefault(s => s.Id == a.Id).IsDisabled; if (!a.IsInvalidQuerySource) { a.IsInvalidQuerySource = result.DBSource.QuerySources.Find(r => r.QuerySources.Any(s => s.Id == a.Id)).QuerySources.FirstOrDefault(s => s.Id == a.Id).IsInvalidQuerySource; } }));
         }
 
         /// <summary>
@@ -490,7 +490,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // Part ids and the report ids of changed fields are combined and deduplicated.
             // Temporary data is then cleared for these ids after both saves.
             List<Guid> singlePartsUpdated = reportPartDefinitions.Select(e => e.Id).ToList();
-            singlePartsUpdated.AddRange(querySourcefields.Select(e => e.ReportId));
+            singlePartsUpdated.AddRange(querySourcefields.Where(e => e.ReportId.HasValue).Select(e => e.ReportId.Value));
             singlePartsUpdated = singlePartsUpdated.Distinct().ToList();
             UpdateReportPartDefinitionContents(reportPartDefinitions);
             UpdateCalculatedFields(querySourcefields);

@@ -1,4 +1,4 @@
-using Dapper;
+﻿using Dapper;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models;
@@ -29,7 +29,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // Handle LogicalQuerySourceFields
             LoadLogicalQuerySourceFields(connSend);
 
-            var queriesToUpdate = connSend.DBSource.QuerySources.SelectMany(x => x)
+            var queriesToUpdate = connSend.DBSource.QuerySources.SelectMany(x => x.QuerySources)
                  .Where(q => q.IsSelected).ToList();
 
             // Clearing IsSelected here also affects every later filter on connSend's query
@@ -43,7 +43,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             Execute(Queries.UpdateQuerySource, queryParams, commandTimeout: null);
 
             // Reset change track
-            var originQuerySources = currConn.DBSource.QuerySources.SelectMany(x => x)
+            var originQuerySources = currConn.DBSource.QuerySources.SelectMany(x => x.QuerySources)
                                       .Where(q => q.IsSelected).ToList();
 
             originQuerySources.ForEach(x => x.IsSelected = false);
@@ -58,7 +58,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             Execute(Queries.UpdateQuerySource, resetQueryParams, commandTimeout: null);
 
             // Update modified/SendApproval
-            var originQuerySources1 = currConn.DBSource.QuerySources.SelectMany(x => x)
+            var originQuerySources1 = currConn.DBSource.QuerySources.SelectMany(x => x.QuerySources)
                 .Where(q => q.IsSelected).ToList();
 
             foreach (var currQuerySource in originQuerySources1)
@@ -67,7 +67,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // all. A non-empty list with no Id match gives FirstOrDefault a null result.
                 var approvedQuerySource = connSend
                     .DBSource.QuerySources
-                    .SelectMany(q => q)
+                    .SelectMany(q => q.QuerySources)
                     .DefaultIfEmpty(new QuerySource { QuerySourceFields = new List<QuerySourceField>() })
                     .FirstOrDefault(q => q.Id == currQuerySource.Id);
 
@@ -89,7 +89,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             Execute(Queries.UpdateQuerySource, originQuerySourceParams, commandTimeout: null);
 
             // Handle Deleted
-            var deletedQuerySources = connSend.DBSource.QuerySources.SelectMany(x => x)
+            var deletedQuerySources = connSend.DBSource.QuerySources.SelectMany(x => x.QuerySources)
                 .Where(q => q.IsSelected).ToList();
 
             if (deletedQuerySources.Any())
@@ -98,7 +98,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             }
 
             // Update Metadata
-            var querySources = currConn.DBSource.QuerySources.SelectMany(x => x)
+            var querySources = currConn.DBSource.QuerySources.SelectMany(x => x.QuerySources)
                 .Where(q => q.IsSelected).ToList();
 
             // DateTime.Now is local time and is read again for each item, so stamps in one save
@@ -128,7 +128,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// </summary>
         private void ResetQuerySourceFieldsStatusOfUnselectedQuerySources(Connection currConn)
         {
-            var unselectedQuerySources = currConn.DBSource.QuerySources.SelectMany(x => x)
+            var unselectedQuerySources = currConn.DBSource.QuerySources.SelectMany(x => x.QuerySources)
                 .Where(q => q.IsSelected).ToList();
 
             if (unselectedQuerySources.Count == 0)
@@ -207,7 +207,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// </summary>
         private bool IsFieldVisible(QuerySourceField gField, List<QuerySourceField> originFields)
         {
-            var expressionFields = gField.ExpressionFields.Select(q => q.QuerySourceFieldId).Distinct();
+            var expressionFields = gField.ExpressionFields.Select(q => q.FieldId).Distinct();
 
             // Only expression-field ids equal to Guid.Empty are kept for the lookup in
             // originFields.

@@ -1,4 +1,4 @@
-using Dapper;
+﻿using Dapper;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
@@ -259,6 +259,30 @@ namespace MelsaLor.SystemRepository.RDBMS
                 return connection.Query<T>(sql, param, transaction, buffered && !unbuffered, commandTimeout,
                     commandType ?? (isStoredProcedure || !isTextCommand ? CommandType.StoredProcedure : CommandType.Text)).AsList();
             }
+        }
+
+        /// <summary>
+        /// Query whose third argument says whether rows are read without waiting for other
+        /// writers' locks (read uncommitted) instead of a transaction.
+        /// </summary>
+        protected List<T> Query<T>(string sql, object param, bool useNoLock)
+        {
+            if (!useNoLock)
+            {
+                return Query<T>(sql, param);
+            }
+            using (var scope = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required,
+                new System.Transactions.TransactionOptions { IsolationLevel = System.Transactions.IsolationLevel.ReadUncommitted }))
+            {
+                var rows = Query<T>(sql, param);
+                scope.Complete();
+                return rows;
+            }
+        }
+
+        protected List<T> Query<T>(string sql, bool useNoLock)
+        {
+            return Query<T>(sql, null, useNoLock);
         }
 
         protected virtual int Execute(string sql, object param = null, IDbTransaction transaction = null, int? commandTimeout = null)

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
@@ -30,7 +30,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // callers never get null.
             var queryFields = new List<ReportFilterField>();
             var querySourceIds = new List<Guid>();
-            querySourceIds.AddRange(report.ReportDataSource.Select(d => d.QuerySourceId));
+            querySourceIds.AddRange(report.ReportDataSource.Where(d => d.QuerySourceId.HasValue).Select(d => d.QuerySourceId.Value));
 
             // With no query source ids there is nothing to build the IN-style query from, so the
             // method stops before any database call.
@@ -137,7 +137,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             // Related fields come only from relationships whose Deleted is 0, and they are added
             // before sorting so they are ordered with the rest.
-            AddRelatedFilterFields(queryFields, report.ReportRelationship.Where(r => r.Deleted == 0).ToList());
+            AddRelatedFilterFields(queryFields, report.ReportRelationship.Where(r => !r.Deleted).ToList());
             // The final order is by source object name alone, so fields within one object keep
             // their insertion order.
             queryFields = queryFields.OrderBy(x => x.SourceDataObjectName).ToList();

@@ -1,10 +1,13 @@
-namespace MelsaLor.Framework.Constants
+﻿namespace MelsaLor.Framework.Constants
 {
     /// <summary>
     /// Starts at one, so default(AssignedType) is 0, which matches no named member.
     /// </summary>
     public enum AssignedType
     {
+        /// <summary>Label of a permission that is neither role nor user bound.</summary>
+        All = Everyone,
+
         Everyone = 1,
         Role = 2,
         User = 3,

@@ -1,7 +1,10 @@
-namespace MelsaLor.Framework.Constants
+﻿namespace MelsaLor.Framework.Constants
 {
     public enum CategoryType
     {
+        /// <summary>The built-in sub-category a category's reports fall into by default.</summary>
+        DefaultCategory = 4,
+
         Report = 0,
         Template = 1,
         Dashboard = 2,

@@ -1,10 +1,14 @@
-namespace MelsaLor.Framework.Constants
+﻿namespace MelsaLor.Framework.Constants
 {
     /// <summary>
     /// General constants of the framework.
     /// </summary>
     public static class Constant
     {
+        public const string UserFunctionParamsSeparator = ",";
+        public const string UserFunctionParamsEscapeQuote = "'";
+        public const string UserFunction_FunctionName = "FunctionName";
+
         public const string EmptyString = "";
 
         // Filter logic is parsed in the parser's own mode, as the query-tree filters do it.

@@ -1,7 +1,16 @@
-namespace MelsaLor.Framework.Constants
+﻿namespace MelsaLor.Framework.Constants
 {
     public enum DashboardSection
     {
+        /// <summary>Every section (GetDashboard loads all of them).</summary>
+        None = All,
+        /// <summary>Only the dashboard row.</summary>
+        Metadata = Dashboard,
+        Permission = Access,
+        Schedule = Subscription,
+        /// <summary>Common filters and parts with their filter fields.</summary>
+        Filter = 4,
+
         /// <summary>
         /// All is zero, so default(DashboardSection) is All.
         /// </summary>

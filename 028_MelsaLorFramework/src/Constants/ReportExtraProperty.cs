@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 
 namespace MelsaLor.Framework.Constants
 {
@@ -18,6 +18,8 @@ namespace MelsaLor.Framework.Constants
         DynamicQuerySourceField = 32,
         Scheduling = 64,
         Access = 128,
-        Report = 256
+        Report = 256,
+        /// <summary>Ids written in the stored format (fixed by the adaptor).</summary>
+        FixIdFormat = 512
     }
 }

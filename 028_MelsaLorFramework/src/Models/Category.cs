@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.CustomAttributes;
@@ -18,6 +18,8 @@ namespace MelsaLor.Framework.Models
     [Entity("TelteraReportCategory")]
     public class Category : Entity, IHierarchyComparable
     {
+        public bool Deleted { get; set; }
+
         private string _name;
         [EntityMember]
         public CategoryType Type { get; set; }

@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+﻿using System.Collections.Generic;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Models.Common;
@@ -10,6 +10,9 @@ namespace MelsaLor.Framework.Models
     [Entity("TelteraGlobalDatabaseMapping")]
     public class GlobalDatabaseMapping : Entity
     {
+        public bool IsHidden { get; set; }
+        public bool IsDeleted { get; set; }
+
         #region Constructors 
 
         public GlobalDatabaseMapping()

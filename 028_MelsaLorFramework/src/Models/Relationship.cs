@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+﻿using System.Collections.Generic;
 using System.Linq;
 using System;
 using MelsaLor.Framework.Models.Common;
@@ -14,6 +14,10 @@ namespace MelsaLor.Framework.Models
     [Entity(EntityProviderKey.Dictionary.TelteraRelationship)]
     public class Relationship : RelationshipBase, ICloneable
     {
+        public bool Deleted { get; set; }
+        /// <summary>Stored already, so saved by update rather than insert.</summary>
+        public bool NeedUpdate { get; set; }
+
         private string _selectedForeignAlias = string.Empty;
 
         /// <summary>

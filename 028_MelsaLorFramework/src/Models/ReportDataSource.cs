@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Utility;
@@ -12,6 +12,8 @@ namespace MelsaLor.Framework.Models
     [Entity(EntityProviderKey.Dictionary.TelteraReportDataSource)]
     public class ReportDataSource : Entity
     {
+        public string QuerySourceCategoryName { get; set; }
+
         #region Properties
         private Guid? _reportId;
         /// <summary>

@@ -1,4 +1,4 @@
-using MelsaLor.Framework.Models.Common;
+﻿using MelsaLor.Framework.Models.Common;
 using System;
 
 namespace MelsaLor.Framework.Models
@@ -6,6 +6,8 @@ namespace MelsaLor.Framework.Models
 	[CustomAttributes.Entity("TelteraSubscriptionFilterField")]
 	public class SubscriptionFilterField : Entity
 	{
+        public bool IsRightSideDynamic { get; set; }
+
 		#region Fields
 
 		/// <summary>

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 
 namespace MelsaLor.Framework.Models.DBStructure
 {
@@ -7,6 +7,9 @@ namespace MelsaLor.Framework.Models.DBStructure
     /// </summary>
     public class FunctionFieldProperty : QuerySource
     {
+        public string ReturnType { get; set; }
+        public string FormatDatatype { get; set; }
+
         /// <summary>
         /// Adds server type, connection string and query source name to the inherited query source
         /// data.

@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+﻿using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Serializers;
@@ -13,6 +13,12 @@ namespace MelsaLor.Framework.Models.DBStructure
     /// </summary>
     public class RoleDetail : Role
     {
+        public List<Guid> DashboardScheduleIds { get; set; }
+        public List<Guid> ReportScheduleIds { get; set; }
+        /// <summary>DashboardScheduleIds as stored (JSON).</summary>
+        public string StrDashboardScheduleIds { get; set; }
+        public string StrReportScheduleIds { get; set; }
+
         /// <summary>
         /// Camel-case names with the date handling shared with QuerySourceSerializer, used when
         /// storing visible sources.

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Common;
@@ -12,6 +12,11 @@ namespace MelsaLor.Framework.Models.DBStructure
     [Entity("TelteraSubscription")]
     public class Subscription : Entity
     {
+        /// <summary>How often the subscription runs, as its recurrence name.</summary>
+        public string Frequency => RecurrenceType.ToString();
+        public string Status => IsScheduled ? "Scheduled" : "Unscheduled";
+        public int? Version { get; set; }
+
         private string _name;
         private string _schedule;
         private string _type;

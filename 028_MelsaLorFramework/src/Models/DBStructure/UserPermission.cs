@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using MelsaLor.Framework.Constants;
@@ -15,6 +15,12 @@ namespace MelsaLor.Framework.Models.DBStructure
     [Entity("TelteraUserPermission")]
     public class UserPermission : Entity
     {
+        /// <summary>The role or user the permission is assigned to (AssignedTo holds its id).</summary>
+        public Guid? PrincipalId => Guid.TryParse(AssignedTo, out var id) ? id : (Guid?)null;
+        public bool IsFolder { get; set; }
+        public string ReportName { get; set; }
+        public int ExecutionType { get; set; }
+
         private Guid? _reportId;
 
         [EntityMember]

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.CustomAttributes;
@@ -12,6 +12,10 @@ namespace MelsaLor.Framework.Models.ReportDesigner
     /// </summary>
     public class ReportFilterField : FilterField, ICompareBase
     {
+        public Guid? ReportFilterId { get; set; }
+        /// <summary>The right side is worked out at run time (subscriptions keep it unencrypted).</summary>
+        public bool IsRightSideDynamic { get; set; }
+
         private string _ConnectionName;
         private string _QuerySourceCategoryName;
         private string _SourceFieldName;

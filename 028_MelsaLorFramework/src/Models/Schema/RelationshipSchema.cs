@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 
 namespace MelsaLor.Framework.Models.Schema
 {
@@ -7,6 +7,10 @@ namespace MelsaLor.Framework.Models.Schema
     /// </summary>
     public class RelationshipSchema
     {
+        public Guid? JoinFieldId { get; set; }
+        public Guid? ForeignFieldId { get; set; }
+        public Guid? ForeignStoredProcedureParameterId { get; set; }
+
         private Guid _joinQuerySourceId;
         private Guid _foreignQuerySourceId;
         private bool _twoWays;
