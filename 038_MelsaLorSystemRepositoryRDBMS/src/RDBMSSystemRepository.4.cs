@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Constants;
 using Dapper;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Exceptions;

@@ -1,4 +1,5 @@
-﻿using System;
+﻿using MelsaLor.Framework.Models.Paging;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dapper;

@@ -1,4 +1,5 @@
-﻿using Dapper;
+﻿using MelsaLor.Framework.Constants;
+using Dapper;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models;

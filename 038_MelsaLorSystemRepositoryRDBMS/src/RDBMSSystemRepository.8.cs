@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Models;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.ReportDesigner;

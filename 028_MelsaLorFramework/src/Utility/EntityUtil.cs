@@ -1,4 +1,4 @@
-using MelsaLor.Framework.Constants;
+﻿using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Common;
 using System;
 using System.Collections.Generic;
@@ -95,7 +95,7 @@ namespace MelsaLor.Framework.Utility
         /// Returns target plus the source items whose Id is absent from target, so on an Id clash
         /// the target item wins. A null on either side returns the other list itself, not a copy.
         /// </summary>
-        public static List<T> Merge<T>(List<T> target, List<T> source) where T : Entity
+        public static List<T> Merge<T>(this List<T> target, List<T> source) where T : Entity
         {
             if (target == null)
                 return source;

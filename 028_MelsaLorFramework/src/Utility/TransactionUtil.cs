@@ -1,15 +1,16 @@
-using System;
+﻿using System;
 using System.Transactions;
 
 namespace MelsaLor.Framework.Utility
 {
-    public class TransactionUtil
+    public static class TransactionUtil
     {
-        public static void QueryUnderTransactionScope(Action action,
+        public static void QueryUnderTransactionScope(this Action action,
             IsolationLevel isolationLevel = IsolationLevel.ReadCommitted, 
             TransactionScopeOption scopeOption = TransactionScopeOption.Required,
             int? commandTimeout = null,
-            bool alwayCreateNewTransactionScope = false)
+            bool alwayCreateNewTransactionScope = false,
+            bool enableLogging = false)
         {
             // A new scope is opened only when a transaction is already ambient or a new scope is
             // forced. Otherwise the action runs with no transaction.
@@ -24,6 +25,10 @@ namespace MelsaLor.Framework.Utility
 
                 using (TransactionScope scope = new TransactionScope(scopeOption, option))
                 {
+                    if (enableLogging)
+                    {
+                        System.Diagnostics.Trace.TraceInformation("Transaction scope ({0}, {1}) opened.", isolationLevel, scopeOption);
+                    }
                     action();
                     // If the action throws, Complete is never reached, so disposing the scope
                     // rolls the transaction back.

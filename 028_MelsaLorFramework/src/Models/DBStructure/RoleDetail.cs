@@ -13,8 +13,8 @@ namespace MelsaLor.Framework.Models.DBStructure
     /// </summary>
     public class RoleDetail : Role
     {
-        public List<Guid> DashboardScheduleIds { get; set; }
-        public List<Guid> ReportScheduleIds { get; set; }
+        public List<System.Guid> DashboardScheduleIds { get; set; }
+        public List<System.Guid> ReportScheduleIds { get; set; }
         /// <summary>DashboardScheduleIds as stored (JSON).</summary>
         public string StrDashboardScheduleIds { get; set; }
         public string StrReportScheduleIds { get; set; }
