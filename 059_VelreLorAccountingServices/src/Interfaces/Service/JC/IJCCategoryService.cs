@@ -9,5 +9,9 @@ namespace VelreLor.AccountingServices.Interfaces.Service.JC
     public interface IJCCategoryService
     {
         IEnumerable<JCMCategory> GetListByJobAndExtraAndCostCode(string job, string extra, string costCode);
+
+        IEnumerable<JCMCategoryListForPJF> GetListForPJFByJobAndExtraAndCostCode(string job, string extra, string costCode);
+
+        void Save(JCMCategoryKey key);
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.JC
@@ -11,5 +12,9 @@ namespace VelreLor.AccountingServices.Interfaces.Service.JC
         bool Exists(string job, string extra);
 
         IEnumerable<JCMExtraListForPJF> GetListForPJFByJob(string job);
+
+        IEnumerable<JCMExtra> GetListByJob(string job);
+
+        void Save(JCMExtraDTO dto);
     }
 }
