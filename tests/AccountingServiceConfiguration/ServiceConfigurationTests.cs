@@ -4,6 +4,8 @@ using Microsoft.Practices.Unity;
 using Sage.Data.CRE.Transactional;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingServiceConfiguration;
+using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingServices.Interfaces.Service.PJ.ChangeManagement.ChangeRequest.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using Xunit;
 
@@ -74,5 +76,25 @@ namespace Backend.Tests.AccountingServiceConfiguration
             Assert.Contains("PJJobJCLIdRepository", engine.StackTrace);
             Assert.DoesNotContain("ABGroupMemberRepository", engine.StackTrace);
         }
-    }
+    
+        [Fact]
+        public void ChangeRequestNotesAreSavedThroughTheChangeRequestFileOfTheRequestsConnection()
+        {
+            string folder = Path.GetTempPath();
+            var connection = new OpenFiles { dataFolder = folder };
+            IUnityContainer container = new UnityContainer();
+            // As the change request controller: the request's connection, then the notes service's registrations.
+            container.RegisterInstance<IPervasiveConnect>(connection);
+            container.RegisterInstance<IVirtualDataFolder>(new OpenFolder(folder));
+            ServiceConfiguration.PJCRChangeRequestNotesService(container);
+
+            var service = container.Resolve<IPJChangeRequestNotesService>();
+
+            Assert.Throws<ArgumentNullException>(() => service.SaveChangeRequestNotes(null));
+            // The change request is read locked from the company's document file, where its stamp is compared.
+            var engine = Assert.Throws<DllNotFoundException>(() => service.SaveChangeRequestNotes(
+                new PJDCRChangeRequestNotesSaveDTO { ChangeRequestIndex = 4, Notes = "Site visit", DateTimeStamp = DateTime.Today }));
+            Assert.Contains("PJChangeRequestRepository.SaveNotes", engine.StackTrace);
+        }
+}
 }
