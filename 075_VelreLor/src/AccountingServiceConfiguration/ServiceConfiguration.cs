@@ -220,6 +220,7 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterType<IJCTBatchService, JCTBatchService>(new ContainerControlledLifetimeManager());
             Repository<IJCBatchRepository, JCBatchRepository>(container);
             Repository<IJCTransactionRepository, JCTransactionRepository>(container);
+            Repository<IJCMasterRepository, JCMasterRepository>(container);
             Repository<IPJMProcessingControlsRepository, PJMProcessingControlsRepository>(container);
             CustomDescriptionService(container);
             RolesProviderService(container);
