@@ -1,0 +1,153 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Backend.Tests.DppApi
+{
+    /// <summary>
+    /// Starts 065's site (Global.asax, Web.config, bin/) under xsp4 on 127.0.0.1:9065, as the README does.
+    /// </summary>
+    public sealed class DppApiSite : IDisposable
+    {
+        public const string BaseAddress = "http://127.0.0.1:9065/";
+        private readonly Process _xsp;
+
+        public HttpClient Client { get; }
+
+        public DppApiSite()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "Backend.sln")))
+            {
+                dir = dir.Parent;
+            }
+
+            var site = Path.Combine(dir.FullName, "065_VelreLorDppApi");
+            _xsp = Process.Start(new ProcessStartInfo("xsp4", $"--root \"{site}\" --port 9065 --address 127.0.0.1 --nonstop")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            });
+            _xsp.OutputDataReceived += (s, e) => { };
+            _xsp.ErrorDataReceived += (s, e) => { };
+            _xsp.BeginOutputReadLine();
+            _xsp.BeginErrorReadLine();
+
+            Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false })
+            {
+                BaseAddress = new Uri(BaseAddress),
+                Timeout = TimeSpan.FromMinutes(3),
+            };
+
+            // The first request compiles Global.asax and runs Application_Start.
+            var deadline = DateTime.UtcNow.AddMinutes(3);
+            while (true)
+            {
+                try
+                {
+                    Client.GetAsync("api/common/version").Result.Dispose();
+                    break;
+                }
+                catch (AggregateException) when (DateTime.UtcNow < deadline && !_xsp.HasExited)
+                {
+                    Thread.Sleep(500);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Client.Dispose();
+            if (!_xsp.HasExited)
+            {
+                _xsp.Kill();
+            }
+            _xsp.Dispose();
+        }
+    }
+
+    public class DppApiHttpTests : IClassFixture<DppApiSite>
+    {
+        private readonly HttpClient _client;
+
+        public DppApiHttpTests(DppApiSite site)
+        {
+            _client = site.Client;
+        }
+
+        private static JObject Body(HttpResponseMessage response)
+        {
+            return JObject.Parse(response.Content.ReadAsStringAsync().Result);
+        }
+
+        private static void AssertRefused(HttpResponseMessage response, string message)
+        {
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            var body = Body(response);
+            Assert.False(body.GetValue("Success", StringComparison.OrdinalIgnoreCase).Value<bool>());
+            Assert.Contains(message, body.ToString());
+        }
+
+        [Fact]
+        public void RootRedirectsToTheSwaggerPage()
+        {
+            using (var response = _client.GetAsync("").Result)
+            {
+                Assert.Equal(HttpStatusCode.MovedPermanently, response.StatusCode);
+                Assert.EndsWith("swagger/ui/index", response.Headers.Location.ToString());
+            }
+        }
+
+        [Fact]
+        public void VersionIsTheApiAssemblyFileVersion()
+        {
+            using (var response = _client.GetAsync("api/common/version").Result)
+            {
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                var text = response.Content.ReadAsStringAsync().Result;
+                Assert.Matches(@"\d+\.\d+\.\d+", text);
+            }
+        }
+
+        [Fact]
+        public void BadCredentialsAreRefused()
+        {
+            var credentials = new StringContent("{\"userid\":\"nobody\",\"password\":\"wrong\"}", Encoding.UTF8, "application/json");
+            using (var response = _client.PostAsync("api/common/user/authenticate", credentials).Result)
+            {
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                Assert.False(Body(response).GetValue("Success", StringComparison.OrdinalIgnoreCase).Value<bool>());
+            }
+        }
+
+        [Fact]
+        public void RequestWithoutDppKeyIsRefused()
+        {
+            using (var response = _client.GetAsync("api/settings/namedfiles").Result)
+            {
+                AssertRefused(response, "Invalid license key");
+            }
+        }
+
+        [Fact]
+        public void LicensedRouteIsRefusedByTheLicenceCheck()
+        {
+            using (var request = new HttpRequestMessage(HttpMethod.Get, "api/jobcost/job"))
+            {
+                request.Headers.Add("X-DPPKey", "any-key");
+                using (var response = _client.SendAsync(request).Result)
+                {
+                    Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                    Assert.False(Body(response).GetValue("Success", StringComparison.OrdinalIgnoreCase).Value<bool>());
+                }
+            }
+        }
+    }
+}
