@@ -4,6 +4,17 @@ using VelreLor.AccountingServices.Interfaces.Service.PJ.ChangeManagement.ChangeR
 using VelreLor.AccountingServices.Interfaces.Services.PJ.CommitmentChangeOrder.BusinessProcess;
 using VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest.BusinessProcess;
 using VelreLor.AccountingServices.Services.PJ.CommitmentChangeOrder.BusinessProcess;
+using VelreLor.AccountingServices.Interfaces.Service.JC;
+using VelreLor.AccountingServices.Interfaces.Service.PJ;
+using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess;
+using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess.DocumentContacts;
+using VelreLor.AccountingServices.Interfaces.Service.PJ.Validator;
+using VelreLor.AccountingServices.Services.JC;
+using VelreLor.AccountingServices.Services.PJ;
+using VelreLor.AccountingServices.Services.PJ.BusinessProcess;
+using VelreLor.AccountingServices.Services.PJ.BusinessProcess.DocumentContacts;
+using VelreLor.AccountingServices.Services.PJ.Validator;
+using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AcctgInfrastructure.Repositories;
 
 namespace VelreLor.AccountingServiceConfiguration
@@ -34,6 +45,69 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterType<IPJCommitmentChangeOrderStatusService, PJCommitmentChangeOrderStatusService>(new ContainerControlledLifetimeManager());
             Repository<IPJDCommitmentChangeOrderRepository, PJDCommitmentChangeOrderRepository>(container);
             RolesProviderService(container);
+        }
+
+        public static void PJDCommitmentChangeOrderFullService(IUnityContainer container)
+        {
+            if (container.IsRegistered<IPJDCommitmentChangeOrderFullService>()) return;
+            PJDCommitmentChangeOrderDetailService(container);
+            DocumentContactService<CommitmentChangeOrderDocumentTypeHelper>(container);
+            container.RegisterType<IPJDCommitmentChangeOrderFullServiceValidator, PJDCommitmentChangeOrderFullServiceValidator>(new ContainerControlledLifetimeManager());
+            Repository<IAPVendorRepository, APVendorRepository>(container);
+            Repository<IJCMCommitmentItemRepository, JCMCommitmentItemRepository>(container);
+            container.RegisterType<IPJDCommitmentChangeOrderFullService, PJDCommitmentChangeOrderFullService>(new ContainerControlledLifetimeManager(),
+                new InjectionConstructor(new ResolvedParameter<IPJDocumentContactRepository>(), new ResolvedParameter<IPJDCommitmentChangeOrderRepository>(),
+                    new ResolvedParameter<IPJDCommitmentChangeOrderDetailRepository>(), new ResolvedParameter<IPJJobRepository>(), new ResolvedParameter<IAPVendorRepository>(),
+                    new ResolvedParameter<IPJDCommitmentChangeOrderMapper>(), new ResolvedParameter<IPJKeyFactoryRepository>(), new ResolvedParameter<IPJChangeRequestDetailRepository>(),
+                    new ResolvedParameter<IJCMCommitmentRepository>(), new ResolvedParameter<IJCMCommitmentItemRepository>(), new ResolvedParameter<IPJDCommitmentChangeOrderFullServiceValidator>(),
+                    new ResolvedParameter<IPervasiveTransactionFactory>(), new ResolvedParameter<IPJDCommitmentChangeOrderBaseServiceValidator>(),
+                    new ResolvedParameter<IPJDocumentContactService>(nameof(CommitmentChangeOrderDocumentTypeHelper)), new ResolvedParameter<IPJDCommitmentChangeOrderDetailService>()));
+        }
+
+        public static void PJDCommitmentChangeOrderDetailService(IUnityContainer container)
+        {
+            if (container.IsRegistered<IPJDCommitmentChangeOrderDetailService>()) return;
+            PJCommitmentChangeOrderStatusService(container);
+            DocumentContactService<CommitmentChangeOrderDetailDocumentTypeHelper>(container);
+            container.RegisterType<IPJDCommitmentChangeOrderMapper, PJDCommitmentChangeOrderMapper>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJDCommitmentChangeOrderDetailMapper, PJDCommitmentChangeOrderDetailMapper>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJDCommitmentChangeOrderDetailServiceValidator, PJDCommitmentChangeOrderDetailServiceValidator>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJDCommitmentChangeOrderBaseServiceValidator, PJDCommitmentChangeOrderBaseServiceValidator>(new ContainerControlledLifetimeManager());
+            if (!container.IsRegistered<IJCMCommitmentItemService>())
+            {
+                container.RegisterType<IJCMCommitmentItemService, JCMCommitmentItemService>(new ContainerControlledLifetimeManager());
+            }
+            Repository<IJCMCommitmentItemRepository, JCMCommitmentItemRepository>(container);
+            Repository<IJCMCommitmentRepository, JCMCommitmentRepository>(container);
+            Repository<IPJDCommitmentChangeOrderDetailRepository, PJDCommitmentChangeOrderDetailRepository>(container);
+            Repository<IPJChangeRequestDetailRepository, PJChangeRequestDetailRepository>(container);
+            Repository<IPJJobRepository, PJJobRepository>(container);
+            Repository<IAPMasterControlsRepository, APMasterControlsRepository>(container);
+            Repository<IPJMasterSettingsRepository, PJMasterSettingsRepository>(container);
+            Repository<ITXMMasterTaxGroupGeneralRepository, TXMMasterTaxGroupGeneralRepository>(container);
+            ChangeRequestRepositories(container);
+            container.RegisterType<IPJDCommitmentChangeOrderDetailService, PJDCommitmentChangeOrderDetailService>(new ContainerControlledLifetimeManager(),
+                new InjectionConstructor(new ResolvedParameter<IPJDCommitmentChangeOrderDetailMapper>(), new ResolvedParameter<IPJDCommitmentChangeOrderDetailRepository>(),
+                    new ResolvedParameter<IPJDCommitmentChangeOrderDetailServiceValidator>(), new ResolvedParameter<IJCMCommitmentItemService>(),
+                    new ResolvedParameter<IPJDCommitmentChangeOrderRepository>(), new ResolvedParameter<IPJChangeRequestDetailRepository>(), new ResolvedParameter<IPJJobRepository>(),
+                    new ResolvedParameter<IPJDCommitmentChangeOrderMapper>(), new ResolvedParameter<IPJKeyFactoryRepository>(), new ResolvedParameter<IPervasiveTransactionFactory>(),
+                    new ResolvedParameter<IPJDCommitmentChangeOrderBaseServiceValidator>(), new ResolvedParameter<IAPMasterControlsRepository>(),
+                    new ResolvedParameter<IPJChangeRequestRepository>(), new ResolvedParameter<IPJMasterSettingsRepository>(), new ResolvedParameter<IJCMCommitmentRepository>(),
+                    new ResolvedParameter<IPJDocumentContactService>(nameof(CommitmentChangeOrderDetailDocumentTypeHelper)), new ResolvedParameter<ITXMMasterTaxGroupGeneralRepository>()));
+        }
+
+        /// <summary>
+        /// The document contact service of one kind of document, registered under its helper's name.
+        /// </summary>
+        private static void DocumentContactService<THelper>(IUnityContainer container) where THelper : IDocumentTypeHelper
+        {
+            var name = typeof(THelper).Name;
+            if (container.IsRegistered<IPJDocumentContactService>(name)) return;
+            container.RegisterType<IDocumentTypeHelper, THelper>(name, new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJDocumentContactService, PJDocumentContactService>(name, new ContainerControlledLifetimeManager(),
+                new InjectionConstructor(new ResolvedParameter<IPJDocumentContactRepository>(), new ResolvedParameter<IDocumentTypeHelper>(name), new ResolvedParameter<IABContactRepository>()));
+            Repository<IPJDocumentContactRepository, PJDocumentContactRepository>(container);
+            Repository<IABContactRepository, ABContactRepository>(container);
         }
     }
 }

@@ -82,7 +82,25 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterType<IPJFRPayrollTimeFullServiceValidator, PJFRPayrollTimeFullServiceValidator>(new ContainerControlledLifetimeManager());
             Repository<IPJFRPayrollTimeRepository, PJFRPayrollTimeRepository>(container);
             Repository<IPRMEmployeeRepository, PRMEmployeeRepository>(container);
+            // Its validator checks the category, cost code and extra through these services.
+            JCCategoryService(container);
+            JCCostCodeService(container);
+            JCExtraService(container);
             ObservationServiceParts(container);
+        }
+
+        /// <summary>
+        /// The send itself goes through payroll's interface time entry service, which the caller registers
+        /// (065 registers it under the name "PRInterfaceTransactionService"); an unnamed one is used when there.
+        /// </summary>
+        public static void PJFRSendToPayrollService(IUnityContainer container)
+        {
+            if (container.IsRegistered<IPJFRSendToPayrollService>()) return;
+            container.RegisterType<IPJFRSendToPayrollService, PJFRSendToPayrollService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJFRSendToPayrollServiceValidator, PJFRSendToPayrollServiceValidator>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJFRSendToPayrollMapper, PJFRSendToPayrollMapper>(new ContainerControlledLifetimeManager());
+            PJFRPayrollTimeFullService(container);
+            CustomDescriptionService(container);
         }
 
         public static void PJFRSubcontractorFullService(IUnityContainer container)

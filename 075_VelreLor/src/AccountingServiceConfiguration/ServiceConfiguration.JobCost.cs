@@ -68,6 +68,14 @@ namespace VelreLor.AccountingServiceConfiguration
             Repository<IJCPercentCompleteByCategoryRepository, JCPercentCompleteByCategoryRepository>(container);
         }
 
+        public static void JCCommitmentService(IUnityContainer container)
+        {
+            if (container.IsRegistered<IJCCommitmentService>()) return;
+            container.RegisterType<IJCCommitmentService, JCCommitmentService>(new ContainerControlledLifetimeManager());
+            Repository<IJCMCommitmentRepository, JCMCommitmentRepository>(container);
+            Repository<IJCMCommitmentItemForListRepository, JCMCommitmentItemForListRepository>(container);
+        }
+
         private static void JCMasterService(IUnityContainer container)
         {
             if (container.IsRegistered<IJCMasterService>()) return;

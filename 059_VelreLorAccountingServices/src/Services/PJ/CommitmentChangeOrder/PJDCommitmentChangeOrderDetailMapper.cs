@@ -2,7 +2,7 @@ using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 
-namespace VelreLor.AccountingServices.Services.PJ.CommitmentChangeOrder
+namespace VelreLor.AccountingServices.Services.PJ
 {
     /// <summary>
     /// Copies commitment change order details between the entity and the save DTO.

@@ -12,7 +12,7 @@ using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.Validator;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 
-namespace VelreLor.AccountingServices.Services.PJ.CommitmentChangeOrder
+namespace VelreLor.AccountingServices.Services.PJ
 {
     /// <summary>
     /// Saves the detail lines of commitment change orders, alone or made from commitment items or change request

@@ -15,7 +15,7 @@ using VelreLor.AccountingServices.Interfaces.Service.PJ.Validator;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using Sage.Data.CRE;
 
-namespace VelreLor.AccountingServices.Services.PJ.CommitmentChangeOrder
+namespace VelreLor.AccountingServices.Services.PJ
 {
     /// <summary>
     /// Reads, saves, deletes and creates commitment change orders with their From and To contacts; creating one for a

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Enums.PJ;
 using VelreLor.AccountingCore.Extensions;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 
-namespace VelreLor.AccountingServices.Services.PJ.CommitmentChangeOrder
+namespace VelreLor.AccountingServices.Services.PJ
 {
     /// <summary>
     /// Copies commitment change orders between the entity and the DTOs. The status is a number in the file and its
