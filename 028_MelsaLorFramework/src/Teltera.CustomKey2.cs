@@ -65,5 +65,8 @@ namespace MelsaLor.Framework {
 			// Dropping the cached instance forces the next read to pick up the saved values.
 			instance = null;
 		}
+	    public static string PassPhraseV2;
+	    public static string PassPhraseV3;
+	    public static System.Guid AdminUserId;
 	}
 }

@@ -51,7 +51,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
                 if (securitySetting != null)
                 {
-                    querySourceFieldsNew.ForEach(q => q.IsDisplay = securitySetting.DisplayFieldAccessFlag);
+                    querySourceFieldsNew.ForEach(q => q.IsDisplayed = securitySetting.DisplayFieldAccessFlag);
                 }
 
                 var querySourceCategoriesDeleted = dbSource.QuerySources.Where(d => d.Status == QuerySourceStatus.Deleted).ToList();

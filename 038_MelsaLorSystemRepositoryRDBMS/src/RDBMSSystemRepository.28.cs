@@ -38,7 +38,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             if (report.IsGlobal)
             {
-                userPermissions = SelectByField<UserPermission>(p => p.ReportId, report.Id, false).Where(r => r.UserId == SystemConfiguration.AdminUserId).ToList();
+                userPermissions = SelectByField<UserPermission>(p => p.ReportId, report.Id, false).Where(r => r.PrincipalId == SystemConfiguration.AdminUserId).ToList();
                 deletedScheduleIds = Query<Subscription>(Queries.GetReportSchedulesByReportId, new { reportId = report.Id }, false).Select(s => s.Id).ToList();
             }
 

@@ -58,7 +58,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             {
                 // The selector names the filter field collection for report subscriptions; the
                 // dashboard version uses CommonFilterFields instead.
-                this.Merge(reportSubscriptions, p => p.FilterFields, true);
+                this.Merge(reportSubscriptions, p => p.SubscriptionFilterFields, true);
                 tran.Complete();
                 return true;
             }
@@ -68,7 +68,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         {
             using (var tran = new TransactionScope())
             {
-                this.Merge(dashboardSubscriptions, p => p.CommonFilterFields, true);
+                this.Merge(dashboardSubscriptions, p => p.SubscriptionCommonFilterFields, true);
                 tran.Complete();
                 return true;
             }

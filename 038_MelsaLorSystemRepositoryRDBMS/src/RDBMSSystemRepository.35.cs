@@ -683,7 +683,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // Maps each role id to its user ids. A role with no associations gets an empty Users
             // list, never null.
             var userGroup = relationShips.GroupBy(u => u.RoleId)
-                .ToDictionary(g => g.Key, g => g.Select(u => u.User_ID).ToList());
+                .ToDictionary(g => g.Key, g => g.Select(u => u.UserId).ToList());
             foreach (var role in roles)
             {
                 if (userGroup.ContainsKey(role.Id))

@@ -61,7 +61,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                         TenantId = item.TenantId,
                         FirstName = item.FirstName,
                         LastName = item.LastName,    
-                        Roles = this.GetRolesByUserId(Guid.Parse(item.UserId.ToString()))
+                        Roles = this.GetRolesByUser(Guid.Parse(item.UserId.ToString()))
                     });
             }
 

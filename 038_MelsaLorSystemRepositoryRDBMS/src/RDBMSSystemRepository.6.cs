@@ -110,7 +110,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 {
                     // New relationships get their ids here before insert, so the caller's objects
                     // carry the stored ids afterwards.
-                    addItems.ForEach(r => r.RelationshipId = Guid.NewGuid());
+                    addItems.ForEach(r => r.Id = Guid.NewGuid());
                     Execute(Queries.AddRelationship, addItems);
                 }
 

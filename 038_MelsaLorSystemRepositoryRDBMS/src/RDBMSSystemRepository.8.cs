@@ -72,9 +72,9 @@ namespace MelsaLor.SystemRepository.RDBMS
             {
                 foreach (var report in reports)
                 {
-                    var updatedReport = UpdateReport(report, ReportSection.Column, deleteCalculatedField: true);
+                    var updatedReport = UpdateReport(report, ReportSection.Column);
                 }
-                var deleteCalculatedField = this.Delete<QuerySourceField>(calculatedFieldId, isCalculatedField: true);
+                var deleteCalculatedField = this.Delete<QuerySourceField>(calculatedFieldId, hardDelete: true);
                 scpoe.Complete();
             }
         }

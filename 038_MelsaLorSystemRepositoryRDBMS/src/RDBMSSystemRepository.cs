@@ -389,9 +389,9 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // relationships are synced before those of sources that became unselected are
                 // deleted, so the deletion is not undone.
                 UpdateQuerySourceFieldVisibility(removedClientKeyQuerySources, securitySetting);
-                ApplyQuerySourceChanges(connection, currentConnection);
+                SaveConnectionQuerySource(currentConnection, connection);
                 ResetQuerySource(connection, changedClientKeyQuerySources);
-                RefreshConnectionState(currentConnection);
+                ResetQuerySourceFieldsStatusOfUnselectedQuerySources(currentConnection);
                 SyncRelationships(connection);
 
                 // Skipped when nothing became unselected, so no statement with an empty id list is

@@ -10,5 +10,6 @@ namespace MelsaLor.Framework.Constants
         public const string SINGLE_QUOTE = "'";
         public const char SINGLE_QUOTE_CHAR = '\'';
         public const string PARAM_TOKEN_SALT_VALUE = "param";
+        public const bool IGNORE_EXCEPTION_IF_COLUMN_NOT_EXIST = true;
     }
 }

@@ -95,5 +95,6 @@
         {
             public const string MaximumNumberOfHistoryVersion = "10";
         }
+        public const string QSsp = MelsaLor.Framework.Models.QuerySource.QuerySourceType_Procedure;
     }
 }

@@ -15,6 +15,7 @@ namespace MelsaLor.Framework.Constants
     public enum QuerySourceFieldType
     {
         Field = 0,
-        Parameter = 1
+        Parameter = 1,
+        Star = 2
     }
 }

@@ -235,5 +235,9 @@ namespace MelsaLor.Framework.Models
         }
 
         #endregion
+        public bool IsSelected { get { return Selected; } set { Selected = value; } }
+        public bool IsDisabled { get { return Disabled; } set { Disabled = value; } }
+        public bool IsInvalidQuerySource { get; set; }
+        public string Database { get; set; }
     }
 }

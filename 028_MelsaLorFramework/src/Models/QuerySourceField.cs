@@ -638,5 +638,7 @@ namespace MelsaLor.Framework.Models
             }
             return qsField;
         }
+        public bool IsModified { get; set; }
+        public Guid ResourceId { get; set; }
     }
 }

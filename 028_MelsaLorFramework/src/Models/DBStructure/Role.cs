@@ -73,5 +73,6 @@ namespace MelsaLor.Framework.Models.DBStructure
         }
 
         public Role() { }
+        public bool IsDeletedInDB { get; set; }
     }
 }

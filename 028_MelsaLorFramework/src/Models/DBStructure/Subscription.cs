@@ -391,6 +391,10 @@ namespace MelsaLor.Framework.Models.DBStructure
         }
 
         #endregion
+        public void DecryptRightSideValue()
+        {
+            Value = MelsaLor.Framework.Utility.PassphraseCipherExtension.Decrypt(Value, MelsaLor.Framework.SystemConfiguration.PassPhrase);
+        }
     }
 
     /// <summary>

@@ -42,5 +42,6 @@ namespace MelsaLor.Framework.Models.DBStructure
         public string Verification { get; set; }
 
         public DateTime IssueDate { get; set; }
+        public bool IsDeletedInDB { get; set; }
     }
 }

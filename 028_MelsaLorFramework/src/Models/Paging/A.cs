@@ -393,6 +393,7 @@ namespace MelsaLor.Framework.Models.Paging {
             set { this.operation = value; }
         }
 
+	    public string Argument { get; set; }
 	}
 }
 

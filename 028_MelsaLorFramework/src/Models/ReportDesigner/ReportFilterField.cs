@@ -328,5 +328,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             get { return this._IsReGroupField; }
             set { this._IsReGroupField = value; }
         }
+        public Guid? FieldId { get; set; }
+        public string OriginalFieldName { get; set; }
+        public int FieldType { get; set; }
     }
 }

@@ -98,5 +98,6 @@ namespace MelsaLor.Framework.Models.Setting
             get { return _modifed; }
             set { _modifed = value; }
         }
+        public bool DisplayFieldAccessFlag { get; set; }
     }
 }
