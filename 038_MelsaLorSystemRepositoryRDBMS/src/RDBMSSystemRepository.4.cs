@@ -120,7 +120,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // "Type" is always added; unknown types return a dictionary holding only this entry.
             result.Add("Type", obj.Type);
 
-            if (obj.Type == "Querysource")
+            if (obj.Type == (int)PropertyFilteredValue.Querysource)
             {
                 // The connection may be null when the id does not match, and it is stored as null
                 // under "Database".
@@ -145,7 +145,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 result.Add("Database", connection);
                 result.Add("FilteredValueExtendedProperties", obj.ToJson());
             }
-            else if (obj.Type == "UserDefined")
+            else if (obj.Type == (int)PropertyFilteredValue.UserDefined)
             {
                 // Only the first user-defined value is returned, or null if the list is empty.
                 result.Add("Value", obj.UserDefinedValues.FirstOrDefault());

@@ -182,7 +182,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 if (reportDefinition.ReportDataSource.Count == 0)
                     reportDefinition.ReportDataSource = SelectByField<ReportDataSource>(x => x.ReportId, reportDefinition.Id, includeDeleted: true);
 
-                var querySourcesId = reportDefinition.ReportDataSource.Select(x => x.QuerySourceId).Distinct().ToList();
+                var querySourcesId = reportDefinition.ReportDataSource.Select(x => x.QuerySourceId.GetValueOrDefault()).Distinct().ToList();
                 var querySources = GetQuerySourceByIds(querySourcesId);
                 var querySourceFields = GetQuerySourceFieldByQuerySourceIds(querySourcesId);
 

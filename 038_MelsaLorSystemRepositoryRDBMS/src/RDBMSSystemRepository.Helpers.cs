@@ -32,5 +32,12 @@ namespace MelsaLor.SystemRepository.RDBMS
             return string.Equals(name, otherName, StringComparison.OrdinalIgnoreCase)
                 && string.Equals(database, otherDatabase, StringComparison.OrdinalIgnoreCase);
         }
+        /// <summary>
+        /// Name of the numbered parameter that carries the counter-th value of a list.
+        /// </summary>
+        private string GenerateParameterName(int counter, ref Dapper.DynamicParameters parameters)
+        {
+            return "p" + counter;
+        }
     }
 }

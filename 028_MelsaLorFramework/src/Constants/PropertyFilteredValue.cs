@@ -6,6 +6,7 @@ namespace MelsaLor.Framework.Constants
     public enum PropertyFilteredValue
     {
         All = 0,
-        UserDefined = 1
+        UserDefined = 1,
+        Querysource = 2
     }
 }

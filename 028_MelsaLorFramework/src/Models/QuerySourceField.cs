@@ -640,5 +640,6 @@ namespace MelsaLor.Framework.Models
         }
         public bool IsModified { get; set; }
         public Guid ResourceId { get; set; }
+        public bool IsSelected { get { return Selected; } set { Selected = value; } }
     }
 }
