@@ -148,9 +148,9 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public bool ReportExists(ReportDefinition report)
         {
-            // A subcategory takes precedence over a category; each is used only when its status is
-            // Original, otherwise the check falls back to tenant and global scope.
-            if (report.SubCategory != null && report.SubCategory.Status == AuthStatus.Original)
+            // A subcategory takes precedence over a category; each is used only when it exists (its
+            // status is Exist), otherwise the check falls back to tenant and global scope.
+            if (report.SubCategory != null && report.SubCategory.Status == CategoryStatus.Exist)
                 return Query<dynamic>(Queries.CheckReportExistsInSubCategory, new
                 {
                     Name = report.Name,
@@ -158,7 +158,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     Id = report.Id
                 }).Count > 0;
 
-            if (report.Category != null && report.Category.Status == AuthStatus.Original)
+            if (report.Category != null && report.Category.Status == CategoryStatus.Exist)
                 return Query<dynamic>(Queries.CheckReportExistsInCategory, new
                 {
                     Name = report.Name,

@@ -48,9 +48,9 @@ namespace MelsaLor.SystemRepository.RDBMS
             // after a full commit.
             using (var transactionScope = new TransactionScope())
             {
-                if (DoesUseUserPermission(report))
+                if (IsReportChanged(report))
                 {
-                    DeleteBatchUserPermission<Report>(p => p.ReportId, report, report.Id);
+                    ResetPermission<Report>(p => p.ReportId, report, report.Id);
                 }
 
                 Execute(Queries.MoveReportOrTemplateToOtherCategory, new

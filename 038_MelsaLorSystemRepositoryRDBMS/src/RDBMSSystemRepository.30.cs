@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -25,7 +25,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             var likeFormat = DatabaseField.QUOTE_CHAR + ParameterAdapter.ADAPTER_PARAMETER_CHAR + "{0}" + DatabaseField.QUOTE_CHAR;
             foreach (var item in searchCriteria)
             {
-                var value = item.Operation == OPERATOR.LIKE ? string.Format(likeFormat, item.Value.Replace("[", "[ [ ]" + ParameterAdapter.ADAPTER_PARAMETER_CHAR)) : item.Value;
+                var value = item.Operation == SearchOperation.Like ? string.Format(likeFormat, item.Value.Replace("[", "[ [ ]" + ParameterAdapter.ADAPTER_PARAMETER_CHAR)) : item.Value;
                 if (item.Key.Equals(DBConstant.CS_SEARCHVALUE, StringComparison.OrdinalIgnoreCase))
                 {
                     p.Add(DBConstant.CS_SEARCHVALUE, item.Value);
@@ -126,7 +126,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             {
                 // Criteria without a value are skipped, so they add no parameter.
                 if (scrite.Value == null) continue;
-                var value = scrite.Operation == OPERATOR.LIKE ? string.Format(LIKE_FORMAT, scrite.Value.Replace("[", "[ [ ]" + ParameterAdapter.ADAPTER_PARAMETER_CHAR)) : scrite.Value;
+                var value = scrite.Operation == SearchOperation.Like ? string.Format(LIKE_FORMAT, scrite.Value.Replace("[", "[ [ ]" + ParameterAdapter.ADAPTER_PARAMETER_CHAR)) : scrite.Value;
 
                 if (scrite.Key.Equals(DBConstant.searchRoleId, StringComparison.OrdinalIgnoreCase))
                 {

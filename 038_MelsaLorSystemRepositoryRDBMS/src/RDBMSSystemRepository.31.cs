@@ -275,7 +275,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             }
             using (var tran = new TransactionScope())
             {
-                if (NeedToClearPermissions(dashboard))
+                if (IsDashboardChanged(dashboard))
                 {
                     // Guid key fields that reference this dashboard are set to Guid.Empty before
                     // the move, inside the same transaction.

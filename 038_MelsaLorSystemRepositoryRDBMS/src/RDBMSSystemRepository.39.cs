@@ -238,7 +238,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // themselves, and the value is then wrapped in %. Only the UserName key becomes a
                 // parameter, and other keys are ignored. A null Value with the Like operation
                 // throws on Replace.
-                var value = criteria.Operation == CriteriaOperation.Like ? string.Format(like, criteria.Value.Replace("%", "[%]")) : criteria.Value;
+                var value = criteria.Operation == SearchOperation.Like ? string.Format(like, criteria.Value.Replace("%", "[%]")) : criteria.Value;
                 if (criteria.Key.Equals("UserName", StringComparison.OrdinalIgnoreCase))
                     parameters.Add("UserName", value, DbType.String);
 

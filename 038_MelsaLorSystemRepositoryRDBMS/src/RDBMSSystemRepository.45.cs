@@ -80,7 +80,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 if (reportPart == null || reportPart.ReportPartContent == null)
                     continue;
 
-                var reportFields = reportPart.ReportPartContent.GetAllFields(includeSampleDataFields: true);
+                var reportFields = reportPart.ReportPartContent.GetAllFields();
                 // A report field matches only when "Report." plus its FieldName equals the
                 // filter's OriginalFieldName and the numeric FieldType values agree. For example,
                 // a field named "Sales" matches "Report.Sales".

@@ -1,5 +1,7 @@
 using System;
 using MelsaLor.Framework.Models.SearchCriterias;
+using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Framework.Models.Common;
 
 namespace MelsaLor.SystemRepository.RDBMS
 {
@@ -38,6 +40,45 @@ namespace MelsaLor.SystemRepository.RDBMS
         private string GenerateParameterName(int counter, ref Dapper.DynamicParameters parameters)
         {
             return "p" + counter;
+        }
+    
+
+        /// <summary>
+        /// An update that touched no row means the dashboard was changed or removed since it was
+        /// read; that is refused unless the caller ignores concurrency.
+        /// </summary>
+        private static void CheckIfDashboardUpdateHasConcurrentIssues(int affectedRows, bool ignoreConcurrent)
+        {
+            if (!ignoreConcurrent && affectedRows == 0)
+            {
+                throw new MelsaLor.Framework.Exceptions.ConcurrentConflictException(MelsaLor.Resource.Messages.ConcurrencyUpdateOccur);
+            }
+        }
+
+        /// <summary>
+        /// Sets the permission key field (e.g. DashboardId) to Guid.Empty on every permission
+        /// that points at the entity.
+        /// </summary>
+        private void UpdateGuidKeyFieldsToEmptyByKeyFieldValue<T>(System.Linq.Expressions.Expression<Func<UserPermission, object>> keyField, T entity) where T : Entity
+        {
+            var body = keyField.Body as System.Linq.Expressions.UnaryExpression;
+            var member = (System.Linq.Expressions.MemberExpression)(body != null ? body.Operand : keyField.Body);
+            var property = (System.Reflection.PropertyInfo)member.Member;
+            var permissions = SelectByField(keyField, entity.Id, true);
+            if (permissions.Count == 0)
+            {
+                return;
+            }
+            permissions.ForEach(p => property.SetValue(p, Guid.Empty));
+            Update<UserPermission>(permissions, true);
+        }
+
+        /// <summary>
+        /// True for an import whose status counts as in progress.
+        /// </summary>
+        private static bool IsImportStatusMatch(MelsaLor.Framework.Models.Import import)
+        {
+            return IntListCache.Ids.Contains(import.Status);
         }
     }
 }
