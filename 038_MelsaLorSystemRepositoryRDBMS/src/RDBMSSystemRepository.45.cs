@@ -80,7 +80,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 if (reportPart == null || reportPart.ReportPartContent == null)
                     continue;
 
-                var reportFields = reportPart.ReportPartContent.GetAllFields(includeSampleDataFields: true);
+                var reportFields = reportPart.ReportPartContent.GetAllFields();
                 // A report field matches only when "Report." plus its FieldName equals the
                 // filter's OriginalFieldName and the numeric FieldType values agree. For example,
                 // a field named "Sales" matches "Report.Sales".
@@ -182,7 +182,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 if (reportDefinition.ReportDataSource.Count == 0)
                     reportDefinition.ReportDataSource = SelectByField<ReportDataSource>(x => x.ReportId, reportDefinition.Id, includeDeleted: true);
 
-                var querySourcesId = reportDefinition.ReportDataSource.Select(x => x.QuerySourceId).Distinct().ToList();
+                var querySourcesId = reportDefinition.ReportDataSource.Select(x => x.QuerySourceId.GetValueOrDefault()).Distinct().ToList();
                 var querySources = GetQuerySourceByIds(querySourcesId);
                 var querySourceFields = GetQuerySourceFieldByQuerySourceIds(querySourcesId);
 

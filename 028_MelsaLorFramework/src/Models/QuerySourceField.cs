@@ -638,5 +638,8 @@ namespace MelsaLor.Framework.Models
             }
             return qsField;
         }
+        public bool IsModified { get; set; }
+        public Guid ResourceId { get; set; }
+        public bool IsSelected { get { return Selected; } set { Selected = value; } }
     }
 }
