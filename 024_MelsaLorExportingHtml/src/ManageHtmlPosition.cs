@@ -6,6 +6,10 @@ namespace MelsaLor.Exporting.Html
 {
     public class ManageHtmlPosition : ManagePosition
     {
+        // Pixels per layout grid step, across and down.
+        private const int WIDTH = 8;
+        private const int HEIGHT = 8;
+
         public ManageHtmlPosition(List<ReportPartContentElement> partList)
             : base(partList)
         {

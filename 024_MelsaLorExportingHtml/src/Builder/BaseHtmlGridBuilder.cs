@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using HtmlTags;
 using System.Linq;
 using System.Text;
-using MelsaLor.Configuration;
-using MelsaLor.Data;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Constant;
 using MelsaLor.Utility;
 using MelsaLor.Framework.Components;
 using MelsaLor.Framework.Models.DBStructure;
@@ -23,7 +20,7 @@ namespace MelsaLor.Exporting.Html.Builder
     /// styles cells and embeds sub-reports. Derived classes supply the table body and the left and
     /// right grand totals.
     /// </summary>
-    public abstract class BaseHtmlGridBuilder
+    public abstract partial class BaseHtmlGridBuilder
     {
         protected readonly List<string> logCacheCustomUrl = new List<string>();
         protected List<object> FieldsMapping { get; private set; }

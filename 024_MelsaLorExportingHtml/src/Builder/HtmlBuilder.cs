@@ -2,7 +2,6 @@ using EvoPdf;
 using HtmlTags;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Contracts;
-using MelsaLor.Framework.Helpers;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.Exporting;

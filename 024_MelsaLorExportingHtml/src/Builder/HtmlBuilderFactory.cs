@@ -10,12 +10,12 @@ namespace MelsaLor.Exporting.Html.Builder
         {
             switch (builderType)
             {
-                case Framework.Constants.PartType.GRID: return new HtmlGridBuilder();
-                case Framework.Constants.PartType.CHART: return new HtmlChartBuilder();
-                case Framework.Constants.PartType.FORM: return new HtmlFormBuilder();
-                case Framework.Constants.PartType.MAP: return new HtmlMapBuilder();
-                case Framework.Constants.PartType.GAUGE: return new HtmlGaugeBuilder();
-                case Framework.Constants.PartType.TEXT: return new HtmlTextBuilder();
+                case Framework.Constants.ReportPartType.Grid: return new HtmlGridBuilder();
+                case Framework.Constants.ReportPartType.Chart: return new HtmlChartBuilder();
+                case Framework.Constants.ReportPartType.Form: return new HtmlFormBuilder();
+                case Framework.Constants.ReportPartType.Map: return new HtmlMapBuilder();
+                case Framework.Constants.ReportPartType.Gauge: return new HtmlGaugeBuilder();
+                case Framework.Constants.ReportPartType.Text: return new HtmlTextBuilder();
                 case "":
                     return null;
                 default: return new HtmlChartBuilder();

@@ -5,7 +5,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using HtmlTags;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Models.Enums;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;

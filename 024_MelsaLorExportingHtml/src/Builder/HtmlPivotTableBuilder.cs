@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using HtmlTags;
-using MelsaLor.Exporting.Html.Builder.Interface;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Exporting;
 

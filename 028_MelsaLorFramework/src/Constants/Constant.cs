@@ -88,5 +88,50 @@ namespace MelsaLor.Framework.Constants
         {
             public const string MaximumNumberOfHistoryVersion = "10";
         }
+
+        /// <summary>CSS property names and values of the HTML export.</summary>
+        public static class HtmlExporting
+        {
+            public static class CssAttribute
+            {
+                public const string BackgroundColor = "background-color";
+                public const string BorderWidth = "border-width";
+                public const string Color = "color";
+                public const string FontFamily = "font-family";
+                public const string FontSize = "font-size";
+                public const string FontStyle = "font-style";
+                public const string FontWeight = "font-weight";
+                public const string Padding = "padding";
+                public const string PageBreakAfter = "page-break-after";
+                public const string TextAlign = "text-align";
+                public const string TextDecoration = "text-decoration";
+            }
+
+            public static class CssValue
+            {
+                public const string Always = "always";
+                public const string Bold = "bold";
+                public const string Italic = "italic";
+                public const string Underline = "underline";
+
+                public static class FontAttr
+                {
+                    public const string HtmlRobotoFontFormat = "Roboto";
+                }
+            }
+        }
+
+        public static class CommonConstant
+        {
+            public const int One = 1;
+        }
+
+        public static class Estimator
+        {
+            public static class Delimiter
+            {
+                public const string StringForwardSlash = "/";
+            }
+        }
     }
 }

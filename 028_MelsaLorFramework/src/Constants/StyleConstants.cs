@@ -153,6 +153,9 @@ namespace MelsaLor.Framework.Constants
         public static string BackgroundRepeat = "backgroundRepeat";
         public static string ColumnGroup = "columnGroup";
         public static string Display = "display";
+        // Name attribute of an exported grid's table.
+        public const string PartName = "partName";
+        public const string DIV = "div";
 
     };
 }
