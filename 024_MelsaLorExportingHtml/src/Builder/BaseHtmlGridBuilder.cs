@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using HtmlTags;
 using System.Linq;
 using System.Text;
+using MelsaLor.Configuration;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Utility;
@@ -155,7 +156,7 @@ namespace MelsaLor.Exporting.Html.Builder
             {
                 // A style definition is expected for every separator. If none matches, formatStyle
                 // is null and the Visible check throws.
-                var formatStyle = StyleDefinitions.FirstOrDefault(s => s.DataClassName == sts[index].Name);
+                var formatStyle = StyleDefinitions.FirstOrDefault(s => s.Name == sts[index].FieldAlias);
                 if (!formatStyle.FieldStyle.Visible)
                 {
                     continue;
@@ -333,7 +334,7 @@ namespace MelsaLor.Exporting.Html.Builder
                 return null;
             }
 
-            ExportContext htmlExportData = ExportHelper.TryExportReport(setting, subReportSetting, record,
+            ExportContext htmlExportData = ExportHelper.GetSubExportContext(setting, subReportSetting, record,
                                                         FieldsMapping, subReportLevel, ReportPartId, containerName, positionContainer);
 
             // TryExportReport may give nothing back. In that case no cell is produced and nothing

@@ -12,7 +12,7 @@ using Newtonsoft.Json.Linq;
 
 namespace MelsaLor.Exporting.Html.Builder
 {
-    public static class HtmlBuilderHelper
+    public static partial class HtmlBuilderHelper
     {
         public const string FormName = "fN";
         public const string TableName = "g";
@@ -276,7 +276,7 @@ namespace MelsaLor.Exporting.Html.Builder
             foreach (Match match in grandTagMatches)
             {
                 var formElement = totalFormElements.FirstOrDefault(item => item.FieldAlias.Equals(match.Groups[2].Value));
-                var fieldStyle = fieldsStyle.FirstOrDefault(item => item.FieldAlias.Equals(formElement?.FieldAlias));
+                var fieldStyle = fieldsStyle.FirstOrDefault(item => item.Name.Equals(formElement?.FieldAlias));
 
                 var tagValue = GetTagValue(record, formElement, mappings);
                 var data = formElement != null && formElement.IsVisible ? ExportHelper.FormatData(tagValue, fieldStyle, null, isSubTotal, isSubTotal ? true : false) : string.Empty;
@@ -317,10 +317,10 @@ namespace MelsaLor.Exporting.Html.Builder
                 var value = ExportHelper.GetRecordValue(formElement?.FieldAlias, record, fieldsMapping);
                 var data = string.Empty;
 
-                var fieldStyle = fieldsStyle.FirstOrDefault(item => item.FieldAlias == formElement?.FieldAlias);
+                var fieldStyle = fieldsStyle.FirstOrDefault(item => item.Name == formElement?.FieldAlias);
                 if (fieldStyle != null && fieldStyle.Visible)
                 {
-                    var currentDataType = fieldsStyle.FirstOrDefault(item => item.FieldAlias == formElement?.FieldAlias)?.DataType;
+                    var currentDataType = fieldsStyle.FirstOrDefault(item => item.Name == formElement?.FieldAlias)?.DataType;
 
                     if (string.Equals(currentDataType, ExportDataProperty.DataTypes.Image))
                     {

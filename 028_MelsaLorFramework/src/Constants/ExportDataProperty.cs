@@ -168,6 +168,17 @@ namespace MelsaLor.Framework.Constants
         public const string DatetimeTag = "datetime";
         public const string RepeaterTag = "repeater";
 
+        // A form's smart tags: "[$key]" an embedded report, "[Field(alias)]" a field's value,
+        // "[DateTime(format)]" the current time.
+        public const string SubreportPartTag = "$";
+        public const string FieldUsage = @"(Field)\((.*?)\)";
+        public const string DateTimeUsage = @"(DateTime)\((.*?)\)";
+
+        public static class DataTypes
+        {
+            public const string Image = "image";
+        }
+
         public const string EmbeddedReport = "embedded-report";
 
         public const string ChartType = "chartType";

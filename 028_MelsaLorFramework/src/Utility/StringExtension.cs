@@ -149,5 +149,11 @@ namespace MelsaLor.Framework.Utility
         {
             return char.IsLetterOrDigit(c) || c == '_';
         }
+
+        /// <summary>The text with its HTML character references (&amp;gt; …) turned back into characters.</summary>
+        public static string HtmlDecode(string value)
+        {
+            return System.Net.WebUtility.HtmlDecode(value);
+        }
     }
 }

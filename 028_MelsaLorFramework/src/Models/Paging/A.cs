@@ -739,6 +739,9 @@ namespace MelsaLor.Framework.Models.Exporting {
             get { return this.exportData; }
             set { this.exportData = value; }
         }
+        // The tag key a form's "[$key]" smart tag names this embedded report by.
+        public string AssociateKey { get; set; }
+
         private string buildContent;
         public string BuildContent {
             get { return this.buildContent; }
