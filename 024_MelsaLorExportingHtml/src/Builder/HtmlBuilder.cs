@@ -242,7 +242,7 @@ namespace MelsaLor.Exporting.Html.Builder
                 return new HtmlTag(DIV);
             }
 
-            List<Tuple<string, StyleAttributes>> styleConfig = ExportHelper.ParseStyleTexts(readonlySetting);
+            List<Tuple<string, StyleAttributes>> styleConfig = ExportHelper.GetTitleDescription(readonlySetting);
             var exportingDashboardReadonlySetting = new HtmlTag(DIV);
             foreach (var style in styleConfig)
             {
@@ -258,9 +258,9 @@ namespace MelsaLor.Exporting.Html.Builder
         private global::HtmlTags.HtmlTag BuildDashboardPartTitleDescription(dynamic dashboardPartContent)
         {
             var dashboardPartTitle = new HtmlTag(DIV);
-            foreach (var dashboardReportPart in ExportHelper.GetTitleDescriptions(dashboardPartContent))
+            foreach (var dashboardReportPart in ExportHelper.GetDashboardPartTitleDescription(dashboardPartContent))
             {
-                dashboardPartTitle.Append(HtmlBuilderHelper.GetStyleText(dashboardReportPart.Style, dashboardReportPart.Text));
+                dashboardPartTitle.Append(HtmlBuilderHelper.GetStyleText(dashboardReportPart.Item2, dashboardReportPart.Item1));
             }
             return dashboardPartTitle;
         }
@@ -425,7 +425,7 @@ namespace MelsaLor.Exporting.Html.Builder
             var realHeight = maxHeight * 3.1 / baseSize;
             foreach (dynamic item in rows)
             {
-                var cell = tableBuilder.AddCell(
+                var cell = tableBuilder.BuildCell(
                     item.Value<int>(HtmlTagConstants.JsonKeyPositionX),
                     item.Value<int>(HtmlTagConstants.JsonKeyPositionY),
                     item.Value<int>(HtmlTagConstants.Width),
@@ -478,7 +478,7 @@ namespace MelsaLor.Exporting.Html.Builder
                     }
                     else if (string.Equals(fieldName, HtmlTagConstants.FieldTimestamp))
                     {
-                        text = (string)ExportHelper.FormatTimestamp(ts, item.value, exportContext.Setting.UserDateFormat);
+                        text = (string)ExportHelper.GetCurrentDateWithTimestampOffset(ts, item.value, exportContext.Setting.UserDateFormat);
                     }
                     else if (string.Equals(fieldName, HtmlTagConstants.FieldUserName))
                     {
@@ -498,7 +498,7 @@ namespace MelsaLor.Exporting.Html.Builder
                     if (!string.IsNullOrEmpty(src))
                     {
                         string srcRelative = exportContext.Setting.WebUrlResolver.ResolveUrl(exportContext.Setting.WebUrl, WebUrlActionLink.ExportAction);
-                        var imageData = ExportHelper.LoadImage(src, exportContext.Setting.Logger, ExportHelper.GetImageType(src), srcRelative);
+                        var imageData = ExportHelper.LoadImage(src, exportContext.Setting.Logger, ExportHelper.IsExternalLink(src), srcRelative);
                         // When the image cannot be loaded, an img without src is returned, so the
                         // cell keeps its place in the layout.
                         if (imageData.Length == 0)

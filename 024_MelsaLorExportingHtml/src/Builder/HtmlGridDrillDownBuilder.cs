@@ -28,5 +28,21 @@ namespace MelsaLor.Exporting.Html.Builder
         /// Set for paged PDF output; makes the body builder emit only the current page's columns.
         /// </summary>
         private bool IsBreakPage { get; set; }
+
+        /// <summary>
+        /// Header row: on a paged PDF table the current page's columns, as the body takes them;
+        /// otherwise every grouping and value column.
+        /// </summary>
+        private HtmlTag CreateHeader()
+        {
+            if (IsBreakPage)
+            {
+                return CreateHeader(currentPage);
+            }
+            var header = new HtmlTag(ExportConstants.TrTag);
+            header.Append(CreateHeaderOfGroupingFields());
+            header.Append(CreateHeaderForValueFields(GroupingFields.Count, AllFieldsNameAlias.Count));
+            return header;
+        }
     }
 }

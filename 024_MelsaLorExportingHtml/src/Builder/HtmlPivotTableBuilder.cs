@@ -4,6 +4,7 @@ using System.Linq;
 using HtmlTags;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Exporting;
+using MelsaLor.Framework.Utility;
 
 namespace MelsaLor.Exporting.Html.Builder
 {
@@ -30,7 +31,7 @@ namespace MelsaLor.Exporting.Html.Builder
             {
                 // due to the columns are pivot fields in pivot report, sorting data by columns will cause no effect
                 // therefore we need to clear the sort for columns upon export. 
-                if (x.Field.Sort.ExIs("none")) x.Field.Sort = "";
+                if (x.Field.Sort.EqualsIgnoreCase("none")) x.Field.Sort = "";
             });
         }
 

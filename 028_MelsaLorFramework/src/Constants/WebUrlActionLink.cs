@@ -10,5 +10,6 @@ namespace MelsaLor.Framework.Constants
         ViewReportPart = 2,
         ViewDashboard = 3,
         ReportViewer = 4,
+        ExportAction = 5,
     }
 }

@@ -9,7 +9,7 @@ namespace MelsaLor.Framework.Contracts
     /// </summary>
     public class DefaultWebUrlResolver : IWebUrlResolver
     {
-        public virtual string ResolveUrl(string baseUrl, WebUrlActionLink action, Guid? id, Dictionary<string, object> parameters = null)
+        public virtual string ResolveUrl(string baseUrl, WebUrlActionLink action, Guid? id = null, Dictionary<string, object> parameters = null)
         {
             if (String.IsNullOrEmpty(baseUrl))
                 throw new ArgumentNullException("baseUrl", "This URL is required.");
@@ -28,6 +28,9 @@ namespace MelsaLor.Framework.Contracts
                     return $"{trimmedUrl}/dashboard/{id}/view";
                 case WebUrlActionLink.ViewReportPart:
                     return $"{trimmedUrl}/reportpart/{id}/view";
+                case WebUrlActionLink.ExportAction:
+                    // The site root that an export's relative image links are resolved against.
+                    return trimmedUrl + "/";
                 default:
                     throw new ArgumentOutOfRangeException("action", action, "Invalid action.");
             }
