@@ -19,7 +19,7 @@ using static MelsaLor.Framework.Constants.StyleConstants;
 
 namespace MelsaLor.Exporting.Html.Builder
 {
-    public class HtmlBuilder
+    public partial class HtmlBuilder
     {
         private const float BreakPageMargin = 15;
         public HtmlBuilder() { }

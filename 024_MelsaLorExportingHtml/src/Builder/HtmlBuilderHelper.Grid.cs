@@ -104,5 +104,24 @@ namespace MelsaLor.Exporting.Html.Builder
             }
             return result.TrimEnd(';');
         }
+    
+        /// <summary>
+        /// The inline style of a form field's value: the field's font and its colour rules, read
+        /// against the value (or, when it is empty, the record's display value).
+        /// </summary>
+        public static string BuildFieldStyle(FieldStyle fieldStyle, object value, string displayValue)
+        {
+            var text = ExportHelper.GetValueAsString(value);
+            return GetStyleInStringForm(fieldStyle, string.IsNullOrEmpty(text) ? displayValue : text);
+        }
+
+        /// <summary>
+        /// Whether a form element's tag repeats per record: a table row, or no tag at all (a
+        /// repeater, made from its markup rather than a node).
+        /// </summary>
+        public static bool IsRepeaterTypeTag(string tagName)
+        {
+            return string.IsNullOrEmpty(tagName) || string.Equals(tagName, "tr", StringComparison.OrdinalIgnoreCase);
+        }
     }
 }

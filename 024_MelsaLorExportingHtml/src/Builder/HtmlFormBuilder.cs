@@ -6,7 +6,7 @@ using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using HtmlAgilityPack;
 using HtmlTags;
 using MelsaLor.Resource;
@@ -122,6 +122,34 @@ namespace MelsaLor.Exporting.Html.Builder
 			html = HtmlBuilderHelper.BuildSmartTag(data, record, html, smartTags, FieldsStyles);
 
 			return html;
+		}
+
+		/// <summary>
+		/// A form field's content: its sub-report, built one level deeper, when the field has one
+		/// that exports; otherwise its formatted value.
+		/// </summary>
+		private string BuildSubreport(ReportPartForm reportPartForm, ExportSetting setting, int subReportLevel, string fieldAlias, dynamic value,
+			IDictionary<string, object> record, List<object> fieldsMapping, HtmlDocument htmlDocument)
+		{
+			var fieldStyle = FieldsStyles.FirstOrDefault(s => s.Name == fieldAlias);
+			if (fieldStyle == null)
+			{
+				return ExportHelper.GetValueAsString((object)value);
+			}
+			var subReportSetting = ExportHelper.GetSubReport(_subReportElements, fieldAlias);
+			ExportContext subContext = subReportSetting == null ? null
+				: ExportHelper.GetSubExportContext(setting, subReportSetting, record, fieldsMapping, subReportLevel,
+					Data.Definition.ReportPartId ?? Guid.Empty, fieldStyle.ContainerName, fieldStyle.Position);
+			if (subContext == null)
+			{
+				return BuildValue((object)value, record, fieldStyle);
+			}
+			var container = new HtmlTag("div");
+			foreach (var part in subContext.Data)
+			{
+				container.Append(new HtmlBuilder().BuildReportPartContent(part, subContext, subReportLevel + 1, htmlDocument));
+			}
+			return container.ToString();
 		}
 
 		private string BuildValue(object value, IDictionary<string, object> record, FieldStyle fieldStyle, string url = null)

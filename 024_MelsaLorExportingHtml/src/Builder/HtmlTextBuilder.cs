@@ -11,6 +11,20 @@ namespace MelsaLor.Exporting.Html.Builder
         public HtmlTextBuilder()
         { }
 
+        /// <summary>
+        /// A header or footer section of a text part: its HTML in a div that carries the
+        /// section's style settings (CSS declarations).
+        /// </summary>
+        private HtmlTag BuildSection(object html, string settings)
+        {
+            var section = new HtmlTag("div").AppendHtml(html?.ToString());
+            if (!string.IsNullOrEmpty(settings))
+            {
+                section.Attr("style", settings);
+            }
+            return section;
+        }
+
         public override List<HtmlTag> Build(ExportData data, ExportContext context, int subReportLevel = 0, HtmlDocument htmlDocument = null)
         {
             dynamic obj = JsonConvert.DeserializeObject<dynamic>(data.Definition.PartContent);

@@ -25,8 +25,15 @@ namespace MelsaLor.Framework.Models.Exporting
             // Only spaces and newlines are trimmed, not tabs or carriage returns, and only before
             // decoding.
             FieldAlias = HttpUtility.HtmlDecode(fieldNode.InnerText.Trim(' ', '\n'));
+            TagName = fieldNode.Name;
             IsVisible = isVisible;
         }
+
+        /// <summary>The name of the element's HTML tag; null for an element made without a node, as a repeater.</summary>
+        public string TagName { get; set; }
+
+        /// <summary>Whether the element sits inside a repeater of the form (a parent made from markup).</summary>
+        public bool IsFormRepeating => Parent?.OuterHtml != null;
 
         public string FieldAlias { get; set; }
         public string InnerHtml { get; set; }

@@ -2,7 +2,7 @@ using HtmlAgilityPack;
 
 namespace MelsaLor.Framework.Models.Exporting
 {
-    public class FormGrandTotal : FormElement
+    public class FormGrandTotal : FormSmartTag
     {
         /// <summary>
         /// Hands the node and visibility to the base type unchanged.

@@ -5,7 +5,7 @@ namespace MelsaLor.Framework.Models.Exporting
     /// <summary>
     /// SubTotal of FormField
     /// </summary>
-    public class FormSubTotal : FormElement
+    public class FormSubTotal : FormSmartTag
     {
         /// <summary>
         /// All of the parsing of the HTML node and the visibility flag is left to FormElement.

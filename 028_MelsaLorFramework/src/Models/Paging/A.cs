@@ -714,7 +714,7 @@ namespace MelsaLor.Framework.Models.Exporting {
 }
 
 namespace MelsaLor.Framework.Models.Exporting {
-    public class FormDateTime : FormElement {
+    public class FormDateTime : FormSmartTag {
         /// <summary>
         /// Passes true to the FormElement base for every date/time field. The node is handed over
         /// unchanged.
