@@ -57,6 +57,12 @@ namespace HtmlTags
             return this;
         }
 
+        /// <summary>
+        /// Appends a child tag, under the name the shared page-layout code calls (it hands its
+        /// parts on as plain objects).
+        /// </summary>
+        public HtmlTag AppendChild(object child) => Append((HtmlTag)child);
+
         public HtmlTag Append(IEnumerable<HtmlTag> children)
         {
             if (children != null)

@@ -63,6 +63,27 @@ namespace Backend.Tests.MelsaLorExporting
         }
 
         [Fact]
+        public void Html_export_draws_a_table_with_the_field_value()
+        {
+            var context = Context(new Dictionary<string, object> { { "CustomerName", "Acme & Co" } });
+            context.Setting = new ExportSetting();
+            // A vertical grid, with the table, font and header settings the grid builders read.
+            context.Data[0].Definition.PartContent = context.Data[0].Definition.PartContent.Insert(1,
+                "\"properties\":{\"generalInfo\":{\"view\":\"" + GridStyle.Vertical + "\"},"
+                + "\"AlternatingColumn\":{\"value\":false},\"AlternatingRow\":{\"value\":false},\"div\":{},"
+                + "\"fontSize\":{\"dataCells\":{\"fontsize\":12}},\"elementData\":{\"elementData\":{}},\"pivotColumnsPerExportedPage\":{},"
+                + "\"table\":{\"backgroundColor\":\"#ffffff\",\"border\":{\"top\":{},\"bottom\":{},\"left\":{},\"right\":{},\"horizontal\":{},\"vertical\":{}}},"
+                + "\"transformProperties\":{\"hAlignment\":\"left\",\"headerProperties\":{}}},");
+            context.Data[0].Definition.PartContent = context.Data[0].Definition.PartContent.Replace("\"fieldItemVisible\":true,",
+                "\"fieldItemVisible\":true,\"Report\":{\"Id\":{}},\"properties\":{\"navigation\":{}},"
+                + "\"elementData\":{\"elementData\":{}},\"styleData\":{\"elementData\":{}},\"FieldAliasGroup\":{\"columnGroup\":\"\"},")
+                .Replace("\"formattingOptions\":{}", "\"formattingOptions\":{},\"subTotalDataFormatting\":{},\"grandTotalDataFormatting\":{}");
+            string html = Export(ExportType.Html, context);
+            Assert.Contains("<table", html);
+            Assert.Contains("Acme &amp; Co", html);
+        }
+
+        [Fact]
         public void Csv_export_of_an_empty_result_set_holds_only_the_header()
         {
             string text = Export(ExportType.Csv, Context());

@@ -38,10 +38,10 @@ namespace MelsaLor.Exporting.Html.Builder
             if (!string.IsNullOrEmpty(fieldStyle.CustomURL))
             {
                 var url = ExportHelper.CreateCustomUrl(subReportSetting, record, fieldsMapping, setting, fieldStyle.CustomURL, text);
-                cell.Append(new HtmlTag("a").Attr("href", url).AppendHtml(formattedValue));
+                cell.Append(new HtmlTag("a").Attr("href", url).AppendText(formattedValue));
                 return;
             }
-            cell.AppendHtml(formattedValue);
+            cell.AppendText(formattedValue);
         }
 
         /// <summary>A grid data cell (see <see cref="DrawRecord"/>).</summary>
