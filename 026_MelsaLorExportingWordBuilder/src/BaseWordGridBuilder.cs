@@ -4,17 +4,11 @@ using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using MelsaLor.Framework.Enums.Exporting;
-using MelsaLor.Framework.Exporting;
-using MelsaLor.Framework.Models.Enums;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Logging;
 using MelsaLor.Utility;
-using MelsaLor.Framework.Helpers;
-using MelsaLor.Framework.Utils.Urls;
 using Newtonsoft.Json;
-using MelsaLor.Exporting.Builder;
 
 namespace MelsaLor.Exporting.Word.Builder
 {

@@ -14,10 +14,6 @@ using MelsaLor.Utility;
 using System.Drawing.Imaging;
 using DA = DocumentFormat.OpenXml.Drawing;
 using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
-using MelsaLor.Exporting.Word.Constants;
-using MelsaLor.Framework.Constants.Exporting;
-using MelsaLor.Framework.Models.Rendering;
-using MelsaLor.Framework.Utils;
 using System.ComponentModel.Composition;
 using HtmlAgilityPack;
 

@@ -5,32 +5,15 @@ using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Wordprocessing;
-using MelsaLor.Exporting.Word.Enum;
-using MelsaLor.Exporting.Word.Model;
 using DocumentFormat.OpenXml.Packaging;
-using Teltera.AdHoc;
-using MelsaLor.Framework.Application;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Charts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Exporting;
-using MelsaLor.Framework.Models.Response;
-using MelsaLor.Framework.Models.Visualization;
-using MelsaLor.UserResource.Enums;
 using MelsaLor.Framework.Constants;
-using MelsaLor.ML;
-using MelsaLor.ML.Models;
-using MelsaLor.ML.Services;
 using IM = MelsaLor.Framework.Models;
 using System.Data.Common;
-using MelsaLor.Exporting.Word.Model.ExportModel;
-using MelsaLor.UserResource.Database;
-using MelsaLor.Framework.Models.Reporting;
-using Size = DocumentFormat.OpenXml.Drawing.Size;
 using MelsaLor.Framework.Models.Contexts;
-using MelsaLor.Exporting.Models.Models;
-using MelsaLor.Framework.Exception;
 
 namespace MelsaLor.Exporting.Word.Builder
 {

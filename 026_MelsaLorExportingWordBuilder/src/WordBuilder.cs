@@ -6,7 +6,6 @@ using System.Resources;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using MelsaLor.Exporting.Word.Helper;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;

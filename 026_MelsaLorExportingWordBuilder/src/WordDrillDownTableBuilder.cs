@@ -1,12 +1,9 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using MelsaLor.Exporting.Exporter;
-using MelsaLor.Framework.Exporting;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportDesigner.Exporting;
 using System;
 using System.Collections.Generic;
 using System.Linq;

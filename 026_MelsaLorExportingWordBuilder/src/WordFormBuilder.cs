@@ -11,7 +11,6 @@ using System.Linq;
 using HtmlTags;
 using System.Text;
 using System.Linq.Dynamic;
-using MelsaLor.Exporting.Word.Model;
 using System.Text.RegularExpressions;
 using Embedded;
 

@@ -1,5 +1,3 @@
-using MelsaLor.Exporting.Word.Constants;
-using MelsaLor.Exporting.Word.Helpers;
 using MelsaLor.Framework.Models.ReportDesigner;
 using System;
 using System.Collections.Generic;
@@ -8,11 +6,7 @@ using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using MelsaLor.Exporting.Html.Constants;
-using MelsaLor.Exporting.Word.Models;
 using MelsaLor.Framework.Models.Exporting;
-using MelsaLor.Framework.Models.Json;
-using MelsaLor.Framework.Models.Part;
 using MelsaLor.Logging;
 using Newtonsoft.Json;
 

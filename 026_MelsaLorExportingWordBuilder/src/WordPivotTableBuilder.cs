@@ -1,11 +1,9 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using MelsaLor.Exporting.Models;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportDesigner.Part;
 using System;
 using System.Collections.Generic;
 using System.Linq;

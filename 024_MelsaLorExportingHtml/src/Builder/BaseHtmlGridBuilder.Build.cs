@@ -64,10 +64,10 @@ namespace MelsaLor.Exporting.Html.Builder
             ExportSetting = setting;
             HtmlDocument = htmlDocument;
             IsPageBreak = ExportHelper.CheckPageBreakAfterSeparator(new[] { data });
-            // The drill-down grid groups by its grouping fields and totals its calculated ones.
+            // The drill-down grid's fields, read as the Word drill-down table reads them.
             SeparatedFields = Separators.Select(e => e.Field).ToList();
-            GroupingFields = ColumnElements.Where(e => string.IsNullOrEmpty(e.Field.SubTotalType)).Select(e => e.Field).ToList();
-            CalculatedFields = ColumnElements.Where(e => !string.IsNullOrEmpty(e.Field.SubTotalType)).Select(e => e.Field).ToList();
+            GroupingFields = ReportPartGrid.GetGroupingFields(true, false);
+            CalculatedFields = ReportPartGrid.GetCalculatedFields();
             // Each field reads its percent value from its percentage-of field's column when it has
             // one, otherwise from its own column.
             PercentageFields = new Dictionary<string, string>();

@@ -7,7 +7,7 @@ namespace MelsaLor.Exporting.Word
     using Framework.Models.Exporting;
 
     [InheritedExport(typeof(IExportProvider))]
-    [ExportMetadata("Type", Constants.ExportType.Word)]
+    [ExportMetadata("Type", Framework.Constants.ExportType.Word)]
     [PartCreationPolicy(CreationPolicy.Shared)]
     public class WordExportProvider : BaseExportProvider
     {
