@@ -57,6 +57,37 @@ namespace MelsaLor.Exporting.Word.Builder
             return BuildGrandRightTable(rightGrandTotal, Separators);
         }
 
+        /// <summary>
+        /// One table over every column, or, when the value columns are split across pages, one
+        /// table per page of them, each followed by a page break; a sub-report's table heads its
+        /// columns with every row and value element.
+        /// </summary>
+        protected override List<OpenXmlElement> BuildTable(List<IDictionary<string, object>> records, bool isRemoveHeaderForExport = false)
+        {
+            EvaluateColumnExport(records);
+            var rows = DrawBody(records);
+            var result = new List<OpenXmlElement>();
+            var times = IsBreakPage ? TotalRunTime : 1;
+            for (var time = 0; time < times; time++)
+            {
+                var table = new Table();
+                WordBuilderHelper.ApplyTableProperties(table, TableStyleId);
+                if (!isRemoveHeaderForExport)
+                {
+                    table.Append(SubReportLevel > 0 ? BuildHeaderRowSubReportTable(IsBreakPage ? time : -1)
+                        : IsBreakPage ? BuildHeaderRowTable(time) : BuildHeaderRowTable());
+                }
+                table.Append(IsBreakPage ? DrawBody(rows, time) : DrawBody(rows));
+                SetFixTableWidth(table);
+                result.Add(table);
+                if (IsBreakPage)
+                {
+                    result.Add(WordBuilderHelper.CreateBreakPage());
+                }
+            }
+            return result;
+        }
+
         private void EvaluateColumnExport(List<IDictionary<string, object>> records)
         {
             GroupingFields = ReportPartGrid.GetGroupingFields(true, false);
