@@ -1,12 +1,9 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using MelsaLor.Exporting.Exporter;
-using MelsaLor.Framework.Exporting;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Models.ReportDesigner.Exporting;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,6 +55,37 @@ namespace MelsaLor.Exporting.Word.Builder
             var rightGrandTotal = GrandTotalValues.Where(x => separatorNames.Contains(x.Key)).ToList();
 
             return BuildGrandRightTable(rightGrandTotal, Separators);
+        }
+
+        /// <summary>
+        /// One table over every column, or, when the value columns are split across pages, one
+        /// table per page of them, each followed by a page break; a sub-report's table heads its
+        /// columns with every row and value element.
+        /// </summary>
+        protected override List<OpenXmlElement> BuildTable(List<IDictionary<string, object>> records, bool isRemoveHeaderForExport = false)
+        {
+            EvaluateColumnExport(records);
+            var rows = DrawBody(records);
+            var result = new List<OpenXmlElement>();
+            var times = IsBreakPage ? TotalRunTime : 1;
+            for (var time = 0; time < times; time++)
+            {
+                var table = new Table();
+                WordBuilderHelper.ApplyTableProperties(table, TableStyleId);
+                if (!isRemoveHeaderForExport)
+                {
+                    table.Append(SubReportLevel > 0 ? BuildHeaderRowSubReportTable(IsBreakPage ? time : -1)
+                        : IsBreakPage ? BuildHeaderRowTable(time) : BuildHeaderRowTable());
+                }
+                table.Append(IsBreakPage ? DrawBody(rows, time) : DrawBody(rows));
+                SetFixTableWidth(table);
+                result.Add(table);
+                if (IsBreakPage)
+                {
+                    result.Add(WordBuilderHelper.CreateBreakPage());
+                }
+            }
+            return result;
         }
 
         private void EvaluateColumnExport(List<IDictionary<string, object>> records)

@@ -4,10 +4,8 @@ using HtmlTags;
 using System.Linq;
 using System.Text;
 using MelsaLor.Configuration;
-using MelsaLor.Data;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Framework.Constant;
 using MelsaLor.Utility;
 using MelsaLor.Framework.Components;
 using MelsaLor.Framework.Models.DBStructure;
@@ -23,7 +21,7 @@ namespace MelsaLor.Exporting.Html.Builder
     /// styles cells and embeds sub-reports. Derived classes supply the table body and the left and
     /// right grand totals.
     /// </summary>
-    public abstract class BaseHtmlGridBuilder
+    public abstract partial class BaseHtmlGridBuilder
     {
         protected readonly List<string> logCacheCustomUrl = new List<string>();
         protected List<object> FieldsMapping { get; private set; }
@@ -158,7 +156,7 @@ namespace MelsaLor.Exporting.Html.Builder
             {
                 // A style definition is expected for every separator. If none matches, formatStyle
                 // is null and the Visible check throws.
-                var formatStyle = StyleDefinitions.FirstOrDefault(s => s.DataClassName == sts[index].Name);
+                var formatStyle = StyleDefinitions.FirstOrDefault(s => s.Name == sts[index].FieldAlias);
                 if (!formatStyle.FieldStyle.Visible)
                 {
                     continue;
@@ -336,7 +334,7 @@ namespace MelsaLor.Exporting.Html.Builder
                 return null;
             }
 
-            ExportContext htmlExportData = ExportHelper.TryExportReport(setting, subReportSetting, record,
+            ExportContext htmlExportData = ExportHelper.GetSubExportContext(setting, subReportSetting, record,
                                                         FieldsMapping, subReportLevel, ReportPartId, containerName, positionContainer);
 
             // TryExportReport may give nothing back. In that case no cell is produced and nothing

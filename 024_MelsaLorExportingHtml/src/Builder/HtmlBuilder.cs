@@ -2,7 +2,6 @@ using EvoPdf;
 using HtmlTags;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Contracts;
-using MelsaLor.Framework.Helpers;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.Exporting;
@@ -20,7 +19,7 @@ using static MelsaLor.Framework.Constants.StyleConstants;
 
 namespace MelsaLor.Exporting.Html.Builder
 {
-    public class HtmlBuilder
+    public partial class HtmlBuilder
     {
         private const float BreakPageMargin = 15;
         public HtmlBuilder() { }
@@ -243,7 +242,7 @@ namespace MelsaLor.Exporting.Html.Builder
                 return new HtmlTag(DIV);
             }
 
-            List<Tuple<string, StyleAttributes>> styleConfig = ExportHelper.ParseStyleTexts(readonlySetting);
+            List<Tuple<string, StyleAttributes>> styleConfig = ExportHelper.GetTitleDescription(readonlySetting);
             var exportingDashboardReadonlySetting = new HtmlTag(DIV);
             foreach (var style in styleConfig)
             {
@@ -259,9 +258,9 @@ namespace MelsaLor.Exporting.Html.Builder
         private global::HtmlTags.HtmlTag BuildDashboardPartTitleDescription(dynamic dashboardPartContent)
         {
             var dashboardPartTitle = new HtmlTag(DIV);
-            foreach (var dashboardReportPart in ExportHelper.GetTitleDescriptions(dashboardPartContent))
+            foreach (var dashboardReportPart in ExportHelper.GetDashboardPartTitleDescription(dashboardPartContent))
             {
-                dashboardPartTitle.Append(HtmlBuilderHelper.GetStyleText(dashboardReportPart.Style, dashboardReportPart.Text));
+                dashboardPartTitle.Append(HtmlBuilderHelper.GetStyleText(dashboardReportPart.Item2, dashboardReportPart.Item1));
             }
             return dashboardPartTitle;
         }
@@ -426,7 +425,7 @@ namespace MelsaLor.Exporting.Html.Builder
             var realHeight = maxHeight * 3.1 / baseSize;
             foreach (dynamic item in rows)
             {
-                var cell = tableBuilder.AddCell(
+                var cell = tableBuilder.BuildCell(
                     item.Value<int>(HtmlTagConstants.JsonKeyPositionX),
                     item.Value<int>(HtmlTagConstants.JsonKeyPositionY),
                     item.Value<int>(HtmlTagConstants.Width),
@@ -479,7 +478,7 @@ namespace MelsaLor.Exporting.Html.Builder
                     }
                     else if (string.Equals(fieldName, HtmlTagConstants.FieldTimestamp))
                     {
-                        text = (string)ExportHelper.FormatTimestamp(ts, item.value, exportContext.Setting.UserDateFormat);
+                        text = (string)ExportHelper.GetCurrentDateWithTimestampOffset(ts, item.value, exportContext.Setting.UserDateFormat);
                     }
                     else if (string.Equals(fieldName, HtmlTagConstants.FieldUserName))
                     {
@@ -499,7 +498,7 @@ namespace MelsaLor.Exporting.Html.Builder
                     if (!string.IsNullOrEmpty(src))
                     {
                         string srcRelative = exportContext.Setting.WebUrlResolver.ResolveUrl(exportContext.Setting.WebUrl, WebUrlActionLink.ExportAction);
-                        var imageData = ExportHelper.LoadImage(src, exportContext.Setting.Logger, ExportHelper.GetImageType(src), srcRelative);
+                        var imageData = ExportHelper.LoadImage(src, exportContext.Setting.Logger, ExportHelper.IsExternalLink(src), srcRelative);
                         // When the image cannot be loaded, an img without src is returned, so the
                         // cell keeps its place in the layout.
                         if (imageData.Length == 0)

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using HtmlTags;
-using MelsaLor.Exporting.Html.Builder.Interface;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Exporting;
+using MelsaLor.Framework.Utility;
 
 namespace MelsaLor.Exporting.Html.Builder
 {
@@ -31,7 +31,7 @@ namespace MelsaLor.Exporting.Html.Builder
             {
                 // due to the columns are pivot fields in pivot report, sorting data by columns will cause no effect
                 // therefore we need to clear the sort for columns upon export. 
-                if (x.Field.Sort.ExIs("none")) x.Field.Sort = "";
+                if (x.Field.Sort.EqualsIgnoreCase("none")) x.Field.Sort = "";
             });
         }
 

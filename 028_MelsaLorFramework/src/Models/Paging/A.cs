@@ -715,7 +715,7 @@ namespace MelsaLor.Framework.Models.Exporting {
 }
 
 namespace MelsaLor.Framework.Models.Exporting {
-    public class FormDateTime : FormElement {
+    public class FormDateTime : FormSmartTag {
         /// <summary>
         /// Passes true to the FormElement base for every date/time field. The node is handed over
         /// unchanged.
@@ -740,6 +740,9 @@ namespace MelsaLor.Framework.Models.Exporting {
             get { return this.exportData; }
             set { this.exportData = value; }
         }
+        // The tag key a form's "[$key]" smart tag names this embedded report by.
+        public string AssociateKey { get; set; }
+
         private string buildContent;
         public string BuildContent {
             get { return this.buildContent; }
