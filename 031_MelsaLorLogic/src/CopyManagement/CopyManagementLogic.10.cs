@@ -18,6 +18,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using MelsaLor.Logic.Authorization;
 
 namespace MelsaLor.Logic.CopyManagement
 {

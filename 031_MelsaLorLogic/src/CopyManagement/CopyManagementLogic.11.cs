@@ -1,4 +1,5 @@
 using MelsaLor.DataAdaptor;
+using MelsaLor.Framework;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
@@ -66,7 +67,7 @@ namespace MelsaLor.Logic.CopyManagement
                         {
                             insertsfql =
                                connectionAdaptor.LoadFields(
-                                   connectionData.ConnectionString.FieldDecrypt(SystemConfiguration.PassPhrase), string.Empty, querySourceItem.QuerySourceCategoryName,
+                                   connectionData.ConnectionString.Decrypt(SystemConfiguration.PassPhrase), string.Empty, querySourceItem.QuerySourceCategoryName,
                                    querySourceItem.Name, rollbackWhenUpdateSP);
                         }
                     }
@@ -74,7 +75,7 @@ namespace MelsaLor.Logic.CopyManagement
                     {
                         insertsfql =
                                 connectionAdaptor.LoadFields(
-                                    connectionData.ConnectionString.FieldDecrypt(SystemConfiguration.PassPhrase), string.Empty, querySourceItem.QuerySourceCategoryName,
+                                    connectionData.ConnectionString.Decrypt(SystemConfiguration.PassPhrase), string.Empty, querySourceItem.QuerySourceCategoryName,
                                     querySourceItem.Name, rollbackWhenUpdateSP);
                     }
 
@@ -128,7 +129,7 @@ namespace MelsaLor.Logic.CopyManagement
                 {
                     relationedFields =
                         connectionAdaptor.LoadCustomQuerySourceFields(
-                            connectionData.ConnectionString.FieldDecrypt(SystemConfiguration.PassPhrase), querySource.CustomDefinition);
+                            connectionData.ConnectionString.Decrypt(SystemConfiguration.PassPhrase), querySource.CustomDefinition);
                     querySource.QuerySourceFields = relationedFields;
                 }
                 catch (Exception)

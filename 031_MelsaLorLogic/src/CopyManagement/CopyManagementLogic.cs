@@ -37,6 +37,11 @@ namespace MelsaLor.Logic.CopyManagement
         protected readonly IReportDesignerLogic reportLogic;
         protected readonly IDashboardLogic dashboardLogic;
 
+        /// <summary>
+        /// The log of the extensibility's log manager; a null log when none is given.
+        /// </summary>
+        private MelsaLor.Logging.ILog Log => extensibility?.GetDefaultLogManager()?.GetLogger(GetType()) ?? new MelsaLor.Logging.NullLog();
+
         public CopyManagementLogic(IExtensibilityFactory extensibility, IConnectionLogic connectionLogic, IAdvancedSettingLogic advanceSettingLogic, ITenantLogic tenantLogic, IRoleLogic roleLogic, IReportDesignerLogic reportLogic, IDashboardLogic dashboardLogic)
             : base(extensibility)
         {

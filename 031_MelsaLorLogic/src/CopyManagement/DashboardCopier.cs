@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using MelsaLor.Framework.Constants;
 
 namespace MelsaLor.Logic.CopyManagement
 {

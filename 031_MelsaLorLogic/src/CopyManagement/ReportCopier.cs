@@ -17,6 +17,7 @@ using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using System.Threading;
 using MelsaLor.Core.Factories;
+using MelsaLor.Framework.Constants;
 
 namespace MelsaLor.Logic.CopyManagement
 {

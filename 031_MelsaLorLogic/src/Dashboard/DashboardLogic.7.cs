@@ -22,6 +22,7 @@ using MelsaLor.SystemRepository;
 using MelsaLor.Framework.Models.ReportDesigner;
 using Newtonsoft.Json;
 using FieldUtil = MelsaLor.Framework.Utility.FieldUtil;
+using MelsaLor.Framework.Constants;
 
 namespace MelsaLor.Logic.Dashboard
 {

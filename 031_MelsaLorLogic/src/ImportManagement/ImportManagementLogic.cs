@@ -25,6 +25,7 @@ using Teltera.Synergy.StorageProvider;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Constants = MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Constants;
 
 namespace MelsaLor.Logic.ImportManagement
 {
