@@ -95,5 +95,19 @@
         {
             public const string MaximumNumberOfHistoryVersion = "10";
         }
+
+        // Names of the filter operators whose value a subscription shows as the operator's own key.
+        public const string ReportPartFilterOperatorNameValue = "Value";
+        public const string ReportPartFilterOperatorNameValueFrom = "ValueFrom";
+        public const string ReportPartFilterOperatorNameValueTo = "ValueTo";
+        public const string ReportPartFilterOperatorNameValueCriteria = "ValueCriteria";
+        public const string ReportPartFilterOperatorNamePeriod = "Period";
+
+        /// <summary>One line of a subscription's filter summary: field label, operator text, value.</summary>
+        public const string SubscriptionFilterDisplayFormat = "{0} {1} {2}\n";
+
+        // The licence modules that alert and schedule subscriptions need.
+        public const string ModuleAlert = TelteraLicenseModule.Alerting;
+        public const string ModuleSchedule = TelteraLicenseModule.Scheduling;
     }
 }

@@ -24,11 +24,13 @@ using MelsaLor.Resource;
 using Teltera.Synergy.StorageProvider;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
-using Constants = MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Constants;
 
 namespace MelsaLor.Logic.ImportManagement
 {
+    // Inside the namespace, so it is found before the logic's own Constants class.
+    using Constants = MelsaLor.Framework.Constants;
+
     public partial class ImportManagementLogic : BusinessLogicBase, IImportManagementLogic
     {
         #region Private Fields
