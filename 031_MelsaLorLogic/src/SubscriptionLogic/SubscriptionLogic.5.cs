@@ -99,5 +99,20 @@ namespace MelsaLor.Logic.SubscriptionLogic
             subscription.Schedule = result;
             return subscription;
         }
+
+        /// <summary>
+        /// The full day name of a stored day ("Mon" or "Monday"); text that names no day is shown as it is.
+        /// </summary>
+        private static string DayOfWeekText(string day)
+        {
+            foreach (DayOfWeek dayOfWeek in Enum.GetValues(typeof(DayOfWeek)))
+            {
+                if (day.Length > 0 && dayOfWeek.ToString().StartsWith(day, StringComparison.OrdinalIgnoreCase))
+                {
+                    return dayOfWeek.ToString();
+                }
+            }
+            return day;
+        }
     }
 }

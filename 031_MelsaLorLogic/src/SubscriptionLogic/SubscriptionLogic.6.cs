@@ -150,7 +150,7 @@ namespace MelsaLor.Logic.SubscriptionLogic
             // Id and still be classified by its group.
             var operators =
                 Repository.GetReportFilterOperatorGroups()
-                    .SelectMany(o => o.Operators, (g, o) => new { Id = o.Id, Name = o.Name, Label = o.Label, GroupName = g.Name });
+                    .SelectMany(o => o.FilterOperators, (g, o) => new { Id = o.Id, Name = o.Name, Label = o.Label, GroupName = g.Name });
 
             // When no filter selections are saved, the report's own filter defaults are copied in,
             // so the summary reflects the report and the subscription now holds these entries.
@@ -228,7 +228,7 @@ namespace MelsaLor.Logic.SubscriptionLogic
                         {
                             // FirstOrDefault returns null for an unknown period id, and reading
                             // Name on it throws NullReferenceException.
-                            valueDisplayKey = TimePeriods.All.FirstOrDefault(o => o.Id == filterParam.Value).Name;
+                            valueDisplayKey = TimePeriods.All.FirstOrDefault(o => o.Id.ToString().Equals(filterParam.Value, StringComparison.OrdinalIgnoreCase)).Name;
                         }
                         else
                         {
@@ -267,7 +267,7 @@ namespace MelsaLor.Logic.SubscriptionLogic
 
 
             var operators = Repository.GetReportFilterOperatorGroups()
-                .SelectMany(o => o.Operators, (g, o) => new { Id = o.Id, Name = o.Name, Label = o.Label, GroupName = g.Name });
+                .SelectMany(o => o.FilterOperators, (g, o) => new { Id = o.Id, Name = o.Name, Label = o.Label, GroupName = g.Name });
 
             // When nothing is saved, the shared filters' own operator and value are copied in as
             // the selections.

@@ -16,6 +16,8 @@ using MelsaLor.Logic.Contracts;
 using Newtonsoft.Json;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Resource;
+using App.Reporting;
+using MelsaLor.Utility.Date;
 
 namespace MelsaLor.Logic.SubscriptionLogic
 {
@@ -259,6 +261,39 @@ namespace MelsaLor.Logic.SubscriptionLogic
             }
         }
 
+        private void ValidateSubscriptionNameRequired(Subscription g)
+        {
+            if (string.IsNullOrWhiteSpace(g.Name))
+            {
+                var error = new ModelErrors();
+                error.AddError(() => g.Name, Messages.Required, "", null);
+                throw new TelteraModelException(error);
+            }
+        }
+
+        /// <summary>
+        /// Recipients are separated by semicolons; each one that is not a mail address fails the save.
+        /// </summary>
+        private void ValidateRecipientEmails(Subscription g)
+        {
+            foreach (var recipient in g.Recipients.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(r => r.Trim()).Where(r => r.Length > 0))
+            {
+                try
+                {
+                    if (new System.Net.Mail.MailAddress(recipient).Address == recipient)
+                    {
+                        continue;
+                    }
+                }
+                catch (FormatException)
+                {
+                }
+                var error = new ModelErrors();
+                error.AddError(() => g.Recipients, Messages.InvalidEmailObject, "", null);
+                throw new TelteraModelException(error);
+            }
+        }
+
         private void ValidateSubscriptionDeliveryForRecipientsRequired(Subscription g)
         {
             if (!g.IsSubscription)
@@ -392,11 +427,11 @@ namespace MelsaLor.Logic.SubscriptionLogic
                 }
                 else if (subscription.RecurrencePattern == SubscriptionRecurrentPattern.Hours)
                 {
-                    subscription = UpdateStartDateUtcForDailyHours(subscription);
+                    subscription = EnsureStartDateIsCorrect(subscription);
                 }
                 else if (subscription.RecurrencePattern == SubscriptionRecurrentPattern.Minutes)
                 {
-                    subscription = UpdateStartDateUtcForDailyMinutes(subscription);
+                    subscription = EnsureStartMonthlyDateIsCorrect(subscription);
                 }
                 else if (subscription.RecurrencePattern == SubscriptionRecurrentPattern.Seconds)
                 {
@@ -483,6 +518,67 @@ namespace MelsaLor.Logic.SubscriptionLogic
             subscription.StartDate = AdjustForWeekend(subscription.StartDate);
             if (oldStartDate != subscription.StartDate)
             {
+                subscription.IsStartDateAdjusted = true;
+            }
+            return subscription;
+        }
+
+        /// <summary>
+        /// A Saturday or Sunday moves to the following Monday; other days stay.
+        /// </summary>
+        private static DateTime AdjustForWeekend(DateTime date)
+        {
+            if (date.DayOfWeek == DayOfWeek.Saturday)
+            {
+                return date.AddDays(2);
+            }
+            return date.DayOfWeek == DayOfWeek.Sunday ? date.AddDays(1) : date;
+        }
+
+        /// <summary>
+        /// The daily end date: the Occurrence-th weekday from StartDate when the every-weekday flag
+        /// is set, else StartDate plus Occurrence - 1 days.
+        /// </summary>
+        private Subscription ComputeEndDate(Subscription subscription)
+        {
+            bool isEveryWeekday = subscription.RecurrencePatternSetting[Subscription.EachWeekdayText];
+            var date = subscription.StartDate;
+            if (!isEveryWeekday)
+            {
+                subscription.EndDate = date.AddDays(subscription.Occurrence - 1);
+                return subscription;
+            }
+            date = AdjustForWeekend(date);
+            for (var count = 1; count < subscription.Occurrence; count++)
+            {
+                date = AdjustForWeekend(date.AddDays(1));
+            }
+            subscription.EndDate = date;
+            return subscription;
+        }
+
+        /// <summary>
+        /// A yearly pattern on an ordinal weekday starts on that weekday of the start month, or of
+        /// the same month a year later when it has passed; a yearly pattern on a date keeps StartDate.
+        /// </summary>
+        private Subscription ResolveStartDate(Subscription subscription)
+        {
+            var isOrdinal = (bool)subscription.RecurrencePatternSetting[ResourceLoader.GetSqlText(10472)];
+            if (!isOrdinal)
+            {
+                return subscription;
+            }
+            var ordinal = (int)subscription.RecurrencePatternSetting[ResourceLoader.GetSqlText(10537)];
+            var dayOfWeek = DateUtil.GetSystemDay(((TelteraDayOfWeek)Enum.Parse(typeof(TelteraDayOfWeek), (string)subscription.RecurrencePatternSetting[ResourceLoader.GetSqlText(10603)], true)).ToString());
+            var start = subscription.StartDate;
+            var expected = DateUtil.GetOrdinalDateOfSpecificMonth(dayOfWeek, start.Month, start.Year, ordinal);
+            if (expected.Date < start.Date)
+            {
+                expected = DateUtil.GetOrdinalDateOfSpecificMonth(dayOfWeek, start.Month, start.Year + 1, ordinal);
+            }
+            if (expected.Date != start.Date)
+            {
+                subscription.StartDate = expected.Date + start.TimeOfDay;
                 subscription.IsStartDateAdjusted = true;
             }
             return subscription;

@@ -333,6 +333,14 @@ namespace MelsaLor.Framework.Models.DBStructure
         }
 
         #endregion
+
+        /// <summary>Key of the daily pattern's every-weekday flag in RecurrencePatternSetting.</summary>
+        public const string EachWeekdayText = "EachWeekday";
+
+        /// <summary>Hourly and daily alerts are the alert subscriptions; every other recurrence is a schedule.</summary>
+        public bool IsAlertSubscription => RecurrenceType == SubscriptionRecurrentType.AlertHourly || RecurrenceType == SubscriptionRecurrentType.AlertDaily;
+
+        public bool IsScheduleSubscription => !IsAlertSubscription;
     }
 
     /// <summary>
