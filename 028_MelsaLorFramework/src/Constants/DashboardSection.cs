@@ -17,6 +17,14 @@
         All = 0,
         Dashboard = 1,
         Access = 2,
-        Subscription = 3
+        Subscription = 3,
+
+        // The sections the dashboard logic asks for: the designer, viewer, composer and a full
+        // import load every section; the subscribe page loads the subscriptions.
+        Designer = All,
+        Viewer = All,
+        Composer = All,
+        Full = All,
+        Subscribe = Subscription
     }
 }

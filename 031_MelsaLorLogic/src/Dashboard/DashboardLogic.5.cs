@@ -239,7 +239,7 @@ namespace MelsaLor.Logic.Dashboard
 
             var reportFilterFields = report.ReportFilter.FilterFields;
 
-            var allOperatorsFromGroups = Repository.GetReportFilterOperatorGroups().SelectMany(p => p.Operators, (group, oper) => new
+            var allOperatorsFromGroups = Repository.GetReportFilterOperatorGroups().SelectMany(p => p.FilterOperators, (group, oper) => new
             {
                 Id = oper.ReportFilterOperatorId,
                 Label = oper.Label,

@@ -358,7 +358,7 @@ namespace MelsaLor.Logic.SubscriptionLogic
                         {
                             // An unknown period id makes FirstOrDefault return null, and reading
                             // Name then throws NullReferenceException.
-                            valueDisplayKey = TimePeriods.All.FirstOrDefault(o => o.Id == commonFilterField.Value).Name;
+                            valueDisplayKey = TimePeriods.All.FirstOrDefault(o => o.Id.ToString().Equals(commonFilterField.Value, StringComparison.OrdinalIgnoreCase)).Name;
                         }
                         else
                         {

@@ -266,6 +266,9 @@ namespace MelsaLor.Framework.Models.Paging {
             set { this.querySource = value; }
         }
 
+        /// <summary>Keys of the tree paging info that ReportCommon fills: the total and the last-leaf flag.</summary>
+        public const string TOTAL_ITEMS = "TotalResult";
+        public const string HAS_MORE_ITEMS = "IsLastLeaf";
     }
 }
 

@@ -328,5 +328,17 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             get { return this._IsReGroupField; }
             set { this._IsReGroupField = value; }
         }
+
+        /// <summary>
+        /// A filter field over a report's calculated field, so it can be searched with the filter's data sources.
+        /// </summary>
+        public ReportFilterField(QuerySourceField field) : this()
+        {
+            QuerySourceFieldId = field.Id;
+            QuerySourceId = field.QuerySourceId;
+            QuerySourceFieldName = field.Name;
+            SourceFieldName = field.Name;
+            Alias = field.Alias;
+        }
     }
 }
