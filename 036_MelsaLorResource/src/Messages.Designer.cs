@@ -203,6 +203,12 @@ namespace MelsaLor.Resource {
             }
         }
         
+        public static string Dashboards {
+            get {
+                return ResourceManager.GetString("Dashboards", resourceCulture);
+            }
+        }
+        
         public static string DashboardScheduleSubscriptionCannotSend {
             get {
                 return ResourceManager.GetString("DashboardScheduleSubscriptionCannotSend", resourceCulture);
@@ -212,6 +218,18 @@ namespace MelsaLor.Resource {
         public static string DashboardScheduleSubscriptionDataPermissionError {
             get {
                 return ResourceManager.GetString("DashboardScheduleSubscriptionDataPermissionError", resourceCulture);
+            }
+        }
+        
+        public static string DatabaseMappingFormat {
+            get {
+                return ResourceManager.GetString("DatabaseMappingFormat", resourceCulture);
+            }
+        }
+        
+        public static string DataModelConsistency {
+            get {
+                return ResourceManager.GetString("DataModelConsistency", resourceCulture);
             }
         }
         
@@ -290,6 +308,12 @@ namespace MelsaLor.Resource {
         public static string DeactiveUserAdminError {
             get {
                 return ResourceManager.GetString("DeactiveUserAdminError", resourceCulture);
+            }
+        }
+        
+        public static string DefaultDashboardCategory {
+            get {
+                return ResourceManager.GetString("DefaultDashboardCategory", resourceCulture);
             }
         }
         
@@ -407,6 +431,18 @@ namespace MelsaLor.Resource {
             }
         }
         
+        public static string ErrorCopyingDataFromTenantToConnection {
+            get {
+                return ResourceManager.GetString("ErrorCopyingDataFromTenantToConnection", resourceCulture);
+            }
+        }
+        
+        public static string ErrorOccurredWhenLoadingFile {
+            get {
+                return ResourceManager.GetString("ErrorOccurredWhenLoadingFile", resourceCulture);
+            }
+        }
+        
         public static string ExistingCalculatedField {
             get {
                 return ResourceManager.GetString("ExistingCalculatedField", resourceCulture);
@@ -440,6 +476,36 @@ namespace MelsaLor.Resource {
         public static string ExternalKeyErrorName {
             get {
                 return ResourceManager.GetString("ExternalKeyErrorName", resourceCulture);
+            }
+        }
+        
+        public static string ImportDataConnectionInvalidMappingFormat {
+            get {
+                return ResourceManager.GetString("ImportDataConnectionInvalidMappingFormat", resourceCulture);
+            }
+        }
+        
+        public static string ImportDuplicationFileWithNoCategoryFormat {
+            get {
+                return ResourceManager.GetString("ImportDuplicationFileWithNoCategoryFormat", resourceCulture);
+            }
+        }
+        
+        public static string Name {
+            get {
+                return ResourceManager.GetString("Name", resourceCulture);
+            }
+        }
+        
+        public static string ReportNameButNotGlobalFormat {
+            get {
+                return ResourceManager.GetString("ReportNameButNotGlobalFormat", resourceCulture);
+            }
+        }
+        
+        public static string Reports {
+            get {
+                return ResourceManager.GetString("Reports", resourceCulture);
             }
         }
         
@@ -2027,6 +2093,18 @@ namespace MelsaLor.Resource {
             }
         }
         
+        public static string ToDatabase {
+            get {
+                return ResourceManager.GetString("ToDatabase", resourceCulture);
+            }
+        }
+        
+        public static string ToSchema {
+            get {
+                return ResourceManager.GetString("ToSchema", resourceCulture);
+            }
+        }
+        
         public static string Unauthorized {
             get {
                 return ResourceManager.GetString("Unauthorized", resourceCulture);
@@ -2102,6 +2180,12 @@ namespace MelsaLor.Resource {
         public static string UserTenantInactive {
             get {
                 return ResourceManager.GetString("UserTenantInactive", resourceCulture);
+            }
+        }
+        
+        public static string ValidateImportReport {
+            get {
+                return ResourceManager.GetString("ValidateImportReport", resourceCulture);
             }
         }
         

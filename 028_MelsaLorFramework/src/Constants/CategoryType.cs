@@ -12,5 +12,13 @@
         /// ReportTemplate is a separate value, not a flag combination of Report and Template.
         /// </summary>
         ReportTemplate = 3,
+
+        // The same kinds under the names the import logic uses.
+        ReportCategory = Report,
+        ReportGroup = Report,
+        DashboardPart = Report,
+        Templates = Template,
+        Parameter = Template,
+        ParameterReport = ReportTemplate,
     }
 }

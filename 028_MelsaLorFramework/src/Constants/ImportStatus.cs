@@ -16,6 +16,12 @@ namespace MelsaLor.Framework.Constants
         [Display(Name = "Canceled")]
         Canceled = 3,
         [Display(Name = "In Progress")]
-        InProgress = 4
+        InProgress = 4,
+        [Display(Name = "Read")]
+        Readed = 5,
+
+        // The same states under the names the import logic uses.
+        Pending = NotProcessed,
+        Successful = Completed
     }
 }

@@ -7,6 +7,10 @@ namespace MelsaLor.Framework.Constants
     {
         Report = 0,
         Template = 1,
-        Dashboard = 2
+        Dashboard = 2,
+        /// <summary>An import read from a file of the earlier format.</summary>
+        Legacy = 3,
+
+        ReportTemplate = Template
     }
 }

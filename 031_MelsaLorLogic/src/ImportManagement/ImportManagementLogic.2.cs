@@ -162,7 +162,7 @@ namespace MelsaLor.Logic.ImportManagement
 
 			// Mappings are grouped by source database and schema; a source may repeat if every
 			// copy points at one target database.
-			var duplicatedList = importWorkspace.DatabaseMappings.GroupBy(mapping => new { mapping.FromDatabase, mapping.FromSchema }).ToList();
+			var duplicatedList = importWorkspace.DatabaseMappings.GroupBy(mapping => new { mapping.FromDatabaseName, mapping.FromSchema }).ToList();
 			var invalidRowIndex = 1;
 			for (int index = 0; index < duplicatedList.Count(); index++)
 			{

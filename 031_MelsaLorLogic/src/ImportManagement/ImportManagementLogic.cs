@@ -159,9 +159,9 @@ namespace MelsaLor.Logic.ImportManagement
                 return new List<MelsaLor.Framework.Models.Import>();
             }
 
-            // Items with no UpdatedDate are ordered as DateTime.MinValue, which puts them first.
+            // Items with no Modified date are ordered as DateTime.MinValue, which puts them first.
             return Repository.GetImportDetails(importIds, Framework.ImportStatus.RUNNING)
-                .OrderBy(item => item.UpdatedDate == null ? DateTime.MinValue.Ticks : item.UpdatedDate.Value.Ticks).ToList();
+                .OrderBy(item => item.Modified == null ? DateTime.MinValue.Ticks : item.Modified.Value.Ticks).ToList();
         }
 
         public List<MelsaLor.Framework.Models.Import> CancelImportProcess(List<Guid> importIds)
@@ -443,14 +443,14 @@ namespace MelsaLor.Logic.ImportManagement
 
             if (databaseMappings.Count > 0)
             {
-                // A mapping with no database, schema or table id is looked up as Guid.Empty, so
+                // A mapping with no target database or schema holds Guid.Empty; the query sources are those of the target schemas, so
                 // the id lists stay the same length and contain no nulls.
                 connections = Repository.GetConnectionByConnectionIds(
-                    databaseMappings.Select(item => item.DatabaseId ?? Guid.Empty).Distinct().ToList());
+                    databaseMappings.Select(item => item.ToDatabase).Distinct().ToList());
                 querySourceCategories = Repository.GetQuerySourceCategoryByIds(
-                    databaseMappings.Select(item => item.SchemaId ?? Guid.Empty).ToList());
+                    databaseMappings.Select(item => item.ToSchema).ToList());
                 querySources = Repository.GetQuerySourcesByCategoryIds(
-                    databaseMappings.Select(item => item.TableOrViewId ?? Guid.Empty).ToList());
+                    databaseMappings.Select(item => item.ToSchema).ToList());
             }
 
             var reportErrors = new List<object>();
