@@ -331,5 +331,17 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public Guid? FieldId { get; set; }
         public string OriginalFieldName { get; set; }
         public int FieldType { get; set; }
+
+        /// <summary>
+        /// A filter field over a report's calculated field, so it can be searched with the filter's data sources.
+        /// </summary>
+        public ReportFilterField(QuerySourceField field) : this()
+        {
+            QuerySourceFieldId = field.Id;
+            QuerySourceId = field.QuerySourceId;
+            QuerySourceFieldName = field.Name;
+            SourceFieldName = field.Name;
+            Alias = field.Alias;
+        }
     }
 }
