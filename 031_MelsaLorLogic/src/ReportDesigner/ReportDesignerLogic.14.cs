@@ -1,5 +1,6 @@
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
+using MelsaLor.Framework;
 using MelsaLor.Framework.Enums.FilterOperator;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
@@ -150,8 +151,28 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 return values ?? new List<string>();
             }
-            // The value query through the data adaptor is not written yet (see issue 14's report).
-            throw new NotSupportedException(nameof(GetFilterFieldData));
+            // The values are those of the first selected field, read as distinct values from its
+            // query source through the adaptor of the source's connection.
+            var filterField = filterSetting.FilterFields.FirstOrDefault(x => x.Selected);
+            if (filterField == null)
+            {
+                return new List<string>();
+            }
+            var fieldInfo = Repository.GetQuerySourceFieldInfoByIds(new List<Guid> { filterField.QuerySourceFieldId }).FirstOrDefault();
+            var connection = fieldInfo == null ? null : Repository.GetConnection(fieldInfo.ConnectionStringId, false);
+            if (connection == null)
+            {
+                return new List<string>();
+            }
+            var adaptor = extensibility.GetDataSourceAdaptor(connection.ServerTypeId);
+            var connectionString = PassphraseCipherExtension.Decrypt(connection.ConnectionString, SystemConfiguration.PassPhrase);
+            var sortType = (filterField.SortType ?? string.Empty).StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? "DESC" : "ASC";
+            values = adaptor.Query<dynamic>(connectionString, fieldInfo.QuerySourceCategoryName, fieldInfo.QuerySourceName, fieldInfo.Name, sortType)
+                .Select(row => ((IDictionary<string, object>)row).Values.FirstOrDefault())
+                .Where(value => value != null && value != DBNull.Value)
+                .Select(value => Convert.ToString(value))
+                .ToList();
+            return adHocConfig.InnerOnPostLoadFilterData(filterField, values) ?? new List<string>();
         }
 
         public ReportPartDefinition GetReportPartDefinition(Guid reportPartId, Guid? reportId = null)
