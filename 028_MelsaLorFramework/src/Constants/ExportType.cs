@@ -18,6 +18,13 @@ namespace MelsaLor.Framework.Constants
         // The same types under the names the exporters' metadata uses.
         HTML = Html,
         XML = Xml,
-        DEFINITION = Definition
+        DEFINITION = Definition,
+        // The names the exporting logic uses: a file type it cannot name is Invalid.
+        Invalid = 0,
+        Doc = Word,
+        Xls = Excel,
+        ReportQuery = Query,
+        ExcelRawData = 11, // Raw data workbook (a zip of them for a dashboard)
+        Image = 12 // Image file
     }
 }

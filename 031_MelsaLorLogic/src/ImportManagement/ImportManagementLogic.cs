@@ -374,7 +374,7 @@ namespace MelsaLor.Logic.ImportManagement
 
         #region Export read history
 
-        public DefinitionInformation GetExportDefinitionDetails(Constants.ReportingType type, string fileId, Guid? objectId)
+        public DefinitionInformation GetExportDefinitionDetails(Framework.Constants.ReportingType type, string fileId, Guid? objectId)
         {
             AuthorizationService.RequireSystemAdminPermission();
 
@@ -382,7 +382,7 @@ namespace MelsaLor.Logic.ImportManagement
             // A null ReportDefinition or DashboardDefinition in the loaded export throws
             // NullReferenceException when the setting level is read below.
             var storageProvider = extensibility.GetDefaultStorageProvider();
-            if (type == Constants.ReportingType.Report)
+            if (type == Framework.Constants.ReportingType.Report)
             {
                 var exportObj = storageProvider.Get<ExportReportDefinition>(fileId);
                 result = BuildDefinitionInformation(new List<ReportDefinition>() { exportObj.ReportDefinition });

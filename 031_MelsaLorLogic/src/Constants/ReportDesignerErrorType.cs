@@ -1,0 +1,10 @@
+namespace MelsaLor.Logic
+{
+    /// <summary>
+    /// Detail codes of the report designer's validation errors.
+    /// </summary>
+    public enum ReportDesignerErrorType
+    {
+        FilterSyntax = 1
+    }
+}
