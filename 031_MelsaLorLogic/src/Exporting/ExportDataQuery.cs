@@ -4,6 +4,7 @@ using MelsaLor.Framework.Contracts;
 using MelsaLor.Framework.Converters;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;

@@ -4,6 +4,7 @@ using MelsaLor.Framework.Components;
 using MelsaLor.Framework.Components.QueryExpressionTree;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
+using DrilldownType = MelsaLor.Framework.Enums.DrilldownType;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Contexts;

@@ -2,6 +2,7 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.Contexts;

@@ -8,6 +8,7 @@ using MelsaLor.Framework.Models.SearchCriterias;
 using MelsaLor.SystemRepository;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework.Enums.FilterOperator;
+using FilterOperator = MelsaLor.Framework.Enums.FilterOperator.FilterOperator;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Resource;
