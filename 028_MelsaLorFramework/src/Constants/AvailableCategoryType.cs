@@ -11,6 +11,14 @@ namespace MelsaLor.Framework.Constants
         /// Values are explicit, so reordering the members does not change them.
         /// </summary>
         ReportTemplate = 0,
-        Dashboard = 1
+        Dashboard = 1,
+
+        // The dashboard lists the dashboard logic filters: allowed, searched and product-searched dashboards.
+        AllowedDashboards = Dashboard,
+        SearchDashboards = Dashboard,
+        ProductSearchDashboards = Dashboard,
+
+        // The report designer lists the report panel's categories: the report templates' ones.
+        ReportPanel = ReportTemplate
     }
 }

@@ -12,6 +12,9 @@ namespace MelsaLor.Framework.Constants
         New = 1,
 
         /// <summary>Category exist</summary>
-        Exist = 2
+        Exist = 2,
+
+        // A category neither new nor stored: nothing to resolve for it.
+        Default = Empty
     }
 }

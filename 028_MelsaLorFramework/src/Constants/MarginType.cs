@@ -14,6 +14,13 @@ namespace MelsaLor.Framework.Constants
         Custom = 3,
         MinCustom = 4,
         MaxCustomPortrait = 5,
-        MaxCustomLandscape = 6
+        MaxCustomLandscape = 6,
+
+        // The margin names the export settings use; Undefined is a setting with no margin chosen.
+        Undefined = -1,
+        Default = Normal,
+        Minimum = MinCustom,
+        MaximumPortrait = MaxCustomPortrait,
+        MaximumLandscape = MaxCustomLandscape
     }
 }

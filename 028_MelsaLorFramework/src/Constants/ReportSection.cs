@@ -18,6 +18,28 @@ namespace MelsaLor.Framework.Constants
         Settings = 8,
         ReportFilter = 9,
         ReportParts = 10,
-        Column = 11
+        Column = 11,
+
+        // The section names the report designer saves and validates under. Nothing, Unknown and
+        // None stand for the whole report.
+        Nothing = All,
+        Unknown = All,
+        None = All,
+        Source = DataSource,
+        DataSelection = DataSource,
+        Parameter = DataSource,
+        QuerySourceField = Fields,
+        CreateCalculatedField = CalulatedField,
+        DeleteCalculatedField = CalulatedField,
+        Schedule = Scheduling,
+        Schedules = Scheduling,
+        Permission = Access,
+        Security = Access,
+        Assignment = Access,
+        Property = Settings,
+        Filter = ReportFilter,
+        FilterAndGrouping = ReportFilter,
+        Part = ReportParts,
+        ReportBody = ReportParts
     }
 }

@@ -6,7 +6,7 @@ namespace MelsaLor.Logic
     /// Values the logic shares: cache keys of the data-model mapping, labels of import errors, the
     /// field data type names and the placeholder shown for a connection a tenant may not see.
     /// </summary>
-    public static class Constants
+    public static partial class Constants
     {
         /// <summary>Shown in place of the server and database of a connection hidden from tenants.</summary>
         public const string RESTRICTED_CONNECTION_FOR_TENANTS_PLACEHOLDER = "********";
