@@ -2146,5 +2146,41 @@ namespace MelsaLor.Resource {
                 return ResourceManager.GetString("WorkspaceNotReadyToCopy", resourceCulture);
             }
         }
+        
+        public static string Error_Title_Message_Invalid {
+            get {
+                return ResourceManager.GetString("Error_Title_Message_Invalid", resourceCulture);
+            }
+        }
+        
+        public static string Error_Filter_FieldName_NotExist {
+            get {
+                return ResourceManager.GetString("Error_Filter_FieldName_NotExist", resourceCulture);
+            }
+        }
+        
+        public static string ReportDataSourcePropertyInvalid {
+            get {
+                return ResourceManager.GetString("ReportDataSourcePropertyInvalid", resourceCulture);
+            }
+        }
+        
+        public static string ReportLookupSourcePropertyInvalid {
+            get {
+                return ResourceManager.GetString("ReportLookupSourcePropertyInvalid", resourceCulture);
+            }
+        }
+        
+        public static string SubReportNotFound {
+            get {
+                return ResourceManager.GetString("SubReportNotFound", resourceCulture);
+            }
+        }
+        
+        public static string SubReportNotWithinTenantId {
+            get {
+                return ResourceManager.GetString("SubReportNotWithinTenantId", resourceCulture);
+            }
+        }
     }
 }

@@ -95,5 +95,31 @@
         {
             public const string MaximumNumberOfHistoryVersion = "10";
         }
+
+        public const string Comma = ",";
+        public const int MaxInt = int.MaxValue;
+
+        /// <summary>Joins the values of a parameter filter, as a stored filter value list does.</summary>
+        public const string DefaultConnectingString = SPLIT_VALUE_SEPARATOR;
+
+        // Preview rows: a calculated field's preview takes the default preview, a machine-learning run all rows.
+        public const int DataRecordLimitNumber = TelteraKey.DefaultPreviewRecord;
+        public const int MachineLearningRecord = int.MaxValue;
+
+        // The date formats a filter value is read in.
+        public const string InFilterDateFormat = "MM/dd/yyyy";
+        public const string PostgreSqlDateFormat = "yyyy-MM-dd HH:mm:ss";
+        public const string FullCultureDateFormat = "MM/dd/yyyy hh:mm:ss tt";
+        public const string FullCultureDateFormat24h = "MM/dd/yyyy HH:mm:ss";
+
+        public static class ReportDesigner
+        {
+            /// <summary>The keys of a report part's theme properties.</summary>
+            public static class CommonKey
+            {
+                public const string YieldContentColumnDefinition = Models.ReportDesigner.ReportPartContent.ColorThemeKey;
+                public const string IsDefaultTheme = Models.ReportDesigner.ReportPartContent.IsDefaultThemeKey;
+            }
+        }
     }
 }

@@ -30,7 +30,7 @@ namespace MelsaLor.Framework.Constants
         public const string REPORT_PART_GAUGE_DRAW_VERTICAL = "drawVertical";
 
         /// <summary>The preview record setting a part is queried with while it is exported: all records.</summary>
-        public const int PROCESSING_THIRD_POOL = -1;
+        public const int PROCESSING_THIRD_POOL = int.MaxValue;
 
         // A map's point element value for postal codes, its geographic type property and the kinds.
         public const string POST_CODE = "PostCode";
