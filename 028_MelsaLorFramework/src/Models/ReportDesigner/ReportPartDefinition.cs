@@ -113,5 +113,9 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             this.ReportPartContent = this.ReportPartContent;
         }
 
+        /// <summary>The part's type key, as its content gives it.</summary>
+        [JsonIgnore] public string ReportPartType => ReportPartContent?.Type;
+        [JsonIgnore] public string ReportType => ReportPartType;
+        [JsonIgnore] public System.Guid ReportPartId => Id;
     }
 }
