@@ -16,6 +16,9 @@ namespace MelsaLor.Framework.Constants
         // The dashboard lists the dashboard logic filters: allowed, searched and product-searched dashboards.
         AllowedDashboards = Dashboard,
         SearchDashboards = Dashboard,
-        ProductSearchDashboards = Dashboard
+        ProductSearchDashboards = Dashboard,
+
+        // The report designer lists the report panel's categories: the report templates' ones.
+        ReportPanel = ReportTemplate
     }
 }
