@@ -30,6 +30,16 @@ namespace MelsaLor.Core.Utility
                 .ForEach(i => i.Checked = hasChecked);
         }
 
+        public static string DecryptConnectionString(string connectionString, string passphrase)
+        {
+            return connectionString.Decrypt(passphrase);
+        }
+
+        public static string EncryptConnectionString(string connectionString, string passphrase)
+        {
+            return connectionString.Encrypt(passphrase);
+        }
+
         public static string GetDatabaseName(Guid serverType, string connectionString, IExtensibilityFactory extensibility)
         {
             // Connection strings are stored encrypted and must be decrypted with the system pass

@@ -40,6 +40,12 @@ namespace MelsaLor.Framework.Utility
             return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>The value in lower case; null stays null.</summary>
+        public static string GetDefaultOrToLower(string value)
+        {
+            return value?.ToLower();
+        }
+
         public static bool EqualsIgnoreCase(this string value, string other)
         {
             return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);

@@ -68,6 +68,14 @@ namespace MelsaLor.Logic.Authorization
             return result;
         }
 
+        /// <summary>
+        /// Throws unless the current user may work in the given tenant (see TenantAccessAuthorizeHandler).
+        /// </summary>
+        public static void RequireTenantAccess(Guid? tenantId)
+        {
+            Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { TenantId = tenantId });
+        }
+
         public static void RequirePermission(Expression<Func<Permission, bool>> exp)
         {
             if (!HasPermission(exp))

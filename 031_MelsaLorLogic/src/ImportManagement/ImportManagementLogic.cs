@@ -24,10 +24,12 @@ using MelsaLor.Resource;
 using Teltera.Synergy.StorageProvider;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
-using Constants = MelsaLor.Framework.Constants;
 
 namespace MelsaLor.Logic.ImportManagement
 {
+    // Inside the namespace, so it is found before MelsaLor.Logic.Constants.
+    using Constants = MelsaLor.Framework.Constants;
+
     public partial class ImportManagementLogic : BusinessLogicBase, IImportManagementLogic
     {
         #region Private Fields

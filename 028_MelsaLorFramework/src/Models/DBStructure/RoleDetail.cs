@@ -120,5 +120,8 @@ namespace MelsaLor.Framework.Models.DBStructure
                 Checked = role.IsChecked
             };
         }
+
+        public RolePermissions RolePermissions { get; set; }
+        public RoleSetupPermissions RoleSetupPermissions { get; set; }
     }
 }
