@@ -36,5 +36,9 @@ namespace MelsaLor.Framework.Models
         }
 
         #endregion
+        public GrantType GrantType { get; set; }
+        public string GrantTypeName { get; set; }
+        public System.Guid GrantId { get; set; }
+        public string GrantName { get; set; }
     }
 }

@@ -27,5 +27,6 @@ namespace MelsaLor.Framework.Models
             get { return messages; }
             set { messages = value; }
         }
+        public enum ErrorType { Fatal, e2005 }
     }
 }

@@ -205,5 +205,7 @@ namespace MelsaLor.Framework.Models.DBStructure
             DashboardAccessRights = string.Empty;
             ReportAccessRights = string.Empty;
         }
+        public GrantType GrantType { get; set; }
+        public Guid GrantGuid { get; set; }
     }
 }
