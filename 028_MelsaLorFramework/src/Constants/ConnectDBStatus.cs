@@ -37,6 +37,10 @@ namespace MelsaLor.Framework.Constants
         Disconnected = Fail,
         CannotContactServerOrDatabase = ServerNotValid,
         WrongLoginInformation = LoginFail,
-        WrongPasswordFormat = LoginFail
+        WrongPasswordFormat = LoginFail,
+        // The database setup's and connection logic's statuses.
+        Successfully = Success,
+        DatabaseNotSupported = CONNECTION_STATUS_NOT_ALLOW_CONNECTION + 1,
+        DatabaseMisMatchWithDatabaseTypeId
     }
 }

@@ -36,5 +36,11 @@ namespace MelsaLor.Framework.Models.Permissions.RoleSetup
         public GrantRoleWithFullReportAndDashboardAccess GrantRoleWithFullReportAndDashboardAccess { get; set; }
         public Permissions Permissions { get; set; }
         public int TenantAccess { get; set; }
+
+        /// <summary>True when any role-setup action or permission is granted.</summary>
+        public bool HasAnyRoleSetupPermission()
+        {
+            return Actions.Create || Actions.Edit || Actions.Del || DataModelAccess.Value || GrantRoleWithFullReportAndDashboardAccess.Value || Permissions.Value;
+        }
     }
 }

@@ -22,5 +22,11 @@ namespace MelsaLor.Framework.Models.Permissions.TenantSetup
         public Actions Actions { get; set; }
         public Permissions Permissions { get; set; }
         public int TenantAccess { get; set; }
+
+        /// <summary>True when any tenant-setup action or permission is granted.</summary>
+        public bool HasAnyTenantSetupPermission()
+        {
+            return Actions.Create || Actions.Edit || Actions.Del || Permissions.Value;
+        }
     }
 }
