@@ -325,7 +325,7 @@ namespace MelsaLor.Logic
 			querySource.QuerySourceCategoryName = category.Name;
 			// Deleted fields are excluded before the tenant-field check and the report-usage
 			// lookup.
-			querySource.QuerySourceFields = querySource.QuerySourceFields.Where(x => !x.IsDeleted).ToList();
+			querySource.QuerySourceFields = querySource.QuerySourceFields.Where(x => !x.Deleted).ToList();
 
 			var messages = new List<string>();
 			if (!advancedSettingLogic.CheckQuerySourceHasTenantFields(querySource, connection.TenantId))

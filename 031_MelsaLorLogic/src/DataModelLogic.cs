@@ -243,7 +243,7 @@ namespace MelsaLor.Logic
 
                 // Calculated fields are exempt from the alias rule. Each non-calculated field with
                 // a blank alias adds one error.
-                var invalidFields = querySource.QuerySourceFields.Where(f => !f.IsCalculatedField && string.IsNullOrWhiteSpace(f.Alias)).ToList();
+                var invalidFields = querySource.QuerySourceFields.Where(f => !f.IsCalculated && string.IsNullOrWhiteSpace(f.Alias)).ToList();
                 for (int invalidFieldIndex = 0; invalidFieldIndex < invalidFields.Count; invalidFieldIndex++)
                 {
                     // The key uses the index within the invalid fields only, not the position in
@@ -332,8 +332,8 @@ namespace MelsaLor.Logic
 
             // Deleted rows are removed only after their aliases are merged. This also keeps them
             // out of the tenant check and the expression rewrite that follow.
-            querySources.RemoveAll(m => m.IsDeleted);
-            querySourceFields.RemoveAll(m => m.IsDeleted);
+            querySources.RemoveAll(m => m.Deleted);
+            querySourceFields.RemoveAll(m => m.Deleted);
         }
 
 
@@ -356,7 +356,7 @@ namespace MelsaLor.Logic
             // Prepare data
             dataModel.QuerySources = dataModel.QuerySources ?? new List<QuerySource>();
             var dataModelFields = dataModel.QuerySources.SelectMany(m => m.QuerySourceFields).ToList();
-            var calculatedFields = dataModelFields.Where(m => m.IsCalculatedField).ToList();
+            var calculatedFields = dataModelFields.Where(m => m.IsCalculated).ToList();
 
             if (calculatedFields.Count == 0)
             {
@@ -417,7 +417,7 @@ namespace MelsaLor.Logic
         {
             // Only fields flagged as deleted are given the Deleted state before they are passed to
             // AddQuerySourceFields.
-            var deletedFields = newFields.Where(m => m.IsDeleted).ToList();
+            var deletedFields = newFields.Where(m => m.Deleted).ToList();
             deletedFields.ForEach(m => m.State = EntityState.Deleted);
 
             var deletedCount = Repository.AddQuerySourceFields(deletedFields);
@@ -432,10 +432,10 @@ namespace MelsaLor.Logic
                 var spParams = new ReportDefinition() {ReportDataSource = new List<ReportDataSource>() {new ReportDataSource() {QuerySourceId = newFields.First().QuerySourceId}}};
                 var reportDefinition = this.QueryTreeBuilder.GetReportRelatedData(spParams, new ReportReadingSetting().ReadingQueryCommandTimeout);
 
-                var notDeletedFields = newFields.Where(m => !m.IsDeleted).ToList();
-                var calculatedFields = newFields.Where(m => m.IsCalculatedField).ToList();
-                var notDeletedCalculatedFields = newFields.Where(m => m.IsCalculatedField && !m.IsDeleted).ToList();
-                var deletedCalculatedFields = newFields.Where(m => m.IsCalculatedField && m.IsDeleted).ToList();
+                var notDeletedFields = newFields.Where(m => !m.Deleted).ToList();
+                var calculatedFields = newFields.Where(m => m.IsCalculated).ToList();
+                var notDeletedCalculatedFields = newFields.Where(m => m.IsCalculated && !m.Deleted).ToList();
+                var deletedCalculatedFields = newFields.Where(m => m.IsCalculated && m.Deleted).ToList();
 
                 // Convert alias to name of query source and field at DB
                 calculatedFields.ForEach(expr => ConvertCalculatedFieldExpressionDisplayFormatToDbStructureFormat(expr, "[", "]"));

@@ -13,5 +13,8 @@
         User = 3,
         UsersOrRolesWithTheseRights = 4,
         UsersExceptTheseUsers = 5,
+        Tenant = 6,
+        CreatedByUser = 7,
+        ShareEveryone = Everyone,
     }
 }

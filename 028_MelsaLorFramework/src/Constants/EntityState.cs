@@ -20,6 +20,8 @@ namespace MelsaLor.Framework.Constants
         New = Insert,
         Deleted = Delete,
         Removed = Delete,
-        Modified = Update
+        Modified = Update,
+        Inserted = Insert,
+        SoftDeleted = Delete
     }
 }

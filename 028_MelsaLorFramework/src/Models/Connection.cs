@@ -69,5 +69,6 @@ namespace MelsaLor.Framework.Models
         {
             return Id != Guid.Empty;
         }
+        public bool Deleted { get; set; }
     }
 }

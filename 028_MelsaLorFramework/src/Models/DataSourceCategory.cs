@@ -30,5 +30,6 @@ namespace MelsaLor.Framework.Models
             get { return _tenantId; }
             set { _tenantId = value; }
         }
+        public bool Deleted { get; set; }
     }
 }

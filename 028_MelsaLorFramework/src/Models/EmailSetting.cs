@@ -62,5 +62,6 @@ namespace MelsaLor.Framework.Models
         /// </summary>
         [EntityMember]
         public System.Guid? TenantId { get; set; }
+        public bool Deleted { get; set; }
     }
 }

@@ -131,5 +131,6 @@ namespace MelsaLor.Framework.Models
                 PermissionData = value;
             }
         }
+        public bool Deleted { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace MelsaLor.Logic.Job
     public static class Globals
     {
         public const string SubscriptionId = "SubscriptionId";
+        public const string SubscriptionScheduler = "SubscriptionScheduler";
         public const string RecurrencePatternDayInterval = "DayInterval";
         public const string RecurrencePatternDayOfWeek = "DayOfWeek";
         public const string RecurrencePatternDaysOfWeek = "DaysOfWeek";

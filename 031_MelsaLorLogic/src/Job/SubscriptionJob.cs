@@ -25,7 +25,7 @@ namespace MelsaLor.Logic.Job
         public override void Execute(IJobExecutionContext context)
         {
             var scheduler = context.Scheduler;
-            var jobGroupName = MelsaLor.Core.Core.Constants.SubscriptionSchededuler;
+            var jobGroupName = Globals.SubscriptionScheduler;
             // Get all active subscriptions and mark them as scheduled
             var subscriptions = Repository.GetAllActiveSubscriptions();
 
@@ -102,7 +102,7 @@ namespace MelsaLor.Logic.Job
             {
 
                 #region Condition
-                if (subscription.RecurrenceType == SubscriptionRecurrentType.SingleHour ||
+                if (subscription.RecurrenceType == SubscriptionRecurrentType.Hourly ||
                     subscription.RecurrenceType == SubscriptionRecurrentType.SingleMinute)
                 {
                     Trigger_Minute_WithRecurrenceSchedule(scheduler, subscription, job);
@@ -121,15 +121,15 @@ namespace MelsaLor.Logic.Job
                     return;
                 }
 
-                if (subscription.RecurrenceType == SubscriptionRecurrentType.SingleDay ||
-                    subscription.RecurrenceType == SubscriptionRecurrentType.SingleWeek)
+                if (subscription.RecurrenceType == SubscriptionRecurrentType.Daily ||
+                    subscription.RecurrenceType == SubscriptionRecurrentType.Weekly)
                 {
                     Trigger_Day_Week_WithRecurrenceSchedule(scheduler, subscription, job);
                     return;
                 }
 
-                if (subscription.RecurrenceType == SubscriptionRecurrentType.SingleMonth ||
-                    subscription.RecurrenceType == SubscriptionRecurrentType.SingleQuarter)
+                if (subscription.RecurrenceType == SubscriptionRecurrentType.Monthly ||
+                    subscription.RecurrenceType == SubscriptionRecurrentType.Quarterly)
                 {
                     Trigger_Month_Quarter_WithRecurrenceSchedule(scheduler, subscription, job);
                     return;
@@ -139,19 +139,19 @@ namespace MelsaLor.Logic.Job
 
                 #region Condition
 
-                if (subscription.RecurrencePattern == SubscriptionRecurrentPattern.AllDay)
+                if (subscription.RecurrencePattern == SubscriptionRecurrentPattern.Daily)
                 {
                     Trigger_AllDay_WithRecurrenceSchedule(scheduler, subscription, job);
                     return;
                 }
 
-                if (subscription.RecurrencePattern == SubscriptionRecurrentPattern.NonWorkingDay)
+                if (subscription.RecurrencePattern == SubscriptionRecurrentPattern.Weekly)
                 {
                     Trigger_NonWorkingDay_WithRecurrenceSchedule(scheduler, subscription, job);
                     return;
                 }
 
-                if (subscription.RecurrencePattern == SubscriptionRecurrentPattern.WorkingDay)
+                if (subscription.RecurrencePattern == SubscriptionRecurrentPattern.Yearly)
                 {
                     Trigger_WorkingDay_WithRecurrenceSchedule(scheduler, subscription, job);
                     return;
@@ -219,7 +219,7 @@ namespace MelsaLor.Logic.Job
                             RecurrenceType = subscription.RecurrenceType,
                             RecurrencePattern = subscription.RecurrencePattern,
                             RecurrencePatternSetting = subscription.RecurrencePatternSetting
-                        }, logger, suppressLog: true);
+                        }, null);
                     }
                     else if (startDate < utcNow)
                     {
@@ -260,7 +260,7 @@ namespace MelsaLor.Logic.Job
                             .WithIdentity(triggerKey)
                             .ForJob(job);
 
-            var adjustDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
+            var adjustDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger);
 
             var hasSelectedDays = (bool)subscription.RecurrencePatternSetting[Globals.RecurrencePatternUseDayOfWeek];
             if (hasSelectedDays)
@@ -325,7 +325,7 @@ namespace MelsaLor.Logic.Job
                             .ForJob(job);
             // Unlike the yearly variant, the adjustment flag is computed here whether or not
             // weekdays are selected.
-            var adjustDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
+            var adjustDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger);
             if (adjustDate != subscription.StartDateUtc)
             {
                 isAdjusted = true;
@@ -384,7 +384,7 @@ namespace MelsaLor.Logic.Job
 
             // The start is computed before the existence check, so CalculateStartDateUtc and its
             // logging run even when the trigger already exists.
-            var adjustDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
+            var adjustDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger);
             var startDateTimeVal = new DateTimeOffset(adjustDate, TimeSpan.Zero);
 
             if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
@@ -402,7 +402,7 @@ namespace MelsaLor.Logic.Job
         }
 
         /// <summary>
-        /// SingleHour repeats every 60 minutes; SingleMinute repeats every minute. Both use a daily
+        /// Hourly repeats every 60 minutes; SingleMinute repeats every minute. Both use a daily
         /// time-interval schedule in the subscriber's zone.
         /// </summary>
         private void Trigger_Minute_WithRecurrenceSchedule(IScheduler scheduler, Subscription subscription, IJobDetail job)
@@ -410,14 +410,14 @@ namespace MelsaLor.Logic.Job
             var triggerKey = new TriggerKey(subscription.Id.ToString(), subscription.Id.ToString());
             var timeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(subscription.TimeZoneValue);
 
-            var adjustDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
+            var adjustDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger);
             var startDateTimeVal = new DateTimeOffset(adjustDate, TimeSpan.Zero);
 
             if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
             {
                 ITrigger trigger = TriggerBuilder.Create()
                                .WithIdentity(triggerKey)
-                               .WithDailyTimeIntervalSchedule(g => g.WithIntervalInMinutes(subscription.RecurrenceType == SubscriptionRecurrentType.SingleHour ? 60 : 1).InTimeZone(timeZoneInfo))
+                               .WithDailyTimeIntervalSchedule(g => g.WithIntervalInMinutes(subscription.RecurrenceType == SubscriptionRecurrentType.Hourly ? 60 : 1).InTimeZone(timeZoneInfo))
                                .StartAt(startDateTimeVal)
                                .ForJob(job)
                                .Build();
@@ -435,7 +435,7 @@ namespace MelsaLor.Logic.Job
         {
             var triggerKey = new TriggerKey(subscription.Id.ToString(), subscription.Id.ToString());
 
-            var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
+            var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger);
             var startDateTimeVal = new DateTimeOffset(startDate, TimeSpan.Zero);
 
             if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
@@ -462,7 +462,7 @@ namespace MelsaLor.Logic.Job
             var triggerKey = new TriggerKey(subscription.Id.ToString(), subscription.Id.ToString());
             var timeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(subscription.TimeZoneValue);
 
-            var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
+            var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger);
             var startDateTimeVal = new DateTimeOffset(startDate, TimeSpan.Zero);
 
             if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
@@ -486,12 +486,12 @@ namespace MelsaLor.Logic.Job
             // A quarter is modelled as a 3-month calendar interval, so day-of-month and zone-local
             // time follow the start date.
             var repeatMonth = 1;
-            if (subscription.RecurrenceType == SubscriptionRecurrentType.SingleQuarter)
+            if (subscription.RecurrenceType == SubscriptionRecurrentType.Quarterly)
             {
                 repeatMonth = 3;
             }
 
-            var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
+            var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger);
             var startDateTimeVal = new DateTimeOffset(startDate, TimeSpan.Zero);
 
             if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
@@ -515,12 +515,12 @@ namespace MelsaLor.Logic.Job
             // A week is modelled as 7 calendar days. Calendar-interval triggers in the
             // subscriber's zone keep the same local clock time across daylight-saving changes.
             var interval = 1;
-            if (subscription.RecurrenceType == SubscriptionRecurrentType.SingleWeek)
+            if (subscription.RecurrenceType == SubscriptionRecurrentType.Weekly)
             {
                 interval = 7;
             }
 
-            var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger, suppressLog: false);
+            var startDate = SubscriptionSchedulerUtil.CalculateStartDateUtc(subscription, logger);
             var startDateTimeVal = new DateTimeOffset(startDate, TimeSpan.Zero);
 
             if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())

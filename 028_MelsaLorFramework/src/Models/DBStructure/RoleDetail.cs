@@ -123,5 +123,6 @@ namespace MelsaLor.Framework.Models.DBStructure
 
         public RolePermissions RolePermissions { get; set; }
         public RoleSetupPermissions RoleSetupPermissions { get; set; }
+        public bool Deleted { get; set; }
     }
 }

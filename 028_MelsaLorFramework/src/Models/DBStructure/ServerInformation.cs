@@ -24,5 +24,6 @@ namespace MelsaLor.Framework.Models.DBStructure
 
         [EntityMember]
         public int ServerCore { get; set; }
+        public bool Deleted { get; set; }
     }
 }

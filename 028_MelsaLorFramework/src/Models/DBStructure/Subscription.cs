@@ -124,7 +124,7 @@ namespace MelsaLor.Framework.Models.DBStructure
             set { _recurrencePatternValue = value; }
         }
 
-        public object RecurrencePatternSetting
+        public dynamic RecurrencePatternSetting
         {
             get
             {

@@ -340,5 +340,6 @@ namespace MelsaLor.Framework.Models.DBStructure
 
             return SystemAdmin;
         }
+        public bool Deleted { get; set; }
     }
 }

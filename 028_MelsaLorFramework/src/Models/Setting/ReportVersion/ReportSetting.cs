@@ -123,5 +123,7 @@ namespace MelsaLor.Framework.Models.Setting.ReportVersion
                 RecurrentReportSettingData = JsonConvert.SerializeObject(value, SerializerSettings);
             }
         }
+        public bool Deleted { get; set; }
+        public bool Inserted { get; set; }
     }
 }
