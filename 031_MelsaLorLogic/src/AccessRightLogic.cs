@@ -69,7 +69,7 @@ namespace MelsaLor.Logic
             {
                 // Any second entry for the owner counts as a conflict, whatever its access type or
                 // state; a single entry passes even if it is not full access.
-                var fullAccessRights = userPermissions.Where(param => param.UserId == ownerId);
+                var fullAccessRights = userPermissions.Where(param => param.PrincipalId == ownerId);
 
                 if (fullAccessRights != null && fullAccessRights.Count() > 0)
                 {

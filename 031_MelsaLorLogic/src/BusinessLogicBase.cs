@@ -554,7 +554,7 @@ namespace MelsaLor.Logic
 
                 // A tenant access is expanded into every role of that tenant, replacing the
                 // accessors it had before.
-                var tenantRoles = allRoles.Where(x => x.TenantId == access.AssignedId).ToList();
+                var tenantRoles = allRoles.Where(x => x.TenantId == access.PrincipalId).ToList();
                 access.AccessorNames = tenantRoles.Select(x => x.Name).ToList();
                 access.Accessors = tenantRoles.Select(x => x.Id).ToList();
 

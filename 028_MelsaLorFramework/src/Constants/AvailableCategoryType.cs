@@ -11,6 +11,10 @@ namespace MelsaLor.Framework.Constants
         /// Values are explicit, so reordering the members does not change them.
         /// </summary>
         ReportTemplate = 0,
-        Dashboard = 1
+        Dashboard = 1,
+
+        // Report names the report categories; All both kinds.
+        Report = ReportTemplate,
+        All = 2
     }
 }

@@ -13,6 +13,9 @@ namespace MelsaLor.Framework.Constants
         /// <summary>
         /// The scheduling role
         /// </summary>
-        Scheduling = 1
+        Scheduling = 1,
+
+        // Roles whose users may manage others' access rights.
+        ManageUserAccessRights = 2
     }
 }

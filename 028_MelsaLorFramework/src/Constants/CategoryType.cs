@@ -12,5 +12,9 @@
         /// ReportTemplate is a separate value, not a flag combination of Report and Template.
         /// </summary>
         ReportTemplate = 3,
+
+        // Categories holding both reports and dashboards, and report folders.
+        ReportDashboard = 5,
+        ReportFolder = 6
     }
 }

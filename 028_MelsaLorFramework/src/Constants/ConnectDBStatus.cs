@@ -41,6 +41,13 @@ namespace MelsaLor.Framework.Constants
         // The database setup's and connection logic's statuses.
         Successfully = Success,
         DatabaseNotSupported = CONNECTION_STATUS_NOT_ALLOW_CONNECTION + 1,
-        DatabaseMisMatchWithDatabaseTypeId
+        DatabaseMisMatchWithDatabaseTypeId,
+
+        // The same results under the names the database setup uses.
+        IncorrectDatabaseName = DatabaseNotValid,
+        IncorrectLoginName = LoginFail,
+        UnKnown = UnKnownError,
+        UnSupportedDB = DatabaseNotSupported,
+        TheSameAsCurrentDb = DatabaseMisMatchWithDatabaseTypeId + 1
     }
 }

@@ -16,5 +16,20 @@ namespace MelsaLor.Framework.Constants
         InvalidToServer = 8,
         InvalidToDatabase = 9,
         InvalidTenants = 10,
+
+        // The same errors under the names the data model logic uses, and its mapping and tenant checks.
+        InValidFromServer = InvalidFromServer,
+        InValidFromDatabase = InvalidFromDatabase,
+        InValidFromObject = InvalidFromObject,
+        InValidToServer = InvalidToServer,
+        InValidToDatabase = InvalidToDatabase,
+        Duplicated = Duplicate,
+        NoTenantFound = 11,
+        OtherQSDoesNotExist = 12,
+        CustomerDatabaseNotFound = 13,
+        CustomerServerTypeDoesNotMatchDatabaseType = 14,
+        DatabaseNotFoundInCommonPool = 15,
+        ServerTypeDoesNotMatchDatabaseType = 16,
+        DaleteConnection = 17
     }
 }

@@ -7,5 +7,9 @@ namespace MelsaLor.Framework.Constants
         /// </summary>
         Schema = 1,
         Database = 2,
+
+        // Mappings between a tenant's own (customer) cloud and the shared (public) cloud.
+        CustomerCloud = 3,
+        PublicCloud = 4
     }
 }

@@ -8,6 +8,10 @@ namespace MelsaLor.Framework.Constants
         AllStandAlone = 0,
         BEStandAloneFEIntegrated = 1,
         BEIntergratedFEStandAlone = 2,
-        AllIntergrated = 3
+        AllIntergrated = 3,
+
+        // Whether the roles are set up at design time or at run time.
+        DesignTime = 4,
+        RunTime = 5
     }
 }

@@ -8,6 +8,11 @@ namespace MelsaLor.Framework.Constants
         NotStarted = 0,
         Provisioning = 1,
         ProvisionSuccess = 2,
-        ProvisionError = 3
+        ProvisionError = 3,
+
+        // The same states under the names the database setup uses.
+        NotAction = NotStarted,
+        SubmitSuccess = Provisioning,
+        Error = ProvisionError
     }
 }

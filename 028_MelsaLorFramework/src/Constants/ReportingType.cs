@@ -8,6 +8,9 @@ namespace MelsaLor.Framework.Constants
         All = 0,
         None = All,
         Report = 1,
-        Dashboard = 2
+        Dashboard = 2,
+
+        // Reports sent by a subscription.
+        Subscription = 3
     }
 }

@@ -7,6 +7,9 @@ namespace MelsaLor.Framework.Constants
     {
         Multiple = 0,
         Single = 1,
+
+        // The multi-tenant mode under the name the user logic uses.
+        Tenant = Multiple
     }
 
     /// <summary>

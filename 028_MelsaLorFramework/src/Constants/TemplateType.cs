@@ -15,6 +15,9 @@ namespace MelsaLor.Framework.Constants
         /// <summary>
         /// This template for Email Layout.
         /// </summary>
-        Email
+        Email,
+
+        // The same template under the name the logic uses.
+        Subscribe = Subscription
     }
 }

@@ -7,6 +7,10 @@ namespace MelsaLor.Framework.Constants
     {
         All = 0,
         Access,
-        Schedule
+        Schedule,
+
+        // Users of reports and of dashboards.
+        Report = 3,
+        Dashboard = 4
     }
 }

@@ -284,5 +284,8 @@ namespace MelsaLor.Framework.Models
         
 
         #endregion
+        public string Key { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool IsSystemCategory { get; set; }
     }
 }

@@ -117,5 +117,8 @@ namespace MelsaLor.Framework.Models
 		}
 
 		#endregion
+	    public bool Visible { get; set; } = true;
+	    public bool IsParrentItem { get; set; }
+	    public bool IsRootItem { get; set; }
 	}
 }

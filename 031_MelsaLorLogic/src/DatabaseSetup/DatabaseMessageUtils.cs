@@ -21,8 +21,8 @@ namespace MelsaLor.Logic.DatabaseSetup
         {
             if (connectionStatus.Status == ConnectDBStatus.DatabaseMisMatchWithDatabaseTypeId)
             {
-                var typeFound = extensibility.GetSupportedSystemRepository().FirstOrDefault(x => x.ExactDatabaseTypeId.Equals(serverType));
-                typeFound = typeFound ?? extensibility.GetSupportedAdaptors().FirstOrDefault(x => x.ExactDatabaseTypeId.Equals(serverType));
+                var typeFound = extensibility.GetSupportedSystemRepository().FirstOrDefault(x => x.DatabaseTypeId.Equals(serverType));
+                typeFound = typeFound ?? extensibility.GetSupportedAdaptors().FirstOrDefault(x => x.DatabaseTypeId.Equals(serverType));
                 var database = typeFound;
                 connectionStatus.ErrorMessage = Messages.InvalidDatabaseServer.Replace("{0}", database.DatabaseTypeName);
             }

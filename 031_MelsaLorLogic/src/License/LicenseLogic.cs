@@ -289,7 +289,7 @@ namespace MelsaLor.Logic.License
             // The name stays null when no supported system repository matches the configured
             // server type.
             performaceStatisticsTrend.TelteraConfigurationDatabase = extensibility.GetSupportedSystemRepository()
-                .FirstOrDefault(it => it.DatabaseServerTypeId == configurationDataServerType)?.DatabaseTypeName;
+                .FirstOrDefault(it => it.DatabaseTypeId == configurationDataServerType)?.DatabaseTypeName;
             performaceStatisticsTrend.DatabaseTypesInUse = CalculateDatabaseTypesInUse();
             performaceStatisticsTrend.Created = DateTime.UtcNow;
 
@@ -422,7 +422,7 @@ namespace MelsaLor.Logic.License
             var dbAdaptors = extensibility.GetSupportedAdaptors();
             foreach (var item in groupByDbId)
             {
-                var dbAdaptor = dbAdaptors.FirstOrDefault(it => it.DatabaseServerTypeId == item.Key);
+                var dbAdaptor = dbAdaptors.FirstOrDefault(it => it.DatabaseTypeId == item.Key);
                 // Server types with no supported adaptor are left out of the summary.
                 if (dbAdaptor != null)
                 {

@@ -74,14 +74,14 @@ namespace MelsaLor.Logic.Setting
                     // when its name matches the tenant's default.
                     if (t.Id != Guid.Empty)
                     {
-                        t.IsDefault = t.Name == defaultTheme;
+                        t.IsDefaultTheme = t.Name == defaultTheme;
                     }
                     else
                     {
                         // The "no theme" entry becomes default only when no listed theme carries
                         // the default name, and it takes that theme's search form theme if the
                         // cached list has one.
-                        t.IsDefault = !isDefaultTheme;
+                        t.IsDefaultTheme = !isDefaultTheme;
                         var defaultInDataTheme = _themes.Find(x => x.Name == defaultTheme);
                         if (defaultInDataTheme != null)
                         {

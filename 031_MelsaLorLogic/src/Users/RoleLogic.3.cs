@@ -39,7 +39,7 @@ namespace MelsaLor.Logic.Users
             var result = this.GetAllowedSharingRolesForAccess(param);
             foreach (var criteria in param.Criteria)
             {
-                result = result.Where(rd => this.GetStringValueByMemberName<RoleDetail>(rd, criteria.PagingKey, true, false)?.ToLower().Contains(criteria.PagingValue.ToLower()) == true || this.GetStringValueByMemberName<RoleDetail>(rd, criteria.ExactSearchPagingKey, true, false)?.ToLower() == criteria.PagingValue.ToLower()).ToList();
+                result = result.Where(rd => this.GetStringValueByMemberName<RoleDetail>(rd, criteria.Key, true, false)?.ToLower().Contains(criteria.Value.ToLower()) == true || this.GetStringValueByMemberName<RoleDetail>(rd, criteria.Key, true, false)?.ToLower() == criteria.Value.ToLower()).ToList();
             }
             return result.CreatePageResult<RoleDetail>(param);
         }

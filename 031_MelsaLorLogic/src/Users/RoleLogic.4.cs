@@ -80,10 +80,10 @@ namespace MelsaLor.Logic.Users
             }
 
             // If the same property appears more than once, only the first criterion is used.
-            var nameSearch = criteria.FirstOrDefault(t => t.PropertyName.Equals("Name", StringComparison.OrdinalIgnoreCase))?.Value ?? string.Empty;
+            var nameSearch = criteria.FirstOrDefault(t => t.Key.Equals("Name", StringComparison.OrdinalIgnoreCase))?.Value ?? string.Empty;
             // Visible filtering applies only when the value is the text "true" in any case. Any
             // other value, or a missing one, disables it.
-            var visibleSearch = (criteria.FirstOrDefault(t => t.PropertyName.Equals("Visible", StringComparison.OrdinalIgnoreCase))?.Value ?? string.Empty).Equals("true", StringComparison.OrdinalIgnoreCase);
+            var visibleSearch = (criteria.FirstOrDefault(t => t.Key.Equals("Visible", StringComparison.OrdinalIgnoreCase))?.Value ?? string.Empty).Equals("true", StringComparison.OrdinalIgnoreCase);
 
             if (visibleSearch == false && string.IsNullOrWhiteSpace(nameSearch))
             {

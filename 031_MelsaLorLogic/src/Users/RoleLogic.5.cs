@@ -433,22 +433,22 @@ namespace MelsaLor.Logic.Users
 
                     // Each query source is sorted into the group whose type id matches; one with
                     // any other type id ends up in no group and is left out of the tree.
-                    var tableGuids = querySourceCategory.QuerySources.Where(c => c.QuerySourceTypeId == RdbmsConstants.SQLQuerySourceType.TableGuid)
+                    var tableGuids = querySourceCategory.QuerySources.Where(c => c.Type == RdbmsConstants.SQLQuerySourceType.Table)
                         .Select(c => c.Id).ToList();
                     parentTableNode.ChildNodes.AddRange(querySourceDataSources.Where(c => tableGuids.Contains(c.Id)));
                     parentTableNode.ChildNodes.ForEach(c => c.IsParrentItem = true);
 
-                    var viewGuids = querySourceCategory.QuerySources.Where(c => c.QuerySourceTypeId == RdbmsConstants.SQLQuerySourceType.ViewGuid)
+                    var viewGuids = querySourceCategory.QuerySources.Where(c => c.Type == RdbmsConstants.SQLQuerySourceType.View)
                         .Select(c => c.Id).ToList();
                     parentViewNode.ChildNodes.AddRange(querySourceDataSources.Where(c => viewGuids.Contains(c.Id)));
                     parentViewNode.ChildNodes.ForEach(c => c.IsParrentItem = true);
 
-                    var procedureGuids = querySourceCategory.QuerySources.Where(c => c.QuerySourceTypeId == RdbmsConstants.SQLQuerySourceType.ProcedureGuid)
+                    var procedureGuids = querySourceCategory.QuerySources.Where(c => c.Type == RdbmsConstants.SQLQuerySourceType.Procedure)
                         .Select(c => c.Id).ToList();
                     parentProcedureNode.ChildNodes.AddRange(querySourceDataSources.Where(c => procedureGuids.Contains(c.Id)));
                     parentProcedureNode.ChildNodes.ForEach(c => c.IsParrentItem = true);
 
-                    var functionGuids = querySourceCategory.QuerySources.Where(c => c.QuerySourceTypeId == RdbmsConstants.SQLQuerySourceType.FunctionGuid)
+                    var functionGuids = querySourceCategory.QuerySources.Where(c => c.Type == RdbmsConstants.SQLQuerySourceType.Function)
                         .Select(c => c.Id).ToList();
                     parentFunctionNode.ChildNodes.AddRange(querySourceDataSources.Where(c => functionGuids.Contains(c.Id)));
                     parentFunctionNode.ChildNodes.ForEach(c => c.IsParrentItem = true);

@@ -124,5 +124,7 @@ namespace MelsaLor.Framework.Models.DBStructure
         public RolePermissions RolePermissions { get; set; }
         public RoleSetupPermissions RoleSetupPermissions { get; set; }
         public bool Deleted { get; set; }
+        public bool IsHiddenRole { get; set; }
+        public string UserName { get; set; }
     }
 }

@@ -25,5 +25,6 @@ namespace MelsaLor.Framework.Models.DBStructure
         [EntityMember]
         public int ServerCore { get; set; }
         public bool Deleted { get; set; }
+        public string Version { get; set; }
     }
 }

@@ -122,5 +122,7 @@ namespace MelsaLor.Framework.Models.Setting
 
         #endregion
 
+        public Guid? Id { get; set; }
+        public string GlobalFilterSearchFormTheme { get; set; }
     }
 }
