@@ -19,6 +19,10 @@ namespace MelsaLor.Framework.Constants
         ProductSearchDashboards = Dashboard,
 
         // The report designer lists the report panel's categories: the report templates' ones.
-        ReportPanel = ReportTemplate
+        ReportPanel = ReportTemplate,
+
+        // Report names the report categories; All both kinds.
+        Report = ReportTemplate,
+        All = 2
     }
 }

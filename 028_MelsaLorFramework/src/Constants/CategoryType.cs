@@ -20,5 +20,9 @@
         Templates = Template,
         Parameter = Template,
         ParameterReport = ReportTemplate,
+
+        // Categories holding both reports and dashboards, and report folders.
+        ReportDashboard = 5,
+        ReportFolder = 6
     }
 }

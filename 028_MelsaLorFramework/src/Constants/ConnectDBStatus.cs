@@ -37,6 +37,17 @@ namespace MelsaLor.Framework.Constants
         Disconnected = Fail,
         CannotContactServerOrDatabase = ServerNotValid,
         WrongLoginInformation = LoginFail,
-        WrongPasswordFormat = LoginFail
+        WrongPasswordFormat = LoginFail,
+        // The database setup's and connection logic's statuses.
+        Successfully = Success,
+        DatabaseNotSupported = CONNECTION_STATUS_NOT_ALLOW_CONNECTION + 1,
+        DatabaseMisMatchWithDatabaseTypeId,
+
+        // The same results under the names the database setup uses.
+        IncorrectDatabaseName = DatabaseNotValid,
+        IncorrectLoginName = LoginFail,
+        UnKnown = UnKnownError,
+        UnSupportedDB = DatabaseNotSupported,
+        TheSameAsCurrentDb = DatabaseMisMatchWithDatabaseTypeId + 1
     }
 }

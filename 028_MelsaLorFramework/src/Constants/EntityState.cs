@@ -22,6 +22,8 @@ namespace MelsaLor.Framework.Constants
         Removed = Delete,
         Modified = Update,
         Inserted = Insert,
-        Edit = Update
+        Edit = Update,
+
+        SoftDeleted = Delete
     }
 }

@@ -29,6 +29,10 @@ namespace MelsaLor.Framework.Constants
         Biweekly = EveryTwoWeeks,
         Monthly = EveryMonth,
         Quarterly = EveryQuarter,
-        Customize = CustomRecurrence
+        Customize = CustomRecurrence,
+
+        // The scheduler's every-minute and every-N-hours (HoursOfDay setting) triggers.
+        SingleMinute = 14,
+        Hour = 15
     }
 }

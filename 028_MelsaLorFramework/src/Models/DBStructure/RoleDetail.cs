@@ -120,5 +120,11 @@ namespace MelsaLor.Framework.Models.DBStructure
                 Checked = role.IsChecked
             };
         }
+
+        public RolePermissions RolePermissions { get; set; }
+        public RoleSetupPermissions RoleSetupPermissions { get; set; }
+        public bool Deleted { get; set; }
+        public bool IsHiddenRole { get; set; }
+        public string UserName { get; set; }
     }
 }
