@@ -45,6 +45,11 @@ namespace VelreLor.AccountingCore.Constants
         /// <summary>
         /// General business logic validation failure.
         /// </summary>
-        ValidationFailure = 7
+        ValidationFailure = 7,
+
+        /// <summary>
+        /// The user name or password was refused.
+        /// </summary>
+        InvalidLogin = 8
     }
 }

@@ -28,7 +28,9 @@ namespace Swashbuckle.Application
         {
             var paths = new JObject();
             foreach (var apiDesc in httpConfig.Services.GetApiExplorer().ApiDescriptions
-                         .Where(d => !d.ActionDescriptor.GetCustomAttributes<System.Web.Http.Description.ApiExplorerSettingsAttribute>().Any(s => s.IgnoreApi)))
+                         .Where(d => !d.ActionDescriptor.GetCustomAttributes<System.Web.Http.Description.ApiExplorerSettingsAttribute>().Any(s => s.IgnoreApi))
+                         .GroupBy(d => d.HttpMethod.Method + " " + d.RelativePath.Split('?')[0])
+                         .Select(g => g.Count() == 1 ? g.First() : config.ConflictingActionsResolver(g)))
             {
                 var operation = new Operation
                 {
@@ -92,12 +94,21 @@ namespace Swashbuckle.Application
 
         public void EnableSwaggerUi(Action<SwaggerUiConfig> configure)
         {
-            configure?.Invoke(new SwaggerUiConfig());
+            var uiConfig = new SwaggerUiConfig();
+            configure?.Invoke(uiConfig);
             _httpConfig.Routes.MapHttpRoute("swagger_ui", "swagger/ui/{*assetPath}", null, null,
                 new HttpConfigurationExtensions.DelegateHandler(request =>
                 {
+                    var assetPath = request.GetRouteData().Values["assetPath"] as string;
+                    if (assetPath != null && uiConfig.CustomAssets.TryGetValue(assetPath, out var asset))
+                    {
+                        var text = SwaggerUiConfig.ReadResource(asset);
+                        return new HttpResponseMessage(text == null ? HttpStatusCode.NotFound : HttpStatusCode.OK) { Content = new StringContent(text ?? string.Empty) };
+                    }
                     var docs = "../docs/" + _docsConfig.Version;
-                    var html = "<!DOCTYPE html><html><head><title>" + WebUtility.HtmlEncode(_docsConfig.Title) + "</title></head><body><h1>"
+                    var injected = string.Concat(uiConfig.Stylesheets.Select(SwaggerUiConfig.ReadResource).Where(t => t != null).Select(t => "<style>" + t + "</style>"))
+                                   + string.Concat(uiConfig.Scripts.Select(SwaggerUiConfig.ReadResource).Where(t => t != null).Select(t => "<script>" + t + "</script>"));
+                    var html = "<!DOCTYPE html><html><head><title>" + WebUtility.HtmlEncode(_docsConfig.Title) + "</title>" + injected + "</head><body><h1>"
                                + WebUtility.HtmlEncode(_docsConfig.Title) + "</h1><p><a href=\"" + docs + "\">Swagger document " + _docsConfig.Version + "</a></p></body></html>";
                     return new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(html, Encoding.UTF8, "text/html") };
                 }));

@@ -1,6 +1,7 @@
 // Stand-in for Swashbuckle's SwaggerDocsConfig (not served): the options of the generated Swagger document.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web.Http.Description;
 using Swashbuckle.Swagger;
 
@@ -14,6 +15,8 @@ namespace Swashbuckle.Application
         internal readonly List<IOperationFilter> OperationFilters = new List<IOperationFilter>();
         internal readonly List<string> XmlCommentsPaths = new List<string>();
         internal bool EnumsAsStrings;
+        internal bool FullTypeNameInSchemaIds;
+        internal Func<IEnumerable<ApiDescription>, ApiDescription> ConflictingActionsResolver = apiDescs => apiDescs.First();
 
         public void SingleApiVersion(string version, string title)
         {
@@ -25,7 +28,12 @@ namespace Swashbuckle.Application
 
         public void IncludeXmlComments(string filePath) => XmlCommentsPaths.Add(filePath);
 
-        public void DescribeAllEnumsAsStrings() => EnumsAsStrings = true;
+        public void DescribeAllEnumsAsStrings(bool camelCase = false) => EnumsAsStrings = true;
+
+        public void UseFullTypeNameInSchemaIds() => FullTypeNameInSchemaIds = true;
+
+        public void ResolveConflictingActions(Func<IEnumerable<ApiDescription>, ApiDescription> conflictingActionsResolver) =>
+            ConflictingActionsResolver = conflictingActionsResolver;
 
         public void OperationFilter<TFilter>() where TFilter : IOperationFilter, new() => OperationFilters.Add(new TFilter());
     }

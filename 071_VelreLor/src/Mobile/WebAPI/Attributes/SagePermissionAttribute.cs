@@ -9,13 +9,11 @@ using System.Web.Http.Controllers;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Company;
-using VelreLor.AccountingServices.Company.Interfaces;
 using VelreLor.DatabaseConnection;
 using VelreLor.DatabaseConnection.Pervasive;
 using VelreLor.Mobile.WebAPI.Helpers;
 using VelreLor.Mobile.WebAPI.Models.Enum;
 using VelreLor.Mobile.WebAPI.Properties;
-using Sage.Data.CRE.Marshal;
 using Sage.MINOVIO.DataConnectionProvider;
 using VelreLor.AcctgInfrastructure.Repositories;
 using VelreLor.AccountingCore.BusinessEntity;
@@ -82,7 +80,7 @@ namespace VelreLor.Mobile.WebAPI.Attributes
                 // The provider, connection and repository are disposed in reverse order once both
                 // checks finish. The checks must run inside these scopes because they query
                 // through the repository.
-                using (var provider = new DataConnectionProvider(data.IxvafenCREUser, secureString))
+                using (var provider = new DataConnectionProvider(data.IxvafenCREUser, secureString, null))
                 {
                     using (var pervConn = new PervasiveConnect(new NamedFileDictionary(), null, provider))
                     {

@@ -50,7 +50,7 @@ namespace VelreLor.Mobile.WebAPI.DependencyInjection
         /// NOTE: we need to request a delete of this named registration of ISQLConnection once ICompanyInfoService uses a proper injected dependency that itself uses the database name as an opaque
         /// member
         /// </summary>
-        [UnityFixReminder(DependentType = typeof(CompanyInfoService), Description = "Remove the named registration for ISQLConnection after CompanyInfoService uses proper dependency")]
+        [UnityFixReminder(DependentType = typeof(CompanyInfoService.CompanyInfoService), Description = "Remove the named registration for ISQLConnection after CompanyInfoService uses proper dependency")]
         private static void RegisterSQLConnection(IUnityContainer container)
         {
             //Note that GLOBALCONFIGDATABASE is only used in CompanyInfoService

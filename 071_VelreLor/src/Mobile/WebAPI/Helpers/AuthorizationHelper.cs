@@ -50,7 +50,7 @@ namespace VelreLor.Mobile.WebAPI.Helpers
                     // resolved as a dependency.
                     var server = BaseApiController.DATABASEINSTANCE.GetServer();
                     _container.RegisterInstance<IServer>(server);
-                    _container.LicenseService();
+                    ServiceConfiguration.LicenseService(_container);
                     _mobileLicenseService = _container.Resolve<IMobileLicenseService>();
                 }
                 return _mobileLicenseService;
@@ -63,7 +63,7 @@ namespace VelreLor.Mobile.WebAPI.Helpers
             {
                 if (_rolesProviderService == null)
                 {
-                    _container.RolesProviderService();
+                    ServiceConfiguration.RolesProviderService(_container);
                     _rolesProviderService = _container.Resolve<IRolesProviderService>();
                 }
                 return _rolesProviderService;

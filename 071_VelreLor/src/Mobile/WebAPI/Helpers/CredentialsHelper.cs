@@ -11,6 +11,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Security.Principal;
 using System.Threading;
+using SecurityState = Sage.Business.Security.SecurityState;
 
 namespace VelreLor.Mobile.WebAPI.Helpers
 {

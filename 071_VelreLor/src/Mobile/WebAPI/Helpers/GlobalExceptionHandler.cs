@@ -4,6 +4,7 @@ using System.Web;
 using System.Web.Http.ExceptionHandling;
 using VelreLor.AccountingCore.Constants;
 using VelreLor.AccountingCore.Models;
+using SageReportException = RemotePrintWCFService.SageReportException;
 
 
 namespace VelreLor.Mobile.WebAPI.Helpers
@@ -143,7 +144,7 @@ namespace VelreLor.Mobile.WebAPI.Helpers
         {
             // A ServiceValidationException is passed on to SetValidationErrorDetails, which casts
             // it to ValidationException.
-            if (((ServiceValidationException)ex).ErrorCode.Equals(ValidationExceptionErrorCodes.InvalidLogin))
+            if (((ServiceValidationException)ex).ErrorCode == (int)ValidationExceptionErrorCodes.InvalidLogin)
             {
                 statusCode = HttpStatusCode.Conflict;
                 content = ex.Message;
