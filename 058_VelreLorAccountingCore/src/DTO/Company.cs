@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using VelreLor.AccountingCore.BusinessEntity;
 
 namespace VelreLor.AccountingCore.DTO
@@ -13,6 +14,17 @@ namespace VelreLor.AccountingCore.DTO
             CompanyName = database.CompanyName;
             DatabaseName = database.DatabaseName;
             Description = database.Description;
+        }
+
+        /// <summary>
+        /// From a company record of the company info service (keys id, name, database, description).
+        /// </summary>
+        public Company(IDictionary<string, object> company)
+        {
+            Id = company["id"] as string;
+            CompanyName = company["name"] as string;
+            DatabaseName = company["database"] as string;
+            Description = company["description"] as string;
         }
 
         public string Id { get; set; }

@@ -1,4 +1,5 @@
 using VelreLor.Mobile.WebAPI.Logging;
+using VelreLor.Mobile.WebAPI.DependencyInjection;
 using Sage.Diagnostics;
 using System;
 using System.Configuration;
@@ -32,7 +33,11 @@ namespace VelreLor.Mobile.WebAPI
                 Directory.CreateDirectory(fullPath);
             }
 
+            SwaggerConfig.Register();
+            UnityWebActivator.Start();
             GlobalConfiguration.Configure(WebApiConfig.Register);
+            // No OWIN host runs here, so the [OwinStartup] class is started with the application.
+            new Startup().Configuration(null);
 
             string instanceName = ConfigurationManager.AppSettings["InstanceName"];
 

@@ -5,6 +5,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers
     using VelreLor.Mobile.CompanyInfoService;
     using VelreLor.Mobile.WebAPI.Attributes;
     using VelreLor.Mobile.WebAPI.Models.Enum;
+    using Microsoft.Practices.Unity;
     using System.Collections.Generic;
     using System.Linq;
     using System.Web.Http;

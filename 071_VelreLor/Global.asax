@@ -1,0 +1,1 @@
+<%@ Application Inherits="VelreLor.Mobile.WebAPI.MvcApplication" Language="C#" %>
