@@ -164,7 +164,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.Common
             }
 
             //Download report file
-            var attachment = ResolveAtttachmentSQLService().DownloadAttachment(report.AttachmentId.Value);
+            var attachment = ResolveAtttachmentSQLService().DownloadAttachment(report.AttachmentId.Value, false);
 
             //Save report to file
             string reportFile = Path.Combine(HostingEnvironment.MapPath("~/App_Data/temp"), Path.ChangeExtension(Guid.NewGuid().ToString(), "rpt"));
@@ -210,7 +210,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.Common
             this.RegisterSQLService(this.HttpRequestContext);
 
             // A definition without an attachment id asks for the attachment with an empty Guid.
-            var attachment = ResolveAtttachmentSQLService().DownloadAttachment(reportDefinition.AttachmentId.GetValueOrDefault()).Contents;
+            var attachment = ResolveAtttachmentSQLService().DownloadAttachment(reportDefinition.AttachmentId.GetValueOrDefault(), false).Contents;
 
             //Save report to file
             string reportFile = Path.Combine(HostingEnvironment.MapPath("~/App_Data/temp"), Path.ChangeExtension(Guid.NewGuid().ToString(), "rpt"));
