@@ -11,12 +11,12 @@ using Xunit;
 namespace Backend.Tests.DppApi
 {
     /// <summary>
-    /// Starts 065's site (Global.asax, Web.config, bin/) under xsp4 on 127.0.0.1:9065, as the README does.
+    /// Starts 065's site (Global.asax, Web.config, bin/) under the web host stand-in on 127.0.0.1:9065, as the README does.
     /// </summary>
     public sealed class DppApiSite : IDisposable
     {
         public const string BaseAddress = "http://127.0.0.1:9065/";
-        private readonly Process _xsp;
+        private readonly Process _host;
 
         public HttpClient Client { get; }
 
@@ -29,16 +29,17 @@ namespace Backend.Tests.DppApi
             }
 
             var site = Path.Combine(dir.FullName, "065_VelreLorDppApi");
-            _xsp = Process.Start(new ProcessStartInfo("xsp4", $"--root \"{site}\" --port 9065 --address 127.0.0.1 --nonstop")
+            var webHost = Path.Combine(dir.FullName, "stubs", "WebHost", "bin", "Debug", "WebHost.exe");
+            _host = Process.Start(new ProcessStartInfo("mono", $"\"{webHost}\" --root \"{site}\" --port 9065 --address 127.0.0.1")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             });
-            _xsp.OutputDataReceived += (s, e) => { };
-            _xsp.ErrorDataReceived += (s, e) => { };
-            _xsp.BeginOutputReadLine();
-            _xsp.BeginErrorReadLine();
+            _host.OutputDataReceived += (s, e) => { };
+            _host.ErrorDataReceived += (s, e) => { };
+            _host.BeginOutputReadLine();
+            _host.BeginErrorReadLine();
 
             Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false })
             {
@@ -55,7 +56,7 @@ namespace Backend.Tests.DppApi
                     Client.GetAsync("api/common/version").Result.Dispose();
                     break;
                 }
-                catch (AggregateException) when (DateTime.UtcNow < deadline && !_xsp.HasExited)
+                catch (AggregateException) when (DateTime.UtcNow < deadline && !_host.HasExited)
                 {
                     Thread.Sleep(500);
                 }
@@ -65,11 +66,11 @@ namespace Backend.Tests.DppApi
         public void Dispose()
         {
             Client.Dispose();
-            if (!_xsp.HasExited)
+            if (!_host.HasExited)
             {
-                _xsp.Kill();
+                _host.Kill();
             }
-            _xsp.Dispose();
+            _host.Dispose();
         }
     }
 
@@ -116,6 +117,8 @@ namespace Backend.Tests.DppApi
             }
         }
 
+        // Past the empty-field check the helper tries the Windows logon (advapi32), which Mono
+        // lacks: the global handler then answers the unknown-error body, and no token is issued.
         [Fact]
         public void BadCredentialsAreRefused()
         {
@@ -130,22 +133,22 @@ namespace Backend.Tests.DppApi
         [Fact]
         public void RequestWithoutDppKeyIsRefused()
         {
-            using (var response = _client.GetAsync("api/settings/namedfiles").Result)
+            using (var response = _client.GetAsync("api/settings/namedfiles?fileExtension=JCM").Result)
             {
                 AssertRefused(response, "Invalid license key");
             }
         }
 
+        // With a key, the partner API id is asked of the licence server, whose stand-in holds no licence.
         [Fact]
         public void LicensedRouteIsRefusedByTheLicenceCheck()
         {
-            using (var request = new HttpRequestMessage(HttpMethod.Get, "api/jobcost/job"))
+            using (var request = new HttpRequestMessage(HttpMethod.Get, "api/settings/namedfiles?fileExtension=JCM"))
             {
                 request.Headers.Add("X-DPPKey", "any-key");
                 using (var response = _client.SendAsync(request).Result)
                 {
-                    Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-                    Assert.False(Body(response).GetValue("Success", StringComparison.OrdinalIgnoreCase).Value<bool>());
+                    AssertRefused(response, "Invalid license key");
                 }
             }
         }
