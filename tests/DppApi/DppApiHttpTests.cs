@@ -29,7 +29,7 @@ namespace Backend.Tests.DppApi
             }
 
             var site = Path.Combine(dir.FullName, "065_VelreLorDppApi");
-            var webHost = Path.Combine(dir.FullName, "stubs", "WebHost", "bin", "Debug", "WebHost.exe");
+            var webHost = Path.Combine(dir.FullName, "stubs", "AspNetHost", "bin", "Debug", "AspNetHost.exe");
             _host = Process.Start(new ProcessStartInfo("mono", $"\"{webHost}\" --root \"{site}\" --port 9065 --address 127.0.0.1")
             {
                 UseShellExecute = false,
