@@ -706,6 +706,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         string GenerateDeleteDashboardScheduleTimeByDashboard(Guid dashboardId);
         string Scheduling_Schedule_Insert { get; }
         string Scheduling_Schedule_Update { get; }
+        string Scheduling_Schedule_SelectAll { get; }
         string Scheduling_Schedule_CheckExists(Guid scheduleId);
         string Scheduling_Schedule_Delete(Guid? scheduleId, Guid? partId, Guid userId);
         string Scheduling_ScheduleOptionItem_Insert { get; }

@@ -28,6 +28,14 @@ namespace MelsaLor.SystemRepository.RDBMS
             }
         }
 
+        public virtual string Scheduling_Schedule_SelectAll
+        {
+            get
+            {
+                return string.Format("SELECT {0}, {1}, {2}, {3} FROM {4}", Q("Id"), Q("UserId"), Q("Report_ID"), Q("ReportPart_ID"), T("TelteraSchedule"));
+            }
+        }
+
         public virtual string Scheduling_Schedule_CheckExists(Guid scheduleId)
         {
             return string.Format("SELECT COUNT(*) FROM {0} WHERE {1} = {2}", T("TelteraSchedule"), Q("Id"), Literal(scheduleId));

@@ -175,7 +175,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public virtual string GenerateSelectByFieldQuery<T>(string fieldName, object value = null, bool includedDeleted = false) where T : Entity
         {
-            return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<T>(includedDeleted), Q(ColumnOf<T>(fieldName)), FormatParam("Value"));
+            return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<T>(includedDeleted), Q(ColumnOf<T>(fieldName)), FormatParam(fieldName));
         }
 
         public virtual string GenerateSelectColumnsByFieldQuery<T>(List<string> columnNames, string fieldName, object value = null, bool includedDeleted = false) where T : Entity
@@ -206,7 +206,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public virtual string GenerateDeleteByFieldQuery<T>(string fieldName, object value = null, bool ignoreConcurrent = false, bool hardDelete = false) where T : Entity
         {
-            return string.Format("DELETE FROM {0} WHERE {1} = {2}", Q(TableOf<T>()), Q(ColumnOf<T>(fieldName)), FormatParam("Value"));
+            return string.Format("DELETE FROM {0} WHERE {1} = {2}", Q(TableOf<T>()), Q(ColumnOf<T>(fieldName)), FormatParam(fieldName));
         }
 
         public virtual string GenerateUpdateQuery<T>(bool ignoreConcurrent = false, bool increaseVersion = true) where T : Entity

@@ -1,4 +1,4 @@
-﻿using Dapper;
+using Dapper;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -419,7 +419,9 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public int DeleteByField<T>(string fieldName, object value) where T : Entity
         {
-            return Execute(Queries.GenerateDeleteByFieldQuery<T>(fieldName), new { Value = value });
+            var param = new DynamicParameters();
+            param.Add(fieldName, value);
+            return Execute(Queries.GenerateDeleteByFieldQuery<T>(fieldName), param);
         }
 
         public int Delete<T>(Guid id, bool ignoreConcurrent = false, bool hardDelete = false) where T : Entity

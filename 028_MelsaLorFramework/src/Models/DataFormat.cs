@@ -137,5 +137,10 @@ namespace MelsaLor.Framework.Models
         }
         
         public string JsFormatString { get; set; }
+    
+        /// <summary>
+        /// The kind of format (GetReport picks the UI formats by it).
+        /// </summary>
+        public FormatType Type { get; set; }
     }
 }

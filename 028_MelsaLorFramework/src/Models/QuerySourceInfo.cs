@@ -45,5 +45,28 @@ namespace MelsaLor.Framework.Models
         public string QuerySourceCategoryName { get; set; }
 
         #endregion
+    
+        /// <summary>
+        /// Fills the properties from an untyped query row (column name to value); columns without a
+        /// property of that name are skipped.
+        /// </summary>
+        public QuerySourceInfo Load(object row)
+        {
+            var values = row as System.Collections.Generic.IDictionary<string, object>;
+            if (values == null)
+            {
+                return this;
+            }
+            foreach (var pair in values)
+            {
+                var property = GetType().GetProperty(pair.Key);
+                if (property != null && property.CanWrite && pair.Value != null && pair.Value != DBNull.Value)
+                {
+                    var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                    property.SetValue(this, type == typeof(Guid) ? (pair.Value is Guid ? pair.Value : Guid.Parse(pair.Value.ToString())) : Convert.ChangeType(pair.Value, type));
+                }
+            }
+            return this;
+        }
     }
 }

@@ -643,5 +643,10 @@ namespace MelsaLor.Framework.Models.DBStructure
         public void SkipItems(int skipItems)
         {
         }
+    
+        /// <summary>
+        /// The category the report hangs under in a report tree (GetReportListById).
+        /// </summary>
+        public Guid? ParentId { get; set; }
     }
 }

@@ -380,5 +380,10 @@ namespace MelsaLor.Framework.Models.DBStructure
             this.SourceAlias = qsField.QuerySourceName;
             this.Function = qsField.FunctionName;
         }
+    
+        /// <summary>
+        /// The kind of field, compared with a filter field's FieldType.
+        /// </summary>
+        public int FieldType { get; set; }
     }
 }

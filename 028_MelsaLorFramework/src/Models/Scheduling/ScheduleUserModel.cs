@@ -5,5 +5,10 @@ namespace MelsaLor.Framework.Models.Scheduling
     /// </summary>
     public class ScheduleUserModel
     {
+    
+        /// <summary>
+        /// The user's schedules, one per schedule id.
+        /// </summary>
+        public System.Collections.Generic.List<ScheduleItem> Schedules { get; set; }
     }
 }

@@ -958,3 +958,8 @@ CREATE TABLE `IZ_ScheduleOptionItem` (
     `Type` INT,
     `Value` LONGTEXT
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `IZ_QuerySourceFieldAutoGenerationToken` (
+    `Id` CHAR(36) NOT NULL PRIMARY KEY,
+    `ReportId` CHAR(36)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -978,3 +978,8 @@ CREATE TABLE "ScheduleOptionItem" (
     "Type" integer,
     "Value" text
 );
+
+CREATE TABLE "QuerySourceFieldAutoGenerationToken" (
+    "Id" uuid NOT NULL PRIMARY KEY,
+    "ReportId" uuid
+);

@@ -1,0 +1,11 @@
+namespace MelsaLor.Framework.Models
+{
+    /// <summary>
+    /// The kind of a data format: one for values in data, or one the UI offers.
+    /// </summary>
+    public enum FormatType
+    {
+        DataFormat = 0,
+        UIFormat = 1
+    }
+}
