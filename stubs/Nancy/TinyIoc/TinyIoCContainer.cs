@@ -57,6 +57,28 @@ namespace Nancy.TinyIoc
             return (T)Resolve(typeof(T), new HashSet<Type>());
         }
 
+        public object Resolve(Type resolveType)
+        {
+            return Resolve(resolveType, new HashSet<Type>());
+        }
+
+        /// <summary>The registered instance and one object of each class registered for the contract.</summary>
+        public IEnumerable<T> ResolveAll<T>() where T : class
+        {
+            object instance;
+            List<Type> implementations;
+            lock (_lock)
+            {
+                _instances.TryGetValue(typeof(T), out instance);
+                _implementations.TryGetValue(typeof(T), out implementations);
+                implementations = implementations == null ? new List<Type>() : implementations.ToList();
+            }
+            var all = new List<T>();
+            if (instance != null) all.Add((T)instance);
+            all.AddRange(implementations.Select(t => (T)Resolve(t, new HashSet<Type>())));
+            return all;
+        }
+
         public bool TryResolve<T>(out T resolvedType) where T : class
         {
             try
