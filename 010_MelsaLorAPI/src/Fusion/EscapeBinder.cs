@@ -2,7 +2,6 @@ using MelsaLor.API.Helper;
 using Newtonsoft.Json;
 using Nancy;
 using Nancy.ModelBinding;
-using Nancy.Responses.Negotiation;
 using System;
 using System.IO;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Nancy.Security;
 using MelsaLor.Logic;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
