@@ -129,5 +129,12 @@ namespace MelsaLor.Framework.Models
                 return (StartDate - DateTime.UtcNow.Date).Days;
             }
         }
+
+        // The input marks are kept in hidden strings that are not decoded here: each key stands
+        // for itself in the project's token form "<[key]>".
+        public static string TelteraInput(TokenKey key)
+        {
+            return "<[" + key + "]>";
+        }
     }
 }

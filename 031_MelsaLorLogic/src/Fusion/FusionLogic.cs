@@ -217,7 +217,7 @@ namespace MelsaLor.Logic.Fusion
                 // flags are left as the caller passed them.
                 if (calculatedField != null)
                 {
-                    var rptField = reportDefinition.ReportFields.FirstOrDefault(rf => rf.Id == querySourceFieldId);
+                    var rptField = reportDefinition.ReportFields.FirstOrDefault(rf => rf.FieldId == querySourceFieldId);
                     if (rptField != null)
                     {
                         calculatedField.IsRunningField = rptField.IsRunningField;
@@ -225,7 +225,7 @@ namespace MelsaLor.Logic.Fusion
                 }
                 else
                 {
-                    var rptField = reportDefinition.ReportFields.FirstOrDefault(rf => rf.Id == querySourceFieldId);
+                    var rptField = reportDefinition.ReportFields.FirstOrDefault(rf => rf.FieldId == querySourceFieldId);
                     if (rptField != null)
                     {
                         isRunningField = rptField.IsRunningField;
@@ -292,7 +292,7 @@ namespace MelsaLor.Logic.Fusion
                 // This runs after LoadCalculatedFieldPreviewValue because the new definition
                 // starts without report fields. Whether the lookup finds anything depends on what
                 // that call fills in.
-                var rptField = reportDefinition.ReportFields.FirstOrDefault(rf => rf.Id == querySourceFieldId);
+                var rptField = reportDefinition.ReportFields.FirstOrDefault(rf => rf.FieldId == querySourceFieldId);
                 if (rptField != null)
                 {
                     isRunningField = rptField.IsRunningField;

@@ -120,18 +120,18 @@ namespace MelsaLor.Logic.ReportDesigner
                         switch (parameter.TelteraDataType)
                         {
                             case Constants.SpParamType.DateTime:
-                                operatorUnknownId = FilterOperator.IsEqualTo.GetUid(); // operatorId
-                                operatorUnknownText = FilterOperator.IsEqualTo.GetDisplayDescription();
+                                operatorUnknownId = FilterOperator.EqualsManualEntry.GetUid(); // operatorId
+                                operatorUnknownText = FilterOperator.EqualsManualEntry.GetDisplayDescription();
                                 value = DateTime.Now.ToString();
                                 break;
                             case Constants.SpParamType.Time:
-                                operatorUnknownId = FilterOperator.IsEqualTo.GetUid(); // operatorId
-                                operatorUnknownText = FilterOperator.IsEqualTo.GetDisplayDescription();
+                                operatorUnknownId = FilterOperator.EqualsManualEntry.GetUid(); // operatorId
+                                operatorUnknownText = FilterOperator.EqualsManualEntry.GetDisplayDescription();
                                 value = DateTime.Now.TimeOfDay.ToString();
                                 break;
                             case Constants.SpParamType.Date:
-                                operatorUnknownId = FilterOperator.IsEqualTo.GetUid(); // operatorId
-                                operatorUnknownText = FilterOperator.IsEqualTo.GetDisplayDescription();
+                                operatorUnknownId = FilterOperator.EqualsManualEntry.GetUid(); // operatorId
+                                operatorUnknownText = FilterOperator.EqualsManualEntry.GetDisplayDescription();
                                 value = DateTime.Now.Date.ToString();
                                 break;
                             case Constants.SpParamType.Bool:

@@ -320,13 +320,13 @@ namespace MelsaLor.Logic.ReportDesigner
 
         public List<object> GetAllFilterFieldsData(ReportFilterSetting reportFilterSetting)
         {
-            var comparisonOperatorsWithMultipleSelect = new List<Guid>() { FilterOperator.LAST_X_PERIODS.GetUid(), FilterOperator.NEXT_X_PERIODS.GetUid(),
+            var comparisonOperatorsWithMultipleSelect = new List<Guid>() { FilterOperator.LAST.GetUid(), FilterOperator.NEXT.GetUid(),
                 FilterOperator.PARAMETER_EQUALS_TO.GetUid(), FilterOperator.PARAMETER_GREATER_THAN.GetUid(),
                 FilterOperator.PARAMETER_GREATER_THAN_OR_EQUALS_TO.GetUid(), FilterOperator.PARAMETER_IN_LIST.GetUid(),
                 FilterOperator.PARAMETER_LESS_THAN.GetUid(), FilterOperator.PARAMETER_LESS_THAN_OR_EQUALS_TO.GetUid(),
                 FilterOperator.PARAMETER_NOT_EQUALS_TO.GetUid(), FilterOperator.PARAMETER_NOT_IN_LIST.GetUid()};
-            var comparisonOperatorsWithTreeResults = new List<Guid>() { FilterOperator.IN_LIST.GetUid(), FilterOperator.NOT_IN_LIST.GetUid() };
-            var comparisonOperatorsWithMultipleCalendarFields = new List<Guid>() { FilterOperator.IN_BETWEEN.GetUid(), FilterOperator.NOT_IN_BETWEEN.GetUid(), FilterOperator.MODIFIED_IN_BETWEEN.GetUid(), FilterOperator.MODIFIED_NOT_IN_BETWEEN.GetUid() };
+            var comparisonOperatorsWithTreeResults = new List<Guid>() { FilterOperator.In.GetUid(), FilterOperator.NotIn.GetUid() };
+            var comparisonOperatorsWithMultipleCalendarFields = new List<Guid>() { FilterOperator.Between.GetUid(), FilterOperator.NotBetween.GetUid(), FilterOperator.MODIFIED_IN_BETWEEN.GetUid(), FilterOperator.MODIFIED_NOT_IN_BETWEEN.GetUid() };
 
             var filterFieldDataSource = new List<object>();
             // A null setting gives an empty list, not an error.

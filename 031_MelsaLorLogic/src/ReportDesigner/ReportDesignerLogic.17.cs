@@ -175,10 +175,10 @@ namespace MelsaLor.Logic.ReportDesigner
                 {
                     // Elements are cast with as and matched with Equals against the field. The
                     // display orders collected point the user at the clashing cells.
-                    existingCells.AddRange(gridPart.Rows.Elements.Where(r => existingField.Equals((r as ReportPartRowCellDefinition).Field)).Select(r => (r as ReportPartRowCellDefinition).DisplayOrder));
-                    existingHeaderCells.AddRange(gridPart.Columns.Elements.Where(r => existingField.Equals((r as ReportPartColumnDefinition).Field)).Select(r => (r as ReportPartColumnDefinition).DisplayOrder));
-                    existingFooterCells.AddRange(gridPart.Values.Elements.Where(r => existingField.Equals((r as ReportPartValueDefinition).Field)).Select(r => (r as ReportPartValueDefinition).DisplayOrder));
-                    existingGroupHeaderCells.AddRange(gridPart.Separators.Elements.Where(r => existingField.Equals((r as ReportPartValueDefinition).Field)).Select(r => (r as ReportPartValueDefinition).DisplayOrder));
+                    existingCells.AddRange(gridPart.Rows.Elements.Where(r => existingField.Equals(r.Field)).Select(r => r.Position));
+                    existingHeaderCells.AddRange(gridPart.Columns.Elements.Where(r => existingField.Equals(r.Field)).Select(r => r.Position));
+                    existingFooterCells.AddRange(gridPart.Values.Elements.Where(r => existingField.Equals(r.Field)).Select(r => r.Position));
+                    existingGroupHeaderCells.AddRange(gridPart.Separators.Elements.Where(r => existingField.Equals(r.Field)).Select(r => r.Position));
                 }
 
                 var errorMessage = string.Format(Messages.ExistingReportPartFieldAlias, reportPartName);
@@ -215,10 +215,10 @@ namespace MelsaLor.Logic.ReportDesigner
                 {
                     // Chart labels, values, value labels and separators are each checked. The
                     // display orders found are reported under their own area name.
-                    existingRowCells.AddRange(chartPart.Labels.Elements.Where(r => existingField.Equals((r as ReportPartChartLabelDefinition).Field)).Select(r => (r as ReportPartChartLabelDefinition).DisplayOrder));
-                    existingValueCells.AddRange(chartPart.Values.Elements.Where(r => existingField.Equals((r as ReportPartValueDefinition).Field)).Select(r => (r as ReportPartValueDefinition).DisplayOrder));
-                    existingValueLabelCells.AddRange(chartPart.ValuesLabels.Elements.Where(r => existingField.Equals((r as ReportPartChartValueLabelDefinition).Field)).Select(r => (r as ReportPartChartValueLabelDefinition).DisplayOrder));
-                    existingCategoryCells.AddRange(chartPart.Separators.Elements.Where(r => existingField.Equals((r as ReportPartChartSeparatorDefinition).Field)).Select(r => (r as ReportPartChartSeparatorDefinition).DisplayOrder));
+                    existingRowCells.AddRange(chartPart.Labels.Elements.Where(r => existingField.Equals(r.Field)).Select(r => r.Position));
+                    existingValueCells.AddRange(chartPart.Values.Elements.Where(r => existingField.Equals(r.Field)).Select(r => r.Position));
+                    existingValueLabelCells.AddRange(chartPart.ValuesLabels.Elements.Where(r => existingField.Equals(r.Field)).Select(r => r.Position));
+                    existingCategoryCells.AddRange(chartPart.Separators.Elements.Where(r => existingField.Equals(r.Field)).Select(r => r.Position));
                 }
 
                 var errorMessage = string.Format(Messages.ExistingReportPartFieldAlias, reportPartName);

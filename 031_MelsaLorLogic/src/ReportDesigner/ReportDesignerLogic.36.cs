@@ -169,13 +169,11 @@ namespace MelsaLor.Logic.ReportDesigner
                     || ReportCommon.IsFilterConditionTableField(filter))
                     return true;
 
-                // Both ids must be non-blank before parsing. A non-blank id that is not a GUID
-                // makes Guid.Parse throw a FormatException instead of being treated as no match.
+                // A filter with no field id matches no field.
                 var reportField =
                     authorizedReportFields.FirstOrDefault(
                         f =>
-                            !string.IsNullOrWhiteSpace(filter.FieldId) && !string.IsNullOrWhiteSpace(f.Id)
-                            && Guid.Parse(filter.FieldId) == Guid.Parse(f.Id));
+                            filter.FieldId.HasValue && filter.FieldId.Value == f.FieldId);
 
                 if (reportField == null)
                 {

@@ -446,14 +446,14 @@ namespace MelsaLor.Logic.ReportDesigner
             // Operators that take a single value
             var singleValueOperator = new List<Guid>
             {
-                FilterOperator.Contains.GetUid(),
-                FilterOperator.NotContains.GetUid(),
-                FilterOperator.EndsWith.GetUid(),
-                FilterOperator.NotEndsWith.GetUid(),
-                FilterOperator.NotEquals.GetUid(),
-                FilterOperator.StartsWith.GetUid(),
-                FilterOperator.NotStartsWith.GetUid(),
-                FilterOperator.Equals.GetUid(),
+                FilterOperator.Like.GetUid(),
+                FilterOperator.NotLike.GetUid(),
+                FilterOperator.EndWith.GetUid(),
+                FilterOperator.NotEndWith.GetUid(),
+                FilterOperator.NotEqual.GetUid(),
+                FilterOperator.BeginsWith.GetUid(),
+                FilterOperator.NotBeginsWith.GetUid(),
+                FilterOperator.Equal.GetUid(),
             };
 
             // Operators that take two values

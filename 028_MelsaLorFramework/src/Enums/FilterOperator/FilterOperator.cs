@@ -895,5 +895,60 @@ namespace MelsaLor.Framework.Enums.FilterOperator
         [Group("6938E8A8-C810-4044-BE0B-05709FAA4734", Description = "Field Comparison")]
         [Display(Name = "FieldComparisonFilterGenerator.DateIsNotEqual", Description = "Date Not Equals (Field)")]
         DateIsNotEqual = 133,
+        // Operators named by ReportDesignerLogic and ExportDataQuery that have no member above.
+        [Uid("3B4AF641-74F1-4AA9-BA7D-780FB55376F2")]
+        [Display(Name = "FilterGenerator.NotBeginsWith", Description = "Not Begins With")]
+        NotBeginsWith = 134,
+        [Uid("0FCB54FE-5094-4863-AA94-6361887B4812")]
+        [Display(Name = "FilterGenerator.NotEndWith", Description = "Not Ends With")]
+        NotEndWith = 135,
+        [Uid("981A84ED-5B5D-4018-A0FE-0271CA636A60")]
+        [Display(Name = "FilterGenerator.XDaysFromToday", Description = "X Days From Today")]
+        XDaysFromToday = 136,
+        [Uid("1541A13D-8E18-4795-BBDA-0CB7B2C375CF")]
+        [Display(Name = "FilterGenerator.NotXDaysFromToday", Description = "Not X Days From Today")]
+        NotXDaysFromToday = 137,
+        [Uid("D4FB619B-3262-4F8C-92F2-8A00BE8B1718")]
+        [Display(Name = "FilterGenerator.XDaysAgo", Description = "X Days Ago")]
+        XDaysAgo = 138,
+        [Uid("8FBA9C24-BA39-4266-8043-CE362C43F569")]
+        [Display(Name = "FilterGenerator.NotXDaysAgo", Description = "Not X Days Ago")]
+        NotXDaysAgo = 139,
+        [Uid("75E21048-2BBE-4B32-ABC1-A2444D7DA5CE")]
+        [Display(Name = "FilterGenerator.PARAMETER_EQUALS_TO", Description = "Parameter Equals To")]
+        PARAMETER_EQUALS_TO = 140,
+        [Uid("3442AC49-7C07-4BC9-A800-C793F0DFE844")]
+        [Display(Name = "FilterGenerator.PARAMETER_NOT_EQUALS_TO", Description = "Parameter Not Equals To")]
+        PARAMETER_NOT_EQUALS_TO = 141,
+        [Uid("1581420A-5D32-44E4-B100-C97B094113C7")]
+        [Display(Name = "FilterGenerator.PARAMETER_GREATER_THAN", Description = "Parameter Greater Than")]
+        PARAMETER_GREATER_THAN = 142,
+        [Uid("CEEC8AB5-972B-4B8D-BECB-81055E02829A")]
+        [Display(Name = "FilterGenerator.PARAMETER_GREATER_THAN_OR_EQUALS_TO", Description = "Parameter Greater Than Or Equals To")]
+        PARAMETER_GREATER_THAN_OR_EQUALS_TO = 143,
+        [Uid("BB8C1D9C-0FD8-4421-BD1D-3F1340A92158")]
+        [Display(Name = "FilterGenerator.PARAMETER_LESS_THAN", Description = "Parameter Less Than")]
+        PARAMETER_LESS_THAN = 144,
+        [Uid("9B659CAF-5FD7-4DB4-BE9B-9B3E8670DF95")]
+        [Display(Name = "FilterGenerator.PARAMETER_LESS_THAN_OR_EQUALS_TO", Description = "Parameter Less Than Or Equals To")]
+        PARAMETER_LESS_THAN_OR_EQUALS_TO = 145,
+        [Uid("E8278A48-9FA4-4401-9DBE-13FFCE193849")]
+        [Display(Name = "FilterGenerator.PARAMETER_IN_LIST", Description = "Parameter In List")]
+        PARAMETER_IN_LIST = 146,
+        [Uid("8E586AFB-9581-4EA9-87DF-D6D81A86505C")]
+        [Display(Name = "FilterGenerator.PARAMETER_NOT_IN_LIST", Description = "Parameter Not In List")]
+        PARAMETER_NOT_IN_LIST = 147,
+        [Uid("B8D76936-23D7-4A3E-BE47-A2E546F9617D")]
+        [Display(Name = "FilterGenerator.MODIFIED_IN_BETWEEN", Description = "Modified In Between")]
+        MODIFIED_IN_BETWEEN = 148,
+        [Uid("65076816-1FFA-4719-8DAF-0A0F38BF808B")]
+        [Display(Name = "FilterGenerator.MODIFIED_NOT_IN_BETWEEN", Description = "Modified Not In Between")]
+        MODIFIED_NOT_IN_BETWEEN = 149,
+        [Uid("B2D88B66-7700-44E5-9D12-8001BE86A2E6")]
+        [Display(Name = "FilterGenerator.IsUnknown", Description = "Is Unknown")]
+        IsUnknown = 150,
+        [Uid("C772309F-E16C-4381-9642-5E374CB035E1")]
+        [Display(Name = "FilterGenerator.ValueIsDesiredValue", Description = "Value Is Desired Value")]
+        ValueIsDesiredValue = 151,
     }
 }

@@ -343,5 +343,9 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             SourceFieldName = field.Name;
             Alias = field.Alias;
         }
+        public bool Deleted { get; set; }
+        public bool Inserted { get; set; }
+        public string Expression { get; set; }
+        public string FunctionName { get; set; }
     }
 }
