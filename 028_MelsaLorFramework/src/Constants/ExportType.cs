@@ -25,6 +25,7 @@ namespace MelsaLor.Framework.Constants
         Xls = Excel,
         ReportQuery = Query,
         ExcelRawData = 11, // Raw data workbook (a zip of them for a dashboard)
-        Image = 12 // Image file
+        Image = 12, // Image file
+        Print = 13 // Printing a report, which asks for the print permission
     }
 }

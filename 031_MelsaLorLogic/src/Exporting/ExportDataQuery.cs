@@ -160,14 +160,14 @@ namespace MelsaLor.Logic.Exporting
             // A dashboard without a source keeps its own id as its source id.
             definition.SourceId = dashboard?.SourceId ?? definition.Id;
             definition.Subscriptions = new List<Subscription>();
-            definition.DashboardParts = definition.DashboardParts.Where(g => g.State != (int)Constants.Entity.ModelState.Deleted).ToList();
-            definition.CommonFilterFields = definition.CommonFilterFields.Where(pf => pf.State != (int)Constants.Entity.ModelState.Deleted).ToList();
+            definition.DashboardParts = definition.DashboardParts.Where(g => (int)g.State != (int)Constants.Entity.ModelState.Deleted).ToList();
+            definition.CommonFilterFields = definition.CommonFilterFields.Where(pf => (int)pf.State != (int)Constants.Entity.ModelState.Deleted).ToList();
             // An empty part filter value falls back to the value of its filter field.
             definition.DashboardParts.ForEach(dp => dp.Filters?.ForEach(f => f.Value = string.IsNullOrWhiteSpace(f.Value) ? f.FilterField?.Value : f.Value));
             // Stored permissions are loaded only when the definition has none. After that, only
             // Normal user-level assignments are kept.
             definition.Accesses = definition.Accesses != null && definition.Accesses.Count > 0 ? definition.Accesses : _Repository.SelectByField<UserPermission>(model => model.DashboardId, definition.Id).ToList();
-            definition.Accesses = definition.Accesses.Where(g => g.AssignedType == (int)AssignedType.User && g.State == (int)Constants.Entity.ModelState.Normal).ToList();
+            definition.Accesses = definition.Accesses.Where(g => (int)g.AssignedType == (int)AssignedType.User && (int)g.State == (int)Constants.Entity.ModelState.Normal).ToList();
 
             CleanSensitiveInfoDashboardDefinitionForExported(definition);
 
@@ -348,12 +348,12 @@ namespace MelsaLor.Logic.Exporting
 
             // Deleted calculated fields, query source fields and filter fields are dropped so that
             // they never reach the query.
-            reportDefinition.CalculatedFields.RemoveAll(g => g.State == (int)Constants.Entity.ModelState.Deleted);
-            reportDefinition.DynamicQuerySourceFields.RemoveAll(qs => qs.State == (int)Constants.Entity.ModelState.Deleted);
+            reportDefinition.CalculatedFields.RemoveAll(g => (int)g.State == (int)Constants.Entity.ModelState.Deleted);
+            reportDefinition.DynamicQuerySourceFields.RemoveAll(qs => (int)qs.State == (int)Constants.Entity.ModelState.Deleted);
 
             if (reportDefinition.ReportFilter.FilterFields != null)
             {
-                reportDefinition.ReportFilter.FilterFields.RemoveAll(f => f.State == (int)Constants.Entity.ModelState.Deleted);
+                reportDefinition.ReportFilter.FilterFields.RemoveAll(f => (int)f.State == (int)Constants.Entity.ModelState.Deleted);
             }
 
             return reportDefinition;
@@ -687,7 +687,7 @@ namespace MelsaLor.Logic.Exporting
             definition.SourceId = source.SourceId ?? source.Id;
 
             // User-level permissions are left out of exported definitions.
-            definition.Accesses = _Repository.SelectByField<UserPermission>(g => g.ReportId, definition.Id).Where(g => g.AssignedType != (int)AssignedType.User).ToList();
+            definition.Accesses = _Repository.SelectByField<UserPermission>(g => g.ReportId, definition.Id).Where(g => (int)g.AssignedType != (int)AssignedType.User).ToList();
 
             definition.UsingFieldIds = definition.UsingFieldIds ?? definition.GetUsingFieldIds();
 

@@ -89,13 +89,13 @@ namespace MelsaLor.Logic.Exporting
 	            // other type exports query results.
 	            if (!request.IsExportDashboard)
 	            {
-	                exportContext = type == ExportType.ReportDefinition
+	                exportContext = type == ExportType.Definition
 	                                    ? dataQuery.QueryReportDefinition(request)
 	                                    : dataQuery.QueryReportData(request);
 	            }
 	            else
 	            {
-	                exportContext = type == ExportType.DashboardDefinition 
+	                exportContext = type == ExportType.Definition 
                                         ? dataQuery.QueryDashboardDefinition(request) 
                                         : dataQuery.QueryDashboardData(request);
 	            }

@@ -112,26 +112,26 @@ namespace MelsaLor.Logic.ReportDesigner
                     }
                     else
                     {
-                        var operatorUnknownId = FilterOperator.IsUnknown.GetUid(); // operatorId
-                        var operatorUnknownText = FilterOperator.IsUnknown.GetDisplayDescription();
+                        var operatorUnknownId = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.IsUnknown.GetUid(); // operatorId
+                        var operatorUnknownText = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.IsUnknown.GetDisplayDescription();
                         var value = string.Empty;
 
                         var sortType = SortType.None.GetKey();
                         switch (parameter.TelteraDataType)
                         {
                             case Constants.SpParamType.DateTime:
-                                operatorUnknownId = FilterOperator.EqualsManualEntry.GetUid(); // operatorId
-                                operatorUnknownText = FilterOperator.EqualsManualEntry.GetDisplayDescription();
+                                operatorUnknownId = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsManualEntry.GetUid(); // operatorId
+                                operatorUnknownText = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsManualEntry.GetDisplayDescription();
                                 value = DateTime.Now.ToString();
                                 break;
                             case Constants.SpParamType.Time:
-                                operatorUnknownId = FilterOperator.EqualsManualEntry.GetUid(); // operatorId
-                                operatorUnknownText = FilterOperator.EqualsManualEntry.GetDisplayDescription();
+                                operatorUnknownId = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsManualEntry.GetUid(); // operatorId
+                                operatorUnknownText = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsManualEntry.GetDisplayDescription();
                                 value = DateTime.Now.TimeOfDay.ToString();
                                 break;
                             case Constants.SpParamType.Date:
-                                operatorUnknownId = FilterOperator.EqualsManualEntry.GetUid(); // operatorId
-                                operatorUnknownText = FilterOperator.EqualsManualEntry.GetDisplayDescription();
+                                operatorUnknownId = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsManualEntry.GetUid(); // operatorId
+                                operatorUnknownText = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsManualEntry.GetDisplayDescription();
                                 value = DateTime.Now.Date.ToString();
                                 break;
                             case Constants.SpParamType.Bool:

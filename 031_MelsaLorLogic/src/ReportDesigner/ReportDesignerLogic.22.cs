@@ -270,7 +270,7 @@ namespace MelsaLor.Logic.ReportDesigner
 							QuerySourceFieldId = field.Id,
 							QuerySourceId = field.QuerySourceId,
 							Value = string.Join(GlobalSetting.StoredProcParamDelimiter, listTenant),
-							OperatorId = FilterOperator.Equal.GetUid(),
+							OperatorId = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.Equal.GetUid(),
 							IsParameter = true,
 							Visible = false,
 							SourceFieldName = field.Name,

@@ -42,12 +42,12 @@ namespace MelsaLor.Logic.ReportDesigner
                 .Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(
                     new TenantAccessHandlerContext { Repository = this.Repository, TenantId = criterion.TenantId });
 
-            if (criterion.Type == ReportDashboardSearchCriteria.SearchObjectType.Report)
+            if (criterion.Type == CategoryType.Report)
             {
                 CheckReportTypeModule();
             }
 
-            if (criterion.Type == ReportDashboardSearchCriteria.SearchObjectType.ReportTemplate)
+            if (criterion.Type == CategoryType.ReportTemplate)
             {
                 // Template searches have their category type narrowed according to the enabled
                 // modules.
@@ -103,7 +103,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
         public List<MelsaLor.Framework.Models.Category> SearchReportsOrTemplates(ReportDashboardSearchCriteria criterion)
         {
-            if (criterion.Type == ReportDashboardSearchCriteria.SearchObjectType.Report)
+            if (criterion.Type == CategoryType.Report)
             {
                 CheckReportTypeModule();
             }
@@ -126,7 +126,7 @@ namespace MelsaLor.Logic.ReportDesigner
         public List<MelsaLor.Framework.Models.Category> SearchReportsOrTemplates2(
             ReportDashboardSearchCriteria criterion, Dictionary<string, object> treePagingInfo)
         {
-            if (criterion.Type == ReportDashboardSearchCriteria.SearchObjectType.Report)
+            if (criterion.Type == CategoryType.Report)
             {
                 CheckReportTypeModule();
             }

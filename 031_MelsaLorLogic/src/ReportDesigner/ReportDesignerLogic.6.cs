@@ -68,7 +68,7 @@ namespace MelsaLor.Logic.ReportDesigner
             reportPagedRequest.RemoveEmptyCriteria();
             reportPagedRequest.QuerySources = reportPagedRequest.QuerySources ?? new List<ReportSelectedQuerySource>();
 
-            if (!reportPagedRequest.QuerySources.Any(q => q.QuerySourceId.HasValue))
+            if (!reportPagedRequest.QuerySources.Any(q => q.QuerySourceId != Guid.Empty))
             {
                 return new ReportSelectedQuerySourceResult
                 {
@@ -77,7 +77,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             var result = Repository.LoadReportSelectedQuerySourceDetail(reportPagedRequest);
-            var relatedQuerySourceIds = GetRelatedQuerySourceIds(reportPagedRequest.QuerySources.Where(q => q.QuerySourceId.HasValue).Select(q => q.QuerySourceId.Value).ToList());
+            var relatedQuerySourceIds = GetRelatedQuerySourceIds(reportPagedRequest.QuerySources.Where(q => q.QuerySourceId != Guid.Empty).Select(q => q.QuerySourceId).ToList());
 
             return new ReportSelectedQuerySourceResult
             {
@@ -98,14 +98,14 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             reportPagedRequest.RemoveEmptyCriteria();
             reportPagedRequest.QuerySources = reportPagedRequest.QuerySources ?? new List<ReportSelectedQuerySource>();
-            if (!reportPagedRequest.QuerySources.Any(q => q.QuerySourceId.HasValue))
+            if (!reportPagedRequest.QuerySources.Any(q => q.QuerySourceId != Guid.Empty))
             {
                 return new List<ReportDataSourceCategory>();
             }
 
 
             var result = Repository.LoadReportSelectedQuerySourceDetail(reportPagedRequest);
-            var relatedQuerySourceIds = GetRelatedQuerySourceIds(reportPagedRequest.QuerySources.Where(q => q.QuerySourceId.HasValue).Select(q => q.QuerySourceId.Value).ToList());
+            var relatedQuerySourceIds = GetRelatedQuerySourceIds(reportPagedRequest.QuerySources.Where(q => q.QuerySourceId != Guid.Empty).Select(q => q.QuerySourceId).ToList());
             var reportDataSourceCategories = GetReportDataSourceCategories(reportPagedRequest.TenantId);
 
             // Keep only the related query sources, then remove data source categories that have no query sources
