@@ -16,6 +16,13 @@ using VelreLor.AccountingServices.Services.PJ.BusinessProcess.DocumentContacts;
 using VelreLor.AccountingServices.Services.PJ.Validator;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AcctgInfrastructure.Repositories;
+using VelreLor.AcctgInfrastructure.Repositories.MetaData;
+using VelreLor.AccountingCore.Metadata;
+using VelreLor.AccountingServices.MetaData;
+using VelreLor.AccountingServices.MetaData.Interfaces;
+using VelreLor.AccountingServices.Interfaces.Service.PJ.ChangeManagement.ChangeRequest.Validator;
+using VelreLor.AccountingServices.Interfaces.Services.PJ;
+using VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest.Validator;
 
 namespace VelreLor.AccountingServiceConfiguration
 {
@@ -94,6 +101,87 @@ namespace VelreLor.AccountingServiceConfiguration
                     new ResolvedParameter<IPJDCommitmentChangeOrderBaseServiceValidator>(), new ResolvedParameter<IAPMasterControlsRepository>(),
                     new ResolvedParameter<IPJChangeRequestRepository>(), new ResolvedParameter<IPJMasterSettingsRepository>(), new ResolvedParameter<IJCMCommitmentRepository>(),
                     new ResolvedParameter<IPJDocumentContactService>(nameof(CommitmentChangeOrderDetailDocumentTypeHelper)), new ResolvedParameter<ITXMMasterTaxGroupGeneralRepository>()));
+        }
+
+        public static void PJChangeRequestFullService(IUnityContainer container)
+        {
+            if (container.IsRegistered<IPJChangeRequestFullService>()) return;
+            container.RegisterType<IPJChangeRequestFullService, PJChangeRequestFullService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJChangeRequestFullServiceValidator, PJChangeRequestFullServiceValidator>(new ContainerControlledLifetimeManager());
+            ChangeRequestRepositories(container);
+            Repository<IPJDCRHeaderRepository, PJDCRHeaderRepository>(container);
+            Repository<IPJDCRDetailTabRepository, PJDCRDetailTabRepository>(container);
+            Repository<IPJDCRChangeRequestTabRepository, PJDCRChangeRequestTabRepository>(container);
+            Repository<IPJChangeOrderRepository, PJChangeOrderRepository>(container);
+            Repository<IJCMJobRepository, JCMJobRepository>(container);
+            Repository<ICNActiveContractItemRepository, CNActiveContractItemRepository>(container);
+            JCExtraService(container);
+            ABContactService(container);
+            RolesProviderService(container);
+            MetadataDictionary(container);
+        }
+
+        public static void PJDChangeOrderFullService(IUnityContainer container)
+        {
+            if (container.IsRegistered<IPJDChangeOrderFullService>()) return;
+            container.RegisterType<IPJDChangeOrderFullService, PJDChangeOrderFullService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJDChangeOrderFullServiceValidator, PJDChangeOrderFullServiceValidator>(new ContainerControlledLifetimeManager());
+            Repository<IPJChangeOrderRepository, PJChangeOrderRepository>(container);
+            Repository<IPJChangeRequestRepository, PJChangeRequestRepository>(container);
+            Repository<IPJKeyFactoryRepository, PJKeyFactoryRepository>(container);
+            PJSectionedNumberService(container);
+            PervasiveTransactionFactory(container);
+        }
+
+        public static void PJDAddOnService(IUnityContainer container)
+        {
+            if (container.IsRegistered<IPJDAddOnService>()) return;
+            container.RegisterType<IPJDAddOnService, PJDAddOnService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJDAddOnServiceValidator, PJDAddOnServiceValidator>(new ContainerControlledLifetimeManager());
+            // Each add-on change recalculates the totals through the grid line service.
+            PJDCRGridLineService(container);
+        }
+
+        public static void PJDCRGridLineService(IUnityContainer container)
+        {
+            if (container.IsRegistered<IPJDCRGridLineService>()) return;
+            container.RegisterType<IPJDCRGridLineService, PJDCRGridLineService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJDCRGridLineServiceValidator, PJDCRGridLineServiceValidator>(new ContainerControlledLifetimeManager());
+            PJDCRCalculator(container);
+            ChangeRequestRepositories(container);
+            JCCategoryService(container);
+            Repository<IPJDAddOnRepository, PJDAddOnRepository>(container);
+            Repository<IPJChangeRequestDetailRepository, PJChangeRequestDetailRepository>(container);
+            Repository<IJCCostControlSettingsRepository, JCCostControlSettingsRepository>(container);
+            Repository<IJCStandardCategoryThinRepository, JCStandardCategoryThinRepository>(container);
+            Repository<IJCMCostCodeForExistenceCheckRepository, JCMCostCodeForExistenceCheckRepository>(container);
+            Repository<IABContactRepository, ABContactRepository>(container);
+            Repository<ICNContractItemRepository, CNContractItemRepository>(container);
+            Repository<IJCMCommitmentRepository, JCMCommitmentRepository>(container);
+            Repository<IPJDCommitmentChangeOrderRepository, PJDCommitmentChangeOrderRepository>(container);
+            Repository<IPJDCRHeaderRepository, PJDCRHeaderRepository>(container);
+        }
+
+        private static void PJDCRCalculator(IUnityContainer container)
+        {
+            if (container.IsRegistered<IPJDCRCalculator>()) return;
+            container.RegisterType<IPJDCRCalculator, PJDCRCalculator>(new ContainerControlledLifetimeManager());
+        }
+
+        private static void PJDCRChangeRequestContactService(IUnityContainer container)
+        {
+            if (container.IsRegistered<IPJDCRChangeRequestContactService>()) return;
+            container.RegisterType<IPJDCRChangeRequestContactService, PJDCRChangeRequestContactService>(new ContainerControlledLifetimeManager());
+            PJContactService(container);
+        }
+
+        private static void MetadataDictionary(IUnityContainer container)
+        {
+            if (container.IsRegistered<IMetadataDictionary>()) return;
+            container.RegisterType<IMetadataDictionary, MetadataDictionaryPervasive>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IMetadataService, MetadataService>(new ContainerControlledLifetimeManager());
+            Repository<IMetaDataRepository, MetaDataRepository>(container);
+            CustomDescriptionService(container);
         }
 
         /// <summary>

@@ -178,6 +178,8 @@ namespace VelreLor.AccountingServiceConfiguration
             Repository<IJCMCostCodeForExistenceCheckRepository, JCMCostCodeForExistenceCheckRepository>(container);
             Repository<IPJCommitmentCoDetailRepository, PJCommitmentCoDetailRepository>(container);
             Repository<ICNContractItemRepository, CNContractItemRepository>(container);
+            PJDCRCalculator(container);
+            PJJCLGroupService(container);
         }
 
         public static void PJDCRSaveBaseChangeRequestService(IUnityContainer container)
@@ -189,6 +191,10 @@ namespace VelreLor.AccountingServiceConfiguration
             Repository<IJCMJobRepository, JCMJobRepository>(container);
             Repository<IPJJobRepository, PJJobRepository>(container);
             PJSectionedNumberService(container);
+            PJDAddOnService(container);
+            PJDCRCalculator(container);
+            PJContactService(container);
+            PJJCLGroupService(container);
         }
 
         public static void PJDCRSaveChangeRequestTabService(IUnityContainer container)
@@ -196,6 +202,7 @@ namespace VelreLor.AccountingServiceConfiguration
             if (container.IsRegistered<IPJDCRSaveChangeRequestTabService>()) return;
             container.RegisterType<IPJDCRSaveChangeRequestTabService, PJDCRSaveChangeRequestTabService>(new ContainerControlledLifetimeManager());
             container.RegisterType<IPJDCRSaveChangeRequestTabServiceValidator, PJDCRSaveChangeRequestTabServiceValidator>(new ContainerControlledLifetimeManager());
+            PJDCRChangeRequestContactService(container);
             ChangeRequestRepositories(container);
             PJSectionedNumberService(container);
         }
