@@ -61,6 +61,11 @@ namespace MelsaLor.Logic
         }
 
         /// <summary>
+        /// The signed-in user of the current request; null when no user context is set.
+        /// </summary>
+        protected User CurrentUser => UserContext.Current?.CurrentUser;
+
+        /// <summary>
         /// Return current Repository
         /// </summary>
         protected ISystemRepository Repository

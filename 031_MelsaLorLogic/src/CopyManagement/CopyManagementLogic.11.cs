@@ -410,9 +410,9 @@ namespace MelsaLor.Logic.CopyManagement
                 c.ConnectionString = srcActiveConnections[0].ConnectionString;
                 // Creator and modifier fields change only when a user id is present. Modified is
                 // always stamped.
-                c.CreatedBy = CurrentUser.UserID.HasValue ? CurrentUser.UserName : c.CreatedBy;
-                c.Created = CurrentUser.UserID.HasValue ? DateTime.UtcNow : c.Created;
-                c.ModifiedBy = CurrentUser.UserID.HasValue ? CurrentUser.UserName : c.ModifiedBy;
+                c.CreatedBy = CurrentUser != null ? CurrentUser.UserName : c.CreatedBy;
+                c.Created = CurrentUser != null ? DateTime.UtcNow : c.Created;
+                c.ModifiedBy = CurrentUser != null ? CurrentUser.UserName : c.ModifiedBy;
                 c.Modified = DateTime.UtcNow;
                 // Copy database type
                 c.ServerTypeId = srcActiveConnections[0].ServerTypeId;
@@ -433,7 +433,7 @@ namespace MelsaLor.Logic.CopyManagement
                 {
                     cat.Id = originalCategory.Id;
                     cat.Modified = DateTime.UtcNow;
-                    cat.ModifiedBy = CurrentUser.UserID.HasValue
+                    cat.ModifiedBy = CurrentUser != null
                         ? CurrentUser.UserName
                         : cat.ModifiedBy;
                 }
@@ -456,11 +456,11 @@ namespace MelsaLor.Logic.CopyManagement
                     // The audit fields and category link are written onto the source query source,
                     // not onto the destination. The destination copy is only marked selected and
                     // not deleted.
-                    originalQuerySource.CreatedBy = CurrentUser.UserID.HasValue
+                    originalQuerySource.CreatedBy = CurrentUser != null
                         ? CurrentUser.UserName
                         : qs.CreatedBy;
                     originalQuerySource.Created = DateTime.UtcNow;
-                    originalQuerySource.ModifiedBy = CurrentUser.UserID.HasValue
+                    originalQuerySource.ModifiedBy = CurrentUser != null
                         ? CurrentUser.UserName
                         : qs.ModifiedBy;
                     originalQuerySource.Modified = DateTime.UtcNow;

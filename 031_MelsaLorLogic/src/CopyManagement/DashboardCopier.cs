@@ -131,10 +131,10 @@ namespace MelsaLor.Logic.CopyManagement
             newDefinition.DashboardParts.ForEach(dashboardPart =>
             {
                 // map all fields
-                dashboardPart.ReportPartFilterFields.ForEach(f =>
+                dashboardPart.Filters.ForEach(f =>
                 {
-                    Guid fieldId = f.SelectedFilterField.Id;
-                    f.SelectedFilterField.Id = GetMappedValue(allReportFilterFieldMapping, fieldId, "report part filter");
+                    Guid fieldId = f.FilterFieldId;
+                    f.FilterFieldId = GetMappedValue(allReportFilterFieldMapping, fieldId, "report part filter");
                 });
 
                 dashboardPart.DrillDownHistory.ForEach(h => h.ReportId = GetMappedValue(allReportMapping, h.ReportId));

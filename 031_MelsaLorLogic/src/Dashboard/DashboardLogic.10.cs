@@ -118,7 +118,7 @@ namespace MelsaLor.Logic.Dashboard
         {
             EntityUtil.UpdateEntity(entity.Accesses, trackChanges);
             EntityUtil.UpdateEntity(entity.Subscriptions, s => s.SubscriptionFilterFields, trackChanges);
-            EntityUtil.UpdateEntity(entity.DashboardParts, dp => dp.DashboardPartFilterFields, trackChanges);
+            EntityUtil.UpdateEntity(entity.DashboardParts, dp => dp.Filters, trackChanges);
         }
 
         private string BuildExistsMessage(DashboardDefinition dashboard)
@@ -250,7 +250,7 @@ namespace MelsaLor.Logic.Dashboard
                 // Parts get their ids first for the same reason: part filter fields take
                 // DashboardPartId from the part.
                 EntityUtil.EnsureId(dashboard, dashboard.DashboardParts, (d, dp) => dp.DashboardId = d.Id);
-                dashboard.DashboardParts.ForEach(dp => { dp?.DashboardPartFilterFields.ForEach(f => { f.DashboardPartId = dp.Id; }); });
+                dashboard.DashboardParts.ForEach(dp => { dp?.Filters.ForEach(f => { f.DashboardPartId = dp.Id; }); });
             }
         }
 

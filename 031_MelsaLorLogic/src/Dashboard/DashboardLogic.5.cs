@@ -92,7 +92,7 @@ namespace MelsaLor.Logic.Dashboard
                 // only ManualDisplay fields, so the tenant pinning below applies only to those.
                 foreach (var reportFilterField in reportDefinition.ReportFilter.FilterFields)
                 {
-                    var userReportFilterField = dashboardPart.Filters.FirstOrDefault(p => p.ReportFilterFieldId.Equals(reportFilterField.ReportFilterFieldId));
+                    var userReportFilterField = dashboardPart.Filters.FirstOrDefault(p => p.FilterFieldId.Equals(reportFilterField.Id));
                     if (userReportFilterField != null)
                     {
                         var querySourceField = querySourceFields.FirstOrDefault(p => p.QuerySourceFieldId == reportFilterField.QuerySourceFieldId);
@@ -272,7 +272,7 @@ namespace MelsaLor.Logic.Dashboard
             {
                 if (string.IsNullOrWhiteSpace(dashboardPartFilterField.DisplayName))
                 {
-                    var reportFilterField = reportFilterFields.FirstOrDefault(p => p.ReportFilterFieldId.Equals(dashboardPartFilterField.ReportFilterFieldId));
+                    var reportFilterField = reportFilterFields.FirstOrDefault(p => p.Id.Equals(dashboardPartFilterField.FilterFieldId));
                     if (reportFilterField != null)
                     {
                         dashboardPartFilterField.DisplayName = reportFilterField.Alias;

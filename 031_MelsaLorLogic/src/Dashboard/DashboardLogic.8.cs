@@ -61,7 +61,7 @@ namespace MelsaLor.Logic.Dashboard
                     // Every part sharing this report except the cross-filtering part itself is
                     // related. With two cross-filtering parts, each adds the other parts, so ids
                     // repeat until the Distinct below.
-                    var relatedIds = reportPartsGroupByReportId.Where(part => part.PartId != reportPart.PartId).Select(part => part.PartId).ToList();
+                    var relatedIds = reportPartsGroupByReportId.Where(part => part.ReportPartId != reportPart.Id).Select(part => part.Id).ToList();
                     relatedReportPartIds.AddRange(relatedIds);
                 }
 

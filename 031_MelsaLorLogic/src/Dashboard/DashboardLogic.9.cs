@@ -51,7 +51,7 @@ namespace MelsaLor.Logic.Dashboard
 
                         foreach (var filter in dashboardPart.Filters)
                         {
-                            filter.FilterField = filterFields.FirstOrDefault(_ => _.FilterId == filter.FilterId) ?? new ReportFilterField();
+                            filter.FilterField = filterFields.FirstOrDefault(_ => _.Id == filter.FilterFieldId) ?? new ReportFilterField();
                         }
                     }
                 }
@@ -79,7 +79,7 @@ namespace MelsaLor.Logic.Dashboard
                     {
                         if (DashboardPart.State != EntityState.Deleted)
                         {
-                            var filter = DashboardPart.Filters.FirstOrDefault(_ => _.FilterId == selectedId);
+                            var filter = DashboardPart.Filters.FirstOrDefault(_ => _.FilterFieldId == selectedId);
                             if (filter != null && filter.FilterField != null)
                             {
                                 filter.FilterField.Selected = true;

@@ -153,7 +153,7 @@ namespace MelsaLor.Logic.Dashboard
             ValidateTenantModuleAccess();
             if (dashboardDefinition.DashboardParts != null)
             {
-                var filterFieldIds = dashboardDefinition.DashboardParts.SelectMany(p => p.FilterFields).Select(f => f.Id).Distinct().ToList();
+                var filterFieldIds = dashboardDefinition.DashboardParts.SelectMany(p => p.Filters).Select(f => f.Id).Distinct().ToList();
                 if (filterFieldIds.Count != 0)
                 {
                     return Repository.DetectDashboardFielterFieldChange(filterFieldIds); ;

@@ -171,5 +171,13 @@ namespace MelsaLor.Framework.Models.DBStructure
             base.ResetId();
             this.DashboardId = Guid.Empty;
         }
+        public Guid ReportPartIdentity { get; set; }
+        public string PartId { get; set; }
+        public string ParameterName { get; set; }
+        public int SortOrder { get; set; }
+        public int Index { get; set; }
+        public List<CommonFilterReportPart> ReportPartIds { get; set; } = new List<CommonFilterReportPart>();
+        public List<Guid> DataSourceIds { get; set; } = new List<Guid>();
+        public object CurrentFilter { get; set; }
     }
 }

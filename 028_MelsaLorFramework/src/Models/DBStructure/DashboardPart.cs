@@ -248,5 +248,20 @@ namespace MelsaLor.Framework.Models.DBStructure
             // the same; ReportName is not trimmed but Title is.
             return FieldUtil.GetMd5Hash(string.Format("{0}{1}", ReportName, Title), string.Empty);
         }
+        public const string ReportIdsSeperator = ",";
+        public string BoundFilterKey { get; set; }
+        public string BindingUIType { get; set; }
+        public string ReportPartType { get; set; }
+        public string ReportIds { get; set; }
+        public Guid ReportPartIdentity { get; set; }
+        public Guid ChartDrillDownDestinationReportId { get; set; }
+        public List<DrillDownHistoryItem> DrillDownHistory { get; set; } = new List<DrillDownHistoryItem>();
+        public List<ContextFunction> ContextFunctions { get; set; }
+        public int ZIndex { get; set; }
+        public int SectionIndex { get; set; }
+        public int Index { get; set; }
+        public int OrderIndex { get; set; }
+        public int RowIndex { get; set; }
+        public bool EnableCacheData { get; set; }
     }
 }

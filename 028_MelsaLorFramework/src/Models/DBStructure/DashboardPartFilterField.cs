@@ -65,5 +65,8 @@ namespace MelsaLor.Framework.Models.DBStructure
 			// Guid.Empty is the value for "no parent part".
 			DashboardPartId = Guid.Empty;
 		}
+		public Guid ReportPartIdentity { get; set; }
+		public string FieldName { get; set; }
+		public bool IsAdhoc { get; set; }
 	}
 }
