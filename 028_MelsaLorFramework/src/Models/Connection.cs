@@ -70,5 +70,31 @@ namespace MelsaLor.Framework.Models
             return Id != Guid.Empty;
         }
         public bool Deleted { get; set; }
+        public int PhysicalChange { get; set; }
+        public bool Checked { get; set; }
+
+        /// <summary>
+        /// Sets the paths of the categories below; the connection itself adds no segment, so two
+        /// connections with the same structure give the same paths.
+        /// </summary>
+        public void InitPath(string parentPath)
+        {
+            QuerySourceCategories?.ForEach(category => category.InitPath(parentPath));
+        }
+
+        /// <summary>
+        /// Visits every category subtree, handing the compute-name settings down first when given.
+        /// </summary>
+        public void Accept(Utility.HierarchyVisitor hierarchyVisitor, Dictionary<string, object> computeNameSettings = null)
+        {
+            QuerySourceCategories?.ForEach(category =>
+            {
+                if (computeNameSettings != null)
+                {
+                    category.ComputeNameSettings = computeNameSettings;
+                }
+                category.Accept(hierarchyVisitor);
+            });
+        }
     }
 }

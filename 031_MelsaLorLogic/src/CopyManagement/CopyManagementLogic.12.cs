@@ -27,11 +27,11 @@ namespace MelsaLor.Logic.CopyManagement
         /// </summary>
         private void ClearConnectionSources(List<Connection> connections)
         {
-            connections.SelectMany(r => r.ConnectionCategories).SelectMany(r => r.Sources).ToList().ForEach(r => r.PhysicalChange = 0); //Source
-            connections.SelectMany(r => r.ConnectionCategories).ToList().ForEach(r => r.PhysicalChange = 0); //Category
+            connections.SelectMany(r => r.QuerySourceCategories).SelectMany(r => r.QuerySources).ToList().ForEach(r => r.PhysicalChange = 0); //Source
+            connections.SelectMany(r => r.QuerySourceCategories).ToList().ForEach(r => r.PhysicalChange = 0); //Category
             connections.ForEach(r => r.PhysicalChange = 0); //Connection
-            connections.SelectMany(r => r.ConnectionCategories).SelectMany(r => r.Sources).Where(r => r.Checked).ToList().ForEach(r => r.Checked = false);
-            connections.SelectMany(r => r.ConnectionCategories).Where(r => r.Checked).ToList().ForEach(r => r.Checked = false);
+            connections.SelectMany(r => r.QuerySourceCategories).SelectMany(r => r.QuerySources).Where(r => r.Checked).ToList().ForEach(r => r.Checked = false);
+            connections.SelectMany(r => r.QuerySourceCategories).Where(r => r.Checked).ToList().ForEach(r => r.Checked = false);
             connections.Where(r => r.Checked).ToList().ForEach(r => r.Checked = false);
         }
 
@@ -46,19 +46,19 @@ namespace MelsaLor.Logic.CopyManagement
         /// </summary>
         private bool HasSourceDifferences(List<Connection> connections)
         {
-            var isModified = connections.SelectMany(r => r.ConnectionCategories).SelectMany(r => r.Sources).SelectMany(r => r.Fields).ToList().Any(s => s.PhysicalChange > 0);
+            var isModified = connections.SelectMany(r => r.QuerySourceCategories).SelectMany(r => r.QuerySources).SelectMany(r => r.QuerySourceFields).ToList().Any(s => s.PhysicalChange > 0);
             if (isModified)
             {
                 return true;
             }
 
-            isModified = connections.SelectMany(r => r.ConnectionCategories).SelectMany(r => r.Sources).ToList().Any(s => s.PhysicalChange > 0);
+            isModified = connections.SelectMany(r => r.QuerySourceCategories).SelectMany(r => r.QuerySources).ToList().Any(s => s.PhysicalChange > 0);
             if (isModified)
             {
                 return true;
             }
 
-            isModified = connections.SelectMany(r => r.ConnectionCategories).ToList().Any(s => s.PhysicalChange > 0);
+            isModified = connections.SelectMany(r => r.QuerySourceCategories).ToList().Any(s => s.PhysicalChange > 0);
             if (isModified)
             {
                 return true;

@@ -76,7 +76,7 @@ namespace MelsaLor.Logic.CopyManagement
             // IsSqlCommand is set from BuiltinSource.HasBuiltinSource for every query source of
             // every source connection, so a value already on the loaded model is always
             // overwritten here.
-            workspace.SourceConnections.SelectMany(x => x.SourceTypes)
+            workspace.SourceConnections.SelectMany(x => x.QuerySourceCategories)
                 .SelectMany(x => x.QuerySources)
                 .ToList()
                 .ForEach(x => x.IsSqlCommand = BuiltinSource.HasBuiltinSource(x.Id));

@@ -194,7 +194,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // blank Connection comes back.
                 return
                     connections.DefaultIfEmpty(new Connection()).FirstOrDefault(
-                        c => c.ConnectionInfo.ServerName == databaseServer);
+                        c => c.DatabaseServer == databaseServer);
             }
 
             // A blank Connection is returned instead of null when the name does not fit the

@@ -139,10 +139,10 @@ namespace MelsaLor.Logic.ImportManagement
                     // Mapping and connection are looked up once per category. Their first match
                     // wins, and databaseMapping may be null, which the ?. passes on as a null
                     // type.
-                    var databaseMapping = databaseMappings.FirstOrDefault(r => r.DiscoveryId == category.DiscoveryId);
+                    var databaseMapping = databaseMappings.FirstOrDefault(r => r.FromSchema == category.Name);
 
                     var categoryQuerySources = querySources.Where(it => it.QuerySourceCategoryId == category.Id).ToList();
-                    var databaseConnection = importedConnections.FirstOrDefault(r => r.Type.ToString() == databaseMapping?.OriginalConnectionType);
+                    var databaseConnection = importedConnections.FirstOrDefault(r => r.ServerTypeName == databaseMapping?.ServerType);
                     var categoryDefinition = categories.FirstOrDefault(r => r.Id == category.Id);
                     foreach (var qs in category.QuerySources)
                     {
