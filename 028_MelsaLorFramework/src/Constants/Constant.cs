@@ -181,5 +181,6 @@
                 public const string IsDefaultTheme = Models.ReportDesigner.ReportPartContent.IsDefaultThemeKey;
             }
         }
+        public const string SubReportFirstPartLinkAll = "All";
     }
 }

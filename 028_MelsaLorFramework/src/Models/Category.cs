@@ -287,5 +287,6 @@ namespace MelsaLor.Framework.Models
         public string Key { get; set; }
         public bool Visible { get; set; } = true;
         public bool IsSystemCategory { get; set; }
+        public Guid? WorkspaceId { get; set; }
     }
 }

@@ -94,7 +94,7 @@ namespace MelsaLor.Logic.CopyManagement
                 foreach (var ct in sourceCategories)
                 {
                     var destinationCategory =
-                        listCategory.Where(item => item.CategoryId == ct.CategoryId && item.WorkspaceId == null && item.TenantId == workspaceTenant.TenantId).
+                        listCategory.Where(item => item.Id == ct.Id && item.WorkspaceId == null && item.TenantId == workspaceTenant.TenantId).
                             FirstOrDefault();
 
                     if (destinationCategory != null)
@@ -111,14 +111,14 @@ namespace MelsaLor.Logic.CopyManagement
                         }
                         foreach (var ctc in ct.SubCategories)
                         {
-                            var expectedSubCategory = destinationCategory.SubCategories.Where(d => d.CategoryId == ctc.CategoryId && d.WorkspaceId == null && d.TenantId == workspaceTenant.TenantId).
+                            var expectedSubCategory = destinationCategory.SubCategories.Where(d => d.Id == ctc.Id && d.WorkspaceId == null && d.TenantId == workspaceTenant.TenantId).
                                 FirstOrDefault();
                             if (expectedSubCategory != null)
                             {
                                 // Re-reads the category just added for this tenant by id, so
                                 // subcategories attach to the clone rather than to the destination
                                 // original.
-                                category = obj.Categories.Where(c => c.CategoryId == destinationCategory.CategoryId).
+                                category = obj.Categories.Where(c => c.Id == destinationCategory.Id).
                                     FirstOrDefault();
                                 if (category != null)
                                 {

@@ -197,7 +197,7 @@ namespace MelsaLor.Logic.CopyManagement
                     // Only TelteraModelException is caught. Its messages are logged and the
                     // exception is rethrown, so one failing tenant stops the loop for the tenants
                     // after it.
-                    ex.Messages.ForEach(m => Log.Error(m.Message, ex));
+                    ex.Messages.ForEach(m => Log.Error(string.Join(" ", m.Messages), ex));
                     throw ex;
                 }
             }
@@ -232,7 +232,7 @@ namespace MelsaLor.Logic.CopyManagement
                 }
                 catch (TelteraModelException ex)
                 {
-                    ex.Messages.ForEach(m => Log.Error(m.Message, ex));
+                    ex.Messages.ForEach(m => Log.Error(string.Join(" ", m.Messages), ex));
                     throw ex;
                 }
             }
@@ -266,7 +266,7 @@ namespace MelsaLor.Logic.CopyManagement
                 }
                 catch (TelteraModelException ex)
                 {
-                    ex.Messages.ForEach(m => Log.Error(m.Message, ex));
+                    ex.Messages.ForEach(m => Log.Error(string.Join(" ", m.Messages), ex));
                     throw ex;
                 }
             }
@@ -309,7 +309,7 @@ namespace MelsaLor.Logic.CopyManagement
                 }
                 catch (TelteraModelException ex)
                 {
-                    ex.Messages.ForEach(m => Log.Error(m.Message, ex));
+                    ex.Messages.ForEach(m => Log.Error(string.Join(" ", m.Messages), ex));
                     throw ex;
                 }
             }

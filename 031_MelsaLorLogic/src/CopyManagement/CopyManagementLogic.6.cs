@@ -216,7 +216,7 @@ namespace MelsaLor.Logic.CopyManagement
         private void CollectSelectedDataSourceIds(List<Connection> sources, List<Category> reports, List<Category> templates)
         {
             var reportDataSourceIds =
-                reports.SelectMany(i => i.Categories)
+                reports.SelectMany(i => i.SubCategories)
                 .SelectMany(i => i.Reports)
                 .Where(i => i.Checked)
                 .SelectMany(i => i.DataSources)
@@ -224,7 +224,7 @@ namespace MelsaLor.Logic.CopyManagement
                 .ToList();
 
             var templateDataSourceIds =
-                templates.SelectMany(i => i.Categories)
+                templates.SelectMany(i => i.SubCategories)
                 .SelectMany(i => i.Reports)
                 .Where(i => i.Checked)
                 .SelectMany(i => i.DataSources)

@@ -25,13 +25,13 @@ namespace MelsaLor.Logic.CopyManagement
             var additionalFromItems = mappings.Where(item => item.IsAdditional);
             if (additionalFromItems.Any())
             {
-                // Each distinct pair of ApplicationType and FromSSO among the additional items is
+                // Each distinct pair of ApplicationType and FromServer among the additional items is
                 // checked once.
                 var groupAdditionalFromItem = mappings.Where(item => item.IsAdditional)
                              .Select(item => new
                              {
                                  ApplicationType = item.ApplicationType,
-                                 FromSSO = item.FromSSO
+                                 FromServer = item.FromServer
                              }).Distinct().ToList();
 
                 foreach (var item in groupAdditionalFromItem)
@@ -40,9 +40,9 @@ namespace MelsaLor.Logic.CopyManagement
                     // counts, not only the additional ones.
                     var listDuplicatedAdditionalApplicationTypeFrom = mappings
                                                                             .Where(i =>
-                                                                                i.FromSSO == item.FromSSO
+                                                                                i.FromServer == item.FromServer
                                                                                 && i.ApplicationType == item.ApplicationType)
-                                                                            .GroupBy(i => new { i.FromObject, i.ApplicationType, i.FromSSO, i.FromCategoryName })
+                                                                            .GroupBy(i => new { i.FromObject, i.ApplicationType, i.FromServer, i.FromCategoryName })
                                                                             .Where(g => g.Count() > 1)
                                                                             .SelectMany(x => x.ToList())
                                                                             .ToList();
@@ -63,7 +63,7 @@ namespace MelsaLor.Logic.CopyManagement
             // The checks below add flags and never clear them, so an item flagged earlier stays
             // flagged.
             var duplicateFrom = mappings
-                                    .GroupBy(i => new { i.FromObject, i.ApplicationType, i.FromSSO, i.Type })
+                                    .GroupBy(i => new { i.FromObject, i.ApplicationType, i.FromServer, i.Type })
                                     .Where(g => g.Count() > 1)
                                     .ToList();
 
@@ -74,7 +74,7 @@ namespace MelsaLor.Logic.CopyManagement
             }
 
             var duplicateTo = mappings
-                                    .GroupBy(i => new { i.ToObject, i.ApplicationType, i.ToSSO, i.Type })
+                                    .GroupBy(i => new { i.ToObject, i.ApplicationType, i.ToServer, i.Type })
                                     .Where(g => g.Count() > 1)
                                     .ToList();
 
@@ -86,7 +86,7 @@ namespace MelsaLor.Logic.CopyManagement
 
             // Two mappings are only exact duplicates if they match on every From and To field.
             var duplicateFromTo = mappings
-                                    .GroupBy(i => new { i.FromObject, i.ToObject, i.FromCategoryName, i.Type, i.ApplicationType, i.FromSSO, i.ToSSO })
+                                    .GroupBy(i => new { i.FromObject, i.ToObject, i.FromCategoryName, i.Type, i.ApplicationType, i.FromServer, i.ToServer })
                                     .Where(g => g.Count() > 1)
                                     .ToList();
             if (duplicateFromTo.Any())

@@ -43,7 +43,7 @@ namespace MelsaLor.Logic.Dashboard
 
             categories.ForEach(category => category.SubCategories.ForEach(subCategory =>
             {
-                subCategory.Parts.ForEach(part =>
+                subCategory.SubCategories.ForEach(part =>
                 {
                     if (part.Dashboards != null && part.Dashboards.Count > 0)
                     {
@@ -164,7 +164,7 @@ namespace MelsaLor.Logic.Dashboard
             dashboards = ObjectCloner.Clone(dashboards);
             // Each sub-category gets the first dashboard of each of its parts. A part with an
             // empty dashboard list contributes a null entry.
-            dashboards.ForEach(sidebar => sidebar.SubCategories.ForEach(category => category.Dashboards = category.Parts.Select(report => report.Dashboards.FirstOrDefault()).ToList()));
+            dashboards.ForEach(sidebar => sidebar.SubCategories.ForEach(category => category.Dashboards = category.SubCategories.Select(report => report.Dashboards.FirstOrDefault()).ToList()));
             return new List<Category>(dashboards);
         }
         /// <summary>

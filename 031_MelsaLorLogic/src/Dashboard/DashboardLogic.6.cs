@@ -148,7 +148,7 @@ namespace MelsaLor.Logic.Dashboard
                     // Substring match on the category value uses ordinal Contains, so it is
                     // case-sensitive. It applies only to categories returned by the filter, not to
                     // the full-access path.
-                    visiableCategories = visiableCategories.Where(x => x.Value.Contains(currentValue)).ToList();
+                    visiableCategories = visiableCategories.Where(x => x.Name.Contains(currentValue)).ToList();
                 }
             }
             //remove all child of invisbile category 
@@ -206,7 +206,7 @@ namespace MelsaLor.Logic.Dashboard
                 {
                     // Same case-sensitive substring filter, applied to the children of the
                     // selected parent.
-                    subCategories = subCategories.Where(x => x.Value.Contains(currentValue)).ToList();
+                    subCategories = subCategories.Where(x => x.Name.Contains(currentValue)).ToList();
                 }
             }
             return ReportCommon.PagingListBaseHandler(criteria, subCategories, treePagingInfo);

@@ -160,7 +160,7 @@ namespace MelsaLor.Logic.ImportManagement
             }
 
             // Items with no Modified date are ordered as DateTime.MinValue, which puts them first.
-            return Repository.GetImportDetails(importIds, Framework.ImportStatus.RUNNING)
+            return Repository.GetImportDetails(importIds, new List<int> { (int)Framework.Constants.ImportStatus.InProgress })
                 .OrderBy(item => item.Modified == null ? DateTime.MinValue.Ticks : item.Modified.Value.Ticks).ToList();
         }
 
@@ -172,10 +172,10 @@ namespace MelsaLor.Logic.ImportManagement
             // actually in progress.
             var inProgressImports = Repository.GetInProgressImport(importIds);
 
-            // Only imports currently in RUNNING are moved to CANCELING, which leaves it to the
+            // Only imports currently in progress are moved to canceled, which leaves it to the
             // running import to notice the new status and stop. The result is not used afterwards.
-            var success = Repository.UpdateImportStatusByIds(importIds, Framework.ImportStatus.CANCELING,
-                Framework.ImportStatus.RUNNING);
+            var success = Repository.UpdateImportStatusByIds(importIds, (int)Framework.Constants.ImportStatus.InProgress,
+                (int)Framework.Constants.ImportStatus.Canceled);
 
             var timeout = 0;
             // Polls every 20 ms until no listed import is still in progress, or until about 500 ms

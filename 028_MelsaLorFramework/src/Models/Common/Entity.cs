@@ -35,5 +35,13 @@ namespace MelsaLor.Framework.Models.Common
         {
             Id = Guid.Empty;
         }
+
+        /// <summary>
+        /// Clears the change state, so a copied entity carries no pending change of its source.
+        /// </summary>
+        public virtual void ResetState()
+        {
+            State = default(EntityState);
+        }
     }
 }

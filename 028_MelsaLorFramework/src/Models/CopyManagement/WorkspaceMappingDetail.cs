@@ -117,5 +117,12 @@ namespace MelsaLor.Framework.Models.CopyManagement
             get { return _errorType; }
             set { _errorType = value; }
         }
+        public int ApplicationType { get; set; }
+        public bool IsAdditional { get; set; }
+        public string FromCategoryName { get; set; }
+        public bool IsValid => ErrorType == (int)Constants.WorkspaceMappingErrorType.None;
+        public Guid? TenantId { get; set; }
+        public Guid? ToTenantId { get; set; }
+        public List<MelsaLor.Framework.Models.DBStructure.WorkspaceMappingTenant> MappingTenants { get; set; }
     }
 }
