@@ -904,9 +904,9 @@ namespace MelsaLor.Logic.CopyManagement
             {
                 // Only the first report part is searched for sub-report links. Reports whose first
                 // part has no content are left unchanged.
-                if (x.ReportParts[0].Content != null)
+                if (x.ReportPart[0].ReportPartContent != null)
                 {
-                    this.ExchangeSubReportId(copyIds, x.ReportParts[0].Content, data);
+                    this.ExchangeSubReportId(copyIds, x.ReportPart[0].ReportPartContent, data);
                 }
 
             });

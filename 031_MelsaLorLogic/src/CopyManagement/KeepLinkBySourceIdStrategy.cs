@@ -74,7 +74,7 @@ namespace MelsaLor.Logic.CopyManagement
                 {
                     var reportPartsUsedIds = subReportLinkInfo.ReportPartsUsed.Split(CopyManagementConstant.ReportPartUsedSeparators).ToList();
 
-                    reportPartsUsedIds.ForEach((s) => ReportPartMapping(sourceReport.Parts, reportPartMapDestIdMapping, s));
+                    reportPartsUsedIds.ForEach((s) => ReportPartMapping(sourceReport.ReportPart, reportPartMapDestIdMapping, s));
                 }
 
                 subReportLinkInfo.ReportPartsMapper?.Invoke(new SubReportPartLinkInfo

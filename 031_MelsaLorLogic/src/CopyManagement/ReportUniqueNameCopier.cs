@@ -75,8 +75,8 @@ namespace MelsaLor.Logic.CopyManagement
 
             copiedReportDefinition.SourceId = sourceReportDefinition.Id;
 
-            var sourceReportPartCollection = sourceReportDefinition.ReportPart.Where(g => g.State != RepositoryItemState.Deleted).ToList();
-            var copiedReportPartCollection = copiedReportDefinition.ReportPart.Where(g => g.State != RepositoryItemState.Deleted).ToList();
+            var sourceReportPartCollection = sourceReportDefinition.ReportPart.Where(g => g.State != Framework.Constants.EntityState.Deleted).ToList();
+            var copiedReportPartCollection = copiedReportDefinition.ReportPart.Where(g => g.State != Framework.Constants.EntityState.Deleted).ToList();
 
             // The source and copied part lists are paired by position after deleted parts are
             // filtered out, so both filters must stay identical or parts get mismatched.

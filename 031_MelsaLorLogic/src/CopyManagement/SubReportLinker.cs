@@ -49,7 +49,7 @@ namespace MelsaLor.Logic.CopyManagement
             {
                 // Parts marked Deleted are skipped, so their content is neither parsed nor
                 // rewritten.
-                report.ReportParts.Where(rpt => rpt.State != Framework.Constants.Framework.EntityState.Deleted).ToList().ForEach(reportPart =>
+                report.ReportPart.Where(rpt => rpt.State != Framework.Constants.EntityState.Deleted).ToList().ForEach(reportPart =>
                 {
                     var reportPartContent = reportPart.GetReportPartContentFromJSON();
 

@@ -103,7 +103,7 @@ namespace MelsaLor.Logic.Dashboard
 
                 // A new dashboard still gets the default access rows, each set to NoAccess, so the
                 // list keeps its shape but grants nothing.
-                if (dashboard.State == StateType.Inserted)
+                if (dashboard.State == EntityState.Inserted)
                 {
                     dashboard.Accesses = LoadAccessDefaults(AccessRightType.Dashboard, true);
                     dashboard.Accesses.ForEach(x => x.AccessRight = DashboardAccessRight.NoAccess);

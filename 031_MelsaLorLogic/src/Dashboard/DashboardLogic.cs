@@ -332,7 +332,7 @@ namespace MelsaLor.Logic.Dashboard
                 .ToList();
 
             var querySourceIds = reportDefinitions
-                .SelectMany(r => r.ReportParts.Where(p => p.ReportViewId.HasValue).Select(p => p.ReportViewId.Value));
+                .SelectMany(r => r.ReportPart.Where(p => p.ReportViewId.HasValue).Select(p => p.ReportViewId.Value));
             var user = UserContext.Current.CurrentUser;
             var reportQuerySources = GetQuerySourcesForTenant(user?.TenantId, querySourceIds);
 
