@@ -298,7 +298,7 @@ namespace MelsaLor.Logic.CopyManagement
                         var currentSetting = advancedSettingLogic.GetDataSourceCategories(tenant.TenantId);
                         // Only categories whose ID is missing from the tenant are sent on.
                         // Categories that already exist are never updated by this copy.
-                        var inserted = workspaceSetting.Where(p => currentSetting.All(c => c.ID != p.ID)).ToList();
+                        var inserted = workspaceSetting.Where(p => currentSetting.All(c => c.Id != p.Id)).ToList();
                         inserted.ForEach(p =>
                         {
                             p.TenantId = tenant.TenantId;
@@ -343,7 +343,7 @@ namespace MelsaLor.Logic.CopyManagement
             // Categories add only their names, sorted, to the hash. Order and other category
             // properties cannot change it, so two tenants with the same names and different
             // category details hash the same.
-            var catStr = string.Join(",", categories.OrderBy(p => p.CategoryName).Select(p =>
+            var catStr = string.Join(",", categories.OrderBy(p => p.Name).Select(p =>
             {
                 return p.CategoryName;
             }));

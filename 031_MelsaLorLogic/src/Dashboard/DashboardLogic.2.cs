@@ -34,7 +34,7 @@ namespace MelsaLor.Logic.Dashboard
             var dataSourceCategories = AppCache.Instance.GetOrAddDataSourceCategories(actualTenantId,
                 () => Repository.GetDatasourceCategoryStructor(actualTenantId));
 
-            var querySources = dataSourceCategories.SelectMany(x => x.QuerySources).ToList();
+            var querySources = dataSourceCategories.SelectMany(x => x.QuerySource).ToList();
 
             return querySources;
         }
@@ -62,12 +62,12 @@ namespace MelsaLor.Logic.Dashboard
             var reportDefinition = exps.First(r => r.Id == dashboardPart.ReportId);
 
             // Data source of current report
-            var dataSourceIds = reportDefinition.ReportDataSource.Select(r => r.DataSourceId).ToList();
+            var dataSourceIds = reportDefinition.ReportDataSource.Select(r => r.QuerySourceId).ToList();
 
             // Query sources of current report
             var currentQuerySources = querySources
-                .Where(q => dataSourceIds.Contains(q.DataSourceId))
-                .SelectMany(q => q.QuerySourceFields)
+                .Where(q => dataSourceIds.Contains(q.Id))
+                .SelectMany(q => q.Fields)
                 .ToList();
 
             foreach (var dashboardPartFilterField in dashboardPartFilterFields)
@@ -94,7 +94,7 @@ namespace MelsaLor.Logic.Dashboard
         {
             var dataSourceIds = commonFilterFields.SelectMany(cf => cf.DataSourceIds).ToList();
             var reportFilterFields = exps.SelectMany(r => r.ReportFilter.FilterFields).Where(r => dataSourceIds.Contains(r.DataSourceId)).ToList();
-            var matchedQuerySources = querySources.SelectMany(r => r.QuerySourceFields).ToList();
+            var matchedQuerySources = querySources.SelectMany(r => r.Fields).ToList();
 
             foreach (var commonFilterField in commonFilterFields)
             {

@@ -301,7 +301,7 @@ namespace MelsaLor.Logic.Dashboard
                         var referenceId = Guid.Parse(dashboardPartFilterField.Value.Split(new[] { dropDownValueSeparator }, StringSplitOptions.RemoveEmptyEntries)[1]);
                         // The first data-source field with the referenced id gives the shown name;
                         // no match throws on the null result.
-                        val = dynamicDropDownFilterFields.FirstOrDefault(p => p.ReportFilterFieldId == referenceId).SourceFieldName;
+                        val = dynamicDropDownFilterFields.FirstOrDefault(p => p.Id == referenceId).SourceFieldName;
                     }
                     else if (currentOperator.Name.Equals("SpecificTimePeriod") && !string.IsNullOrEmpty(dashboardPartFilterField.Value))
                     {

@@ -265,7 +265,7 @@ namespace MelsaLor.Logic.ImportManagement
             });
             // Filter fields on calculated fields get the destination id. A filter whose id is not
             // among the report's calculated fields throws KeyNotFoundException.
-            reportDefinition.ReportFilter.FilterFields.Where(f => f.IsCalculatedField).ToList().ForEach(f => f.Id = sourceIdForCalField[f.Id]
+            reportDefinition.ReportFilter.FilterFields.Where(f => f.IsCalculated).ToList().ForEach(f => f.Id = sourceIdForCalField[f.Id]
             );
         }
         private void PrepareInsertReport(ReportDefinition report, Guid? tenantId, Guid reportId, Report overrideReport = null, bool importFilterValues = false, bool keepReportId = false)

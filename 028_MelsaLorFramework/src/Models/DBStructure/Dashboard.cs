@@ -392,5 +392,6 @@ namespace MelsaLor.Framework.Models.DBStructure
         public void AddChilds(List<IHierarchyComparable> childs)
         {
         }
+        public int? Version { get; set; }
     }
 }

@@ -643,5 +643,6 @@ namespace MelsaLor.Framework.Models.DBStructure
         public void SkipItems(int skipItems)
         {
         }
+        public bool Deleted => State == Constants.EntityState.Deleted;
     }
 }

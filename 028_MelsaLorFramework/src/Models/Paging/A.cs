@@ -221,6 +221,10 @@ namespace MelsaLor.Framework.Models.Paging {
         public PagingInfo() {
         }
 
+        /// <summary>Keys of the tree paging info that ReportCommon fills: the total and the last-leaf flag.</summary>
+        public const string TOTAL_ITEMS = "TotalResult";
+        public const string HAS_MORE_ITEMS = "IsLastLeaf";
+
         private int pageIndex;
         public int PageIndex {
             get { return this.pageIndex; }
@@ -265,10 +269,6 @@ namespace MelsaLor.Framework.Models.Paging {
             get { return this.querySource; }
             set { this.querySource = value; }
         }
-
-        /// <summary>Keys of the tree paging info that ReportCommon fills: the total and the last-leaf flag.</summary>
-        public const string TOTAL_ITEMS = "TotalResult";
-        public const string HAS_MORE_ITEMS = "IsLastLeaf";
     }
 }
 
