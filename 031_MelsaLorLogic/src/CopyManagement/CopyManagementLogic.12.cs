@@ -216,10 +216,10 @@ namespace MelsaLor.Logic.CopyManagement
             var errors = new ModelErrors();
             for (var i = 0; i < mappings.Count; i++)
             {
-                if (mappings[i].ErrorType != WorkspaceMappingErrorType.None)
+                if (mappings[i].ErrorType != (int)WorkspaceMappingErrorType.None)
                 {
                     errors.AddError($"mappings[{i}]",
-                        mappings[i].ErrorType == WorkspaceMappingErrorType.Duplicate
+                        mappings[i].ErrorType == (int)WorkspaceMappingErrorType.Duplicate
                             ? Messages.WorkspaceDuplicateMapping
                             : Messages.WorkspaceMultipleMapping,
                         ErrorType.InvalidModel);

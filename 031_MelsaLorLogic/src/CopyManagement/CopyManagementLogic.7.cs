@@ -53,7 +53,7 @@ namespace MelsaLor.Logic.CopyManagement
                         // different From key group.
                         listDuplicatedAdditionalApplicationTypeFrom.Skip(1).ToList().ForEach(x =>
                         {
-                            x.ErrorType = WorkspaceMappingErrorType.Duplicated;
+                            x.ErrorType = (int)WorkspaceMappingErrorType.Duplicate;
                         });
                     }
 
@@ -70,7 +70,7 @@ namespace MelsaLor.Logic.CopyManagement
             if (duplicateFrom.Any())
             {
                 duplicateFrom.ForEach(g => g.Skip(1).ToList()
-                                          .ForEach(i => i.ErrorType = WorkspaceMappingErrorType.Duplicated));
+                                          .ForEach(i => i.ErrorType = (int)WorkspaceMappingErrorType.Duplicate));
             }
 
             var duplicateTo = mappings
@@ -81,7 +81,7 @@ namespace MelsaLor.Logic.CopyManagement
             if (duplicateTo.Any())
             {
                 duplicateTo.ForEach(g => g.Skip(1).ToList()
-                                          .ForEach(i => i.ErrorType = WorkspaceMappingErrorType.Duplicated));
+                                          .ForEach(i => i.ErrorType = (int)WorkspaceMappingErrorType.Duplicate));
             }
 
             // Two mappings are only exact duplicates if they match on every From and To field.
@@ -92,7 +92,7 @@ namespace MelsaLor.Logic.CopyManagement
             if (duplicateFromTo.Any())
             {
                 duplicateFromTo.ForEach(g => g.Skip(1).ToList()
-                                          .ForEach(i => i.ErrorType = WorkspaceMappingErrorType.Duplicated));
+                                          .ForEach(i => i.ErrorType = (int)WorkspaceMappingErrorType.Duplicate));
             }
 
             // The result is read after all the duplicate flags are set, so any item flagged above

@@ -128,7 +128,7 @@ namespace MelsaLor.Logic.Dashboard
             // Global or tenant scope is decided only by the first parent id. The global category
             // key selects the global tree.
             bool isGlobal = criteria.ParentIds.First().Equals(TelteraKey.GlobalCategoryKey);
-            var currentValue = criteria.Criteria.FirstOrDefault(x => x.Field == ReportCommon.Value)?.Value ??
+            var currentValue = criteria.Criteria.FirstOrDefault(x => x.Key == ReportCommon.Value)?.Value ??
                                string.Empty;
             //Show all Categories For Full Permission
             if (AuthorizationService.HasPermission(permission => permission != null 
@@ -172,7 +172,7 @@ namespace MelsaLor.Logic.Dashboard
             // Null lists are defaulted for the same reason as in the root-category method.
             criteria.Criteria = criteria.Criteria ?? new List<SearchCriteria>();
             criteria.ParentIds = criteria.ParentIds ?? new List<Guid?>();
-            var currentValue = criteria.Criteria.FirstOrDefault(x => x.Field == ReportCommon.Subs)?.Value ??
+            var currentValue = criteria.Criteria.FirstOrDefault(x => x.Key == ReportCommon.Subs)?.Value ??
                                string.Empty;
             AuthorizationService.RequirePermission(permission => permission != null
                                                                 && permission.Dashboards != null
