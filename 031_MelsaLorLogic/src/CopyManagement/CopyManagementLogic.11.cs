@@ -197,7 +197,7 @@ namespace MelsaLor.Logic.CopyManagement
                     // Only TelteraModelException is caught. Its messages are logged and the
                     // exception is rethrown, so one failing tenant stops the loop for the tenants
                     // after it.
-                    ex.Messages.ForEach(m => Log.Error(m.Message, ex));
+                    ex.Messages.ForEach(m => Log.Error(string.Join(" ", m.Messages), ex));
                     throw ex;
                 }
             }
@@ -232,7 +232,7 @@ namespace MelsaLor.Logic.CopyManagement
                 }
                 catch (TelteraModelException ex)
                 {
-                    ex.Messages.ForEach(m => Log.Error(m.Message, ex));
+                    ex.Messages.ForEach(m => Log.Error(string.Join(" ", m.Messages), ex));
                     throw ex;
                 }
             }
@@ -266,7 +266,7 @@ namespace MelsaLor.Logic.CopyManagement
                 }
                 catch (TelteraModelException ex)
                 {
-                    ex.Messages.ForEach(m => Log.Error(m.Message, ex));
+                    ex.Messages.ForEach(m => Log.Error(string.Join(" ", m.Messages), ex));
                     throw ex;
                 }
             }
@@ -298,7 +298,7 @@ namespace MelsaLor.Logic.CopyManagement
                         var currentSetting = advancedSettingLogic.GetDataSourceCategories(tenant.TenantId);
                         // Only categories whose ID is missing from the tenant are sent on.
                         // Categories that already exist are never updated by this copy.
-                        var inserted = workspaceSetting.Where(p => currentSetting.All(c => c.ID != p.ID)).ToList();
+                        var inserted = workspaceSetting.Where(p => currentSetting.All(c => c.Id != p.Id)).ToList();
                         inserted.ForEach(p =>
                         {
                             p.TenantId = tenant.TenantId;
@@ -309,7 +309,7 @@ namespace MelsaLor.Logic.CopyManagement
                 }
                 catch (TelteraModelException ex)
                 {
-                    ex.Messages.ForEach(m => Log.Error(m.Message, ex));
+                    ex.Messages.ForEach(m => Log.Error(string.Join(" ", m.Messages), ex));
                     throw ex;
                 }
             }
@@ -343,7 +343,7 @@ namespace MelsaLor.Logic.CopyManagement
             // Categories add only their names, sorted, to the hash. Order and other category
             // properties cannot change it, so two tenants with the same names and different
             // category details hash the same.
-            var catStr = string.Join(",", categories.OrderBy(p => p.CategoryName).Select(p =>
+            var catStr = string.Join(",", categories.OrderBy(p => p.Name).Select(p =>
             {
                 return p.CategoryName;
             }));
@@ -410,9 +410,9 @@ namespace MelsaLor.Logic.CopyManagement
                 c.ConnectionString = srcActiveConnections[0].ConnectionString;
                 // Creator and modifier fields change only when a user id is present. Modified is
                 // always stamped.
-                c.CreatedBy = CurrentUser.UserID.HasValue ? CurrentUser.UserName : c.CreatedBy;
-                c.Created = CurrentUser.UserID.HasValue ? DateTime.UtcNow : c.Created;
-                c.ModifiedBy = CurrentUser.UserID.HasValue ? CurrentUser.UserName : c.ModifiedBy;
+                c.CreatedBy = CurrentUser != null ? CurrentUser.UserName : c.CreatedBy;
+                c.Created = CurrentUser != null ? DateTime.UtcNow : c.Created;
+                c.ModifiedBy = CurrentUser != null ? CurrentUser.UserName : c.ModifiedBy;
                 c.Modified = DateTime.UtcNow;
                 // Copy database type
                 c.ServerTypeId = srcActiveConnections[0].ServerTypeId;
@@ -433,7 +433,7 @@ namespace MelsaLor.Logic.CopyManagement
                 {
                     cat.Id = originalCategory.Id;
                     cat.Modified = DateTime.UtcNow;
-                    cat.ModifiedBy = CurrentUser.UserID.HasValue
+                    cat.ModifiedBy = CurrentUser != null
                         ? CurrentUser.UserName
                         : cat.ModifiedBy;
                 }
@@ -456,11 +456,11 @@ namespace MelsaLor.Logic.CopyManagement
                     // The audit fields and category link are written onto the source query source,
                     // not onto the destination. The destination copy is only marked selected and
                     // not deleted.
-                    originalQuerySource.CreatedBy = CurrentUser.UserID.HasValue
+                    originalQuerySource.CreatedBy = CurrentUser != null
                         ? CurrentUser.UserName
                         : qs.CreatedBy;
                     originalQuerySource.Created = DateTime.UtcNow;
-                    originalQuerySource.ModifiedBy = CurrentUser.UserID.HasValue
+                    originalQuerySource.ModifiedBy = CurrentUser != null
                         ? CurrentUser.UserName
                         : qs.ModifiedBy;
                     originalQuerySource.Modified = DateTime.UtcNow;

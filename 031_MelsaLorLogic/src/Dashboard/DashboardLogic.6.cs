@@ -128,7 +128,7 @@ namespace MelsaLor.Logic.Dashboard
             // Global or tenant scope is decided only by the first parent id. The global category
             // key selects the global tree.
             bool isGlobal = criteria.ParentIds.First().Equals(TelteraKey.GlobalCategoryKey);
-            var currentValue = criteria.Criteria.FirstOrDefault(x => x.Field == ReportCommon.Value)?.Value ??
+            var currentValue = criteria.Criteria.FirstOrDefault(x => x.Key == ReportCommon.Value)?.Value ??
                                string.Empty;
             //Show all Categories For Full Permission
             if (AuthorizationService.HasPermission(permission => permission != null 
@@ -148,7 +148,7 @@ namespace MelsaLor.Logic.Dashboard
                     // Substring match on the category value uses ordinal Contains, so it is
                     // case-sensitive. It applies only to categories returned by the filter, not to
                     // the full-access path.
-                    visiableCategories = visiableCategories.Where(x => x.Value.Contains(currentValue)).ToList();
+                    visiableCategories = visiableCategories.Where(x => x.Name.Contains(currentValue)).ToList();
                 }
             }
             //remove all child of invisbile category 
@@ -172,7 +172,7 @@ namespace MelsaLor.Logic.Dashboard
             // Null lists are defaulted for the same reason as in the root-category method.
             criteria.Criteria = criteria.Criteria ?? new List<SearchCriteria>();
             criteria.ParentIds = criteria.ParentIds ?? new List<Guid?>();
-            var currentValue = criteria.Criteria.FirstOrDefault(x => x.Field == ReportCommon.Subs)?.Value ??
+            var currentValue = criteria.Criteria.FirstOrDefault(x => x.Key == ReportCommon.Subs)?.Value ??
                                string.Empty;
             AuthorizationService.RequirePermission(permission => permission != null
                                                                 && permission.Dashboards != null
@@ -206,7 +206,7 @@ namespace MelsaLor.Logic.Dashboard
                 {
                     // Same case-sensitive substring filter, applied to the children of the
                     // selected parent.
-                    subCategories = subCategories.Where(x => x.Value.Contains(currentValue)).ToList();
+                    subCategories = subCategories.Where(x => x.Name.Contains(currentValue)).ToList();
                 }
             }
             return ReportCommon.PagingListBaseHandler(criteria, subCategories, treePagingInfo);

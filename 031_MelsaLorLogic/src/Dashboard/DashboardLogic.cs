@@ -153,7 +153,7 @@ namespace MelsaLor.Logic.Dashboard
             ValidateTenantModuleAccess();
             if (dashboardDefinition.DashboardParts != null)
             {
-                var filterFieldIds = dashboardDefinition.DashboardParts.SelectMany(p => p.FilterFields).Select(f => f.Id).Distinct().ToList();
+                var filterFieldIds = dashboardDefinition.DashboardParts.SelectMany(p => p.Filters).Select(f => f.Id).Distinct().ToList();
                 if (filterFieldIds.Count != 0)
                 {
                     return Repository.DetectDashboardFielterFieldChange(filterFieldIds); ;
@@ -332,7 +332,7 @@ namespace MelsaLor.Logic.Dashboard
                 .ToList();
 
             var querySourceIds = reportDefinitions
-                .SelectMany(r => r.ReportParts.Where(p => p.ReportViewId.HasValue).Select(p => p.ReportViewId.Value));
+                .SelectMany(r => r.ReportPart.Where(p => p.ReportViewId.HasValue).Select(p => p.ReportViewId.Value));
             var user = UserContext.Current.CurrentUser;
             var reportQuerySources = GetQuerySourcesForTenant(user?.TenantId, querySourceIds);
 

@@ -648,5 +648,6 @@ namespace MelsaLor.Framework.Models.DBStructure
         /// The category the report hangs under in a report tree (GetReportListById).
         /// </summary>
         public Guid? ParentId { get; set; }
+        public bool Deleted => State == Constants.EntityState.Deleted;
     }
 }
