@@ -648,5 +648,24 @@ namespace MelsaLor.Framework.Models.DBStructure
         /// The category the report hangs under in a report tree (GetReportListById).
         /// </summary>
         public Guid? ParentId { get; set; }
+
+        /// <summary>
+        /// The audit trail as JSON text; no column holds it, so it is null on rows read back.
+        /// </summary>
+        public string AuditData { get; set; }
+
+        public AuditTrail AuditTrail { get; set; }
+
+        /// <summary>
+        /// The ability as JSON text; no column holds it, so it is null on rows read back.
+        /// </summary>
+        public string AbilityData { get; set; }
+
+        public Ability Ability { get; set; }
+
+        /// <summary>
+        /// The category the report hangs under in a report tree (GetReportListById).
+        /// </summary>
+        public Category Category { get; set; }
     }
 }

@@ -130,5 +130,10 @@ namespace MelsaLor.Framework.Models.SearchCriterias
             get => _includedDeleted;
             set => _includedDeleted = value;
         }
+
+        /// <summary>
+        /// GetReportListById also fills each category's flat Reports list when this is set.
+        /// </summary>
+        public bool IsSimpleStructure { get; set; }
     }
 }

@@ -112,13 +112,13 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
 
         #region Connection
 
-        protected override List<T> Query<T>(string sql, object param = null, IDbTransaction transaction = null, bool buffered = true, int? commandTimeout = null)
+        protected override List<T> Query<T>(string sql, object param = null, IDbTransaction transaction = null, bool buffered = true, int? commandTimeout = null, bool isStoredProcedure = false, bool unbuffered = false, bool isTextCommand = true, CommandType? commandType = null)
         {
             var queryNormalizerContext = new QueryNormalizerContext();
             queryNormalizerContext.Query = sql;
             QueryNormalizer.Execute(queryNormalizerContext);
             sql = queryNormalizerContext.Query;
-            return base.Query<T>(sql, param, transaction, buffered, commandTimeout);
+            return base.Query<T>(sql, param, transaction, buffered, commandTimeout, isStoredProcedure, unbuffered, isTextCommand, commandType);
         }
 
         protected override int Execute(string sql, object param = null, IDbTransaction transaction = null, int? commandTimeout = null)

@@ -133,7 +133,7 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
         /// <summary>
         /// The text that runs is the normalizer's output, not the SQL passed in.
         /// </summary>
-        protected override List<T> Query<T>(string sql, object param = null, IDbTransaction transaction = null, bool buffered = true, int? commandTimeout = null)
+        protected override List<T> Query<T>(string sql, object param = null, IDbTransaction transaction = null, bool buffered = true, int? commandTimeout = null, bool isStoredProcedure = false, bool unbuffered = false, bool isTextCommand = true, CommandType? commandType = null)
         {
             var context = new QueryNormalizerContext
             {
@@ -141,7 +141,7 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
             };
             QueryNormalizer.Execute(context);
             sql = context.Query;
-            return base.Query<T>(sql, param, transaction, buffered, commandTimeout);
+            return base.Query<T>(sql, param, transaction, buffered, commandTimeout, isStoredProcedure, unbuffered, isTextCommand, commandType);
         }
 
         protected override int Execute(string sql, object param = null, IDbTransaction transaction = null, int? commandTimeout = null)
