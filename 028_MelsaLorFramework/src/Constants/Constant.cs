@@ -181,5 +181,15 @@
                 public const string IsDefaultTheme = Models.ReportDesigner.ReportPartContent.IsDefaultThemeKey;
             }
         }
+
+        /// <summary>
+        /// The search-criterion key of the tenant filter in the paging builders.
+        /// </summary>
+        public const string KEYWORD_TENANT_ID = "TenantId";
+
+        /// <summary>
+        /// A search value that asks for no filter.
+        /// </summary>
+        public const string KEYWORD_ALL = "All";
     }
 }

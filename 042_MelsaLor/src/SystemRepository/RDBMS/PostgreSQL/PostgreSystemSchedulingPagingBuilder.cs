@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.SystemRepository.RDBMS.Paging;

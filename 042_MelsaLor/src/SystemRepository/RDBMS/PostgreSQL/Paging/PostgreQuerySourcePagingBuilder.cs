@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.SystemRepository.RDBMS.Paging;
@@ -44,7 +45,7 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL.Paging
             foreach (var searchCriteria in criteria)
             {
                 // Equal maps to =, and any other operation maps to <>.
-                var comparison = (searchCriteria.Operation == QueryOperation.Equal) ? "=" : "<>";
+                var comparison = (searchCriteria.Operation == SearchOperation.Equal) ? "=" : "<>";
 
                 // The tenant criterion's value is not read. It binds @TenantId and hides status 2
                 // rows of item, field and schema column.
