@@ -182,5 +182,15 @@
             }
         }
         public const string SubReportFirstPartLinkAll = "All";
+
+        /// <summary>
+        /// The search-criterion key of the tenant filter in the paging builders.
+        /// </summary>
+        public const string KEYWORD_TENANT_ID = "TenantId";
+
+        /// <summary>
+        /// A search value that asks for no filter.
+        /// </summary>
+        public const string KEYWORD_ALL = "All";
     }
 }
