@@ -12,6 +12,7 @@ using MelsaLor.Framework.Models.Permissions.UserSetup;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Utility;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Contracts;
 

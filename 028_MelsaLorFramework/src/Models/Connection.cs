@@ -70,5 +70,6 @@ namespace MelsaLor.Framework.Models
             return Id != Guid.Empty;
         }
         public bool Deleted { get; set; }
+        public QuerySourceCategory QuerySourceCategory { get; set; }
     }
 }

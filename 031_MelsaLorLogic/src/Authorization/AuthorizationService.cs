@@ -90,6 +90,23 @@ namespace MelsaLor.Logic.Authorization
             return IsSystemAdmin() || IsPermissionSelected(UserContext.Current.Permissions, exp);
         }
 
+        /// <summary>
+        /// The forms with a type argument, which the callers name as Permission.
+        /// </summary>
+        public static void RequirePermission<T>(Expression<Func<T, bool>> exp) where T : Permission
+        {
+            if (!HasPermission(exp))
+            {
+                throw new UnAuthorizeException();
+            }
+        }
+
+        public static bool HasPermission<T>(Expression<Func<T, bool>> exp) where T : Permission
+        {
+            var permission = UserContext.Current.Permissions as T;
+            return IsSystemAdmin() || (permission != null && exp.Compile()(permission));
+        }
+
         public static bool IsSystemAdminAtSystemLevel()
         {
             if (IsSystemAdmin())

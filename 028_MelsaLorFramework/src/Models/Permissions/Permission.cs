@@ -49,5 +49,18 @@ namespace MelsaLor.Framework.Models.Permissions
         public Exporting.Exporting Exporting { get; set; }
         public Systemwide.Systemwide Systemwide { get; set; }
         public SystemConfiguration.SystemConfiguration SystemConfiguration { get; set; }
+        /// <summary>Whether this permission set satisfies the expression.</summary>
+        public bool HasPermission(System.Linq.Expressions.Expression<System.Func<Permission, bool>> exp) => exp.Compile()(this);
+        /// <summary>The value under a dotted property path, such as "Reports.Actions.Email", as text; empty when the path is not found.</summary>
+        public string GetValueByKey(string key)
+        {
+            object value = this;
+            foreach (var name in (key ?? string.Empty).Split('.'))
+            {
+                var property = value?.GetType().GetProperty(name);
+                value = property?.GetValue(value);
+            }
+            return value?.ToString() ?? string.Empty;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 namespace MelsaLor.Framework.Models.ReportDesigner
 {
     /// <summary>
@@ -40,5 +41,14 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             get { return _toSchema; }
             set { _toSchema = value; }
         }
+        public Guid? WorkspaceId { get; set; }
+        public Guid OriginalConnectionId { get; set; }
+        public string ReportParamId { get; set; }
+        public Guid NewReportParamId { get; set; }
+        public string Columns { get; set; }
+        public string DatabaseName { get; set; }
+        public string DatabaseServer { get; set; }
+        /// <summary>A mapping matches once it names the tenant's param.</summary>
+        public bool IsMatch() => NewReportParamId != Guid.Empty;
     }
 }

@@ -21,5 +21,6 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             get { return _querySourceNames; }
             set { _querySourceNames = value; }
         }
+        public string ParamName { get; set; }
     }
 }

@@ -43,5 +43,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                 this.categories = value;
             }
         }
+        public ReportCategoryParam Category { get; set; }
+        public string Value { get; set; }
+        public string CopiedFromType { get; set; }
+        public string Columns { get; set; }
+        public string DatabaseName { get; set; }
+        public string DatabaseServer { get; set; }
     }
 }

@@ -1,0 +1,12 @@
+using System;
+
+namespace MelsaLor.Framework.CustomAttributes
+{
+    /// <summary>
+    /// Marks a date-time property that is shifted by the user's timestamp offset when it is read.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class ApplayTimestampOffsetAttribute : ApplyTimestampAttribute
+    {
+    }
+}
