@@ -174,7 +174,7 @@ namespace MelsaLor.Logic
 			var allDatabasesName = connections.Select(x => new
 			{
 				connectionName = x.Name,
-				serverName = x.ServerName,
+				serverName = x.DatabaseServer,
 				databaseName = x.DatabaseName
 			})
 			.GroupBy(x => x)

@@ -171,9 +171,9 @@ namespace MelsaLor.Logic
             // Field display names are pooled across all sources, so the same display name in two
             // different sources also throws a duplicate-key exception. Keys look like
             // "[0]QuerySourceField[3]".
-            ValidateFieldContainsInvalidCharacter(g.QuerySources.SelectMany((qs, qsIndex) => qs.QuerySourceFields.Select((f, fIndex) => new { Name = f.DisplayName, Index = "[" + qsIndex + "]QuerySourceField[" + fIndex + "]" })).ToDictionary(x => x.Name, x => x.Index), "");
+            ValidateFieldContainsInvalidCharacter(g.QuerySources.SelectMany((qs, qsIndex) => qs.QuerySourceFields.Select((f, fIndex) => new { Name = f.Alias, Index = "[" + qsIndex + "]QuerySourceField[" + fIndex + "]" })).ToDictionary(x => x.Name, x => x.Index), "");
 
-            ValidateFieldContainsInvalidCharacter(g.QuerySources.SelectMany((qs, qsIndex) => qs.TransformFields.Select((f, fIndex) => new { Name = f.DisplayName, Index = "[" + qsIndex + "]TransformField[" + fIndex + "]" })).ToDictionary(x => x.Name, x => x.Index), "");
+            ValidateFieldContainsInvalidCharacter(g.QuerySources.SelectMany((qs, qsIndex) => qs.TransformFields.Select((f, fIndex) => new { Name = f.Alias, Index = "[" + qsIndex + "]TransformField[" + fIndex + "]" })).ToDictionary(x => x.Name, x => x.Index), "");
         }
 
         private void ValidateDatabaseMapping(GlobalDatabaseMapping g, List<Connection> r)

@@ -109,5 +109,23 @@ namespace MelsaLor.Logic
         }
         private static bool IsUserBelongToShareRole(RoleDetail g, Guid userRoleId) =>
             g.Users.Any(r => r.Id == userRoleId);
+        /// <summary>
+        /// Adds the user to the role when one of the user's roles, as stored, shares it through the
+        /// given limit; true when the user was added.
+        /// </summary>
+        private bool UpdateLimits(RoleDetail role, UserDetail user, List<RoleDetail> listRoleInDb, Func<Permission, List<RoleDetail>> roleExtraction)
+        {
+            var userRoleIds = user.UserRoles.Select(g => g.Id).ToList();
+            var shared = listRoleInDb
+                .Where(g => userRoleIds.Contains(g.Id) && g.Permission != null)
+                .Any(g => (roleExtraction(g.Permission) ?? new List<RoleDetail>()).Any(r => r.Id == role.Id));
+            role.Users = role.Users ?? new List<UserDetail>();
+            if (!shared || role.Users.Any(u => u.Id == user.Id))
+            {
+                return false;
+            }
+            role.Users.Add(user);
+            return true;
+        }
     }
 }

@@ -71,5 +71,15 @@ namespace MelsaLor.Framework.Models
         }
         public bool Deleted { get; set; }
         public QuerySourceCategory QuerySourceCategory { get; set; }
+        public string IsDatabaseSetting { get; set; }
+        public string IsDataModelSetting { get; set; }
+        public bool IsActive { get; set; }
+        public Constants.ConfigMode? ConnectionConfigMode { get; set; }
+        public Constants.TenantSelectionType? TenantSelectionType { get; set; }
+        public int PhysicalChange { get; set; }
+        public string ConnectionStringParameter { get; set; }
+        public string Username { get; set; }
+        public string Password { get; set; }
+        public string SortColumnName { get; set; }
     }
 }

@@ -82,5 +82,23 @@ namespace MelsaLor.Framework.Models
         public List<DatabaseMappingErrorType> MappingFieldErrorType { get; set; }
 
         #endregion
+        public string DatabaseName { get; set; }
+        public string ServerTypeId { get; set; }
+        public string OtherQSName { get; set; }
+        /// <summary>A mapping is still required while a server or database of either side is blank.</summary>
+        public bool IsRequired => string.IsNullOrWhiteSpace(FromServer) || string.IsNullOrWhiteSpace(FromDatabaseName)
+            || string.IsNullOrWhiteSpace(ToServer) || string.IsNullOrWhiteSpace(ToDatabaseName);
+        /// <summary>Adds an Invalid* field error for each blank server, database or source object.</summary>
+        public void ValidateFormat()
+        {
+            MappingFieldErrorType = MappingFieldErrorType ?? new List<DatabaseMappingErrorType>();
+            if (string.IsNullOrWhiteSpace(FromServer)) MappingFieldErrorType.Add(DatabaseMappingErrorType.InvalidFromServer);
+            if (string.IsNullOrWhiteSpace(FromDatabaseName)) MappingFieldErrorType.Add(DatabaseMappingErrorType.InvalidFromDatabase);
+            if (string.IsNullOrWhiteSpace(FromObject)) MappingFieldErrorType.Add(DatabaseMappingErrorType.InvalidFromObject);
+            if (string.IsNullOrWhiteSpace(ToServer)) MappingFieldErrorType.Add(DatabaseMappingErrorType.InvalidToServer);
+            if (string.IsNullOrWhiteSpace(ToDatabaseName)) MappingFieldErrorType.Add(DatabaseMappingErrorType.InvalidToDatabase);
+        }
+        /// <summary>Whether the mapping or any of its fields carries an error.</summary>
+        public bool IsErrorMappings() => ErrorType != DatabaseMappingErrorType.None || (MappingFieldErrorType != null && MappingFieldErrorType.Count > 0);
     }
 }

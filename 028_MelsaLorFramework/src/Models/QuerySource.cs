@@ -239,5 +239,10 @@ namespace MelsaLor.Framework.Models
         public bool IsDisabled { get { return Disabled; } set { Disabled = value; } }
         public bool IsInvalidQuerySource { get; set; }
         public string Database { get; set; }
+        public bool ApiUrlApplied { get; set; }
+        public string SqlStatement { get; set; }
+        public bool AllowDistinct { get; set; }
+        public string ParentId { get; set; }
+        public List<QuerySourceField> TransformFields { get; set; }
     }
 }

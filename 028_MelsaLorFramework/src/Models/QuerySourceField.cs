@@ -641,5 +641,13 @@ namespace MelsaLor.Framework.Models
         public bool IsModified { get; set; }
         public Guid ResourceId { get; set; }
         public bool IsSelected { get { return Selected; } set { Selected = value; } }
+        public string ParameterType { get; set; }
+        public string FieldSchema { get; set; }
+        public int ModelColumnDuplicateKeyName { get; set; }
+        public Guid? CategoryId { get; set; }
+        /// <summary>Approval 1 marks an approved change; PhysicalChange 1 a field new in its source.</summary>
+        public bool Approved => Approval != 0;
+        public bool HasPhysicalChange => PhysicalChange != 0;
+        public bool IsNewAdded => PhysicalChange == 1;
     }
 }

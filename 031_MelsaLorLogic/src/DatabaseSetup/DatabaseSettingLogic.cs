@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Core;
 using MelsaLor.Framework;
+using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
@@ -36,7 +37,7 @@ namespace MelsaLor.Logic.DatabaseSetup
         public ConnectionStatus SetUpSystemDatabase(Guid serverType, string connectionString)
         {
             AuthorizationService.RequireSystemAdminPermission();
-            var connectionStringEncrypt = ExtensionMethods.EncryptValue(connectionString, SystemConfiguration.PassPhrase);
+            var connectionStringEncrypt = connectionString.Encrypt(SystemConfiguration.PassPhrase);
 
             // Verify if the connection string is valid
             var verifyStatus = VerifyConnection(serverType, connectionStringEncrypt);
@@ -83,7 +84,7 @@ namespace MelsaLor.Logic.DatabaseSetup
         public DBSetUpConnectionStatus VerifyConnection(Guid serverType, string connectionString)
         {
 
-            var connectionStringEncrypt = ExtensionMethods.EncryptValue(connectionString, SystemConfiguration.PassPhrase);
+            var connectionStringEncrypt = connectionString.Encrypt(SystemConfiguration.PassPhrase);
             var dbSetupStatus = new DBSetUpConnectionStatus();
             if (serverType == Guid.Empty || string.IsNullOrEmpty(connectionStringEncrypt))
             {
@@ -150,7 +151,7 @@ namespace MelsaLor.Logic.DatabaseSetup
             var dbSetup = GetDBSettingInfo();
             if (dbSetup.ServerTypeId == serverType)
             {
-                if (dbSetup.ConnectionString.Equals(connectionString.Trim().DecryptValue(SystemConfiguration.PassPhrase)))
+                if (dbSetup.ConnectionString.Equals(connectionString.Trim().Decrypt(SystemConfiguration.PassPhrase)))
                 {
                     return true;
                 }
@@ -177,7 +178,7 @@ namespace MelsaLor.Logic.DatabaseSetup
 
             var dbSource = new DBSetupInfo
             {
-                ConnectionString = connectionString.DecryptValue(SystemConfiguration.PassPhrase),
+                ConnectionString = connectionString.Decrypt(SystemConfiguration.PassPhrase),
                 ServerTypeId = serverTypeId,
                 ServerTypeName = serverTypeName
             };

@@ -388,5 +388,7 @@ namespace MelsaLor.Framework.Models.Setting
         }
 
         #endregion
+        public const string YES = "Y";
+        public const string INTERNALSEARCHKEY = "InternalSearch";
     }
 }

@@ -1,0 +1,11 @@
+namespace MelsaLor.Framework.Constants
+{
+    /// <summary>
+    /// Which tenants a shared connection serves.
+    /// </summary>
+    public enum TenantSelectionType
+    {
+        AllTenants,
+        SpecificTenants
+    }
+}
