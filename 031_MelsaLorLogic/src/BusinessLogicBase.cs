@@ -620,7 +620,7 @@ namespace MelsaLor.Logic
                             new List<Report>(),
                         dashboards =
                             category.SubCategories.FirstOrDefault(sub => sub.Id == Guid.Empty)?.Dashboards ??
-                            new List<Dashboard>(),
+                            new List<Framework.Models.DBStructure.Dashboard>(),
                         isGlobal = category.IsGlobal,
                         type = category.Type
                     }).ToList();
@@ -651,7 +651,7 @@ namespace MelsaLor.Logic
                         description = string.Empty,
                         id = item.Id,
                         categoryId = parentId,
-                        dashboards = item.Dashboards ?? new List<Dashboard>(),
+                        dashboards = item.Dashboards ?? new List<Framework.Models.DBStructure.Dashboard>(),
                         reports = item.Reports ?? new List<Report>(),
                         isGlobal = item.IsGlobal,
                         type = item.Type

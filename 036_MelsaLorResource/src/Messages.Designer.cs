@@ -2266,5 +2266,47 @@ namespace MelsaLor.Resource {
                 return ResourceManager.GetString("SubReportNotWithinTenantId", resourceCulture);
             }
         }
+        
+        public static string PermissionDenied {
+            get {
+                return ResourceManager.GetString("PermissionDenied", resourceCulture);
+            }
+        }
+        
+        public static string DuplicatedColumnName {
+            get {
+                return ResourceManager.GetString("DuplicatedColumnName", resourceCulture);
+            }
+        }
+        
+        public static string CategoryDotSeparator {
+            get {
+                return ResourceManager.GetString("CategoryDotSeparator", resourceCulture);
+            }
+        }
+        
+        public static string FilesIsNullOrMissing {
+            get {
+                return ResourceManager.GetString("FilesIsNullOrMissing", resourceCulture);
+            }
+        }
+        
+        public static string ExceededMaxUploadFiles {
+            get {
+                return ResourceManager.GetString("ExceededMaxUploadFiles", resourceCulture);
+            }
+        }
+        
+        public static string CannotUpdateByReportCategory {
+            get {
+                return ResourceManager.GetString("CannotUpdateByReportCategory", resourceCulture);
+            }
+        }
+        
+        public static string CannotUpdateByDashboardCategory {
+            get {
+                return ResourceManager.GetString("CannotUpdateByDashboardCategory", resourceCulture);
+            }
+        }
     }
 }

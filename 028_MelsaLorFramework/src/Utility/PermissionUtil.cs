@@ -2074,5 +2074,57 @@ namespace MelsaLor.Framework.Utility
 
         }
         #endregion
+        /// <summary>
+        /// The permission the roles give together: a right is granted when any role grants it, the
+        /// widest tenant access and number win, and lists hold the entries of every role once.
+        /// </summary>
+        public static Permission Merge(List<Permission> permissions)
+        {
+            var result = new Permission();
+            (permissions ?? new List<Permission>()).Where(p => p != null).ToList().ForEach(p => MergeInto(result, p));
+            return result;
+        }
+
+        private static void MergeInto(object target, object source)
+        {
+            foreach (var property in target.GetType().GetProperties().Where(x => x.CanRead && x.CanWrite && x.GetIndexParameters().Length == 0))
+            {
+                var type = property.PropertyType;
+                var sourceValue = property.GetValue(source);
+                var targetValue = property.GetValue(target);
+                if (type == typeof(bool))
+                {
+                    property.SetValue(target, (bool)targetValue || (bool)sourceValue);
+                }
+                else if (type == typeof(int))
+                {
+                    property.SetValue(target, Math.Max((int)targetValue, (int)sourceValue));
+                }
+                else if (sourceValue is System.Collections.IList && targetValue is System.Collections.IList)
+                {
+                    var list = (System.Collections.IList)targetValue;
+                    foreach (var item in (System.Collections.IList)sourceValue)
+                    {
+                        var entity = item as Models.Common.Entity;
+                        var present = entity != null
+                            ? list.OfType<Models.Common.Entity>().Any(x => x.Id == entity.Id)
+                            : list.Contains(item);
+                        if (!present)
+                        {
+                            list.Add(item);
+                        }
+                    }
+                }
+                else if (type.IsClass && type != typeof(string) && !type.IsArray && sourceValue != null && targetValue != null
+                    && type.Namespace != null && type.Namespace.StartsWith("MelsaLor.Framework.Models.Permissions"))
+                {
+                    MergeInto(targetValue, sourceValue);
+                }
+                else if (targetValue == null && sourceValue != null)
+                {
+                    property.SetValue(target, sourceValue);
+                }
+            }
+        }
     }
 }

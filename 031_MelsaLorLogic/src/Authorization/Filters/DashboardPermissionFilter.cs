@@ -72,5 +72,20 @@ namespace MelsaLor.Logic.Authorization.Filters
 
             return current;
         }
+        /// <summary>
+        /// Whether the dashboard belongs to the user, by default the current one.
+        /// </summary>
+        public static bool IsDashboardOwner(Framework.Models.DBStructure.Dashboard dashboard, Guid? userId = null)
+        {
+            userId = userId ?? UserContext.Current?.CurrentUser?.Id;
+            return dashboard != null && userId.HasValue && dashboard.OwnerId == userId;
+        }
+        /// <summary>
+        /// The current user's right on the dashboard, from the accesses it carries.
+        /// </summary>
+        public static Guid GetDashboardAccessRight(Framework.Models.Dashboard.DashboardDefinition dashboard)
+        {
+            return GetDashboardAccessRight(dashboard.Accesses, UserContext.Current?.CurrentUser?.Id);
+        }
     }
 }

@@ -115,5 +115,41 @@ namespace MelsaLor.Logic.Authorization.Filters
 
             return resultRight;
         }
+
+        /// <summary>
+        /// Whether the report belongs to the user, by default the current one.
+        /// </summary>
+        public static bool IsReportOwner(ReportDefinition report, Guid? userId = null)
+        {
+            userId = userId ?? UserContext.Current?.CurrentUser?.Id;
+            return report != null && userId.HasValue && report.OwnerId == userId;
+        }
+
+        /// <summary>
+        /// The current user's right on the report, from the accesses it carries.
+        /// </summary>
+        public static Guid GetReportAccessRight(ReportDefinition report)
+        {
+            return GetReportAccessRight(report.Accesses, UserContext.Current?.CurrentUser?.Id);
+        }
+
+        /// <summary>
+        /// The current user's right on the report: full for its owner, else from its stored accesses
+        /// (deleted ones too when asked), or from those it carries when no repository is given.
+        /// </summary>
+        public static Guid GetReportAccessRight(ReportDefinition report, ISystemRepository repository, bool includedDeleted = false)
+        {
+            if (IsReportOwner(report))
+            {
+                return ReportAccessRight.FullAccess;
+            }
+
+            if (repository != null)
+            {
+                report.Accesses = repository.SelectByField<UserPermission>(x => x.ReportId, report.Id, includedDeleted);
+            }
+
+            return GetReportAccessRight(report);
+        }
     }
 }
