@@ -283,7 +283,7 @@ namespace MelsaLor.Logic
             }
 
             //Get all UserDetail from Role tree
-            roles.ForEach(role => users.AddRange(role.AssignedUsers));
+            roles.ForEach(role => users.AddRange(role.Users));
 
             //Remove duplicated User
             users =

@@ -1131,7 +1131,7 @@ namespace MelsaLor.Logic
             {
                 // Stored procedure fields are also compared by position, because a reordered
                 // result set changes the meaning of the columns even when the names match.
-                var compareFieldsResult = currentQuerySource.Type.Equals(((int)QuerySourceType.STORED_PROCEDURE).ToString()) ? ListComparer.CompareTwoListIncludePosition(currentQuerySource.QuerySourceFields, querySourceInNewQuerySourceCategory.QuerySourceFields) : ListComparer.CompareTwoList(currentQuerySource.QuerySourceFields, querySourceInNewQuerySourceCategory.QuerySourceFields);
+                var compareFieldsResult = currentQuerySource.Type.Equals(QuerySource.QuerySourceConstants.SP) ? ListComparer.CompareTwoListIncludePosition(currentQuerySource.QuerySourceFields, querySourceInNewQuerySourceCategory.QuerySourceFields) : ListComparer.CompareTwoList(currentQuerySource.QuerySourceFields, querySourceInNewQuerySourceCategory.QuerySourceFields);
 
                 //register New field
                 compareFieldsResult.NewItems.ForEach(field => { field.PhysicalChange = 1; field.Existed = false; });

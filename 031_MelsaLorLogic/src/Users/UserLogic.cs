@@ -81,7 +81,7 @@ namespace MelsaLor.Logic.Users
         {
             var result = new List<UserDetail>();
 
-            if (GlobalSetting.SystemMode == SystemMode.Tenant)
+            if ((SystemMode)GlobalSetting.SystemMode == SystemMode.Tenant)
             {
                 var authorizeContext = new TenantAccessHandlerContext { Repository = this.Repository, TenantId = tenantId };
 
@@ -117,7 +117,7 @@ namespace MelsaLor.Logic.Users
         {
             var tenantId = pagedRequest.TenantId;
 
-            if (GlobalSetting.SystemMode == SystemMode.Tenant)
+            if ((SystemMode)GlobalSetting.SystemMode == SystemMode.Tenant)
             {
                 var authorizeContext = new TenantAccessHandlerContext { Repository = this.Repository, TenantId = tenantId };
                 AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(authorizeContext);
@@ -252,7 +252,7 @@ namespace MelsaLor.Logic.Users
 
         public AccessToken SetUpLocaleAndDateFormat(AccessToken token, User user)
         {
-            token.CultureName = !string.IsNullOrEmpty(user.CultureName) ? user.CultureName : TelteraKey.LocaleDefault;
+            token.CultureName = !string.IsNullOrEmpty(user.CultureName) ? user.CultureName : Constant.DefaultCulture;
             token.DateFormat = user.DateFormat;
             return token;
         }
@@ -1227,9 +1227,9 @@ namespace MelsaLor.Logic.Users
                 {
                     accessInfos.ForEach(x =>
                     {
-                        if (!adminUserIds.Contains(x.PermissionId))
+                        if (!adminUserIds.Contains(x.PrincipalId.GetValueOrDefault()))
                         {
-                            accessUserIds.Add(x.PermissionId);
+                            accessUserIds.Add(x.PrincipalId.GetValueOrDefault());
                         }
                     });
                 }
