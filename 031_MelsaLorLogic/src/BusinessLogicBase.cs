@@ -288,7 +288,7 @@ namespace MelsaLor.Logic
             }
 
             //Get all UserDetail from Role tree
-            roles.ForEach(role => users.AddRange(role.AssignedUsers));
+            roles.ForEach(role => users.AddRange(role.Users));
 
             //Remove duplicated User
             users =
@@ -625,7 +625,7 @@ namespace MelsaLor.Logic
                             new List<Report>(),
                         dashboards =
                             category.SubCategories.FirstOrDefault(sub => sub.Id == Guid.Empty)?.Dashboards ??
-                            new List<Dashboard>(),
+                            new List<Framework.Models.DBStructure.Dashboard>(),
                         isGlobal = category.IsGlobal,
                         type = category.Type
                     }).ToList();
@@ -656,7 +656,7 @@ namespace MelsaLor.Logic
                         description = string.Empty,
                         id = item.Id,
                         categoryId = parentId,
-                        dashboards = item.Dashboards ?? new List<Dashboard>(),
+                        dashboards = item.Dashboards ?? new List<Framework.Models.DBStructure.Dashboard>(),
                         reports = item.Reports ?? new List<Report>(),
                         isGlobal = item.IsGlobal,
                         type = item.Type
