@@ -29,7 +29,7 @@ namespace VelreLor.AccountingSQLRepositories
             _server.UsingWithDeadLockRetryTransaction(_connection.Database, transaction =>
             {
                 var where = new PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW.WhereTerms(DyadicOperator.And);
-                where.Add(PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW.IndexedSQLColumns.DocumentIndex,
+                where.Add(PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW.IndexedSQLColumns.Document_Index,
                     ComparisonOperator.Equals, documentIndex);
 
                 var sort = new PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW.OrderByTerms();
@@ -83,7 +83,7 @@ namespace VelreLor.AccountingSQLRepositories
                 // A null or empty search term adds no search filter.
                 if (!string.IsNullOrEmpty(selectProperties.SearchTerm))
                 {
-                    var allSearchColumns = new[] {PJD_DOCUMENT__CHANGE_REQUEST_Thin.IndexedSQLColumns.Job, PJD_DOCUMENT__CHANGE_REQUEST_Thin.IndexedSQLColumns.Cd_Name, PJD_DOCUMENT__CHANGE_REQUEST_Thin.IndexedSQLColumns.Status };
+                    var allSearchColumns = new[] {PJD_DOCUMENT__CHANGE_REQUEST_Thin.IndexedSQLColumns.Job, PJD_DOCUMENT__CHANGE_REQUEST_Thin.IndexedSQLColumns.Description, PJD_DOCUMENT__CHANGE_REQUEST_Thin.IndexedSQLColumns.Status };
                     var searchWhere = new PJD_DOCUMENT__CHANGE_REQUEST_Thin.WhereTerms(DyadicOperator.Or);
                     // Text inside double quotes stays one term; text outside is split on spaces.
                     // Splitting on '"' puts quoted parts at odd indexes, e.g. ab "c d" e gives

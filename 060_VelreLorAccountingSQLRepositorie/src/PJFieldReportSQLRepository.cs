@@ -66,9 +66,9 @@ namespace VelreLor.AccountingSQLRepositories
                     // branch.
                     whereTerms.Add(IndexedSQLColumns.Unsent_To_Payroll, ComparisonOperator.Equals, false, selectProperties.Status == ReportStatus.UNSENT_TO_PAYROLL);
                 } else if (selectProperties.Status != ReportStatus.ANY) {
-                    // FINALIZED compares Saved_In_Progress against true, and any other status
+                    // FINALIZED compares Finalized against true, and any other status
                     // besides ALL compares it against false.
-                    whereTerms.Add(IndexedSQLColumns.Saved_In_Progress, ComparisonOperator.Equals, false, selectProperties.Status == ReportStatus.FINALIZED);
+                    whereTerms.Add(IndexedSQLColumns.Finalized, ComparisonOperator.Equals, false, selectProperties.Status == ReportStatus.FINALIZED);
                 }
 
                 //Add to the search parameters if the job is specificed
@@ -76,23 +76,21 @@ namespace VelreLor.AccountingSQLRepositories
                 {
                     // Job is only checked for null here, so an empty string still adds an equality
                     // filter on the job.
-                    whereTerms.Add(IndexedSQLColumns.Ref_Job_Single, ComparisonOperator.Equals, false, selectProperties.Job);
+                    whereTerms.Add(IndexedSQLColumns.Job, ComparisonOperator.Equals, false, selectProperties.Job);
                 }
 
                 //Add string search expression from search box
                 if (!string.IsNullOrEmpty(selectProperties.SearchTerm))
                 {
                     IndexedSQLColumns[] searchableColumns = new[]{
-                        IndexedSQLColumns.Ref_Job_Single,
-                        IndexedSQLColumns.Report_ID,
+                        IndexedSQLColumns.Job,
+                        IndexedSQLColumns.Number,
                         IndexedSQLColumns.Date,
                         IndexedSQLColumns.Field_Report_Index,
-                        IndexedSQLColumns.Saved_In_Progress,
-                        IndexedSQLColumns.Summary,
-                        IndexedSQLColumns.Field_Report_Type,
+                        IndexedSQLColumns.Finalized,
                         IndexedSQLColumns.Description,
                         IndexedSQLColumns.Unsent_To_Payroll,
-                        IndexedSQLColumns.Employee_Primary_Supervisor
+                        IndexedSQLColumns.Contact_name
                     };
 
                     WhereTerms searchTerms = new WhereTerms(DyadicOperator.Or);
@@ -174,14 +172,14 @@ namespace VelreLor.AccountingSQLRepositories
 
                 if (pjFieldReportCountDTO.Finalized != null)
                 {
-                    // Finalized is passed through unchanged as the Saved_In_Progress value; a null
+                    // Finalized is passed through unchanged as the Finalized value; a null
                     // Finalized leaves status unfiltered.
-                    whereTerms.Add(PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.Saved_In_Progress, "==", pjFieldReportCountDTO.Finalized);
+                    whereTerms.Add(PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.Finalized, "==", pjFieldReportCountDTO.Finalized);
                 }
 
                 if (pjFieldReportCountDTO.Job != null)
                 {
-                    whereTerms.Add(PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.Ref_Job_Single, ComparisonOperator.Equals, pjFieldReportCountDTO.Job);
+                    whereTerms.Add(PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.Job, ComparisonOperator.Equals, pjFieldReportCountDTO.Job);
                 }
 
                 // With no filters this counts every row in the view.
@@ -236,7 +234,7 @@ namespace VelreLor.AccountingSQLRepositories
                 // Unlike the other methods, a null or empty job means count across all jobs.
                 if (!string.IsNullOrEmpty(job))
                 {
-                    whereTerms.Add(IndexedSQLColumns.Ref_Job_Single, ComparisonOperator.Equals, job);
+                    whereTerms.Add(IndexedSQLColumns.Job, ComparisonOperator.Equals, job);
                 }
 
                 count = FieldReportWithJobInfo.SelectCount_WithCriteria(transaction, whereTerms);
@@ -292,18 +290,18 @@ namespace VelreLor.AccountingSQLRepositories
                 // themselves or later ones.
                 PJF_FIELDREPORTS__FIELD_REPORT_VIEW.WhereTerms whereTerms = new PJF_FIELDREPORTS__FIELD_REPORT_VIEW.WhereTerms(DyadicOperator.And)
                 {
-                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.Ref_Job_Single, ComparisonOperator.Equals, fieldReport.Job},
+                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.Job, ComparisonOperator.Equals, fieldReport.Job},
                     {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.Date, ComparisonOperator.LessThanOrEqualTo, fieldReport.Date},
                     {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.LessThan, fieldReport.Field_Report_Index},
-                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.Field_Report_Type, ComparisonOperator.Equals, fieldReport.FR_Type}
+                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.FR_Type, ComparisonOperator.Equals, fieldReport.FR_Type}
                 };
 
                 // Only one row is fetched. Both order columns are fixed by the filter, so they do
                 // not decide which earlier report is returned.
                 PJF_FIELDREPORTS__FIELD_REPORT_VIEW.OrderByTerms orderByTerms = new PJF_FIELDREPORTS__FIELD_REPORT_VIEW.OrderByTerms(0, 1)
                 {
-                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.SQLColumns.Field_Report_Type, "Desc"},
-                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.SQLColumns.Ref_Job_Single, "Desc"}
+                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.SQLColumns.FR_Type, "Desc"},
+                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.SQLColumns.Job, "Desc"}
                 };
 
                 //Get the previous report relative to the one that's being passed in

@@ -33,7 +33,7 @@ namespace VelreLor.AccountingSQLRepositories
                     // are listed.
                     if (selectProperties.JobIndex.HasValue && selectProperties.JobIndex > 0)
                     {
-                        whereTerms.Add(RFI_List.IndexedSQLColumns.ProjectIndex, ComparisonOperator.Equals, selectProperties.JobIndex);
+                        whereTerms.Add(RFI_List.IndexedSQLColumns.Job_Index, ComparisonOperator.Equals, selectProperties.JobIndex);
                     }
 
                     ConstructFilteredColumn(selectProperties, whereTerms);
@@ -152,13 +152,13 @@ namespace VelreLor.AccountingSQLRepositories
                     // When Answered is null, no Contact_Date filter is added and both answered and
                     // unanswered RFIs are counted.
                     if (pjRFICountDTO.Answered == false)
-                        whereTerms.Add(PJD_DOCUMENT__RFI_VIEW.IndexedSQLColumns.Contact_Date, ComparisonOperator.IsNull);
+                        whereTerms.Add(PJD_DOCUMENT__RFI_VIEW.IndexedSQLColumns.Answered_Date, ComparisonOperator.IsNull);
                     else if (pjRFICountDTO.Answered == true)
-                        whereTerms.Add(PJD_DOCUMENT__RFI_VIEW.IndexedSQLColumns.Contact_Date, ComparisonOperator.IsNotNull);
+                        whereTerms.Add(PJD_DOCUMENT__RFI_VIEW.IndexedSQLColumns.Answered_Date, ComparisonOperator.IsNotNull);
                     // Unlike the list query, any JobIndex value with a value filters here,
                     // including 0.
                     if (pjRFICountDTO.JobIndex.HasValue)
-                        whereTerms.Add(PJD_DOCUMENT__RFI_VIEW.IndexedSQLColumns.ProjectIndex, ComparisonOperator.Equals, pjRFICountDTO.JobIndex);
+                        whereTerms.Add(PJD_DOCUMENT__RFI_VIEW.IndexedSQLColumns.Job_Index, ComparisonOperator.Equals, pjRFICountDTO.JobIndex);
 
                     rfiCount = Sage.ALLAREL.dbo.PJD_DOCUMENT__RFI_VIEW.SelectCount_WithCriteria(transaction, whereTerms);
                 });
@@ -173,7 +173,7 @@ namespace VelreLor.AccountingSQLRepositories
             if (selectProperties.FilteredColumn == "closedrfis")
                 whereTerms.Add(RFI_List.IndexedSQLColumns.Closed, ComparisonOperator.Equals, "true");
             else if (selectProperties.FilteredColumn == "unansweredrfis")
-                whereTerms.Add(RFI_List.IndexedSQLColumns.Contact_Date, ComparisonOperator.IsNull);
+                whereTerms.Add(RFI_List.IndexedSQLColumns.Answered_Date, ComparisonOperator.IsNull);
         }
     }
 }

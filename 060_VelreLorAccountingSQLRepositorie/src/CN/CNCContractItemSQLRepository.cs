@@ -42,14 +42,14 @@ namespace VelreLor.AccountingSQLRepositories.CN
                 // Contract is always filtered, even when null or empty; job is optional.
                 whereTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns.Contract, ComparisonOperator.Equals, request.Contract);
                 if(!string.IsNullOrEmpty(request.JCJob))
-                    whereTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns.Ref_Job_Single, ComparisonOperator.Equals, request.JCJob);
+                    whereTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns.Job, ComparisonOperator.Equals, request.JCJob);
                 // Unless unit-price items are allowed, items whose description contains "Unit
                 // Price" are excluded.
                 if(!request.AllowUnitPrice)
                     whereTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns.Description, ComparisonOperator.DoesNotContain, "Unit Price");
                 CNC_ACTIVE__CONTRACT_ITEM_Thin.OrderByTerms orderByTerms = new CNC_ACTIVE__CONTRACT_ITEM_Thin.OrderByTerms();
                 // Items are returned in ascending line order.
-                orderByTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.SQLColumns.CJ_Line, OrderByDirection.Ascending);
+                orderByTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.SQLColumns.Contract_Item_Sort, OrderByDirection.Ascending);
                 output = CNC_ACTIVE__CONTRACT_ITEM_Thin.SelectList_WithCriteriaOrderBy(transaction, whereTerms, orderByTerms);
             });
             return output;
@@ -72,11 +72,11 @@ namespace VelreLor.AccountingSQLRepositories.CN
             {
                 CNC_ACTIVE__CONTRACT_ITEM_Thin.WhereTerms whereTerms = new CNC_ACTIVE__CONTRACT_ITEM_Thin.WhereTerms();
                 whereTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns.Contract, ComparisonOperator.Equals, contract);
-                whereTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns.Ref_Job_Single, ComparisonOperator.Equals, jcJob);
+                whereTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns.Job, ComparisonOperator.Equals, jcJob);
                 // Takes a single row in descending line order, so this is the highest line for the
                 // contract and job, or null when there is none.
                 CNC_ACTIVE__CONTRACT_ITEM_Thin.OrderByTerms orderByTerms = new CNC_ACTIVE__CONTRACT_ITEM_Thin.OrderByTerms(0, 1);
-                orderByTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.SQLColumns.CJ_Line, OrderByDirection.Descending);
+                orderByTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.SQLColumns.Contract_Item_Sort, OrderByDirection.Descending);
                 List<CNC_ACTIVE__CONTRACT_ITEM_Thin> select1 = CNC_ACTIVE__CONTRACT_ITEM_Thin.SelectList_WithCriteriaOrderBy(transaction, whereTerms, orderByTerms);
                 if (select1 != null)
                     if (select1.Any())

@@ -195,7 +195,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 
                 if(dto.EmailRequired ==true)
                 {
-                    whereTerms.Add(AddressBookPersonView.IndexedSQLColumns.EmailAddress, ComparisonOperator.IsNotNullOrEmpty);
+                    whereTerms.Add(AddressBookPersonView.IndexedSQLColumns.Email_Address, ComparisonOperator.IsNotNullOrEmpty);
                 };
                 if(dto.SearchColumns != null)
                 {
@@ -265,20 +265,20 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
             return ExecuteInTransaction(transaction =>
             {
                 var whereClause = new JobContactAdvancedList.WhereTerms(DyadicOperator.And);
-                whereClause.Add(JobContactAdvancedList.IndexedSQLColumns.JobIndex, ComparisonOperator.Equals, dto.JobIndex);
+                whereClause.Add(JobContactAdvancedList.IndexedSQLColumns.Job_Index, ComparisonOperator.Equals, dto.JobIndex);
                 
                 if (!string.IsNullOrEmpty(dto.Keyword))
                 {
-                    // The keyword is matched only against the job number description column.
-                    whereClause.Add(JobContactAdvancedList.IndexedSQLColumns.JobNumberDescription, ComparisonOperator.Contains, dto.Keyword);
+                    // The keyword is matched only against the contact name column.
+                    whereClause.Add(JobContactAdvancedList.IndexedSQLColumns.Contact_Name, ComparisonOperator.Contains, dto.Keyword);
                 }
                 
                 var orderByClause = new JobContactAdvancedList.OrderByTerms(dto.Skip,dto.Take);
                 // A null SortOrder is treated as ascending; only false gives descending.
                 var sortOrder = (dto.SortOrder == true || dto.SortOrder == null) ? SortDirection.Ascending : SortDirection.Descending;
-                // With no SortBy the list is ordered by job number description, and a given SortBy
+                // With no SortBy the list is ordered by contact name, and a given SortBy
                 // must name a column of this view.
-                orderByClause.Add(string.IsNullOrEmpty(dto.SortBy) ? JobContactAdvancedList.IndexedSQLColumns.JobNumberDescription.ToString() :
+                orderByClause.Add(string.IsNullOrEmpty(dto.SortBy) ? JobContactAdvancedList.IndexedSQLColumns.Contact_Name.ToString() :
                     ToColumnName<JobContactAdvancedList.IndexedSQLColumns>(dto.SortBy), sortOrder.ToString());
 
                 return JobContactAdvancedList.SelectEnhancedList_WithCriteriaOrderBy(transaction, whereClause, orderByClause);

@@ -43,7 +43,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
 				// The row range from zero to int.MaxValue asks for every matching row in one page.
 				var orderByTerms = new OrderByTerms(0, int.MaxValue);
-				orderByTerms.Add(SQLColumns.FileCodeId, OrderByDirection.Ascending);
+				orderByTerms.Add(SQLColumns.FileCode, OrderByDirection.Ascending);
 
 				var fileCodeList = SelectEnhancedList_WithCriteriaOrderBy(transaction, filters, orderByTerms);
 

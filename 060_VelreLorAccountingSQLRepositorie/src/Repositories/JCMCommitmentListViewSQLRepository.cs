@@ -100,7 +100,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
             {
                 // Only a null or empty type is skipped here. A whitespace-only type is still added
                 // as an exact match.
-                whereTerms.Add(JCM_MASTER__COMMITMENT_ListView.IndexedSQLColumns.CommitmentType, ComparisonOperator.Equals, dto.CommitmentType);
+                whereTerms.Add(JCM_MASTER__COMMITMENT_ListView.IndexedSQLColumns.Commitment_Type, ComparisonOperator.Equals, dto.CommitmentType);
             }
 
             //-------------------------------------------

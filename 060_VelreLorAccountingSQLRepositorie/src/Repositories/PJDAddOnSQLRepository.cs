@@ -37,12 +37,12 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 var whereTerms = new PJD_DOCUMENT__ADDON_ChangeRequestListView.WhereTerms();
                 // The filter is an exact match on the change request index, so add-ons of other
                 // requests are never returned.
-                whereTerms.Add(PJD_DOCUMENT__ADDON_ChangeRequestListView.IndexedSQLColumns.ChangeRequestIndex, ComparisonOperator.Equals, false, selectProperties.ChangeRequestIndex);
+                whereTerms.Add(PJD_DOCUMENT__ADDON_ChangeRequestListView.IndexedSQLColumns.Change_Request_Index, ComparisonOperator.Equals, false, selectProperties.ChangeRequestIndex);
                 if (string.IsNullOrEmpty(selectProperties.SortField))
                 {
                     // The default is written back into the caller's DTO, so its SortField is set
                     // after this call.
-                    selectProperties.SortField = PJD_DOCUMENT__ADDON_ChangeRequestListView.SQLColumns.AddOn.ToString();
+                    selectProperties.SortField = PJD_DOCUMENT__ADDON_ChangeRequestListView.SQLColumns.Sequence.ToString();
                 }
                 var sortField = selectProperties.SortField;
                 var orderBy = new PJD_DOCUMENT__ADDON_ChangeRequestListView.OrderByTerms();

@@ -68,15 +68,13 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 .SelectMany(element => element)
                 .ToList();
                 var searchColumns = dto.SearchColumns; 
-                // With no search columns given, every view column except the change order date,
-                // revise contract amount and revised end date span is searched, since a text
-                // Contains makes no sense on those.
+                // With no search columns given, every view column except the change order date and
+                // revise contract amount is searched, since a text Contains makes no sense on those.
                 if (searchColumns == null || !searchColumns.Any())
                 {
                     searchColumns = PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW.SQLColumnNames.Where(column => 
-                        !column.Equals(PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW.SQLColumns.Change_Order_Date) &&
-                        !column.Equals(PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW.SQLColumns.Revise_Contract_Amount) &&
-                        !column.Equals(PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW.SQLColumns.Revised_Contract_End_Date_Span)).ToList();
+                        !column.Equals(PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW.SQLColumns.Date) &&
+                        !column.Equals(PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW.SQLColumns.Revise_Contract_Amount)).ToList();
                 }
                 // Terms are ANDed within one column and the columns are ORed together, so all
                 // terms must appear in the same column.

@@ -48,10 +48,10 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
             var orderByTems = new COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW.OrderByTerms(dto.Skip, take);
             // The commitment change order index filter is always applied, so results are limited
             // to one commitment change order.
-            whereTems.Add(COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW.IndexedSQLColumns.Commitment_CO_Index__, ComparisonOperator.Equals, false, dto.commitmentCOIndex);
-            // With no sort field the list is ordered by contract change order number, which keeps
+            whereTems.Add(COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW.IndexedSQLColumns.Commitment_CO_Index, ComparisonOperator.Equals, false, dto.commitmentCOIndex);
+            // With no sort field the list is ordered by detail index, which keeps
             // paging by Skip and Take in a fixed order.
-            string sortField = string.IsNullOrEmpty(dto.SortField) ? COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW.IndexedSQLColumns.Contract_Co_Number.ToString() : dto.SortField;
+            string sortField = string.IsNullOrEmpty(dto.SortField) ? COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW.IndexedSQLColumns.Commitment_CO_Detail_Index.ToString() : dto.SortField;
             // The sort field is a mobile property name and is mapped to the view's SQL column name
             // before it is used.
             orderByTems.Add(COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW.GetSQLColumnNameFromMobilePropertyName(sortField), dto.SortDirection.ToString());

@@ -80,13 +80,13 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 			// ReleasedToAcct and CommittedToJC filter only when set, so null means either value.
 			if (dto.ReleasedToAcct.HasValue)
 			{
-				whereTerms.Add(COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.ReleasedToAcct, ComparisonOperator.Equals, false,
+				whereTerms.Add(COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.Release_to_Accounting, ComparisonOperator.Equals, false,
 					dto.ReleasedToAcct);
 			}
 
 			if (dto.CommittedToJC.HasValue)
 			{
-				whereTerms.Add(COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.CommittedToJC, ComparisonOperator.Equals, false,
+				whereTerms.Add(COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.Committed_to_JC, ComparisonOperator.Equals, false,
 					dto.CommittedToJC);
 			}
 
@@ -98,20 +98,9 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 				{
 					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.Job,
 					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.Status,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.PostedDateAsString,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.ImportedDate,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.ImportedTime,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.CommittedToJC,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.TotalCo,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.ImportSequence,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.JcCoVersion,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.AsOfDate,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.CommitCurrNbr,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.ReleasedToAcct,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.ExportFileNbr,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.ExportVersion,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.BatchNumbers,
-					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.BatchNbrStrings
+					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.Committed_to_JC,
+					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.Total,
+					COMMITMENT_CHANGE_ORDER_LIST_VIEW.IndexedSQLColumns.Release_to_Accounting
 				};
 
 				// Each column gets its own AND group, and the groups are ORed, so a row matches

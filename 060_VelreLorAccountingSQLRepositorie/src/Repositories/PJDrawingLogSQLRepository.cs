@@ -24,7 +24,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // A null, zero or negative job index leaves the job unfiltered.
                 if (selectProperties.JobIndex != null && selectProperties.JobIndex > 0)
                 {
-                    where.Add(PJD_DOCUMENT__DRAWING_Thin.IndexedSQLColumns.Job_LINK, ComparisonOperator.Equals, selectProperties.JobIndex);
+                    where.Add(PJD_DOCUMENT__DRAWING_Thin.IndexedSQLColumns.Job_Index, ComparisonOperator.Equals, selectProperties.JobIndex);
                 }
 
                 if (!string.IsNullOrWhiteSpace(selectProperties.Discipline))
@@ -34,7 +34,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // A null Current returns both current and non-current drawings.
                 if (selectProperties.Current != null)
                 {
-                    where.Add(PJD_DOCUMENT__DRAWING_Thin.IndexedSQLColumns.Draw_Current, ComparisonOperator.Equals, selectProperties.Current);
+                    where.Add(PJD_DOCUMENT__DRAWING_Thin.IndexedSQLColumns.Current, ComparisonOperator.Equals, selectProperties.Current);
                 }
                 if (!string.IsNullOrWhiteSpace(selectProperties.ContainsText))
                 {
@@ -84,11 +84,11 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 PJD_DOCUMENT__DRAWING_Thin.OrderByTerms orderByTerms = new PJD_DOCUMENT__DRAWING_Thin.OrderByTerms(selectProperties.Skip, takeCount);
                 orderByTerms.Add(PJD_DOCUMENT__DRAWING_Thin.GetSQLColumnNameFromMobilePropertyName(selectProperties.SortField), selectProperties.SortDirection.ToString());
 
-                // For rows that tie on the sort field, this adds an ascending RecordCreator order
+                // For rows that tie on the sort field, this adds an ascending Drawing_Index order
                 // so page boundaries stay consistent.
                 if (selectProperties.SortField != "Drawing_Title")
                 {
-                    orderByTerms.Add(PJD_DOCUMENT__DRAWING_Thin.SQLColumns.RecordCreator, SortDirection.Ascending.ToString());
+                    orderByTerms.Add(PJD_DOCUMENT__DRAWING_Thin.SQLColumns.Drawing_Index, SortDirection.Ascending.ToString());
                 }
 
                 return PJD_DOCUMENT__DRAWING_Thin.SelectEnhancedList_WithCriteriaOrderBy(transaction, where, orderByTerms);

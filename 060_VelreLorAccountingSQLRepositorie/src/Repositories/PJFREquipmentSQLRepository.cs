@@ -41,7 +41,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // reports.
                     if (dto.FRID > 0)
                     {
-                        where.Add(PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT.IndexedSQLColumns.FRHEADERID, ComparisonOperator.Equals, false, dto.FRID);
+                        where.Add(PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                     }
                     // Zero Take becomes int.MaxValue; a Take of 25 with Skip 50 returns rows 51 to
                     // 75.
@@ -76,7 +76,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 {
                     var where = new PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.WhereTerms(DyadicOperator.And);
 
-                    where.Add(PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.IndexedSQLColumns.PJFFRHEADER, ComparisonOperator.Equals, dto.FRID);
+                    where.Add(PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, dto.FRID);
 
                     int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.OrderByTerms(dto.Skip, take);

@@ -42,7 +42,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // report is returned, paged by Skip and Take.
                     if (dto.FRID > 0)
                     {
-                        where.Add(PJF_FIELDREPORTS__EVENT_WITH_CONTACTS.IndexedSQLColumns.FRHEADERID, ComparisonOperator.Equals, false, dto.FRID);
+                        where.Add(PJF_FIELDREPORTS__EVENT_WITH_CONTACTS.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                     }
                     // A Take of zero means no page limit; int.MaxValue stands in so the paging
                     // clause still has a row count. A Take of 20 with a Skip of 40 returns rows 41

@@ -48,7 +48,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // report are returned.
                 if (dto.FRID > 0)
                 {
-                    where.Add(PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.IndexedSQLColumns.FR_Master_ID, ComparisonOperator.Equals, false, dto.FRID);
+                    where.Add(PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                 }
 
                 // A Take of zero means no page limit; for example Skip 0 with Take 0 returns all

@@ -41,7 +41,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // returned.
                 if (dto.FRID > 0)
                 {
-                    where.Add(PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST.IndexedSQLColumns.FR_Master_ID, ComparisonOperator.Equals, false, dto.FRID);
+                    where.Add(PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                 }
 
                 // A Take of zero means no page limit; for example Skip 5 with Take 0 returns

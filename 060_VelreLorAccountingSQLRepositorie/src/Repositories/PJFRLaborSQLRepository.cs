@@ -41,7 +41,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // reports are returned.
                     if (dto.FRID > 0)
                     {
-                        where.Add(PJF_FIELDREPORTS__LABOR_WITH_CONTACT.IndexedSQLColumns.FRHEADERID, ComparisonOperator.Equals, false, dto.FRID);
+                        where.Add(PJF_FIELDREPORTS__LABOR_WITH_CONTACT.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                     }
                     // Zero Take means no page limit and is replaced by int.MaxValue.
                     int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
@@ -75,7 +75,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 {
                     var where = new PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.WhereTerms(DyadicOperator.And);
 
-                    where.Add(PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.IndexedSQLColumns.PJFFRHEADER, ComparisonOperator.Equals, dto.FRID);
+                    where.Add(PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, dto.FRID);
 
                     int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.OrderByTerms(dto.Skip, take);

@@ -40,7 +40,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // rows from all reports.
                     if (dto.FRID > 0)
                     {
-                        where.Add(PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS.IndexedSQLColumns.FRHEADERID, ComparisonOperator.Equals, false, dto.FRID);
+                        where.Add(PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                     }
 
                     // Zero Take becomes int.MaxValue, meaning every row after Skip; any other

@@ -41,7 +41,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // time for all reports.
                     if (dto.FRID > 0)
                     {
-                        where.Add(PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.IndexedSQLColumns.FRHEADERID, ComparisonOperator.Equals, false, dto.FRID);
+                        where.Add(PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                     }
 
                     // Zero Take means no limit; with Skip 0 and Take 0 the whole result set comes
@@ -75,7 +75,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 {
                     var where = new PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.WhereTerms(DyadicOperator.And);
 
-                    where.Add(PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.IndexedSQLColumns.PJFFRHEADER, ComparisonOperator.Equals, dto.FRID);
+                    where.Add(PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, dto.FRID);
 
                     // Paging follows the same rule as GetList: zero Take reads to the end after
                     // Skip.

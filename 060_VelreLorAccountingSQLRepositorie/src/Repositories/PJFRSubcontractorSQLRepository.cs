@@ -46,7 +46,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // rows across all field reports.
                 if (dto.FRID > 0)
                 {
-                    where.Add(PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST.IndexedSQLColumns.FR_Master_ID, ComparisonOperator.Equals, false, dto.FRID);
+                    where.Add(PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                 }
 
                 // A Take of zero means no page limit; for example Skip 20 with Take 0 returns
@@ -77,7 +77,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // always applied, even when it is zero.
                 PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.WhereTerms where = new PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.WhereTerms(DyadicOperator.And)
                 {
-                    { PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.IndexedSQLColumns.Project_SubJob_Cost_Code_ID, ComparisonOperator.Equals, dto.FRID }
+                    { PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, dto.FRID }
                 };
 
                 int maxTake = dto.Take == 0 ? int.MaxValue : dto.Take;

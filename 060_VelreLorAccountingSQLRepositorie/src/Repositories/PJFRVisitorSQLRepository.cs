@@ -38,7 +38,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // Without a positive report id the visitor rows of every report are returned.
                     if (dto.FRID > 0)
                     {
-                        where.Add(PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS.IndexedSQLColumns.FRHEADERID, ComparisonOperator.Equals, false, dto.FRID);
+                        where.Add(PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                     }
 
                     // Take of zero becomes int.MaxValue so the paging still has a row count; Skip

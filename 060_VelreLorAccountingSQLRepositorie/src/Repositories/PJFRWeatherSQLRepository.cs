@@ -42,7 +42,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // conditions from all reports.
                     if (dto.FRID > 0)
                     {
-                        where.Add(PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST.IndexedSQLColumns.FRHEADERID, ComparisonOperator.Equals, false, dto.FRID);
+                        where.Add(PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                     }
 
                     // A zero Take is read as no limit and replaced by int.MaxValue for the paging

@@ -47,7 +47,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // field reports.
                 if (dto.FRID > 0)
                 {
-                    where.Add(PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO.IndexedSQLColumns.FR_Master_ID, ComparisonOperator.Equals, false, dto.FRID);
+                    where.Add(PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                 }
 
                 // A Take of zero means no page limit; for example Skip 10 with Take 0 returns
@@ -78,7 +78,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // and the filter applies even when it is zero.
                 PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS.WhereTerms where = new PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS.WhereTerms(DyadicOperator.And)
                 {
-                    { PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS.IndexedSQLColumns.Project_SubJob_Cost_Code_ID, ComparisonOperator.Equals, dto.FRID }
+                    { PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, dto.FRID }
                 };
 
                 int maxTake = dto.Take == 0 ? int.MaxValue : dto.Take;

@@ -45,7 +45,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 if (accountingSystem?.Category_Usage == "Always use")
                 {
                     PRS_SYSTEM__PAY_Thin.WhereTerms categoryIdNullOrEmpty = new PRS_SYSTEM__PAY_Thin.WhereTerms(DyadicOperator.Or);
-                    categoryIdNullOrEmpty.Add(PRS_SYSTEM__PAY_Thin.IndexedSQLColumns.Category_ID, ComparisonOperator.IsNotNullOrEmpty);
+                    categoryIdNullOrEmpty.Add(PRS_SYSTEM__PAY_Thin.IndexedSQLColumns.JC_Category, ComparisonOperator.IsNotNullOrEmpty);
                     // The where is always empty at this point, so the else branch always runs and
                     // the OR group becomes the whole filter.
                     if (where.Any())
@@ -84,7 +84,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // dropped here too, ANDed with the filters above.
                 if (accountingSystem?.Category_Usage == "Always use")
                 {
-                    where.Add(PRS_SYSTEM__PAY_Thin.IndexedSQLColumns.Category_ID, ComparisonOperator.IsNotNullOrEmpty);
+                    where.Add(PRS_SYSTEM__PAY_Thin.IndexedSQLColumns.JC_Category, ComparisonOperator.IsNotNullOrEmpty);
                 }
 
                 var sort = new PRS_SYSTEM__PAY_Thin.OrderByTerms();

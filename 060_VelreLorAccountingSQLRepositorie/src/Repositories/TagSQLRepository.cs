@@ -63,12 +63,12 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 					// ContainsText is not blank.
 					if (dto.SearchableColumns == null || !dto.SearchableColumns.Any())
 					{
-						dto.SearchableColumns = new Sage.Collections.Generic.List<string> { Tag.IndexedSQLColumns.TagName.ToString() };
+						dto.SearchableColumns = new Sage.Collections.Generic.List<string> { Tag.IndexedSQLColumns.Name.ToString() };
 					}
 
 					if (string.IsNullOrEmpty(dto.SortField))
 					{
-						dto.SortField = Tag.IndexedSQLColumns.TagName.ToString();
+						dto.SortField = Tag.IndexedSQLColumns.Name.ToString();
 					}
 
 					// Need searching for any keywords among the search column specified

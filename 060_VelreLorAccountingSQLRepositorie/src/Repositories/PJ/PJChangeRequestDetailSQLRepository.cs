@@ -38,14 +38,14 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.PJ
         // Rows are always limited to a single change request.
         PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.WhereTerms whereTerms = new PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.WhereTerms
             {
-              { PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.IndexedSQLColumns.ChangeRequest_Index, ComparisonOperator.Equals,
+              { PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.IndexedSQLColumns.Change_Request_Index, ComparisonOperator.Equals,
                     false, selectProperties.ChangeRequestIndex }
             };
-        // An empty sort field is replaced with Code, and the caller's DTO is modified as a side
+        // An empty sort field is replaced with Cost_Code, and the caller's DTO is modified as a side
         // effect.
         if (string.IsNullOrEmpty(selectProperties.SortField))
         {
-          selectProperties.SortField = PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.SQLColumns.Code.ToString();
+          selectProperties.SortField = PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.SQLColumns.Cost_Code.ToString();
         }
         var sortFieldText = selectProperties.SortField;
 
@@ -63,14 +63,14 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.PJ
       {
         PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.WhereTerms whereTerms = new PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.WhereTerms
             {
-              { PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.IndexedSQLColumns.ChangeRequest_Index, ComparisonOperator.Equals,
+              { PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.IndexedSQLColumns.Change_Request_Index, ComparisonOperator.Equals,
                     false, selectProperties.ChangeRequestIndex }
             };
-        // As in the lump-sum view, an empty sort field defaults to Code and is written back into
+        // As in the lump-sum view, an empty sort field defaults to Cost_Code and is written back into
         // the caller's DTO.
         if (string.IsNullOrEmpty(selectProperties.SortField))
         {
-          selectProperties.SortField = PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.SQLColumns.Code.ToString();
+          selectProperties.SortField = PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.SQLColumns.Cost_Code.ToString();
         }
         var sortFieldText = selectProperties.SortField;
         PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.OrderByTerms orderByTerms = new PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.OrderByTerms();
@@ -112,7 +112,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.PJ
       {
         if (dto.ChangeRequestIndex.HasValue)
         {
-          whereTerms.Add(IndexedSQLColumns.ChangeRequest_Index, ComparisonOperator.Equals,  false, dto.ChangeRequestIndex);
+          whereTerms.Add(IndexedSQLColumns.Change_Request_Index, ComparisonOperator.Equals,  false, dto.ChangeRequestIndex);
         }
       }
 
@@ -120,7 +120,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.PJ
       {
         if (dto.ChangeOrderIndex.HasValue)
         {
-          whereTerms.Add(IndexedSQLColumns.ChangeOrder_Index, ComparisonOperator.Equals, false, dto.ChangeOrderIndex);
+          whereTerms.Add(IndexedSQLColumns.Change_Order_Index, ComparisonOperator.Equals, false, dto.ChangeOrderIndex);
         }
       }
 
