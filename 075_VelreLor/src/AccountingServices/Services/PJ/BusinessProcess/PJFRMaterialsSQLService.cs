@@ -1,0 +1,30 @@
+using System;
+using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
+using VelreLor.AccountingServices.Interfaces.Validator;
+using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
+using Sage.ALLAREL.dbo;
+
+namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
+{
+    /// <summary>
+    /// Reads the material observations of a field report.
+    /// </summary>
+    public class PJFRMaterialsSQLService : IPJFRMaterialsSQLService
+    {
+        private readonly IPJFRMaterialsSQLRepository _repository;
+        private readonly IPJFRObservationSQLServiceValidator<PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS> _validator;
+
+        public PJFRMaterialsSQLService(IPJFRMaterialsSQLRepository repository, IPJFRObservationSQLServiceValidator<PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS> validator)
+        {
+            _repository = repository ?? throw new ArgumentNullException(nameof(repository));
+            _validator = validator ?? throw new ArgumentNullException(nameof(validator));
+        }
+
+        public PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS.EnhancedList GetList(PJFRObservationListDTO dto)
+        {
+            _validator.ValidateGetList(dto, new PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS());
+            return _repository.GetList(dto);
+        }
+    }
+}
