@@ -36,26 +36,8 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
         /// </summary>
         public PJFRObservationPrefillListDTO<PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.EnhancedList> GetListPreFillPrevious(PJFRObservationListDTO dto)
         {
-            _validatorPrefill.ValidateGetListPreFillPrevious(dto, new PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS());
-
-            var previousFieldReport = _fieldReportSQLService.GetPreviousFieldReport(dto.FRID);
-            _validatorPrefill.ValidatePreviousFieldReport(previousFieldReport);
-
-            var prefillList = _repository.GetListPreFillPrevious(new PJFRObservationListDTO
-            {
-                FRID = (double)previousFieldReport.Field_Report_Index.Value,
-                Skip = dto.Skip,
-                Take = dto.Take,
-                SortDirection = dto.SortDirection,
-                SortField = dto.SortField
-            });
-            _validatorPrefill.ValidatePrefills(prefillList.list);
-
-            return new PJFRObservationPrefillListDTO<PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.EnhancedList>
-            {
-                FRID = (double)previousFieldReport.Field_Report_Index.Value,
-                PrefillList = prefillList
-            };
+            return PJFRObservationPrefill.GetListPreFillPrevious(dto, new PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS(), _validatorPrefill, _fieldReportSQLService,
+                _repository.GetListPreFillPrevious, list => list.list);
         }
     }
 }
