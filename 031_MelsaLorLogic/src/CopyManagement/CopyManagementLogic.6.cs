@@ -118,7 +118,7 @@ namespace MelsaLor.Logic.CopyManagement
                     Dictionary<string, HierarchyCompareResult> hierarchyCompareResultUsingField = null;
                     try
                     {
-                        result = ValidateWorkspaceTenant(
+                        result = PrepareCompareColumnsCrossDataSource(
                             workspaceTenant,
                             mapping,
                             sourceHierrechyVisitor.Data,
@@ -148,7 +148,7 @@ namespace MelsaLor.Logic.CopyManagement
             }
             else
             {
-                result = ValidateWorkspaceTenant(
+                result = PrepareCompareColumns(
                 sourceHierrechyVisitor.Data,
                 destinationHierrechyVisitor.Data);
                 ClearConnectionSources(workspaceTenant.SourceConnections);

@@ -365,32 +365,5 @@ namespace MelsaLor.Logic.CopyManagement
 
             return match.Groups["CategoryName"].Value;
         }
-
-        public void HideUnmappedItems(Dictionary<string, HierarchyCompareResult> target, List<string> updatedItems)
-        {
-            // Keys missing from target are ignored.
-            foreach (var updatedItem in updatedItems)
-            {
-                if (target.ContainsKey(updatedItem))
-                {
-                    if (target[updatedItem].Item is QuerySourceCategory)
-                    {
-                        ((QuerySourceCategory)target[updatedItem].Item).Selected = false;
-                        ((QuerySourceCategory)target[updatedItem].Item).PhysicalChange = DBStructureChange.PhysicalNonDBCreation;
-                    }
-                    else if (target[updatedItem].Item is QuerySourceField)
-                    {
-                        var item = (QuerySourceField)target[updatedItem].Item;
-                        // Calculated fields stay visible. Only physical fields are hidden and
-                        // marked as a non-database creation.
-                        if (!item.IsCalculated)
-                        {
-                            item.Visible = false;
-                            item.PhysicalChange = DBStructureChange.PhysicalNonDBCreation;
-                        }
-                    }
-                }
-            }
-        }
     }
 }

@@ -32,7 +32,7 @@ namespace MelsaLor.Logic.Dashboard
             var actualTenantId = tenantId ?? UserContext.Current.CurrentUser?.TenantId;
 
             var dataSourceCategories = AppCache.Instance.GetOrAddDataSourceCategories(actualTenantId,
-                () => Repository.GetDatasourceCategoryStructor(actualTenantId));
+                () => Repository.GetReportDataSourceCategories(actualTenantId));
 
             var querySources = dataSourceCategories.SelectMany(x => x.QuerySource).ToList();
 
@@ -236,7 +236,7 @@ namespace MelsaLor.Logic.Dashboard
                 var report = Repository.GetReport(
                     dbPart.ReportId.Value,
                     ReportProperty.DataFields | ReportProperty.ReportParameters,
-                    reportConnectionParams => Repository.GetReportConnectionParameters(reportConnectionParams),
+                    GetReportConnectionParams,
                     null,
                     ReportExtraProperty.ReportFilterCommonField);
 

@@ -59,7 +59,7 @@ namespace MelsaLor.Logic.Dashboard
                 AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext() { Repository = Repository, TenantId = reportDefinition.TenantId });
             }
 
-            ReportPermissionFilter.ValidateAccessibleReport(reportDefinition, Repository, extensibility, Repository.ReportingType);
+            ReportPermissionFilter.ValidateAccessibleReport(reportDefinition, Repository, extensibility);
             // FindIndex returns -1 when the part is not in the report, and indexing with -1 then
             // throws.
             var partIndex = reportDefinition.ReportPart.FindIndex(p => p.ReportPartId == dashboardPart.ReportPartId);

@@ -35,7 +35,7 @@ namespace MelsaLor.Logic.Dashboard
             var parts = (dashboard.DashboardParts ?? new List<DashboardPart>()).Where(p => p.ReportId.HasValue).ToList();
             var fieldIds = parts
                 .Select(p => Repository.GetReport(p.ReportId.Value, ReportProperty.DataFields | ReportProperty.ReportParameters,
-                    reportConnectionParams => Repository.GetReportConnectionParameters(reportConnectionParams), null, ReportExtraProperty.ReportFilterCommonField))
+                    GetReportConnectionParams, null, ReportExtraProperty.ReportFilterCommonField))
                 .Where(r => r?.ReportFilter?.FilterFields != null)
                 .SelectMany(r => r.ReportFilter.FilterFields.Select(f => f.FieldId))
                 .Distinct().ToList();

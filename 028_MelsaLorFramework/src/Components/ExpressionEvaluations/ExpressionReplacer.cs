@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Utility;
 using System;
 using System.Collections.Generic;
@@ -65,6 +66,39 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
         {
             Replace(oldValue, newValue, (replacer, block) => replacer.ReplaceField(block, oldValue, newValue, settings));
         }
+        /// <summary>
+        /// A client expression names a query source as its unique name does:
+        /// "&lt;category&gt;.source", with "." before the field that follows it.
+        /// </summary>
+        public string Prefix { get { return "<"; } }
+        public string Separator { get { return ">."; } }
+        public string Suffix { get { return "."; } }
+
+        /// <summary>
+        /// Renames each whole occurrence of oldValue (not part of a longer name). A newValue
+        /// without the separator replaces only the source name after oldValue's last separator,
+        /// so "&lt;dbo&gt;.Orders" renamed to "Sales" gives "&lt;dbo&gt;.Sales".
+        /// </summary>
+        public void ReplaceAlias(string oldValue, string newValue)
+        {
+            if (string.IsNullOrEmpty(oldValue) || newValue == null) return;
+            var cut = oldValue.LastIndexOf(Separator, StringComparison.Ordinal);
+            if (cut >= 0 && newValue.IndexOf(Separator, StringComparison.Ordinal) < 0)
+            {
+                newValue = oldValue.Substring(0, cut + Separator.Length) + newValue;
+            }
+            Result = Regex.Replace(Result, @"(?<![\w<])" + Regex.Escape(oldValue) + @"(?![\w>])", newValue.Replace("$", "$$"));
+        }
+
+        /// <summary>
+        /// Renames a select alias, written as the field references are ("[" + alias + "]").
+        /// </summary>
+        public void ReplaceSelectAlias(string oldValue, string newValue)
+        {
+            if (string.IsNullOrEmpty(oldValue) || string.IsNullOrEmpty(newValue)) return;
+            Result = Result.Replace(TelteraKey.StartFieldSymbol + oldValue + TelteraKey.EndFieldSymbol, TelteraKey.StartFieldSymbol + newValue + TelteraKey.EndFieldSymbol);
+        }
+
         private static readonly Regex TermAndOperator = new Regex(@"([^+\-*/%(),{}\s]+)\s*([+\-*/%(),]?)");
         private static readonly Regex FieldIdInTerm = new Regex(@"[\w\-]{32}(?=]?$)");
 
