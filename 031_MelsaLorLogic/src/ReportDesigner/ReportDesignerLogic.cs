@@ -77,7 +77,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             // Only an unchanged category is looked up by id; a new or changed one is matched by
             // name within its parent, or by tenant, name, type and global flag.
-            var reportingCategory = category.Status == ModelStatus.None ? Repository.Select<Category>(category.Id) : null;
+            var reportingCategory = category.Status == CategoryStatus.Exist ? Repository.Select<Category>(category.Id) : null;
             if (reportingCategory == null)
             {
                 reportingCategory = category.ParentId != null // sub category
@@ -114,7 +114,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             // Unlike the method above, an updated category is looked up by id and a new one is
             // created without any permission check.
-            var reportingCategory = category.Status == ModelStatus.Update
+            var reportingCategory = category.Status == CategoryStatus.Exist
                 ? Repository.Select<Category>(category.Id)
                 : category.ParentId != null // sub category
                     ? GetSubReportCategory(category.ParentId, category.Name)
@@ -183,14 +183,14 @@ namespace MelsaLor.Logic.ReportDesigner
                     var categoryName = !string.IsNullOrEmpty(report.Category?.Name) ? report.Category?.Name
                                     : Repository.SelectByField<Category>(u => u.Id, report.Category?.Id).FirstOrDefault()?.Name;
 
-                    // A sub category whose status is anything but None is ignored for the message,
+                    // A sub category that is not stored (status other than Exist) is ignored for the message,
                     // and the parent category name is reported instead.
-                    var subCategoryName = report.SubCategory == null || report.SubCategory.Status != ModelStatus.None
+                    var subCategoryName = report.SubCategory == null || report.SubCategory.Status != CategoryStatus.Exist
                         ? string.Empty
                         : !string.IsNullOrEmpty(report.SubCategory.Name) ? report.SubCategory.Name
                                             : Repository.SelectByField<Category>(u => u.Id, report.SubCategory.Id).FirstOrDefault()?.Name;
 
-                    reportExistedMessage = report.SubCategory == null || report.SubCategory.Status != ModelStatus.None
+                    reportExistedMessage = report.SubCategory == null || report.SubCategory.Status != CategoryStatus.Exist
                         ? string.Format(Messages.ExistingReportWhenMoveOrCopy, reportLabel, categoryName, LabelConstant.Category)
                         : string.Format(Messages.ExistingReportWhenMoveOrCopy, reportLabel, subCategoryName, LabelConstant.SubCategory);
                 }
