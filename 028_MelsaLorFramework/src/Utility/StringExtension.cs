@@ -157,7 +157,7 @@ namespace MelsaLor.Framework.Utility
         }
 
         /// <summary>The text with its HTML character references (&amp;gt; …) turned back into characters.</summary>
-        public static string HtmlDecode(string value)
+        public static string HtmlDecode(this string value)
         {
             return System.Net.WebUtility.HtmlDecode(value);
         }
