@@ -537,6 +537,30 @@ namespace MelsaLor.Logic
             return userReportFunctions;
         }
 
+        /// <summary>
+        /// The accesses a new report or dashboard starts with: the access defaults of the current
+        /// user's permissions, each with its report or dashboard access right. Entries shared with
+        /// tenants apply to global items only.
+        /// </summary>
+        protected List<UserPermission> LoadAccessDefaults(AccessRightType accessRightType, bool isGlobal = false)
+        {
+            var defaults = UserContext.Current?.Permissions?.Access?.AccessDefaults?.Value ?? new List<UserPermission>();
+            var isDashboard = accessRightType == AccessRightType.Dashboard || accessRightType == AccessRightType.Create;
+            return defaults
+                .Where(d => isGlobal || d.AssignedType != AssignedType.Tenant)
+                .Select(d => new UserPermission
+                {
+                    AssignedType = d.AssignedType,
+                    Accessors = new List<Guid>(d.Accessors ?? new List<Guid>()),
+                    AccessorNames = d.AccessorNames == null ? null : new List<string>(d.AccessorNames),
+                    AccessRightId = isDashboard ? d.DashboardAccessRightId : d.ReportAccessRightId,
+                    ReportAccessRightId = d.ReportAccessRightId,
+                    DashboardAccessRightId = d.DashboardAccessRightId
+                })
+                .Where(p => p.AccessRightId.HasValue)
+                .ToList();
+        }
+
         protected void RemoveTenantRolesFromAccessRights(List<UserPermission> accesses)
         {
             if (accesses == null || accesses.Count == 0)

@@ -625,9 +625,9 @@ namespace MelsaLor.Logic
                 var relationshipDistincs = new List<Relationship>();
                 foreach (var relationship in connection.Relationships)
                 {
-                    // Relationships are deduplicated by left and right table and column names,
+                    // Relationships are deduplicated by join and foreign query source and field names,
                     // keeping the first occurrence; the comparison is case-sensitive.
-                    if (relationshipDistincs.FirstOrDefault(r => r.Left.TableName == relationship.Left.TableName && r.Left.ColumnName == relationship.Left.ColumnName && r.Right.TableName == relationship.Right.TableName && r.Right.ColumnName == relationship.Right.ColumnName) == null)
+                    if (relationshipDistincs.FirstOrDefault(r => r.JoinQuerySourceName == relationship.JoinQuerySourceName && r.JoinFieldName == relationship.JoinFieldName && r.ForeignQuerySourceName == relationship.ForeignQuerySourceName && r.ForeignFieldName == relationship.ForeignFieldName) == null)
                     {
                         relationshipDistincs.Add(relationship);
                     }

@@ -7,6 +7,14 @@ namespace MelsaLor.Framework.Constants
     {
         ReportTemplate = 0,
 
-        Dashboard = 1
+        Dashboard = 1,
+
+        Create = 2,
+
+        Edit = 3,
+
+        Report = 4,
+
+        Shared_Report = 5
     }
 }

@@ -170,7 +170,7 @@ namespace MelsaLor.Logic.Tenant
                 tenantPermission = tenant.Permission;
                 // The value assigned just above is overwritten here: the tenant permission
                 // actually saved is the one returned by the role logic, not the incoming one.
-                tenantPermission = _rolePagedLogic.UpdateRole(tenant?.Permission, null, tenant.Id);
+                tenantPermission = _rolePagedLogic.UpdateRole(tenant?.Permission, null, tenant.Id, true);
                 tenant.Permission = tenantPermission;
                 Repository.UpdateTenant(tenant, oldRoles);
             }
@@ -270,7 +270,7 @@ namespace MelsaLor.Logic.Tenant
             if (AuthorizationService.IsSystemAdmin() || (AuthorizationService.IsSystemUser() && IsDefaultTenant()) ||
                 (currentTenantId.HasValue && currentTenantId.Value.Equals( param.TenantId)))
             {
-               return  _rolePagedLogic.GetPartialCurrentRoles(param, type);
+               return  _rolePagedLogic.GetPartialCurrentRoles(param, type, true);
             }
             throw new TelteraException(Messages.Unauthorized);
 

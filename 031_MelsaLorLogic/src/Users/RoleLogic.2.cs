@@ -241,7 +241,7 @@ namespace MelsaLor.Logic.Users
                 var permission = roleDetail.Permission;
                 // The permission set passed in is replaced by the one returned from the paged role
                 // update.
-                permission = rolePagedLogic.UpdateRole(roleDetail?.Permission, roleDetail.Id, roleDetail.TenantId);
+                permission = rolePagedLogic.UpdateRole(roleDetail?.Permission, roleDetail.Id, roleDetail.TenantId, false);
 
                 roleDetail.Permission = permission;
 

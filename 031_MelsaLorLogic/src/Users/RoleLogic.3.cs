@@ -335,7 +335,7 @@ namespace MelsaLor.Logic.Users
             var tenantId = UserContext.Current.CurrentTenant?.Id;
             AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = this.Repository, TenantId = tenantId });
             AuthorizationService.RequirePermission(p => p.RoleSetup.HasAnyRoleSetupPermission());
-            return rolePagedLogic.GetPartialCurrentRoles(param, type);
+            return rolePagedLogic.GetPartialCurrentRoles(param, type, false);
         }
 
         #endregion [ Role Setup ]

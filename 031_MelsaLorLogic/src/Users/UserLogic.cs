@@ -215,11 +215,11 @@ namespace MelsaLor.Logic.Users
             var tenantId = userPagedRequest.TenantId;
             if (userPagedRequest.UserModeType == UserModeType.Report)
             {
-                users = GetUsersByTenantWithoutPermission(tenantId, UserModeType.Report);
+                users = GetUsersByTenantWithoutPermission(tenantId);
             }
             else if (userPagedRequest.UserModeType == UserModeType.Dashboard)
             {
-                users = GetUsersByTenantWithoutPermission(tenantId, UserModeType.Dashboard);
+                users = GetUsersByTenantWithoutPermission(tenantId);
             }
             else if (userPagedRequest.UserModeType == UserModeType.All)
             {
@@ -475,7 +475,7 @@ namespace MelsaLor.Logic.Users
 
         public List<UserDetail> GetAllowedSharingUsersForAccess(SharingRoleUserParameter param)
         {
-            var users = GetUsersByTenantWithoutPermission(param.TenantId, UserModeType.Report);
+            var users = GetUsersByTenantWithoutPermission(param.TenantId);
             if (param.ReportId != null)
             {
                 var report = Repository.GetReportWithOnlyAccesses(param.ReportId.Value);
