@@ -355,7 +355,7 @@ namespace MelsaLor.Logic
             // reportType is cast directly to AccessRightType, so it must be a defined value;
             // otherwise no access types come back and every entry is flagged.
             var accessRights = GetAccessRightsForReportDashboard((AccessRightType)reportType)
-                .Select(param => param.Id).ToList();
+                .Select(param => (Guid?)param.Id).ToList();
 
             // Deleted entries are checked too; an AccessRightId outside the allowed list for this
             // type is rejected.

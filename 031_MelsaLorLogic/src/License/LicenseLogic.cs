@@ -231,7 +231,7 @@ namespace MelsaLor.Logic.License
                 licenseStatus.ExceedLostConnectionAllowPeriod = (timeSpan = DateTime.UtcNow - license.LastRefresh)?.Minutes > setting.LostConnectionAllowPeriod;
             }
 
-            licenseStatus.IsAdminUser = CurrentUser.IsSystemAdmin ? true : false;
+            licenseStatus.IsAdminUser = CurrentUser.IsSystemAdmin() ? true : false;
             licenseStatus.TrialLicense = token.LicenseTrial;
             // The expiry warning is computed only for an enabled licence that has started. Trial
             // licences use their own warning threshold.

@@ -44,7 +44,7 @@ namespace MelsaLor.Logic.Users
                 return;
             }
 
-            var connectionDetail = GetDataModelAccessConnectionDetails(role.TenantId, role.Id);
+            var connectionDetail = GetDataModelAccessConnectionDetails(role.TenantId, role.Id, false);
 
             // Checked flags must be applied from the submitted tree before visibility is read
             // below.
