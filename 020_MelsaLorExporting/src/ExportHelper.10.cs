@@ -54,7 +54,7 @@ namespace MelsaLor.Exporting
             return false;
         }
 
-        public static bool GetPageBreakAfterEachEntry(ExportData exportData)
+        public static bool GetPageBreakAfterEachEntry(this ExportData exportData)
         {
             if (exportData.Definition.PartType == Framework.Constants.ReportPartType.Form)
             {

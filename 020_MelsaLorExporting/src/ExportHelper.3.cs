@@ -23,7 +23,7 @@ namespace MelsaLor.Exporting
         /// </summary>
         /// <param name="filter">Filter object</param>
         /// <returns>filter expression and style attributes</returns>
-        public static Tuple<string, StyleAttributes> GetFilterProperties(ReportFilterField filter)
+        public static Tuple<string, StyleAttributes> GetFilterProperties(this ReportFilterField filter)
         {
             var style = new StyleAttributes
             {

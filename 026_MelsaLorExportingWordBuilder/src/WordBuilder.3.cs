@@ -99,7 +99,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 var partWidth = Math.Max(localExportData.Definition.Width, (int)WordBuilderHelper.DxasToPixels(numberCharactersInTr));
                 // Height is measured before the filter and dashboard paragraphs are prepended, so
                 // those extra elements never count toward the part's height.
-                var partHeigth = Math.Max(localExportData.Definition.Height, MeasureElements(elements, 0) / WordConstant.PIXEL_TO_INCH_RATIO);
+                var partHeigth = Math.Max(localExportData.Definition.Height, MeasureElements(elements, 0) / WordConstants.PIXEL_TO_INCH_RATIO);
                 if (exportContext.IsExportDashboard || exportContext.Setting.IsDashboardPartExport)
                 {
                     if (localExportData.FilterItems?.Count > 0)

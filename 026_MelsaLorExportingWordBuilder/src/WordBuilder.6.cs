@@ -13,6 +13,9 @@ using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Constants;
 using IM = MelsaLor.Framework.Models;
 using System.Data.Common;
+using Paragraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
+using Run = DocumentFormat.OpenXml.Wordprocessing.Run;
+using Text = DocumentFormat.OpenXml.Wordprocessing.Text;
 using MelsaLor.Framework.Models.Contexts;
 
 namespace MelsaLor.Exporting.Word.Builder

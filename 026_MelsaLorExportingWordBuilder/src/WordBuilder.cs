@@ -175,7 +175,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 return;
             }
 
-            List<Tuple<string, StyleAttributes>> lists = WordHtmlHelper.GetTitleDescription(titleDescirption);
+            List<Tuple<string, StyleAttributes>> lists = ExportHelper.GetTitleDescription(titleDescirption);
             foreach (var item in lists)
             {
                 // Empty entries are skipped so they produce no blank paragraphs. The dashboard
@@ -203,7 +203,7 @@ namespace MelsaLor.Exporting.Word.Builder
         {
             var docParts = new List<OpenXmlElement>();
 
-            var lists = WordHtmlHelper.GetDashboardPartTitleDescription(dashboardPartContent);
+            var lists = ExportHelper.GetDashboardPartTitleDescription(dashboardPartContent);
             foreach (var item in lists)
             {
                 var titleDescriptionRun = WordBuilderHelper.CreateRunWithText(item.Item1);

@@ -11,7 +11,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using A = DocumentFormat.OpenXml.Drawing;
+using Drw = DocumentFormat.OpenXml.Drawing;
 using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using PIC = DocumentFormat.OpenXml.Drawing.Pictures;
 
@@ -656,8 +656,8 @@ namespace MelsaLor.Exporting.Word.Builder
         public static OpenXmlElement CreateImage(string imagePartId, long widthInEMUs, long heightInEMUs)
         {
             var result = new Drawing();
-            var graphic = new A.Graphic();
-            var graphicData = new A.GraphicData() { Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture" };
+            var graphic = new Drw.Graphic();
+            var graphicData = new Drw.GraphicData() { Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture" };
             var picture = new PIC.Picture()
             {
                 NonVisualPictureProperties = new PIC.NonVisualPictureProperties()
@@ -669,17 +669,17 @@ namespace MelsaLor.Exporting.Word.Builder
                     },
                     NonVisualPictureDrawingProperties = new PIC.NonVisualPictureDrawingProperties()
                 },
-                BlipFill = new PIC.BlipFill(new A.Blip(new A.BlipExtensionList(new A.BlipExtension() { Uri = "{28A0092B-C50C-407E-A947-70E740481C1C}" }))
+                BlipFill = new PIC.BlipFill(new Drw.Blip(new Drw.BlipExtensionList(new Drw.BlipExtension() { Uri = "{28A0092B-C50C-407E-A947-70E740481C1C}" }))
                 {
                     Embed = imagePartId,
-                    CompressionState = A.BlipCompressionValues.Print
-                }, new A.Stretch(new A.FillRectangle())
+                    CompressionState = Drw.BlipCompressionValues.Print
+                }, new Drw.Stretch(new Drw.FillRectangle())
                 ),
                 ShapeProperties = new PIC.ShapeProperties(
-                    new A.Transform2D(
-                        new A.Offset() { X = 0L, Y = 0L },
-                        new A.Extents() { Cx = widthInEMUs, Cy = heightInEMUs }),
-                    new A.PresetGeometry(new A.AdjustValueList()) { Preset = A.ShapeTypeValues.Rectangle })
+                    new Drw.Transform2D(
+                        new Drw.Offset() { X = 0L, Y = 0L },
+                        new Drw.Extents() { Cx = widthInEMUs, Cy = heightInEMUs }),
+                    new Drw.PresetGeometry(new Drw.AdjustValueList()) { Preset = Drw.ShapeTypeValues.Rectangle })
             };
 
             graphicData.Append(picture);
@@ -702,7 +702,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 },
                 NonVisualGraphicFrameDrawingProperties = new DW.NonVisualGraphicFrameDrawingProperties()
                 {
-                    GraphicFrameLocks = new A.GraphicFrameLocks()
+                    GraphicFrameLocks = new Drw.GraphicFrameLocks()
                     {
                         NoChangeAspect = true
                     }

@@ -779,6 +779,24 @@ namespace MelsaLor.Resource {
             }
         }
         
+        public static string ReportFilter {
+            get {
+                return ResourceManager.GetString("ReportFilter", resourceCulture);
+            }
+        }
+        
+        public static string Report_FilterX {
+            get {
+                return ResourceManager.GetString("Report_FilterX", resourceCulture);
+            }
+        }
+        
+        public static string Report_PartX {
+            get {
+                return ResourceManager.GetString("Report_PartX", resourceCulture);
+            }
+        }
+        
         public static string FilterDescriptions {
             get {
                 return ResourceManager.GetString("FilterDescriptions", resourceCulture);
