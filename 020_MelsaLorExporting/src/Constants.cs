@@ -11,5 +11,7 @@ namespace MelsaLor.Exporting
         // A token "<[=ReportPart]>" that points at another report part.
         public const string EqualReportPartRegexPattern = @"=[^\]]+";
         public const string GrandTotalString = "GrandTotal";
+        // The grid part property that splits a drill-down grid on page breaks.
+        public const string SplitOnPageBreaks = "SplitOnPageBreaks";
     }
 }

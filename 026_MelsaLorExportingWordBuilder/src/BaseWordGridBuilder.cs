@@ -4,6 +4,7 @@ using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Logging;
@@ -177,7 +178,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 {
                     if (elements.Count > i)
                     {
-                        if (!cell.ChildElements.Any(e => e is Draws))
+                        if (!cell.ChildElements.Any(e => e is Drawing))
                         {
                             var styleDefinition = StyleDefinitions.FirstOrDefault(x => x.Name == elements[i].Name);
                             WordBuilderHelper.ApplyTableCellProperties(cell, styleDefinition.TableCellPropertiesData);
@@ -311,7 +312,7 @@ namespace MelsaLor.Exporting.Word.Builder
             {
                 return null;
             }
-            ExportContext exportContext = WordGridBuilder.CreateExportContext(setting, subReportSetting, record, FieldsMapping, SubReportLevel, ExportData.Definition.ReportPartId.Value, containerName, positionContainer);
+            ExportContext exportContext = ExportHelper.GetSubExportContext(setting, subReportSetting, record, FieldsMapping, SubReportLevel, ExportData.Definition.ReportPartId.Value, containerName, positionContainer);
             if (exportContext == null)
             {
                 return null;
@@ -441,20 +442,20 @@ namespace MelsaLor.Exporting.Word.Builder
             tableStyle.Append(new OpenXmlElement[] { styleTableProperties });
             tableStyle.Append(new OpenXmlElement[] { styleTableCellProperties });
             styleDefinitionsPart.Styles.Append(new OpenXmlElement[] { tableStyle });
-            ColumnElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, element.FieldStyle));
-            RowElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, element.FieldStyle));
-            ValueElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, element.FieldStyle));
+            ColumnElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, ExportHelper.GetFieldStyle(element, ReportPartGrid.Properties, ExportDataProperty.ColumnContainer, element.Position)));
+            RowElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, ExportHelper.GetFieldStyle(element, ReportPartGrid.Properties, ExportDataProperty.RowContainer, element.Position, false, RowExpanders)));
+            ValueElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, ExportHelper.GetFieldStyle(element, ReportPartGrid.Properties, ExportDataProperty.ValueContainer, element.Position)));
             // Matrix grids give every column the widest header width found so far; separators and
             // the header style are added after this and are not widened.
             if (this is MatrixGridBuilder)
             {
                 var maxWith = StyleDefinitions.Max(x => x.FieldStyle.HeaderStyle.ColumnWidth.Value);
                 StyleDefinitions.ForEach(styleDefinition => {
-                    styleDefinition.FieldStyle.DataStyle.ColumnWidth.Value = maxWith;
-                    styleDefinition.FieldStyle.HeaderStyle.ColumnWidth.Value = maxWith;
+                    styleDefinition.FieldStyle.DataStyle.ColumnWidth = maxWith;
+                    styleDefinition.FieldStyle.HeaderStyle.ColumnWidth = maxWith;
                 });
             }
-            Separators.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, element.FieldStyle));
+            Separators.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, ExportHelper.GetFieldStyle(element, ReportPartGrid.Properties, ExportDataProperty.SeparatorContainer, element.Position)));
             // The entry with an empty name holds the grid-wide header style taken from the part
             // properties.
             SetUpStyles(styleDefinitionsPart, String.Empty, ExportHelper.GetFieldStyleHeader(ReportPartGrid.Properties));

@@ -1,6 +1,7 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Exporting.Html;
@@ -17,7 +18,7 @@ using PIC = DocumentFormat.OpenXml.Drawing.Pictures;
 
 namespace MelsaLor.Exporting.Word.Builder
 {
-    public static class WordBuilderHelper
+    public static partial class WordBuilderHelper
     {
         private const string NoBorderWidth = "160";
         private const double TwipsPerInch = 1440;
@@ -195,7 +196,7 @@ namespace MelsaLor.Exporting.Word.Builder
         {
             dynamic alternatingColor = properties[FormatConstants.ColumnHeaderBackColor];
             // Falls back to the default background when no alternating colour is configured.
-            string result = alternatingColor.Value<string>("AlternatingBackColor") ?? DefaultStyle.DefaultBackgroundColor;
+            string result = alternatingColor.Value<string>("AlternatingBackColor") ?? ExportDataProperty.AlternativeBackgroundColor;
             return result;
         }
 
@@ -336,7 +337,7 @@ namespace MelsaLor.Exporting.Word.Builder
         public static void ApplyHyperlinkStyle(Run run)
         {
             run.RunProperties = run.RunProperties ?? new RunProperties();
-            run.RunProperties.Color = run.RunProperties.Color ?? new Color() { Val = DefaultStyle.DefaultColor };
+            run.RunProperties.Color = run.RunProperties.Color ?? new Color() { Val = ExportDataProperty.HyperlinkTextColor };
             run.RunProperties.Underline = run.RunProperties.Underline ?? new Underline() { Val = UnderlineValues.Single };
         }
 
@@ -498,7 +499,7 @@ namespace MelsaLor.Exporting.Word.Builder
         /// </summary>
         public static TableRowProperties CreateTableRowProperties(KeyValue properties)
         {
-            var height = CssProvider.Instance.GetCssClass($"{HtmlExportConstants.TelteraReportCss} .{HtmlExportConstants.TableCell}")[HtmlExportConstants.Height].ToStringEmpty();            
+            var height = CssProvider.Instance.GetClassProperties($"{HtmlExportConstants.TelteraReportCss} .{HtmlExportConstants.TableCell}")[HtmlExportConstants.Height].ToStringEmpty();            
 
             var trProperties = new TableRowProperties();
             trProperties.Append(new TableRowHeight() { Val = Convert.ToUInt32(Convert.ToDouble(PixelsToDxas(height))), HeightType = HeightRuleValues.AtLeast });

@@ -481,7 +481,7 @@ namespace MelsaLor.Exporting.Word.Builder
             {
                 // MasterReportId and ReportPartId are read with .Value, so both must be set before
                 // any data cell is built.
-                WordBuilderHelper.BuildDrillDownDataCell(cell, columnValue, record, style, columnFieldValue, FieldsMapping, SubReportElements, ExportSetting, SubReportLevel,
+                WordBuilderHelper.FormatDataHandler(cell, columnValue, record, style, columnFieldValue, FieldsMapping, SubReportElements, ExportSetting, SubReportLevel,
                     new Func<WordprocessingDocument, ExportSetting, int, IDictionary<string, dynamic>, dynamic, int?, string, string, int, List<OpenXmlElement>>(BuildSubreport),
                     AlternatingColumn, AlternatingRow, ExportHelper.IsOddNumber((columnIndex + 1)), ExportHelper.IsOddNumber((rowIndex + 1)),
                     Package, ExportSetting.MasterReportId.Value, ExportData.Definition.ReportPartId.Value, logCacheCustomUrl, AlternativeBackgroundColor);

@@ -4,13 +4,13 @@ namespace MelsaLor.Exporting.Word.Builder
     {
         public static BaseWordGridBuilder CreateGridBuilder(string gridStyle)
         {
-            if ("pivot" == gridStyle)
+            if (string.Equals("pivot", gridStyle, System.StringComparison.OrdinalIgnoreCase))
                 return new WordPivotTableBuilder();
-            if ("drilldown" == gridStyle)
+            if (string.Equals("drilldown", gridStyle, System.StringComparison.OrdinalIgnoreCase))
                 return new WordDrillDownTableBuilder();
-            if ("horizontal" == gridStyle)
+            if (string.Equals("horizontal", gridStyle, System.StringComparison.OrdinalIgnoreCase))
                 return new WordHorizontalGridBuilder();
-            if ("vertical" == gridStyle)
+            if (string.Equals("vertical", gridStyle, System.StringComparison.OrdinalIgnoreCase))
                 return new WordVerticalGridBuilder();
             return null;
         }

@@ -222,7 +222,7 @@ namespace MelsaLor.Exporting.Word.Builder
                     TableCell tableCell = WordBuilderHelper.CreateTableCell();
                     var percentageValue = ExportHelper.GetRecordValue(StyleDefinitions[index].Name, record, PercentageFields);
 
-                    ExportHelper.ApplyExportData(tableCell,
+                    WordBuilderHelper.FormatDataHandler(tableCell,
                         displayValue, record, StyleDefinitions[index], percentageValue, FieldsMapping,
                         SubReportElements, ExportSetting, SubReportLevel,
                         new Func<WordprocessingDocument, ExportSetting, int, IDictionary<string, object>, object, int?, string, string, int, List<OpenXmlElement>>(BuildSubreport),

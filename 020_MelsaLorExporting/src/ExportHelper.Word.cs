@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace MelsaLor.Exporting
+{
+    public static partial class ExportHelper
+    {
+        /// <summary>
+        /// The text of a merged column-group header cell: the group's label (its first entry).
+        /// </summary>
+        public static string GetGridGroupColumn(List<object> columnGroup)
+        {
+            return GetValueAsString(columnGroup.FirstOrDefault());
+        }
+    }
+}
