@@ -148,7 +148,7 @@ namespace MelsaLor.Exporting.Word.Builder
             // points through it.
             string headerPartImgId = package.MainDocumentPart.GetIdOfPart(headerPart);
 
-            var headerElements = this.PopulateWordElement(package, content, exportContext);
+            var headerElements = this.BuildHeaderFooterContent(package, content, exportContext);
             
             var header = new Header()
             {

@@ -82,13 +82,13 @@ namespace MelsaLor.Exporting.Word.Builder
                 var localExportData = exportData;
                 var elements = BuildReportPartContent(package, localExportData, exportContext);
                 var numberCharactersInTr = 0D;
-                if (localExportData.Definition.PartType == ReportPartConstant.Grid)
+                if (localExportData.Definition.PartType == ReportPartType.Grid)
                 {
-                    foreach (var table in elements.OfType<Table>())
+                    foreach (var gridTable in elements.OfType<Table>())
                     {
                         // A grid table with no explicit width falls back to 5000, and the widest
                         // table in the part wins.
-                        string tableWidth = table.GetFirstChild<TableProperties>()?.TableWidth?.Width?.Value ??
+                        string tableWidth = gridTable.GetFirstChild<TableProperties>()?.TableWidth?.Width?.Value ??
                                             Int32.Parse("5000").ToString();
                         numberCharactersInTr = Math.Max(numberCharactersInTr, Convert.ToDouble(tableWidth));
                     }
@@ -112,7 +112,7 @@ namespace MelsaLor.Exporting.Word.Builder
 
                     if (localExportData.Definition.DashboardPartContent != null)
                     {
-                        elements.Insert(0, BuildDashboardPartContent(localExportData.Definition.DashboardPartContent));
+                        elements.InsertRange(0, BuildDashboardPartTitleDescription(localExportData.Definition.DashboardPartContent));
                     }
                 }
 

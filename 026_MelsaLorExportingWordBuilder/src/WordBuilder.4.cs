@@ -40,7 +40,7 @@ namespace MelsaLor.Exporting.Word.Builder
 
                     if (currentData.Definition.DashboardPartContent != null)
                     {
-                        reportContent.InsertRange(0, this.BuildWordContentDashboardPart(currentData.Definition.DashboardPartContent));
+                        reportContent.InsertRange(0, this.BuildDashboardPartTitleDescription(currentData.Definition.DashboardPartContent));
                     }
                 }
 

@@ -71,8 +71,8 @@ namespace MelsaLor.Exporting.Word.Builder
             // the Bitmap constructor throw.
             var img = new Bitmap(memoryStream);
             // Pixels go to inches and then to EMU, floored to a whole EMU count.
-            long widthInInch = (long)Math.Floor(ExportHelper.PixelsToInches(img.Width) * ExportConstant.INCH_EMU);
-            long heightInInch = (long)Math.Floor(ExportHelper.PixelsToInches(img.Height) * ExportConstant.INCH_EMU);
+            long widthInInch = (long)Math.Floor(ExportHelper.PixelsToInches(img.Width) * ExportDataProperty.DefaultEMU);
+            long heightInInch = (long)Math.Floor(ExportHelper.PixelsToInches(img.Height) * ExportDataProperty.DefaultEMU);
             return Tuple.Create(widthInInch, heightInInch);
         }
     }

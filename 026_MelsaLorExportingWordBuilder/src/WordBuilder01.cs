@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DocumentFormat.OpenXml;
+using System.Linq;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Embedded;
 
@@ -14,7 +15,7 @@ namespace MelsaLor.Exporting.Word.Builder
             {
                 if (el is Paragraph) height += MeasureParagraph((Paragraph)el, currentGap);
                 else if (el is Table) height += MeasureTable((Table)el, currentGap);
-                else if (el is SdtBlock) height += ((SdtBlock)el).Height;
+                else if (el is SdtBlock) height += MeasureElements(((SdtBlock)el).SdtContentBlock?.ChildElements.ToList() ?? new List<OpenXmlElement>(), 1);
             }
             // Paragraph, table and SdtBlock heights are added up unscaled and multiplied by
             // currentGap only here, once for the whole list.
@@ -85,7 +86,7 @@ namespace MelsaLor.Exporting.Word.Builder
             {
                 if (el is Paragraph) height += MeasureParagraph((Paragraph)el, currentGap);
                 else if (el is Table) height += MeasureTable((Table)el, currentGap);
-                else if (el is SdtBlock) height += ((SdtBlock)el).Height;
+                else if (el is SdtBlock) height += MeasureElements(((SdtBlock)el).SdtContentBlock?.ChildElements.ToList() ?? new List<OpenXmlElement>(), 1);
             }
             return height;
         }
@@ -121,8 +122,8 @@ namespace MelsaLor.Exporting.Word.Builder
             var wordTable = CreateTable(layoutSize);
             var tblBorders = new TableBorders
             {
-                TopBorder = (TopBorder)(!isVerticalRule ? WordBuilderHelper.CreateBorder(item, EmbeddedResourceLoader.lr(544)) : new TopBorder()),
-                LeftBorder = (LeftBorder)(isVerticalRule ? WordBuilderHelper.CreateBorder(item, EmbeddedResourceLoader.lr(551)) : new LeftBorder()),
+                TopBorder = (TopBorder)(!isVerticalRule ? WordBuilderHelper.GetWordBorder(item, EmbeddedResourceLoader.lr(544)) : new TopBorder()),
+                LeftBorder = (LeftBorder)(isVerticalRule ? WordBuilderHelper.GetWordBorder(item, EmbeddedResourceLoader.lr(551)) : new LeftBorder()),
                 BottomBorder = new BottomBorder(),
                 RightBorder = new RightBorder(),
                 InsideVerticalBorder = new InsideVerticalBorder(),

@@ -8,7 +8,7 @@ namespace MelsaLor.Exporting.Word.Builder
     {
         public const int MaximumRowNumberReturn = 1000;
         public const int MinimumRowNumberReturn = 0;
-        public const double PIXEL_TO_INCH_RATIO = 96d;
+        public const int PIXEL_TO_INCH_RATIO = 96;
 
         // Header and footer items.
         public const string OBJECT_TYPE_KEY = "type";

@@ -11,5 +11,6 @@ namespace MelsaLor.Framework.Constants
         ViewDashboard = 3,
         ReportViewer = 4,
         ExportAction = 5,
+        WebApi = 6,
     }
 }

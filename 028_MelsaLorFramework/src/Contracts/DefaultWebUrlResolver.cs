@@ -9,7 +9,7 @@ namespace MelsaLor.Framework.Contracts
     /// </summary>
     public class DefaultWebUrlResolver : IWebUrlResolver
     {
-        public virtual string ResolveUrl(string baseUrl, WebUrlActionLink action, Guid? id = null, Dictionary<string, object> parameters = null)
+        public virtual string ResolveUrl(string baseUrl, WebUrlActionLink action, Guid? id = null, Dictionary<string, object> parameters = null, WebApiArea? actionArea = null)
         {
             if (String.IsNullOrEmpty(baseUrl))
                 throw new ArgumentNullException("baseUrl", "This URL is required.");
@@ -31,6 +31,9 @@ namespace MelsaLor.Framework.Contracts
                 case WebUrlActionLink.ExportAction:
                     // The site root that an export's relative image links are resolved against.
                     return trimmedUrl + "/";
+                case WebUrlActionLink.WebApi:
+                    // The web API's area, e.g. "x/api/image/".
+                    return $"{trimmedUrl}/api/{actionArea?.ToString().ToLowerInvariant()}/";
                 default:
                     throw new ArgumentOutOfRangeException("action", action, "Invalid action.");
             }

@@ -9,6 +9,6 @@ namespace MelsaLor.Framework.Contracts
     /// </summary>
     public interface IWebUrlResolver
     {
-        string ResolveUrl(string baseUrl, WebUrlActionLink action, Guid? id = null, Dictionary<string, object> parameters = null);
+        string ResolveUrl(string baseUrl, WebUrlActionLink action, Guid? id = null, Dictionary<string, object> parameters = null, WebApiArea? actionArea = null);
     }
 }
