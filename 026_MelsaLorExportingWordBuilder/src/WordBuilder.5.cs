@@ -49,8 +49,8 @@ namespace MelsaLor.Exporting.Word.Builder
             var headerTableBuilder = new WordTableBuilder(columnCount);
             foreach (dynamic par in paragraphs)
             {
-                TableCell cell = headerTableBuilder.AddTableCell(par.Value<int>("key3"), par.Value<int>("key4"), par.Value<int>("key5"), par.Value<int>("key6"), maxHeight);
-                cell.Append(BuildHeaderFooterCellContent(package, par, exportContext, isHeader));
+                TableCell cell = headerTableBuilder.BuildCell(par.Value<int>("key3"), par.Value<int>("key4"), par.Value<int>("key5"), par.Value<int>("key6"), maxHeight);
+                cell.Append(RawItem(package, par, exportContext, isHeader));
 
                 if (cell.Elements<Paragraph>().Count() > 0)
                 {

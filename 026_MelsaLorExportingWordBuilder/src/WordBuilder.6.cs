@@ -36,7 +36,7 @@ namespace MelsaLor.Exporting.Word.Builder
             // an unknown type falls through to an empty paragraph.
             string type = item.GetValue<string>(WordConstants.OBJECT_TYPE_KEY);
             int widthRatio = item.GetValue<int>(WordConstants.WIDTH_RATIO_KEY);
-            var style = WordItemHelper.GetStyle(item);
+            var style = ExportHelper.GetStyleAttributes(item);
             decimal timestampOffset = exportContext.TimestampOffset;
             switch (type)
             {
@@ -61,7 +61,7 @@ namespace MelsaLor.Exporting.Word.Builder
                     if (!pageHeadMatch.Success)
                     {
                         Paragraph pageOnlyParagraph = WordBuilderHelper.CreateParagraph(new SimpleField { Instruction = String.Format("PAGE  \\* MERGEFORMAT {0}", WordConstants.PAGE_TEXT) });
-                        WordBuilderHelper.ApplyRunStyle(style, pageOnlyParagraph, pageOnlyParagraph.GetFirstChild<Run>());
+                        WordBuilderHelper.SetParagrahStyle(style, pageOnlyParagraph, pageOnlyParagraph.GetFirstChild<Run>());
                         return pageOnlyParagraph;
                     }
 
@@ -84,7 +84,7 @@ namespace MelsaLor.Exporting.Word.Builder
 
                     // Only paragraph style is applied here, because the style helper used
                     // elsewhere targets just the first run and would miss the other two.
-                    WordBuilderHelper.ApplyParagraphStyle(style, paragraphPage);
+                    WordBuilderHelper.SetStyleForParagraphAndAllRunInside(style, paragraphPage);
 
                     return paragraphPage;
 
@@ -103,7 +103,7 @@ namespace MelsaLor.Exporting.Word.Builder
                             dateValue = exportContext.Name;
                             break;
                         case WordConstants.CUSTOM_FOOTER_CURRENT_DATE_PLACEHOLDER:
-                            dateValue = WordItemHelper.FormatCurrentDate(timestampOffset, item.Text, exportContext.Setting.UserDateFormat);
+                            dateValue = ExportHelper.GetCurrentDateWithTimestampOffset(timestampOffset, item.Text, exportContext.Setting.UserDateFormat);
                             break;
                         case WordConstants.CUSTOM_FOOTER_CURRENT_USERNAME:
                             // With no current user this is null, giving an empty text run.
@@ -122,14 +122,14 @@ namespace MelsaLor.Exporting.Word.Builder
 
                     Paragraph paragraphDate = WordBuilderHelper.CreateParagraph(textDate);
 
-                    WordBuilderHelper.ApplyRunStyle(style, paragraphDate, paragraphDate.GetFirstChild<Run>());
+                    WordBuilderHelper.SetParagrahStyle(style, paragraphDate, paragraphDate.GetFirstChild<Run>());
 
                     return paragraphDate;
 
                 case WordConstants.OBJECT_TYPE_IMAGE:
                     // The header flag is passed on so the image is placed in the header part or
                     // the footer part.
-                    var image = GenerateHeaderImageGraph(package, item, isHeader, exportContext.Setting);
+                    var image = DrawImage(package, item, isHeader, exportContext.Setting);
                     return WordBuilderHelper.ToOpenXmlElement(image);
             }
 

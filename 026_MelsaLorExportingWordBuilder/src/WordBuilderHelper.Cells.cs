@@ -59,5 +59,14 @@ namespace MelsaLor.Exporting.Word.Builder
             }
             tableCell.Append(paragraph);
         }
+
+        /// <summary>
+        /// The element to place for a header/footer item; an item that drew nothing gives an empty
+        /// paragraph.
+        /// </summary>
+        public static OpenXmlElement ToOpenXmlElement(OpenXmlElement element)
+        {
+            return element ?? new Paragraph();
+        }
     }
 }
