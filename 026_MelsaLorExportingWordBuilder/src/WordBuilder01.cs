@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DocumentFormat.OpenXml;
-using System.Linq;
+using MelsaLor.Framework.Models.Exporting;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Embedded;
 
@@ -15,9 +15,9 @@ namespace MelsaLor.Exporting.Word.Builder
             {
                 if (el is Paragraph) height += MeasureParagraph((Paragraph)el, currentGap);
                 else if (el is Table) height += MeasureTable((Table)el, currentGap);
-                else if (el is SdtBlock) height += MeasureElements(((SdtBlock)el).SdtContentBlock?.ChildElements.ToList() ?? new List<OpenXmlElement>(), 1);
+                else if (el is FormChunk) height += ((FormChunk)el).Height;
             }
-            // Paragraph, table and SdtBlock heights are added up unscaled and multiplied by
+            // Paragraph, table and form chunk heights are added up unscaled and multiplied by
             // currentGap only here, once for the whole list.
             return System.Convert.ToInt32(height * currentGap);
         }
@@ -86,7 +86,7 @@ namespace MelsaLor.Exporting.Word.Builder
             {
                 if (el is Paragraph) height += MeasureParagraph((Paragraph)el, currentGap);
                 else if (el is Table) height += MeasureTable((Table)el, currentGap);
-                else if (el is SdtBlock) height += MeasureElements(((SdtBlock)el).SdtContentBlock?.ChildElements.ToList() ?? new List<OpenXmlElement>(), 1);
+                else if (el is FormChunk) height += ((FormChunk)el).Height;
             }
             return height;
         }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace MelsaLor.Exporting.Word.Builder
 {
-    public class WordTextBuilder : WordPartBuilder
+    public partial class WordTextBuilder : WordPartBuilder
     {
         public override List<DocumentFormat.OpenXml.OpenXmlElement> Build(WordprocessingDocument package, ExportData data, ExportContext context, int subReportLevel = 0)
         {
@@ -21,8 +21,8 @@ namespace MelsaLor.Exporting.Word.Builder
                 return result;
 
             // Title must come before Subtitle; the caller places the elements in list order.
-            result.Add(BuildHeading(propertyDefinition.Title.Text.Value, StyleParser.Parse<TextStyle>(propertyDefinition.Title.Style)));
-            result.Add(BuildHeading(propertyDefinition.Subtitle.Text.Value, StyleParser.Parse<TextStyle>(propertyDefinition.Subtitle.Style)));
+            result.Add(BuildTextParagraph(propertyDefinition.Title.Text.Value, StyleParser.Parse<StyleAttributes>(propertyDefinition.Title.Style)));
+            result.Add(BuildTextParagraph(propertyDefinition.Subtitle.Text.Value, StyleParser.Parse<StyleAttributes>(propertyDefinition.Subtitle.Style)));
             var text = TextFormatter.Format("content", propertyDefinition.Content.Value);
             result.Add(new Paragraph(new Run(BuildContent(package, text))));
             return result;
