@@ -12,5 +12,21 @@ namespace MelsaLor.Exporting
         {
             return GetValueAsString(columnGroup.FirstOrDefault());
         }
+
+        /// <summary>
+        /// The data set column of one field mapping entry.
+        /// </summary>
+        public static string GetColumnName(this object fieldMapping)
+        {
+            return ((dynamic)fieldMapping).ColumnName;
+        }
+
+        /// <summary>
+        /// The field alias of one field mapping entry.
+        /// </summary>
+        public static string GetAlias(this object fieldMapping)
+        {
+            return ((dynamic)fieldMapping).FieldNameAlias;
+        }
     }
 }

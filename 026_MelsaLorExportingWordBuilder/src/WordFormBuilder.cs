@@ -10,13 +10,13 @@ using System.Collections.Generic;
 using System.Linq;
 using HtmlTags;
 using System.Text;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Text.RegularExpressions;
 using Embedded;
 
 namespace MelsaLor.Exporting.Word.Builder
 {
-    public class WordFormBuilder : WordPartBuilder
+    public partial class WordFormBuilder : WordPartBuilder
     {
         private Dictionary<string, string> keyValuePairs;
         private List<Element> SubReportElements;
@@ -46,7 +46,7 @@ namespace MelsaLor.Exporting.Word.Builder
             FieldsStyle = new List<FieldStyle>();
             foreach (var field in allFields)
             {
-                var fieldStyle = ExportHelper.GetFieldStyleForm(field, ControlType.Field, field.Position);
+                var fieldStyle = ExportHelper.GetFieldStyleForm(field, "divContent", field.Position);
                 FieldsStyle.Add(fieldStyle);
             }
 
@@ -174,7 +174,7 @@ namespace MelsaLor.Exporting.Word.Builder
 
             // Smart tags are the form elements whose lower-cased field type is listed in the
             // current form element cache.
-            var smartTags = AllFormElements.Where(x => FormElementCache.CurrentFormElement.Contains(x.FieldType.ToLower())).ToList();
+            var smartTags = AllFormElements.Where(x => x is FormSmartTag).ToList();
             if (smartTags.Any())
             {
                 result = HtmlBuilderHelper.BuildSmartTag(data, record, result, smartTags, FieldsStyle);
@@ -185,7 +185,7 @@ namespace MelsaLor.Exporting.Word.Builder
         private string BuildValue(object value, IDictionary<string, object> record, FieldStyle fieldStyle, string url = null)
         {
             var recordValue = ExportHelper.GetRecordValue(fieldStyle.Name, record, keyValuePairs);
-            var valueText = fieldStyle.GetValueAsConfiguration(value, recordValue, Context);
+            var valueText = ExportHelper.BuildValue(value, fieldStyle, recordValue);
             if (!string.IsNullOrEmpty(url))
             {
                 // A link is emitted when a URL is given; otherwise the value is a span whose class
@@ -195,7 +195,7 @@ namespace MelsaLor.Exporting.Word.Builder
             else
             {
                 var tag = new HtmlTag("span");
-                var tagText = fieldStyle.Configuration.GetValueOrDefault("TextAlign", value, Context);
+                var tagText = fieldStyle.DataStyle?.Alignment;
                 tag.AddClass(tagText);
                 tag.Text(valueText);
                 return tag.ToHtmlString();
@@ -368,7 +368,7 @@ namespace MelsaLor.Exporting.Word.Builder
             HtmlContent = doc.DocumentNode.OuterHtml;
             AllFormElements = ExportHelper.GetFormElements(doc.DocumentNode);
             NoneRepeatedElements = ExportHelper.GetNoneRepeater(doc.DocumentNode, FieldsMapping, new FormRepeater());
-            RepeaterElements = ExportHelper.GetRepeaters(doc.DocumentNode, FieldsMapping, FormElementCache.CurrentFormElement);
+            RepeaterElements = ExportHelper.GetRepeaters(doc.DocumentNode, FieldsMapping, null);
             // Runs after Build has filled FieldsStyle, so field styles get the settings found on
             // the form's field elements.
             ExportHelper.UpdateFieldsStyleForm(FieldsStyle, AllFormElements.OfType<FormField>().ToList());
