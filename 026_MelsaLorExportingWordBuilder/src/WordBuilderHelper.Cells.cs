@@ -61,6 +61,33 @@ namespace MelsaLor.Exporting.Word.Builder
         }
 
         /// <summary>
+        /// Draws one value cell of a pivot as a grid data cell; without a fixed-width column the
+        /// cell does not wrap (its column takes the text's width), and a row expander's cell is
+        /// indented as a group title.
+        /// </summary>
+        public static void DrawDataCell(TableCell tableCell, object value, object record, WordStyleDefinition styleDefinition, object percentValue,
+            List<dynamic> fieldsMapping, List<Element> subReportElements, ExportSetting setting, int subReportLevel,
+            Func<WordprocessingDocument, ExportSetting, int, IDictionary<string, object>, object, int?, string, string, int, List<OpenXmlElement>> buildSubreport,
+            bool alternatingColumn, bool alternatingRow, bool oddColumn, bool oddRow, WordprocessingDocument package,
+            Guid masterReportId, Guid reportPartId, List<string> logCacheCustomUrl, bool hasNoFixedWidthColumn, bool isRowExpander,
+            string alternativeBackgroundColor = "#efefef")
+        {
+            FormatDataHandler(tableCell, value, record as IDictionary<string, object>, styleDefinition, percentValue, fieldsMapping, subReportElements, setting,
+                subReportLevel, buildSubreport, alternatingColumn, alternatingRow, oddColumn, oddRow, package, masterReportId, reportPartId,
+                logCacheCustomUrl, alternativeBackgroundColor);
+            if (hasNoFixedWidthColumn)
+            {
+                tableCell.TableCellProperties.NoWrap = new NoWrap();
+            }
+            var paragraph = tableCell.GetFirstChild<Paragraph>();
+            if (isRowExpander && paragraph != null)
+            {
+                paragraph.ParagraphProperties = paragraph.ParagraphProperties ?? new ParagraphProperties();
+                paragraph.ParagraphProperties.Indentation = new Indentation() { Left = PixelsToDxas(GetPaddingGroup()) };
+            }
+        }
+
+        /// <summary>
         /// The element to place for a header/footer item; an item that drew nothing gives an empty
         /// paragraph.
         /// </summary>

@@ -258,7 +258,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 {
                     // A missing cell becomes an empty string so CreateCell always receives text.
                     var value = row.ElementAtOrDefault(columnIndex) ?? string.Empty;
-                    var record = rows.ElementAtOrDefault(i);
+                    var record = ToRecord(rows.ElementAtOrDefault(i));
 
                     var cell = CreateCell(i, columnIndex, value, record, isSummaryRow);
                     bodyRow.Append(cell);
@@ -282,7 +282,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 for (var columnIndex = startColumn; columnIndex < endColumn; columnIndex += PageConstant.IntervalBody)
                 {
                     var value = row.ElementAtOrDefault(columnIndex) ?? string.Empty;
-                    var record = rows.ElementAtOrDefault(i);
+                    var record = ToRecord(rows.ElementAtOrDefault(i));
 
                     var tableCell = CreateCell(i, columnIndex, value, record, isSummaryRow);
                     bodyRow.Append(tableCell);
@@ -455,7 +455,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 for (var columnIndex = 0; columnIndex < TotalColumn; columnIndex += PageConstant.IntervalBody)
                 {
                     var value = row.ElementAtOrDefault(columnIndex) ?? string.Empty;
-                    var record = rows.ElementAtOrDefault(i);
+                    var record = ToRecord(rows.ElementAtOrDefault(i));
                     
                     var cell = CreateCell(i, columnIndex, value, record, isSummaryRow);
                     bodyRow.Append(cell);
@@ -470,6 +470,15 @@ namespace MelsaLor.Exporting.Word.Builder
         /// Style, value lookup and alternating colouring all depend on columnIndex being an index
         /// into AllTableFieldNameAlias.
         /// </summary>
+        /// <summary>
+        /// A built row as a record: its values under the table's field aliases, in column order.
+        /// </summary>
+        private IDictionary<string, dynamic> ToRecord(List<dynamic> row)
+        {
+            return row == null ? null : AllTableFieldNameAlias.Zip(row, (alias, value) => new { alias, value })
+                .GroupBy(x => x.alias).ToDictionary(x => x.Key, x => x.First().value);
+        }
+
         private TableCell CreateCell(int rowIndex, int columnIndex, string columnValue, IDictionary<string, dynamic> record, bool isSubTotal)
         {
             var style = StyleDefinitions.First(x => x.Name == AllTableFieldNameAlias[columnIndex]);

@@ -344,7 +344,7 @@ namespace MelsaLor.Exporting.Word.Builder
             var tableCell = new TableCell();
             // Grand total cells skip value formatting and are drawn as header-styled text with
             // subtotal styling.
-            if ((data as dynamic).colName != ReportConstants.GRAND_TOTAL_FIELD_NAME)
+            if ((data as dynamic).colName != Constants.GrandTotalString)
             {
                 // Apply value with pattern (if configured)
                 dynamic result = currentStyle != null ? ExportHelper.GetExportValue(((StyleDefinition) currentStyle).Name, data.value, PercentageFields, isApplyPercentage: true) : null;

@@ -8,6 +8,13 @@ namespace MelsaLor.Framework.Constants
         public const int ParameterNameBested = 1;
         public const int ParameterTopBested = 2;
 
+        // Pivot export: a column sort left undefined takes the default sort; the sort key of the
+        // row expander cells; the column width mode of a fixed-width column.
+        public const string UndefinedKeyword = "undefined";
+        public const string DefaultSort = FieldSortType.ASCENDING;
+        public const string PIVOT_ROW_EXPANDERS = "rowExpanders";
+        public const string WidthfixedColumnValue = "fixed";
+
         // Type keys of the report and dashboard parts that exporting runs a query for.
         public const string REPORT_PART_TEXTMETRIC = "rpTextMetric";
         public const string REPORT_PART_TYPE_METRIC = "rpMetric";

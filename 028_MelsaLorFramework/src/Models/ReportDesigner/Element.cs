@@ -24,6 +24,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public string ChartType { get; set; }
         public bool ShowTotal { get; set; }
         public int Position { get; set; }
+        // The column's width mode in a pivot (ReportConstants.WidthfixedColumnValue for a fixed width).
+        public string Value { get; set; }
         public bool HeaderSummaryType { get; set; }
         public string Expression { get; set; }
 
