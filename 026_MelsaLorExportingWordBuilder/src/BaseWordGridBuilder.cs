@@ -5,6 +5,7 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Logging;
@@ -391,13 +392,13 @@ namespace MelsaLor.Exporting.Word.Builder
             ExportData = exportData;
             IsPageBreakAfterSeparator = ExportHelper.CheckPageBreakAfterSeparator(new[] { ExportData });
             PercentageFields = new Dictionary<string, string>();
-            // Only the first mapping entry for each field name is kept. The format string has no
-            // placeholder, so every entry is stored as "n2" whatever the DataFormat is.
+            // Only the first mapping entry for each field alias (the name the engine gives a
+            // mapping) is kept, each stored with the "n2" format.
             FieldsMapping.ForEach(x => {
-                var fieldName = x.Name.ToString();
+                var fieldName = x.FieldNameAlias.ToString();
                 if (!PercentageFields.ContainsKey(fieldName))
                 {
-                    PercentageFields.Add(fieldName, string.Format("n2", (object)x.DataFormat));
+                    PercentageFields.Add(fieldName, "n2");
                 }
             });
             // Subclass initialization runs before the document setup, so subclasses can set state
@@ -410,8 +411,8 @@ namespace MelsaLor.Exporting.Word.Builder
         {
             var alternatingColumnValue = ReportPartGrid.Properties[FormatConstants.AltColumnKey];
             var alternatingRowValue = ReportPartGrid.Properties[FormatConstants.AltRowKey];
-            AlternatingColumn = alternatingColumnValue.ToString().EqualsIgnoreCase(FormatConstants.TrueKey);
-            AlternatingRow = alternatingRowValue.ToString().EqualsIgnoreCase(FormatConstants.TrueKey);
+            AlternatingColumn = ((string)alternatingColumnValue.ToString()).EqualsIgnoreCase(FormatConstants.TrueKey);
+            AlternatingRow = ((string)alternatingRowValue.ToString()).EqualsIgnoreCase(FormatConstants.TrueKey);
             AlternativeBackgroundColor = WordBuilderHelper.GetTableAlternativeBackgroundColor(ReportPartGrid.Properties);
             StyleDefinitions = new List<WordStyleDefinition>();
             var styleDefinitionsPart = Package.MainDocumentPart.StyleDefinitionsPart;

@@ -4,20 +4,20 @@ namespace MelsaLor.Exporting.Word.Builder
     {
         public static IWordPartBuilder CreateBuilder(string builderType)
         {
-            // Matching is exact and case-sensitive; each call returns a new builder instance.
+            // Matches the engine's part types exactly; each call returns a new builder instance.
             switch (builderType)
             {
-                case "grid":
+                case Framework.Constants.ReportPartType.Grid:
                     return new WordGridBuilder();
-                case "chart":
+                case Framework.Constants.ReportPartType.Chart:
                     return new WordChartBuilder();
-                case "form":
+                case Framework.Constants.ReportPartType.Form:
                     return new WordFormBuilder();
-                case "map":
+                case Framework.Constants.ReportPartType.Map:
                     return new WordMapBuilder();
-                case "gauge":
+                case Framework.Constants.ReportPartType.Gauge:
                     return new WordGaugeBuilder();
-                case "text":
+                case Framework.Constants.ReportPartType.Text:
                     return new WordTextBuilder();
             }
 

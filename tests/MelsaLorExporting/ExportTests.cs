@@ -4,6 +4,8 @@ using System.Dynamic;
 using System.Linq;
 using System.IO;
 using System.Xml.Linq;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
 using MelsaLor.Core;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
@@ -62,12 +64,11 @@ namespace Backend.Tests.MelsaLorExporting
             Assert.Contains("\"Customer\":\"Acme \\\"Q\\\"\"", text);
         }
 
-        [Fact]
-        public void Html_export_draws_a_table_with_the_field_value()
+        // A vertical grid, with the table, font and header settings the grid builders read.
+        private static ExportContext GridContext(params IDictionary<string, object>[] records)
         {
-            var context = Context(new Dictionary<string, object> { { "CustomerName", "Acme & Co" } });
+            var context = Context(records);
             context.Setting = new ExportSetting();
-            // A vertical grid, with the table, font and header settings the grid builders read.
             context.Data[0].Definition.PartContent = context.Data[0].Definition.PartContent.Insert(1,
                 "\"properties\":{\"generalInfo\":{\"view\":\"" + GridStyle.Vertical + "\"},"
                 + "\"AlternatingColumn\":{\"value\":false},\"AlternatingRow\":{\"value\":false},\"div\":{},"
@@ -78,9 +79,32 @@ namespace Backend.Tests.MelsaLorExporting
                 "\"fieldItemVisible\":true,\"Report\":{\"Id\":{}},\"properties\":{\"navigation\":{}},"
                 + "\"elementData\":{\"elementData\":{}},\"styleData\":{\"elementData\":{}},\"FieldAliasGroup\":{\"columnGroup\":\"\"},")
                 .Replace("\"formattingOptions\":{}", "\"formattingOptions\":{},\"subTotalDataFormatting\":{},\"grandTotalDataFormatting\":{}");
-            string html = Export(ExportType.Html, context);
+            return context;
+        }
+
+        [Fact]
+        public void Html_export_draws_a_table_with_the_field_value()
+        {
+            string html = Export(ExportType.Html, GridContext(new Dictionary<string, object> { { "CustomerName", "Acme & Co" } }));
             Assert.Contains("<table", html);
             Assert.Contains("Acme &amp; Co", html);
+        }
+
+        [Fact]
+        public void Word_export_writes_a_document_whose_table_holds_the_field_value()
+        {
+            var context = GridContext(new Dictionary<string, object> { { "CustomerName", "Acme & Co" } });
+            // Word draws the part's title and description above its table.
+            context.Data[0].Definition.PartContent = context.Data[0].Definition.PartContent.Insert(1,
+                "\"title\":{\"text\":\"Customers\",\"settings\":{}},\"description\":{\"text\":\"All customers\",\"settings\":{}},");
+            using (var factory = new ExtensibilityFactory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mef")))
+            using (var stream = factory.GetExportProvider(ExportType.Word).Export(context))
+            using (var document = WordprocessingDocument.Open(stream, false))
+            {
+                var cells = document.MainDocumentPart.Document.Body.Descendants<Table>().SelectMany(t => t.Descendants<TableCell>()).Select(c => c.InnerText);
+                Assert.Contains("Customer", cells);
+                Assert.Contains("Acme & Co", cells);
+            }
         }
 
         [Fact]
