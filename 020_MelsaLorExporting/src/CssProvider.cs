@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Linq;
 using System.IO;
 using System.Text;
@@ -52,6 +53,19 @@ namespace MelsaLor.Exporting
         public Dictionary<string, string> GetClassProperties(string cssClassName)
         {
             return GetElementProperties("." + cssClassName);
+        }
+
+        /// <summary>
+        /// A class's properties by name; a property the class does not set reads as null.
+        /// </summary>
+        public StringDictionary GetCssClass(string cssClassName)
+        {
+            var result = new StringDictionary();
+            foreach (var property in GetClassProperties(cssClassName))
+            {
+                result[property.Key] = property.Value;
+            }
+            return result;
         }
 
         public Dictionary<string, string> GetElementProperties(string cssElement)

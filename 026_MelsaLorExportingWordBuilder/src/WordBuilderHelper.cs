@@ -499,7 +499,7 @@ namespace MelsaLor.Exporting.Word.Builder
         /// </summary>
         public static TableRowProperties CreateTableRowProperties(KeyValue properties)
         {
-            var height = CssProvider.Instance.GetClassProperties($"{HtmlExportConstants.TelteraReportCss} .{HtmlExportConstants.TableCell}")[HtmlExportConstants.Height].ToStringEmpty();            
+            var height = CssProvider.Instance.GetCssClass($"{HtmlExportConstants.TelteraReportCss} .{HtmlExportConstants.TableCell}")[HtmlExportConstants.Height].ToStringEmpty();            
 
             var trProperties = new TableRowProperties();
             trProperties.Append(new TableRowHeight() { Val = Convert.ToUInt32(Convert.ToDouble(PixelsToDxas(height))), HeightType = HeightRuleValues.AtLeast });

@@ -96,7 +96,12 @@ namespace Backend.Tests.MelsaLorExporting
             var context = GridContext(new Dictionary<string, object> { { "CustomerName", "Acme & Co" } });
             // Word draws the part's title and description above its table.
             context.Data[0].Definition.PartContent = context.Data[0].Definition.PartContent.Insert(1,
-                "\"title\":{\"text\":\"Customers\",\"settings\":{}},\"description\":{\"text\":\"All customers\",\"settings\":{}},");
+                "\"title\":{\"text\":\"Customers\",\"settings\":{}},\"description\":{\"text\":\"All customers\",\"settings\":{}},")
+                // Word reads the table's colours and borders from the grid's "div" settings.
+                .Replace("\"div\":{}", "\"div\":{\"BackColor\":\"FFFFFF\",\"BorderAttributes\":{\"top\":{},\"bottom\":{},\"left\":{},\"right\":{},\"horizontal\":{},\"vertical\":{}}}");
+            // The cells carry the report's and the part's ids (for their links).
+            context.Setting.MasterReportId = Guid.NewGuid();
+            context.Data[0].Definition.ReportPartId = Guid.NewGuid();
             using (var factory = new ExtensibilityFactory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mef")))
             using (var stream = factory.GetExportProvider(ExportType.Word).Export(context))
             using (var document = WordprocessingDocument.Open(stream, false))
