@@ -106,9 +106,9 @@ namespace Backend.Tests.MelsaLorExporting
             using (var stream = factory.GetExportProvider(ExportType.Word).Export(context))
             using (var document = WordprocessingDocument.Open(stream, false))
             {
+                // A header row with the column's name, then the record's row.
                 var cells = document.MainDocumentPart.Document.Body.Descendants<Table>().SelectMany(t => t.Descendants<TableCell>()).Select(c => c.InnerText);
-                Assert.Contains("Customer", cells);
-                Assert.Contains("Acme & Co", cells);
+                Assert.Equal(new[] { "CustomerName", "Acme & Co" }, cells);
             }
         }
 
