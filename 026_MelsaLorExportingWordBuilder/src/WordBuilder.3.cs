@@ -26,7 +26,7 @@ namespace MelsaLor.Exporting.Word.Builder
         private void GenerateFooter(WordprocessingDocument package, FooterPart footerPart, dynamic content, ExportContext exportContext)
         {
             var footerPartId = package.MainDocumentPart.GetIdOfPart(footerPart);
-            var footerPartXml = BuildReportPartContent(package, content, exportContext);
+            var footerPartXml = BuildHeaderFooterContent(package, content, exportContext, false);
             // The w14 and wp14 prefixes are marked ignorable so that readers without the 2010
             // extensions skip them instead of rejecting the footer; those prefixes must be
             // declared on the same element, which AddMarkupNamespaces does next.
