@@ -4,6 +4,8 @@ using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Utility;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Logging;
@@ -177,7 +179,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 {
                     if (elements.Count > i)
                     {
-                        if (!cell.ChildElements.Any(e => e is Draws))
+                        if (!cell.ChildElements.Any(e => e is Drawing))
                         {
                             var styleDefinition = StyleDefinitions.FirstOrDefault(x => x.Name == elements[i].Name);
                             WordBuilderHelper.ApplyTableCellProperties(cell, styleDefinition.TableCellPropertiesData);
@@ -311,7 +313,7 @@ namespace MelsaLor.Exporting.Word.Builder
             {
                 return null;
             }
-            ExportContext exportContext = WordGridBuilder.CreateExportContext(setting, subReportSetting, record, FieldsMapping, SubReportLevel, ExportData.Definition.ReportPartId.Value, containerName, positionContainer);
+            ExportContext exportContext = ExportHelper.GetSubExportContext(setting, subReportSetting, record, FieldsMapping, SubReportLevel, ExportData.Definition.ReportPartId.Value, containerName, positionContainer);
             if (exportContext == null)
             {
                 return null;
@@ -390,13 +392,13 @@ namespace MelsaLor.Exporting.Word.Builder
             ExportData = exportData;
             IsPageBreakAfterSeparator = ExportHelper.CheckPageBreakAfterSeparator(new[] { ExportData });
             PercentageFields = new Dictionary<string, string>();
-            // Only the first mapping entry for each field name is kept. The format string has no
-            // placeholder, so every entry is stored as "n2" whatever the DataFormat is.
+            // Only the first mapping entry for each field alias (the name the engine gives a
+            // mapping) is kept, each stored with the "n2" format.
             FieldsMapping.ForEach(x => {
-                var fieldName = x.Name.ToString();
+                var fieldName = x.FieldNameAlias.ToString();
                 if (!PercentageFields.ContainsKey(fieldName))
                 {
-                    PercentageFields.Add(fieldName, string.Format("n2", (object)x.DataFormat));
+                    PercentageFields.Add(fieldName, "n2");
                 }
             });
             // Subclass initialization runs before the document setup, so subclasses can set state
@@ -409,8 +411,8 @@ namespace MelsaLor.Exporting.Word.Builder
         {
             var alternatingColumnValue = ReportPartGrid.Properties[FormatConstants.AltColumnKey];
             var alternatingRowValue = ReportPartGrid.Properties[FormatConstants.AltRowKey];
-            AlternatingColumn = alternatingColumnValue.ToString().EqualsIgnoreCase(FormatConstants.TrueKey);
-            AlternatingRow = alternatingRowValue.ToString().EqualsIgnoreCase(FormatConstants.TrueKey);
+            AlternatingColumn = ((string)alternatingColumnValue.ToString()).EqualsIgnoreCase(FormatConstants.TrueKey);
+            AlternatingRow = ((string)alternatingRowValue.ToString()).EqualsIgnoreCase(FormatConstants.TrueKey);
             AlternativeBackgroundColor = WordBuilderHelper.GetTableAlternativeBackgroundColor(ReportPartGrid.Properties);
             StyleDefinitions = new List<WordStyleDefinition>();
             var styleDefinitionsPart = Package.MainDocumentPart.StyleDefinitionsPart;
@@ -441,20 +443,20 @@ namespace MelsaLor.Exporting.Word.Builder
             tableStyle.Append(new OpenXmlElement[] { styleTableProperties });
             tableStyle.Append(new OpenXmlElement[] { styleTableCellProperties });
             styleDefinitionsPart.Styles.Append(new OpenXmlElement[] { tableStyle });
-            ColumnElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, element.FieldStyle));
-            RowElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, element.FieldStyle));
-            ValueElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, element.FieldStyle));
+            ColumnElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, ExportHelper.GetFieldStyle(element, ReportPartGrid.Properties, ExportDataProperty.ColumnContainer, element.Position)));
+            RowElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, ExportHelper.GetFieldStyle(element, ReportPartGrid.Properties, ExportDataProperty.RowContainer, element.Position, false, RowExpanders)));
+            ValueElements.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, ExportHelper.GetFieldStyle(element, ReportPartGrid.Properties, ExportDataProperty.ValueContainer, element.Position)));
             // Matrix grids give every column the widest header width found so far; separators and
             // the header style are added after this and are not widened.
             if (this is MatrixGridBuilder)
             {
                 var maxWith = StyleDefinitions.Max(x => x.FieldStyle.HeaderStyle.ColumnWidth.Value);
                 StyleDefinitions.ForEach(styleDefinition => {
-                    styleDefinition.FieldStyle.DataStyle.ColumnWidth.Value = maxWith;
-                    styleDefinition.FieldStyle.HeaderStyle.ColumnWidth.Value = maxWith;
+                    styleDefinition.FieldStyle.DataStyle.ColumnWidth = maxWith;
+                    styleDefinition.FieldStyle.HeaderStyle.ColumnWidth = maxWith;
                 });
             }
-            Separators.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, element.FieldStyle));
+            Separators.ForEach(element => SetUpStyles(styleDefinitionsPart, element.Name, ExportHelper.GetFieldStyle(element, ReportPartGrid.Properties, ExportDataProperty.SeparatorContainer, element.Position)));
             // The entry with an empty name holds the grid-wide header style taken from the part
             // properties.
             SetUpStyles(styleDefinitionsPart, String.Empty, ExportHelper.GetFieldStyleHeader(ReportPartGrid.Properties));

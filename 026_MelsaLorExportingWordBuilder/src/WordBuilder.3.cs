@@ -26,7 +26,7 @@ namespace MelsaLor.Exporting.Word.Builder
         private void GenerateFooter(WordprocessingDocument package, FooterPart footerPart, dynamic content, ExportContext exportContext)
         {
             var footerPartId = package.MainDocumentPart.GetIdOfPart(footerPart);
-            var footerPartXml = BuildReportPartContent(package, content, exportContext);
+            var footerPartXml = BuildHeaderFooterContent(package, content, exportContext, false);
             // The w14 and wp14 prefixes are marked ignorable so that readers without the 2010
             // extensions skip them instead of rejecting the footer; those prefixes must be
             // declared on the same element, which AddMarkupNamespaces does next.
@@ -82,13 +82,13 @@ namespace MelsaLor.Exporting.Word.Builder
                 var localExportData = exportData;
                 var elements = BuildReportPartContent(package, localExportData, exportContext);
                 var numberCharactersInTr = 0D;
-                if (localExportData.Definition.PartType == ReportPartConstant.Grid)
+                if (localExportData.Definition.PartType == ReportPartType.Grid)
                 {
-                    foreach (var table in elements.OfType<Table>())
+                    foreach (var gridTable in elements.OfType<Table>())
                     {
                         // A grid table with no explicit width falls back to 5000, and the widest
                         // table in the part wins.
-                        string tableWidth = table.GetFirstChild<TableProperties>()?.TableWidth?.Width?.Value ??
+                        string tableWidth = gridTable.GetFirstChild<TableProperties>()?.TableWidth?.Width?.Value ??
                                             Int32.Parse("5000").ToString();
                         numberCharactersInTr = Math.Max(numberCharactersInTr, Convert.ToDouble(tableWidth));
                     }
@@ -99,7 +99,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 var partWidth = Math.Max(localExportData.Definition.Width, (int)WordBuilderHelper.DxasToPixels(numberCharactersInTr));
                 // Height is measured before the filter and dashboard paragraphs are prepended, so
                 // those extra elements never count toward the part's height.
-                var partHeigth = Math.Max(localExportData.Definition.Height, MeasureElements(elements, 0) / WordConstant.PIXEL_TO_INCH_RATIO);
+                var partHeigth = Math.Max(localExportData.Definition.Height, MeasureElements(elements, 0) / WordConstants.PIXEL_TO_INCH_RATIO);
                 if (exportContext.IsExportDashboard || exportContext.Setting.IsDashboardPartExport)
                 {
                     if (localExportData.FilterItems?.Count > 0)
@@ -112,7 +112,7 @@ namespace MelsaLor.Exporting.Word.Builder
 
                     if (localExportData.Definition.DashboardPartContent != null)
                     {
-                        elements.Insert(0, BuildDashboardPartContent(localExportData.Definition.DashboardPartContent));
+                        elements.InsertRange(0, BuildDashboardPartTitleDescription(localExportData.Definition.DashboardPartContent));
                     }
                 }
 

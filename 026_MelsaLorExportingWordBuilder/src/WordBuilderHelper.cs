@@ -1,6 +1,7 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Exporting.Html;
@@ -11,13 +12,13 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using A = DocumentFormat.OpenXml.Drawing;
+using Drw = DocumentFormat.OpenXml.Drawing;
 using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using PIC = DocumentFormat.OpenXml.Drawing.Pictures;
 
 namespace MelsaLor.Exporting.Word.Builder
 {
-    public static class WordBuilderHelper
+    public static partial class WordBuilderHelper
     {
         private const string NoBorderWidth = "160";
         private const double TwipsPerInch = 1440;
@@ -195,7 +196,7 @@ namespace MelsaLor.Exporting.Word.Builder
         {
             dynamic alternatingColor = properties[FormatConstants.ColumnHeaderBackColor];
             // Falls back to the default background when no alternating colour is configured.
-            string result = alternatingColor.Value<string>("AlternatingBackColor") ?? DefaultStyle.DefaultBackgroundColor;
+            string result = alternatingColor.Value<string>("AlternatingBackColor") ?? ExportDataProperty.AlternativeBackgroundColor;
             return result;
         }
 
@@ -336,7 +337,7 @@ namespace MelsaLor.Exporting.Word.Builder
         public static void ApplyHyperlinkStyle(Run run)
         {
             run.RunProperties = run.RunProperties ?? new RunProperties();
-            run.RunProperties.Color = run.RunProperties.Color ?? new Color() { Val = DefaultStyle.DefaultColor };
+            run.RunProperties.Color = run.RunProperties.Color ?? new Color() { Val = ExportDataProperty.HyperlinkTextColor };
             run.RunProperties.Underline = run.RunProperties.Underline ?? new Underline() { Val = UnderlineValues.Single };
         }
 
@@ -656,8 +657,8 @@ namespace MelsaLor.Exporting.Word.Builder
         public static OpenXmlElement CreateImage(string imagePartId, long widthInEMUs, long heightInEMUs)
         {
             var result = new Drawing();
-            var graphic = new A.Graphic();
-            var graphicData = new A.GraphicData() { Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture" };
+            var graphic = new Drw.Graphic();
+            var graphicData = new Drw.GraphicData() { Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture" };
             var picture = new PIC.Picture()
             {
                 NonVisualPictureProperties = new PIC.NonVisualPictureProperties()
@@ -669,17 +670,17 @@ namespace MelsaLor.Exporting.Word.Builder
                     },
                     NonVisualPictureDrawingProperties = new PIC.NonVisualPictureDrawingProperties()
                 },
-                BlipFill = new PIC.BlipFill(new A.Blip(new A.BlipExtensionList(new A.BlipExtension() { Uri = "{28A0092B-C50C-407E-A947-70E740481C1C}" }))
+                BlipFill = new PIC.BlipFill(new Drw.Blip(new Drw.BlipExtensionList(new Drw.BlipExtension() { Uri = "{28A0092B-C50C-407E-A947-70E740481C1C}" }))
                 {
                     Embed = imagePartId,
-                    CompressionState = A.BlipCompressionValues.Print
-                }, new A.Stretch(new A.FillRectangle())
+                    CompressionState = Drw.BlipCompressionValues.Print
+                }, new Drw.Stretch(new Drw.FillRectangle())
                 ),
                 ShapeProperties = new PIC.ShapeProperties(
-                    new A.Transform2D(
-                        new A.Offset() { X = 0L, Y = 0L },
-                        new A.Extents() { Cx = widthInEMUs, Cy = heightInEMUs }),
-                    new A.PresetGeometry(new A.AdjustValueList()) { Preset = A.ShapeTypeValues.Rectangle })
+                    new Drw.Transform2D(
+                        new Drw.Offset() { X = 0L, Y = 0L },
+                        new Drw.Extents() { Cx = widthInEMUs, Cy = heightInEMUs }),
+                    new Drw.PresetGeometry(new Drw.AdjustValueList()) { Preset = Drw.ShapeTypeValues.Rectangle })
             };
 
             graphicData.Append(picture);
@@ -702,7 +703,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 },
                 NonVisualGraphicFrameDrawingProperties = new DW.NonVisualGraphicFrameDrawingProperties()
                 {
-                    GraphicFrameLocks = new A.GraphicFrameLocks()
+                    GraphicFrameLocks = new Drw.GraphicFrameLocks()
                     {
                         NoChangeAspect = true
                     }
