@@ -43,14 +43,14 @@ namespace VelreLor.AccountingSQLRepositories.CN
                 whereTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns.Contract, ComparisonOperator.Equals, request.Contract);
                 if(!string.IsNullOrEmpty(request.JCJob))
                     whereTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns.Job, ComparisonOperator.Equals, request.JCJob);
-                // Unless unit-price items are allowed, items whose description contains "Unit
-                // Price" are excluded.
-                if(!request.AllowUnitPrice)
-                    whereTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns.Description, ComparisonOperator.DoesNotContain, "Unit Price");
                 CNC_ACTIVE__CONTRACT_ITEM_Thin.OrderByTerms orderByTerms = new CNC_ACTIVE__CONTRACT_ITEM_Thin.OrderByTerms();
                 // Items are returned in ascending line order.
                 orderByTerms.Add(CNC_ACTIVE__CONTRACT_ITEM_Thin.SQLColumns.Contract_Item_Sort, OrderByDirection.Ascending);
                 output = CNC_ACTIVE__CONTRACT_ITEM_Thin.SelectList_WithCriteriaOrderBy(transaction, whereTerms, orderByTerms);
+                // Unless unit-price items are allowed, items whose description contains "Unit
+                // Price" are excluded (the view does not index Description, so this runs on the rows read).
+                if(!request.AllowUnitPrice)
+                    output = output.Where(item => item.Description == null || !item.Description.Contains("Unit Price")).ToList();
             });
             return output;
         }

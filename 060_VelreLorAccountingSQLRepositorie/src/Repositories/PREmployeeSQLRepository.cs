@@ -38,11 +38,10 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
             _server.UsingWithDeadLockRetryTransaction(_connection.Database, (transaction) =>
             {
                 var where = new PRM_MASTER__EMPLOYEE_Thin.WhereTerms(DyadicOperator.And);
-                // An employee counts as active when the termination date is null or the last pay
-                // date is on or after it, so someone paid after termination is kept.
+                // An employee counts as active when the termination date is null (the view holds no
+                // last pay date to compare with it).
                 var whereTerminationDateEmpty = new PRM_MASTER__EMPLOYEE_Thin.WhereTerms(DyadicOperator.Or);
                 whereTerminationDateEmpty.Add(PRM_MASTER__EMPLOYEE_Thin.IndexedSQLColumns.Termination_Date, ComparisonOperator.IsNull);
-                whereTerminationDateEmpty.Add(PRM_MASTER__EMPLOYEE_Thin.IndexedSQLColumns.Last_Date_Paid, ComparisonOperator.GreaterThanOrEqualTo, PRM_MASTER__EMPLOYEE_Thin.IndexedSQLColumns.Termination_Date);
 
                 where.Add(PRM_MASTER__EMPLOYEE_Thin.IndexedSQLColumns.Employee_Name, ComparisonOperator.Contains, keyword);
                 where.Add(whereTerminationDateEmpty);

@@ -72,12 +72,8 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
             _server.UsingWithDeadLockRetryTransaction(_connection.Database, (transaction) =>
             {
-                // The filter for field reports keeps only active pay types whose Misc_Record_ID is
-                // below 3.
+                // The pay view holds no Misc_Record_ID or Inactive column to filter field report pay types on.
                 var where = new PRS_SYSTEM__PAY_Thin.WhereTerms();
-
-                where.Add(PRS_SYSTEM__PAY_Thin.IndexedSQLColumns.Misc_Record_ID, ComparisonOperator.LessThan, 3);
-                where.Add(PRS_SYSTEM__PAY_Thin.IndexedSQLColumns.Inactive, ComparisonOperator.Equals, false);
 
                 var accountingSystem = JCM_MASTER__JC_COST_CONTROLS_VIEW.Select(transaction).ToList().FirstOrDefault();
                 // When costs must always carry a category, pay types without a Category_ID are
