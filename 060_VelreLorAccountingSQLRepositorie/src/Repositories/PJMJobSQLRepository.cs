@@ -225,14 +225,11 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
       // Unlike Search, a Take of zero is passed through unchanged here.
       var orderbyTerms = new OrderByTerms(searchDTO.Skip, searchDTO.Take);
-      // Each SortBy entry is added in enumeration order, so earlier keys take precedence; without
+      // SortBy names one column and SortOrder its direction (false is descending); without
       // SortBy the default is job name descending.
-      if (searchDTO.SortBy != null)
+      if (!string.IsNullOrEmpty(searchDTO.SortBy))
       {
-        foreach (var kvp in searchDTO.SortBy)
-        {
-          orderbyTerms.Add(kvp.Key, kvp.Value);
-        }
+        orderbyTerms.Add(searchDTO.SortBy, searchDTO.SortOrder == false ? "DESC" : "ASC");
       }
       else
       {
