@@ -1,7 +1,7 @@
 namespace MelsaLor.Framework.Models.Paging
 {
     /// <summary>
-    /// Members have implicit values 0, 1 and 2; appending keeps stored values stable.
+    /// Equal, Like and NotEqual have values 0, 1 and 2; appending keeps stored values stable.
     /// </summary>
     public enum SearchOperation
     {
@@ -10,6 +10,10 @@ namespace MelsaLor.Framework.Models.Paging
         NotEqual,
 
         // The name the system repository's searches use for Like.
-        Contains = Like
+        Contains = Like,
+
+        // How the user builders join a criterion to the ones before it.
+        AND = 3,
+        OR = 4
     }
 }

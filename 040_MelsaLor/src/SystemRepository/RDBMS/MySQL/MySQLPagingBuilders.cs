@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.SystemRepository.RDBMS.MySQL.Paging;
 using MelsaLor.SystemRepository.RDBMS.Paging;

@@ -79,7 +79,7 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
                 connectionString = SystemConfiguration.Instance.DatabaseSetupInfo.ConnectionString;
             }
 
-            return base.Provision(string.Format(sqlScript, connectionString), sqlScript, useTransaction);
+            return base.Provision(connectionString, sqlScript, useTransaction);
         }
 
         public override IQueryCommand Queries

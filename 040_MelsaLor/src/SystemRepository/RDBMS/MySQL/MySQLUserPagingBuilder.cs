@@ -5,6 +5,7 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
     using System.Linq;
     using System.Reflection;
     using System.Text;
+    using Framework.CustomAttributes;
     using Framework.Models.Paging;
     using global::MelsaLor.SystemRepository.RDBMS.Paging;
 
@@ -25,7 +26,7 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
                 // not appear twice.
                 return string.Format(@"SELECT * FROM [IZ_User] AS A {0} {1}", 
                     BuildWhereQuery(), 
-                    UserOtherQueriesBuilder.GetVisibleUsers(pageRequest.VisibleUserIds));
+                    UserOtherQueriesBuilder.GetVisibleUsers((pageRequest as UserPagedRequest)?.VisibleUserIds));
             }
         }
 
