@@ -1,19 +1,18 @@
 using System;
 using System.Data;
-using MelsaLor.Framework.Models;
+using MelsaLor.SystemRepository.RDBMS;
 using MelsaLor.SystemRepository.RDBMS.PostgreSQL;
 using Npgsql;
-using Xunit;
 
 namespace Backend.Tests.SystemRepository
 {
     /// <summary>
-    /// The PostgreSQL system repository against the PostgreSQL on 127.0.0.1 (.ci/db-setup), in a
-    /// database made for the test and dropped after it. The program finds its system database
-    /// through SystemConfiguration, whose file name and cipher are hidden resources; the test's
-    /// repository hands out the test database for that one lookup and is otherwise the program's.
+    /// The PostgreSQL system repository's jobs against the PostgreSQL on 127.0.0.1. The program finds
+    /// its system database through SystemConfiguration, whose file name and cipher are hidden
+    /// resources; the test's repository hands out the test database for that one lookup and is
+    /// otherwise the program's.
     /// </summary>
-    public class PostgreSQLSystemRepositoryTests : IDisposable
+    public class PostgreSQLSystemRepositoryTests : SystemRepositoryJobs
     {
         private const string Server = "Host=127.0.0.1;Username=backend;Password=backend;Pooling=false;";
         private readonly string database = "sysrepo_" + Guid.NewGuid().ToString("N").Substring(0, 12);
@@ -37,7 +36,10 @@ namespace Backend.Tests.SystemRepository
             repository = new TestRepository { SystemConnectionString = connectionString };
         }
 
-        public void Dispose()
+        protected override RDBMSSystemRepository Repository => repository;
+        protected override string ConnectionString => connectionString;
+
+        public override void Dispose()
         {
             Execute(Server + "Database=postgres", "DROP DATABASE IF EXISTS " + database);
         }
@@ -49,28 +51,6 @@ namespace Backend.Tests.SystemRepository
                 conn.Open();
                 using (var cmd = new NpgsqlCommand(sql, conn)) cmd.ExecuteNonQuery();
             }
-        }
-
-        [Fact]
-        public void ProvisionsTheEmbeddedSchemaThenSavesAndReadsBackAConnection()
-        {
-            Assert.True(repository.Provision(connectionString));
-
-            var saved = new Connection
-            {
-                Id = Guid.NewGuid(),
-                Name = "Sales",
-                ConnectionString = "Host=db;Database=sales",
-                ServerTypeId = Guid.Parse("F2638ED5-70E5-47DA-A052-4DA0C1888FCF"),
-                Visible = true
-            };
-            Assert.True(repository.AddConnection(saved));
-
-            var read = repository.GetConnection(saved.Id);
-            Assert.Equal("Sales", read.Name);
-            Assert.Equal("Host=db;Database=sales", read.ConnectionString);
-            Assert.Equal(saved.ServerTypeId, read.ServerTypeId);
-            Assert.Empty(read.QuerySourceCategories);
         }
     }
 }

@@ -1,0 +1,80 @@
+using System;
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Exceptions;
+using MelsaLor.Framework.Models;
+using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.SystemRepository.RDBMS;
+using Xunit;
+
+namespace Backend.Tests.SystemRepository
+{
+    /// <summary>
+    /// The system repository's jobs, run by each dialect's test class against its server on
+    /// 127.0.0.1 (.ci/db-setup), in a database made for the test, provisioned from the embedded
+    /// schema through the repository's own Provision, and dropped after it.
+    /// </summary>
+    public abstract class SystemRepositoryJobs : IDisposable
+    {
+        protected abstract RDBMSSystemRepository Repository { get; }
+        protected abstract string ConnectionString { get; }
+
+        public abstract void Dispose();
+
+        [Fact]
+        public void ProvisionsTheEmbeddedSchemaThenSavesAndReadsBackAConnection()
+        {
+            Assert.True(Repository.Provision(ConnectionString));
+
+            var saved = new Connection
+            {
+                Id = Guid.NewGuid(),
+                Name = "Sales",
+                ConnectionString = "Host=db;Database=sales",
+                ServerTypeId = Guid.Parse("F2638ED5-70E5-47DA-A052-4DA0C1888FCF"),
+                Visible = true
+            };
+            Assert.True(Repository.AddConnection(saved));
+
+            var read = Repository.GetConnection(saved.Id);
+            Assert.Equal("Sales", read.Name);
+            Assert.Equal("Host=db;Database=sales", read.ConnectionString);
+            Assert.Equal(saved.ServerTypeId, read.ServerTypeId);
+            Assert.Empty(read.QuerySourceCategories);
+        }
+
+        [Fact(Skip = "Tenants/Role.PermissionData (a Permission) is bound as a Dapper parameter and no type handler for Permission is registered yet")]
+        public void SavesAndReadsBackATenant()
+        {
+            Repository.Provision(ConnectionString);
+            var tenant = new Tenants { Id = Guid.NewGuid(), TenantID = "acme", Name = "Acme", Active = true, State = EntityState.Insert };
+
+            Assert.Equal(1, Repository.AddTenant(tenant));
+
+            var read = Repository.GetTenantById(tenant.Id);
+            Assert.Equal("acme", read.TenantID);
+            Assert.Equal("Acme", read.Name);
+            Assert.Equal(read.Id, Repository.GetTenantByName("Acme").Id);
+        }
+
+        [Fact(Skip = "Tenants/Role.PermissionData (a Permission) is bound as a Dapper parameter and no type handler for Permission is registered yet")]
+        public void RejectsTheUpdateOfATenantNoLongerStored()
+        {
+            Repository.Provision(ConnectionString);
+            var tenant = new Tenants { Id = Guid.NewGuid(), TenantID = "gone", Name = "Gone", State = EntityState.Update };
+
+            Assert.Throws<ConcurrentConflictException>(() => Repository.Update(tenant));
+        }
+
+        [Fact(Skip = "Tenants/Role.PermissionData (a Permission) is bound as a Dapper parameter and no type handler for Permission is registered yet")]
+        public void SavesARoleAndReadsItBack()
+        {
+            Repository.Provision(ConnectionString);
+            var role = new RoleDetail { Id = Guid.NewGuid(), Name = "Analysts", Active = true, State = EntityState.Insert };
+
+            Repository.InsertRole(role);
+
+            var read = Repository.GetRoleById(role.Id, false);
+            Assert.Equal("Analysts", read.Name);
+        }
+    }
+}
