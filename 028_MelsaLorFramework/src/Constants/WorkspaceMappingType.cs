@@ -6,6 +6,8 @@ namespace MelsaLor.Framework.Constants
     public enum WorkspaceMappingType
     {
         Schema = 1,
-        Database
+        Database,
+        CUSTOMVIEW,
+        QUERYSOURCEFIELD
     }
 }

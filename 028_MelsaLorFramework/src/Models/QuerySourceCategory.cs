@@ -467,5 +467,8 @@ namespace MelsaLor.Framework.Models
         private bool existed_ = false;
         private bool deleted_ = false;
         private bool checked_ = false;
+        public string ViewID { get; set; }
+        public string Description { get; set; }
+        public int SourceType { get; set; }
     }
 }

@@ -649,5 +649,8 @@ namespace MelsaLor.Framework.Models
         public bool Approved => Approval != 0;
         public bool HasPhysicalChange => PhysicalChange != 0;
         public bool IsNewAdded => PhysicalChange == 1;
+        public string AnalysisItemID { get; set; }
+        public Guid? OverridingCalculatedField { get; set; }
+        public QuerySourceCategory QuerySourceCategory => QuerySource?.QuerySourceCategory;
     }
 }

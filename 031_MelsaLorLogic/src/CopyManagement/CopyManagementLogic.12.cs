@@ -312,9 +312,9 @@ namespace MelsaLor.Logic.CopyManagement
             CopyConnectionGraph(selectedSources, sourceConnections);
             var destinationConnections = ObjectCloner.Clone(sourceConnections);
             CleanConnections(destinationConnections);
-            connectionLogic.ResetPhysicalChange(selectedSources, FieldDetailType.All);
-            connectionLogic.ResetPhysicalChange(sourceConnections, FieldDetailType.All);
-            connectionLogic.ResetPhysicalChange(destinationConnections, FieldDetailType.All);
+            connectionLogic.ResetPhysicalChange(selectedSources);
+            connectionLogic.ResetPhysicalChange(sourceConnections);
+            connectionLogic.ResetPhysicalChange(destinationConnections);
             return new Tuple<string, List<Connection>, List<Connection>>(sourceName, sourceConnections, destinationConnections);
         }
 

@@ -111,7 +111,7 @@ namespace MelsaLor.Logic.CopyManagement
             var availableColumns = new Dictionary<string, HierarchyCompareResult>();
             var availableForeignColumns = new Dictionary<string, HierarchyCompareResult>();
             var tempValues = new Dictionary<string, object>();
-            if (item.Type == WorkspaceMappingType.CUSTOMVIEW)
+            if (item.Type == (int)WorkspaceMappingType.CUSTOMVIEW)
             {
                 // Keys are compared in lower case with a prefix match. For example, ToObject
                 // "Sales" becomes "[sales]", which matches "[sales]" and every key that starts
@@ -122,7 +122,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // Custom field parameters are taken from the destination view name, not the source
                 // view name. That way they stay in the available set even though their keys do not
                 // use nativeViewName.
-                var availableColumnsParameter = columnsHierarchy.Where(c => c.Key.StartsWith(nativeViewName) || (c.Value.Type == typeof(CustomFieldParameter) && c.Key.StartsWith(viewName)));
+                var availableColumnsParameter = columnsHierarchy.Where(c => c.Key.StartsWith(nativeViewName) || ((c.Value.Item as QuerySourceField)?.IsParameter == true && c.Key.StartsWith(viewName)));
                 availableColumns = availableColumnsParameter
                     .ToDictionary(c => c.Key, c => c.Value);
                 if (availableColumns.ContainsKey(nativeViewName))
@@ -137,12 +137,12 @@ namespace MelsaLor.Logic.CopyManagement
                     tempItem.Name = item.FromObject;
                 }
             }
-            else if (item.Type == WorkspaceMappingType.QUERYSOURCEFIELD)
+            else if (item.Type == (int)WorkspaceMappingType.QUERYSOURCEFIELD)
             {
                 // Both connections are used right away by name, so a lookup that fails here stops
                 // the comparison.
-                var foreignConnection = CopyManagementUtil.FindConnectionByServerTypeAndDatabase(item.FromDatabaseName, item.FromServer, data.SourceConnections, extensibility, WorkspaceMappingGroupHolder.CurrentMappingGroup);
-                var connection = CopyManagementUtil.FindConnectionByServerTypeAndDatabase(item.ToDatabaseName, item.ToServer, data.DestinationConnections, extensibility, WorkspaceMappingGroupHolder.CurrentMappingGroup);
+                var foreignConnection = CopyManagementUtil.FindConnectionByServerTypeAndDatabase(item.FromDatabaseName, item.FromServer, data.SourceConnections, extensibility);
+                var connection = CopyManagementUtil.FindConnectionByServerTypeAndDatabase(item.ToDatabaseName, item.ToServer, data.DestinationConnections, extensibility);
                 //Prepare native info
                 nativeViewName = string.Format("[{0}].[{1}]", foreignConnection.Name, item.FromObject).ToLower();
 
@@ -154,7 +154,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // Every QuerySourceParameterField is kept whatever its key, so parameters are
                 // never reported as deleted.
                 availableColumns = columnsHierarchy.Where(c => c.Key.StartsWith(nativeViewName) 
-                        || (c.Value.Item is QuerySourceParameterField))
+                        || (c.Value.Item as QuerySourceField)?.IsParameter == true)
                     .ToDictionary(c => c.Key, c => c.Value);
                 if (availableColumns.ContainsKey(nativeViewName))
                 {
@@ -209,11 +209,11 @@ namespace MelsaLor.Logic.CopyManagement
                     {
                         // When the IDs differ, a parameter field takes over the destination's
                         // AnalysisItemID, while other fields have their AnalysisItemID cleared.
-                        if (availableColumns[i].Item.GetID() != availableForeignColumns[i].Item.GetID())
+                        if (availableColumns[i].Item.GetId() != availableForeignColumns[i].Item.GetId())
                         {
-                            if (availableColumns[i].Item is QuerySourceParameterField)
+                            if ((availableColumns[i].Item as QuerySourceField)?.IsParameter == true)
                             {
-                                ((QuerySourceParameterField)availableForeignColumns[i].Item).AnalysisItemID = availableColumns[i].Item.AnalysisItemID;
+                                ((QuerySourceField)availableForeignColumns[i].Item).AnalysisItemID = ((QuerySourceField)availableColumns[i].Item).AnalysisItemID;
                             }
                             else
                             {
@@ -224,15 +224,17 @@ namespace MelsaLor.Logic.CopyManagement
                         // already dereferences them.
                         if (availableColumns[i].Item != null && availableForeignColumns[i].Item != null)
                         {
-                            if (availableColumns[i].Item.OverridingCalculatedField.HasValue)
+                            var field = (QuerySourceField)availableColumns[i].Item;
+                            var foreignField = (QuerySourceField)availableForeignColumns[i].Item;
+                            if (field.OverridingCalculatedField.HasValue)
                             {
-                                availableForeignColumns[i].Item.OverridingCalculatedField = availableColumns[i].Item.OverridingCalculatedField.Value;
+                                foreignField.OverridingCalculatedField = field.OverridingCalculatedField.Value;
                             }
-                            if (!string.IsNullOrEmpty(availableColumns[i].Item.OriginalName))
+                            if (!string.IsNullOrEmpty(field.OriginalName))
                             {
                                 // A non-empty OriginalName on the available side replaces the
                                 // foreign item's name, which brings back any rename made earlier.
-                                availableForeignColumns[i].Item.Name = availableColumns[i].Item.OriginalName;
+                                foreignField.Name = field.OriginalName;
                             }
                         }
                     }
@@ -241,13 +243,13 @@ namespace MelsaLor.Logic.CopyManagement
                 {
                     // This only acts on fields that are marked as physically deleted from the
                     // database.
-                    if (availableColumns.ContainsKey(i) && availableColumns[i].PhysicalChange == DBStructureChange.PhysicalDBDeletion)
+                    if (availableColumns.ContainsKey(i) && (availableColumns[i].Item as QuerySourceField)?.PhysicalChange == (int)QuerySourceStatus.DeletedColumn)
                     {
                         var removedField = availableColumns[i];
-                        Logger.Log(typeof(CopyManagementLogic), $"Remove field {removedField.Item.Name} in category {removedField.Item.QuerySourceCategory.Name}", LogHelper.DEBUG_LOG_LEVEL);
+                        Log.Debug($"Remove field {removedField.Item.GetName()} in category {((QuerySourceField)removedField.Item).QuerySourceCategory.Name}");
                         // The last entry of ViewCategoryNames is overwritten with the foreign
                         // category name, so the list must not be empty.
-                        removedField.ViewCategoryNames[removedField.ViewCategoryNames.Count - 1] = availableForeignColumns[i].Item.QuerySourceCategory.Name;
+                        removedField.ViewCategoryNames[removedField.ViewCategoryNames.Count - 1] = ((QuerySourceField)availableForeignColumns[i].Item).QuerySourceCategory.Name;
                     }
                 });
             // This has to run after every comparison step, because those steps read the item under

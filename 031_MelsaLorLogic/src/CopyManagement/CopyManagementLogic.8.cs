@@ -61,7 +61,7 @@ namespace MelsaLor.Logic.CopyManagement
                         currentQuerySource.DataSourceCategoryName = srcQuerySource.DataSourceCategoryName;
                         currentQuerySource.Selected = (srcQuerySource.Selected ? 1 : 0) != 0;
                         // Copied items are marked Public whatever their status was on the source.
-                        currentQuerySource.PhysicalChange = (int)PhysicalChangeStatus.Public;
+                        currentQuerySource.PhysicalChange = (int)QuerySourceStatus.Unchanged;
                         currentQuerySource.ExtendedProperties = srcQuerySource.ExtendedProperties;
                     }                   
                 }
@@ -83,7 +83,7 @@ namespace MelsaLor.Logic.CopyManagement
                         currentQuerySourceField.Alias = srcQuerySourceField.Alias;
                         currentQuerySourceField.Visible = srcQuerySourceField.Visible;
                         currentQuerySourceField.Filterable = srcQuerySourceField.Filterable;
-                        currentQuerySourceField.PhysicalChange = (int)PhysicalChangeStatus.Public;
+                        currentQuerySourceField.PhysicalChange = (int)QuerySourceStatus.Unchanged;
                     }
                     
                 }

@@ -383,5 +383,6 @@ namespace MelsaLor.Framework.Models.CopyManagement
             }
         }
         #endregion
+        public bool ReuseExistCategory { get; set; }
     }
 }

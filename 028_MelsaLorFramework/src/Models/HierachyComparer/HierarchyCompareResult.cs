@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Web;
 using MelsaLor.Framework.Constants;
 using Newtonsoft.Json;
@@ -12,6 +13,16 @@ namespace MelsaLor.Framework.Models.HierachyComparer
         public string ComputeCode { get; set; }
 
         public IHierarchyComparable Item { get; set; }
+
+        /// <summary>A HierachyState value; the copy compares it without regard to case.</summary>
+        public string State { get; set; }
+
+        /// <summary>An ApplicationTypes value marking how the copy applies the entry.</summary>
+        public string ApplicationType { get; set; }
+
+        public bool IsAvailableToUpdate { get; set; }
+
+        public List<string> ViewCategoryNames { get; set; } = new List<string>();
 
     }
 }
