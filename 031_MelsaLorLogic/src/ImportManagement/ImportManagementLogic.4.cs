@@ -19,6 +19,24 @@ namespace MelsaLor.Logic.ImportManagement
         /// Builds the overwrite preview for one import. Returns at most two folders, global first
         /// and then local, and an empty list when no incoming item matches an existing one.
         /// </summary>
+        /// <summary>
+        /// Returns the stored dashboard, or report for dashboard parts and parameters, copied from
+        /// sourceId that lies in the category or subcategory parentId; null when there is none.
+        /// </summary>
+        private object GetExistedChildCategory(Guid parentId, Guid? sourceId, CategoryType type, bool isGlobal)
+        {
+            var tenantId = isGlobal ? null : Framework.Models.Contexts.UserContext.Current?.CurrentTenant?.Id;
+            MelsaLor.Framework.Models.DBStructure.Report existed = type == CategoryType.Dashboard
+                ? null
+                : Repository.ReportExistsBySourceId(new Framework.Models.ReportDesigner.ReportDefinition { SourceId = sourceId, TenantId = tenantId, IsGlobal = isGlobal });
+            if (type == CategoryType.Dashboard)
+            {
+                var dashboard = Repository.DashboardExistsBySourceId(new Framework.Models.Dashboard.DashboardDefinition { SourceId = sourceId, TenantId = tenantId, IsGlobal = isGlobal });
+                return dashboard != null && (dashboard.CategoryId == parentId || dashboard.SubCategoryId == parentId) ? dashboard : null;
+            }
+            return existed != null && (existed.CategoryId == parentId || existed.SubCategoryId == parentId) ? existed : null;
+        }
+
         [SuppressMessage("ReSharper", "PossibleNullReferenceException")]
         private List<ImportCategory> ValidateOverrideImportObject<T>(List<T> sourceObjects, List<object> destinationObjects, CategoryType type, Guid? tenantId) where T : ImportFile
         {

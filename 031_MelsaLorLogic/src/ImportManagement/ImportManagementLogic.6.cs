@@ -255,7 +255,7 @@ namespace MelsaLor.Logic.ImportManagement
                 }
                 catch (Exception e)
                 {
-                    Repository.Log(ErrorSource.Import, e, workspace.TenantId);
+                    LogException(e);
 
                     // The failure message is stored on the record and the loop goes on with the
                     // next pending job, so one bad file does not stop the batch.
