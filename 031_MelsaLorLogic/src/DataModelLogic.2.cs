@@ -33,7 +33,7 @@ namespace MelsaLor.Logic
 			pageRequest.RemoveEmptyCriteria();
 
 			var pagedResult = this.extensibility.GetSystemRepository().GetQuerySourceFields(pageRequest);
-			var restQuerySourceFields = pagedResult.Result.ToList().Where(field => !field.RestrictAccess().IsRestricted).ToList();
+			var restQuerySourceFields = pagedResult.Result.ToList().Where(field => !field.Inaccessible).ToList();
 			Repository.ConvertCalculatedFieldToUniqueNameFormat(restQuerySourceFields, false);
 			return pagedResult;
 		}
@@ -85,19 +85,13 @@ namespace MelsaLor.Logic
 					{
 						Name = p.Name,
 						Value = p.FilteredValue,
-						ParameterType = p.ParameterType,
-						DataType = p.DataType,
-						Length = p.Length,
-						Precision = p.Precision,
-						Scale = p.Scale,
-						DateParameterRangeType = (DateParameterRangeType?)p.DateParameterRangeType,
-						DateParameterInputType = (DateParameterInputType?)p.DateParameterInputType
+						DataType = p.DataType
 					}).ToList();
 
 				var newFields = new List<QuerySourceField>();
-				var paramFields = adaptor.LoadFields(querySourceInfo.ConnectionString, querySource.Type, querySourceInfo.Category, querySource.Name, GlobalSetting.RollbackSPWhenLoadSchema, parameters, true, GlobalSetting.CommandTimeout, true);
+				var paramFields = adaptor.LoadFields(querySourceInfo.ConnectionString, querySource.Type, querySourceInfo.Category, querySource.Name, GlobalSetting.RollbackSPWhenLoadSchema, parameters, true, GlobalSetting.CommandTimeout);
 				var calculatedFields = Repository.GetQuerySourceFields(querySourceId, FieldSchemaType.CalculatedField);
-				paramFields.ForEach(p => p.ParameterType = ParameterType.REQUIRE);
+				paramFields.ForEach(p => p.ParameterType = "REQUIRE");
 				newFields.AddRange(currentFields);
 				newFields.AddRange(paramFields);
 				if (pagedRequest.SortOrders != null)
@@ -382,7 +376,7 @@ namespace MelsaLor.Logic
 		public bool ValidateCalculatedField(QuerySourceField calculatedField)
 		{
 			var qs = Repository.GetQuerySourceById(calculatedField.QuerySourceId);
-			qs.QuerySourceFields = Repository.GetQuerySourceFieldByQuerySourceIds(new List<Guid> { qs.Id }, selectCaseFormular: false); //Load current fields
+			qs.QuerySourceFields = Repository.GetQuerySourceFieldByQuerySourceIds(new List<Guid> { qs.Id }); //Load current fields
 
 			var conInfo = Repository.GetQuerySource(calculatedField.QuerySourceId);
 			var tenantId = conInfo != null ? GetTenantId(conInfo.ConnectionStringId) : null;

@@ -325,7 +325,7 @@ namespace MelsaLor.Logic
 
             foreach (var relationship in relationships)
             {
-                if (!relationship.JoinType.IgnoreCaseEquals(RelationOperatorUtil.OperatorMappings[RelationOperator.NoJoin]))
+                if (!relationship.JoinType.EqualsIgnoreCase(RelationOperatorUtil.OperatorMappings[RelationOperator.NoJoin]))
                 {
                     // When a relationship is not NoJoin, both its JoinFieldId and ForeignFieldId
                     // must be among the fields the repository returned, or FirstOrDefault yields

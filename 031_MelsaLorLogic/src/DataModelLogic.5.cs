@@ -45,7 +45,7 @@ namespace MelsaLor.Logic
 
             var fieldsPhysicallyUpdate = allFields.Where(f => f.HasPhysicalChange).ToList();
             var fieldsNewlyAdded = allFields.Where(f => f.IsNewAdded).ToList();
-            var fieldsNotPhysicallyChanged = fieldsPhysicallyUpdate.Where(f => !f.IsConflicted).ToList();
+            var fieldsNotPhysicallyChanged = fieldsPhysicallyUpdate.Where(f => f.Status != QuerySourceStatus.PhysicalChanged).ToList();
 
             #region QuerySourceChanged
 
@@ -58,14 +58,13 @@ namespace MelsaLor.Logic
                     Id = fieldsPhysicallyUpdate.First().QuerySourceId
                 };
 
-                // The source is flagged "1" if any changed field is unapproved or has no
-                // ApprovedChange list, or if it has an unapproved change to Name or DatabaseName.
-                var qsIsChanged = ((fieldsPhysicallyUpdate.Any(f => (!f.Approved) || f.ApprovedChange == null)) ||
-                    fieldsPhysicallyUpdate.Any(f => f.ApprovedChange != null && f.ApprovedChange.Any(fc => (fc.FieldName.Equals("Name") || fc.FieldName.Equals("DatabaseName")) && !fc.Approved))) ? "1" : "0";
+                // The source is flagged 1 if any changed field is unapproved; a field's change
+                // (name and database name included) is approved as a whole.
+                var qsIsChanged = fieldsPhysicallyUpdate.Any(f => !f.Approved) ? 1 : 0;
 
                 // The "!Any()" branch never applies here, because this block only runs when there
                 // are changed fields.
-                var qsIsApproved = ((!fieldsPhysicallyUpdate.Any()) || fieldsPhysicallyUpdate.All(f => f.Approved)) ? "1" : "0";
+                var qsIsApproved = ((!fieldsPhysicallyUpdate.Any()) || fieldsPhysicallyUpdate.All(f => f.Approved)) ? 1 : 0;
 
                 qsf.PhysicalChange = qsIsChanged;
                 qsf.Approval = qsIsApproved;
@@ -76,7 +75,7 @@ namespace MelsaLor.Logic
 
             // This repeats the filter used for fieldsNotPhysicallyChanged. It is the same set:
             // changed fields that are not conflicted.
-            var fieldsExceptPhysicallyUpdate = fieldsPhysicallyUpdate.Where(f => !f.IsConflicted).ToList();
+            var fieldsExceptPhysicallyUpdate = fieldsPhysicallyUpdate.Where(f => f.Status != QuerySourceStatus.PhysicalChanged).ToList();
             if (fieldsExceptPhysicallyUpdate.Any())
             {
                 if (fieldsExceptPhysicallyUpdate.All(f => f.Approved))
@@ -84,8 +83,8 @@ namespace MelsaLor.Logic
                     var qsf = new QuerySource()
                     {
                         Id = fieldsExceptPhysicallyUpdate.First().QuerySourceId,
-                        PhysicalChange = "0",
-                        Approval = "1"
+                        PhysicalChange = 0,
+                        Approval = 1
                     };
 
                     qsce.Add(qsf);
@@ -95,8 +94,8 @@ namespace MelsaLor.Logic
                     var qsf = new QuerySource()
                     {
                         Id = fieldsExceptPhysicallyUpdate.First().QuerySourceId,
-                        PhysicalChange = "1",
-                        Approval = "0"
+                        PhysicalChange = 1,
+                        Approval = 0
                     };
 
                     qsce.Add(qsf);
@@ -111,8 +110,8 @@ namespace MelsaLor.Logic
                     var qsf = new QuerySource()
                     {
                         Id = fieldsPhysicallyUpdate.First().QuerySourceId,
-                        PhysicalChange = "1",
-                        Approval = "0"
+                        PhysicalChange = 1,
+                        Approval = 0
                     };
 
                     qsce.Add(qsf);
@@ -122,8 +121,8 @@ namespace MelsaLor.Logic
                     var qsf = new QuerySource()
                     {
                         Id = fieldsPhysicallyUpdate.First().QuerySourceId,
-                        PhysicalChange = "0",
-                        Approval = "1"
+                        PhysicalChange = 0,
+                        Approval = 1
                     };
 
                     qsce.Add(qsf);
@@ -135,13 +134,13 @@ namespace MelsaLor.Logic
             var fieldsInDb = allFields.Where(f => f.Approved).ToList();
             // This applies only when every approved field is marked deleted. If no field is
             // approved, it is skipped.
-            if (fieldsInDb.Count > 0 && fieldsInDb.All(f => f.IsDeleted))
+            if (fieldsInDb.Count > 0 && fieldsInDb.All(f => f.Deleted))
             {
                 QuerySource qs1 = new QuerySource()
                 {
                     Id = fieldsInDb.First().QuerySourceId,
-                    PhysicalChange = "1",
-                    Approval = "0"
+                    PhysicalChange = 1,
+                    Approval = 0
                 };
                 qsce.Add(qs1);
             }
@@ -200,9 +199,9 @@ namespace MelsaLor.Logic
             {
                 g.MappingFieldErrorType.Add(DatabaseMappingErrorType.DatabaseNotFoundInCommonPool);
             }
-            // Int32.Parse throws if ServerTypeId is null or not numeric. The same parse runs again
+            // Guid.Parse throws if ServerTypeId is null or not a Guid. The same parse runs again
             // for the dedicated connections below.
-            if (!sharedConnections.Any(c => Int32.Parse(g.ServerTypeId) == c.ServerTypeId))
+            if (!sharedConnections.Any(c => Guid.Parse(g.ServerTypeId) == c.ServerTypeId))
             {
                 g.MappingFieldErrorType.Add(DatabaseMappingErrorType.ServerTypeDoesNotMatchDatabaseType);
             }
@@ -211,7 +210,7 @@ namespace MelsaLor.Logic
 
             if (sharedConnection != null)
             {
-                if (g.Type == DatabaseMappingType.CustomerCloud)
+                if (g.Type == (int)DatabaseMappingType.CustomerCloud)
                 {
                     var remoteSchema = connectionLogic.GetRemoteSchema(sharedConnection.ServerTypeId, sharedConnection.ConnectionString);
 
@@ -225,7 +224,7 @@ namespace MelsaLor.Logic
                     }
                 }
 
-                if (g.Type == DatabaseMappingType.PublicCloud)
+                if (g.Type == (int)DatabaseMappingType.PublicCloud)
                 {
                     // This comparison is case-sensitive, while the connection itself was matched
                     // without regard to case. It throws if FromObject is null.
@@ -240,7 +239,7 @@ namespace MelsaLor.Logic
                 g.MappingFieldErrorType.Add(DatabaseMappingErrorType.CustomerDatabaseNotFound);
             }
 
-            if (!dedicatedConnections.Any(c => Int32.Parse(g.ServerTypeId) == c.ServerTypeId))
+            if (!dedicatedConnections.Any(c => Guid.Parse(g.ServerTypeId) == c.ServerTypeId))
             {
                 g.MappingFieldErrorType.Add(DatabaseMappingErrorType.CustomerServerTypeDoesNotMatchDatabaseType);
             }
@@ -252,7 +251,7 @@ namespace MelsaLor.Logic
             {
                 // The error is raised only when none of the known tenants is named in the mapping.
                 // One match is enough to pass.
-                if (!r.Any(gTenant => g.Tenants.Contains(gTenant.Name)))
+                if (!r.Any(gTenant => g.Tenants.Contains(gTenant.Id)))
                 {
                     if (g.MappingFieldErrorType == null)
                     {
@@ -264,7 +263,7 @@ namespace MelsaLor.Logic
             if (g.SelectAllTenants)
             {
                 // When all tenants are selected, any explicit tenant ids are cleared.
-                g.TenantIds = new Guid[0];
+                g.Tenants = new List<Guid>();
             }
         }
     }

@@ -108,5 +108,6 @@ namespace MelsaLor.Framework.Models
             get { return function; }
             set { function = value; }
         }
+        public string Category { get; set; }
     }
 }

@@ -161,5 +161,13 @@ namespace MelsaLor.Framework.Utility
         {
             return System.Net.WebUtility.HtmlDecode(value);
         }
+
+        /// <summary>Whether the value holds the text, ignoring case and accents (e becomes é).</summary>
+        public static bool ContainsIgnoreCaseAndAccent(this string value, string text)
+        {
+            if (value == null || text == null) return false;
+            return System.Globalization.CultureInfo.InvariantCulture.CompareInfo.IndexOf(value, text,
+                System.Globalization.CompareOptions.IgnoreCase | System.Globalization.CompareOptions.IgnoreNonSpace) >= 0;
+        }
     }
 }
