@@ -17,6 +17,8 @@ namespace MelsaLor.Framework.Constants
         /// </summary>
         public static Guid GlobalCategoryKey = Guid.Parse("49392E9E-63A9-49BA-A5E7-9C4E0E49BACE");
         public static Guid LocalCategoryKey = Guid.Parse("D58411AA-AF0B-4CB0-A7A0-667E4E328575");
+        // Root of the local subcategories in a role's category permissions.
+        public static Guid LocalSubcategoryKey = Guid.Parse("97EF4BB5-3B25-42B6-9ED4-26ACC7868CDD");
         public static string DefaultLocalName = "Local";
         public static string DefaultGlobalName = "Global";
         public static string DefaultDateFormat = "mm/dd/yyyy";

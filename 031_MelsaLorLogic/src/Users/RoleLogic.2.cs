@@ -139,7 +139,7 @@ namespace MelsaLor.Logic.Users
             RoleDetail result = null;
             Action saveExternalRoleAction = () =>
             {
-                result = SaveRoleAction(roleDetail, true, false);
+                result = SaveRole(roleDetail, true, false);
             };
 
             // Design-time and run-time modes save under the caller's own context; any other mode
@@ -175,7 +175,7 @@ namespace MelsaLor.Logic.Users
             RoleDetail result = null;
             PermissionUtil.RunInAdminContext(() =>
             {
-                result = SaveRoleAction(roleDetail, true, false);
+                result = SaveRole(roleDetail, true, false);
             });
 
             return result;

@@ -71,7 +71,7 @@ namespace MelsaLor.Logic.Users
                     var global = reportCategories.FirstOrDefault(c => c.IsGlobal);
                     if (global != null)
                     {
-                        global.SubCategories.ForEach(subCategory => subCategory.Savable = null);
+                        global.SubCategories.ForEach(subCategory => subCategory.Savable = false);
                     }
                 }
 
@@ -83,7 +83,7 @@ namespace MelsaLor.Logic.Users
                     var global = dashboardCategories.FirstOrDefault(c => c.IsGlobal);
                     if (global != null)
                     {
-                        global.SubCategories.ForEach(subCategory => subCategory.Savable = null);
+                        global.SubCategories.ForEach(subCategory => subCategory.Savable = false);
                     }
                 }
                 roleDetail.Permission = permission;
@@ -192,7 +192,7 @@ namespace MelsaLor.Logic.Users
                         permission.Reports.ReportCategoriesSubcategories.CategoryAccessibility.Categories = categories;
                     }
 
-                    var clientReportCategory = categories.FirstOrDefault(category => category.Key == TelteraKey.LocalCategoryKey);
+                    var clientReportCategory = categories.FirstOrDefault(category => category.Id == TelteraKey.LocalCategoryKey);
                     if (clientReportCategory != null)
                     {
                         clientReportCategory = this.ApplyCategoryNames(clientReportCategory, role.TenantId, CategoryType.Report);
@@ -202,7 +202,7 @@ namespace MelsaLor.Logic.Users
                         }
                     }
 
-                    var clientReportSubcategory = categories.FirstOrDefault(category => category.Key == TelteraKey.LocalSubcategoryKey);
+                    var clientReportSubcategory = categories.FirstOrDefault(category => category.Id == TelteraKey.LocalSubcategoryKey);
                     if (clientReportSubcategory != null)
                     {
                         clientReportSubcategory = this.ApplyCategoryNames(clientReportSubcategory, role.TenantId, CategoryType.Report, true);
@@ -231,7 +231,7 @@ namespace MelsaLor.Logic.Users
                         permission.Dashboards.DashboardCategoriesSubcategories.CategoryAccessibility.Categories = dashboardCategories;
                     }
 
-                    var clientDashboardCategory = dashboardCategories.FirstOrDefault(category => category.Key == TelteraKey.LocalCategoryKey);
+                    var clientDashboardCategory = dashboardCategories.FirstOrDefault(category => category.Id == TelteraKey.LocalCategoryKey);
                     if (clientDashboardCategory != null)
                     {
                         clientDashboardCategory = this.ApplyCategoryNames(clientDashboardCategory, role.TenantId, CategoryType.Dashboard);
@@ -241,7 +241,7 @@ namespace MelsaLor.Logic.Users
                         }
                     }
 
-                    var clientDashboardSubcategory = dashboardCategories.FirstOrDefault(category => category.Key == TelteraKey.LocalSubcategoryKey);
+                    var clientDashboardSubcategory = dashboardCategories.FirstOrDefault(category => category.Id == TelteraKey.LocalSubcategoryKey);
                     if (clientDashboardSubcategory != null)
                     {
                         clientDashboardSubcategory = this.ApplyCategoryNames(clientDashboardSubcategory, role.TenantId, CategoryType.Dashboard, true);
