@@ -5,8 +5,11 @@ using Sage.Data.CRE.Transactional;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingServiceConfiguration;
 using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.ChangeManagement.ChangeRequest.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
+using Moq;
+using VelreLor.Mobile.RolesProviderService;
 using Xunit;
 
 namespace Backend.Tests.AccountingServiceConfiguration
@@ -27,9 +30,16 @@ namespace Backend.Tests.AccountingServiceConfiguration
         private sealed class OpenFiles : IPervasiveConnect
         {
             public string Asked;
+            /// <summary>A file the company does not have: opening it fails as the engine's connection does.</summary>
+            public string Missing;
             public string dataFolder { get; set; }
             public int GetFileNum(string fileName, int fileCode = 0) { return GetFileNum(false, fileName, fileCode); }
-            public int GetFileNum(bool createIfNotFound, string fileName, int fileCode = 0) { Asked = fileName; return 12; }
+            public int GetFileNum(bool createIfNotFound, string fileName, int fileCode = 0)
+            {
+                if (fileName == Missing) throw new InvalidOperationException(fileName);
+                Asked = fileName;
+                return 12;
+            }
             public void SetFileNum(string fileName, int fileNumber, int fileCode = 0) { }
             public void CloseFiles() { }
             public void Dispose() { }
@@ -95,6 +105,26 @@ namespace Backend.Tests.AccountingServiceConfiguration
             var engine = Assert.Throws<DllNotFoundException>(() => service.SaveChangeRequestNotes(
                 new PJDCRChangeRequestNotesSaveDTO { ChangeRequestIndex = 4, Notes = "Site visit", DateTimeStamp = DateTime.Today }));
             Assert.Contains("PJChangeRequestRepository.SaveNotes", engine.StackTrace);
+        }
+
+        [Fact]
+        public void SendToPayrollThroughTheInterfaceTimeEntryChainRefusesWhenAPayrollFileIsMissing()
+        {
+            string folder = Path.GetTempPath();
+            var connection = new OpenFiles { dataFolder = folder, Missing = "TAX.PRX" };
+            IUnityContainer container = new UnityContainer();
+            // As the send to payroll controller: the request's connection, then the service's registrations alone.
+            container.RegisterInstance<IPervasiveConnect>(connection);
+            container.RegisterInstance<IVirtualDataFolder>(new OpenFolder(folder));
+            // The roles provider's security file opens in the engine when it is built; the test hands one in.
+            container.RegisterInstance(new Mock<IRolesProviderService>().Object);
+            ServiceConfiguration.PJFRSendToPayrollService(container);
+
+            var service = container.Resolve<IPJFRSendToPayrollService>();
+
+            // Before the transaction, payroll's validator opens its files; a missing one refuses the send by name.
+            var refused = Assert.Throws<ValidationException>(() => service.PreTransaction());
+            Assert.Contains("TAX.PRX", refused.Message);
         }
 }
 }

@@ -4,6 +4,7 @@ using VelreLor.AccountingServices.EQ;
 using VelreLor.AccountingServices.EQ.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.Validator;
+using VelreLor.AccountingServices.PR.Interfaces.Services;
 using VelreLor.AccountingServices.Services.PJ;
 using VelreLor.AccountingServices.Services.PJ.FieldReports;
 using VelreLor.AccountingServices.Services.PJ.Validator;
@@ -86,20 +87,23 @@ namespace VelreLor.AccountingServiceConfiguration
             JCCategoryService(container);
             JCCostCodeService(container);
             JCExtraService(container);
+            PRPayService(container);
             ObservationServiceParts(container);
         }
 
         /// <summary>
-        /// The send itself goes through payroll's interface time entry service, which the caller registers
-        /// (065 registers it under the name "PRInterfaceTransactionService"); an unnamed one is used when there.
+        /// The send itself goes through payroll's interface time entry service, registered under the name "PRInterfaceTransactionService".
         /// </summary>
         public static void PJFRSendToPayrollService(IUnityContainer container)
         {
             if (container.IsRegistered<IPJFRSendToPayrollService>()) return;
-            container.RegisterType<IPJFRSendToPayrollService, PJFRSendToPayrollService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPJFRSendToPayrollService, PJFRSendToPayrollService>(new ContainerControlledLifetimeManager(), new InjectionConstructor(
+                new ResolvedParameter<IPJFRSendToPayrollServiceValidator>(), new ResolvedParameter<IPJFRSendToPayrollMapper>(),
+                new ResolvedParameter<IPJFRPayrollTimeFullService>(), new ResolvedParameter<IPRInterfaceTimeEntryService>(PRInterfaceTransaction)));
             container.RegisterType<IPJFRSendToPayrollServiceValidator, PJFRSendToPayrollServiceValidator>(new ContainerControlledLifetimeManager());
             container.RegisterType<IPJFRSendToPayrollMapper, PJFRSendToPayrollMapper>(new ContainerControlledLifetimeManager());
             PJFRPayrollTimeFullService(container);
+            PRInterfaceTimeEntryService(container);
             CustomDescriptionService(container);
         }
 

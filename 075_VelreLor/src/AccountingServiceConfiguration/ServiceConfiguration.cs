@@ -244,7 +244,7 @@ namespace VelreLor.AccountingServiceConfiguration
         {
             if (container.IsRegistered<IMetadataValidator>()) return;
             container.RegisterType<IMetadataValidator, MetadataValidator>(new ContainerControlledLifetimeManager());
-            CustomDescriptionService(container);
+            MetadataDictionary(container);
         }
 
         private static void PJSectionedNumberService(IUnityContainer container)
