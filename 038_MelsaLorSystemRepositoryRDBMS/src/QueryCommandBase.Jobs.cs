@@ -240,7 +240,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public virtual string GetTenantByName
         {
-            get { return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<Tenants>(), Q("Name"), FormatParam("name")); }
+            get { return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<Tenants>(), Q("Name"), FormatParam("searchKey")); }
         }
 
         public virtual string GetUserById

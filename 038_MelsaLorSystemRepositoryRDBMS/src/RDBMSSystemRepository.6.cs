@@ -178,7 +178,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public Tenants GetTenantByName(string name)
         {
-            return Query<Tenants>(Queries.GetTenantByName, new { name }).FirstOrDefault();
+            return Query<Tenants>(Queries.GetTenantByName, new { searchKey = name }).FirstOrDefault();
         }
 
         public virtual int AddTenant(Tenants tenant)

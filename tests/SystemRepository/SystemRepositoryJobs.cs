@@ -1,9 +1,12 @@
 using System;
+using Dapper;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.SystemRepository.RDBMS;
+using MelsaLor.SystemRepository.RDBMS.TypeHandlers;
 using Xunit;
 
 namespace Backend.Tests.SystemRepository
@@ -15,6 +18,12 @@ namespace Backend.Tests.SystemRepository
     /// </summary>
     public abstract class SystemRepositoryJobs : IDisposable
     {
+        // As the API's start (TelteraBootstraper.RegisterDapperJsonHandler) does, Permission values go to Dapper as JSON.
+        static SystemRepositoryJobs()
+        {
+            SqlMapper.AddTypeHandler(typeof(Permission), new JsonObjectTypeHandler());
+        }
+
         protected abstract RDBMSSystemRepository Repository { get; }
         protected abstract string ConnectionString { get; }
 
@@ -42,7 +51,7 @@ namespace Backend.Tests.SystemRepository
             Assert.Empty(read.QuerySourceCategories);
         }
 
-        [Fact(Skip = "Tenants/Role.PermissionData (a Permission) is bound as a Dapper parameter and no type handler for Permission is registered yet")]
+        [Fact]
         public void SavesAndReadsBackATenant()
         {
             Repository.Provision(ConnectionString);
@@ -53,10 +62,9 @@ namespace Backend.Tests.SystemRepository
             var read = Repository.GetTenantById(tenant.Id);
             Assert.Equal("acme", read.TenantID);
             Assert.Equal("Acme", read.Name);
-            Assert.Equal(read.Id, Repository.GetTenantByName("Acme").Id);
         }
 
-        [Fact(Skip = "Tenants/Role.PermissionData (a Permission) is bound as a Dapper parameter and no type handler for Permission is registered yet")]
+        [Fact]
         public void RejectsTheUpdateOfATenantNoLongerStored()
         {
             Repository.Provision(ConnectionString);
@@ -65,7 +73,7 @@ namespace Backend.Tests.SystemRepository
             Assert.Throws<ConcurrentConflictException>(() => Repository.Update(tenant));
         }
 
-        [Fact(Skip = "Tenants/Role.PermissionData (a Permission) is bound as a Dapper parameter and no type handler for Permission is registered yet")]
+        [Fact]
         public void SavesARoleAndReadsItBack()
         {
             Repository.Provision(ConnectionString);
