@@ -5,6 +5,7 @@ using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Permissions;
+using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.SystemRepository.RDBMS;
 using MelsaLor.SystemRepository.RDBMS.TypeHandlers;
 using Xunit;
@@ -83,6 +84,32 @@ namespace Backend.Tests.SystemRepository
 
             var read = Repository.GetRoleById(role.Id, false);
             Assert.Equal("Analysts", read.Name);
+        }
+
+        [Fact]
+        public void SavesAndReadsBackACategory()
+        {
+            Repository.Provision(ConnectionString);
+            var tenantId = Guid.NewGuid();
+            var category = new Category { Id = Guid.NewGuid(), Name = "Finance", Type = CategoryType.Report, TenantId = tenantId };
+
+            Assert.True(Repository.AddCategory(category, null));
+
+            var read = Repository.GetCategory(tenantId, "Finance", CategoryType.Report);
+            Assert.Equal(category.Id, read.Id);
+            Assert.Null(Repository.GetCategory(tenantId, "Finance", CategoryType.Dashboard));
+        }
+
+        [Fact]
+        public void SavesAndReadsBackAReportDefinition()
+        {
+            Repository.Provision(ConnectionString);
+            var report = new ReportDefinition { Id = Guid.NewGuid(), Name = "Monthly sales", TenantId = Guid.NewGuid(), State = EntityState.Insert };
+
+            Repository.InsertReport(report);
+
+            var read = Repository.GetReportById(report.Id);
+            Assert.Equal("Monthly sales", read.Name);
         }
     }
 }
