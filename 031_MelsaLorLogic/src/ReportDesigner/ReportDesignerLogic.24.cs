@@ -210,14 +210,14 @@ namespace MelsaLor.Logic.ReportDesigner
 
         private bool AreFieldListsEquivalent(List<QuerySourceField> previousParams, List<QuerySourceField> newParams)
         {
-            // Only fields that carry a parameter id count, so plain columns never change the
+            // Only parameter fields count, so plain columns never change the
             // result.
-            previousParams = previousParams.Where(x => x.ParamId != null).ToList();
-            newParams = newParams.Where(x => x.ParamId != null).ToList();
+            previousParams = previousParams.Where(x => x.IsParameter).ToList();
+            newParams = newParams.Where(x => x.IsParameter).ToList();
 
             // The name suggests equality, but this returns true when the lists differ. A different
-            // count, or a previous ParamId missing from the new list, returns true, and a match
-            // returns false. Duplicate ParamIds are matched only by presence, not by how many
+            // count, or a previous parameter name missing from the new list, returns true, and a match
+            // returns false. Duplicate parameter names are matched only by presence, not by how many
             // times they occur.
             if (previousParams.Count != newParams.Count)
             {
@@ -226,7 +226,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             foreach (var querySourceField in previousParams)
             {
-                var newQuerySourceField = newParams.FirstOrDefault(x => x.ParamId == querySourceField.ParamId);
+                var newQuerySourceField = newParams.FirstOrDefault(x => x.Name == querySourceField.Name);
                 if (newQuerySourceField == null)
                 {
                     return true;
@@ -259,15 +259,15 @@ namespace MelsaLor.Logic.ReportDesigner
                 var fields = Repository.GetQuerySourceFields(querySourceId, 0);
                 if (fields != null)
                 {
-                    fields = fields.OrderBy(x => x.FieldDefId).ToList();
+                    fields = fields.OrderBy(x => x.Position).ToList();
                 }
 
-                var filterFields = reportFilterSetting.FilterFields.Where(x => x.QuerySourceField.ParamId != null && x.QuerySourceField.QuerySourceId == querySourceId);
+                var filterFields = reportFilterSetting.FilterFields.Where(x => x.IsParameter && x.QuerySourceId == querySourceId);
                 if (filterFields != null)
                 {
                     foreach (var filterField in filterFields)
                     {
-                        var field = fields.FirstOrDefault(x => x.ParamId == filterField.QuerySourceField.ParamId);
+                        var field = fields.FirstOrDefault(x => x.Id == filterField.QuerySourceFieldId);
 
                         if (field != null)
                         {
@@ -285,20 +285,18 @@ namespace MelsaLor.Logic.ReportDesigner
                     }
                 }
 
-                // Every parameter gets its filtered value as a default, but only tenant-matched
-                // ones also get it as an explicit Value.
-                var parameters = fields.Where(x => x.ParamId != null).Select(x => new QuerySourceParameter
+                // Only tenant-matched parameters get their filtered value as an explicit Value.
+                var parameters = fields.Where(x => x.IsParameter).Select(x => new QuerySourceParameter
                 {
-                    Name = x.ParamId,
-                    DefaultValue = x.FilteredValue,
+                    Name = x.Name,
                     Value = x.MatchedTenant ? x.FilteredValue : null,
-                    Type = x.ParameterSourceType
+                    DataType = x.ParameterType
                 }).ToList();
 
                 var queryTimeout = advancedSettingLogic.GetPerformanceSettings(tenantId).QueryTimeoutValue;
                 var adaptor = extensibility.GetDataSourceAdaptor(querySourceInfo.ServerTypeId);
                 var logManager = extensibility?.GetDefaultLogManager();
-                var logger = logManager == null ? LogHolder.CurrentLog : logManager.GetLogger(GetType());
+                var logger = logManager?.GetLogger(GetType());
                 var parameterFilterFields = adaptor.LoadFields(
                     querySourceInfo.ConnectionString,
                     querySource.Type,
@@ -336,7 +334,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 return;
             }
 
-            var lstQuerySourceId = report.ReportDataSource.Select(x => x.QuerySourceId).ToList();
+            var lstQuerySourceId = report.ReportDataSource.Where(x => x.QuerySourceId.HasValue).Select(x => x.QuerySourceId.Value).ToList();
             var relationshipQuerySourceInfo = Repository.GetQuerySourceByIds(lstQuerySourceId);
 
             foreach (var relationship in report.ReportRelationship)
@@ -348,7 +346,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
                 // Relationships whose foreign source is not among the report's data sources are
                 // skipped, and their ForeignAlias keeps whatever value it already had.
-                var joinSourceRelationship = relationshipQuerySourceInfo.FirstOrDefault(x => x.UniqueName == relationship.ForeignSourceId);
+                var joinSourceRelationship = relationshipQuerySourceInfo.FirstOrDefault(x => x.Id == relationship.ForeignQuerySourceId);
                 if (joinSourceRelationship != null)
                 {
                     // Keep only the part after the first "/". If there is no "/", IndexOf gives
@@ -370,13 +368,13 @@ namespace MelsaLor.Logic.ReportDesigner
 
             // Key joins from every relationship are handled, including those whose foreign source
             // was not found above.
-            var relationshipKeyJoins = report.ReportRelationship.SelectMany(x => x.RelationshipKeyJoin).ToList();
+            var relationshipKeyJoins = report.ReportRelationship.SelectMany(x => x.RelationshipKeyJoins).ToList();
             foreach (var joinKeyJoin in relationshipKeyJoins)
             {
-                // An unmatched or null JoinSource falls back to an empty QuerySource, so the name
+                // An unmatched join source falls back to an empty QuerySource, so the name
                 // and alias comparisons below still run. With a null Name and Alias, any non-empty
                 // selected alias is kept as the JoinSourceAlias.
-                var joinSource = relationshipQuerySourceInfo.FirstOrDefault(x => x.UniqueName == joinKeyJoin.JoinSource?.ForeignSourceId) ?? new QuerySource();
+                var joinSource = relationshipQuerySourceInfo.FirstOrDefault(x => x.Id == joinKeyJoin.JoinQuerySourceId) ?? new QuerySource();
 
                 var joinJoinSourceTableIndex = joinKeyJoin.SelectedJoinSourceAlias.IndexOf("/") + 1;
                 // Unlike the foreign side, the join side is cut down to its last dotted segment.
@@ -389,7 +387,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     joinKeyJoin.JoinSourceAlias = joinSourceAlias;
                 }
 
-                var foreignSource = relationshipQuerySourceInfo.FirstOrDefault(x => x.UniqueName == joinKeyJoin.ForeignSource?.ForeignSourceId) ?? new QuerySource();
+                var foreignSource = relationshipQuerySourceInfo.FirstOrDefault(x => x.Id == joinKeyJoin.ForeignQuerySourceId) ?? new QuerySource();
 
                 var foreignJoinSourceTableIndex = joinKeyJoin.SelectedForeignSourceAlias.IndexOf("/") + 1;
                 // The foreign side keeps any dotted prefix, so "schema.Orders" is compared whole

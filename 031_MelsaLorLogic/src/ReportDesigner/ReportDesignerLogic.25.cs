@@ -55,7 +55,7 @@ namespace MelsaLor.Logic.ReportDesigner
             var tenantId = reportDefinition.TenantId;
             // Passed as a factory so the repository is only queried when the cache has no settings
             // for this tenant.
-            var getOtherSettings = new Func<OtherSetting>(() => { return Repository.OtherSetting.GetOtherSetting(tenantId); });
+            var getOtherSettings = new Func<OtherSetting>(() => { return advancedSettingLogic.GetOtherSettings(tenantId); });
             var otherSettings = AppCache.Instance.GetOrAddOtherSettings(tenantId, getOtherSettings);
             // The tenant's sort column setting controls how the repository orders the filter
             // fields.
@@ -69,10 +69,10 @@ namespace MelsaLor.Logic.ReportDesigner
             var ret = new List<ReportFilterField>();
 
             var calculatedFields = reportDefinition.CalculatedFields;
-            // Only simple static value calculated fields become filter fields. They carry no
+            // Only simple static values (calculated fields with no expression) become filter fields. They carry no
             // source object or query type, and they are neither visible nor filterable as source
             // fields.
-            foreach (var field in calculatedFields.Where(x => x.CalculatedFieldType == CalculatedFieldTypes.SimpleStaticValue.ToString()))
+            foreach (var field in calculatedFields.Where(x => !x.IsCalculated))
             {
                 ret.Add(new ReportFilterField
                 {
@@ -100,8 +100,8 @@ namespace MelsaLor.Logic.ReportDesigner
             var reportFields = new List<ReportField>();
             // This is a deferred query, so it is evaluated again by Any() and by the call below.
             // Only visible data sources contribute fields.
-            var reportDataSorceIDs = reportDefinition.ReportDataSource.Where(x => x.IsVisible)
-                .Select(x => x.DataSourceInheritsFromId);
+            var reportDataSorceIDs = reportDefinition.ReportDataSource.Where(x => x.Selected && x.QuerySourceId.HasValue)
+                .Select(x => x.QuerySourceId.Value);
 
             // With no visible data source there is nothing to look up, so an empty list is
             // returned instead of null.
@@ -121,87 +121,58 @@ namespace MelsaLor.Logic.ReportDesigner
             // Deferred as well. Any() and the projection below each enumerate the definition's
             // dynamic fields again.
             var dynamicColumns = reportDefinition.DynamicQuerySourceFields
-                .Where(x => x.QuerySourceType == DataSourceType.StoredProcedure.ToString());
+                .Where(x => x.QuerySource?.Type == QuerySourceType.StoredProcedure);
 
             if (dynamicColumns.Any())
             {
                 // Distinct, so a stored procedure with many dynamic columns is listed only once.
                 var dynamicRDSIds = dynamicColumns.Select(x => x.QuerySourceId).Distinct().ToList();
                 var dynamicRFFilterSourceIds =
-                    reportDefinition.ReportFilter.FilterFields.Where(x => x.QuerySourceType == DataSourceType.StoredProcedure.ToString())
+                    reportDefinition.ReportFilter.FilterFields.Where(x => x.QuerySourceType == QuerySourceType.StoredProcedure)
                         .Select(x => x.QuerySourceFieldId)
                     .ToList();
                 //Removed all static columns (column which has Type = DataSourceType.StoredProcedure.ToString()) in report columns
-                var removedCount = reportFields.RemoveAll(x => x.StaticFieldId != null);
+                var removedCount = reportFields.RemoveAll(x => x.QuerySourceType == QuerySourceType.StoredProcedure);
                 // Taken after the static columns are removed, so it reflects only the remaining
                 // fields.
-                var existingFieldIds = reportFields.Select(x => (Guid?)x.QuerySourceFieldId).Distinct().ToList();
+                var existingFieldIds = reportFields.Select(x => (Guid?)x.FieldId).Distinct().ToList();
 
-                // Only simple static value columns are turned into report fields. Each one keeps
-                // its own Id as the query source field id and points at its stored procedure
-                // through ReportDataSourceId.
-                var dynamicReportFields = dynamicColumns.Where(col => col.CalculatedFieldType == CalculatedFieldTypes.SimpleStaticValue.ToString())
-                                                .Select(col => new ReportField
+                // Each dynamic column becomes a report field that keeps its own Id as the field id
+                // and points at its stored procedure through QuerySourceId.
+                var dynamicReportFields = dynamicColumns.Select(col => new ReportField(col)
                                                 {
-                                                    Id = col.Id,
-                                                    DataType = col.TelteraDataType,
-                                                    SourceFieldName = col.Name,
-                                                    SourceDataObjectName = col.QuerySourceType,
-                                                    ReportDataSourceId = col.QuerySourceId,
-                                                    QuerySourceFieldId = col.Id,
-                                                    QuerySourceType = col.QuerySourceType,
-                                                    IsCalculated = col.IsCalculated,
-                                                    IsRunningField = col.IsRunningField,
-                                                    IsCompositeField = col.IsCompositeField,
-                                                    CalculatedFieldType = col.CalculatedFieldType,
-                                                    SimpleStaticValue = col.SimpleStaticValue,
-                                                    NRunningBaseColumnName = col.NRunningBaseColumnName,
-                                                    NRunningPartitionField = col.NRunningPartitionField,
-                                                    NRunningOrder = col.NRunningOrder,
-                                                    NRunningBaseDataSource = col.NRunningBaseDataSource
+                                                    QuerySourceType = QuerySourceType.StoredProcedure
                                                 });
 
                 reportFields.AddRange(dynamicReportFields);
             }
 
-            // Only enabled relationships add extra fields.
-            var relationhips = reportDefinition.ReportRelationship.Where(x => x.Enabled);
+            // Only active relationships add extra fields.
+            var relationhips = reportDefinition.ReportRelationship.Where(x => x.State == EntityState.Active);
             foreach (var relationship in relationhips)
             {
                 // Matches against the list as fetched, not against reportFields. Columns removed
                 // by the stored procedure step above can still match here.
                 var filteredColumns = getReportFields
                     .Where(x =>
-                        x.ReportDataSourceId == relationship.ChildReportDataSourceId && x.FieldName == relationship.ChildReportDataFieldName
+                        x.QuerySourceId == relationship.ForeignQuerySourceId && x.FieldName == relationship.ForeignFieldName
                     );
-                // Skipped when the child side of the relationship names no fetched column.
+                // Skipped when the foreign side of the relationship names no fetched column.
                 if (!filteredColumns.Any()) continue;
 
-                // Each match becomes a hidden copy tied to the relationship. It keeps the original
-                // through MappedField and takes a generated id, so the same column reached through
-                // two relationships yields two distinct fields. For example, Alias "Orders", type
-                // "Table", source field "CustomerId", parent "Customers" and "Id" give the alias
+                // Each match becomes a hidden copy tied to the relationship through RelationshipId,
+                // so the same column reached through two relationships yields two distinct fields. For example, Alias "Orders", type
+                // "Table", source field "CustomerId", join side "Customers" and "Id" give the alias
                 // "Orders Table CustomerId Customers Id".
                 var mergedColumns = filteredColumns.Select(
-                            x => new ReportField
+                            x => new ReportField(x)
                             {
-                                Id = Ioc.Create<IUtilitiesLogic>().CreateRelationshipColumnFakeId(
-                                    x,
-                                    relationship
-                                ),
-                                MappedField = x,
-                                FieldName = x.FieldName,
-
-                                Alias = $"{x.Alias} {x.QuerySourceType} {x.SourceFieldName} {relationship.ParentQuerySourceName} {relationship.ParentReportDataFieldName}",
-                                DisplayName = $"{x.Alias} {x.QuerySourceType} {relationship.ParentQuerySourceName} {relationship.ParentReportDataFieldName}",
+                                RelationshipId = relationship.Id,
+                                FieldNameAlias = $"{x.FieldNameAlias} {x.QuerySourceType} {x.FieldName} {relationship.JoinQuerySourceName} {relationship.JoinFieldName}",
+                                QuerySourceAlias = $"{x.FieldNameAlias} {x.QuerySourceType} {relationship.JoinQuerySourceName} {relationship.JoinFieldName}",
                                 Visible = false,
-                                Searchable = x.Searchable,
-                                Sortable = x.Sortable,
-                                Groupable = x.Groupable,
-                                SortOrder = x.SortOrder,
-                                SortType = x.SortType,
-                                Format = x.Format,
-                                DataType = x.DataType,
+                                Filterable = x.Filterable,
+                                SortIndex = x.SortIndex,
                             }
                         );
                 reportFields.AddRange(mergedColumns);

@@ -144,7 +144,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 tenantId = reportKey.TenantId ?? tenantId;
             }
-            defaultOtherSettingsAction = () => Repository.GetOtherSettings(tenantId);
+            defaultOtherSettingsAction = () => advancedSettingLogic.GetOtherSettings(tenantId);
             var otherSettings = AppCache.Instance.GetOrAddOtherSettings(tenantId, defaultOtherSettingsAction);
             otherSettings = otherSettings ?? advancedSettingLogic.GetOtherSettings(tenantId);
             var dataSourceCategories = AppCache.Instance.GetOrAddDataSourceCategories(tenantId, () => Repository.GetDataSourceCategories(tenantId));
