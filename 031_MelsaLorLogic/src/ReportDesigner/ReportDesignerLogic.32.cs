@@ -30,7 +30,7 @@ namespace MelsaLor.Logic.ReportDesigner
         /// <param name="reportDefinition">Report definition.</param>
         private void RemapDynamicFieldIds(ReportDefinition reportDefinition)
         {
-            var dynamicDataSourceFields = reportDefinition.DynamicQuerySourceFields.Where(f => f.DataItemType == DataItemTypeConstant.DynamicColumn).ToList();
+            var dynamicDataSourceFields = reportDefinition.DynamicQuerySourceFields.ToList();
             if (reportDefinition.ReportRelationship != null)
             {
                 // Only non-plain joins are kept here, so the skip inside the loop never fires for
@@ -45,10 +45,10 @@ namespace MelsaLor.Logic.ReportDesigner
 
                     if (join.JoinFieldId.HasValue)
                     {
-                        // Dynamic fields are matched by ViewId, the temporary id from the
-                        // designer, and the reference is rewritten to the field's real Id. A
+                        // Dynamic fields are matched by OriginalId, the id they had before the
+                        // copy, and the reference is rewritten to the field's real Id. A
                         // reference with no match keeps its value unchanged.
-                        var field = dynamicDataSourceFields.FirstOrDefault(x => x.ViewId == join.JoinFieldId);
+                        var field = dynamicDataSourceFields.FirstOrDefault(x => x.OriginalId == join.JoinFieldId);
                         if (field != null)
                         {
                             join.JoinFieldId = field.Id;
@@ -56,7 +56,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     }
                     if (join.ForeignFieldId.HasValue)
                     {
-                        var field = dynamicDataSourceFields.FirstOrDefault(x => x.ViewId == join.ForeignFieldId);
+                        var field = dynamicDataSourceFields.FirstOrDefault(x => x.OriginalId == join.ForeignFieldId);
                         if (field != null)
                         {
                             join.ForeignFieldId = field.Id;
@@ -70,7 +70,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     {
                         if (subJoin.JoinFieldId.HasValue)
                         {
-                            var field = dynamicDataSourceFields.FirstOrDefault(x => x.ViewId == subJoin.JoinFieldId);
+                            var field = dynamicDataSourceFields.FirstOrDefault(x => x.OriginalId == subJoin.JoinFieldId);
                             if (field != null)
                             {
                                 subJoin.JoinFieldId = field.Id;
@@ -78,7 +78,7 @@ namespace MelsaLor.Logic.ReportDesigner
                         }
                         if (subJoin.ForeignFieldId.HasValue)
                         {
-                            var field = dynamicDataSourceFields.FirstOrDefault(x => x.ViewId == subJoin.ForeignFieldId);
+                            var field = dynamicDataSourceFields.FirstOrDefault(x => x.OriginalId == subJoin.ForeignFieldId);
                             if (field != null)
                             {
                                 subJoin.ForeignFieldId = field.Id;
@@ -90,10 +90,10 @@ namespace MelsaLor.Logic.ReportDesigner
 
             if (reportDefinition.ReportFilter != null)
             {
-                var dynamicFilterFields = reportDefinition.ReportFilter.FilterFields.Where(f => f.QuerySourceFieldType == QuerySourceFieldType.DynamicQuerySourceField).ToList();
+                var dynamicFilterFields = reportDefinition.ReportFilter.FilterFields.ToList();
                 foreach (var filterField in dynamicFilterFields)
                 {
-                    var field = dynamicDataSourceFields.FirstOrDefault(x => x.ViewId == filterField.QuerySourceFieldId);
+                    var field = dynamicDataSourceFields.FirstOrDefault(x => x.OriginalId == filterField.QuerySourceFieldId);
                     if (field != null)
                     {
                         filterField.QuerySourceFieldId = field.Id;
@@ -103,13 +103,13 @@ namespace MelsaLor.Logic.ReportDesigner
 
             if (reportDefinition.CalculatedFields != null)
             {
-                var calculatedFields = reportDefinition.CalculatedFields.Where(f => f.DataItemType == DataItemTypeConstant.DynamicColumn).ToList();
+                var calculatedFields = reportDefinition.CalculatedFields.ToList();
                 foreach (var editedDynamicField in calculatedFields)
                 {
                     var expressionFields = editedDynamicField.ExpressionFields;
                     foreach (var dataField in expressionFields)
                     {
-                        var field = dynamicDataSourceFields.FirstOrDefault(x => x.ViewId == dataField.FieldId);
+                        var field = dynamicDataSourceFields.FirstOrDefault(x => x.OriginalId == dataField.FieldId);
                         if (field != null)
                         {
                             dataField.FieldId = field.Id;
@@ -117,7 +117,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     }
 
                     // The expression list is serialized back into ExtendedProperties after
-                    // remapping, so the stored JSON holds the real ids rather than the temporary
+                    // remapping, so the stored JSON holds the real ids rather than the original
                     // ones.
                     editedDynamicField.ExtendedProperties = JsonConvert.SerializeObject(expressionFields);
                 }
@@ -149,15 +149,15 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             // This dereferences ReportRelationship without a null check, so callers must pass a
             // definition whose relationship list is not null.
-            var relationDataSourceFields = reportDefinition.ReportRelationship.Where(f => f.IsDynamicField == true).ToList();
+            var relationDataSourceFields = reportDefinition.ReportRelationship.ToList();
             if (reportDefinition.ReportFilter != null)
             {
-                var reportFilterFields = reportDefinition.ReportFilter.FilterFields.Where(f => f.DataItemType == DataItemTypeConstant.DynamicColumn).ToList();
+                var reportFilterFields = reportDefinition.ReportFilter.FilterFields.ToList();
                 foreach (var filterField in reportFilterFields)
                 {
-                    // A filter field's RelationshipId is matched against the relationship's ViewId
+                    // A filter field's RelationshipId is matched against the relationship's OriginalId
                     // and replaced by the relationship's real Id.
-                    var field = relationDataSourceFields.FirstOrDefault(x => x.ViewId == filterField.RelationshipId);
+                    var field = relationDataSourceFields.FirstOrDefault(x => x.OriginalId == filterField.RelationshipId);
                     if (field != null)
                     {
                         filterField.RelationshipId = field.Id;
@@ -167,13 +167,13 @@ namespace MelsaLor.Logic.ReportDesigner
 
             if (reportDefinition.CalculatedFields != null)
             {
-                var calculatedFields = reportDefinition.CalculatedFields.Where(f => f.DataItemType == DataItemTypeConstant.DynamicColumn).ToList();
+                var calculatedFields = reportDefinition.CalculatedFields.ToList();
                 foreach (var editedDynamicField in calculatedFields)
                 {
                     var expressionFields = editedDynamicField.ExpressionFields;
                     foreach (var dataField in expressionFields)
                     {
-                        var field = relationDataSourceFields.FirstOrDefault(x => x.ViewId == dataField.RelationshipId);
+                        var field = relationDataSourceFields.FirstOrDefault(x => x.OriginalId == dataField.RelationshipId);
                         if (field != null)
                         {
                             dataField.RelationshipId = field.Id;
@@ -212,17 +212,17 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             // This dereferences CalculatedFields without a null check, so callers must pass a
             // definition whose calculated field list is not null.
-            var calculatedFields = reportDefinition.CalculatedFields.Where(f => f.DataItemType == DataItemTypeConstant.CalculatedColumn).ToList();
+            var calculatedFields = reportDefinition.CalculatedFields.ToList();
 
             // Update filter
             if (reportDefinition.ReportFilter != null)
             {
-                var reportFilterFields = reportDefinition.ReportFilter.FilterFields.Where(f => f.DataItemType == DataItemTypeConstant.CalculatedColumn).ToList();
+                var reportFilterFields = reportDefinition.ReportFilter.FilterFields.ToList();
                 foreach (var filterField in reportFilterFields)
                 {
-                    // Calculated field filters store the calculated field's temporary ViewId in
+                    // Calculated field filters store the calculated field's original id (OriginalId) in
                     // QuerySourceFieldId, and it is swapped for the real Id here.
-                    var calculatedField = calculatedFields.FirstOrDefault(x => x.ViewId == filterField.QuerySourceFieldId);
+                    var calculatedField = calculatedFields.FirstOrDefault(x => x.OriginalId == filterField.QuerySourceFieldId);
                     if (calculatedField != null)
                     {
                         filterField.QuerySourceFieldId = calculatedField.Id;
@@ -318,13 +318,13 @@ namespace MelsaLor.Logic.ReportDesigner
                     }
                 }
 
-                // Data grid parts are recognised by their setting type, not by ReportPartType.
-                if (partList.Any(x => x.ReportPartSetting is DataGridSetting) && !AuthorizationService.HasModule(Keyword.GranularAccessDataGridPanel))
+                // Data grid parts need the granular data grid panel module.
+                if (partList.Any(x => x.ReportPartType == ReportPartType.Grid) && !AuthorizationService.HasModule(Keyword.GranularAccessDataGridPanel))
                 {
                     throw new TelteraException(Messages.TenantAccessToInvalidModule);
                 }
 
-                if (partList.Any(x => x.ReportPartSetting is DataGridSetting) && !AuthorizationService.HasModule(Keyword.GranularAccessDataGridPanel))
+                if (partList.Any(x => x.ReportPartType == ReportPartType.Grid) && !AuthorizationService.HasModule(Keyword.GranularAccessDataGridPanel))
                 {
                     throw new TelteraException(Messages.TenantAccessToInvalidModule);
                 }
@@ -362,11 +362,11 @@ namespace MelsaLor.Logic.ReportDesigner
             var modelError = new ModelErrors();
             // The general error is added before any check runs, so any later throw of this model
             // error always carries it, with field mapping errors appended after.
-            modelError.AddError(itemUrl, Messages.InvalidReportPhysicalChange, ErrorTypes.General);
+            modelError.AddError(itemUrl, Messages.InvalidReportPhysicalChange, ErrorType.GeneralError);
 
             // Duplicate data source ids are removed so each source is checked once. With no data
             // sources the physical check is skipped.
-            var reportDataSourceIds = rd.ReportDataSource.Select(ds => ds.DataSourceId).Distinct().ToList();
+            var reportDataSourceIds = rd.ReportDataSource.Where(ds => ds.QuerySourceId.HasValue).Select(ds => ds.QuerySourceId.Value).Distinct().ToList();
             if (reportDataSourceIds.Any())
             {
                 var dataSourcePhysicalExist = Repository.CheckReportDataSourceAvailableInPhysical(reportDataSourceIds);
@@ -395,10 +395,8 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 //all existing dynamic
                 var fieldIdsInDynamic = rd.DynamicQuerySourceFields.Select(x => x.Id).ToList();
-                // The repository returns the ids it cannot find; the case sensitivity setting
-                // controls how names are compared.
-                var fieldIdsNotExisting = Repository.CheckReportFieldsAvailableInPhysical(allFieldIds.ToList(),
-                    SystemConfig.EnforceCaseSensitive);
+                // The repository returns the ids it cannot find.
+                var fieldIdsNotExisting = Repository.CheckReportFieldsAvailableInPhysical(allFieldIds.ToList());
                 // Fields defined as dynamic fields on this report are not physical columns, so
                 // they are excluded from the deleted list even when the physical check does not
                 // find them.
@@ -407,7 +405,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 {
                     // Mapping errors for deleted fields are added to the model error here; nothing
                     // in this method throws it afterwards.
-                    modelError.AddFieldQueryMapError(f);
+                    modelError.AddError(f.FieldUniqueName ?? f.FieldName, Messages.InvalidReportPhysicalChangeShortMessage, f);
                 });
             }
         }
