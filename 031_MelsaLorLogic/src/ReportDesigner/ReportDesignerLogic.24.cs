@@ -116,14 +116,13 @@ namespace MelsaLor.Logic.ReportDesigner
                 return false;
             }
 
-            // Fields with no source field or an empty unique name are left out of the check
-            // entirely.
-            var filterFields = reportFilterSetting.FilterFields.Where(x => x.QuerySourceField != null && !string.IsNullOrEmpty(x.QuerySourceField.UniqueName)).ToList();
+            // Fields with an empty source field name are left out of the check entirely.
+            var filterFields = reportFilterSetting.FilterFields.Where(x => !string.IsNullOrEmpty(x.QuerySourceFieldName)).ToList();
 
-            List<ReportFilterField> aggregatedFilterFields = filterFields.Where(x => x.QuerySourceField.HasAggregatedFunction).ToList();
+            List<ReportFilterField> aggregatedFilterFields = filterFields.Where(x => !string.IsNullOrEmpty(x.FunctionName)).ToList();
             List<ReportFilterField> nonAggregatedFilterFields = new List<ReportFilterField>();
 
-            var calculatedFields = filterFields.Where(x => x.QuerySourceField.IsCalculatedField).ToList();
+            var calculatedFields = filterFields.Where(x => x.IsCalculated).ToList();
 
             // Calculated fields can only be sorted once the report's stored expressions are
             // loaded. Those with no matching expression, or with no report id, are in neither list
@@ -132,13 +131,13 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 if (reportFilterSetting.ReportId != Guid.Empty)
                 {
-                    var report = GetReportDefinition(new ReportKey() { Key = reportFilterSetting.ReportId }, allowPreview: true, getOriginalReport: true, tenantName: "");
+                    var report = GetReportDefinition(new ReportKey() { Key = reportFilterSetting.ReportId }, loadDraft: false);
 
                     if (report != null)
                     {
                         foreach (var calculatedField in calculatedFields)
                         {
-                            var column = report.CalculatedFields.FirstOrDefault(x => x.UniqueName == calculatedField.QuerySourceField.UniqueName);
+                            var column = report.CalculatedFields.FirstOrDefault(x => x.Id == calculatedField.QuerySourceFieldId);
                             if (column != null)
                             {
                                 if (IsAggregatedCalculatedField(column.Expression))
@@ -155,16 +154,16 @@ namespace MelsaLor.Logic.ReportDesigner
                 }
             }
 
-            // Parameter fields are sorted by the aggregation flag on the stored field, looked up
-            // by unique name, rather than by the flag on the incoming field.
-            var parameterFields = filterFields.Where(x => !x.QuerySourceField.IsCalculatedField && x.QuerySourceField.ParamId != null).ToList();
-            var querySourceFieldBases = Repository.GetQuerySourceFieldByIds(parameterFields.Select(x => x.QuerySourceField.Id).ToList());
+            // Parameter fields are sorted by the aggregation function of the stored field, looked
+            // up by id, rather than by the function on the incoming field.
+            var parameterFields = filterFields.Where(x => !x.IsCalculated && x.IsParameter).ToList();
+            var querySourceFieldBases = Repository.GetQuerySourceFieldByIds(parameterFields.Select(x => x.QuerySourceFieldId).ToList());
             foreach (var parameterField in parameterFields)
             {
-                var querySourceField = querySourceFieldBases.FirstOrDefault(x => x.UniqueName == parameterField.QuerySourceField.UniqueName);
+                var querySourceField = querySourceFieldBases.FirstOrDefault(x => x.Id == parameterField.QuerySourceFieldId);
                 if (querySourceField != null)
                 {
-                    if (querySourceField.HasAggregatedFunction)
+                    if (!string.IsNullOrEmpty(querySourceField.FunctionName))
                     {
                         aggregatedFilterFields.Add(parameterField);
                     }

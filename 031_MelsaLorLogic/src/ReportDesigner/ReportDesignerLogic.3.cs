@@ -287,7 +287,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // search.
             var criterian = new ReportDashboardSearchCriteria { Type = CategoryType.Report, TenantId = tenantId};
 
-            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterian);
+            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterian, AvailableCategoryType.ReportTemplate);
 
             Authorization.AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(
                 new TenantAccessHandlerContext { Repository = Repository, TenantId = tenantId });
@@ -310,7 +310,7 @@ namespace MelsaLor.Logic.ReportDesigner
             if (criterion.Type == CategoryType.Template)
                 CheckReportTypeModule();
 
-            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterion);
+            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterion, AvailableCategoryType.ReportTemplate);
 
             // Note that cached result should be done after applied filtering the visibility
             Func<List<Category>> func = () => SearchReportsOrTemplates(criterion);

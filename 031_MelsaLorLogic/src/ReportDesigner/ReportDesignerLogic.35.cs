@@ -107,7 +107,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // example the key part is under report A and the value is report B.
             var eitherReportNotWithinSameTenantReportPartIds = reportDataSourceIdAndReferenceDataSourceIdPairs
                 .Where(x => x.Key != Guid.Empty && x.Value != Guid.Empty 
-                    && SessionInfo.TenantId != Guid.Empty
+                    && (MelsaLor.Framework.Models.Contexts.UserContext.Current?.CurrentTenant?.Id ?? Guid.Empty) != Guid.Empty
                     && reportIdReportPartIdAndNamePairs.Any(r => r.ReportPartId == x.Key && r.ReportId != x.Value))
                 .Select(x => x.Key)
                 .Distinct()
@@ -198,7 +198,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // returned report part has the same name.
             var eitherReportNotExistOrNotWithinSameTenantName =
                 dataSourceNamePairs
-                    .Where(x => !reportIdReportPartIdAndNamePairs.Select(r => r.ReportPartName).Contains(x.Value))
+                    .Where(x => !reportIdReportPartIdAndNamePairs.Select(r => r.Title).Contains(x.Value))
                     .Select(x => x.Value)
                     .Distinct()
                     .ToList();
@@ -277,8 +277,8 @@ namespace MelsaLor.Logic.ReportDesigner
             // can collect several aliases.
             reportDefinition.CalculatedFields.ForEach(cal =>
             {
-                if (!checkedFieldsDictionary.ContainsKey(cal.FieldId)) checkedFieldsDictionary[cal.FieldId] = new List<string>();
-                checkedFieldsDictionary[cal.FieldId].Add(cal.Alias);
+                if (!checkedFieldsDictionary.ContainsKey(cal.Id)) checkedFieldsDictionary[cal.Id] = new List<string>();
+                checkedFieldsDictionary[cal.Id].Add(cal.Alias);
             });
 
             #endregion

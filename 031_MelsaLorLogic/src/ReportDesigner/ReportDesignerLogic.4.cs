@@ -109,7 +109,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             // Set default visible categories on criterion if user doesn't have Reports.ReadReports.CanAccessCategories permission
-            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterion);
+            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterion, AvailableCategoryType.ReportTemplate);
             criterion.TimestampOffset = this.GetTimestampOffset(advancedSettingLogic);
             List<MelsaLor.Framework.Models.Category> result = this.Repository.SearchReportsOrTemplates(criterion);
             // The visible category lists are reset after the query so the permission filter below
@@ -132,7 +132,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             // Set default visible categories on criterion if user doesn't have Reports.ReadReports.CanAccessCategories permission
-            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterion);
+            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterion, AvailableCategoryType.ReportTemplate);
             criterion.TimestampOffset = this.GetTimestampOffset(advancedSettingLogic);
             List<MelsaLor.Framework.Models.Category> result = this.Repository.SearchReportsOrTemplates(criterion);
             criterion.VisibleCategoryIds = new List<Guid>();
