@@ -87,22 +87,22 @@ namespace MelsaLor.Logic.Exporting
                     continue;
                 }
 
-                if (queryFieldProperties.Type == FilterConstant.ExtendedPropertyTypeListVaue)
+                if (queryFieldProperties.Type == (int)PropertyFilteredValue.UserDefined)
                 {
                     queryFieldProperties.UserDefinedValues.RemoveAll(string.IsNullOrWhiteSpace);
-                    if (queryFieldProperties.Type == FilterConstant.ExtendedPropertyTypeMultipleVaue) { 
+                    if (queryFieldProperties.Type == (int)PropertyFilteredValue.All) { 
                         if (!queryFieldProperties.UserDefinedValues.Any()) continue;
                     }
                         
 
                     // Empty entries between separators are discarded, so a value such as "a,,b"
                     // yields two items when the separator is a comma.
-                    var fieldValues = field.Value.Split(new[] { QueryConstant.ValueSeparator }, StringSplitOptions.RemoveEmptyEntries);
+                    var fieldValues = field.Value.Split(new[] { FilterConstants.SeparatorActual }, StringSplitOptions.RemoveEmptyEntries);
                     // If any selected value is "select all", the whole value collapses to that
                     // single marker, and the concrete selections are dropped.
-                    if (fieldValues.Any((t) => QueryConstant.ParameterSelectAll.Equals(t, StringComparison.InvariantCultureIgnoreCase)))
+                    if (fieldValues.Any((t) => ParameterConstant.QueryAll.Equals(t, StringComparison.InvariantCultureIgnoreCase)))
                     {
-                        field.Value = QueryConstant.ParameterSelectAll;
+                        field.Value = ParameterConstant.QueryAll;
                         continue;
                     }
 
@@ -110,7 +110,7 @@ namespace MelsaLor.Logic.Exporting
                     // from the user-defined context variables, so no literal filter values are
                     // exported.
                     var contextVariables = queryFieldProperties.GetValidUserDefinedContextVariables(field.Value);
-                    field.Value = FilterGenerator.GetSpecificSystemVariableValue(field, contextVariables);
+                    field.Value = FilterGenerator.GetSpecificSystemVariableValue(field, contextVariables, true);
                 }
             }
         }
