@@ -250,9 +250,9 @@ namespace MelsaLor.Logic.ReportDesigner {
             //Current report access rights
             var reportAccesses = Repository.LoadReportAccess(((Entity)report).Id);
             //To avoid invalidation when we changed access rights of the report, remove accessrights which need changing
-            var userAccess = report.Accesses.Where(x => !x.IsRole).Select(x => x.UserOrRoleId).ToList();
-            var accesses = report.Accesses.Where(x => x.IsRole).ToList();
-            reportAccesses.RemoveAll(x => !x.IsRole || userAccess.Contains(x.UserOrRoleId));
+            var userAccess = report.Accesses.Where(x => x.AssignedType != AssignedType.Role).Select(x => x.PrincipalId).ToList();
+            var accesses = report.Accesses.Where(x => x.AssignedType == AssignedType.Role).ToList();
+            reportAccesses.RemoveAll(x => x.AssignedType != AssignedType.Role || userAccess.Contains(x.PrincipalId));
             reportAccesses.AddRange(accesses);
             //Validate access rights
             return accessRightLogic.ValidateAccessRights(reportAccesses, report.OwnerId);

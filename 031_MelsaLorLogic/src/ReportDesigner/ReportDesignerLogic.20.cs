@@ -69,8 +69,8 @@ namespace MelsaLor.Logic.ReportDesigner
             // Reports created by the admin user name skip the per-report access-right check. The
             // match is case-insensitive and uses the current culture. Together with the next line,
             // this splits the reports into two disjoint id lists.
-            var creatorReportIds = reports.Where(x => x.CreatedByUser != null && string.Compare(x.CreatedByUser.UserName, Constants.AdminUserName, StringComparison.CurrentCultureIgnoreCase) == 0).Select(x=> x.Id).ToList();
-            var nonCreatorReportIds = reports.Where(x => x.CreatedByUser == null || string.Compare(x.CreatedByUser.UserName, Constants.AdminUserName, StringComparison.CurrentCultureIgnoreCase) != 0).Select(x => x.Id).ToList();
+            var creatorReportIds = reports.Where(x => x.CreatedBy != null && string.Compare(x.CreatedBy, Constants.AdminUserName, StringComparison.CurrentCultureIgnoreCase) == 0).Select(x=> x.Id).ToList();
+            var nonCreatorReportIds = reports.Where(x => x.CreatedBy == null || string.Compare(x.CreatedBy, Constants.AdminUserName, StringComparison.CurrentCultureIgnoreCase) != 0).Select(x => x.Id).ToList();
 
             if (nonCreatorReportIds.Count() >0)
             {

@@ -200,7 +200,7 @@ namespace MelsaLor.Logic.ReportDesigner
 			// list is cached per tenant.
 			var existQueryUser = tenantId ?? UserContext.Current.CurrentUser?.TenantId;
 			var listQuerySourceCategories = AppCache.Instance.GetOrAddDataSourceCategories(existQueryUser, LoadQuerySourceCategories);
-			var querySources = listQuerySourceCategories.SelectMany(p => p.QuerySources).ToList();
+			var querySources = listQuerySourceCategories.SelectMany(p => p.QuerySource).ToList();
 			if (includeAlias)
 			{
 				// Names are replaced by aliases before sorting, so the ordinal sort follows alias

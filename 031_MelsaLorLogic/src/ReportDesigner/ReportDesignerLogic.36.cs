@@ -162,7 +162,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     return true;
                 }
 
-                // compare values only supported by String, Int, Decimal
+                // compare values only supported by Text and Numeric
                 if ((!string.IsNullOrWhiteSpace(filter.FunctionName)
                     && (filter.FunctionName.Equals("COUNT", StringComparison.OrdinalIgnoreCase)
                     || filter.FunctionName.Equals("COUNT_DISTINCT", StringComparison.OrdinalIgnoreCase)))
@@ -180,11 +180,10 @@ namespace MelsaLor.Logic.ReportDesigner
                     return true;
                 }
 
-                // A filter with no value on a String, Integer or Decimal field yields false. Every
-                // other data type yields true.
-                return reportField.DataTypeEnum != DataTypeEnum.String
-                    && reportField.DataTypeEnum != DataTypeEnum.Integer
-                    && reportField.DataTypeEnum != DataTypeEnum.Decimal;
+                // A filter with no value on a Text or Numeric field yields false. Every other data
+                // type yields true.
+                return reportField.DataFieldType != TelteraDataType.String
+                    && reportField.DataFieldType != TelteraDataType.NumericType;
             };
         }
 

@@ -145,16 +145,16 @@ namespace MelsaLor.Logic.ReportDesigner
                 result = result.BuildGlobalCategory(this.GetReportSettings);
             }
 
-            ReportCommon.GetTreePagingInfo(result, treePagingInfo);
+            ReportCommon.GetTreePagingInfo(result, treePagingInfo, false);
 
             // after GetTreePagingInfo, sub category counted in treePagingInfo
             // but when paging, we need to exclude sub category
-            var total = (int) treePagingInfo[ReportCommon.dashboardPageTreeKeys.TotalRecord];
+            var total = (int) treePagingInfo["TotalResult"];
             // The total from GetTreePagingInfo includes items of sub categories; paging only
             // counts top-level items. For example, a total of 30 with sub categories holding 8
             // items leaves 22.
             total = total - result.SelectMany(s => s.SubCategories).Sum(c => c.TotalItems);
-            treePagingInfo[ReportCommon.dashboardPageTreeKeys.TotalRecord] = total;
+            treePagingInfo["TotalResult"] = total;
 
             HierachyComparer.IHierarchyComparable rootObject = null;
             HierachyComparer.IHierarchyComparable firstFoundObject = null;
@@ -166,7 +166,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // hasMore reports whether items remain after this page.
             var filteredResult = ReportCommon.BuildPagingTree(origin, ReportCommon.defaultLevel, criterion.PageSize, true, ref hasMore)
                 .Cast<Category>().ToList();
-            treePagingInfo[ReportCommon.dashboardPageTreeKeys.HasMore] = hasMore;
+            treePagingInfo["IsLastLeaf"] = hasMore;
 
             // With more than one parent id the request targets a nested node, so the paged
             // children are attached under the first found node and only the root is returned,

@@ -72,7 +72,7 @@ namespace MelsaLor.Logic.ReportDesigner
             querySources.ForEach(x =>
             {
                 var qsNames = AppCache.Instance.GetOrAddQuerySourceNames(x.Id, tenantId, () => Repository.GetQuerySourceNamesWithType(x.Id, tenantId));
-                x.QuerySources = querySources.Where(y => qsNames.Buildin.Select(z => z.ItemKey)
+                x.QuerySource = querySources.Where(y => qsNames.Buildin.Select(z => z.ItemKey)
                     .Union(qsNames.Section.Select(z => z.ItemKey)).Contains(y.Id)).ToList();
             });
 
@@ -85,7 +85,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 {
                     // If no category holds the joined source, the category id is Guid.Empty and
                     // the name is empty.
-                    var dataSourceCategory = querySources.FirstOrDefault(x => x.QuerySources.Any(y => y.Id == selelectedRelationship.JoinQuerySourceId));
+                    var dataSourceCategory = querySources.FirstOrDefault(x => x.QuerySource.Any(y => y.Id == selelectedRelationship.JoinQuerySourceId));
                     RelationshipQuerySource relationshipQuerySource = new RelationshipQuerySource
                     {
                         RelationshipId = relationShipId,
