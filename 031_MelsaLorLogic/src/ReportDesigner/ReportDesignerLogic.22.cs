@@ -192,14 +192,14 @@ namespace MelsaLor.Logic.ReportDesigner
 		private List<ReportField> GetReportFieldsForSources(Guid? tenantId, IEnumerable<Guid> querySourceIds)
 		{
 			var querySources = GetReportQuerySources(tenantId, querySourceIds);
-			return querySources.SelectMany(p => p.Fields).ToList();
+			return querySources.SelectMany(p => p.Fields.Select(f => new ReportField(f) { QuerySourceType = p.Type })).ToList();
 		}
 		private List<ReportQuerySource> GetReportQuerySources(Guid? tenantId, IEnumerable<Guid> ids, bool includeAlias = false)
 		{
 			// Falls back to the current user's tenant when no tenant id is given; the category
 			// list is cached per tenant.
 			var existQueryUser = tenantId ?? UserContext.Current.CurrentUser?.TenantId;
-			var listQuerySourceCategories = AppCache.Instance.GetOrAddDataSourceCategories(existQueryUser, LoadQuerySourceCategories);
+			var listQuerySourceCategories = AppCache.Instance.GetOrAddDataSourceCategories(existQueryUser, () => Repository.GetReportDataSourceCategories(existQueryUser));
 			var querySources = listQuerySourceCategories.SelectMany(p => p.QuerySource).ToList();
 			if (includeAlias)
 			{

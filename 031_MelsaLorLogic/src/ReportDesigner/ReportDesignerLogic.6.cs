@@ -147,7 +147,7 @@ namespace MelsaLor.Logic.ReportDesigner
             defaultOtherSettingsAction = () => advancedSettingLogic.GetOtherSettings(tenantId);
             var otherSettings = AppCache.Instance.GetOrAddOtherSettings(tenantId, defaultOtherSettingsAction);
             otherSettings = otherSettings ?? advancedSettingLogic.GetOtherSettings(tenantId);
-            var dataSourceCategories = AppCache.Instance.GetOrAddDataSourceCategories(tenantId, () => Repository.GetDataSourceCategories(tenantId));
+            var dataSourceCategories = AppCache.Instance.GetOrAddDataSourceCategories(tenantId, () => Repository.GetReportDataSourceCategories(tenantId));
 
             var querySources = dataSourceCategories.SelectMany(d => d.QuerySource).ToList();
             ApplyFieldPermissions(querySources, otherSettings.ShouldSortFields);
