@@ -303,9 +303,9 @@ namespace MelsaLor.Logic.ReportDesigner
                 var fieldFilters = reportDefinition.ReportFilter.FilterFields.Where(CreateReportFieldFilter(reportFields));
                 if (fieldFilters.Any())
                 {
-                    // The filters are copied into a list before deleting, so Delete cannot disturb
+                    // The filters are copied into a list before deleting, so marking them cannot disturb
                     // the lazy query while it runs.
-                    fieldFilters.ToList().ForEach(fieldFilter => fieldFilter.Delete());
+                    fieldFilters.ToList().ForEach(fieldFilter => { fieldFilter.Deleted = true; fieldFilter.State = EntityState.Deleted; });
                 }
             }
 

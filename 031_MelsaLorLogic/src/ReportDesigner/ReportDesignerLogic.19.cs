@@ -51,7 +51,7 @@ namespace MelsaLor.Logic.ReportDesigner
                             // Reports a change when at least one relationship joins neither side
                             // to the first deselected source; with no relationships this stays
                             // false.
-                            isChanged = reportDefinition.ReportRelationship.Any(rr => rr.LeftQuerySourceGuid != firstSource.QuerySourceId && rr.RightQuerySourceGuid != firstSource.QuerySourceId);
+                            isChanged = reportDefinition.ReportRelationship.Any(rr => rr.JoinQuerySourceId != firstSource.QuerySourceId && rr.ForeignQuerySourceId != firstSource.QuerySourceId);
                         }
                     }
                 }
