@@ -218,7 +218,7 @@ namespace MelsaLor.Logic.ReportDesigner
         public bool RenameReportCategory(Category category)
         {
             category.Type = CategoryType.Report;
-            AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = Repository, TenantId = category.TenantId });
+            AuthorizationService.Authorize<Authorization.Validators.TenantAccessHandlerContext, Authorization.Validators.TenantAccessAuthorizeHandler>(new Authorization.Validators.TenantAccessHandlerContext { Repository = Repository, TenantId = category.TenantId });
             AuthorizationService.RequirePermission<Permission>(x => x.Reports.ReportCategoriesSubcategories.CanCreateNewCategory.Value);
             return RenameCategory(category);
         }

@@ -156,8 +156,8 @@ namespace MelsaLor.Logic.ReportDesigner
             total = total - result.SelectMany(s => s.SubCategories).Sum(c => c.TotalItems);
             treePagingInfo["TotalResult"] = total;
 
-            HierachyComparer.IHierarchyComparable rootObject = null;
-            HierachyComparer.IHierarchyComparable firstFoundObject = null;
+            MelsaLor.Framework.Models.HierachyComparer.IHierarchyComparable rootObject = null;
+            MelsaLor.Framework.Models.HierachyComparer.IHierarchyComparable firstFoundObject = null;
             var origin = ReportCommon.FindObjectByFullPath(
                 result, criterion.ParentIds, criterion.SkipItems, ref rootObject, ref firstFoundObject);
 
@@ -173,7 +173,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // keeping the full path for the caller.
             if (criterion.ParentIds.Count > 1)
             {
-                firstFoundObject.AddChilds(filteredResult.Cast<HierachyComparer.IHierarchyComparable>().ToList());
+                firstFoundObject.AddChilds(filteredResult.Cast<MelsaLor.Framework.Models.HierachyComparer.IHierarchyComparable>().ToList());
                 return new List<Category> { (Category)rootObject };
             }
 
