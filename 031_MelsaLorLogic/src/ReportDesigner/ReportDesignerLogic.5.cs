@@ -203,7 +203,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 report.ReportDataSource = tempReport.ReportDataSource;
             }
 
-            var dataSources = GetReportQuerySources(report.TenantId, report.ReportDataSource.Select(x => x.DataSourceId).ToList());
+            var dataSources = GetReportQuerySources(report.TenantId, report.ReportDataSource.Where(x => x.QuerySourceId.HasValue).Select(x => x.QuerySourceId.Value).ToList());
             var matchedTenantIds = new List<string>();
             // A user with no current tenant gets the ids of every active tenant. A user with a
             // tenant gets just that one id.
@@ -231,9 +231,9 @@ namespace MelsaLor.Logic.ReportDesigner
 
         private void ApplyQuerySourceFieldSettings(ReportDefinition report, List<ReportQuerySource> dataSources, List<string> matchedTenantIds)
         {
-            var querySourceFields = dataSources.SelectMany(x => x.QuerySourceFields).ToList();
+            var querySourceFields = dataSources.SelectMany(x => x.Fields).ToList();
             // Filter fields without a linked source field (Guid.Empty) are skipped.
-            var filterFieldIds = report.ReportFilter.FilterFields.Where(f => f.DataSourceFieldId != Guid.Empty).Select(f => f.DataSourceFieldId).ToList();
+            var filterFieldIds = report.ReportFilter.FilterFields.Where(f => f.QuerySourceFieldId != Guid.Empty).Select(f => f.QuerySourceFieldId).ToList();
             var parameterFilterSourceFields = querySourceFields.Where(x => filterFieldIds.Contains(x.Id)).ToList();
 
             // With no matching parameter source fields there is nothing to apply, so the filter
@@ -245,7 +245,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             foreach (var parameterFilterSourceField in parameterFilterSourceFields)
             {
-                var filterField = report.ReportFilter.FilterFields.FirstOrDefault(x => x.DataSourceFieldId == parameterFilterSourceField.Id);
+                var filterField = report.ReportFilter.FilterFields.FirstOrDefault(x => x.QuerySourceFieldId == parameterFilterSourceField.Id);
                 if (filterField != null)
                 { 
                     filterField.SourceFieldVisible = parameterFilterSourceField.Visible;
@@ -271,7 +271,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 return Guid.Empty;
             }
 
-            var dataSource = report.ReportRelationship.FirstOrDefault(x => x.ReferenceDataSource.Name == dataSourceName);
+            var dataSource = report.ReportRelationship.FirstOrDefault(x => x.ForeignQuerySourceName == dataSourceName);
             if (dataSource != null)
             {
                 return dataSource.Id;
