@@ -116,14 +116,13 @@ namespace MelsaLor.Logic.ReportDesigner
                 return false;
             }
 
-            // Fields with no source field or an empty unique name are left out of the check
-            // entirely.
-            var filterFields = reportFilterSetting.FilterFields.Where(x => x.QuerySourceField != null && !string.IsNullOrEmpty(x.QuerySourceField.UniqueName)).ToList();
+            // Fields with an empty source field name are left out of the check entirely.
+            var filterFields = reportFilterSetting.FilterFields.Where(x => !string.IsNullOrEmpty(x.QuerySourceFieldName)).ToList();
 
-            List<ReportFilterField> aggregatedFilterFields = filterFields.Where(x => x.QuerySourceField.HasAggregatedFunction).ToList();
+            List<ReportFilterField> aggregatedFilterFields = filterFields.Where(x => !string.IsNullOrEmpty(x.FunctionName)).ToList();
             List<ReportFilterField> nonAggregatedFilterFields = new List<ReportFilterField>();
 
-            var calculatedFields = filterFields.Where(x => x.QuerySourceField.IsCalculatedField).ToList();
+            var calculatedFields = filterFields.Where(x => x.IsCalculated).ToList();
 
             // Calculated fields can only be sorted once the report's stored expressions are
             // loaded. Those with no matching expression, or with no report id, are in neither list
@@ -132,13 +131,13 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 if (reportFilterSetting.ReportId != Guid.Empty)
                 {
-                    var report = GetReportDefinition(new ReportKey() { Key = reportFilterSetting.ReportId }, allowPreview: true, getOriginalReport: true, tenantName: "");
+                    var report = GetReportDefinition(new ReportKey() { Key = reportFilterSetting.ReportId }, loadDraft: false);
 
                     if (report != null)
                     {
                         foreach (var calculatedField in calculatedFields)
                         {
-                            var column = report.CalculatedFields.FirstOrDefault(x => x.UniqueName == calculatedField.QuerySourceField.UniqueName);
+                            var column = report.CalculatedFields.FirstOrDefault(x => x.Id == calculatedField.QuerySourceFieldId);
                             if (column != null)
                             {
                                 if (IsAggregatedCalculatedField(column.Expression))
@@ -155,16 +154,16 @@ namespace MelsaLor.Logic.ReportDesigner
                 }
             }
 
-            // Parameter fields are sorted by the aggregation flag on the stored field, looked up
-            // by unique name, rather than by the flag on the incoming field.
-            var parameterFields = filterFields.Where(x => !x.QuerySourceField.IsCalculatedField && x.QuerySourceField.ParamId != null).ToList();
-            var querySourceFieldBases = Repository.GetQuerySourceFieldByIds(parameterFields.Select(x => x.QuerySourceField.Id).ToList());
+            // Parameter fields are sorted by the aggregation function of the stored field, looked
+            // up by id, rather than by the function on the incoming field.
+            var parameterFields = filterFields.Where(x => !x.IsCalculated && x.IsParameter).ToList();
+            var querySourceFieldBases = Repository.GetQuerySourceFieldByIds(parameterFields.Select(x => x.QuerySourceFieldId).ToList());
             foreach (var parameterField in parameterFields)
             {
-                var querySourceField = querySourceFieldBases.FirstOrDefault(x => x.UniqueName == parameterField.QuerySourceField.UniqueName);
+                var querySourceField = querySourceFieldBases.FirstOrDefault(x => x.Id == parameterField.QuerySourceFieldId);
                 if (querySourceField != null)
                 {
-                    if (querySourceField.HasAggregatedFunction)
+                    if (!string.IsNullOrEmpty(querySourceField.FunctionName))
                     {
                         aggregatedFilterFields.Add(parameterField);
                     }
@@ -210,14 +209,14 @@ namespace MelsaLor.Logic.ReportDesigner
 
         private bool AreFieldListsEquivalent(List<QuerySourceField> previousParams, List<QuerySourceField> newParams)
         {
-            // Only fields that carry a parameter id count, so plain columns never change the
+            // Only parameter fields count, so plain columns never change the
             // result.
-            previousParams = previousParams.Where(x => x.ParamId != null).ToList();
-            newParams = newParams.Where(x => x.ParamId != null).ToList();
+            previousParams = previousParams.Where(x => x.IsParameter).ToList();
+            newParams = newParams.Where(x => x.IsParameter).ToList();
 
             // The name suggests equality, but this returns true when the lists differ. A different
-            // count, or a previous ParamId missing from the new list, returns true, and a match
-            // returns false. Duplicate ParamIds are matched only by presence, not by how many
+            // count, or a previous parameter name missing from the new list, returns true, and a match
+            // returns false. Duplicate parameter names are matched only by presence, not by how many
             // times they occur.
             if (previousParams.Count != newParams.Count)
             {
@@ -226,7 +225,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             foreach (var querySourceField in previousParams)
             {
-                var newQuerySourceField = newParams.FirstOrDefault(x => x.ParamId == querySourceField.ParamId);
+                var newQuerySourceField = newParams.FirstOrDefault(x => x.Name == querySourceField.Name);
                 if (newQuerySourceField == null)
                 {
                     return true;
@@ -259,15 +258,15 @@ namespace MelsaLor.Logic.ReportDesigner
                 var fields = Repository.GetQuerySourceFields(querySourceId, 0);
                 if (fields != null)
                 {
-                    fields = fields.OrderBy(x => x.FieldDefId).ToList();
+                    fields = fields.OrderBy(x => x.Position).ToList();
                 }
 
-                var filterFields = reportFilterSetting.FilterFields.Where(x => x.QuerySourceField.ParamId != null && x.QuerySourceField.QuerySourceId == querySourceId);
+                var filterFields = reportFilterSetting.FilterFields.Where(x => x.IsParameter && x.QuerySourceId == querySourceId);
                 if (filterFields != null)
                 {
                     foreach (var filterField in filterFields)
                     {
-                        var field = fields.FirstOrDefault(x => x.ParamId == filterField.QuerySourceField.ParamId);
+                        var field = fields.FirstOrDefault(x => x.Id == filterField.QuerySourceFieldId);
 
                         if (field != null)
                         {
@@ -285,20 +284,18 @@ namespace MelsaLor.Logic.ReportDesigner
                     }
                 }
 
-                // Every parameter gets its filtered value as a default, but only tenant-matched
-                // ones also get it as an explicit Value.
-                var parameters = fields.Where(x => x.ParamId != null).Select(x => new QuerySourceParameter
+                // Only tenant-matched parameters get their filtered value as an explicit Value.
+                var parameters = fields.Where(x => x.IsParameter).Select(x => new QuerySourceParameter
                 {
-                    Name = x.ParamId,
-                    DefaultValue = x.FilteredValue,
+                    Name = x.Name,
                     Value = x.MatchedTenant ? x.FilteredValue : null,
-                    Type = x.ParameterSourceType
+                    DataType = x.ParameterType
                 }).ToList();
 
                 var queryTimeout = advancedSettingLogic.GetPerformanceSettings(tenantId).QueryTimeoutValue;
                 var adaptor = extensibility.GetDataSourceAdaptor(querySourceInfo.ServerTypeId);
                 var logManager = extensibility?.GetDefaultLogManager();
-                var logger = logManager == null ? LogHolder.CurrentLog : logManager.GetLogger(GetType());
+                var logger = logManager?.GetLogger(GetType());
                 var parameterFilterFields = adaptor.LoadFields(
                     querySourceInfo.ConnectionString,
                     querySource.Type,
@@ -336,7 +333,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 return;
             }
 
-            var lstQuerySourceId = report.ReportDataSource.Select(x => x.QuerySourceId).ToList();
+            var lstQuerySourceId = report.ReportDataSource.Where(x => x.QuerySourceId.HasValue).Select(x => x.QuerySourceId.Value).ToList();
             var relationshipQuerySourceInfo = Repository.GetQuerySourceByIds(lstQuerySourceId);
 
             foreach (var relationship in report.ReportRelationship)
@@ -348,7 +345,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
                 // Relationships whose foreign source is not among the report's data sources are
                 // skipped, and their ForeignAlias keeps whatever value it already had.
-                var joinSourceRelationship = relationshipQuerySourceInfo.FirstOrDefault(x => x.UniqueName == relationship.ForeignSourceId);
+                var joinSourceRelationship = relationshipQuerySourceInfo.FirstOrDefault(x => x.Id == relationship.ForeignQuerySourceId);
                 if (joinSourceRelationship != null)
                 {
                     // Keep only the part after the first "/". If there is no "/", IndexOf gives
@@ -370,13 +367,13 @@ namespace MelsaLor.Logic.ReportDesigner
 
             // Key joins from every relationship are handled, including those whose foreign source
             // was not found above.
-            var relationshipKeyJoins = report.ReportRelationship.SelectMany(x => x.RelationshipKeyJoin).ToList();
+            var relationshipKeyJoins = report.ReportRelationship.SelectMany(x => x.RelationshipKeyJoins).ToList();
             foreach (var joinKeyJoin in relationshipKeyJoins)
             {
-                // An unmatched or null JoinSource falls back to an empty QuerySource, so the name
+                // An unmatched join source falls back to an empty QuerySource, so the name
                 // and alias comparisons below still run. With a null Name and Alias, any non-empty
                 // selected alias is kept as the JoinSourceAlias.
-                var joinSource = relationshipQuerySourceInfo.FirstOrDefault(x => x.UniqueName == joinKeyJoin.JoinSource?.ForeignSourceId) ?? new QuerySource();
+                var joinSource = relationshipQuerySourceInfo.FirstOrDefault(x => x.Id == joinKeyJoin.JoinQuerySourceId) ?? new QuerySource();
 
                 var joinJoinSourceTableIndex = joinKeyJoin.SelectedJoinSourceAlias.IndexOf("/") + 1;
                 // Unlike the foreign side, the join side is cut down to its last dotted segment.
@@ -389,7 +386,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     joinKeyJoin.JoinSourceAlias = joinSourceAlias;
                 }
 
-                var foreignSource = relationshipQuerySourceInfo.FirstOrDefault(x => x.UniqueName == joinKeyJoin.ForeignSource?.ForeignSourceId) ?? new QuerySource();
+                var foreignSource = relationshipQuerySourceInfo.FirstOrDefault(x => x.Id == joinKeyJoin.ForeignQuerySourceId) ?? new QuerySource();
 
                 var foreignJoinSourceTableIndex = joinKeyJoin.SelectedForeignSourceAlias.IndexOf("/") + 1;
                 // The foreign side keeps any dotted prefix, so "schema.Orders" is compared whole

@@ -109,7 +109,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             // Set default visible categories on criterion if user doesn't have Reports.ReadReports.CanAccessCategories permission
-            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterion);
+            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterion, AvailableCategoryType.ReportTemplate);
             criterion.TimestampOffset = this.GetTimestampOffset(advancedSettingLogic);
             List<MelsaLor.Framework.Models.Category> result = this.Repository.SearchReportsOrTemplates(criterion);
             // The visible category lists are reset after the query so the permission filter below
@@ -132,7 +132,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             // Set default visible categories on criterion if user doesn't have Reports.ReadReports.CanAccessCategories permission
-            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterion);
+            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(criterion, AvailableCategoryType.ReportTemplate);
             criterion.TimestampOffset = this.GetTimestampOffset(advancedSettingLogic);
             List<MelsaLor.Framework.Models.Category> result = this.Repository.SearchReportsOrTemplates(criterion);
             criterion.VisibleCategoryIds = new List<Guid>();
@@ -145,19 +145,19 @@ namespace MelsaLor.Logic.ReportDesigner
                 result = result.BuildGlobalCategory(this.GetReportSettings);
             }
 
-            ReportCommon.GetTreePagingInfo(result, treePagingInfo);
+            ReportCommon.GetTreePagingInfo(result, treePagingInfo, false);
 
             // after GetTreePagingInfo, sub category counted in treePagingInfo
             // but when paging, we need to exclude sub category
-            var total = (int) treePagingInfo[ReportCommon.dashboardPageTreeKeys.TotalRecord];
+            var total = (int) treePagingInfo["TotalResult"];
             // The total from GetTreePagingInfo includes items of sub categories; paging only
             // counts top-level items. For example, a total of 30 with sub categories holding 8
             // items leaves 22.
             total = total - result.SelectMany(s => s.SubCategories).Sum(c => c.TotalItems);
-            treePagingInfo[ReportCommon.dashboardPageTreeKeys.TotalRecord] = total;
+            treePagingInfo["TotalResult"] = total;
 
-            HierachyComparer.IHierarchyComparable rootObject = null;
-            HierachyComparer.IHierarchyComparable firstFoundObject = null;
+            MelsaLor.Framework.Models.HierachyComparer.IHierarchyComparable rootObject = null;
+            MelsaLor.Framework.Models.HierachyComparer.IHierarchyComparable firstFoundObject = null;
             var origin = ReportCommon.FindObjectByFullPath(
                 result, criterion.ParentIds, criterion.SkipItems, ref rootObject, ref firstFoundObject);
 
@@ -166,14 +166,14 @@ namespace MelsaLor.Logic.ReportDesigner
             // hasMore reports whether items remain after this page.
             var filteredResult = ReportCommon.BuildPagingTree(origin, ReportCommon.defaultLevel, criterion.PageSize, true, ref hasMore)
                 .Cast<Category>().ToList();
-            treePagingInfo[ReportCommon.dashboardPageTreeKeys.HasMore] = hasMore;
+            treePagingInfo["IsLastLeaf"] = hasMore;
 
             // With more than one parent id the request targets a nested node, so the paged
             // children are attached under the first found node and only the root is returned,
             // keeping the full path for the caller.
             if (criterion.ParentIds.Count > 1)
             {
-                firstFoundObject.AddChilds(filteredResult.Cast<HierachyComparer.IHierarchyComparable>().ToList());
+                firstFoundObject.AddChilds(filteredResult.Cast<MelsaLor.Framework.Models.HierachyComparer.IHierarchyComparable>().ToList());
                 return new List<Category> { (Category)rootObject };
             }
 
