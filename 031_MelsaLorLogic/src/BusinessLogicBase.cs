@@ -713,6 +713,31 @@ namespace MelsaLor.Logic
         }
 
         /// <summary>
+        /// Gives the roles a report or dashboard is shared with (role and tenant accesses) the
+        /// reporting rights on its category and subcategory, so they can reach the shared item.
+        /// </summary>
+        protected void UpdateSharingCategoriesPermission(List<UserPermission> accesses, Guid? categoryId, Guid? subCategoryId, CategoryType type, Guid? tenantId, bool isGlobal)
+        {
+            var roleIds = (accesses ?? new List<UserPermission>())
+                .Where(a => a.State != EntityState.SoftDeleted && (a.AssignedType == AssignedType.Role || a.AssignedType == AssignedType.Tenant))
+                .SelectMany(a => a.Accessors ?? new List<Guid>())
+                .Distinct()
+                .ToList();
+            if (roleIds.Count == 0)
+            {
+                return;
+            }
+
+            var roles = Repository.GetRolePermissionByRoleIds(roleIds);
+            var updatedRoles = CheckTenantRolesMatchReportingCatgoriesPermission(roles, categoryId, subCategoryId, isGlobal, type, tenantId, false);
+            if (updatedRoles.Count > 0)
+            {
+                Repository.UpdateRolePermission(updatedRoles);
+                AppCache.Instance.RemoveAllRolesPermission();
+            }
+        }
+
+        /// <summary>
         /// Makes sure each role can save into both the parent category and the item category. Only
         /// the roles whose permission changed are returned, with the new permission already set on
         /// them.
