@@ -88,6 +88,27 @@ namespace MelsaLor.Logic.Authorization.Validators
             return CheckVisibleCategories(visibleCategories, categoryId, subCategoryId, isGlobal);
         }
 
+        /// <summary>
+        /// A category is visible when the permission lists it; a subcategory also when the listed
+        /// category holds it or an "All" or empty-id wildcard, as the savable check counts them.
+        /// Global and local categories have distinct ids, so the flag needs no own match.
+        /// </summary>
+        private static bool CheckVisibleCategories(List<Category> visibleCategories, Guid? categoryId, Guid? subCategoryId, bool? isGlobal)
+        {
+            var category = visibleCategories?.FirstOrDefault(c => c.Id == (categoryId ?? Guid.Empty));
+            if (category == null)
+            {
+                return false;
+            }
+
+            if (!subCategoryId.HasValue || subCategoryId.Value == Guid.Empty)
+            {
+                return true;
+            }
+
+            return (category.SubCategories ?? new List<Category>()).Any(s => s.Id == subCategoryId.Value || s.Id == Guid.Empty || s.Name == "All");
+        }
+
         public static bool CheckDashboardVisibleCategory(Guid? categoryId, Guid? subCategoryId, bool isGlobal = false)
         {
             if (AuthorizationService.HasPermission(p => p.FullReportAndDashboardAccess))
