@@ -175,7 +175,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public virtual string GenerateSelectByFieldQuery<T>(string fieldName, object value = null, bool includedDeleted = false) where T : Entity
         {
-            return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<T>(includedDeleted), Q(ColumnOf<T>(fieldName)), FormatParam(fieldName));
+            return string.Format("{0} WHERE {1} = {2}", GenerateSelectAllQuery<T>(includedDeleted), Q(ColumnOf<T>(fieldName)), FormatParam("Value"));
         }
 
         public virtual string GenerateSelectColumnsByFieldQuery<T>(List<string> columnNames, string fieldName, object value = null, bool includedDeleted = false) where T : Entity

@@ -109,7 +109,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         public UserDetail GetUserById(Guid userId)
         {
             // The roles are loaded only when a user was found; a missing user gives null.
-            UserDetail userDetail = this.Query<UserDetail>(Queries.GetUserById, new { UserId = userId }, unbuffered: true).FirstOrDefault();
+            UserDetail userDetail = this.Query<UserDetail>(Queries.GetUserById, new { Id = userId }, unbuffered: true).FirstOrDefault();
 
             if (userDetail != null)
             {

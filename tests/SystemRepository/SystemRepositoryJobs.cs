@@ -1,5 +1,6 @@
 using System;
 using Dapper;
+using DashboardDefinition = MelsaLor.Framework.Models.Dashboard.DashboardDefinition;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
@@ -110,6 +111,34 @@ namespace Backend.Tests.SystemRepository
 
             var read = Repository.GetReportById(report.Id);
             Assert.Equal("Monthly sales", read.Name);
+        }
+
+        [Fact]
+        public void SavesAndReadsBackADashboard()
+        {
+            Repository.Provision(ConnectionString);
+            var dashboard = new DashboardDefinition { Id = Guid.NewGuid(), Name = "Sales overview", TenantId = Guid.NewGuid(), State = EntityState.Added };
+
+            Repository.InsertDashboard(dashboard);
+
+            var read = Repository.GetDashboard(dashboard.Id, false);
+            Assert.Equal("Sales overview", read.Name);
+        }
+
+        [Fact]
+        public void SavesAUserWithARoleAndReadsThemBack()
+        {
+            Repository.Provision(ConnectionString);
+            var role = new RoleDetail { Id = Guid.NewGuid(), Name = "Viewers", Active = true, State = EntityState.Insert };
+            Repository.InsertRole(role);
+            var user = new UserDetail { Id = Guid.NewGuid(), UserName = "jdoe", FirstName = "Jane", LastName = "Doe", Active = true, State = EntityState.Insert };
+            user.UserRoles = new System.Collections.Generic.List<UserRole> { new UserRole { Id = Guid.NewGuid(), UserId = user.Id, RoleId = role.Id, State = EntityState.Insert } };
+
+            Repository.Insert<UserDetail, UserRole>(user, x => x.UserRoles);
+
+            var read = Repository.GetUserById(user.Id);
+            Assert.Equal("jdoe", read.UserName);
+            Assert.Equal("Viewers", Assert.Single(read.Roles).Name);
         }
     }
 }
