@@ -150,7 +150,7 @@ namespace MelsaLor.Logic.Exporting
             var reportIds = definition.DashboardParts.Where(g => g.State == (int)Constants.Entity.ModelState.Normal).Select(g => g.ReportId).Distinct().ToList();
             foreach (var reportId in reportIds)
             {
-                var reportDefinition = _ReportDesignerLogic.GetReportDefinition(new ReportKey { Key = reportId }, isLoadReportParts: false);
+                var reportDefinition = _ReportDesignerLogic.GetReportDefinition(new ReportKey { Key = reportId });
 
                 reportDefinition = CleanSensitiveInfoDefinitionForExported(reportDefinition);
                 reportDefinitions.Add(reportDefinition);
@@ -334,7 +334,7 @@ namespace MelsaLor.Logic.Exporting
 
         private ReportDefinition GetLatestCalculatedFieldAndFilter(ReportDefinition reportDefinition)
         {
-            var definition = _ReportDesignerLogic.GetReportDefinition(new ReportKey { Key = reportDefinition.Id }, isLoadReportParts: false, useLibrary: false);
+            var definition = _ReportDesignerLogic.GetReportDefinition(new ReportKey { Key = reportDefinition.Id });
             if (definition != null)
             {
                 // Stored calculated fields replace the incoming ones only when the stored list is
@@ -364,6 +364,56 @@ namespace MelsaLor.Logic.Exporting
             var definition = _Repository.GetDashboard(dashboardId, false);
 
             return BuilQueryCompositeDashboardContext(definition, null, dashboardPartId, filters);
+        }
+
+        private ExportContext BuilQueryCompositeDashboardContext(DashboardDefinition definition, List<CommonFilterField> commonFilters, Guid? dashboardPartId, List<FilterItem> filters)
+        {
+            if (definition == null)
+                throw new TelteraException(Messages.InvalidReportPhysicalChangeShortMessage);
+
+            // Only live parts are exported; a part id narrows the export to that one part.
+            var parts = definition.DashboardParts.Where(g => g.State == (int)Constants.Entity.ModelState.Normal
+                && (!dashboardPartId.HasValue || g.Id == dashboardPartId.Value));
+            var context = new ExportContext
+            {
+                Id = definition.Id,
+                Name = definition.Name,
+                IsExportDashboard = !dashboardPartId.HasValue,
+                IsExportDashboardPart = dashboardPartId.HasValue,
+                Data = new List<ExportData>()
+            };
+            foreach (var part in parts)
+            {
+                var dashboardFilters = GetCommonFilters(part, commonFilters ?? definition.CommonFilterFields ?? new List<CommonFilterField>(), filters);
+                context.Data.Add(BuildQueryCompositeDashboardPartContext(part, dashboardFilters));
+            }
+
+            return context;
+        }
+
+        private ExportContext BuilQueryCompositeReportContext(ReportDefinition definition, Guid? reportPartId, List<FilterItem> filters)
+        {
+            CopyFilters(definition, filters);
+            var parts = definition.ReportPart.Where(g => !reportPartId.HasValue || g.Id == reportPartId.Value).ToList();
+
+            return new ExportContext
+            {
+                Id = definition.Id,
+                Name = definition.Name,
+                Data = parts.Select(part => BuildQueryCompositeReportPartContext(definition, part, filters)).ToList()
+            };
+        }
+
+        private ExportData BuildQueryCompositeReportPartContext(Guid reportId, Guid reportPartId, List<FilterItem> filters, ExportDefinition definition, DashboardPart dashboardPart)
+        {
+            var report = _ReportDesignerLogic.GetReportDefinition(new ReportKey { Key = reportId });
+            var reportPart = report?.ReportPart.FirstOrDefault(g => g.Id == reportPartId);
+            if (reportPart == null)
+                throw new TelteraException(Messages.InvalidReportPhysicalChangeShortMessage);
+
+            CopyFilters(report, filters);
+
+            return BuildQueryCompositeReportPartContext(report, reportPart, filters, definition);
         }
 
         private List<FilterItem> GetCommonFilters(DashboardPart dashboardPart, List<CommonFilterField> commonFilters, List<FilterItem> filters)
@@ -414,7 +464,7 @@ namespace MelsaLor.Logic.Exporting
         private ExportContext BuilQueryCompositeReportContext(Guid reportId, Guid? reportPartId, List<FilterItem> filters)
         {
             var reportKey = new ReportKey { Key =  reportId };
-            var definition = _ReportDesignerLogic.GetReportDefinition(reportKey, isLoadReportParts: false);
+            var definition = _ReportDesignerLogic.GetReportDefinition(reportKey);
             if (definition == null)
                 throw new TelteraException(Messages.InvalidReportPhysicalChangeShortMessage);
 

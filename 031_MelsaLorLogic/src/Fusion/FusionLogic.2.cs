@@ -33,7 +33,7 @@ namespace MelsaLor.Logic.Fusion
             {
                 ValidateExpression2(expression);
 
-                var reportDefinition = reportDesignerLogic.GetReportDefinition(reportKey, ignorePermission: false, skipSecurity: false);
+                var reportDefinition = reportDesignerLogic.GetReportDefinition(reportKey);
                 // Zero falls back to one record; any other value, including a negative one, is
                 // used as given.
                 if (previewRecord != 0)
@@ -157,7 +157,7 @@ namespace MelsaLor.Logic.Fusion
 
                 // The stored definition is reloaded by id with permission checks applied, so a
                 // caller without access to the report fails here.
-                var preReportDefinition = reportDesignerLogic.GetReportDefinition(new ReportKey { Key = reportDefinition.Id }, ignorePermission: false, skipSecurity: false);
+                var preReportDefinition = reportDesignerLogic.GetReportDefinition(new ReportKey { Key = reportDefinition.Id });
 
                 // migrate calculated field info into data (CalculatedFields)
                 reportDefinition.CalculatedFields = preReportDefinition.CalculatedFields;
