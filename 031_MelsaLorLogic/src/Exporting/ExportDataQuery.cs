@@ -560,7 +560,7 @@ namespace MelsaLor.Logic.Exporting
 
                     // Need to run the query
                     metadata = _FusionLogic.Query(reportDefinition, reportPartIndex, _Tenant?.Id, ExportConstants.DEFAULT_TIMEZONE_OFFSET,
-                        filters ?? _subReportFilters, masterReportId, inheritMasterReportFilter, isClientOffsetTimeZone: _ExportType == ExportType.Excel);
+                        filters ?? _subReportFilters, masterReportId, inheritMasterReportFilter);
 
                     // The definition carries one ReportFilter across every part of the report, so
                     // it is put back from the snapshot taken before the query. Without this,

@@ -216,7 +216,7 @@ namespace MelsaLor.Logic.Fusion
             // Falls back to the current user's tenant only when the report definition carries no
             // tenant of its own.
             Guid? tenantId = reportDefinition.TenantId ?? UserContext.Current?.CurrentTenant?.Id;
-            var result = Query(reportDefinition, index, tenantId, 1, isIncludeCalculatedField: true);
+            var result = Query(reportDefinition, index, tenantId, 1);
             if (((List<IDictionary<string, object>>)result.Records).Count == 0)
                 return new FusionPreviewResult
                 {

@@ -123,7 +123,7 @@ namespace MelsaLor.Logic.Fusion
             {
                 // Only a non-owner needs the stored per-report permissions. A lightweight
                 // definition carrying only the access-relevant fields is passed for the check.
-                var reportAccesses = Repository.SelectByField<UserPermission>(p => p.ReportId, ((Entity)reportDefinition).Id, setActivePartitionId: true);
+                var reportAccesses = Repository.SelectByField<UserPermission>(p => p.ReportId, ((Entity)reportDefinition).Id);
                 ReportPermissionFilter.ValidateViewingReportAccessRight(
                     new ReportDefinition
                     {

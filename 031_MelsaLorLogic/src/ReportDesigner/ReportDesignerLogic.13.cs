@@ -50,7 +50,7 @@ namespace MelsaLor.Logic.ReportDesigner
             ClearReportCache(report);
 
             var isGlobalPermission = report.IsGlobal 
-                && AuthorizationService.IsSystemAdmin(UserContext.Current)
+                && AuthorizationService.IsSystemAdmin(UserContext.Current?.CurrentUser)
                 && AuthorizationService.IsSystemLevel();
             if (false==isGlobalPermission &&
                 (report.IsGlobal
@@ -131,7 +131,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 return false;
             }
 
-            if (!AuthorizationService.IsSystemAdmin(UserContext.Current))
+            if (!AuthorizationService.IsSystemAdmin(UserContext.Current?.CurrentUser))
             {
                 if (report.IsGlobal)
                 {
@@ -200,7 +200,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 reportSection = ReportSection.Property;
             }
 
-            var result = Repository.UpdateReport(report, section: reportSection, updateBuildInRecord: false, isClearState: false, modifiedDate: DateTime.Now);
+            var result = Repository.UpdateReport(report, reportSection);
 
             InvalidateReportCache(report.Id);
 

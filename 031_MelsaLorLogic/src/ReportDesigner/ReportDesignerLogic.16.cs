@@ -92,7 +92,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // The data-object ids come from the report's data sources, not from the links, so a
             // self-link cannot reuse the nickname of any data object in the report.
             var featureTypeIds = report.ReportDataSource.Select(x => x.QuerySourceId).ToList();
-            var querySources = Repository.GetQuerySourceByIds(featureTypeIds, true);
+            var querySources = Repository.GetQuerySourceByIds(featureTypeIds.Where(i => i.HasValue).Select(i => i.Value).ToList(), true);
             var querySourceIds = querySources.Select(x => x.TempId).ToList();
 
             // Only a link from a source to itself needs a nickname distinct from the data-object

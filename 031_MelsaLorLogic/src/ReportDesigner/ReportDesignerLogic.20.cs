@@ -33,7 +33,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             //authorize by user/role
             reports = ReportPermissionFilter.FilterGlobalReports(reports, Repository, extensibility);
-            reports = ReportPermissionFilter.FilterReport(reports, Repository, extensibility, excludePartsIntegration: true, withCalculatedFields: true);
+            reports = ReportPermissionFilter.FilterReport(reports, Repository, extensibility);
 
             // Users with full report and dashboard access skip the category filter.
             var hasFullReportAccess = AuthorizationService.HasPermission(x => x.FullReportAndDashboardAccess);

@@ -43,7 +43,7 @@ namespace MelsaLor.Logic.ReportDesigner
             var report = this.Repository.GetReportById(reportGuid);
 
             // System admins skip the tenant check, and global reports skip it for everyone else.
-            if (!AuthorizationService.IsSystemAdmin(UserContext.Current))
+            if (!AuthorizationService.IsSystemAdmin(UserContext.Current?.CurrentUser))
             {
                 if (!report.IsGlobal)
                 {

@@ -47,7 +47,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     Filters.ReportPermissionFilter.FilterGlobalReports(new List<ReportDefinition> { report }, Repository, extensibility, CrudType.Read);
 
                 var reportFilteredResult = MelsaLor.Logic.Authorization.
-                    Filters.ReportPermissionFilter.FilterReport(new List<ReportDefinition>() { report }, Repository, extensibility, null, isAllTenantsSelected: true, isCheckChildrenAccesses: true);
+                    Filters.ReportPermissionFilter.FilterReport(new List<ReportDefinition>() { report }, Repository, extensibility, null);
 
                 if (reportFilteredResult.Count>0)
                 {
@@ -140,7 +140,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     Filters.ReportPermissionFilter.FilterGlobalReports(new List<ReportDefinition> { report }, Repository, extensibility, CrudType.Read);
 
                 var reportFilteredResult = MelsaLor.Logic.Authorization.
-                    Filters.ReportPermissionFilter.FilterReport(new List<ReportDefinition>() { report }, Repository, extensibility, null, isAllTenantsSelected: true, isCheckChildrenAccesses: true);
+                    Filters.ReportPermissionFilter.FilterReport(new List<ReportDefinition>() { report }, Repository, extensibility, null);
 
                 if(reportFilteredResult.Count>0)
                 {
@@ -213,7 +213,7 @@ namespace MelsaLor.Logic.ReportDesigner
 		public bool DeleteAllArchivedVersionsOfReport()
 		{
 			// Removal spans all archived versions, so only a system administrator may call it.
-			var isAdmin = AuthorizationService.IsSystemAdmin(UserContext.Current);
+			var isAdmin = AuthorizationService.IsSystemAdmin(UserContext.Current?.CurrentUser);
 			if (!isAdmin)
 				throw new UnAuthorizeException();
 

@@ -36,7 +36,7 @@ namespace MelsaLor.Logic.ReportDesigner
             var requireFields = reportDef.ReportFilter.FilterFields.Where(f => f.Required).ToList();
             var dashboardPartFilterFields = requireFields.Select(f => f.ToDashboardPartFilterField()).ToList();
             var alldashboardParts = Repository
-                .SelectByField<DashboardPart>(p => p.ReportId, reportDef.Id, excludeMarkedForDeleted: true);
+                .SelectByField<DashboardPart>(p => p.ReportId, reportDef.Id);
             if (alldashboardParts != null && alldashboardParts.Count > 0)
             {
                 alldashboardParts.ForEach(r =>
@@ -46,7 +46,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 });
                 // Child filter rows that are no longer in the list are marked for delete, not
                 // kept.
-                this.Repository.Merge(alldashboardParts, o => o.DashboardPartFilterFields, markItemsForDelete: true);
+                this.Repository.Merge(alldashboardParts, o => o.DashboardPartFilterFields);
             }
         }
 
@@ -106,7 +106,7 @@ namespace MelsaLor.Logic.ReportDesigner
             var currentUser = UserContext.Current != null && UserContext.Current.CurrentUser != null ? UserContext.Current.CurrentUser.Id : (Guid?)null;
             // Ids inside the definition are reset first, so the copy shares no child ids with the
             // source.
-            var new_report_definition = this.ResetReportDefinitionId(new_report, skipReportDesigner: true);
+            var new_report_definition = this.ResetReportDefinitionId(new_report);
             new_report.Id = Guid.NewGuid();
             new_report.Name = old_report.Name;
             new_report.CategoryId = old_report.CategoryId;
@@ -230,7 +230,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             try
             {
-                var linqExpression = new ExpressionParser(clause, suppressOuterParenthesis: true);
+                var linqExpression = new ExpressionParser(clause);
                 return ExpressionUtil
                     .HasAggregatedFunctionInCalculatedField(linqExpression.BuildTree());
             }
