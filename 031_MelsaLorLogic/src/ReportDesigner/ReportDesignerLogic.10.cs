@@ -70,11 +70,11 @@ namespace MelsaLor.Logic.ReportDesigner
             // Fields of the non-stored-procedure sources are fetched in one call; the fields of
             // each stored procedure are added below, so this list ends up holding every field
             // whose non-parameter filter may be kept.
-            var errorQuerrySourceFields = errorQuerySourceIds != null && errorQuerySourceIds.Count > 0 ? Repository.GetAndSortQuerySourceFieldByQuerySourceIds(errorQuerySourceIds, SortType.Acsending)
+            var errorQuerrySourceFields = errorQuerySourceIds != null && errorQuerySourceIds.Count > 0 ? Repository.GetAndSortQuerySourceFieldByQuerySourceIds(errorQuerySourceIds)
                                             : new List<QuerySourceField>();
             foreach (var querySource in querySources)
             {
-                var querySourceFields = Repository.GetAndSortQuerySourceFieldByQuerySourceIds(new List<Guid> { querySource.Id }, SortType.Acsending);
+                var querySourceFields = Repository.GetAndSortQuerySourceFieldByQuerySourceIds(new List<Guid> { querySource.Id });
 
                 var validParams = querySourceFields;
                 errorQuerrySourceFields.AddRange(validParams);

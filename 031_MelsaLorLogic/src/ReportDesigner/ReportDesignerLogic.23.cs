@@ -314,7 +314,7 @@ namespace MelsaLor.Logic.ReportDesigner
 			pagedRequest.RemoveEmptyCriteria();
 			// RemoveEmptyCriteria may leave Criteria null, and the lookup below needs a list.
 			pagedRequest.Criteria = pagedRequest.Criteria ?? new List<Framework.Models.Paging.SearchCriteria>();
-			var textCriteria = pagedRequest.Criteria.FirstOrDefault(o => string.Equals(o?.Column, ReportFilterFieldPagedRequest.FilterTextSearchByColumnName, StringComparison.OrdinalIgnoreCase));//return only first criteria for filter
+			var textCriteria = pagedRequest.Criteria.FirstOrDefault(o => string.Equals(o?.Key, ReportFilterFieldPagedRequest.FilterTextSearchByColumnName, StringComparison.OrdinalIgnoreCase));//return only first criteria for filter
 		    // Only the first text-search criterion is used; other criteria are ignored, and a
 		    // blank value means no filtering.
 		    if (textCriteria != null && !string.IsNullOrWhiteSpace(textCriteria.Value))

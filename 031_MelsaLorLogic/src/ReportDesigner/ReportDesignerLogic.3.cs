@@ -149,7 +149,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // Only the first parent id decides the global scope, so an empty ParentIds list makes
             // First() throw here; callers must pass at least one id.
             var isGlobal = criteria.ParentIds.First().Equals(TelteraKey.GlobalCategoryKey);
-            var keyword = (criteria.Criteria.FirstOrDefault(x => x.Field == "Value") ?? new SearchCriteria()).Value ?? string.Empty;
+            var keyword = (criteria.Criteria.FirstOrDefault(x => x.Key == "Value") ?? new SearchCriteria()).Value ?? string.Empty;
 
             var authorizeResult = Authorization.AuthorizationService.HasPermission<Permission>(p => p.FullReportAndDashboardAccess);
             if (authorizeResult)
@@ -238,7 +238,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             criteria.Criteria = criteria.Criteria??new List<SearchCriteria>();
             criteria.ParentIds = criteria.ParentIds ?? new List<Guid?>();
-            var keyword = (criteria.Criteria.FirstOrDefault(x => x.Field == "Value") ?? new SearchCriteria()).Value ?? string.Empty;
+            var keyword = (criteria.Criteria.FirstOrDefault(x => x.Key == "Value") ?? new SearchCriteria()).Value ?? string.Empty;
             var authorizeResult = Authorization.AuthorizationService.HasPermission<Permission>(p => p.FullReportAndDashboardAccess);
 
             if (authorizeResult)

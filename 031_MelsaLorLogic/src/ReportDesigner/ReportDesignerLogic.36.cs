@@ -195,16 +195,16 @@ namespace MelsaLor.Logic.ReportDesigner
 
             var systemTheme = advancedSettingLogic.GetDefaultTheme(null, TelteraKey.DefaultTheme)?.Value;
 
-            // Keep the system default theme only when it names an internal-use theme that is
+            // Keep the system default theme only when it names a theme that is
             // loaded; otherwise use null, so parts never get a theme id that does not resolve.
-            systemTheme = !themes.Any(_ => _.InternalUseOnly && _.RawId == systemTheme)
+            systemTheme = !themes.Any(_ => _.Name == systemTheme)
                 ? null : systemTheme;
 
             var tenantTheme = advancedSettingLogic.GetDefaultTheme(currentTenantId, TelteraKey.DefaultTheme)?.Value;
 
             // The tenant default gets the same check. Null here lets a global report fall back to
             // the system theme further down.
-            tenantTheme = !themes.Any(_ => _.InternalUseOnly && _.RawId == tenantTheme)
+            tenantTheme = !themes.Any(_ => _.Name == tenantTheme)
                 ? null : tenantTheme;
 
             foreach (var reportPart in reportsPart)
@@ -217,9 +217,9 @@ namespace MelsaLor.Logic.ReportDesigner
                     dynamic isDefaultTheme = reportPartProperties[Constant.ReportDesigner.CommonKey.IsDefaultTheme];
 
                     // Switch to a fallback theme when the part is marked as using the default
-                    // theme, or when its stored theme matches no internal-use theme in the loaded
+                    // theme, or when its stored theme matches no theme in the loaded
                     // list.
-                    if (isDefaultTheme || !themes.Any(_ => _.InternalUseOnly && _.RawId == (string)theme))
+                    if (isDefaultTheme || !themes.Any(_ => _.Name == (string)theme))
                     {
                         CorrectColorThemeForReportPartDefinition(reportPart.ReportPartContent
                             , systemTheme, tenantTheme, report.IsGlobal, isDefaultTheme);

@@ -415,7 +415,7 @@ namespace MelsaLor.Framework.Models.Paging {
             get { return this.sortingType; }
             set { this.sortingType = value; }
         }
-
+        public string DataFormat { get; set; }
 	}
 }
 

@@ -571,5 +571,6 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         {
             return ReportRelationship?.FirstOrDefault(x => x.Id == relationshipId);
         }
+        public Guid? SourceTenantId { get; set; }
     }
 }
