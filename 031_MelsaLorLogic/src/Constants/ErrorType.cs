@@ -9,6 +9,7 @@ namespace MelsaLor.Logic
         Error,
         GeneralError,
         MissingFilterValue,
-        InvalidModel
+        InvalidModel,
+        System
     }
 }

@@ -87,7 +87,7 @@ namespace MelsaLor.Logic.ReportDesigner
 					{
 						var errors = new ModelErrors();
 
-						errors.AddError("Save", Messages.ConcurrencyUpdateOccur, ErrorTypeConstants.System);
+						errors.AddError("Save", Messages.ConcurrencyUpdateOccur, ErrorType.System);
 						// Throwing before authorization or any mutation leaves the report
 						// untouched when someone else changed it first.
 						throw new TelteraModelException(errors);
@@ -316,7 +316,7 @@ namespace MelsaLor.Logic.ReportDesigner
 				var errors = new ModelErrors();
 				// Authorization failures are replaced by a fixed no-permission message so callers
 				// get a uniform result.
-				errors.AddError(string.Empty, Messages.ReportUserHasNoPermissionToViewReport, ErrorTypeConstants.System);
+				errors.AddError(string.Empty, Messages.ReportUserHasNoPermissionToViewReport, ErrorType.System);
 				result.Messages = errors.Errors;
 				result.Success = false;
 				return result;
@@ -347,7 +347,7 @@ namespace MelsaLor.Logic.ReportDesigner
 						if (isTenantAdmin && !reportDefinition.TenantId.HasValue)
 						{
 							var errors = new ModelErrors();
-							errors.AddError(string.Empty, Messages.ReportTenantUserCannotViewSystemReport, ErrorTypeConstants.System);
+							errors.AddError(string.Empty, Messages.ReportTenantUserCannotViewSystemReport, ErrorType.System);
 							result.Messages = errors.Errors;
 							result.Success = false;
 							return result;
