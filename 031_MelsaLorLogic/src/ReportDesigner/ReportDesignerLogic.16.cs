@@ -261,11 +261,11 @@ namespace MelsaLor.Logic.ReportDesigner
             const string querySourceRightCode = ".RightSource";
 
             // get query source ids of report relationship
-            var relatedQuerySourceIds = from id in relationships.Where(y => y.RelatedQuerySourceId != Guid.Empty).Select(y => y.RelatedQuerySourceId)
+            var relatedQuerySourceIds = from id in relationships.Where(y => y.ForeignQuerySourceId != Guid.Empty).Select(y => y.ForeignQuerySourceId)
                                         select Guid.Parse(id.ToString());
             // Guid.Empty ids are left out of the lookup, so an empty source is caught later by the
             // required-source check and not reported here.
-            var tmpQuerySourceIds = from id in relationships.Where(y => y.QuerySourceId != Guid.Empty).Select(y => y.QuerySourceId)
+            var tmpQuerySourceIds = from id in relationships.Where(y => y.JoinQuerySourceId != Guid.Empty).Select(y => y.JoinQuerySourceId)
                                     select Guid.Parse(id.ToString());
             var ids = new List<Guid>();
             ids.AddRange(relatedQuerySourceIds);
@@ -279,9 +279,9 @@ namespace MelsaLor.Logic.ReportDesigner
             var nonAvailableRelationqueryIds = ids.Except(availableRelationQuerySources.Select(y => y.TempId)).ToList();
             if (nonAvailableRelationqueryIds.Any())
             {
-                var nonAvailableRelations = relationships.Where(y => nonAvailableRelationqueryIds.Contains(Guid.Parse(y.QuerySourceId.ToString())));
+                var nonAvailableRelations = relationships.Where(y => nonAvailableRelationqueryIds.Contains(Guid.Parse(y.JoinQuerySourceId.ToString())));
                 AddFormattedStringErrors(modelErrors, nonAvailableRelations.Select(y => y.TempId).ToList(), querySourceLeftCode, Messages.RequireReportRelationship, false);
-                nonAvailableRelations = relationships.Where(y => nonAvailableRelationqueryIds.Contains(Guid.Parse(y.RelatedQuerySourceId.ToString())));
+                nonAvailableRelations = relationships.Where(y => nonAvailableRelationqueryIds.Contains(Guid.Parse(y.ForeignQuerySourceId.ToString())));
                 AddFormattedStringErrors(modelErrors, nonAvailableRelations.Select(y => y.TempId).ToList(), querySourceRightCode, Messages.RequireReportRelationship, false);
             }
 

@@ -80,7 +80,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // relationships are skipped, and a repeated id gives a repeated entry.
             foreach (var relationShipId in reportParameter.RelationShipIds)
             {
-                var selelectedRelationship = relationships.FirstOrDefault(x => x.RelationshipId == relationShipId);
+                var selelectedRelationship = relationships.FirstOrDefault(x => x.Id == relationShipId);
                 if (selelectedRelationship != null)
                 {
                     // If no category holds the joined source, the category id is Guid.Empty and
