@@ -60,5 +60,9 @@ namespace MelsaLor.Framework.Models
         public System.DateTime? ModificationDate { get; set; }
         public string WoeName { get; set; }
         public string HcA2 { get; set; }
+        public string CityNameDisplayUS { get; set; }
+        public string CityNameDisplayUK { get; set; }
+        public string CityNameDisplayDE { get; set; }
+        public string CityNameDisplayIT { get; set; }
     }
 }

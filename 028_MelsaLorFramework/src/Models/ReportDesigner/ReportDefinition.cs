@@ -572,5 +572,6 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             return ReportRelationship?.FirstOrDefault(x => x.Id == relationshipId);
         }
         public Guid? SourceTenantId { get; set; }
+        public List<Guid> QuerySourceFieldsId { get; set; }
     }
 }
