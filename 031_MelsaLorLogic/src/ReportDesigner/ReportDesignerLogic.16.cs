@@ -92,7 +92,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // The data-object ids come from the report's data sources, not from the links, so a
             // self-link cannot reuse the nickname of any data object in the report.
             var featureTypeIds = report.ReportDataSource.Select(x => x.QuerySourceId).ToList();
-            var querySources = Repository.GetQuerySourceByIds(featureTypeIds, true);
+            var querySources = Repository.GetQuerySourceByIds(featureTypeIds.Where(i => i.HasValue).Select(i => i.Value).ToList(), true);
             var querySourceIds = querySources.Select(x => x.TempId).ToList();
 
             // Only a link from a source to itself needs a nickname distinct from the data-object
@@ -261,11 +261,11 @@ namespace MelsaLor.Logic.ReportDesigner
             const string querySourceRightCode = ".RightSource";
 
             // get query source ids of report relationship
-            var relatedQuerySourceIds = from id in relationships.Where(y => y.RelatedQuerySourceId != Guid.Empty).Select(y => y.RelatedQuerySourceId)
+            var relatedQuerySourceIds = from id in relationships.Where(y => y.ForeignQuerySourceId != Guid.Empty).Select(y => y.ForeignQuerySourceId)
                                         select Guid.Parse(id.ToString());
             // Guid.Empty ids are left out of the lookup, so an empty source is caught later by the
             // required-source check and not reported here.
-            var tmpQuerySourceIds = from id in relationships.Where(y => y.QuerySourceId != Guid.Empty).Select(y => y.QuerySourceId)
+            var tmpQuerySourceIds = from id in relationships.Where(y => y.JoinQuerySourceId != Guid.Empty).Select(y => y.JoinQuerySourceId)
                                     select Guid.Parse(id.ToString());
             var ids = new List<Guid>();
             ids.AddRange(relatedQuerySourceIds);
@@ -279,9 +279,9 @@ namespace MelsaLor.Logic.ReportDesigner
             var nonAvailableRelationqueryIds = ids.Except(availableRelationQuerySources.Select(y => y.TempId)).ToList();
             if (nonAvailableRelationqueryIds.Any())
             {
-                var nonAvailableRelations = relationships.Where(y => nonAvailableRelationqueryIds.Contains(Guid.Parse(y.QuerySourceId.ToString())));
+                var nonAvailableRelations = relationships.Where(y => nonAvailableRelationqueryIds.Contains(Guid.Parse(y.JoinQuerySourceId.ToString())));
                 AddFormattedStringErrors(modelErrors, nonAvailableRelations.Select(y => y.TempId).ToList(), querySourceLeftCode, Messages.RequireReportRelationship, false);
-                nonAvailableRelations = relationships.Where(y => nonAvailableRelationqueryIds.Contains(Guid.Parse(y.RelatedQuerySourceId.ToString())));
+                nonAvailableRelations = relationships.Where(y => nonAvailableRelationqueryIds.Contains(Guid.Parse(y.ForeignQuerySourceId.ToString())));
                 AddFormattedStringErrors(modelErrors, nonAvailableRelations.Select(y => y.TempId).ToList(), querySourceRightCode, Messages.RequireReportRelationship, false);
             }
 

@@ -47,7 +47,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     Filters.ReportPermissionFilter.FilterGlobalReports(new List<ReportDefinition> { report }, Repository, extensibility, CrudType.Read);
 
                 var reportFilteredResult = MelsaLor.Logic.Authorization.
-                    Filters.ReportPermissionFilter.FilterReport(new List<ReportDefinition>() { report }, Repository, extensibility, null, isAllTenantsSelected: true, isCheckChildrenAccesses: true);
+                    Filters.ReportPermissionFilter.FilterReport(new List<ReportDefinition>() { report }, Repository, extensibility, null);
 
                 if (reportFilteredResult.Count>0)
                 {
@@ -140,7 +140,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     Filters.ReportPermissionFilter.FilterGlobalReports(new List<ReportDefinition> { report }, Repository, extensibility, CrudType.Read);
 
                 var reportFilteredResult = MelsaLor.Logic.Authorization.
-                    Filters.ReportPermissionFilter.FilterReport(new List<ReportDefinition>() { report }, Repository, extensibility, null, isAllTenantsSelected: true, isCheckChildrenAccesses: true);
+                    Filters.ReportPermissionFilter.FilterReport(new List<ReportDefinition>() { report }, Repository, extensibility, null);
 
                 if(reportFilteredResult.Count>0)
                 {
@@ -213,7 +213,7 @@ namespace MelsaLor.Logic.ReportDesigner
 		public bool DeleteAllArchivedVersionsOfReport()
 		{
 			// Removal spans all archived versions, so only a system administrator may call it.
-			var isAdmin = AuthorizationService.IsSystemAdmin(UserContext.Current);
+			var isAdmin = AuthorizationService.IsSystemAdmin(UserContext.Current?.CurrentUser);
 			if (!isAdmin)
 				throw new UnAuthorizeException();
 
@@ -314,7 +314,7 @@ namespace MelsaLor.Logic.ReportDesigner
 			pagedRequest.RemoveEmptyCriteria();
 			// RemoveEmptyCriteria may leave Criteria null, and the lookup below needs a list.
 			pagedRequest.Criteria = pagedRequest.Criteria ?? new List<Framework.Models.Paging.SearchCriteria>();
-			var textCriteria = pagedRequest.Criteria.FirstOrDefault(o => string.Equals(o?.Column, ReportFilterFieldPagedRequest.FilterTextSearchByColumnName, StringComparison.OrdinalIgnoreCase));//return only first criteria for filter
+			var textCriteria = pagedRequest.Criteria.FirstOrDefault(o => string.Equals(o?.Key, ReportFilterFieldPagedRequest.FilterTextSearchByColumnName, StringComparison.OrdinalIgnoreCase));//return only first criteria for filter
 		    // Only the first text-search criterion is used; other criteria are ignored, and a
 		    // blank value means no filtering.
 		    if (textCriteria != null && !string.IsNullOrWhiteSpace(textCriteria.Value))
