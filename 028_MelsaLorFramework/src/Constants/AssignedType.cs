@@ -16,5 +16,6 @@
         Tenant = 6,
         CreatedByUser = 7,
         ShareEveryone = Everyone,
+        Role_And_User = UsersOrRolesWithTheseRights,
     }
 }

@@ -23,6 +23,7 @@
 
         // Categories holding both reports and dashboards, and report folders.
         ReportDashboard = 5,
-        ReportFolder = 6
+        ReportFolder = 6,
+        ReportsAndDashboards = ReportDashboard
     }
 }

@@ -16,6 +16,7 @@ namespace MelsaLor.Framework.Constants
     {
         Field = 0,
         Parameter = 1,
-        Star = 2
+        Star = 2,
+        Basic = Field
     }
 }

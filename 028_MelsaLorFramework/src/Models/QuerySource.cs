@@ -244,5 +244,6 @@ namespace MelsaLor.Framework.Models
         public bool AllowDistinct { get; set; }
         public string ParentId { get; set; }
         public List<QuerySourceField> TransformFields { get; set; }
+        public short Usage { get; set; }
     }
 }

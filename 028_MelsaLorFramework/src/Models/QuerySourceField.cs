@@ -652,5 +652,8 @@ namespace MelsaLor.Framework.Models
         public string AnalysisItemID { get; set; }
         public Guid? OverridingCalculatedField { get; set; }
         public QuerySourceCategory QuerySourceCategory => QuerySource?.QuerySourceCategory;
+        public short Usage { get; set; }
+        public bool IsExportable { get; set; }
+        public bool? IsValid { get; set; }
     }
 }

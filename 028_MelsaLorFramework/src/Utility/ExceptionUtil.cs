@@ -7,6 +7,9 @@ namespace MelsaLor.Framework.Utility
 {
     public static class ExceptionUtil
     {
+        /// <summary>Word a message names in place of a value it doesn't know (a missing category's name).</summary>
+        public const string KeywordString = "keyword";
+
         /// <summary>
         /// Always throws; obj is unused and serves only as the extension target.
         /// </summary>

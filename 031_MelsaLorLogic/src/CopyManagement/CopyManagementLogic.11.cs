@@ -32,7 +32,7 @@ namespace MelsaLor.Logic.CopyManagement
             // Fields are reloaded only for stored procedures and views. Other categories in the
             // list are skipped entirely, with no delete and no reload.
             var connectionAdaptor = extensibility.GetDataSourceAdaptor(connectionData.ServerTypeId);
-            var SPandViewres = querySources.Where(x => x.QuerySourceCategoryId == (int)QuerySourceCategoryEnum.StoreProcedure || x.QuerySourceCategoryId == (int)QuerySourceCategoryEnum.View).ToList();
+            var SPandViewres = querySources.Where(x => x.Type == QuerySource.QuerySourceConstants.SP || x.Type == QuerySource.QuerySourceConstants.View).ToList();
             var result = new List<QuerySourceField> { };
             var insertsfql = new List<QuerySourceField> { };
             foreach (var querySourceItem in SPandViewres)
@@ -40,7 +40,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // Only calculated-field ids are gathered here. They are handed to the delete
                 // below, so these are the fields that get replaced on this query source.
                 var targetQuerySourceFieldIds =
-                           querySourceItem.QuerySourceFields.Where(x => x.UsageType == (short)UsageType.CalculatedField)
+                           querySourceItem.QuerySourceFields.Where(x => x.IsCalculated)
                                .Select(y => y.Id).ToList();
 
                 //Remove old calculated fields
@@ -85,8 +85,8 @@ namespace MelsaLor.Logic.CopyManagement
                     insertsfql.ForEach(p =>
                     {
                         p.Usage = querySourceItem.Usage;
-                        p.CategoryName = querySourceItem.CategoryName;
-                        p.CalculationFunctionName = p.CalculationField;
+                        p.CategoryName = querySourceItem.QuerySourceCategoryName;
+                        p.FunctionName = p.CalculatedField;
                         p.IsExportable = true;
                     });
                     result.AddRange(insertsfql);
@@ -139,8 +139,8 @@ namespace MelsaLor.Logic.CopyManagement
                 relationedFields.ForEach(p =>
                 {
                     p.Usage = querySource.Usage;
-                    p.CategoryName = querySource.CategoryName;
-                    p.CalculationFunctionName = p.CalculationField;
+                    p.CategoryName = querySource.QuerySourceCategoryName;
+                    p.FunctionName = p.CalculatedField;
                     p.IsExportable = true;
                 });
                 inserts.AddRange(relationedFields);
@@ -353,7 +353,7 @@ namespace MelsaLor.Logic.CopyManagement
                 .Append(catStr);
             // The hash covers performance, security and other settings plus category names. Any
             // difference in these makes the copy methods treat the tenant as out of date.
-            return result.ToString().GetMd5Hash();
+            return FieldUtil.GetMd5Hash(result.ToString());
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // An unknown tenant yields an empty string rather than a hash.
                 return string.Empty;
             }
-            return JsonConvert.SerializeObject(tenant.PermissionData).GetMd5Hash();
+            return FieldUtil.GetMd5Hash(JsonConvert.SerializeObject(tenant.PermissionData));
         }
         #endregion
 
@@ -468,7 +468,7 @@ namespace MelsaLor.Logic.CopyManagement
                     // source at the destination's category id.
                     originalQuerySource.QuerySourceCategory = new QuerySourceCategory
                     {
-                        Id = qs.QuerySourceCategoryId
+                        Id = qs.CategoryId.GetValueOrDefault()
                     };
                     qs.Selected = true;
                     qs.Deleted = false;

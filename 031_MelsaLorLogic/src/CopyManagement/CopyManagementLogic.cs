@@ -234,7 +234,7 @@ namespace MelsaLor.Logic.CopyManagement
             var sourceDashboards = FlattenListCategory(workspace.SourceDashboards);
 
             var tokenMappings = ReplaceTokenMapping(workspace);
-            var dashboardDefinitionDict = new Dictionary<Guid?, List<Dashboard>>();
+            var dashboardDefinitionDict = new Dictionary<Guid?, List<MelsaLor.Framework.Models.DBStructure.Dashboard>>();
             foreach (var tenant in workspace.WorkspaceTenants)
             {
                 var tenantDashboardCategories = dashboardLogic.GetDashboardsByCategory(new ReportDashboardSearchCriteria
@@ -250,7 +250,7 @@ namespace MelsaLor.Logic.CopyManagement
                 //copy dashboard if need
                 foreach (dynamic sourceDashboard in sourceDashboards)
                 {
-                    List<Dashboard> dashboardsByNames = sourceDashboard.Dashboards;
+                    List<MelsaLor.Framework.Models.DBStructure.Dashboard> dashboardsByNames = sourceDashboard.Dashboards;
                     if (dashboardsByNames == null || !dashboardsByNames.Any()) continue;
 
                     foreach (var sourceReport in dashboardsByNames.Where(x => x.WorkspaceItemType == (int)WorkspaceItemType.Dashboard))
@@ -258,7 +258,7 @@ namespace MelsaLor.Logic.CopyManagement
                         // A tenant category matches a source category only when both the Name and
                         // the CategoryType are equal.
                         var tenantCategoryItem = tenantDashboards.FirstOrDefault(x => ((dynamic)x).Name == sourceDashboard.Name && ((dynamic)x).CategoryType == sourceDashboard.CategoryType);
-                        List<Dashboard> tenantCategoryDashboards = (tenantCategoryItem == null ? null : ((dynamic)tenantCategoryItem).Dashboards) ?? new List<Dashboard>();
+                        List<MelsaLor.Framework.Models.DBStructure.Dashboard> tenantCategoryDashboards = (tenantCategoryItem == null ? null : ((dynamic)tenantCategoryItem).Dashboards) ?? new List<MelsaLor.Framework.Models.DBStructure.Dashboard>();
                         var tenantDashboard = tenantCategoryDashboards.FirstOrDefault(x => x.Name == sourceReport.Name);
 
                         if (tenantDashboard != null)

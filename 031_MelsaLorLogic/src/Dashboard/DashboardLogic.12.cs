@@ -182,7 +182,7 @@ namespace MelsaLor.Logic.Dashboard
         /// <summary>
         /// Tenant access is authorized before any category data is read.
         /// </summary>
-        private List<Category> SearchDashboardCategories(ReportDashboardSearchCriteria searchCriteria)
+        private List<Category> GetCategoriesInternal(ReportDashboardSearchCriteria searchCriteria)
         {
             // Security checker for tenant
             AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext

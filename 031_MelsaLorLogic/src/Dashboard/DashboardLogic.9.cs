@@ -66,7 +66,7 @@ namespace MelsaLor.Logic.Dashboard
                 return result;
             }
 
-            foreach (var filterField in commonFilterField.FilterFields)
+            foreach (dynamic filterField in commonFilterField.FilterFields)
             {
                 if (filterField.FilterId != null)
                 {
@@ -128,7 +128,7 @@ namespace MelsaLor.Logic.Dashboard
             foreach (var commonFilter in commonFilterFields)
             {
                 commonFilter.FilterFields = commonFilter.FilterFields ?? new List<object>();
-                foreach (var filterField in commonFilter.FilterFields)
+                foreach (dynamic filterField in commonFilter.FilterFields)
                 {
                     if (filterField.FilterId != null)
                     {

@@ -141,7 +141,7 @@ namespace MelsaLor.Logic.ImportManagement
                     // type.
                     var databaseMapping = databaseMappings.FirstOrDefault(r => r.FromSchema == category.Name);
 
-                    var categoryQuerySources = querySources.Where(it => it.QuerySourceCategoryId == category.Id).ToList();
+                    var categoryQuerySources = querySources.Where(it => it.CategoryId == category.Id).ToList();
                     var databaseConnection = importedConnections.FirstOrDefault(r => r.ServerTypeName == databaseMapping?.ServerType);
                     var categoryDefinition = categories.FirstOrDefault(r => r.Id == category.Id);
                     foreach (var qs in category.QuerySources)
