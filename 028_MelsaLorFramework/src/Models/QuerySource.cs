@@ -245,5 +245,7 @@ namespace MelsaLor.Framework.Models
         public string ParentId { get; set; }
         public List<QuerySourceField> TransformFields { get; set; }
         public short Usage { get; set; }
+        public string ModifiedBy { get; set; }
+        public DateTime? Created { get; set; }
     }
 }

@@ -470,5 +470,9 @@ namespace MelsaLor.Framework.Models
         public string ViewID { get; set; }
         public string Description { get; set; }
         public int SourceType { get; set; }
+        public int CategoryType { get; set; }
+        public bool IsCustomQuery { get; set; }
+        public DateTime? Modified { get; set; }
+        public string ModifiedBy { get; set; }
     }
 }

@@ -345,7 +345,7 @@ namespace MelsaLor.Logic.CopyManagement
             // category details hash the same.
             var catStr = string.Join(",", categories.OrderBy(p => p.Name).Select(p =>
             {
-                return p.CategoryName;
+                return p.Name;
             }));
             result.Append(JsonConvert.SerializeObject(performanceSetting))
                 .Append(JsonConvert.SerializeObject(securitySetting))
@@ -456,9 +456,9 @@ namespace MelsaLor.Logic.CopyManagement
                     // The audit fields and category link are written onto the source query source,
                     // not onto the destination. The destination copy is only marked selected and
                     // not deleted.
-                    originalQuerySource.CreatedBy = CurrentUser != null
+                    originalQuerySource.UserCreated = CurrentUser != null
                         ? CurrentUser.UserName
-                        : qs.CreatedBy;
+                        : qs.UserCreated;
                     originalQuerySource.Created = DateTime.UtcNow;
                     originalQuerySource.ModifiedBy = CurrentUser != null
                         ? CurrentUser.UserName
@@ -487,6 +487,22 @@ namespace MelsaLor.Logic.CopyManagement
             // pruned and the caller's reference stays null.
             connections.RemoveAll(IsConnectionUnselectedAndNotCopied);
             connections.ForEach(PruneConnectionCategories);
+        }
+
+        /// <summary>
+        /// A connection neither checked nor holding a query source of a copied report is not copied.
+        /// </summary>
+        private static bool IsConnectionUnselectedAndNotCopied(Connection connection)
+        {
+            return !connection.Checked && !CopyManagementUtil.ContainsBelongToCopiedReportQuerySource(connection);
+        }
+
+        /// <summary>
+        /// Drops the connection's schemas that are neither checked nor hold a query source of a copied report.
+        /// </summary>
+        private static void PruneConnectionCategories(Connection connection)
+        {
+            connection.QuerySourceCategories?.RemoveAll(schema => !schema.Checked && !CopyManagementUtil.ContainsBelongToCopiedReportQuerySource(schema));
         }
     }
 }

@@ -402,7 +402,7 @@ namespace MelsaLor.Logic.ImportManagement
                 // without one, every report is described along with the dashboard's access rights.
                 var listReportDefinition = objectId == null
                     ? exportObj.ReportDefinitions
-                    : exportObj.ReportDefinitions.Where(item => item.ReportId == objectId.Value).ToList();
+                    : exportObj.ReportDefinitions.Where(item => item.Id == objectId.Value).ToList();
                 result = BuildDefinitionInformation(listReportDefinition);
                 result.SettingLevel = exportObj.DashboardDefinition.TenantId == null
                     ? Messages.ImportSettingLevelSystem
@@ -499,7 +499,7 @@ namespace MelsaLor.Logic.ImportManagement
                         dashboardReportErrors.Add(
                             new
                             {
-                                ReportName = dashboardFile.Reports.FirstOrDefault(item => item.Id == reportDefinitionInDashboard.ReportId)?.Name,
+                                ReportName = dashboardFile.Reports.FirstOrDefault(item => item.Id == reportDefinitionInDashboard.Id)?.Name,
                                 ErrorDataSources = errorDataSources
                             });
                     }

@@ -101,5 +101,8 @@ namespace MelsaLor.Framework.Models.ImportManagement
             get { return tab; }
             set { tab = value; }
         }
+        public Guid? SchemaId { get; set; }
+        public Guid? TenantId { get; set; }
+        public string Alias { get; set; }
     }
 }

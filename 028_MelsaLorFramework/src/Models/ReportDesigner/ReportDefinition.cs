@@ -571,5 +571,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         {
             return ReportRelationship?.FirstOrDefault(x => x.Id == relationshipId);
         }
+        public Guid? SchemaId { get; set; }
+        public string Alias { get; set; }
     }
 }
