@@ -20,6 +20,10 @@ namespace MelsaLor.Framework.Constants
         Access = 128,
         Report = 256,
         /// <summary>Ids written in the stored format (fixed by the adaptor).</summary>
-        FixIdFormat = 512
+        FixIdFormat = 512,
+        ReportSchedule = Scheduling,
+        ReportFilterCommonField = Filter,
+        /// <summary>Names no section, so the repository reads no extra one for it.</summary>
+        IgnoreTreeViewColumn = 1024
     }
 }

@@ -116,7 +116,7 @@ namespace MelsaLor.Logic.Dashboard
             var rep = new List<Category>();
             AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = Repository, TenantId = tenantId });
 
-            if (AuthorizationService.IsSystemAdmin(UserContext.Current))
+            if (AuthorizationService.IsSystemAdmin(UserContext.Current.CurrentUser))
             {
                 rep = GetDashboardCategories(tenantId, allowCache, null);
                
@@ -145,7 +145,7 @@ namespace MelsaLor.Logic.Dashboard
             ValidateTenantModuleAccess();
             AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = Repository, TenantId = criterion.TenantId });
             var rep = GetDashboardCategories(criterion.TenantId, allowCache, criterion);
-            if (AuthorizationService.IsSystemAdmin(UserContext.Current))
+            if (AuthorizationService.IsSystemAdmin(UserContext.Current.CurrentUser))
             {
                 rep = GetDashboardCategories(criterion.TenantId, allowCache, criterion);
             }
