@@ -64,8 +64,8 @@ namespace MelsaLor.Logic.Dashboard
             // throws.
             var partIndex = reportDefinition.ReportPart.FindIndex(p => p.ReportPartId == dashboardPart.ReportPartId);
 
-            // PreviewRecord is set to "0" before the query runs on this definition.
-            reportDefinition.PreviewRecord = "0";
+            // PreviewRecord is set to 0 before the query runs on this definition.
+            reportDefinition.PreviewRecord = 0;
 
             var reportPart = reportDefinition.ReportPart[partIndex];
             reportPart.NumberOfRecord = dashboardPart.NumberOfRecord;
@@ -95,7 +95,7 @@ namespace MelsaLor.Logic.Dashboard
                     var userReportFilterField = dashboardPart.Filters.FirstOrDefault(p => p.FilterFieldId.Equals(reportFilterField.Id));
                     if (userReportFilterField != null)
                     {
-                        var querySourceField = querySourceFields.FirstOrDefault(p => p.QuerySourceFieldId == reportFilterField.QuerySourceFieldId);
+                        var querySourceField = querySourceFields.FirstOrDefault(p => p.Id == reportFilterField.QuerySourceFieldId);
                         if (querySourceField != null && reportDefinition.IsGlobal)
                         {
                             if (!string.IsNullOrEmpty(currentTenantId))
@@ -107,7 +107,7 @@ namespace MelsaLor.Logic.Dashboard
                                     // dashboard value and operator are never applied, so a tile
                                     // cannot widen a global report beyond the viewer's tenant.
                                     reportFilterField.Value = currentTenantId;
-                                    reportFilterField.OperatorId = FilterOperator.Equality.GetUid();
+                                    reportFilterField.OperatorId = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsManualEntry.GetUid();
                                     continue;
                                 }
                             }
@@ -177,7 +177,7 @@ namespace MelsaLor.Logic.Dashboard
             var reportPart = reportDefinition.ReportPart[partIndex];
             // Only table and chart contents are searched for embedded reports; any other or
             // missing content gives two empty lists.
-            if (reportPart.ReportPartContent == null || (!reportPart.ReportPartContent.Type.Is("table") && !reportPart.ReportPartContent.Type.Is("chart")))
+            if (reportPart.ReportPartContent == null || (!reportPart.ReportPartContent.Type.EqualsIgnoreCase("table") && !reportPart.ReportPartContent.Type.EqualsIgnoreCase("chart")))
             {
                 return new { embededReports = embededReports, embededReportParts = embededReportParts };
             }
@@ -241,7 +241,7 @@ namespace MelsaLor.Logic.Dashboard
 
             var allOperatorsFromGroups = Repository.GetReportFilterOperatorGroups().SelectMany(p => p.FilterOperators, (group, oper) => new
             {
-                Id = oper.ReportFilterOperatorId,
+                Id = oper.Id,
                 Label = oper.Label,
                 Name = oper.Name,
                 GroupName = group.Name
