@@ -106,7 +106,7 @@ namespace MelsaLor.Logic.Dashboard
                 if (dashboard.State == EntityState.Inserted)
                 {
                     dashboard.Accesses = LoadAccessDefaults(AccessRightType.Dashboard, true);
-                    dashboard.Accesses.ForEach(x => x.AccessRight = DashboardAccessRight.NoAccess);
+                    dashboard.Accesses.ForEach(x => x.AccessRightId = DashboardAccessRight.NoAccess);
                 }
             }
 
@@ -114,7 +114,7 @@ namespace MelsaLor.Logic.Dashboard
             // with no tenant loses its tenant roles instead.
             if (dashboard.IsGlobal)
             {
-                dashboard.Accesses.ForEach(x => x.AccessRight = DashboardAccessRight.NoAccess);
+                dashboard.Accesses.ForEach(x => x.AccessRightId = DashboardAccessRight.NoAccess);
             }
             else if (dashboard.TenantId == null)
             {
