@@ -32,7 +32,7 @@ namespace MelsaLor.Logic.CopyManagement
             // Fields are reloaded only for stored procedures and views. Other categories in the
             // list are skipped entirely, with no delete and no reload.
             var connectionAdaptor = extensibility.GetDataSourceAdaptor(connectionData.ServerTypeId);
-            var SPandViewres = querySources.Where(x => x.QuerySourceCategoryId == (int)QuerySourceCategoryEnum.StoreProcedure || x.QuerySourceCategoryId == (int)QuerySourceCategoryEnum.View).ToList();
+            var SPandViewres = querySources.Where(x => x.Type == QuerySource.QuerySourceConstants.SP || x.Type == QuerySource.QuerySourceConstants.View).ToList();
             var result = new List<QuerySourceField> { };
             var insertsfql = new List<QuerySourceField> { };
             foreach (var querySourceItem in SPandViewres)
@@ -40,7 +40,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // Only calculated-field ids are gathered here. They are handed to the delete
                 // below, so these are the fields that get replaced on this query source.
                 var targetQuerySourceFieldIds =
-                           querySourceItem.QuerySourceFields.Where(x => x.UsageType == (short)UsageType.CalculatedField)
+                           querySourceItem.QuerySourceFields.Where(x => x.IsCalculated)
                                .Select(y => y.Id).ToList();
 
                 //Remove old calculated fields
@@ -85,8 +85,8 @@ namespace MelsaLor.Logic.CopyManagement
                     insertsfql.ForEach(p =>
                     {
                         p.Usage = querySourceItem.Usage;
-                        p.CategoryName = querySourceItem.CategoryName;
-                        p.CalculationFunctionName = p.CalculationField;
+                        p.CategoryName = querySourceItem.QuerySourceCategoryName;
+                        p.FunctionName = p.CalculatedField;
                         p.IsExportable = true;
                     });
                     result.AddRange(insertsfql);
@@ -139,8 +139,8 @@ namespace MelsaLor.Logic.CopyManagement
                 relationedFields.ForEach(p =>
                 {
                     p.Usage = querySource.Usage;
-                    p.CategoryName = querySource.CategoryName;
-                    p.CalculationFunctionName = p.CalculationField;
+                    p.CategoryName = querySource.QuerySourceCategoryName;
+                    p.FunctionName = p.CalculatedField;
                     p.IsExportable = true;
                 });
                 inserts.AddRange(relationedFields);
@@ -345,7 +345,7 @@ namespace MelsaLor.Logic.CopyManagement
             // category details hash the same.
             var catStr = string.Join(",", categories.OrderBy(p => p.Name).Select(p =>
             {
-                return p.CategoryName;
+                return p.Name;
             }));
             result.Append(JsonConvert.SerializeObject(performanceSetting))
                 .Append(JsonConvert.SerializeObject(securitySetting))
@@ -353,7 +353,7 @@ namespace MelsaLor.Logic.CopyManagement
                 .Append(catStr);
             // The hash covers performance, security and other settings plus category names. Any
             // difference in these makes the copy methods treat the tenant as out of date.
-            return result.ToString().GetMd5Hash();
+            return FieldUtil.GetMd5Hash(result.ToString());
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // An unknown tenant yields an empty string rather than a hash.
                 return string.Empty;
             }
-            return JsonConvert.SerializeObject(tenant.PermissionData).GetMd5Hash();
+            return FieldUtil.GetMd5Hash(JsonConvert.SerializeObject(tenant.PermissionData));
         }
         #endregion
 
@@ -456,9 +456,9 @@ namespace MelsaLor.Logic.CopyManagement
                     // The audit fields and category link are written onto the source query source,
                     // not onto the destination. The destination copy is only marked selected and
                     // not deleted.
-                    originalQuerySource.CreatedBy = CurrentUser != null
+                    originalQuerySource.UserCreated = CurrentUser != null
                         ? CurrentUser.UserName
-                        : qs.CreatedBy;
+                        : qs.UserCreated;
                     originalQuerySource.Created = DateTime.UtcNow;
                     originalQuerySource.ModifiedBy = CurrentUser != null
                         ? CurrentUser.UserName
@@ -468,7 +468,7 @@ namespace MelsaLor.Logic.CopyManagement
                     // source at the destination's category id.
                     originalQuerySource.QuerySourceCategory = new QuerySourceCategory
                     {
-                        Id = qs.QuerySourceCategoryId
+                        Id = qs.CategoryId.GetValueOrDefault()
                     };
                     qs.Selected = true;
                     qs.Deleted = false;
@@ -487,6 +487,22 @@ namespace MelsaLor.Logic.CopyManagement
             // pruned and the caller's reference stays null.
             connections.RemoveAll(IsConnectionUnselectedAndNotCopied);
             connections.ForEach(PruneConnectionCategories);
+        }
+
+        /// <summary>
+        /// A connection neither checked nor holding a query source of a copied report is not copied.
+        /// </summary>
+        private static bool IsConnectionUnselectedAndNotCopied(Connection connection)
+        {
+            return !connection.Checked && !CopyManagementUtil.ContainsBelongToCopiedReportQuerySource(connection);
+        }
+
+        /// <summary>
+        /// Drops the connection's schemas that are neither checked nor hold a query source of a copied report.
+        /// </summary>
+        private static void PruneConnectionCategories(Connection connection)
+        {
+            connection.QuerySourceCategories?.RemoveAll(schema => !schema.Checked && !CopyManagementUtil.ContainsBelongToCopiedReportQuerySource(schema));
         }
     }
 }

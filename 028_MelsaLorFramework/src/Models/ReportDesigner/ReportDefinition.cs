@@ -573,5 +573,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         }
         public Guid? SourceTenantId { get; set; }
         public List<Guid> QuerySourceFieldsId { get; set; }
+        public Guid? SchemaId { get; set; }
+        public string Alias { get; set; }
     }
 }
