@@ -364,7 +364,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 // the first mark.
                 filterExpression = filterExpression.Substring((0 + 1), (filterExpression.Length - 1));
 
-                filterExpression = filterExpression.EndsWith(SystemConstants.Semicolon) ? filterExpression.Remove(filterExpression.Length - 1, 1) : filterExpression;
+                filterExpression = filterExpression.EndsWith(StringHelper.Semicolon) ? filterExpression.Remove(filterExpression.Length - 1, 1) : filterExpression;
             }
             return filterExpression;
         }

@@ -57,8 +57,8 @@ namespace MelsaLor.Logic.ReportDesigner {
             // editing is on or when they own the report, and also let through an owner or admin
             // who holds the ManageReport category action.
             validationObject.OptionalPermission = new List<Func<ReportDefinition, bool>> {
-                x => UserSession.CurrentUser.IsAdmin() && (Context.AllowOwnerOrAdminEditCategory || x.OwnerId == UserSession.CurrentUser.Id),
-                x => UserSession.CurrentUser.IsOwnerOrAdminPermission(CategoryAction.ManageReport, x.OwnerId)
+                x => CurrentUser.IsAdmin() && (Context.AllowOwnerOrAdminEditCategory || x.OwnerId == CurrentUser.Id),
+                x => CurrentUser.IsOwnerOrAdminPermission(CategoryAction.ManageReport, x.OwnerId)
             };
             AuthorizationService.Authorizes(commands, validationObject);
         }

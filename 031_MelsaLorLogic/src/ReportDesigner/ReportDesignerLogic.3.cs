@@ -129,7 +129,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             // Subcategories are removed from the filtered list, so only top-level categories
             // remain. The return value of RemoveAll is not used.
-            var shouldRemoveSubCategories = result.RemoveAll(x => x.IsSubCategory);
+            var shouldRemoveSubCategories = result.RemoveAll(x => x.ParentId.HasValue);
             // The placeholder report and dashboard category ids are never returned to users
             // without full access.
             return result.Where(x => x.Id != Constants.FakeReportCategoryId && x.Id != Constants.FakeDashboardCategoryId).ToList();
@@ -171,7 +171,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             // Unlike the method above, this removal also runs for users with full access, and it
             // comes before paging so page counts cover only top-level categories.
-            var shouldRemoveSubCategories = result.RemoveAll(x => x.IsSubCategory);
+            var shouldRemoveSubCategories = result.RemoveAll(x => x.ParentId.HasValue);
             return ReportCommon.PagingListBaseHandler(criteria, result, treePagingInfo);
         }
 

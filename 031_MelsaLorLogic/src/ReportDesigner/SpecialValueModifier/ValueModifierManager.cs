@@ -15,6 +15,8 @@ namespace MelsaLor.Logic.ReportDesigner.SpecialValueModifier
             set { _modifiers = value; }
         }
 
+        public bool IncludeNull { get; set; }
+
         public ValueModifierManager()
         {
             Modifiers = new List<ValueModifier<T>>();
