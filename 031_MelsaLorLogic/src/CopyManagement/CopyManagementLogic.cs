@@ -30,6 +30,8 @@ namespace MelsaLor.Logic.CopyManagement
         private const string TemplatesKey = "templates";
         private const string RolePermissionsKey = "rolePermissions";
         private const string DashboardsKey = "dashboards";
+        // QuerySourceField properties joined into its compute name when the caller names none.
+        private const string DefaultCachedKeyComputedFields = "Name,Alias,DataType,Visible,Filterable";
         protected readonly IConnectionLogic connectionLogic;
         private readonly IAdvancedSettingLogic advancedSettingLogic;
         private readonly ITenantLogic tenantLogic;
