@@ -45,6 +45,19 @@ namespace MelsaLor.Logic.Dashboard
         private readonly IAdvancedSettingLogic advancedSettingLogic;
 
         /// <summary>
+        /// Whether report admins see global dashboard categories read-only (appSetting
+        /// "ReadOnlyCategoriesForReportAdmins"); false when unset.
+        /// </summary>
+        private static bool ReadOnlyCategoriesForReportAdmins
+        {
+            get
+            {
+                bool value;
+                return bool.TryParse(System.Configuration.ConfigurationManager.AppSettings["ReadOnlyCategoriesForReportAdmins"], out value) && value;
+            }
+        }
+
+        /// <summary>
         /// Creates an instance of DashboardLogic
         /// </summary>
         /// <param name="extensibility">Extensibility</param>
@@ -187,6 +200,23 @@ namespace MelsaLor.Logic.Dashboard
                 }
             }
             ValidateAccess(dashboardDefinition);
+        }
+
+        /// <summary>
+        /// Fills the category and subcategory names from their ids where the caller gave none,
+        /// so the name check compares against the target category.
+        /// </summary>
+        private void SetCategoryNamesForValidation(DashboardDefinition dashboard)
+        {
+            if (string.IsNullOrEmpty(dashboard.CategoryName) && dashboard.CategoryId.HasValue)
+            {
+                dashboard.CategoryName = Repository.SelectByField<MelsaLor.Framework.Models.Category>(c => c.Id, dashboard.CategoryId).FirstOrDefault()?.Name;
+            }
+
+            if (string.IsNullOrEmpty(dashboard.SubCategoryName) && dashboard.SubCategoryId.HasValue)
+            {
+                dashboard.SubCategoryName = Repository.SelectByField<MelsaLor.Framework.Models.Category>(c => c.Id, dashboard.SubCategoryId).FirstOrDefault()?.Name;
+            }
         }
 
         private void ValidateExistingDashboard(Guid id)
