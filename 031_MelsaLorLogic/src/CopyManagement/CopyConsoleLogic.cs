@@ -1302,6 +1302,42 @@ namespace MelsaLor.Logic.CopyManagement
             return newReportDefinition;
         }
 
+        /// <summary>
+        /// Copies the console workspace's report into the destination tenant, matching its query
+        /// sources against that tenant's connections, and inserts it, renaming on name clashes
+        /// as the workspace copy does.
+        /// </summary>
+        private ReportSavingResult CopyReportToTenant(Dictionary<Guid?, List<Report>> mapOldIdsWithNewIds, WorkspaceDetailConsole workspace, DestinationTenant destinationTenant)
+        {
+            var destinationConnections = connectionLogic.GetConnections(destinationTenant.Id.GetValueOrDefault().ToString(), true);
+            var copier = new ReportCopier(workspace.ReportDefinition, destinationTenant.Id.GetValueOrDefault(), new List<WorkspaceMappingDetail>(), destinationConnections, Repository, extensibility, connectionLogic);
+            var reportDefinition = copier.Copy(workspace.DataSourceConnections);
+            reportLogic.ResetReportDefinitionId(reportDefinition);
+            var newReportId = reportDefinition.Id;
+            ReportSavingResult result = null;
+            while (result == null)
+            {
+                try
+                {
+                    result = reportLogic.InsertReportWithNewFormat(reportDefinition);
+                }
+                catch (MelsaLor.Framework.Exceptions.TelteraModelException exp)
+                {
+                    var firstError = exp.Messages.FirstOrDefault();
+                    if (firstError == null || firstError.Key != "Name")
+                    {
+                        throw;
+                    }
+
+                    reportDefinition.Name = CopyManagementUtil.IncreaseObjectName(reportDefinition.Name);
+                    reportDefinition.Id = newReportId;
+                }
+            }
+
+            this.AddToReportMappings(mapOldIdsWithNewIds, workspace.ReportDefinition, result);
+            return result;
+        }
+
         private void DeleteReport(Report report)
         {
             var delReport = Repository.Delete<MelsaLor.Framework.Models.DBStructure.TemporaryData>(report.Id);
