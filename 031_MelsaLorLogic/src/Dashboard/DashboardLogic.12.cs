@@ -137,6 +137,22 @@ namespace MelsaLor.Logic.Dashboard
         }
 
         /// <summary>
+        /// Sets the list flags from the access right with the same thresholds the saves use:
+        /// FullAccess to edit, move or delete, SaveAs to copy. Full or owned access passes both.
+        /// </summary>
+        private void RefreshDashboardAccess(DBStructures.Dashboard dashboard, bool hasFullAccess, Guid accessRight)
+        {
+            int priority;
+            DashboardAccessRight.Priority.TryGetValue(accessRight, out priority);
+            var fullPriority = DashboardAccessRight.Priority[DashboardAccessRight.FullAccess];
+            dashboard.AccessPriority = hasFullAccess ? fullPriority : priority;
+            dashboard.Editable = dashboard.AccessPriority >= fullPriority;
+            dashboard.Deletable = dashboard.Editable;
+            dashboard.Movable = dashboard.Editable;
+            dashboard.Copyable = dashboard.AccessPriority >= DashboardAccessRight.Priority[DashboardAccessRight.SaveAs];
+        }
+
+        /// <summary>
         /// With no criteria given, this searches by Name with an empty value for dashboard
         /// categories in the given tenant.
         /// </summary>
