@@ -216,7 +216,7 @@ namespace MelsaLor.Logic.Dashboard
                 };
                 var originalDashboard = GetDashboard(dashboardParameter);
                 CopyDashboardProperties(originalDashboard, dashboard);
-                OverrideFilterFieldSystemVariables(originalDashboard);
+                OverrideFilterFieldSystemVariables(originalDashboard, false);
 
                 // The true argument is passed to SaveDashboard together with the copy built from
                 // the stored definition.
