@@ -169,5 +169,17 @@ namespace MelsaLor.Framework.Utility
             return System.Globalization.CultureInfo.InvariantCulture.CompareInfo.IndexOf(value, text,
                 System.Globalization.CompareOptions.IgnoreCase | System.Globalization.CompareOptions.IgnoreNonSpace) >= 0;
         }
+
+        /// <summary>True when the value is null, empty or white space.</summary>
+        public static bool IsBlank(this string value)
+        {
+            return string.IsNullOrWhiteSpace(value);
+        }
+
+        /// <summary>The values joined with the separator.</summary>
+        public static string Join(this System.Collections.Generic.IEnumerable<string> values, string separator)
+        {
+            return string.Join(separator, values);
+        }
     }
 }

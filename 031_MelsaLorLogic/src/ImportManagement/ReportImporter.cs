@@ -425,7 +425,7 @@ namespace MelsaLor.Logic.ImportManagement
             {
                 // Matching goes by name only. Report and ParameterReport categories are searched
                 // together, and an unmatched name gives a category with Guid.Empty as its id.
-                var matchedCategory = destinationCategories.FirstOrDefault(c => c.Name.EqualsOrNullValue(report.CategoryName));
+                var matchedCategory = destinationCategories.FirstOrDefault(c => c.Name.IsNullOrWhiteSpaceEqual(report.CategoryName));
                 report.CategoryId = matchedCategory != null ? matchedCategory.Id : (Guid?)null;
                 report.Category = new Category
                 {
@@ -438,7 +438,7 @@ namespace MelsaLor.Logic.ImportManagement
                 {
                     // Sub-category names are searched over all categories, not only children of
                     // the matched category.
-                    var matchedSubCategory = destinationCategories.FirstOrDefault(c => c.Name.EqualsOrNullValue(report.SubCategoryName));
+                    var matchedSubCategory = destinationCategories.FirstOrDefault(c => c.Name.IsNullOrWhiteSpaceEqual(report.SubCategoryName));
                     report.SubCategoryId = matchedSubCategory != null ? matchedSubCategory.Id : (Guid?)null;
                     report.SubCategory = new Category
                     {
