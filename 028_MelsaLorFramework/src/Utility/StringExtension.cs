@@ -176,8 +176,8 @@ namespace MelsaLor.Framework.Utility
             return string.IsNullOrWhiteSpace(value);
         }
 
-        /// <summary>The values joined with the separator.</summary>
-        public static string Join(this System.Collections.Generic.IEnumerable<string> values, string separator)
+        /// <summary>The values joined with the separator, a comma when none is given.</summary>
+        public static string Join(this System.Collections.Generic.IEnumerable<string> values, string separator = ",")
         {
             return string.Join(separator, values);
         }

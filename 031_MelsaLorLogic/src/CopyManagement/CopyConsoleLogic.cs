@@ -813,7 +813,7 @@ namespace MelsaLor.Logic.CopyManagement
                             sourceDashboards.ForEach(x =>
                             {
                                 var delDashboard = Repository.Delete<TemporaryData>(x.Id);
-                                this.dashboardLogic.DeleteDashboard(new ReportKey() { Key = x.Id });
+                                this.dashboardLogic.DeleteDashboard(x.Id);
                             });
                             copiedDashboard = this.CopyDashboardToTenant(
                                 mapOldIdsWithNewIds,

@@ -230,7 +230,7 @@ namespace MelsaLor.Logic.CopyManagement
                                 // FilterControlUtil.Seperator. Only part ids are remapped, and the
                                 // key values are not carried over.
                                 dashboardPart.BoundFilterKey = dashboardPart.BoundFilterKey
-                                    .Split(new[] { FilterControlUtil.Seperator }).Where(key => key.IsNotNullOrEmpty())
+                                    .Split(new[] { FilterControlUtil.Seperator }, StringSplitOptions.None).Where(key => key.IsNotNullOrEmpty())
                                     .Select(key => FilterControlUtil.GetFilterKey(
                                         GetMappedValue(allReportPartMapping, FilterControlUtil.GetPartId(key))))
                                     .Join();

@@ -37,7 +37,7 @@ namespace MelsaLor.Logic.Dashboard
                 .Select(p => Repository.GetReport(p.ReportId.Value, ReportProperty.DataFields | ReportProperty.ReportParameters,
                     GetReportConnectionParams, null, ReportExtraProperty.ReportFilterCommonField))
                 .Where(r => r?.ReportFilter?.FilterFields != null)
-                .SelectMany(r => r.ReportFilter.FilterFields.Select(f => f.FieldId))
+                .SelectMany(r => r.ReportFilter.FilterFields.Where(f => f.FieldId.HasValue).Select(f => f.FieldId.Value))
                 .Distinct().ToList();
             var fields = fieldIds.Count > 0 ? Repository.GetQuerySourceFieldByIds(fieldIds, false) : new List<QuerySourceField>();
             return ResolveCommonFilters(dashboard.CommonFilterFields ?? new List<CommonFilterField>(), parts, GlobalSetting.CommonFilterSetting, fields);

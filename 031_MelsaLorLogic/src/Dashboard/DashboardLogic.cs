@@ -353,8 +353,8 @@ namespace MelsaLor.Logic.Dashboard
             }
 
             var reportIds = dashboardDefinition.DashboardParts
-                .Where(p => p.ReportId != Guid.Empty)
-                .Select(p => p.ReportId)
+                .Where(p => p.ReportId.HasValue && p.ReportId != Guid.Empty)
+                .Select(p => p.ReportId.Value)
                 .ToList();
             var globalReportIds = Repository.GetGlobalReportIdsByIds(reportIds);
             var reportDefinitions = globalReportIds
@@ -368,7 +368,7 @@ namespace MelsaLor.Logic.Dashboard
 
             var dashboardParts = dashboardDefinition
                 .DashboardParts
-                .Where(p => globalReportIds.Contains(p.ReportId))
+                .Where(p => p.ReportId.HasValue && globalReportIds.Contains(p.ReportId.Value))
                 .ToList();
 
             foreach (var dashboardPart in dashboardParts)
