@@ -45,6 +45,19 @@ namespace MelsaLor.Logic.Dashboard
         private readonly IAdvancedSettingLogic advancedSettingLogic;
 
         /// <summary>
+        /// Whether report admins see global dashboard categories read-only (appSetting
+        /// "ReadOnlyCategoriesForReportAdmins"); false when unset.
+        /// </summary>
+        private static bool ReadOnlyCategoriesForReportAdmins
+        {
+            get
+            {
+                bool value;
+                return bool.TryParse(System.Configuration.ConfigurationManager.AppSettings["ReadOnlyCategoriesForReportAdmins"], out value) && value;
+            }
+        }
+
+        /// <summary>
         /// Creates an instance of DashboardLogic
         /// </summary>
         /// <param name="extensibility">Extensibility</param>
@@ -189,6 +202,23 @@ namespace MelsaLor.Logic.Dashboard
             ValidateAccess(dashboardDefinition);
         }
 
+        /// <summary>
+        /// Fills the category and subcategory names from their ids where the caller gave none,
+        /// so the name check compares against the target category.
+        /// </summary>
+        private void SetCategoryNamesForValidation(DashboardDefinition dashboard)
+        {
+            if (string.IsNullOrEmpty(dashboard.CategoryName) && dashboard.CategoryId.HasValue)
+            {
+                dashboard.CategoryName = Repository.SelectByField<MelsaLor.Framework.Models.Category>(c => c.Id, dashboard.CategoryId).FirstOrDefault()?.Name;
+            }
+
+            if (string.IsNullOrEmpty(dashboard.SubCategoryName) && dashboard.SubCategoryId.HasValue)
+            {
+                dashboard.SubCategoryName = Repository.SelectByField<MelsaLor.Framework.Models.Category>(c => c.Id, dashboard.SubCategoryId).FirstOrDefault()?.Name;
+            }
+        }
+
         private void ValidateExistingDashboard(Guid id)
         {
             var dashboardDefine = this.Repository.Select<DashboardDefinition>(id);
@@ -323,8 +353,8 @@ namespace MelsaLor.Logic.Dashboard
             }
 
             var reportIds = dashboardDefinition.DashboardParts
-                .Where(p => p.ReportId != Guid.Empty)
-                .Select(p => p.ReportId)
+                .Where(p => p.ReportId.HasValue && p.ReportId != Guid.Empty)
+                .Select(p => p.ReportId.Value)
                 .ToList();
             var globalReportIds = Repository.GetGlobalReportIdsByIds(reportIds);
             var reportDefinitions = globalReportIds
@@ -338,7 +368,7 @@ namespace MelsaLor.Logic.Dashboard
 
             var dashboardParts = dashboardDefinition
                 .DashboardParts
-                .Where(p => globalReportIds.Contains(p.ReportId))
+                .Where(p => p.ReportId.HasValue && globalReportIds.Contains(p.ReportId.Value))
                 .ToList();
 
             foreach (var dashboardPart in dashboardParts)
