@@ -144,6 +144,11 @@ namespace MelsaLor.Logic.Authorization
             return (user ?? UserContext.Current?.CurrentUser)?.IsSystemAdmin() ?? false;
         }
 
+        public static bool IsAuthenticatedUser()
+        {
+            return UserContext.Current?.CurrentUser != null;
+        }
+
         public static bool IsTenantLevel()
         {
             if (IsSystemAdmin())

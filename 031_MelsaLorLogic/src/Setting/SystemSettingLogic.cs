@@ -162,7 +162,7 @@ namespace MelsaLor.Logic.Setting
             // and splitting again flattens them, for example ["a;b", "c"] gives a, b, c. Empty
             // entries are dropped and the addresses sorted, but duplicates are kept. Role names
             // are then appended unsorted after the addresses.
-            recipients.AddRange(string.Join(TelteraEmailSeparator.Semicolon, emails).Split(new[] { TelteraEmailSeparator.Semicolon }, StringSplitOptions.RemoveEmptyEntries).OrderBy(x => x).ToList());
+            recipients.AddRange(string.Join(StringHelper.Semicolon, emails).Split(new[] { StringHelper.Semicolon }, StringSplitOptions.RemoveEmptyEntries).OrderBy(x => x).ToList());
             recipients.AddRange(Repository.GetRoleNames(tenantId));
             return recipients;
         }

@@ -54,7 +54,7 @@ namespace MelsaLor.Logic.Users
         {
             Guid? tenantId;
             var result = new List<RoleDetail>();
-            if (AuthorizationService.IsSystemAdmin(UserContext.Current))
+            if (AuthorizationService.IsSystemAdmin(UserContext.Current?.CurrentUser))
             {
                 result = this.Repository.GetAllRolesWithoutPermission(param.IsGlobal, param.TenantId);
             }
@@ -171,7 +171,7 @@ namespace MelsaLor.Logic.Users
         public string GetRoleHashcode(List<RoleDetail> roles)
         {
             var lstRoleKeys = roles.OrderBy(r => r.RoleName).Select(r => string.Concat(r.RoleName, r.Id));
-            return string.Join("", lstRoleKeys).GetMd5Hash();
+            return FieldUtil.GetMd5Hash(string.Join("", lstRoleKeys));
         }
 
         public string GetRolePermissionHashcode(Guid? tenantId)
@@ -321,7 +321,7 @@ namespace MelsaLor.Logic.Users
                 }
             });
 
-            return sb.ToString().GetMd5Hash();
+            return FieldUtil.GetMd5Hash(sb.ToString());
         }
 
         #region [ Role Setup ]
