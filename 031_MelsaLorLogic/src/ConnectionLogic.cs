@@ -888,7 +888,7 @@ namespace MelsaLor.Logic
         {
             // A null source is treated as empty, giving false.
             dbSource = dbSource ?? new DBSource();
-            return dbSource.QuerySources.Any(c => c.QuerySources.Any(qs => qs.Name == Name && qs.DataSourceCategoryId == dataSourceCategoryId && qs.IsCustomQuerySource == true));
+            return dbSource.QuerySources.Any(c => c.QuerySources.Any(qs => qs.Name == Name && qs.DataSourceCategoryId?.ToString() == dataSourceCategoryId && qs.IsCustomQuerySource == true));
         }
 
         /// <summary>

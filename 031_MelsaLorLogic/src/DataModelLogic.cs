@@ -450,7 +450,7 @@ namespace MelsaLor.Logic
                 this.Repository.ConvertCalculatedFieldToUniqueNameFormat(unConvertedFields1);
 
                 // Insert calculated fields if it not existed
-                var insertedCount = this.Repository.InsertCalculatedFields(calculatedFields);
+                this.Repository.InsertCalculatedFields(calculatedFields);
 
                 var updatedCount = this.Repository.UpdateCalculatedFieldInfo(notDeletedFields);
                 var updatedCount1 = this.Repository.UpdateCalculatedFieldInfo(notDeletedCalculatedFields);

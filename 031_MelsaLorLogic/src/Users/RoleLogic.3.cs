@@ -352,7 +352,7 @@ namespace MelsaLor.Logic.Users
             var result = this.GetDataModelAccessConnectionDetails(pagedRequest.TenantId, pagedRequest.RoleId, false);
             // A missing visible tree is treated as empty, so nothing is marked from it.
             this.SetCheckedForItems(result, pagedRequest.VisibleQuerySourcesTree ?? new List<DataSourceItem>());
-            ReportCommon.GetTreePagingInfo(result, treePagingInfo);
+            ReportCommon.GetTreePagingInfo(result, treePagingInfo, false);
 
             result = this.SearchDataModelAccesses(result, pagedRequest.Criteria);
 
