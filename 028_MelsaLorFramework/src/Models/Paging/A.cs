@@ -188,6 +188,7 @@ namespace MelsaLor.Framework.Models.Paging {
             }
         }
 
+        public string SearchText { get; set; }
     }
 }
 
