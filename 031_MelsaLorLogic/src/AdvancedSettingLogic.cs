@@ -256,7 +256,7 @@ namespace MelsaLor.Logic
                     Repository = Repository, 
                     TenantId = advancedSetting.TenantId 
                 });
-            advancedSetting.Name = SettingGroup.TenantDefaultLogoUrl;
+            advancedSetting.Name = Framework.Constants.TelteraKey.DefaultImageUrl;
             bool rs = Repository.SaveSpecificSetting(advancedSetting);
             return advancedSetting;
         }
@@ -318,7 +318,7 @@ namespace MelsaLor.Logic
             {
                 return result;
             }
-            Func<List<AdvancedSetting>> fn = () => { return repository.GetSettingByType(type); };
+            Func<List<AdvancedSetting>> fn = () => { return repository.GetAdvancedSettingByType(type); };
             var data = AppCache.Instance.GetOrAddAdvancedSetting(tenantId, fn);
             result.AddRange(data.Where(s => s.TenantId == null || s.TenantId.Equals(tenantId)).ToList());
             return result;
