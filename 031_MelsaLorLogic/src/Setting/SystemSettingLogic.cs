@@ -292,7 +292,7 @@ namespace MelsaLor.Logic.Setting
             {
                 // Only non-deferring settings store a password, and it is stored encrypted with
                 // the configured pass phrase. A null Password here would throw.
-                emailSetting.Password = emailSetting.Password.Encrypt(SystemConfiguration.PassPhrase);
+                emailSetting.Password = emailSetting.Password.Encrypt(Framework.SystemConfiguration.PassPhrase);
             }
 
             var user = UserContext.Current?.CurrentUser;
