@@ -135,7 +135,7 @@ namespace MelsaLor.Logic.Tenant
                 {
                     // Without the right to grant tenant permissions, a new tenant starts with
                     // empty permission data, whatever the caller sent.
-                    tenant.PermissionData = new PermissionData();
+                    tenant.PermissionData = new Permission();
                 }
 
                 // A new tenant always receives a fresh Id here, so any Id sent by the caller is

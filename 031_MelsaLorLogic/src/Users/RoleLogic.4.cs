@@ -132,7 +132,7 @@ namespace MelsaLor.Logic.Users
 
             var existingRole = Repository.GetRoleById(role.Id, false);
 
-            TenantDetail tenant = Repository.GetTenantById(role.TenantId);
+            Tenants tenant = Repository.GetTenantById(role.TenantId);
             if (tenant != null)
             {
                 // A role may not hold permissions beyond its tenant. When it does, the permission

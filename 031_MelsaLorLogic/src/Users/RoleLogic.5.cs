@@ -177,7 +177,7 @@ namespace MelsaLor.Logic.Users
             // the lookup below cannot fail.
             tenantWisePagedRequest.RemoveEmptyCriteria();
             tenantWisePagedRequest.Criteria = tenantWisePagedRequest.Criteria ?? new List<SearchCriteria>();
-            var nameCriteria = tenantWisePagedRequest.Criteria.FirstOrDefault(c => c.Name == Name);
+            var nameCriteria = tenantWisePagedRequest.Criteria.FirstOrDefault(c => c.Key == "Name");
 
             // A blank name filter means no filtering: both trees are returned whole.
             if (nameCriteria != null && !string.IsNullOrWhiteSpace(nameCriteria.Value))
