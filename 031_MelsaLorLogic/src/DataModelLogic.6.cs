@@ -73,7 +73,7 @@ namespace MelsaLor.Logic
             if (globalDatabaseMapping.Any(x => x.IsErrorMappings())) return false;
 
             //get tenant ids to validate
-            var tenantIds = globalDatabaseMapping.Where(x => x.TenantIds.Any()).SelectMany(x => x.TenantIds).ToList();
+            var tenantIds = globalDatabaseMapping.Where(x => x.Tenants.Any()).SelectMany(x => x.Tenants).ToList();
             // With no tenant-specific mappings, Guid.Empty stands in as one pass so that the
             // tenant-wide mappings are still checked for duplicates once.
             if (tenantIds.Count == 0) tenantIds.Add(Guid.Empty);
@@ -83,7 +83,7 @@ namespace MelsaLor.Logic
                 // A mapping with no tenants applies to every tenant, so it joins each tenant's
                 // pass. It can therefore be flagged as a duplicate against mappings of several
                 // different tenants.
-                var mappings = globalDatabaseMapping.Where(x => x.TenantIds.Count == 0 || x.TenantIds.Contains(id)).ToList();
+                var mappings = globalDatabaseMapping.Where(x => x.Tenants.Count == 0 || x.Tenants.Contains(id)).ToList();
                 var sqlServerValidMapping = from x in mappings
                                             group x by new
                                             {
@@ -102,7 +102,7 @@ namespace MelsaLor.Logic
                     // Field duplicates are checked only in groups that contain at least one
                     // tenant-wide mapping. Groups made only of tenant-specific mappings are not
                     // checked here.
-                    if (idList.Any(x => x.TenantIds.Count == 0))
+                    if (idList.Any(x => x.Tenants.Count == 0))
                     {
                         var fieldMapping = idList.Where(x => x.DatabaseFieldType != GlobalDatabaseMappingFieldType.Unknown).Select(x => new { x.DatabaseFieldName, x.DatabaseFieldType }).Distinct().ToList();
 
