@@ -162,7 +162,7 @@ namespace MelsaLor.Logic.Setting
             // and splitting again flattens them, for example ["a;b", "c"] gives a, b, c. Empty
             // entries are dropped and the addresses sorted, but duplicates are kept. Role names
             // are then appended unsorted after the addresses.
-            recipients.AddRange(string.Join(TelteraEmailSeparator.Semicolon, emails).Split(new[] { TelteraEmailSeparator.Semicolon }, StringSplitOptions.RemoveEmptyEntries).OrderBy(x => x).ToList());
+            recipients.AddRange(string.Join(StringHelper.Semicolon, emails).Split(new[] { StringHelper.Semicolon }, StringSplitOptions.RemoveEmptyEntries).OrderBy(x => x).ToList());
             recipients.AddRange(Repository.GetRoleNames(tenantId));
             return recipients;
         }
@@ -292,7 +292,7 @@ namespace MelsaLor.Logic.Setting
             {
                 // Only non-deferring settings store a password, and it is stored encrypted with
                 // the configured pass phrase. A null Password here would throw.
-                emailSetting.Password = emailSetting.Password.Encrypt(SystemConfiguration.PassPhrase);
+                emailSetting.Password = emailSetting.Password.Encrypt(Framework.SystemConfiguration.PassPhrase);
             }
 
             var user = UserContext.Current?.CurrentUser;
