@@ -118,5 +118,14 @@ namespace VelreLor.Mobile.WebAPI.Attributes
                 Content = new StringContent(content)
             });
         }
+
+        /// <summary>
+        /// Licence ids by the product name they stand for (CommonDefs' licence descriptors).
+        /// </summary>
+        public static class LicenseLevels
+        {
+            public const string MeasureReports = "MR";
+            public const string ProjectManagement = "PJ";
+        }
     }
 }

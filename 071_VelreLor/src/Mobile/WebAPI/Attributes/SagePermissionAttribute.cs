@@ -192,5 +192,13 @@ namespace VelreLor.Mobile.WebAPI.Attributes
                 Content = new StringContent(content)
             });
         }
+
+        /// <summary>
+        /// Security task names by system.
+        /// </summary>
+        public static class SecuritySystems
+        {
+            public const string MeasureIncludeReportManager = VelreLor.AccountingCore.Constants.AuthorizationConstants.Task.ReportManager;
+        }
     }
 }

@@ -12,12 +12,11 @@ using System.Net.Http;
 using System.Web;
 using System.Web.Http;
 using System.Web.Http.Description;
-using VelreLor.Mobile.WebAPI.Extension;
 using Microsoft.Owin;
 using Microsoft.Practices.Unity;
-using VelreLor.Mobile.WebAPI.Interfaces;
 using System;
 using System.Diagnostics;
+using SQL = Sage.SQL;
 
 namespace VelreLor.Mobile.WebAPI.Controllers.Common
 {

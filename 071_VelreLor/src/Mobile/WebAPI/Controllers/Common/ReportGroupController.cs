@@ -4,16 +4,14 @@ using System.Web.Http.Description;
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingSQLRepositories.DTO;
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingCore.Interfaces.ClassInterfaces;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
-using VelreLor.AccountingCore.MetaData;
 using VelreLor.AccountingServiceConfiguration;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.Services;
-using VelreLor.HttpHelpers;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Controllers.v1;
 using System.Collections.Generic;
+using GeneratedORM = Sage.GeneratedORM;
 
 namespace VelreLor.Mobile.WebAPI.Controllers.Common
 {

@@ -3,10 +3,6 @@ using Microsoft.Practices.Unity;
 using VelreLor.AccountingServices.Interfaces.Services.Common;
 using VelreLor.AccountingSQLRepositories.DTO;
 using VelreLor.Mobile.WebAPI.Attributes;
-using VelreLor.Mobile.WebAPI.DTO.Security;
-using VelreLor.Mobile.WebAPI.Extension;
-using VelreLor.Mobile.WebAPI.Interfaces;
-using VelreLor.Mobile.WebAPI.Models.Security;
 using System.Web.Http;
 using System.Web.Http.Description;
 

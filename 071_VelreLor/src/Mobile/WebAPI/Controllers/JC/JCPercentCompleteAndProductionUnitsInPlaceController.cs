@@ -3,7 +3,6 @@ using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
-using VelreLor.ServiceContracts;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
