@@ -11,7 +11,6 @@ using Nancy.ModelBinding;
 using Nancy.TinyIoc;
 using Nancy.Json;
 using Newtonsoft.Json;
-using MelsaLor.API.Exceptions;
 using MelsaLor.API.Helper;
 using MelsaLor.Core;
 using MelsaLor.Core.Factories;
@@ -369,6 +368,7 @@ namespace MelsaLor.API.Bootstrappers
 
         protected override void ConfigureApplicationContainer(TinyIoCContainer container)
         {
+            base.ConfigureApplicationContainer(container);
             Container.AutoResolve(container);
         }
 

@@ -1,6 +1,5 @@
 using MelsaLor.API.Helper;
 using MelsaLor.API.Models;
-using MelsaLor.Core.Extensions;
 using MelsaLor.Core.Factories;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
@@ -8,7 +7,6 @@ using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Logic.Tenant;
-using MelsaLor.Logic.Utils;
 using Nancy;
 using Nancy.ModelBinding;
 using System;

@@ -8,7 +8,6 @@ using MelsaLor.Core.Factories;
 using Nancy.ModelBinding;
 using MelsaLor.Logic.Tenant;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Logging.Constants;
 using MelsaLor.API.Results;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.API.Models;

@@ -28,6 +28,7 @@ namespace MelsaLor.API.Connection
         /// </summary>
         public UserModule(IUserLogic userLogic)
         {
+            this.userLogic = userLogic;
             Get["api/user/current"] = parameters =>
             {
                 var user = ExecuteInMornitoringContext(true, null, () =>

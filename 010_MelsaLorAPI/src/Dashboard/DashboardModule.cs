@@ -6,7 +6,6 @@ using MelsaLor.API.Helper;
 using MelsaLor.API.Models;
 using MelsaLor.Core.Factories;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Logger;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Common;
 using MelsaLor.Framework.Models.DBStructure;
@@ -17,7 +16,6 @@ using MelsaLor.Framework.Models.SearchCriterias;
 using MelsaLor.Framework.Utility;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Logic.Tenant;
-using MelsaLor.Logic.Utils;
 using Nancy.ModelBinding;
 using Nancy;
 

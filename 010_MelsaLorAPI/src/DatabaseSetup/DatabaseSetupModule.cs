@@ -1,4 +1,5 @@
 using MelsaLor.API.Helper;
+using MelsaLor.API.Results;
 using MelsaLor.Framework.Models;
 using MelsaLor.Logic.Contracts;
 using Nancy.ModelBinding;

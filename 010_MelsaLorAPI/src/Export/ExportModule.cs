@@ -2,7 +2,6 @@ namespace MelsaLor.API.Export
 {
     using Helper;
     using MelsaLor.Core.Factories;
-    using MelsaLor.Core.Tenant;
     using MelsaLor.Framework.Constants;
     using MelsaLor.Framework.Converters;
     using MelsaLor.Framework.Models;
@@ -19,9 +18,9 @@ namespace MelsaLor.API.Export
     using Nancy.Responses;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
 
     public class ExportModule : TelteraModule
     {

@@ -1,3 +1,4 @@
+using MelsaLor.API.Models;
 using MelsaLor.Framework.Models;
 
 namespace MelsaLor.API.Fusion

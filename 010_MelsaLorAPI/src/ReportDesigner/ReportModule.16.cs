@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Nancy;
-using MelsaLor.API.Common;
 using System.IO;
 using MelsaLor.Framework.Models.ReportDesigner;
 using Newtonsoft.Json;
@@ -11,7 +10,6 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Converters;
 using MelsaLor.Framework.Models;
-using MelsaLor.Framework.Models.Security;
 
 
 namespace MelsaLor.API.ReportDesigner

@@ -7,30 +7,20 @@ using MelsaLor.Framework.Models.Common;
 using MelsaLor.API.Helper;
 using Nancy.ModelBinding;
 using MelsaLor.Logic.Contracts;
-using MelsaLor.Framework.Models.Authentification;
 using System.Dynamic;
 using MelsaLor.Logic.Job;
 using Quartz.Util;
-using MelsaLor.AccessControl;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Models.ReportPart;
 using MelsaLor.Framework.Models.Dashboard;
-using MelsaLor.Framework.Models.Metadata;
-using MelsaLor.Framework.Models.SchemaBrowse;
-using MelsaLor.Logic.Maintenance;
-using MelsaLor.Logic.Maintenance.InfoModel;
-using MelsaLor.Framework.Models.User;
-using MelsaLor.Framework.Models.Tenant;
 using Nancy;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models.SearchCriterias;
 using MelsaLor.Logic.Tenant;
-using MelsaLor.Core.Const;
 using MelsaLor.Core.Factories;
 
 namespace MelsaLor.API.ReportDesigner
 {
-    public class ReportModule : TelteraModule
+    public partial class ReportModule : TelteraModule
     {
         private readonly IReportDesignerLogic reportDesignerLogic;
         private readonly IJobManager jobManager;

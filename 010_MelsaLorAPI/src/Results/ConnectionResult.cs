@@ -7,6 +7,6 @@ namespace MelsaLor.API.Results
     /// </summary>
     public class ConnectionResult : OperationResult
     {
-        public Connection Connection { get; set; }
+        public Framework.Models.Connection Connection { get; set; }
     }
 }

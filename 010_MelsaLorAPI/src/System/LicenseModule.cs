@@ -6,7 +6,6 @@ using MelsaLor.Core;
 using MelsaLor.Core.Factories;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Logging.DTOs;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Logic.License;

@@ -1,5 +1,5 @@
 using MelsaLor.API.Helper;
-using MelsaLor.Core.AppCache;
+using MelsaLor.Core;
 using MelsaLor.Core.Factories;
 using MelsaLor.Framework;
 using MelsaLor.Framework.Constants;

@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using System.Threading;
+using MelsaLor.Core.Factories;
+using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Logic.Contracts;
+using MelsaLor.Logic.Tenant;
+using Nancy;
+
+namespace MelsaLor.API
+{
+    /// <summary>
+    /// The base of the API's modules: the module's path, and the monitored run of a route, which
+    /// sets the caller's user context (from the access_token and current_tenant headers, or from a
+    /// token the route read itself) on the request's thread for the time of the action.
+    /// </summary>
+    public abstract class TelteraModule : NancyModule
+    {
+        public const string AccessTokenKey = "access_token";
+        public const string CurrentTenantKey = "current_tenant";
+
+        protected IExtensibilityFactory extensibilityFactory;
+        protected IAuthorizationLogic authorizationLogic;
+        protected IUserLogic userLogic;
+        protected ITenantLogic tenantLogic;
+
+        protected TelteraModule()
+        {
+        }
+
+        protected TelteraModule(string modulePath)
+            : base(modulePath)
+        {
+        }
+
+        /// <summary>The name is the module's title; routes go under the path.</summary>
+        protected TelteraModule(string modulePath, string moduleName)
+            : base(modulePath)
+        {
+        }
+
+        protected TelteraModule(IExtensibilityFactory extensibility, IAuthorizationLogic authorizationLogic,
+            IUserLogic userLogic, ITenantLogic tenantLogic, string modulePath)
+            : base(modulePath)
+        {
+            extensibilityFactory = extensibility;
+            this.authorizationLogic = authorizationLogic;
+            this.userLogic = userLogic;
+            this.tenantLogic = tenantLogic;
+        }
+
+        /// <summary>
+        /// Runs the action; with isInvokeBefore, first loads the user context of the request's
+        /// access token (a request without one runs as no user).
+        /// </summary>
+        protected object ExecuteInMornitoringContext(bool isInvokeBefore, object parameters, Func<object> action, bool requiresSecured = false)
+        {
+            return isInvokeBefore
+                ? RunInUserContext(Request.Headers[AccessTokenKey].FirstOrDefault(), Request.Headers[CurrentTenantKey].FirstOrDefault(), action)
+                : action();
+        }
+
+        /// <summary>
+        /// Runs the action in the user context of the access token the route read itself (a form
+        /// post, where no header can be set), else as the other form does.
+        /// </summary>
+        protected object ExecuteInMornitoringContext(bool requiresSecured, object parameters, Func<object> action,
+            bool isInvokeBefore, string accessToken, string currentTenant)
+        {
+            return string.IsNullOrEmpty(accessToken)
+                ? ExecuteInMornitoringContext(isInvokeBefore, parameters, action, requiresSecured)
+                : RunInUserContext(accessToken, currentTenant, action);
+        }
+
+        /// <summary>The validated token of the request's access_token header.</summary>
+        protected AccessTokenInfo GetCurrentUserAccessTokenInfo()
+        {
+            return userLogic.ValidateAccessToken(Request.Headers[AccessTokenKey].FirstOrDefault(), ParseTenant(Request.Headers[CurrentTenantKey].FirstOrDefault()));
+        }
+
+        private object RunInUserContext(string accessToken, string currentTenant, Func<object> action)
+        {
+            if (string.IsNullOrEmpty(accessToken) || userLogic == null || authorizationLogic == null)
+            {
+                return action();
+            }
+
+            var selectedTenantId = ParseTenant(currentTenant);
+            var token = userLogic.ValidateAccessToken(accessToken, selectedTenantId);
+            var principal = Thread.CurrentPrincipal;
+            Thread.CurrentPrincipal = authorizationLogic.LoadContext(token.UserName, token.TenantId, selectedTenantId ?? token.TenantId);
+            try
+            {
+                return action();
+            }
+            finally
+            {
+                Thread.CurrentPrincipal = principal;
+            }
+        }
+
+        private static Guid? ParseTenant(string tenant)
+        {
+            return string.IsNullOrEmpty(tenant) ? (Guid?)null : Guid.Parse(tenant);
+        }
+    }
+}
