@@ -16,8 +16,8 @@ namespace MelsaLor.API
     /// </summary>
     public abstract class TelteraModule : NancyModule
     {
-        public const string AccessTokenKey = "access_token";
-        public const string CurrentTenantKey = "current_tenant";
+        protected const string accessTokenKey = "access_token";
+        protected const string currentTenantKey = "current_tenant";
 
         protected IExtensibilityFactory extensibilityFactory;
         protected IAuthorizationLogic authorizationLogic;
@@ -56,7 +56,7 @@ namespace MelsaLor.API
         protected object ExecuteInMornitoringContext(bool isInvokeBefore, object parameters, Func<object> action, bool requiresSecured = false)
         {
             return isInvokeBefore
-                ? RunInUserContext(Request.Headers[AccessTokenKey].FirstOrDefault(), Request.Headers[CurrentTenantKey].FirstOrDefault(), action)
+                ? RunInUserContext(Request.Headers[accessTokenKey].FirstOrDefault(), Request.Headers[currentTenantKey].FirstOrDefault(), action)
                 : action();
         }
 
@@ -75,7 +75,7 @@ namespace MelsaLor.API
         /// <summary>The validated token of the request's access_token header.</summary>
         protected AccessTokenInfo GetCurrentUserAccessTokenInfo()
         {
-            return userLogic.ValidateAccessToken(Request.Headers[AccessTokenKey].FirstOrDefault(), ParseTenant(Request.Headers[CurrentTenantKey].FirstOrDefault()));
+            return userLogic.ValidateAccessToken(Request.Headers[accessTokenKey].FirstOrDefault(), ParseTenant(Request.Headers[currentTenantKey].FirstOrDefault()));
         }
 
         private object RunInUserContext(string accessToken, string currentTenant, Func<object> action)
