@@ -15,6 +15,8 @@ namespace MelsaLor.Framework.Constants
         Exist = 2,
 
         // A category neither new nor stored: nothing to resolve for it.
-        Default = Empty
+        Default = Empty,
+
+        Copy = 3
     }
 }

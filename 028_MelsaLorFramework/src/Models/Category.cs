@@ -288,5 +288,7 @@ namespace MelsaLor.Framework.Models
         public bool Visible { get; set; } = true;
         public bool IsSystemCategory { get; set; }
         public Guid? WorkspaceId { get; set; }
+        public int Disabled { get; set; }
+        public int TotalItems { get; set; }
     }
 }

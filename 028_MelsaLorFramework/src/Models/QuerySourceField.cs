@@ -655,5 +655,12 @@ namespace MelsaLor.Framework.Models
         public short Usage { get; set; }
         public bool IsExportable { get; set; }
         public bool? IsValid { get; set; }
+        public string DefaultValue { get; set; }
+        public string DefaultValueForLike { get; set; }
+        public string FilterOperator { get; set; }
+        public bool IsCustomField { get; set; }
+        public bool IsRelationshipField { get; set; }
+        public bool IsSystemColumn { get; set; }
+        public string UniqueIdWithValues { get; set; }
     }
 }

@@ -344,5 +344,14 @@ namespace MelsaLor.Framework.Models
                 RelationshipKeyJoins.Select(x => x.Clone() as RelationshipKeyJoin).ToList();
             return cloneObject;
         }
+        public bool IsRelatedToDataSource { get; set; }
+        public bool isNewRecord { get; set; }
+        public List<Relationship> SubQueries { get; set; }
+        public int SubqueryLevel { get; set; }
+        public bool IsExpandedRelationship { get; set; }
+        public List<Guid> PkTableIds { get; set; } = new List<Guid>();
+        public int RelationshipType { get; set; }
+        public bool? IsCheckedRelationship { get; set; }
+        public bool IsDynamic { get; set; }
     }
 }

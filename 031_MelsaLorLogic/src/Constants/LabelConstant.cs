@@ -10,5 +10,6 @@ namespace MelsaLor.Logic
         public const string MainCategory = "main";
         public const string Category = "category";
         public const string SubCategory = "sub-category";
+        public const string Dashboard = "dashboard";
     }
 }

@@ -208,7 +208,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // Schedule
             if (reportSection == ReportSection.All || reportSection == ReportSection.Schedule)
             {
-                EntityUtil.UpdateEntity(report.Schedules, item => item.FitterFields, updateState);
+                EntityUtil.UpdateEntity(report.Schedules, item => item.SubscriptionFilterFields, updateState);
             }
 
             if (reportSection == ReportSection.All || reportSection == ReportSection.Permission)
@@ -455,7 +455,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     {
                         // Only the state changes here; the relationship stays in the list so the
                         // save can remove it.
-                        holdingRel.State = EntityState.Destroy;
+                        holdingRel.State = EntityState.Deleted;
                     }
                 }
 

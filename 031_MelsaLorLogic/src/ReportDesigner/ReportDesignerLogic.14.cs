@@ -1,3 +1,5 @@
+using MelsaLor.Logic.Authorization;
+using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Framework;
@@ -269,7 +271,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 var querySourceFields = Repository.GetQuerySourceFieldByIds(new List<Guid> { firstFilterField.QuerySourceFieldId });
                 // With no matching field, sourceId is the default Guid, and the info lookup is
                 // then expected to return null so no system tree is built.
-                var sourceId= querySourceFields.Select(x => x.SourceId).FirstOrDefault();
+                var sourceId= querySourceFields.Select(x => x.QuerySourceId).FirstOrDefault();
 
                 var querySourceFieldInfo = Repository.GetQuerySourceFieldInfoById(sourceId);
                 if (querySourceFieldInfo != null)

@@ -27,10 +27,10 @@ namespace MelsaLor.Logic.ReportDesigner
             var idToResults =  new List<Guid>();
             // Gathers the ids of both query sources and both key fields of every join. Distinct
             // keeps the repository lookup to one entry per id.
-            idToResults.AddRange(relArr.Where(t => t.LeftQuerySourceId.HasValue).Select(t => t.LeftQuerySourceId.Value));
-            idToResults.AddRange(relArr.Where(t => t.RightQuerySourceId.HasValue).Select(t => t.RightQuerySourceId.Value));
-            idToResults.AddRange(relArr.SelectMany(t => t.RelationshipKeyJoins).Where(t => t.LeftKeyQuerySourceField.HasValue).Select(t => t.LeftKeyQuerySourceField.Value));
-            idToResults.AddRange(relArr.SelectMany(t => t.RelationshipKeyJoins).Where(t => t.RightKeyQuerySourceField.HasValue).Select(t => t.RightKeyQuerySourceField.Value));
+            idToResults.AddRange(relArr.Where(t => t.JoinQuerySourceId != Guid.Empty).Select(t => t.JoinQuerySourceId));
+            idToResults.AddRange(relArr.Where(t => t.ForeignQuerySourceId != Guid.Empty).Select(t => t.ForeignQuerySourceId));
+            idToResults.AddRange(relArr.SelectMany(t => t.RelationshipKeyJoins).Where(t => t.JoinFieldId.HasValue).Select(t => t.JoinFieldId.Value));
+            idToResults.AddRange(relArr.SelectMany(t => t.RelationshipKeyJoins).Where(t => t.ForeignFieldId.HasValue).Select(t => t.ForeignFieldId.Value));
             idToResults = idToResults.Distinct().ToList();
             return Repository.GetDataSourceCategoryByIds(idToResults);
         }
@@ -97,8 +97,8 @@ namespace MelsaLor.Logic.ReportDesigner
 
             // Drops data-source relationships that have no left source, no right source and no key
             // joins, so that empty rows are not validated or saved.
-            report.ReportRelationship.RemoveAll(r => r.IsRelatedToDataSource && r.LeftQuerySource == null
-                && r.RightQuerySource == null && r.RelationshipKeyJoins.Count == 0);
+            report.ReportRelationship.RemoveAll(r => r.IsRelatedToDataSource && r.JoinQuerySource == null
+                && r.ForeignQuerySource == null && r.RelationshipKeyJoins.Count == 0);
             // Every remaining relationship is flagged as a new record before validation, whether
             // or not it was loaded from an existing report.
             report.ReportRelationship.ForEach(r => { r.isNewRecord = true; });

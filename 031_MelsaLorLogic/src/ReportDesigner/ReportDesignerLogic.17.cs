@@ -106,7 +106,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 var groupWithoutRelationship = groupRelationships.Count > 0 ? groupRelationships[0] : new List<Relationship>();
                 // A data source is missing when its id appears on neither the join side nor the
                 // foreign side of any relationship in the one group.
-                var missingQuerySources = report.ReportDataSource.Where(rs => groupWithoutRelationship.All(r => r.JoinQuerySourceId != rs.JoinQuerySourceId && r.ForeignQuerySourceId != rs.JoinQuerySourceId)).ToList();
+                var missingQuerySources = report.ReportDataSource.Where(rs => groupWithoutRelationship.All(r => r.JoinQuerySourceId != rs.QuerySourceId && r.ForeignQuerySourceId != rs.QuerySourceId)).ToList();
                 if (missingQuerySources.Any())
                 {
                     var errorMsgBuilder = new StringBuilder(MelsaLor.Resource.Messages.HasNoRelationship);

@@ -76,7 +76,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             if (queryFields.Any())
             {
-                var queryFieldByDataSourceGroup = queryFields.GroupBy(f => f.DataSourceId);
+                var queryFieldByDataSourceGroup = queryFields.GroupBy(f => f.QuerySourceId);
                 foreach (var dsg in queryFieldByDataSourceGroup)
                 {
                     // Custom fields whose data source is not in the category list are dropped

@@ -1,6 +1,7 @@
 namespace MelsaLor.Logic.ReportDesigner
 {
     using Framework.Constants;
+    using Framework.CustomConfiguration;
     using Framework.Models.Common;
     using Framework.Models.Contexts;
     using Framework.Models.DBStructure;
@@ -163,7 +164,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 // Relationships missing a table on either side are dropped, so later steps can
                 // dereference both tables without null checks.
-                result.ReportRelationship = result.ReportRelationship.Where(r => r.ParentDataSource != null && r.ParentDataSource.Table != null && r.ReferenceDataSource != null && r.ReferenceDataSource.Table != null).ToList();
+                result.ReportRelationship = result.ReportRelationship.Where(r => r.JoinQuerySource != null && r.ForeignQuerySource != null).ToList();
             }
 
             UpdateParamFilterForStoreProcedure(result, result.IsGlobal, overridingFilterValue, overridingFilterOperator);

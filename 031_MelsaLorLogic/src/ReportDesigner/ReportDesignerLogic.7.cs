@@ -224,7 +224,7 @@ namespace MelsaLor.Logic.ReportDesigner
             List<Category> categories = new List<Category>();
 
             //Check admin role
-            if (AuthorizationService.IsSystemAdmin(UserContext.Current))
+            if (AuthorizationService.IsSystemAdmin(UserContext.Current.CurrentUser))
             {
                 // A system admin gets categories only for the empty type or the raw value -1. For
                 // any other type the list stays empty.

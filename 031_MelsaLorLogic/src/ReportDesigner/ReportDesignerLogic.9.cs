@@ -324,7 +324,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 // repository's order is kept.
                 if (!setting.SortColumnNameValue)
                 {
-                    orderbyList = orderbyList.OrderBy(a => a.PrettyName).ToList();
+                    orderbyList = orderbyList.OrderBy(a => a.Alias).ToList();
                 }
 
                 // Fields are concatenated source by source, so all fields of the first category
@@ -339,7 +339,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 var key = queryField;
                 // Only the first parameter with a given field name is taken. If a field name
                 // appears again across sources, the same parameter is added again and renumbered.
-                var removedFromParameterList = paramaterList.Where(reportFilterField => reportFilterField.FieldName == key.Name).FirstOrDefault();
+                var removedFromParameterList = paramaterList.Where(reportFilterField => reportFilterField.SourceFieldName == key.Name).FirstOrDefault();
 
                 if (removedFromParameterList != null)
                 {

@@ -161,7 +161,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             // don't check duplicate name if we are moving or copying
-            if ((report.Category != null && report.Category.Status == ModelStatus.Copy) || (report.SubCategory != null && report.SubCategory.Status == ModelStatus.Copy))
+            if ((report.Category != null && report.Category.Status == CategoryStatus.Copy) || (report.SubCategory != null && report.SubCategory.Status == CategoryStatus.Copy))
             {
                 return true;
             }
@@ -272,7 +272,7 @@ namespace MelsaLor.Logic.ReportDesigner
         public bool ValidateReport(ReportDefinition report, bool ignoreCheckName = false, bool ignoreCheckRelationship = false)
         {
             // don't check duplicate name if we are moving or copying
-            if ((report.Category != null && report.Category.Status == ModelStatus.Copy) || (report.SubCategory != null && report.SubCategory.Status == ModelStatus.Copy))
+            if ((report.Category != null && report.Category.Status == CategoryStatus.Copy) || (report.SubCategory != null && report.SubCategory.Status == CategoryStatus.Copy))
             {
                 return true;
             }

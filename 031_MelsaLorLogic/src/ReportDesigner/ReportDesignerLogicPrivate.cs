@@ -331,7 +331,7 @@ namespace MelsaLor.Logic.ReportDesigner
             if (!onlyGetForCurrentUser)
             {
                 // Remove all unnecessary schedules for this role
-                result.Schedules.RemoveAll(x => x.UserId != currentUserId);
+                result.Schedules.RemoveAll(x => x.CreatedById != currentUserId);
             }
         }
 
@@ -504,11 +504,11 @@ namespace MelsaLor.Logic.ReportDesigner
             var result = string.Empty;
 
             // get category type
-            var getReportTypeByViewMode = reportDefinition.Type == CategoryType.Report ? Labels.Report : Labels.Dashboard;
+            var getReportTypeByViewMode = reportDefinition.Type == CategoryType.Report ? LabelConstant.Report : LabelConstant.Dashboard;
 
             // A deleted subcategory takes precedence over a deleted category. If neither is
             // deleted, the message carries no category name.
-            if (reportDefinition.SubCategory != null && reportDefinition.SubCategory.Status == ObjectStatus.Deleted)
+            if (reportDefinition.SubCategory != null && reportDefinition.SubCategory.Deleted)
             {
                 // The stored name is looked up only when the model carries no name.
                 var subCatagoryName = string.IsNullOrEmpty(reportDefinition.SubCategory.Name)
@@ -520,7 +520,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 return result;
             }
 
-            if (reportDefinition.Category != null && reportDefinition.Category.Status == ObjectStatus.Deleted)
+            if (reportDefinition.Category != null && reportDefinition.Category.Deleted)
             {
                 var categoryName = string.IsNullOrEmpty(reportDefinition.Category.Name)
                     ? Repository.Select<Category>(reportDefinition.Category.Id).Name

@@ -260,5 +260,6 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             result.QuerySource = QuerySource.Select(x => (ReportQuerySource)x.Clone()).ToList();
             return result;
         }
+        public bool IsSelected { get; set; }
     }
 }

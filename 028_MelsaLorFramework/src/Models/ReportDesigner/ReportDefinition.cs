@@ -575,5 +575,9 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public List<Guid> QuerySourceFieldsId { get; set; }
         public Guid? SchemaId { get; set; }
         public string Alias { get; set; }
+        public bool? Published { get; set; }
+        public bool AllowEditing { get; set; }
+        public bool IsNewReport { get; set; }
+        public bool IsDataAggregate { get; set; }
     }
 }

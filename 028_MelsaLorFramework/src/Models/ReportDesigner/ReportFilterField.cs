@@ -347,5 +347,12 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public bool Inserted { get; set; }
         public string Expression { get; set; }
         public string FunctionName { get; set; }
+        public bool IsReportPartFilter { get; set; }
+        public int Version { get; set; }
+        public bool IsDataSourceField { get; set; }
+        public bool IsFunctionField { get; set; }
+        public bool IsAggregated { get; set; }
+        public bool IsContextFilter { get; set; }
+        public bool IsDataAggregate { get; set; }
     }
 }

@@ -117,5 +117,6 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         [JsonIgnore] public string ReportPartType => ReportPartContent?.Type;
         [JsonIgnore] public string ReportType => ReportPartType;
         [JsonIgnore] public System.Guid ReportPartId => Id;
+        public bool IsReportSummary { get; set; }
     }
 }

@@ -156,5 +156,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             node.Fields = Fields.Select(x => (QuerySourceField)x.Clone()).ToList();
             return node;
         }
+        public bool IsSelected { get; set; }
+        public bool IsModelQuerySource { get; set; }
+        public string TempId { get; set; }
     }
 }
