@@ -233,5 +233,6 @@ namespace MelsaLor.Framework.Models
             }
         }
         #endregion CombinationKey
+        public bool IsDynamic { get; set; }
     }
 }

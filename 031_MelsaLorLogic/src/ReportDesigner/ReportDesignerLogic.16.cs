@@ -61,7 +61,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             // Two links between the same pair of sources, in the same direction, must be told
             // apart by nickname. Every member of each such group is flagged.
-            var queryRelationshipGroups = relationships.GroupBy(x => new { x.QuerySourceId, x.RelatedQuerySourceId }).Where(key => key.Count() > 1);
+            var queryRelationshipGroups = relationships.GroupBy(x => new { x.JoinQuerySourceId, x.ForeignQuerySourceId }).Where(key => key.Count() > 1);
             if (queryRelationshipGroups.Any())
             {
                 foreach (var key in queryRelationshipGroups)
@@ -97,7 +97,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             // Only a link from a source to itself needs a nickname distinct from the data-object
             // ids.
-            var relationshipsByQuerySource = relationships.Where(x => x.QuerySourceId == x.RelatedQuerySourceId).ToList();
+            var relationshipsByQuerySource = relationships.Where(x => x.JoinQuerySourceId == x.ForeignQuerySourceId).ToList();
             foreach (var relationship in relationshipsByQuerySource)
             {
                 if (querySourceIds.Any(x => x == relationship.TempId))
@@ -112,7 +112,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             // A link with no left source is incomplete.
-            var querySourceRelationship = relationships.Where(x => x.QuerySourceId == Guid.Empty);
+            var querySourceRelationship = relationships.Where(x => x.JoinQuerySourceId == Guid.Empty);
 
             if (querySourceRelationship.Any())
             {
@@ -137,7 +137,7 @@ namespace MelsaLor.Logic.ReportDesigner
             var dictQueryFieldNameById = GetQuerySourceFieldTypes(report);
             // Only inner and left outer joins have their field types compared. Any other join type
             // skips this check.
-            foreach (var relationship in relationships.Where(x => (x.JoinType == RelationshipJoinType.InnerJoin.ToString() || x.JoinType == RelationshipJoinType.LeftOuterJoin.ToString())))
+            foreach (var relationship in relationships.Where(x => (x.JoinType == Framework.Constants.JoinType.Inner || x.JoinType == Framework.Constants.JoinType.Left)))
             {
                 // JoinFieldId and ForeignFieldId are read with .Value, so a Normal inner or left
                 // outer link with a null field id throws InvalidOperationException here instead of
@@ -313,8 +313,8 @@ namespace MelsaLor.Logic.ReportDesigner
             if (relationships.Count() > 1)
             {
                 var ids = new List<Guid>();
-                ids.AddRange((from id in relationships.Select(x => x.QuerySourceId) select Guid.Parse(id.ToString())));
-                ids.AddRange((from id in relationships.Select(x => x.RelatedQuerySourceId) select Guid.Parse(id.ToString())));
+                ids.AddRange((from id in relationships.Select(x => x.JoinQuerySourceId) select Guid.Parse(id.ToString())));
+                ids.AddRange((from id in relationships.Select(x => x.ForeignQuerySourceId) select Guid.Parse(id.ToString())));
                 List<QuerySource> querySources = Repository.GetQuerySourceByIds(ids, true);
                 if (ReportCommon.HasCycledRelationship(relationships, querySources))
                 {

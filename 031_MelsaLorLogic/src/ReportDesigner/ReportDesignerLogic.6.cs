@@ -112,7 +112,7 @@ namespace MelsaLor.Logic.ReportDesigner
             reportDataSourceCategories.ForEach(c => c.QuerySource.RemoveAll(q => !relatedQuerySourceIds.Contains(q.Id)));
             reportDataSourceCategories.RemoveAll(c => !c.QuerySource.Any());
 
-            var selectedQueryIds = result.Result.Select(x => x.QuerySourceId).ToList();
+            var selectedQueryIds = result.Result.Select(x => x.Id).ToList();
 
             // BSA 779: [Selected Query Source=false] set selected for selected source and json
             reportDataSourceCategories.ForEach(cateogry =>
@@ -128,8 +128,8 @@ namespace MelsaLor.Logic.ReportDesigner
             reportDataSourceCategories.ForEach(x =>
             {
                 LogHelper.LogInfo("LoadReportSelectedQuerySource - AFTER DataSourceCategoriesSearchHandler",
-                    "x.DataSourceCategoryId", x.DataSourceCategoryId.ToString(),
-                    "x.QuerySource.Guid", String.Join(",", x.QuerySource.Select(q => q.Guid.ToString())),
+                    "x.DataSourceCategoryId", x.Id.ToString(),
+                    "x.QuerySource.Guid", String.Join(",", x.QuerySource.Select(q => q.Id.ToString())),
                     "x.QuerySource.IsSelected", String.Join(",", x.QuerySource.Select(q => q.IsSelected.ToString())));
             });
 
