@@ -7,6 +7,7 @@ namespace MelsaLor.Framework.Models
     {
         Error,
         Warning,
-        Information
+        Information,
+        System
     }
 }

@@ -197,7 +197,7 @@ namespace MelsaLor.Logic.CopyManagement
 
             #region Change attributes of entity
 
-            var user = Thread.CurrentPrincipal.AsUserContext();
+            var user = MelsaLor.Framework.Models.Contexts.UserContext.Current;
             // Identity, tenant, ownership and dates are reset so the copy saves as a new version-1
             // report owned by the current user. Owner fields are null when there is no user
             // context. SourceId keeps a link back to the original.

@@ -48,7 +48,7 @@ namespace MelsaLor.Logic.CopyManagement
         public virtual ReportDefinition Copy(List<Connection> selectedSourceConnections = null, Guid? newReportID = null, bool keepReportPartID = false, Dictionary<Guid, Guid> oldReportpartIds = null)
         {
             var copiedReportDefinition = ObjectCloner.Clone(sourceReportDefinition);
-            var userContext = PrincipalExtensions.ToUserContext(Thread.CurrentPrincipal);
+            var userContext = UserContext.Current;
 
             // ResetId runs before the optional newReportID, so an id passed in always wins over
             // the generated one.

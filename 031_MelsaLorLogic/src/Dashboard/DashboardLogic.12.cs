@@ -62,8 +62,8 @@ namespace MelsaLor.Logic.Dashboard
         private void AssignSubscriptionOwners(DashboardDefinition definition)
         {
             var userContext = UserContext.Current;
-            // With no user context, the system user is used as the owner.
-            var user = userContext == null ? SystemUser.CurrentUser : userContext.CurrentUser;
+            // With no user context, the system user (SysAdmin, as RunInAdminContext names it) is used as the owner.
+            var user = userContext == null ? new MelsaLor.Framework.Models.DBStructure.User { UserName = MelsaLor.Framework.Constants.SystemUsers.AdminName } : userContext.CurrentUser;
             if (definition.Subscriptions != null && definition.Subscriptions.Count > 0)
             {
                 foreach (var item in definition.Subscriptions)
@@ -238,7 +238,7 @@ namespace MelsaLor.Logic.Dashboard
 
         private void ValidateTenantModuleAccess()
         {
-            if (!AuthorizationService.HasModule(CategoryTitle.Dashboard))
+            if (!AuthorizationService.HasModule(MelsaLor.Framework.Constants.TelteraLicenseModule.Dashboard))
             {
                 // Throws when the tenant lacks the Dashboard module.
                 throw new TelteraException(Messages.TenantAccessToInvalidModule);

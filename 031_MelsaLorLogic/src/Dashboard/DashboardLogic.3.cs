@@ -71,7 +71,7 @@ namespace MelsaLor.Logic.Dashboard
 
             // Without a dashboard id or the Scheduler module the result is an empty page rather
             // than an error.
-            if (!subscriptionPagedRequest.DashboardId.HasValue || !AuthorizationService.HasModule(Modules.Scheduler.Name))
+            if (!subscriptionPagedRequest.DashboardId.HasValue || !AuthorizationService.HasModule(MelsaLor.Framework.Constants.TelteraLicenseModule.Scheduling))
                 return new PagedResult<List<Subscription>>
                 {
                     Result = new List<Subscription>()

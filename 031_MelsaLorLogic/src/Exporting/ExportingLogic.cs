@@ -745,7 +745,7 @@ namespace MelsaLor.Logic.Exporting
         {
             if (exportRequest.CheckExportPermission)
             {
-                if (!AuthorizationService.HasModule(ModuleIdentifiers.Reports))
+                if (!AuthorizationService.HasModule(MelsaLor.Framework.Constants.TelteraLicenseModule.ReportDesigner))
                 {
                     throw new TelteraException(Messages.TenantAccessToInvalidModule);
                 }

@@ -284,5 +284,16 @@ namespace MelsaLor.Logic.Fusion
                 throw new TelteraModelException(modelErrors);
             }
         }
+
+        /// <summary>
+        /// The caller's data type, when given, replaces the type the preview inferred.
+        /// </summary>
+        private static void UpdateDatatype(FusionPreviewResult result, string telteraDataType)
+        {
+            if (!string.IsNullOrEmpty(telteraDataType))
+            {
+                result.DataType = telteraDataType;
+            }
+        }
     }
 }

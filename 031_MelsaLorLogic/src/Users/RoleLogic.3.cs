@@ -381,5 +381,29 @@ namespace MelsaLor.Logic.Users
 
             return result;
         }
+
+        /// <summary>
+        /// The text of the item's public property named memberName (matched ignoring case when
+        /// asked), or null when its value is null; a missing property gives null, or throws when
+        /// throwIfMissing is set.
+        /// </summary>
+        private string GetStringValueByMemberName<T>(T item, string memberName, bool ignoreCase, bool throwIfMissing)
+        {
+            var flags = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+            if (ignoreCase)
+            {
+                flags |= System.Reflection.BindingFlags.IgnoreCase;
+            }
+            var property = typeof(T).GetProperty(memberName ?? string.Empty, flags);
+            if (property == null)
+            {
+                if (throwIfMissing)
+                {
+                    throw new ArgumentException(memberName, nameof(memberName));
+                }
+                return null;
+            }
+            return property.GetValue(item)?.ToString();
+        }
     }
 }

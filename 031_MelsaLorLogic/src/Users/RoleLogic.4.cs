@@ -388,7 +388,7 @@ namespace MelsaLor.Logic.Users
 
         /// <summary>
         /// Roles with no match in the repository are dropped from the result. Every returned role
-        /// gets the current permission data from PermissionHolder.
+        /// gets the current user's permission data (UserContext.Current.Permissions).
         /// </summary>
         private List<RoleDetail> LoadRolesWithPermissions(List<RoleDetail> roles)
         {
@@ -400,7 +400,7 @@ namespace MelsaLor.Logic.Users
                 var roleDetail = getRolesPermission.FirstOrDefault(t => t.Id == role.Id);
                 if (roleDetail != null)
                 {
-                    roleDetail.PermissionData = PermissionHolder.CurrentPermission;
+                    roleDetail.PermissionData = MelsaLor.Framework.Models.Contexts.UserContext.Current?.Permissions;
 
                     // Users are reloaded by id, so only users still found in the repository
                     // remain. A role with null Users keeps whatever the repository returned.
@@ -414,6 +414,44 @@ namespace MelsaLor.Logic.Users
             }
 
             return rolesDetail;
+        }
+
+        /// <summary>
+        /// A visible leaf of the data model tree becomes a query source with its visible fields.
+        /// </summary>
+        private static void AddQuerySource(List<QuerySource> querySources, DataSourceItem item)
+        {
+            querySources.Add(new QuerySource
+            {
+                Id = item.Id,
+                Name = item.Name,
+                QuerySourceFields = (item.ChildNodes ?? new List<DataSourceItem>())
+                    .Where(f => f.Visible)
+                    .Select(f => new QuerySourceField { Id = f.Id, Name = f.Name })
+                    .ToList()
+            });
+        }
+
+        /// <summary>
+        /// Adds the item to result when it matches (visible when asked, name containing the search
+        /// text ignoring case) or when any of its children match; a kept container holds only its
+        /// matching children, unless it matched itself and none of them did.
+        /// </summary>
+        private static void FilterDataSourceItem(DataSourceItem item, bool visibleSearch, string nameSearch, List<DataSourceItem> result)
+        {
+            var matches = (!visibleSearch || item.Visible)
+                && (string.IsNullOrWhiteSpace(nameSearch) || (item.Name ?? string.Empty).IndexOf(nameSearch.Trim(), StringComparison.OrdinalIgnoreCase) >= 0);
+            var children = new List<DataSourceItem>();
+            (item.ChildNodes ?? new List<DataSourceItem>()).ForEach(c => FilterDataSourceItem(c, visibleSearch, nameSearch, children));
+            if (children.Count > 0)
+            {
+                item.ChildNodes = children;
+                result.Add(item);
+            }
+            else if (matches)
+            {
+                result.Add(item);
+            }
         }
     }
 }

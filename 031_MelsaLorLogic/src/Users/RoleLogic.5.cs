@@ -472,5 +472,31 @@ namespace MelsaLor.Logic.Users
             }
             return results;
         }
+
+        /// <summary>
+        /// The submitted node's checked state is applied to the item of the same id in the loaded
+        /// tree, and makes it visible or not; its children are bound the same way.
+        /// </summary>
+        private void BindDataSourceToNode(List<DataSourceItem> lSelect, DataSourceItem node)
+        {
+            var target = FindDataSourceItem(lSelect, node.Id);
+            if (target != null)
+            {
+                target.Checked = node.Checked;
+                target.Visible = node.Checked;
+            }
+            (node.ChildNodes ?? new List<DataSourceItem>()).ForEach(child => BindDataSourceToNode(lSelect, child));
+        }
+
+        private static DataSourceItem FindDataSourceItem(List<DataSourceItem> items, Guid id)
+        {
+            foreach (var item in items ?? new List<DataSourceItem>())
+            {
+                if (item.Id == id) return item;
+                var found = FindDataSourceItem(item.ChildNodes, id);
+                if (found != null) return found;
+            }
+            return null;
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace MelsaLor.Framework.Models.ImportManagement
         public Dictionary<Guid, ReportDefinition> ReportKeeper { get; set; } = new Dictionary<Guid, ReportDefinition>();
         public Dictionary<Guid, ReportDefinition> DestinationReportKeeper { get; set; } = new Dictionary<Guid, ReportDefinition>();
         public Dictionary<Guid, DashboardDefinition> DashboardKeeper { get; set; } = new Dictionary<Guid, DashboardDefinition>();
+        public Guid? TenantId { get; set; }
     }
 
     public abstract class ImportFile

@@ -125,5 +125,7 @@ namespace MelsaLor.Framework.Models.Setting.ReportVersion
         }
         public bool Deleted { get; set; }
         public bool Inserted { get; set; }
+        public bool GlobalCategory { get; set; }
+        public bool LocalCategory { get; set; }
     }
 }
