@@ -136,7 +136,7 @@ namespace MelsaLor.Logic.CopyManagement
             allSourceConnections.ForEach(connection => _connectionLogic.LoadConnection(connection));
             querySourceCategories.ForEach(qsc => _connectionLogic.LoadQuerySourceCategory(qsc));
             _connectionLogic.LoadQuerySourceFields(allSourceConnections);
-            ConnectionUtil.SetDefaultChecked(allSourceConnections);
+            ConnectionUtil.SetDefaultChecked(allSourceConnections, true);
 
             // Only query sources that have an alias are listed. This list drives the alias-aware
             // expression rewrite.

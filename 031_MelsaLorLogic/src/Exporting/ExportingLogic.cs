@@ -778,7 +778,7 @@ namespace MelsaLor.Logic.Exporting
         /// </summary>
         private void SendEmailAuthorize(Subscription sub, bool byPassPermission, Guid? tenantId)
         {
-            EmailingPermissionValidator.CheckEmailPermission(sub);
+            EmailingPermissionValidator.CheckEmailPermissions(new List<Subscription> { sub });
 
             if (!byPassPermission)
             {

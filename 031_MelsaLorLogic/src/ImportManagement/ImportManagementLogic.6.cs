@@ -273,7 +273,7 @@ namespace MelsaLor.Logic.ImportManagement
             if (context.ReportsHaveSubReport != null && context.ReportsHaveSubReport.Any())
             {
                 var getReport = CreateDestinationLookup(context.ReportKeeper, context.DestinationReportKeeper);
-                var linker = new SubReportLinker(Repository, this.reportLogic, getReport, workspace.TenantId);
+                var linker = new SubReportLinker(Repository, this.reportLogic, getReport);
                 linker.LackOfLinkStrategy = new KeepLinkBySourceIdStrategy(getReport, Repository);
                 linker.UpdateSubReportSetting(context.ReportsHaveSubReport, context.IdMappings);
             }

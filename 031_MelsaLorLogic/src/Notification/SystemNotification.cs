@@ -21,7 +21,7 @@ namespace MelsaLor.Logic.Notification
             // value here depends on that initializer.
             bool? countFilter = null;
             NullableBoolDefaults.Initialize(ref countFilter);
-            var changedCount = Repository.CountChangedQuerySource(tenantId, new List<int>() { (int)QuerySourceStatus.NewItem, (int)QuerySourceStatus.DeletedTable, (int)QuerySourceStatus.DeletedColumn }, new List<int>() { (int)MelsaLor.Framework.Constants.Type.Table }, countFilter);
+            var changedCount = Repository.CountChangedQuerySource(tenantId, new List<int>() { (int)QuerySourceStatus.NewItem, (int)QuerySourceStatus.DeletedTable, (int)QuerySourceStatus.DeletedColumn }, new List<int>() { (int)MelsaLor.Framework.Constants.ApprovalLevel.QuerySource }, countFilter);
             // Values are "1" or "0" flags, not counts.
             systemNotifications.Add(new Item
 			{
@@ -33,7 +33,7 @@ namespace MelsaLor.Logic.Notification
             systemNotifications.Add(new Item
 			{
 				Key = "UnSyncedDatasource",
-				Value = Convert.ToString((int)((Repository.CountChangedQuerySource(tenantId, new List<int>() { (int)QuerySourceStatus.NewItem, (int)QuerySourceStatus.DeletedTable, (int)QuerySourceStatus.DeletedColumn }, new List<int>() { (int)MelsaLor.Framework.Constants.Type.Field, (int)MelsaLor.Framework.Constants.Type.Table }, false)) > 0 ? 1 : 0))
+				Value = Convert.ToString((int)((Repository.CountChangedQuerySource(tenantId, new List<int>() { (int)QuerySourceStatus.NewItem, (int)QuerySourceStatus.DeletedTable, (int)QuerySourceStatus.DeletedColumn }, new List<int>() { (int)MelsaLor.Framework.Constants.ApprovalLevel.QuerySourceField, (int)MelsaLor.Framework.Constants.ApprovalLevel.QuerySource }, false)) > 0 ? 1 : 0))
 			});
             return systemNotifications;
         }

@@ -372,7 +372,7 @@ namespace MelsaLor.Logic.Users
 
             result = AppCache.Instance.GetOrAddDataModelAccessConnectionDetails(tenantId, () =>
             {
-                var connections = this.Repository.GetDataModelAccessConnectionDetails(tenantId);
+                var connections = this.BuildDataSourceItems(tenantId, visibleOnly);
                 return connections;
             });
 
@@ -404,6 +404,30 @@ namespace MelsaLor.Logic.Users
                 return null;
             }
             return property.GetValue(item)?.ToString();
+        }
+
+        /// <summary>
+        /// Checks the query sources the role can see, and their visible fields, in the data model
+        /// tree; with no role nothing is checked.
+        /// </summary>
+        private void SetupSelectedConnections(List<DataSourceItem> items, Guid? roleId)
+        {
+            if (!roleId.HasValue) return;
+            var role = this.Repository.GetRolesByRoleIds(new List<Guid> { roleId.Value }).FirstOrDefault();
+            var visible = role?.VisibleQuerySources;
+            if (visible == null) return;
+            var fieldIds = new HashSet<Guid>(visible.SelectMany(q => q.QuerySourceFields ?? new List<QuerySourceField>()).Select(f => f.Id));
+            var sourceIds = new HashSet<Guid>(visible.Select(q => q.Id));
+            var stack = new Stack<DataSourceItem>(items);
+            while (stack.Count > 0)
+            {
+                var item = stack.Pop();
+                if (sourceIds.Contains(item.Id) || fieldIds.Contains(item.Id))
+                {
+                    item.Checked = true;
+                }
+                (item.ChildNodes ?? new List<DataSourceItem>()).ForEach(stack.Push);
+            }
         }
     }
 }
