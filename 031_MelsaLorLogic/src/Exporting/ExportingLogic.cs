@@ -745,7 +745,7 @@ namespace MelsaLor.Logic.Exporting
         {
             if (exportRequest.CheckExportPermission)
             {
-                if (!AuthorizationService.HasModule(ModuleIdentifiers.Reports))
+                if (!AuthorizationService.HasModule(MelsaLor.Framework.Constants.TelteraLicenseModule.ReportDesigner))
                 {
                     throw new TelteraException(Messages.TenantAccessToInvalidModule);
                 }
@@ -778,7 +778,7 @@ namespace MelsaLor.Logic.Exporting
         /// </summary>
         private void SendEmailAuthorize(Subscription sub, bool byPassPermission, Guid? tenantId)
         {
-            EmailingPermissionValidator.CheckEmailPermission(sub);
+            EmailingPermissionValidator.CheckEmailPermissions(new List<Subscription> { sub });
 
             if (!byPassPermission)
             {

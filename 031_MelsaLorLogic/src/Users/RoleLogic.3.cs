@@ -372,7 +372,7 @@ namespace MelsaLor.Logic.Users
 
             result = AppCache.Instance.GetOrAddDataModelAccessConnectionDetails(tenantId, () =>
             {
-                var connections = this.Repository.GetDataModelAccessConnectionDetails(tenantId);
+                var connections = this.BuildDataSourceItems(tenantId, visibleOnly);
                 return connections;
             });
 
@@ -380,6 +380,54 @@ namespace MelsaLor.Logic.Users
             this.SetupSelectedConnections(result, roleId);
 
             return result;
+        }
+
+        /// <summary>
+        /// The text of the item's public property named memberName (matched ignoring case when
+        /// asked), or null when its value is null; a missing property gives null, or throws when
+        /// throwIfMissing is set.
+        /// </summary>
+        private string GetStringValueByMemberName<T>(T item, string memberName, bool ignoreCase, bool throwIfMissing)
+        {
+            var flags = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+            if (ignoreCase)
+            {
+                flags |= System.Reflection.BindingFlags.IgnoreCase;
+            }
+            var property = typeof(T).GetProperty(memberName ?? string.Empty, flags);
+            if (property == null)
+            {
+                if (throwIfMissing)
+                {
+                    throw new ArgumentException(memberName, nameof(memberName));
+                }
+                return null;
+            }
+            return property.GetValue(item)?.ToString();
+        }
+
+        /// <summary>
+        /// Checks the query sources the role can see, and their visible fields, in the data model
+        /// tree; with no role nothing is checked.
+        /// </summary>
+        private void SetupSelectedConnections(List<DataSourceItem> items, Guid? roleId)
+        {
+            if (!roleId.HasValue) return;
+            var role = this.Repository.GetRolesByRoleIds(new List<Guid> { roleId.Value }).FirstOrDefault();
+            var visible = role?.VisibleQuerySources;
+            if (visible == null) return;
+            var fieldIds = new HashSet<Guid>(visible.SelectMany(q => q.QuerySourceFields ?? new List<QuerySourceField>()).Select(f => f.Id));
+            var sourceIds = new HashSet<Guid>(visible.Select(q => q.Id));
+            var stack = new Stack<DataSourceItem>(items);
+            while (stack.Count > 0)
+            {
+                var item = stack.Pop();
+                if (sourceIds.Contains(item.Id) || fieldIds.Contains(item.Id))
+                {
+                    item.Checked = true;
+                }
+                (item.ChildNodes ?? new List<DataSourceItem>()).ForEach(stack.Push);
+            }
         }
     }
 }
