@@ -10,7 +10,7 @@ namespace MelsaLor.Exporting.Excel.Builder
 {
     #region DRILLDOWN SUPPORT
 
-    public class ExcelDrilldownGridBuilder : ExcelGridBodyBuilder
+    public partial class ExcelDrilldownGridBuilder : ExcelGridBodyBuilder
     {
         private List<string> allFieldNameAliases;
         private List<ReportField> groupingFields;

@@ -8,7 +8,7 @@ namespace MelsaLor.Exporting.Excel.Builder
     /// <summary>
     /// Adds nothing to the base builder; grid parts use the inherited element creation unchanged.
     /// </summary>
-    public class ExcelGridBuilder : ExcelReportPartBuilder
+    public partial class ExcelGridBuilder : ExcelReportPartBuilder
     {
     }
 }

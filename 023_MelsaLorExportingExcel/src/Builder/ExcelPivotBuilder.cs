@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using MelsaLor.Exporting.Excel.Helpers;
 using MelsaLor.Exporting.Excel.Model;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
-using Packages.Teltera.Libraries.Utility.Helper;
 
 namespace MelsaLor.Exporting.Excel.Builder
 {

@@ -1,11 +1,8 @@
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
-using MelsaLor.Exporting.Excel.Factories;
 using MelsaLor.Exporting.Excel.Model;
 using MelsaLor.Framework.Enums;
-using MelsaLor.Framework.Models.Core;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Exporting.Excel.HTMLReader;
 using MelsaLor.Framework.Models.Exporting;
 using System;
 using System.Collections.Generic;

@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Models.Exporting;
-using MelsaLor.Framework.Models.Results;
-using MelsaLor.Framework.Services;
-using MelsaLor.Framework.SystemProviders;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework;
 using HtmlAgilityPack;
 using MelsaLor.Exporting.Excel.Model;
 using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml;
-using MelsaLor.Exporting.Utility;
 using MelsaLor.Framework.Utility;
 
 namespace MelsaLor.Exporting.Excel.Builder

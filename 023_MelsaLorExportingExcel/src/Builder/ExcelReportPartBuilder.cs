@@ -3,10 +3,6 @@ using MelsaLor.Framework;
 using MelsaLor.Framework.Interfaces;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.Exporting;
-using MelsaLor.Framework.Models.Reporting;
-using MelsaLor.Framework.Models.Results;
-using MelsaLor.Framework.Services;
-using MelsaLor.Framework.SystemProviders;
 using MelsaLor.Framework.Utility;
 
 namespace MelsaLor.Exporting.Excel.Builder

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MelsaLor.Framework.Core;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Exporting.Excel.Model;
 using MelsaLor.Framework.Models.ReportDesigner;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using MelsaLor.Exporting.Excel.Model;
-using MelsaLor.Exporting.Utility;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Utility;
 

@@ -1,4 +1,3 @@
-using MelsaLor.Exporting.Model;
 
 namespace MelsaLor.Exporting.Excel.Model
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MelsaLor.Framework.Models.Exporting;
-using MelsaLor.Framework.Interfaces.Export;
 using App.Resources;
 
 namespace MelsaLor.Exporting.Excel.Model

@@ -1,4 +1,3 @@
-using MelsaLor.Exporting.Model;
 using MelsaLor.Framework.Models.Exporting;
 using System.Drawing;
 

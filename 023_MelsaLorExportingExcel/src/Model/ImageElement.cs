@@ -1,5 +1,4 @@
 using App.Resources;
-using MelsaLor.Framework.Interfaces.Export;
 
 namespace MelsaLor.Exporting.Excel.Model
 {
