@@ -102,7 +102,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 {
                     // A field placeholder is rendered only if a style with the same alias exists
                     // and is visible; otherwise it is skipped without using a row.
-                    var exportField = FieldStyles.FirstOrDefault(r => alias.Equals(r.Alias));
+                    var exportField = FieldStyles.FirstOrDefault(r => alias.Equals(r.Name));
                     if (exportField == null || !exportField.Visible)
                         continue;
                     BuildParameterElement(table, alias, rowIndex, records);
@@ -124,7 +124,7 @@ namespace MelsaLor.Exporting.Excel.Builder
 
             var currentColumnIndex = Constants.Zero;
             var displayableColumn =
-                _displayableColumns.Concat(_displayableSeparators).FirstOrDefault(ef => ef.Alias.Equals(alias));
+                _displayableColumns.Concat(_displayableSeparators).FirstOrDefault(ef => ef.Name.Equals(alias));
             if (displayableColumn == null)
                 return;
 

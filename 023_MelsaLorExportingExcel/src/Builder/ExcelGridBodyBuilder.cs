@@ -194,7 +194,7 @@ namespace MelsaLor.Exporting.Excel.Builder
             // A header cell that is also a subtotal gets an empty string; otherwise the value is
             // formatted and line breaks are removed so the result stays on one line.
             var result = cell.IsSubTotal && cell.IsHeader ? string.Empty :
-                ExportHelper.GetFormattedResult(cell.Value, fieldStyle.DataType, formatRules, percentValue,
+                ExportHelper.GetFormattedResult((string)cell.Value, fieldStyle.DataType, formatRules, percentValue,
                     fieldStyle.Format).Replace("\n", string.Empty);
             return result;
         }
@@ -319,7 +319,7 @@ namespace MelsaLor.Exporting.Excel.Builder
             var columnIndexes = new List<string>();
             // Separator keys in separator order set the nesting order of the groups: the first
             // separator is the outermost level.
-            Separators.ForEach(x => columnIndexes.Add(x.Key));
+            Separators.ForEach(x => columnIndexes.Add(x.Name));
             var orderColumnNames = ExportHelper.GetColumnNames(FieldsMapping, columnIndexes);
             var groupResults = records.GroupByMany(orderColumnNames, columnIndexes);
             var groupValues = new List<SeparatorText>();
@@ -377,6 +377,14 @@ namespace MelsaLor.Exporting.Excel.Builder
         /// Builds the separator.
         /// </summary>
         /// <returns>ExportElement.</returns>
+        /// <summary>
+        /// Writes the separator rows of the given group values into the parent table.
+        /// </summary>
+        private void BuildSeparators(TableElement parentElement, List<SeparatorText> separatorValues)
+        {
+            parentElement.AddChild(BuildSeparators(separatorValues, RowExpanders, true));
+        }
+
         private ExportElement BuildSeparators(List<SeparatorText> separatorValues, bool isHaveExpander, bool isVisible)
         {
             var groupedTableElement = new TableElement();
@@ -386,7 +394,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 // Each separator value reserves a row; it is given back below when no subtotal
                 // mapping matches the value's row.
                 var rowIndex = this._rowIndex++;
-                int fieldsMappingItemIndex = FieldsMapping.FindIndex(item => (string)(((dynamic)item).FieldNameAlias) == separatorValue.FieldNameAlias);
+                int fieldsMappingItemIndex = FieldsMapping.FindIndex(item => (string)(((dynamic)item).FieldNameAlias) == separatorValue.FieldAlias);
                 if (fieldsMappingItemIndex >= 0)
                 {
                     var firstCell = BuildCell(FieldsMapping[fieldsMappingItemIndex], rowIndex, i);
@@ -395,7 +403,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                     i++;
                 }
 
-                int columnIndexKey = this.FieldsMapping.FindIndex(item => (string)(((dynamic)item).FieldName) == separatorValue.FieldNameAlias);
+                int columnIndexKey = this.FieldsMapping.FindIndex(item => (string)(((dynamic)item).FieldName) == separatorValue.FieldAlias);
                 if (columnIndexKey >= 0)
                 {
                     var firstCell = BuildCell(FieldsMapping[columnIndexKey], rowIndex, i);
@@ -409,7 +417,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 var columnIndex = this.SubTotalMapping.FindIndex(x =>
                 {
                     dynamic listItem = x;
-                    dynamic row = separatorValue.Row;
+                    dynamic row = separatorValue.Record;
                     return listItem.RowIndex == row;
                 });
 
@@ -522,7 +530,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 return;
             }
             var currentFieldStyle =
-                FieldsStyle.FirstOrDefault(currentFieldStype => currentFieldStype.Alias.EndsWith(value));
+                FieldsStyle.FirstOrDefault(currentFieldStype => currentFieldStype.Name.EndsWith(value));
             if (currentFieldStyle == null)
             {
                 // Without a matching style the cell keeps the format and value it was built with.

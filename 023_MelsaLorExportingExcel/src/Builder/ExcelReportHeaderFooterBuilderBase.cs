@@ -74,15 +74,15 @@ namespace MelsaLor.Exporting.Excel.Builder
                 if (data.Contains(Constants.Paging.DisplayCurrentPage) || data.Contains(Constants.Paging.DisplayTotalPages))
                 {
                     Row row = DocumentGenerator.CreateRow(position.Row);
-                    Cell textCell = DocumentGenerator.CreateInlineStringCell(position.Column, position.Row, content: value);
+                    Cell textCell = DocumentGenerator.CreateInlineStringCell(position.Column, position.Row, value: value);
                     row.Append(textCell);
 
                     // Holds the resolved source; when the data matches none of the known sources,
                     // the raw data string is written unchanged.
-                    Cell pageOfCell = DocumentGenerator.CreateInlineStringCell(position.Column + 1, position.Row, content: value2);
+                    Cell pageOfCell = DocumentGenerator.CreateInlineStringCell(position.Column + 1, position.Row, value: value2);
                     row.Append(pageOfCell);
 
-                    Cell pagingLabelCell = DocumentGenerator.CreateInlineStringCell(position.Column + 2, position.Row, content: "CHECKING");
+                    Cell pagingLabelCell = DocumentGenerator.CreateInlineStringCell(position.Column + 2, position.Row, value: "CHECKING");
                     row.Append(pagingLabelCell);
 
                     sheetData.Append(row);

@@ -66,7 +66,7 @@ namespace MelsaLor.Exporting.Excel.Builder
             int index = 0;
             exportContext.Data.ForEach(data =>
             {
-                var element = ExportReportPartElement(data, exportContext.Settings, documentGenerator, subReportLevel);
+                var element = ExportReportPartElement(data, exportContext.Setting, documentGenerator, subReportLevel);
                 if (element != null)
                 {
                     // change size of text
@@ -87,7 +87,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                     elements.Add(element);
 
                     // draw sub-report
-                    if (exportContext.Settings.IncludeDetailsGrid &&
+                    if (exportContext.Setting.IncludeDetailsGrid &&
                         data.IsNotNull() && data.Definition != null
                         && data.Definition.Grid.IsNotNull()
                         && data.Definition.Grid.ShowDetailsGrid && data.DetailData != null)
@@ -107,11 +107,11 @@ namespace MelsaLor.Exporting.Excel.Builder
                                 Definition = new ReportPartModelForExport()
                                 {
                                     Grid = detailData.Definition,
-                                    PartType = Framework.Constant.ReportPartType.GridPart
+                                    PartType = Framework.Constants.ReportPartType.Grid
                                 }
                             };
 
-                            var detailElement = ExportReportPartElement(detailElementData, exportContext.Settings, documentGenerator, newSubReportLevel);
+                            var detailElement = ExportReportPartElement(detailElementData, exportContext.Setting, documentGenerator, newSubReportLevel);
                             if (detailElement != null)
                             {
                                 // Detail elements are added without an Index, so only top-level
@@ -205,15 +205,15 @@ namespace MelsaLor.Exporting.Excel.Builder
         {
             switch (reportPartType)
             {
-                case Framework.Constant.ReportPartType.Text:
+                case Framework.Constants.ReportPartType.Text:
                     return new Builder.ExcelTextBuilder();
-                case Framework.Constant.ReportPartType.GridPart:
+                case Framework.Constants.ReportPartType.Grid:
                     return new Builder.ExcelGridBuilder();
-                case Framework.Constant.ReportPartType.FormPart:
+                case Framework.Constants.ReportPartType.Form:
                     return new Builder.ExcelFormBuilder();
-                case Framework.Constant.ReportPartType.Shape:
-                case Framework.Constant.ReportPartType.Chart:
-                case Framework.Constant.ReportPartType.Calendar:
+                case Framework.Constants.ReportPartType.Shape:
+                case Framework.Constants.ReportPartType.Chart:
+                case Framework.Constants.ReportPartType.Calendar:
                 // Shape, chart, calendar and any unrecognised part type all fall through to the
                 // image builder.
                 default:
@@ -230,13 +230,13 @@ namespace MelsaLor.Exporting.Excel.Builder
         {
             switch (gridStyle)
             {
-                case Framework.Constant.GridStyle.PivotGrid:
+                case Framework.Constants.GridStyle.Pivot:
                     return new Builder.ExcelPivotBuilder();
-                case Framework.Constant.GridStyle.DrilldownGrid:
+                case Framework.Constants.GridStyle.Drilldown:
                     return new Builder.ExcelDrilldownGridBuilder();
-                case Framework.Constant.GridStyle.HorizontalGrid:
+                case Framework.Constants.GridStyle.Horizontal:
                     return new Builder.ExcelHorizontalGridBuilder();
-                case Framework.Constant.GridStyle.VerticalGrid:
+                case Framework.Constants.GridStyle.Vertical:
                     return new Builder.ExcelVerticalGridBuilder();
             }
 

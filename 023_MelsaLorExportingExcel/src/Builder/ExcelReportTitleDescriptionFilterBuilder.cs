@@ -45,7 +45,7 @@ namespace MelsaLor.Exporting.Excel.Builder
             // Filters come only from the first data item; with no data the filter block is left
             // out.
             var filters = context.Data.FirstOrDefault()?.FilterSetting;
-            var filterTableElement = BuildFilterTable(filters, Resource.Messages.mu_ReportFilter);
+            var filterTableElement = BuildFilterTable(filters, nameof(Resource.Messages.ReportFilter));
             var titleDescriptionFilterTableElement = BuildTitleDescriptionFilterTable(context);
             if (titleDescriptionFilterTableElement != null)
             {
@@ -63,7 +63,7 @@ namespace MelsaLor.Exporting.Excel.Builder
             // block gets no empty sheet.
             if (table.ChildElements.Count > 0)
             {
-                var sheetData = DocumentGenerator.CreateNewSheet(Resource.Messages.mu_Filters, workbookPart);
+                var sheetData = DocumentGenerator.CreateNewSheet(Resource.Messages.ReportFilter, workbookPart);
                 DocumentGenerator.BuildSheetData(workbookPart, sheetData, null, null, null, new ExcelPosition(), context.Setting.ConvertNullToEmpty, table);
             }
         }

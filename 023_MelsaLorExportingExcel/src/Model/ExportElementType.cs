@@ -13,6 +13,9 @@ namespace MelsaLor.Exporting.Excel.Model
         Cell,
         Text, 
         Image,
-        Sub
+        Sub,
+        // The base element type, and a table nested in another table.
+        Default,
+        InnerTable
     }
 }
