@@ -22,6 +22,28 @@ namespace MelsaLor.Exporting.Excel.Builder
         {
         }
         /// <summary>
+        /// Lays the drill-down grid out from row 1, column 1: column groups (when the row or value
+        /// elements have them), the header of every table field, then the grouped body rows.
+        /// </summary>
+        protected override ExportElement BuildTable(List<IDictionary<string, object>> records, bool isRemoveHeaderForExport = false)
+        {
+            _setSomeFields();
+            columnIndex = 1;
+            rowIndex = 1;
+            var tableElement = new TableElement();
+            if (!isRemoveHeaderForExport)
+            {
+                if (ExportHelper.HasColumnGroup(RowElements) || ExportHelper.HasColumnGroup(ValueElements))
+                {
+                    tableElement.AddChilds(BuildColumnGroups(RowElements, ValueElements));
+                }
+                tableElement.AddChilds(BuildHeader(allFieldNameAliases));
+            }
+            tableElement.AddChilds(BuildBody(records, calculatedFields, groupingFields, separatedFields, FieldsMapping, Separators));
+            return tableElement;
+        }
+
+        /// <summary>
         /// Build column groups by using default logic.
         /// </summary>
         /// <param name="rowElements"></param>

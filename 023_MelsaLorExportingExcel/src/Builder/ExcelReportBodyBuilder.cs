@@ -1,3 +1,4 @@
+using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using MelsaLor.Exporting.Excel.Model;
@@ -40,6 +41,67 @@ namespace MelsaLor.Exporting.Excel.Builder
         {
             _reportPartExport = reportPartExport;
             return this;
+        }
+
+        /// <summary>
+        /// Writes every report part, one under another, into one body sheet; dashboard parts are
+        /// each preceded by their title/description and filter blocks.
+        /// </summary>
+        public override void AppendTo(WorkbookPart part, ExportContext context)
+        {
+            var body = new TableElement();
+            var rowIndex = 0;
+            var elements = new List<ExportElement>();
+            if (context.IsExportDashboard || context.Setting.IsDashboardPartExport)
+            {
+                foreach (var data in context.Data)
+                {
+                    if (data.Definition.DashboardPartContent != null)
+                    {
+                        elements.Add(BuildDashboardPartTitleDescription(data.Definition.DashboardPartContent));
+                    }
+                    elements.Add(BuildDashboardPartFilters(data.FilterSetting, nameof(Messages.ReportFilter)));
+                    elements.Add(ReportPartExport.ExportReportPartElement(data, context.Setting, DocumentGenerator));
+                }
+            }
+            else
+            {
+                elements.AddRange(ReportPartExport.ExportReportPartElements(context, DocumentGenerator, null) ?? new List<ExportElement>());
+            }
+
+            foreach (var element in elements.Where(x => x != null))
+            {
+                element.RowIndex = rowIndex++;
+                body.AddChild(element);
+            }
+
+            if (body.ChildElements.Count == 0)
+            {
+                return;
+            }
+
+            var sheetData = DocumentGenerator.CreateNewSheet(string.IsNullOrEmpty(context.Name) ? Constants.DEFAULT_SHEET_NAME : context.Name, part);
+            var worksheet = (Worksheet)sheetData.Parent;
+            var mergeCells = new MergeCells();
+            var columns = new Columns();
+            var hyperlinks = new Hyperlinks();
+            DocumentGenerator.BuildSheetData(part, sheetData, mergeCells, columns, hyperlinks, new ExcelPosition(), context.Setting.ConvertNullToEmpty, body);
+
+            // The worksheet schema orders its children: cols, sheetData, mergeCells, hyperlinks, drawing.
+            if (columns.HasChildren)
+            {
+                worksheet.InsertBefore(columns, sheetData);
+            }
+            OpenXmlElement last = sheetData;
+            if (mergeCells.HasChildren)
+            {
+                mergeCells.Count = (uint)mergeCells.ChildElements.Count;
+                last = worksheet.InsertAfter(mergeCells, last);
+            }
+            if (hyperlinks.HasChildren)
+            {
+                worksheet.InsertAfter(hyperlinks, last);
+            }
         }
 
         /// <summary>
