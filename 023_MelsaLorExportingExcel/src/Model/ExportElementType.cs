@@ -1,4 +1,3 @@
-using MelsaLor.Exporting.Model;
 using MelsaLor.Framework.Models.Exporting;
 using System.Drawing;
 
@@ -14,6 +13,9 @@ namespace MelsaLor.Exporting.Excel.Model
         Cell,
         Text, 
         Image,
-        Sub
+        Sub,
+        // The base element type, and a table nested in another table.
+        Default,
+        InnerTable
     }
 }
