@@ -101,5 +101,7 @@ namespace MelsaLor.Framework.Models
             var unary = body as UnaryExpression;
             return (unary != null ? unary.Operand : body) as MemberExpression;
         }
+        public const string REPORT_PART_NAME = "ReportPartName";
+        public void AddIf(bool condition, string message) { if (condition) AddError(string.Empty, message); }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Framework.Components.ExpressionEvaluations;
+using MelsaLor.Framework.Components.ExpressionEvaluations.Operators;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
@@ -40,11 +41,11 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 return new List<Type>()
                 {
-                    typeof (AlgebraicToken),
-                    typeof (INTEGERExpression),
-                    typeof (ENDOFISSUE),
-                    typeof (END),
-                    typeof (BEGIN)
+                    typeof (AndOperatorToken),
+                    typeof (ValueToken),
+                    typeof (OrOperatorToken),
+                    typeof (CloseToken),
+                    typeof (OpenToken)
                 };
             }
         }
@@ -76,7 +77,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
                 // An integer token must name a filter in AvailableFilter, otherwise a
                 // FilterNotExist error is recorded.
-                if (nextToken is INTEGERExpression)
+                if (nextToken is ValueToken)
                 {
                     int filterPos = 0;
                     if (!int.TryParse(nextToken.TokenString, out filterPos))
@@ -85,8 +86,8 @@ namespace MelsaLor.Logic.ReportDesigner
                         modelErrors.AddError(string.Empty, Messages.FilterNotExist, (int)ReportDesignerErrorType.FilterSyntax);
                 }
 
-                if (nextToken is BEGIN) ++beginCount;
-                else if (nextToken is END) ++endCount;
+                if (nextToken is OpenToken) ++beginCount;
+                else if (nextToken is CloseToken) ++endCount;
             }
 
             if (filterFieldParams != null)

@@ -50,7 +50,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 var subCategories = categories.SelectMany(c => c.SubCategories).SelectMany(c => c.SubCategories).ToList();
                 includedCategories = new 
                 { 
-                    CategoryIds = categories.SelectMany(c => c.DescendantCategories).Select(c => c.Id).ToList(),
+                    CategoryIds = categories.SelectMany(c => c.SubCategories).Select(c => c.Id).ToList(),
                     SubCategoryIds = subCategories.Select(c => c.Id).ToList()
                 };                
 
@@ -93,7 +93,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     continue;
                 }
 
-                var accessRight = ReportPermissionFilter.GetReportAccessRight(rolePermissions.Where(x => x.ObjectId == report.Id).ToList(), currentUserId);
+                var accessRight = ReportPermissionFilter.GetReportAccessRight(rolePermissions.Where(x => x.ReportId == report.Id).ToList(), currentUserId);
                 if (accessRight != ReportAccessRight.NoAccess)                 
                 {
                     if (!reportPagedRequest.ExcludeIds.Contains(report.Id))
@@ -153,7 +153,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 };
                 authorizeService.OptionalPermission = new List<Func<ReportDefinition, bool>>()
                 {
-                    x => IsReportAccessAboveSaveAs(x)
+                    x => CanSaveAsReport(x)
                 };
                 AuthorizationService.Authorizes(handlers, authorizeService);
             }

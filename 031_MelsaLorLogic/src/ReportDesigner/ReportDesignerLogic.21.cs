@@ -60,8 +60,8 @@ namespace MelsaLor.Logic.ReportDesigner
             // below.
             if (IsCurrentUserReportOwner(reportGuid, userId))
             {
-                // Owners get the same Update audit action as the permission path below.
-                return this.subscriptionLogic.UpdateReportSubscriptions(reportSubscriptions, AuditAction.Update);
+                // Owners save through the same call as the permission path below.
+                return this.subscriptionLogic.UpdateReportSubscriptions(reportSubscriptions, report);
             }
             else
             {
@@ -79,7 +79,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     ReportId = report.Id,
                     RequiredUserRolePermissions = new List<Expression<Func<Permission, bool>>>()
                                 {
-                                    x => AuthorizationService.HasModule(BIModule.ReportingConstants.MODULENAME),
+                                    x => AuthorizationService.HasModule(LicenseModuleConst.ReportModule),
                                     x => x.Reports.Actions.Subscribe
                                 },
                     OptionalPermission = new List<Func<ReportDefinition, bool>> { x => {
@@ -118,7 +118,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     }
                 }
 
-                return this.subscriptionLogic.UpdateReportSubscriptions(reportSubscriptions, AuditAction.Update);
+                return this.subscriptionLogic.UpdateReportSubscriptions(reportSubscriptions, report);
             }
 
             return false;

@@ -275,7 +275,7 @@ namespace MelsaLor.Logic.ReportDesigner
 							Visible = false,
 							SourceFieldName = field.Name,
 							Alias = field.Alias,
-							Type = FilterFieldType.Normal
+							Type = FilterFieldType.BaseFilter
 						});
 				}
 			}

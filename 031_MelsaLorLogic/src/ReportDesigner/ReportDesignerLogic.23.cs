@@ -44,7 +44,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 // Its result is never read; only FilterReport below decides whether the report is
                 // kept.
                 var reportIGlobalFilteredResult = MelsaLor.Logic.Authorization.
-                    Filters.ReportPermissionFilter.FilterGlobalReports(new List<ReportDefinition> { report }, Repository, extensibility, CrudType.Read);
+                    Filters.ReportPermissionFilter.FilterGlobalReports(new List<ReportDefinition> { report }, Repository, extensibility);
 
                 var reportFilteredResult = MelsaLor.Logic.Authorization.
                     Filters.ReportPermissionFilter.FilterReport(new List<ReportDefinition>() { report }, Repository, extensibility, null);
@@ -137,7 +137,7 @@ namespace MelsaLor.Logic.ReportDesigner
             foreach(var report in reports)
             {
                 var reportIGlobalFilteredResult = MelsaLor.Logic.Authorization.
-                    Filters.ReportPermissionFilter.FilterGlobalReports(new List<ReportDefinition> { report }, Repository, extensibility, CrudType.Read);
+                    Filters.ReportPermissionFilter.FilterGlobalReports(new List<ReportDefinition> { report }, Repository, extensibility);
 
                 var reportFilteredResult = MelsaLor.Logic.Authorization.
                     Filters.ReportPermissionFilter.FilterReport(new List<ReportDefinition>() { report }, Repository, extensibility, null);
@@ -163,7 +163,7 @@ namespace MelsaLor.Logic.ReportDesigner
                         reportResult.Add(report);
                         reportPartResult.AddRange(
                         this.Repository.SelectByField<ReportPartDefinition>(rp => (Guid)rp.ReportId, report.Id)
-                        .Where(rp => string.Equals(rp.Name, reportPartName, StringComparison.OrdinalIgnoreCase)));
+                        .Where(rp => string.Equals(rp.Title, reportPartName, StringComparison.OrdinalIgnoreCase)));
 
                         // Two matches are enough to prove the name is ambiguous, so the search
                         // stops early.

@@ -48,7 +48,7 @@ namespace MelsaLor.Logic.ReportDesigner
             if (!AuthorizationService.HasPermission(p => p.Reports.Actions.Schedule))
             {
                 // Clearing the schedules drops alerts too, since alerts are schedules with
-                // ScheduleType.AlertOnly.
+                // an alert recurrence.
                 postedReport.Schedules = new List<Subscription>();
             }
 
@@ -57,7 +57,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 // Only runs with a list left to filter; when Schedules was cleared above this
                 // removes nothing.
-                var removedCount = postedReport.Schedules?.RemoveAll(s => s.ScheduleType == ScheduleType.AlertOnly);
+                var removedCount = postedReport.Schedules?.RemoveAll(s => s.IsAlertSubscription);
             }
             // Only allow ConfigureAccessRights be modified if the user is in the correct role
             if (!AuthorizationService.HasPermission(p => p.Reports.Actions.ConfigureAccessRights))
@@ -65,7 +65,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 postedReport.Accesses = new List<UserPermission>();
                 // For a report in the Original state, the default report access rights are applied
                 // and marked permanent instead of leaving it with no access entries.
-                if (postedReport.State == State.Original)
+                if (postedReport.State == EntityState.New)
                 {
                     postedReport.Accesses = LoadAccessDefaults(AccessRightType.Report, false);
                     postedReport.Accesses.ForEach(a => a.IsPermanent = true);

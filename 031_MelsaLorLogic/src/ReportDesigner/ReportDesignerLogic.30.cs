@@ -30,6 +30,7 @@ using MelsaLor.Resource;
 using MelsaLor.CacheProvider;
 using MelsaLor.Logic.Authorization.Filters;
 using MelsaLor.Licensing.Validator;
+using MelsaLor.Framework.Models.Contexts;
 
 namespace MelsaLor.Logic.ReportDesigner
 {
@@ -282,7 +283,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // Global reports need a system administrator before any other check is made.
             if (reportDefinition.IsGlobal)
             {
-                if (!AuthorizationService.IsSystemAdmin(AuthorizationService.ExecutingUserId))
+                if (!AuthorizationService.IsSystemAdmin(UserContext.Current?.CurrentUser))
                     throw new TelteraException(Messages.Unauthorized);
             }
 
@@ -362,7 +363,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             // The executing user's own entries are removed before the right is worked out.
-            overwritedReportPartial.Accesses.RemoveAll(x => x.UserId == AuthorizationService.ExecutingUserId);
+            overwritedReportPartial.Accesses.RemoveAll(x => x.PrincipalId == UserContext.Current?.CurrentUser?.Id);
 
             return ReportPermissionFilter.GetReportAccessRight(overwritedReportPartial, Repository);
         }

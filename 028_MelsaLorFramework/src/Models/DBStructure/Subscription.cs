@@ -341,6 +341,7 @@ namespace MelsaLor.Framework.Models.DBStructure
         public bool IsAlertSubscription => RecurrenceType == SubscriptionRecurrentType.AlertHourly || RecurrenceType == SubscriptionRecurrentType.AlertDaily;
 
         public bool IsScheduleSubscription => !IsAlertSubscription;
+        public bool EmailSubscription => DeliveryType == SubscriptionDeliveryType.Email;
     }
 
     /// <summary>

@@ -207,5 +207,6 @@ namespace MelsaLor.Framework.Models.DBStructure
         }
         public GrantType GrantType { get; set; }
         public Guid GrantGuid { get; set; }
+        public bool IsPermanent { get; set; }
     }
 }

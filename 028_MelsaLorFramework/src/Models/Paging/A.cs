@@ -108,6 +108,9 @@ namespace MelsaLor.Framework.Models.Paging {
         public ReportFilterFieldPagedRequest() {
         }
 
+        // Key of the criterion that searches the filter's values by text.
+        public const string FilterTextSearchByColumnName = "Value";
+
         private MelsaLor.Framework.Models.ReportDesigner.ReportSavingParameter reportParameter;
         public MelsaLor.Framework.Models.ReportDesigner.ReportSavingParameter ReportParameter {
             get { return this.reportParameter; }

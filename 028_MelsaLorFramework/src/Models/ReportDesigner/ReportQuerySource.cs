@@ -156,5 +156,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             node.Fields = Fields.Select(x => (QuerySourceField)x.Clone()).ToList();
             return node;
         }
+        public string Alias { get; set; }
+        public List<QuerySourceField> CalculatedFields { get; set; }
     }
 }

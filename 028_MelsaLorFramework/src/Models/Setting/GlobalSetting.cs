@@ -390,5 +390,6 @@ namespace MelsaLor.Framework.Models.Setting
         #endregion
         public const string YES = "Y";
         public const string INTERNALSEARCHKEY = "InternalSearch";
+        public string HiddenFilterValue { get; set; }
     }
 }

@@ -1,0 +1,15 @@
+using System;
+
+namespace MelsaLor.Logic
+{
+    /// <summary>
+    /// Resets a nullable id to its default, no value.
+    /// </summary>
+    public static class NullableGuidHelper
+    {
+        public static void mop(ref Guid? value)
+        {
+            value = default(Guid?);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace MelsaLor.Logic
+{
+    /// <summary>
+    /// Tells whether two strings (a join type and a join-type name) are equal.
+    /// </summary>
+    public static class StringMatcher
+    {
+        public static bool mra(string left, string right)
+        {
+            return string.Equals(left, right);
+        }
+    }
+}
