@@ -24,6 +24,9 @@
         // Categories holding both reports and dashboards, and report folders.
         ReportDashboard = 5,
         ReportFolder = 6,
-        ReportsAndDashboards = ReportDashboard
+        ReportsAndDashboards = ReportDashboard,
+
+        // No kind: a search narrowed to it finds nothing.
+        None = -1
     }
 }

@@ -7,6 +7,10 @@ namespace MelsaLor.Framework.Constants
     {
         Posted = 0,
         Saved = 1,
-        Draft = 2
+        Draft = 2,
+
+        // How a report being saved is found: reloaded from storage, or copied from another.
+        Existing = 3,
+        SaveCopy = 4
     }
 }

@@ -39,8 +39,8 @@ namespace MelsaLor.Logic.ReportDesigner
                 fieldExpression,
                 queryTreeContext.SupportedFunctions,
                 null,
-                ConfigurationUtils.IsPostgreSqlDatabase,
-                ConfigurationUtils.IsMasterPostgreSqlDatabase,
+                false,
+                false,
                 null,
                 null
             );
@@ -69,18 +69,17 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             var modelError = new ModelErrors();
 
-            // OperatorCheck only decides whether the message is added; the message is built from
-            // UnsupportedOperatorCheck.
-            if (ex.OperatorCheck() != null)
+            // An operator failure adds the unsupported operators' message.
+            if (ex as InvalidOperatorInFilterException != null)
             {
                 modelError.AddError(errorPropertyName,
-                    string.Format(Messages.InvalidOperatorInFilterLogic, string.Join(Constant.Comma, ex.UnsupportedOperatorCheck().InvalidFilters.Select(f => f))), TypeCheck.InvalidLogic);
+                    string.Format(Messages.InvalidOperatorInFilterLogic, string.Join(Constant.Comma, ((InvalidOperatorInFilterException)ex).InvalidFilters.Select(f => f))), (int)ReportDesignerErrorType.FilterSyntax);
             }
 
-            if (ex.ParamFieldCheck() != null)
+            if (ex as InvalidParamFilterException != null)
             {
                 modelError.AddError(errorPropertyName,
-                    string.Format(Messages.InvalidParamFieldInFilter, string.Join(Constant.Comma, ex.ParamFieldCheck().InvaliFilterFields.Select(f => f.ParamName))), TypeCheck.InvalidLogic);
+                    string.Format(Messages.InvalidParamFieldInFilter, string.Join(Constant.Comma, ((InvalidParamFilterException)ex).InvaliFilterFields.Select(f => f.ParameterName))), (int)ReportDesignerErrorType.FilterSyntax);
             }
 
             // Always throws, even with no errors collected, so callers should use this only for an
