@@ -60,7 +60,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     new SearchCriteria()
                     {
                         Key = StoreProcedureConstant.Parameters.Active,
-                        Value = true
+                        Value = bool.TrueString
                     },
                 },
                 PageSize = Constant.MaxInt,

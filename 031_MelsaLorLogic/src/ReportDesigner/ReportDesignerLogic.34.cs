@@ -369,7 +369,7 @@ namespace MelsaLor.Logic.ReportDesigner
             if (this.Repository.ReportExists(reportDefinition))
             {
                 var errors = new ModelErrors();
-                errors.AddError("Name", this.BuildReportExistsMessage(reportDefinition), ErrorTypes.Validation);
+                errors.AddError("Name", this.BuildReportExistsMessage(reportDefinition), ErrorType.InvalidModel);
                 throw new TelteraModelException(errors);
             }
         }
