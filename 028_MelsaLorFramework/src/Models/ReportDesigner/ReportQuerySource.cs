@@ -159,5 +159,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public bool IsSelected { get; set; }
         public bool IsModelQuerySource { get; set; }
         public string TempId { get; set; }
+        public string Alias { get; set; }
+        public List<QuerySourceField> CalculatedFields { get; set; }
     }
 }
