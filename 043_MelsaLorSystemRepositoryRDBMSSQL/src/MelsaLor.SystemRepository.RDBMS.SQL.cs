@@ -72,7 +72,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
         }
 
         // Sync Version
-        protected override List<T> Query<T>(string sql, object param = null, IDbTransaction transaction = null, bool buffered = true, int? commandTimeout = null)
+        protected override List<T> Query<T>(string sql, object param = null, IDbTransaction transaction = null, bool buffered = true, int? commandTimeout = null, bool isStoredProcedure = false, bool unbuffered = false, bool isTextCommand = true, CommandType? commandType = null)
         {
             // Every statement is rewritten by the normalizer before it runs, so base methods only
             // ever see the normalized SQL.
@@ -91,7 +91,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
             // sets it.
             TransactionUtil.QueryUnderTransactionScope(() =>
             {
-                result = base.Query<T>(sql, param, transaction, buffered, commandTimeout);
+                result = base.Query<T>(sql, param, transaction, buffered, commandTimeout, isStoredProcedure, unbuffered, isTextCommand, commandType);
             }, RuntimeSettings.TransactionIsolationLevel, RuntimeSettings.TransactionScopeOption, commandTimeout, RuntimeSettings.EnableTransactionScope);
             return result;
         }

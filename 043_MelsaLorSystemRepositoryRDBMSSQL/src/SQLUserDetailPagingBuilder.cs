@@ -23,7 +23,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
         protected override string BuildWhereQuery()
         {
             var criterias = pageRequest.Criteria;
-            var userColumns = typeof(UserDetailsConstant).GetFields();
+            var userColumns = typeof(UserDetailFields).GetFields();
             var userCol = string.Empty;
 
             if (criterias == null) return string.Empty;

@@ -21,7 +21,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
         {
             // The order-by text comes first, then the filter text, then the visibility clause for
             // pageRequest.VisibleUserIds.
-            get { return string.Format(@" SELECT  {0}{1} {2}", BuildOrderByQuery(), BuildWhereQuery(), UserOtherQueriesBuilder.GetVisibleUsers(pageRequest.VisibleUserIds)); }
+            get { return string.Format(@" SELECT  {0}{1} {2}", BuildOrderByQuery(), BuildWhereQuery(), UserOtherQueriesBuilder.GetVisibleUsers((pageRequest as UserPagedRequest)?.VisibleUserIds)); }
         }
 
         protected override string BuildWhereQuery()
