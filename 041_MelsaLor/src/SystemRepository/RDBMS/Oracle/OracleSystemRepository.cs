@@ -111,7 +111,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
         /// are registered, and only then is it run. Passing SQL straight to the base would skip the
         /// Oracle rewrite.
         /// </summary>
-        protected override List<T> Query<T>(string sql, object param = null, IDbTransaction transaction = null, bool buffered = true, int? commandTimeout = null)
+        protected override List<T> Query<T>(string sql, object param = null, IDbTransaction transaction = null, bool buffered = true, int? commandTimeout = null, bool isStoredProcedure = false, bool unbuffered = false, bool isTextCommand = true, CommandType? commandType = null)
         {
             var context = new QueryNormalizerContext { Query = sql };
             QueryNormalizer.Execute(context);
@@ -120,7 +120,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
             AddTypeHandlers();
             // AsList materializes the rows, so callers that pass buffered: false still get a fully
             // loaded list.
-            return base.Query<T>(sql, param, transaction, buffered, commandTimeout).AsList();
+            return base.Query<T>(sql, param, transaction, buffered, commandTimeout, isStoredProcedure, unbuffered, isTextCommand, commandType).AsList();
         }
 
         public override List<TParent> QueryParentChild<TParent, TChild, TSubChild>(string sql, Guid? tenantId, Func<TParent, Guid> parentKeySelector, Func<TParent, IList<TChild>> childSelector, Func<TParent, bool> filterParent, Func<TChild, bool> filterChildren, Func<TSubChild, bool> filterSubChildren, object param = null, IDbTransaction transaction = null, bool buffered = true, string splitOn = "Id", int? commandTimeout = null, CommandType? commandType = null)
