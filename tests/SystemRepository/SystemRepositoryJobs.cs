@@ -64,6 +64,7 @@ namespace Backend.Tests.SystemRepository
             var read = Repository.GetTenantById(tenant.Id);
             Assert.Equal("acme", read.TenantID);
             Assert.Equal("Acme", read.Name);
+            Assert.Equal(tenant.Id, Repository.GetTenantByName("Acme").Id);
         }
 
         [Fact]

@@ -77,19 +77,18 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
 
         /// <summary>
         /// Matches only rows with status below 2. When several dashboards share a name, the most
-        /// recently modified one is returned. uuid keys are cast to varchar so they come back as
-        /// text.
+        /// recently modified one is returned.
         /// </summary>
         public override string GetDashboardDefinitionByName
         {
             get
             {
-                return @"SELECT CAST(""Id"" AS VARCHAR(255)) AS ""Id"",
+                return @"SELECT ""Id"" AS ""Id"",
                                 ""Name"",
                                 ""UniqueName"",
                                 ""DashboardTitle"",
                                 ""Description"",
-                                CAST(""OwnerId"" AS VARCHAR(255)) AS ""OwnerId"",
+                                ""OwnerId"" AS ""OwnerId"",
                                 ""FilterPanelSettings"",
                                 ""FilterItems"",
                                 ""Identifier"",
@@ -101,8 +100,8 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
                                 ""ShowScrollbar"",
                                 ""CreatedDate"",
                                 ""LastModifiedDate"",
-                                CAST(""CreatedBy"" AS VARCHAR(255)) AS ""CreatedBy"",
-                                CAST(""LastModifiedBy"" AS VARCHAR(255)) AS ""LastModifiedBy"",
+                                ""CreatedBy"" AS ""CreatedBy"",
+                                ""LastModifiedBy"" AS ""LastModifiedBy"",
                                 ""Status"",
                                 ""Original"",
                                 ""ExportedDate"",
@@ -121,7 +120,7 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
         {
             get
             {
-                return @"SELECT CAST(S.""Id"" AS varchar(255)) AS ""SchemaId"" ,
+                return @"SELECT S.""Id"" AS ""SchemaId"" ,
 	                            S.""Name"" AS ""Name"", 
 	                            S.""Identifier"" AS ""Identifier"" 
                         FROM ""Schemas"" AS S 
@@ -134,11 +133,11 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
         {
             get
             {
-                return @"SELECT CAST(""Id"" AS VARCHAR(255)) AS ""Id"",
+                return @"SELECT ""Id"" AS ""Id"",
                                 ""Name"",
                                 ""UniqueName"",
-                                CAST(""OwnerId"" AS VARCHAR(255)) AS ""OwnerId"",
-                                CAST(""ReportTypeId"" AS VARCHAR(255)) AS ""ReportTypeId"",
+                                ""OwnerId"" AS ""OwnerId"",
+                                ""ReportTypeId"" AS ""ReportTypeId"",
                                 ""Definition"",
                                 ""VisualizationItems"",
                                 ""ConditionFormattingItems"",
@@ -149,8 +148,8 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
                                 ""Properties"",
                                 ""CreatedDate"",
                                 ""LastModifiedDate"",
-                                CAST(""CreatedBy"" AS VARCHAR(255)) AS ""CreatedBy"",
-                                CAST(""LastModifiedBy"" AS VARCHAR(255)) AS ""LastModifiedBy"",
+                                ""CreatedBy"" AS ""CreatedBy"",
+                                ""LastModifiedBy"" AS ""LastModifiedBy"",
                                 ""Identifier"",
                                 ""Status"",
                                 ""ParameterDefinition"",
@@ -173,12 +172,12 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
         {
             get
             {
-                return @"SELECT CAST(R.""Id"" AS VARCHAR(255)) AS ""ReportId"",
+                return @"SELECT R.""Id"" AS ""ReportId"",
 	                            R.""Name"" AS ""ReportName"",
-	                            CAST(UR.""UserId"" AS VARCHAR(255)) AS ""UserId"",
+	                            UR.""UserId"" AS ""UserId"",
 	                            U.""Email"" AS ""UserName"",
-	                            CAST(RR.""RoleId"" AS VARCHAR(255)) AS ""RoleId"",
-	                            CAST(SCI.""SchemaId"" AS VARCHAR(255)) AS ""SchemaId"",
+	                            RR.""RoleId"" AS ""RoleId"",
+	                            SCI.""SchemaId"" AS ""SchemaId"",
 	                            C.""Name"" AS ""SchemaItemName"",
 	                            C.""Id"" AS ""SchemaItemId""
                         FROM ""Report"" AS R
@@ -202,26 +201,26 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
             get
             {
                 return @"WITH roles AS (
-                            SELECT CAST(R.""Id"" AS VARCHAR(255)) AS ""Id"",
+                            SELECT R.""Id"" AS ""Id"",
                                 R.""Name"" AS ""Name"",
                                 R.""CreatedDate"" AS ""CreatedDate"",
                                 R.""LastModifiedDate"" AS ""LastModifiedDate"",
-                                CAST(R.""CreatedBy"" AS VARCHAR(255)) AS ""CreatedBy"",
-                                CAST(R.""LastModifiedBy"" AS VARCHAR(255)) AS ""LastModifiedBy""
+                                R.""CreatedBy"" AS ""CreatedBy"",
+                                R.""LastModifiedBy"" AS ""LastModifiedBy""
                             FROM ""Role"" R
                             WHERE R.""Name"" =  @name
                             AND R.""Status"" <> 2
                             ORDER BY R.""LastModifiedDate"" DESC
                             LIMIT 1
                         ), permission AS  (
-                            SELECT CAST(R.""Id"" AS VARCHAR(255)) AS ""Id"",
+                            SELECT R.""Id"" AS ""Id"",
                                 R.""RoleId"" AS ""RoleId"",
                                 R.""PermissionTypeId"" AS ""PermissionType"",
                                 R.""Status"" AS ""Status"",
                                 R.""CreatedDate"" AS ""CreatedDate"",
                                 R.""LastModifiedDate"" AS ""LastModifiedDate"",
-                                CAST(R.""CreatedBy"" AS VARCHAR(255)) AS ""CreatedBy"",
-                                CAST(R.""LastModifiedBy"" AS VARCHAR(255)) AS ""LastModifiedBy""
+                                R.""CreatedBy"" AS ""CreatedBy"",
+                                R.""LastModifiedBy"" AS ""LastModifiedBy""
                             FROM roles as r
                             INNER JOIN ""RolePermission"" as  RP ON RP.""RoleId"" = r.""Id""
                             INNER JOIN ""Role"" as R ON R.""Id"" = RP.""RoleId""
@@ -237,7 +236,7 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
         {
             get
             {
-                return @"SELECT  CAST(t.""Id"" AS VARCHAR(255)) AS ""Id"",
+                return @"SELECT  t.""Id"" AS ""Id"",
                                 t.""Name"",
                                 t.""LastModifiedDate"",
                                 t.""CreatedDate"",
