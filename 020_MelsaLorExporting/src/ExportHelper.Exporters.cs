@@ -79,5 +79,36 @@ namespace MelsaLor.Exporting
             var text = GetValueAsString(value);
             return IsNullValue(text) ? string.Empty : FormatData(text, fieldStyle, percentValue);
         }
+
+        /// <summary>
+        /// Where a cell sits in a grid of rowCount by columnCount cells whose first row and column
+        /// are numbered <paramref name="start"/>: corner, edge or middle of a full grid; end or middle
+        /// of a one-cell-wide column (a single cell counts as the top of one); end or middle of a
+        /// one-cell-high row.
+        /// </summary>
+        public static BorderPosition ParseBorderPosition(int row, int column, int rowCount, int columnCount, int start)
+        {
+            var firstRow = row == start;
+            var lastRow = row == start + rowCount - 1;
+            var firstColumn = column == start;
+            var lastColumn = column == start + columnCount - 1;
+            if (columnCount == 1)
+            {
+                return firstRow ? BorderPosition.Top : lastRow ? BorderPosition.Bottom : BorderPosition.LeftRight;
+            }
+            if (rowCount == 1)
+            {
+                return firstColumn ? BorderPosition.Left : lastColumn ? BorderPosition.Right : BorderPosition.Center;
+            }
+            if (firstRow)
+            {
+                return firstColumn ? BorderPosition.TopLeft : lastColumn ? BorderPosition.TopRight : BorderPosition.TopCenter;
+            }
+            if (lastRow)
+            {
+                return firstColumn ? BorderPosition.BottomLeft : lastColumn ? BorderPosition.BottomRight : BorderPosition.BottomCenter;
+            }
+            return firstColumn ? BorderPosition.MiddleLeft : lastColumn ? BorderPosition.MiddleRight : BorderPosition.Middle;
+        }
     }
 }

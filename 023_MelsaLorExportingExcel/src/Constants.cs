@@ -14,6 +14,8 @@ namespace MelsaLor.Exporting.Excel
         public const int DefaultHeaderFooterColumn = 1;
         public const int DefaultHeaderFooterRow = 1;
         public const string DEFAULT_SHEET_NAME = "Sheet1";
+        // Prefix of the separator data fields that chart images are grouped by.
+        public const string SeparatorDataFieldPrefix = "s_";
 
         // A form's placeholders: a field tag ("[alias]" as its text) and an embedded report tag.
         public const string DynamicContentTag = HTMLDataProperty.FieldTag;

@@ -2,7 +2,7 @@ using MelsaLor.Exporting.Excel.Model;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
-using MelsaLor.Utility;
+using MelsaLor.Framework.Utility;
 using Newtonsoft.Json;
 
 

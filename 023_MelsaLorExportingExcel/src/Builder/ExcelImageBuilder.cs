@@ -62,7 +62,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 rootElement.AddChild(CreateElementImage(exportData, setting, headerIdx, estimateWidthRoot, estimateHeightRoot));
                 return rootElement;
             }
-            var resultGroups = ExportHelper.GroupByMany(exportData.Data.Records, reportPartChart.Separators.Elements.Select(x => x.Field), exportData.Data.FieldsMapping, MelsaLorAttribute.Separator_DataField);
+            var resultGroups = ExportHelper.GroupByMany(exportData.Data.Records, reportPartChart.Separators.Elements.Select(x => x.Field), exportData.Data.FieldsMapping, Constants.SeparatorDataFieldPrefix);
 
             if (resultGroups == null)
             {

@@ -109,7 +109,7 @@ namespace MelsaLor.Exporting.Excel.Builder
         /// </summary>
         private TableElement BuildDashboardPartTitleDescription(dynamic dashboardPartContent)
         {
-            List<Tuple<string, StyleAttributes>> listStyles = ExportHelper.GetDashboardPartTitleDescriptionStyles(dashboardPartContent);
+            List<Tuple<string, StyleAttributes>> listStyles = ExportHelper.GetDashboardPartTitleDescription(dashboardPartContent);
             if (listStyles.Count < 1)
             {
                 return null;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Exporting.Excel.Model;
 using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Utility;
 
 namespace MelsaLor.Exporting.Excel.Builder
 {

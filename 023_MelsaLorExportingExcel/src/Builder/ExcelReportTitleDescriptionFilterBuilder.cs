@@ -84,7 +84,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 return null;
             }
 
-            List<Tuple<string, StyleAttributes>> conditions = ExportHelper.GetTitleDescriptionProperties(titleDescriptionObj);
+            List<Tuple<string, StyleAttributes>> conditions = ExportHelper.GetTitleDescription(titleDescriptionObj);
             var titleDescriptionFilterTable = new TableElement();
             // Row index follows the condition's position, so a skipped empty condition leaves a
             // blank row rather than closing the gap.

@@ -77,6 +77,11 @@ namespace MelsaLor.Exporting.Excel.Model
         public List<ExportElement> ChildElements { get; set; }
 
         /// <summary>
+        /// Order of a top-level part among the exported parts.
+        /// </summary>
+        public int Index { get; set; }
+
+        /// <summary>
         /// Get number of rows
         /// </summary>
         public virtual int GetNumberOfRow()

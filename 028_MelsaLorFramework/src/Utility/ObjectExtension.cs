@@ -16,6 +16,11 @@ namespace MelsaLor.Framework.Utility
             return value == null;
         }
 
+        public static bool IsNotNull(this object value)
+        {
+            return value != null;
+        }
+
         /// <summary>
         /// The value as a name/value dictionary when it is one (or a JSON object), else null.
         /// </summary>

@@ -24,5 +24,9 @@ namespace MelsaLor.Framework.Models.Exporting
         public int? OverridingHeight { get; set; }
         public List<EmbeddedReportContent> EmbeddedReportContents { get; set; }
         public string QueryString { get; set; }
+        /// <summary>
+        /// Detail grids of the part: each one's rows and grid definition.
+        /// </summary>
+        public List<ExportDetailData> DetailData { get; set; }
     }
 }

@@ -21,6 +21,11 @@ namespace MelsaLor.Framework.Models.Exporting
         public int Height { get; set; }
         public double ColumnWidth { get; set; }
         /// <summary>
+        /// The grid definition itself, for parts made in code (detail grids) rather than from
+        /// PartContent.
+        /// </summary>
+        public ReportPartGrid Grid { get; set; }
+        /// <summary>
         /// Horizontal extent of the part, its right edge: PositionX 100 with Width 250 gives 350.
         /// Not cached, so it follows later changes to either value.
         /// </summary>

@@ -203,7 +203,8 @@ namespace MelsaLor.Framework.Models.Exporting
                 UserDateFormat = UserDateFormat,
                 RootPath = RootPath,
                 ConvertNullToEmpty = ConvertNullToEmpty,
-                PivotColumnLimit = PivotColumnLimit
+                PivotColumnLimit = PivotColumnLimit,
+                IncludeDetailsGrid = IncludeDetailsGrid
 
 
             };
@@ -213,5 +214,10 @@ namespace MelsaLor.Framework.Models.Exporting
         /// Declared after Clone but still copied there.
         /// </summary>
         public bool ConvertNullToEmpty { get; set; }
+
+        /// <summary>
+        /// Whether grids that show a details grid get their detail rows exported below them.
+        /// </summary>
+        public bool IncludeDetailsGrid { get; set; }
     }
 }

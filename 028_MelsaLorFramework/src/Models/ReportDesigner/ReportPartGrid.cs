@@ -471,6 +471,17 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         }
 
         [TelteraJsonIgnore]
+        public bool ShowDetailsGrid
+        {
+            get
+            {
+                if (this.Properties == null || !this.Properties.ContainsKey("showDetailsGrid"))
+                    return false;
+                return (bool)this.Properties["showDetailsGrid"];
+            }
+        }
+
+        [TelteraJsonIgnore]
         public bool UsePagination
         {
             get
