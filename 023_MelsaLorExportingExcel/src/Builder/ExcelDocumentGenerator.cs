@@ -268,6 +268,53 @@ namespace MelsaLor.Exporting.Excel.Builder {
                        };
         }
 
+        /// <summary>
+        /// The sheet cell at the element's anchor moved by the given offsets inside its merged area:
+        /// styled by its alignment, border (by its place in the area), font, fill and number format.
+        /// Only the anchor of a cell element carries its value and external link.
+        /// </summary>
+        private Cell CreateCell(Dictionary<int, double> columnWidths, int columnPosition, int rowPosition, bool convertNullToEmpty, ExportElement element, bool isAnchor, int rowOffset, int columnOffset, Hyperlinks hyperlinks, WorksheetPart worksheetPart) {
+            var column = columnPosition + columnOffset;
+            var row = rowPosition + rowOffset;
+            var style = element.Style ?? new StyleAttributes();
+            var cellElement = isAnchor ? element as CellElement : null;
+            var formatted = cellElement == null || (convertNullToEmpty && string.IsNullOrEmpty((string)cellElement.Value))
+                ? null
+                : ExportHelper.FormatDataExcel(cellElement.Value, cellElement.Format, cellElement.AltText, cellElement.DataType, null, cellElement.IsSubTotal);
+            var cell = new Cell {
+                CellReference = GetOrAddColumnName(column) + row,
+                StyleIndex = GetCellFormatId(style.Alignment, style.VerticalAlignment, GetBorderId(element, rowOffset, columnOffset), GetFontId(style),
+                    GetFillId(style.BackgroundColor ?? element.Background, cellElement?.CellColorFormat), GetNumberFormatId(formatted?.CustomFormat), style.WordWrap ?? false)
+            };
+            if (formatted != null) {
+                AddDataForCell(cell, formatted);
+            }
+            AddColumnWidth(columnWidths, column, style.ColumnWidth);
+            if (!string.IsNullOrEmpty(cellElement?.ExternalLink) && hyperlinks != null && worksheetPart != null) {
+                var relationship = worksheetPart.AddHyperlinkRelationship(new Uri(cellElement.ExternalLink, UriKind.RelativeOrAbsolute), true);
+                hyperlinks.Append(new Hyperlink {Reference = cell.CellReference, Id = relationship.Id});
+            }
+            return cell;
+        }
+
+        /// <summary>
+        /// The id of the font a style asks for; the default font (id 0) when it sets none.
+        /// </summary>
+        private UInt32Value GetFontId(StyleAttributes style) {
+            if (string.IsNullOrEmpty(style.Family) && string.IsNullOrEmpty(style.Size) && string.IsNullOrEmpty(style.Color) && style.Bold != true && style.Italic != true && style.Underline != true) {
+                return 0;
+            }
+            var key = string.Join("|", style.Family, style.Size, style.Color, style.Bold, style.Italic, style.Underline);
+            if (fontIds.TryGetValue(key, out var result)) {
+                return result;
+            }
+            double.TryParse(Regex.Match(style.Size ?? string.Empty, @"[\d.]+").Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var size);
+            result = (uint)fontIds.Count;
+            fontIds.Add(key, result);
+            fonts.Add(result, CreateFont(style.Family ?? "Calibri", size > 0 ? size : 11, style.Color?.TrimStart('#'), style.Bold == true, style.Italic == true, style.Underline == true));
+            return result;
+        }
+
         private void AddDataForCell(Cell cell, ExcelFormattedValue data) {
             switch (data.Type) {
                 case ExcelFormats.Boolean:
