@@ -344,5 +344,6 @@ namespace MelsaLor.Framework.Models
                 RelationshipKeyJoins.Select(x => x.Clone() as RelationshipKeyJoin).ToList();
             return cloneObject;
         }
+        public string InvalidMessage { get; set; }
     }
 }

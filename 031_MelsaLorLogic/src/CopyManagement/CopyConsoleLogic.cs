@@ -114,7 +114,7 @@ namespace MelsaLor.Logic.CopyManagement
                 x.DatabaseServer = connections.FirstOrDefault(y => y.Id == x.Id)?.DatabaseServer ?? "x";
             });
             // Connections that are not available are dropped from what the source side reports.
-            int removed = dataInSource.SourceConnections.RemoveAll(t => !t.Available);
+            int removed = dataInSource.SourceConnections.RemoveAll(t => !t.IsActive);
 
             inputWorkspace.DataInSource = dataInSource;
             return inputWorkspace;
@@ -344,7 +344,7 @@ namespace MelsaLor.Logic.CopyManagement
             var connections = new List<Connection>();
             connectionNames.ForEach(reportTemplate =>
             {
-                var ds = this.Repository.GetReportOrTemplateByName(reportTemplate);
+                var ds = this.Repository.GetReportDefinitionByName(new ReportDefinition { Name = reportTemplate });
 
                 // Connections are merged report by report. Duplicates by Id are removed at the
                 // end, because Union compares whole objects.
@@ -353,7 +353,7 @@ namespace MelsaLor.Logic.CopyManagement
             inputWorkspace.DashboardIds.ForEach(dashboard =>
             {
 
-                var ds = Repository.GetDashboardByName(dashboard);
+                var ds = Repository.GetDashboardDefinitionByName(new MelsaLor.Framework.Models.Dashboard.DashboardDefinition { Name = dashboard });
                 var reportIds = ds.DashboardParts.Where(t => t.ReportId != null).Select(t => t.ReportId.GetValueOrDefault()).ToList();
                 reportIds.ForEach(reportId =>
                 {
@@ -388,7 +388,7 @@ namespace MelsaLor.Logic.CopyManagement
 
             items.ForEach(item =>
             {
-                var isReportExisted = reports.Any(x => x.Name == item.Name);
+                var isReportExisted = reports.Any(x => x.Name == item.Id);
                 if (!isReportExisted)
                 {
                     errors.Add($"{LINE_NUMBER}{item.LineNumber}: {(type == CategoryType.Template ? INVALID_SOURCE_TEMPLATE : INVALID_SOURCE_REPORT)}");
@@ -418,7 +418,7 @@ namespace MelsaLor.Logic.CopyManagement
 
             items.ForEach(item =>
             {
-                var isDashboardExisted = dashboards.Any(x => x.Name == item.Name);
+                var isDashboardExisted = dashboards.Any(x => x.Name == item.Id);
                 if (!isDashboardExisted)
                 {
                     errors.Add($"{LINE_NUMBER}{item.LineNumber}: Source dashboard ID is invalid");
@@ -526,10 +526,10 @@ namespace MelsaLor.Logic.CopyManagement
         {
             var dataSourceConnections = new DataSourceConnections();
             var reportConsoleCopier = new ReportUniqueNameConsoleCopier(reportDefinition, reportDefinition.TenantId.GetValueOrDefault(), null, null, Repository, this.extensibility, this.connectionLogic);
-            var sources = reportConsoleCopier.BuildSourceConnections();
-            dataSourceConnections.Connections = sources.Connections;
-            dataSourceConnections.QuerySourceInfos = sources.QuerySourceInfos;
-            dataSourceConnections.QuerySourceFieldInfos = sources.QuerySourceFieldInfos;
+            dynamic sources = reportConsoleCopier.BuildSourceConnections();
+            dataSourceConnections.Connections = sources.SourceConnections;
+            dataSourceConnections.QuerySourceInfos = sources.SourceConnectionInfos;
+            dataSourceConnections.QuerySourceFieldInfos = sources.SourceConnectionFieldInfos;
             return dataSourceConnections;
         }
 

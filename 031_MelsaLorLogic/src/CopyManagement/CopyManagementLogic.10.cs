@@ -304,13 +304,13 @@ namespace MelsaLor.Logic.CopyManagement
         {
             // Query sources with the All return type, an empty id, or the alias Q0 are skipped.
             // This is the same filter used before updating in CopyWorkspaceDataSources.
-            var querySources = connections.SelectMany(c => c.DBSource.QuerySources).SelectMany(qsc => qsc.QuerySources).Where(qs => qs.ReturnType != DataFieldType.All && qs.Id != Guid.Empty && qs.Alias != "Q0").ToList();
+            var querySources = connections.SelectMany(c => c.DBSource.QuerySources).SelectMany(qsc => qsc.QuerySources).Where(qs => qs.Id != Guid.Empty && qs.Alias != "Q0").ToList();
             return GetRelationshipsByConnections(querySources);
         }
 
         private List<Relationship> GetRelationshipsByConnections(List<QuerySource> querySources)
         {
-            var relationships = Repository.GetRelationshipsByQuerySourceTwoWay(querySources.Select(qs => qs.Id).ToList(), true);
+            var relationships = Repository.GetRelationshipsByQuerySourceTwoWay(querySources.Select(qs => qs.Id).ToList());
 
             return relationships;
         }
@@ -340,9 +340,9 @@ namespace MelsaLor.Logic.CopyManagement
                             if (category != null)
                             {
                                 querySource.DataSourceCategoryId = category.Id;
-                                if (querySource.IsView)
+                                if (querySource.Type == QuerySource.QuerySourceConstants.View)
                                 {
-                                    querySource.DataSourceCategory = category;
+                                    querySource.DataSourceCategoryName = category.Name;
                                 }
                             }
                         });
@@ -355,15 +355,15 @@ namespace MelsaLor.Logic.CopyManagement
                 // category.
                 sourceQuerySources.ForEach(querySource => querySource.DataSourceCategoryId = Guid.Empty);
             }
-            var inserList = sourceQuerySources.Where(qs => qs.ReturnType != DataFieldType.All && qs.Id != Guid.Empty && qs.Alias != "Q0").ToList();
+            var inserList = sourceQuerySources.Where(qs => qs.Id != Guid.Empty && qs.Alias != "Q0").ToList();
 
             Repository.UpdateQuerySource(inserList);
 
             // These source fields are marked as calculations in place before they are inserted.
-            var crelist = sourceQuerySourceFields.Where(qf => qf.Field.IsCalculatedField).ToList();
+            var crelist = sourceQuerySourceFields.Where(qf => qf.IsCalculated).ToList();
             crelist.ForEach(querySource =>
             {
-                querySource.IsCalculation = true;
+                querySource.IsCalculated = true;
             });
             Repository.InsertCalculatedFields(crelist);
 
@@ -374,7 +374,7 @@ namespace MelsaLor.Logic.CopyManagement
 
             // Views are excluded here, while the query sources skipped from the update above are
             // still included.
-            var tempListInserList = sourceQuerySources.Where(qs => qs.ReturnType != DataFieldType.View).ToList();
+            var tempListInserList = sourceQuerySources.Where(qs => qs.Type != QuerySource.QuerySourceConstants.View).ToList();
             CopyQuerySources(sourceConnection, tempListInserList);
         }
         #endregion

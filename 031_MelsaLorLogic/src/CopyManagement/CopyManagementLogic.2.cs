@@ -79,7 +79,7 @@ namespace MelsaLor.Logic.CopyManagement
 
                     var token = string.Empty;
 
-                    var tenantConnections = connectionLogic.GetConnectionDetails(tenantWorkspace.TenantId.GetValueOrDefault().ToString(), out token, providerGroup: CategoryType.Report);
+                    var tenantConnections = connectionLogic.GetConnectionDetails(tenantWorkspace.TenantId.GetValueOrDefault().ToString(), out token);
 
                     #endregion
 
@@ -115,7 +115,7 @@ namespace MelsaLor.Logic.CopyManagement
                             });
                             flatternSourceObjects = FlattenListCategory(listDashboardReportsChecked);
 
-                            listOfDashboardPartReportIds = workspace.SourceDashboards.SelectMany(c => c.SubCategories.Where(s => s.Dashboards != null).SelectMany(d => d.Dashboards)).Where(dashboard => dashboard.Parts != null).SelectMany(dashboard => dashboard.Parts).Select(part => part.PartId).Where(p => p != Guid.Empty).Distinct().ToList();
+                            listOfDashboardPartReportIds = workspace.SourceDashboards.SelectMany(c => c.SubCategories.Where(s => s.Dashboards != null).SelectMany(d => d.Dashboards)).Where(dashboard => dashboard.DashboardParts != null).SelectMany(dashboard => dashboard.DashboardParts).Select(part => part.ReportPartId.GetValueOrDefault()).Where(p => p != Guid.Empty).Distinct().ToList();
                         }
                         else
                         {

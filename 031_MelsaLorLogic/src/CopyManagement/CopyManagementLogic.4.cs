@@ -1,5 +1,7 @@
 using MelsaLor.Framework.Models;
+using MelsaLor.Core.Utility;
 using MelsaLor.Framework.Models.CopyManagement;
+using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.SearchCriterias;
 using MelsaLor.Logic.Contracts;
 using System;
@@ -41,20 +43,20 @@ namespace MelsaLor.Logic.CopyManagement
                             && workspaceDetail.CopyDashboardOption.ContainsKey(dashboard.Id)
                             && workspaceDetail.CopyDashboardOption[dashboard.Id])
                         {
-                            foreach (dynamic part in dashboard.ReportParts)
+                            foreach (dynamic part in dashboard.DashboardParts)
                             {
-                                if (part.SourceId != null)
+                                if (part.ReportId != null)
                                 {
                                     // The list stays duplicate-free because several dashboards or
                                     // tenants can show the same report.
-                                    if (!ids.Contains(part.SourceId))
+                                    if (!ids.Contains((Guid)part.ReportId))
                                     {
-                                        ids.Add(part.SourceId);
+                                        ids.Add((Guid)part.ReportId);
                                     }
 
                                     // The definition is loaded on every sighting, even for an id
                                     // already collected, so shared reports are walked again.
-                                    var report = reportLogic.LoadReportDefinition(part.SourceId);
+                                    ReportDefinition report = reportLogic.GetReportDefinition((Guid)part.ReportId);
                                     this.CollectReferencedReportIds(report, ids);
                                 }
                             }
@@ -64,6 +66,13 @@ namespace MelsaLor.Logic.CopyManagement
             }
 
             return ids;
+        }
+
+        // Adds the sub-reports that the report embeds, each once.
+        private void CollectReferencedReportIds(ReportDefinition report, List<Guid> ids)
+        {
+            if (report == null) return;
+            ids.AddRange(ReportUtility.GetSubReportIds(report).Where(id => !ids.Contains(id)).ToList());
         }
     }
 }

@@ -32,7 +32,7 @@ namespace MelsaLor.Logic.CopyManagement
                     var reportPartContent = rp.ReportPartContent;
                     foreach (var ele in reportPartContent.GetAllElements())
                     {
-                        var valueSubReport = ele.GetPropertyValueByPath(FrameworkConstant.PropertyNames.SubReportId);
+                        var valueSubReport = ele.GetPropertyValueByPath(MelsaLor.Core.ElementProperty.SubReportIdPath);
                         if (valueSubReport != null)
                         {
                             // Each sub-report id found is appended to the shared list before its

@@ -219,7 +219,7 @@ namespace MelsaLor.Logic.CopyManagement
                 reports.SelectMany(i => i.SubCategories)
                 .SelectMany(i => i.Reports)
                 .Where(i => i.Checked)
-                .SelectMany(i => i.DataSources)
+                .SelectMany(i => i.ReportDataSource)
                 .Select(i => i.QuerySourceId.GetValueOrDefault())
                 .ToList();
 
@@ -227,7 +227,7 @@ namespace MelsaLor.Logic.CopyManagement
                 templates.SelectMany(i => i.SubCategories)
                 .SelectMany(i => i.Reports)
                 .Where(i => i.Checked)
-                .SelectMany(i => i.DataSources)
+                .SelectMany(i => i.ReportDataSource)
                 .Select(i => i.QuerySourceId.GetValueOrDefault())
                 .ToList();
 

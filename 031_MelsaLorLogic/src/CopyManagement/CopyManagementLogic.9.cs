@@ -38,7 +38,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // destination connections apply to it.
                 var workspaceMappingDetail =
                     workspaceMappingDetails.Where(
-                        c => c.DestinationConnectionValue.Equals(destinationId.DestinationConnections)).ToList();
+                        c => c.TenantId == destinationId.TenantId).ToList();
                 foreach (var mappingDetail in workspaceMappingDetail)
                 {
                     var result = CopyManagementUtil.GetMappings(workspace.SourceConnections,
@@ -55,7 +55,7 @@ namespace MelsaLor.Logic.CopyManagement
                             .ToList()
                             .Select(c => new QuerySource
                             {
-                                SourceId = c
+                                Id = c
                             })
                             .ToList();
 
@@ -69,17 +69,17 @@ namespace MelsaLor.Logic.CopyManagement
                     // Select relationships to copy
                     var joins =
                         sourceJoins.Where(
-                            r => sourceToDestionMapping.ContainsKey(r.Left.SourceId.Value) &&
-                                sourceToDestionMapping.ContainsKey(r.Right.SourceId.Value))
+                            r => sourceToDestionMapping.ContainsKey(r.JoinQuerySourceId) &&
+                                sourceToDestionMapping.ContainsKey(r.ForeignQuerySourceId))
                             .ToList();
 
                     // The filter above requires both ends to be keys of the mapping, so these
                     // indexer lookups cannot miss.
                     joins.ForEach(join =>
                     {
-                        var newJoin = new Relationship(join.Copy());
-                        newJoin.Left.SourceId = sourceToDestionMapping[join.Left.SourceId.GetValueOrDefault()];
-                        newJoin.Right.SourceId = sourceToDestionMapping[join.Right.SourceId.GetValueOrDefault()];
+                        var newJoin = (Relationship)join.Clone();
+                        newJoin.JoinQuerySourceId = sourceToDestionMapping[join.JoinQuerySourceId];
+                        newJoin.ForeignQuerySourceId = sourceToDestionMapping[join.ForeignQuerySourceId];
                         destinationJoin.Add(newJoin);
                     });
                 }
@@ -88,7 +88,7 @@ namespace MelsaLor.Logic.CopyManagement
                 {
                     // The insert runs once per tenant, even when no relationships were collected
                     // for it.
-                    Repository.Insert<Relationship, RelationshipKeyJoin>(destinationJoin, c => c.Keys);
+                    Repository.Insert<Relationship, RelationshipKeyJoin>(destinationJoin, c => c.RelationshipKeyJoins);
                 }
                 catch (TelteraModelException imex)
                 {

@@ -109,7 +109,7 @@ namespace MelsaLor.Logic.CopyManagement
             else
             {
                 connDetails = connectionLogic.GetConnectionDetails(workspace.SourceId.GetValueOrDefault().ToString(), out serverConnStr, false, true, true, true, true, true,
-                    true, null, false);
+                    true, null);
             }
             // The selected sources are cleaned and the hashcodes filled before CopyConnectionGraph
             // merges the selection into the freshly loaded connection details.
@@ -255,7 +255,7 @@ namespace MelsaLor.Logic.CopyManagement
                     List<MelsaLor.Framework.Models.DBStructure.Dashboard> dashboardsByNames = sourceDashboard.Dashboards;
                     if (dashboardsByNames == null || !dashboardsByNames.Any()) continue;
 
-                    foreach (var sourceReport in dashboardsByNames.Where(x => x.WorkspaceItemType == (int)WorkspaceItemType.Dashboard))
+                    foreach (var sourceReport in dashboardsByNames)
                     {
                         // A tenant category matches a source category only when both the Name and
                         // the CategoryType are equal.
@@ -270,7 +270,7 @@ namespace MelsaLor.Logic.CopyManagement
                             // or the value is false, the tenant's dashboard is left as it is.
                             if (!workspace.CopyDashboardOption.ContainsKey(tenantDashboard.Id) || !workspace.CopyDashboardOption[tenantDashboard.Id]) continue;
 
-                            dashboardLogic.DeleteDashboard(tenantDashboard.Id, copyingWorkspace: true);
+                            dashboardLogic.DeleteDashboard(tenantDashboard.Id);
                         }
                         CopyDashboardForTenant(dashboardDefinitionDict, tenant, sourceReport);
                     }
@@ -281,7 +281,7 @@ namespace MelsaLor.Logic.CopyManagement
             CopyCategorySubCategory(workspace, CategoryType.ReportsAndDashboards, () =>
             {
                 var tenantIds = workspace.WorkspaceTenants.Select(x => x.TenantId).ToList();
-                return dashboardLogic.GetTreeViewWithTenantIds(tenantIds);
+                return tenantIds.SelectMany(tenantId => dashboardLogic.GetDashboardCategoryTreeSturcture(tenantId, false)).ToList();
             });
 
             // Access rights go last and use dashboardDefinitionDict, which CopyDashboardForTenant

@@ -29,7 +29,7 @@ namespace MelsaLor.Logic.CopyManagement
             var destReport = sourceAndDest.DestBeforeOverwriting;
             if (destReport != null)
             {
-                var destSubReportIds = destReport.GetSubReportIds();
+                var destSubReportIds = ReportUtility.GetSubReportIds(destReport);
                 //destination sourceId to destination id mapping
                 var subReportMapDestIdMapping = new Dictionary<Guid, Guid>();
                 // Only destination subreports that record a SourceId can be matched; if two share
@@ -57,6 +57,14 @@ namespace MelsaLor.Logic.CopyManagement
 
             // With no prior destination there is nothing to match against, so the link is removed.
             subReportLinkInfo.SubReportSetting.Id = default(Guid);
+        }
+
+        // Maps a used source part id to the destination part copied from it.
+        private static void ReportPartMapping(List<ReportPartDefinition> destinationParts, Dictionary<Guid, Guid> mapping, string sourcePartId)
+        {
+            if (!Guid.TryParse(sourcePartId, out var partId)) return;
+            var destinationPart = destinationParts?.FirstOrDefault(p => p.SourceId == partId);
+            if (destinationPart != null) mapping[partId] = destinationPart.Id;
         }
 
         private void MappingActionIfAvailable(SubReportLinkInfo subReportLinkInfo, Dictionary<Guid, Guid> subReportMapDestIdMapping, Guid destSubReportId)

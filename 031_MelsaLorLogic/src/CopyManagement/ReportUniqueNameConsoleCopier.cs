@@ -89,7 +89,7 @@ namespace MelsaLor.Logic.CopyManagement
             querySourceCategories.ForEach(r => r.QuerySources = querySources.Where(t => t.CategoryId == r.Id).ToList());
             // Fields are loaded into the nested query sources in place, and the info lists below
             // read them from there, so this call must come before those lists are built.
-            connectionLogic.LoadQuerySourceFields(sourceConn, OtherSettingHolder.CurrentOtherSetting);
+            connectionLogic.LoadQuerySourceFields(sourceConn);
             ConnectionUtil.SetDefaultChecked(sourceConn, ResourceBundle.GetDataSourceName(28092) != 0);
             // The filter keeps an entry only when its 1-or-0 "alias is empty" flag equals the
             // value returned here, so whether aliased or unaliased data sources are kept depends
@@ -120,6 +120,18 @@ namespace MelsaLor.Logic.CopyManagement
             // Loads all categories in one call instead of one call per query source.
             var categoryQuerySources = repository.GetAllQuerySourceByCategory(list.SelectMany(r => r.Categories).Select(r => r.Id).ToList());
             querySources.ForEach(querySource => FillQuerySource(querySource, categoryQuerySources));
+        }
+
+        // Takes the id, alias and type of the stored query source of the same name in the same category.
+        private static void FillQuerySource(QuerySource querySource, List<QuerySource> categoryQuerySources)
+        {
+            var stored = categoryQuerySources.FirstOrDefault(q => q.CategoryId == querySource.CategoryId
+                && string.Equals(q.Name, querySource.Name, StringComparison.OrdinalIgnoreCase));
+            if (stored == null) return;
+            querySource.Id = stored.Id;
+            querySource.Alias = stored.Alias;
+            querySource.Type = stored.Type;
+            querySource.DataSourceCategoryId = stored.DataSourceCategoryId;
         }
     }
 }

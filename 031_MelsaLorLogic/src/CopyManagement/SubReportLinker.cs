@@ -51,13 +51,13 @@ namespace MelsaLor.Logic.CopyManagement
                 // rewritten.
                 report.ReportPart.Where(rpt => rpt.State != Framework.Constants.EntityState.Deleted).ToList().ForEach(reportPart =>
                 {
-                    var reportPartContent = reportPart.GetReportPartContentFromJSON();
+                    var reportPartContent = reportPart.ReportPartContent;
 
                     UpdateSubReportLink(tenantCopiedReportMappings, reportPartContent, report.Id);
 
                     // The parsed content is edited in place, so it must be written back to the
                     // part after the links are updated.
-                    UpdateReportPartContent(reportPart);
+                    reportPart.SyncReportPartContent();
                 });
             });
         }
@@ -146,9 +146,9 @@ namespace MelsaLor.Logic.CopyManagement
                     var reportPartInDst = definition.AllReportPartMapping.FirstOrDefault(m => m.Value == reportPart.ReportPartId);
                     if (reportPartInDst.Key == Guid.Empty) return null;
 
-                    var destReportPart = _reportLogic.GetReportPartDefinition(reportPartInDst.Value, true);
+                    var destReportPart = _reportLogic.GetReportPartDefinition(reportPartInDst.Value);
                     var uniqueIdInSource = definition.ReportPartContent.GetUniqueIdAssignedForElement(reportPart.Id);
-                    var uniqueIdInDestination = destReportPart.GetReportPartContentFromJSON().GetUniqueIdAssignedForElement(destReportPart.Id);
+                    var uniqueIdInDestination = destReportPart.ReportPartContent.GetUniqueIdAssignedForElement(destReportPart.Id);
 
                     return definition.ReportPartContent.GetHTMLContentFromReportPart(definition.LinkToReportIdInSource,
                         reportPart.Id, uniqueIdInSource, definition.LinkToReportIdInDes, destReportPart.Id, uniqueIdInDestination);

@@ -16,6 +16,7 @@ namespace MelsaLor.Framework.Models.CopyConsole
         public List<ReportDefinition> ReportDefinitions { get; set; }
 
         #endregion
+        public string TenantIdEdited { get; set; }
     }
 
     /// <summary>

@@ -74,5 +74,6 @@ namespace MelsaLor.Framework.Models.DBStructure
 
         public Role() { }
         public bool IsDeletedInDB { get; set; }
+        public bool IgnoreRoleMapping { get; set; }
     }
 }
