@@ -227,7 +227,7 @@ namespace MelsaLor.Logic.Dashboard
             var repository = Repository;
             // The dashboard is read from the cache only to find its tenant. If it is not found, no
             // cache entry is removed.
-            var dashboard = repository.SelectByField<DBStructures.Dashboard>(dashboardEntity => dashboardEntity.Id, dashboardId, isFromCache: true).FirstOrDefault();
+            var dashboard = repository.SelectByField<DBStructures.Dashboard>(dashboardEntity => dashboardEntity.Id, dashboardId).FirstOrDefault();
             if (dashboard != null)
             {
                 // Only the current user's dashboard list is evicted, keyed by a null user id when

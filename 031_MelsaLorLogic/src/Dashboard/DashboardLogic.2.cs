@@ -55,7 +55,7 @@ namespace MelsaLor.Logic.Dashboard
         {
             // Get filter with tenant from parameter
             var dashboardPartFilterFields = dashboardPart.Filters.Where(x =>
-                    !string.IsNullOrEmpty(x.FilterFieldId))
+                    x.FilterFieldId != Guid.Empty)
                 .ToList();
 
             // Get current report of all dashboard parts
@@ -244,7 +244,7 @@ namespace MelsaLor.Logic.Dashboard
                 if (report.ReportFilter == null || report.ReportFilter.FilterFields == null) continue;
 
                 if (!report.ReportFilter.FilterFields.Any()) continue;
-                var reportFilterFileds = report.ReportFilter.FilterFields.OrderBy(x => x.Index).ToList();
+                var reportFilterFileds = report.ReportFilter.FilterFields.OrderBy(x => x.Position).ToList();
                 foreach (var reportFilterFiled in reportFilterFileds)
                 {
                     var quFiled = querySources.FirstOrDefault(x => x.Id == reportFilterFiled.FieldId);

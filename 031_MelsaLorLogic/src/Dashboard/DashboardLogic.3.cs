@@ -116,7 +116,7 @@ namespace MelsaLor.Logic.Dashboard
         public List<KeyValuePair<string, string>> GetEmailTemplates(TemplateType templateType)
         {
             ValidateTenantModuleAccess();
-            return GetEmailTemplates(ReportingType.DashboardViewer, templateType);
+            return GetEmailTemplates(ReportingType.Dashboard, templateType);
         }
 
         public bool MoveDashboard(DashboardDefinition dashboard)

@@ -172,7 +172,7 @@ namespace MelsaLor.Logic.Dashboard
 
             // Comparison fields from several reports are reduced to one per FilterField Id,
             // keeping the first seen.
-            return result.DistinctBy(f => f.FilterField.Id).ToList();
+            return result.GroupBy(f => f.Id).Select(g => g.First()).ToList();
         }
 
         /// <summary>

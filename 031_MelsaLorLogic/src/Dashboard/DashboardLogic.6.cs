@@ -243,7 +243,7 @@ namespace MelsaLor.Logic.Dashboard
             previousAccesses.AddRange(userAccesses);
             // The merged list is validated against the owner given in the request, under the
             // "Dashboard" label.
-            return accessRightLogic.ValidateAccessRights(previousAccesses, dashboard.OwnerId, "Dashboard");
+            return accessRightLogic.ValidateAccessRights(previousAccesses, dashboard.OwnerId, (int)ReportingType.Dashboard);
         }
         /// <summary>
         /// Update Rendering Time of Dashbboard

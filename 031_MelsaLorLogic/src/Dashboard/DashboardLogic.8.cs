@@ -171,7 +171,7 @@ namespace MelsaLor.Logic.Dashboard
             var commonFilterFieldsWithFilterFieldId = new Dictionary<Guid, CommonFilterField>();
             // Only common filters without a parameter name map to report filter fields. When a
             // filter field id is shared, the first common filter listed wins.
-            foreach (var field in dashboard.CommonFilterFields.Where(_ => _.IsNotNullOrEmpty() && _.ParameterName.IsBlank()))
+            foreach (var field in dashboard.CommonFilterFields.Where(_ => _ != null && _.ParameterName.IsBlank()))
             {
                 if (field.FilterFields != null)
                 {

@@ -192,7 +192,7 @@ namespace MelsaLor.Logic.Dashboard
             if (dashboardDefinition.Subscriptions != null)
             {
                 var dashboardSubscriptions =
-                    dashboardDefinition.Subscriptions.Where(s => s.ActionType == SubscriptionActionType.Dashboard).ToList();
+                    dashboardDefinition.Subscriptions.Where(s => s.DashboardId != null).ToList();
 
                 foreach (var subscription in dashboardSubscriptions)
                 {
@@ -256,7 +256,7 @@ namespace MelsaLor.Logic.Dashboard
                 .Distinct()
                 .ToList();
 
-            var reports = Repository.GetReportById(reportIds);
+            var reports = Repository.GetReportById(reportIds.Where(id => id.HasValue).Select(id => id.Value).ToList());
 
             if (reports.Any(rd => rd.IsGlobal == false))
             {
@@ -337,7 +337,7 @@ namespace MelsaLor.Logic.Dashboard
             RefreshCommonFilterFields(dashboardDefinition);
 
             dashboardDefinition.DashboardParts = dashboardDefinition.DashboardParts.OrderBy(x => x.ZIndex)
-                                                                                   .ThenBy(x => x.Order)
+                                                                                   .ThenBy(x => x.OrderIndex)
                                                                                    .ToList();
             PopulateGlobalReports(dashboardDefinition);
             OverrideFilterFieldSystemVariables(dashboardDefinition, false);
