@@ -353,5 +353,6 @@ namespace MelsaLor.Framework.Models
         public int RelationshipType { get; set; }
         public bool? IsCheckedRelationship { get; set; }
         public bool IsDynamic { get; set; }
+        public string InvalidMessage { get; set; }
     }
 }
