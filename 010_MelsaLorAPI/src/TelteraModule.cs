@@ -51,10 +51,17 @@ namespace MelsaLor.API
 
         /// <summary>
         /// Runs the action; with isInvokeBefore, first loads the user context of the request's
-        /// access token (a request without one runs as no user).
+        /// access token (a request without one runs as no user); a given access token (a form
+        /// post's) is used instead. The user action names what the caller does.
         /// </summary>
-        protected object ExecuteInMornitoringContext(bool isInvokeBefore, object parameters, Func<object> action, bool requiresSecured = false)
+        protected T ExecuteInMornitoringContext<T>(bool isInvokeBefore, object parameters, Func<T> action, bool requiresSecured = false,
+            string userAction = null, string accessToken = null, string currentTenant = null)
         {
+            if (!string.IsNullOrEmpty(accessToken))
+            {
+                return RunInUserContext(accessToken, currentTenant, action);
+            }
+
             return isInvokeBefore
                 ? RunInUserContext(Request.Headers[accessTokenKey].FirstOrDefault(), Request.Headers[currentTenantKey].FirstOrDefault(), action)
                 : action();
@@ -64,12 +71,10 @@ namespace MelsaLor.API
         /// Runs the action in the user context of the access token the route read itself (a form
         /// post, where no header can be set), else as the other form does.
         /// </summary>
-        protected object ExecuteInMornitoringContext(bool requiresSecured, object parameters, Func<object> action,
+        protected T ExecuteInMornitoringContext<T>(bool requiresSecured, object parameters, Func<T> action,
             bool isInvokeBefore, string accessToken, string currentTenant)
         {
-            return string.IsNullOrEmpty(accessToken)
-                ? ExecuteInMornitoringContext(isInvokeBefore, parameters, action, requiresSecured)
-                : RunInUserContext(accessToken, currentTenant, action);
+            return ExecuteInMornitoringContext(isInvokeBefore, parameters, action, requiresSecured, null, accessToken, currentTenant);
         }
 
         /// <summary>The validated token of the request's access_token header.</summary>
@@ -78,7 +83,7 @@ namespace MelsaLor.API
             return userLogic.ValidateAccessToken(Request.Headers[accessTokenKey].FirstOrDefault(), ParseTenant(Request.Headers[currentTenantKey].FirstOrDefault()));
         }
 
-        private object RunInUserContext(string accessToken, string currentTenant, Func<object> action)
+        private T RunInUserContext<T>(string accessToken, string currentTenant, Func<T> action)
         {
             if (string.IsNullOrEmpty(accessToken) || userLogic == null || authorizationLogic == null)
             {

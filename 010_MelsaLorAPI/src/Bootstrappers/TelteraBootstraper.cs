@@ -396,7 +396,7 @@ namespace MelsaLor.API.Bootstrappers
                 // so every job factory assignment replaces the previous one with an equal TinyIoC
                 // factory.
                 var factory = new StdSchedulerFactory();
-                var scheduler = factory.GetScheduler();
+                var scheduler = factory.GetScheduler().GetAwaiter().GetResult();
                 scheduler.JobFactory = new TinyIoCJobFactory(container);
                 var jobManager = container.Resolve<IJobManager>();
                 jobManager.ProvisionSubscriptionScheduler(scheduler);
@@ -414,7 +414,7 @@ namespace MelsaLor.API.Bootstrappers
             try
             {
                 var factory = new StdSchedulerFactory();
-                var scheduler = factory.GetScheduler();
+                var scheduler = factory.GetScheduler().GetAwaiter().GetResult();
                 scheduler.JobFactory = new TinyIoCJobFactory(container);
 
                 var jobManager = container.Resolve<IJobManager>();
@@ -478,7 +478,7 @@ namespace MelsaLor.API.Bootstrappers
             try
             {
                 var factory = new StdSchedulerFactory();
-                var scheduler = factory.GetScheduler();
+                var scheduler = factory.GetScheduler().GetAwaiter().GetResult();
                 scheduler.JobFactory = new TinyIoCJobFactory(container);
                 var jobManager = container.Resolve<IJobManager>();
                 jobManager.ProvisionRemoveReportVersionScheduler(scheduler);

@@ -26,7 +26,7 @@ namespace MelsaLor.API.Connection
         {
             this.accessRightLogic = accessRightLogic;
 
-            Get["/reportDashboard/{type}"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Get["/reportDashboard/{type}"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 // Same case-insensitive parse as the defaults route; the type segment must name an
                 // AccessRightType member.
@@ -35,7 +35,7 @@ namespace MelsaLor.API.Connection
                 return Response.AsJson(accessRights);
             });
 
-            Get["/authentication/{type}"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Get["/authentication/{type}"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 var type = (AccessRightType)Enum.Parse(typeof(AccessRightType), parameters.type, true);
                 var accessRights = this.accessRightLogic.GetAccessRightsForAuthenticationSetup(type);
@@ -70,7 +70,7 @@ namespace MelsaLor.API.Connection
                 });
             };
 
-            Get["/loadAccessDefaults/{type}"] = parameters => ExecuteInMornitoringContext(true, parameters, () =>
+            Get["/loadAccessDefaults/{type}"] = parameters => ExecuteInMornitoringContext(true, (object)parameters, () =>
             {
                 // Enum.Parse ignores case here, so "report" and "Report" both match; an unknown
                 // name or a number outside the enum's names throws before any logic runs.

@@ -26,7 +26,7 @@ namespace MelsaLor.API.Connection
             this.connectionLogic = connectionLogic;
             this.advancedSettingLogic = advancedSettingLogic;
 
-            Get["/{tenantId?}"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Get["/{tenantId?}"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 string tenantId = parameters.tenantId;
                 var connections = this.connectionLogic.GetConnections(tenantId);
@@ -34,7 +34,7 @@ namespace MelsaLor.API.Connection
                 return this.Response.AsJson(connections);
             });
 
-            Get["/basicInfo/{tenantId?}"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Get["/basicInfo/{tenantId?}"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 string tenantId = parameters.tenantId;
                 var connections = connectionLogic.GetConnectionsBasicInfo(tenantId);
@@ -42,7 +42,7 @@ namespace MelsaLor.API.Connection
                 return this.Response.AsJson(items);
             });
 
-            Get["/detailInfo/{tenantId?}/{loadField?true}"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Get["/detailInfo/{tenantId?}/{loadField?true}"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 string tenantId = parameters.tenantId;
                 string tenantName = string.Empty;
@@ -108,7 +108,7 @@ namespace MelsaLor.API.Connection
                     return JsonUtcResult.CreateResponse(new { TenantName = tenantName, Connections = connections }, HttpStatusCode.OK);
                 });
 
-            Post["/visible/{connectionId}"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Post["/visible/{connectionId}"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 string connectionId = parameters.connectionId;
                 Guid connectionGuid;
@@ -116,7 +116,7 @@ namespace MelsaLor.API.Connection
                 return Response.AsJson(new OperationResult { Success = connectionLogic.SetVisible(connectionGuid) });
             });
 
-            Post["/invisible/{connectionId}"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Post["/invisible/{connectionId}"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 string connectionId = parameters.connectionId;
                 Guid connectionGuid;
@@ -124,7 +124,7 @@ namespace MelsaLor.API.Connection
                 return Response.AsJson(new OperationResult { Success = connectionLogic.SetInvisible(connectionGuid) });
             });
 
-            Delete["/{connectionId}"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Delete["/{connectionId}"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 string connectionId = parameters.connectionId;
                 Guid connectionGuid;
@@ -132,7 +132,7 @@ namespace MelsaLor.API.Connection
                 return Response.AsJson(new OperationResult { Success = connectionLogic.DeleteConnection(connectionGuid) });
             });
 
-            Post["/validateSchema"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Post["/validateSchema"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 var connection = this.Bind<Framework.Models.Connection>();
                 bool connectionSchemaValidated = connectionLogic.ValidateConnectionSchema(connection);
@@ -157,7 +157,7 @@ namespace MelsaLor.API.Connection
                 return Response.AsJson(ProcessReloadRemoteSchema(schemaRequest));
             };
 
-            Get["/detail/{connectionId}"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Get["/detail/{connectionId}"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 string connectionId = parameters.connectionId;
                 Guid connectionGuid;
@@ -184,7 +184,7 @@ namespace MelsaLor.API.Connection
                 return Response.AsJson(databaseName);
             });
 
-            Get["/visible/{tenantId?}/count"] = parameters => ExecuteInMornitoringContext(false, parameters, () =>
+            Get["/visible/{tenantId?}/count"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 Guid? tenantId = null;
                 if(!string.IsNullOrEmpty(parameters.tenantId))

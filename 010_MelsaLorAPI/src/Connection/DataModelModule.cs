@@ -48,7 +48,7 @@ namespace MelsaLor.API.Connection
                 var pagedRequest = this.Bind<QuerySourcePagedRequest>();
                 // The request is bound before the monitoring context, so binding errors happen
                 // outside it.
-                return ExecuteInMornitoringContext(false, parameters, () =>
+                return ExecuteInMornitoringContext(false, (object)parameters, () =>
                 {
                     var pagedList = dataModelLogic.GetQuerySourceOfVisibleConnections(pagedRequest);
                     return JsonUtcResult.CreateResponse(pagedList, Nancy.HttpStatusCode.OK);
@@ -58,7 +58,7 @@ namespace MelsaLor.API.Connection
             Post["/loadQuerySourceFields"] = parameters =>
             {
                 var pagedRequest = this.Bind<QuerySourceFieldPagedRequest>();
-                return ExecuteInMornitoringContext(false, parameters, () =>
+                return ExecuteInMornitoringContext(false, (object)parameters, () =>
                 {
                     var pagedList = dataModelLogic.GetQuerySourceFields(pagedRequest);
                     return JsonUtcResult.CreateResponse(pagedList, Nancy.HttpStatusCode.OK);
@@ -156,7 +156,7 @@ namespace MelsaLor.API.Connection
                 // goes to the monitoring context.
                 Guid querySourceId = Guid.Parse(parameters.querySourceId);
 
-                return ExecuteInMornitoringContext(false, parameters, () =>
+                return ExecuteInMornitoringContext(false, (object)parameters, () =>
                 {
                     var result = dataModelLogic.GetBasicQuerySourceFieldInfo(querySourceId);
                     return Response.AsJson(result);
@@ -342,7 +342,7 @@ namespace MelsaLor.API.Connection
 
             Get["/databaseMapping"] = (parameters) =>
             {
-                return ExecuteInMornitoringContext(true, parameters, () =>
+                return ExecuteInMornitoringContext(true, (object)parameters, () =>
                 {
                     return Response.AsJson(dataModelLogic.LoadGlobalDatabaseMappings());
                 });

@@ -246,7 +246,7 @@ namespace MelsaLor.API.Connection
 
             Delete["api/users/{id}"] = parameters =>
             {
-                var result = ExecuteInMornitoringContext(true, parameters, () =>
+                var result = ExecuteInMornitoringContext(true, (object)parameters, () =>
                 {
                     var id = Convert.ToString((object)parameters.id);
                     Guid userId;

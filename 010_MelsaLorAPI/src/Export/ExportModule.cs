@@ -96,7 +96,7 @@ namespace MelsaLor.API.Export
                     currentTenant = Request.Form["current_tenant"]?.ToString();
                 }
 
-                return ExecuteInMornitoringContext(false, parameters, () =>
+                return ExecuteInMornitoringContext(false, (object)parameters, () =>
                 {
                     var result = exportingLogic.ExportPerformanceStatisticsTrend();
 
@@ -109,7 +109,7 @@ namespace MelsaLor.API.Export
 
             Get["/checkExportStatus/{fileSession}"] = parameters =>
             {
-                return ExecuteInMornitoringContext(isInvokeBefore: false, parameters: parameters, action: () => exportingLogic.GetExportStatus((string)parameters.fileSession));
+                return ExecuteInMornitoringContext(isInvokeBefore: false, parameters: (object)parameters, action: () => exportingLogic.GetExportStatus((string)parameters.fileSession));
             };
         }
 
@@ -285,7 +285,7 @@ namespace MelsaLor.API.Export
 
             // The results go back as an ExpandoObject, so the caller must cast each member, for
             // example buildOverridingFilter to bool.
-            dynamic expandoObj = new System.Dynamic.ExpandoObject();
+            dynamic expandoObj = new global::System.Dynamic.ExpandoObject();
 
             expandoObj.exportParams = exportRequest;
             expandoObj.accessToken = accessToken;

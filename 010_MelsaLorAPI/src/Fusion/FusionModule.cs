@@ -52,7 +52,7 @@ namespace MelsaLor.API.Fusion
             // get report component data
             Get["/{reportId}/{reportPartId}/{pageIndex?0}/{pageSize?0}"] = parameters =>
             {
-                return ExecuteInMornitoringContext(true, parameters, () =>
+                return ExecuteInMornitoringContext(true, (object)parameters, () =>
                 {
                     // Guid.Parse throws on a malformed route segment, so a bad id fails the
                     // request instead of falling back to an empty id.
@@ -70,7 +70,7 @@ namespace MelsaLor.API.Fusion
             // rather than data.
             Get["/printQuery/{reportId}/{reportPartId}/{pageIndex?0}/{pageSize?0}"] = parameters =>
             {
-                return ExecuteInMornitoringContext(true, parameters, () =>
+                return ExecuteInMornitoringContext(true, (object)parameters, () =>
                 {
                     Guid reportId = Guid.Parse((string)parameters.reportId);
                     Guid reportPartId = Guid.Parse((string)parameters.reportPartId);
@@ -79,7 +79,7 @@ namespace MelsaLor.API.Fusion
                     var text = GetReportQuery(reportId, reportPartId, pageIndex, pageSize);
                     // The stream is built from the text by a factory, and the response is served
                     // as a download named query.txt.
-                    return new StreamResponse(() => new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(text)), "text/csv").AsAttachment("query.txt");
+                    return new StreamResponse(() => new global::System.IO.MemoryStream(global::System.Text.Encoding.UTF8.GetBytes(text)), "text/csv").AsAttachment("query.txt");
                 });
             };
 
@@ -115,7 +115,7 @@ namespace MelsaLor.API.Fusion
                         request.Paging, request.OverridingFilterValue, request.OverridingFilterOperator, true, request.SortOrders,
                         request.LoadDraft, false);
                     var text = ReportCommon.ConcatQueries(result);
-                    return new StreamResponse(() => new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(text)), "text/csv").AsAttachment("query.txt");
+                    return new StreamResponse(() => new global::System.IO.MemoryStream(global::System.Text.Encoding.UTF8.GetBytes(text)), "text/csv").AsAttachment("query.txt");
                 });
             };
 
@@ -136,7 +136,7 @@ namespace MelsaLor.API.Fusion
                         reportParameter.Title, reportParameter.ExpandedLevel, reportParameter.Filters, reportParameter.Paging,
                         null, null, true,false);
                     var text = ReportCommon.ConcatQueries(result);
-                    return new StreamResponse(() => new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(text)), "text/csv").AsAttachment("query.txt");
+                    return new StreamResponse(() => new global::System.IO.MemoryStream(global::System.Text.Encoding.UTF8.GetBytes(text)), "text/csv").AsAttachment("query.txt");
                 });
             };
 

@@ -119,7 +119,7 @@ namespace MelsaLor.API.ReportDesigner
 
             Post["/cancel"] = parameters => {
                 var reportParameter = this.Bind<ReportParameter>();
-                return this.ExecuteInMornitoringContext(false, reportParameter, () => null);
+                return this.ExecuteInMornitoringContext(false, reportParameter, () => (object)null);
             };
 
             Post["/loadforedit"] = parameters =>{
@@ -317,7 +317,7 @@ namespace MelsaLor.API.ReportDesigner
                     || String.IsNullOrEmpty(tenantData.tenantId.ToString())
                     || !Guid.TryParse(tenantData.tenantId.ToString(), out Guid result) ? null : (Guid?)Guid.Parse(tenantData.tenantId.ToString());
 
-                return this.ExecuteInMornitoringContext(false, tenantId, loadFunc: () => UserPermissionModel.GetUserPermission(fusionLogic, Context).TenantID);
+                return this.ExecuteInMornitoringContext(false, tenantId, action: () => UserPermissionModel.GetUserPermission(fusionLogic, Context).TenantID);
             };
             #endregion
             #region Library/Files

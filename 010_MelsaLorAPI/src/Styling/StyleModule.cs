@@ -32,7 +32,7 @@ namespace MelsaLor.API.Styling
             // Passes the route parameters as context for monitoring. The POST passes null, so its
             // binding happens inside the delegate instead.
             Get["/{moduleKey}"] = parameters =>
-                ExecuteInMornitoringContext(false, parameters, () =>
+                ExecuteInMornitoringContext(false, (object)parameters, () =>
                     GetStyleOfModule(parameters.moduleKey));
 
             Post["/{moduleKey}"] = parameters =>
