@@ -83,6 +83,16 @@ namespace MelsaLor.API
             return userLogic.ValidateAccessToken(Request.Headers[accessTokenKey].FirstOrDefault(), ParseTenant(Request.Headers[currentTenantKey].FirstOrDefault()));
         }
 
+        /// <summary>
+        /// The tenant the caller has selected: the given one, else the current_tenant header's,
+        /// else the tenant of the request's access token (none without a token).
+        /// </summary>
+        protected Guid? GetSelectedTenantAccessInfo(string currentTenant = "")
+        {
+            var selectedTenant = ParseTenant(string.IsNullOrEmpty(currentTenant) ? Request.Headers[currentTenantKey].FirstOrDefault() : currentTenant);
+            return selectedTenant ?? (string.IsNullOrEmpty(Request.Headers[accessTokenKey].FirstOrDefault()) ? null : GetCurrentUserAccessTokenInfo().TenantId);
+        }
+
         private T RunInUserContext<T>(string accessToken, string currentTenant, Func<T> action)
         {
             if (string.IsNullOrEmpty(accessToken) || userLogic == null || authorizationLogic == null)

@@ -1,3 +1,4 @@
+using TotalTypes = MelsaLor.Framework.Constants.TotalPercentageType;
 using System;
 using System.Collections.Generic;
 using System.Linq;

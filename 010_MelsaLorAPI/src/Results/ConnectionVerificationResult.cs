@@ -14,5 +14,7 @@ namespace MelsaLor.API.Results
         public bool LoginFail { get; set; }
 
         public bool ServerNotValid { get; set; }
+
+        public bool HasValidLicense { get; set; }
     }
 }

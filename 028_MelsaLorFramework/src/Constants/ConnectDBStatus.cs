@@ -48,6 +48,11 @@ namespace MelsaLor.Framework.Constants
         IncorrectLoginName = LoginFail,
         UnKnown = UnKnownError,
         UnSupportedDB = DatabaseNotSupported,
-        TheSameAsCurrentDb = DatabaseMisMatchWithDatabaseTypeId + 1
+        TheSameAsCurrentDb = DatabaseMisMatchWithDatabaseTypeId + 1,
+        // The names the API's connection tests read.
+        NoDatabaseSelected = DatabaseNotValid,
+        NoLoginSuccess = LoginFail,
+        NoConnection = ServerNotValid,
+        UserAccessNotValid = LoginFail
     }
 }
