@@ -356,12 +356,12 @@ namespace MelsaLor.API.Bootstrappers
             {
                 return new List<CustomTimePeriod>
                 {
-                    new CustomTimePeriod("DateTime Now -> Next Date", DateTime.Now, DateTime.Now.AddDays(1), DateTimeOperator.Between),
-                    new CustomTimePeriod("Previous Date -> DateTime Now", ()=> DateTime.Now.AddDays(-1) , ()=> DateTime.Now, DateTimeOperator.Between),
-                    new CustomTimePeriod("Less Than 2 Days Old", 2, DateTimeOperator.LessThanSpecifiedDaysOld),
-                    new CustomTimePeriod("Greater Than 2 Days Old", ()=> 2, DateTimeOperator.GreaterThanSpecifiedDaysOld),
-                    new CustomTimePeriod(">= Date Time Now + 2 Days", DateTime.Now.AddDays(2), DateTimeOperator.GreaterThanOrEqualSpecificDate),
-                    new CustomTimePeriod("<= Date Time Now - 2 Days",()=> DateTime.Now.AddDays(-2), DateTimeOperator.LessThanOrEqualSpecificDate),
+                    new CustomTimePeriod("DateTime Now -> Next Date", DateTime.Now, DateTime.Now.AddDays(1), DateTimeOperator.BetweenDateTime),
+                    new CustomTimePeriod("Previous Date -> DateTime Now", ()=> DateTime.Now.AddDays(-1) , ()=> DateTime.Now, DateTimeOperator.BetweenDateTime),
+                    new CustomTimePeriod("Less Than 2 Days Old", 2, DateTimeOperator.LessThanDaysOld),
+                    new CustomTimePeriod("Greater Than 2 Days Old", ()=> 2, DateTimeOperator.GreaterThanDaysOld),
+                    new CustomTimePeriod(">= Date Time Now + 2 Days", DateTime.Now.AddDays(2), DateTimeOperator.GreaterThanOrEqualsCalender),
+                    new CustomTimePeriod("<= Date Time Now - 2 Days",()=> DateTime.Now.AddDays(-2), DateTimeOperator.LessThanOrEqualsCalendar),
                 };
             };
         }

@@ -377,7 +377,7 @@ namespace MelsaLor.API.Connection
                 var param = this.Bind<DatabaseMappingPagedRequest>();
                 return ExecuteInMornitoringContext(true, param, () =>
                 {
-                    PagedResult<List<object>> databaseNames = dataModelLogic.LoadDatabaseMappingObjects(param);
+                    PagedResult<List<string>> databaseNames = dataModelLogic.LoadDatabaseMappingObjects(param);
                     return JsonUtcResult.CreateResponse(databaseNames);
                 });
             };

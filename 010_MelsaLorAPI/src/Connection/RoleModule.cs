@@ -146,7 +146,7 @@ namespace MelsaLor.API.Connection
 
             this.Get("/assign/{id}", parameters => ExecuteInMornitoringContext(false, null, () =>
             {
-                var id = parameters.id;
+                string id = parameters.id;
 
                 Guid? tenantId = null;
                 Guid guidId;
@@ -162,7 +162,7 @@ namespace MelsaLor.API.Connection
 
             this.Get("/availabletypes/{id}", parameters => ExecuteInMornitoringContext(false, null, () =>
             {
-                var id = parameters.id;
+                string id = parameters.id;
 
                 Guid? roleId = null;
                 Guid guid;
@@ -183,7 +183,7 @@ namespace MelsaLor.API.Connection
 
             this.Get("/categories/{id}", parameters => ExecuteInMornitoringContext(false, null, () =>
             {
-                var id = parameters.id;
+                string id = parameters.id;
 
                 Guid? roleId = null;
                 Guid guid;

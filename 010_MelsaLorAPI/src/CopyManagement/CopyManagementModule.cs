@@ -16,7 +16,6 @@ using MelsaLor.Framework.Models.CopyManagement;
 using MelsaLor.Framework.Models.HierachyComparer;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models.Paging;
-using Connection = MelsaLor.Framework.Models.Connection;
 using Category = MelsaLor.Framework.Models.Category;
 using MelsaLor.Framework.Models.Contexts;
 using Newtonsoft.Json;
@@ -24,6 +23,9 @@ using MelsaLor.Framework.Converters;
 
 namespace MelsaLor.API.CopyManagement
 {
+    // Inside the namespace, so that it comes before the namespace MelsaLor.API.Connection.
+    using Connection = MelsaLor.Framework.Models.Connection;
+
     /// <summary>
     /// Nancy module under the "copyManagement" base path. Every handler runs its work inside
     /// ExecuteInMornitoringContext, passing the bound input as context, and answers through
