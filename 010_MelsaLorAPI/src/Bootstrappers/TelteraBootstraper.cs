@@ -356,12 +356,12 @@ namespace MelsaLor.API.Bootstrappers
             {
                 return new List<CustomTimePeriod>
                 {
-                    new CustomTimePeriod("DateTime Now -> Next Date", DateTime.Now, DateTime.Now.AddDays(1), DateTimeOperator.Between),
-                    new CustomTimePeriod("Previous Date -> DateTime Now", ()=> DateTime.Now.AddDays(-1) , ()=> DateTime.Now, DateTimeOperator.Between),
-                    new CustomTimePeriod("Less Than 2 Days Old", 2, DateTimeOperator.LessThanSpecifiedDaysOld),
-                    new CustomTimePeriod("Greater Than 2 Days Old", ()=> 2, DateTimeOperator.GreaterThanSpecifiedDaysOld),
-                    new CustomTimePeriod(">= Date Time Now + 2 Days", DateTime.Now.AddDays(2), DateTimeOperator.GreaterThanOrEqualSpecificDate),
-                    new CustomTimePeriod("<= Date Time Now - 2 Days",()=> DateTime.Now.AddDays(-2), DateTimeOperator.LessThanOrEqualSpecificDate),
+                    new CustomTimePeriod("DateTime Now -> Next Date", DateTime.Now, DateTime.Now.AddDays(1), DateTimeOperator.BetweenDateTime),
+                    new CustomTimePeriod("Previous Date -> DateTime Now", ()=> DateTime.Now.AddDays(-1) , ()=> DateTime.Now, DateTimeOperator.BetweenDateTime),
+                    new CustomTimePeriod("Less Than 2 Days Old", 2, DateTimeOperator.LessThanDaysOld),
+                    new CustomTimePeriod("Greater Than 2 Days Old", ()=> 2, DateTimeOperator.GreaterThanDaysOld),
+                    new CustomTimePeriod(">= Date Time Now + 2 Days", DateTime.Now.AddDays(2), DateTimeOperator.GreaterThanOrEqualsCalender),
+                    new CustomTimePeriod("<= Date Time Now - 2 Days",()=> DateTime.Now.AddDays(-2), DateTimeOperator.LessThanOrEqualsCalendar),
                 };
             };
         }
@@ -396,7 +396,7 @@ namespace MelsaLor.API.Bootstrappers
                 // so every job factory assignment replaces the previous one with an equal TinyIoC
                 // factory.
                 var factory = new StdSchedulerFactory();
-                var scheduler = factory.GetScheduler();
+                var scheduler = factory.GetScheduler().GetAwaiter().GetResult();
                 scheduler.JobFactory = new TinyIoCJobFactory(container);
                 var jobManager = container.Resolve<IJobManager>();
                 jobManager.ProvisionSubscriptionScheduler(scheduler);
@@ -414,7 +414,7 @@ namespace MelsaLor.API.Bootstrappers
             try
             {
                 var factory = new StdSchedulerFactory();
-                var scheduler = factory.GetScheduler();
+                var scheduler = factory.GetScheduler().GetAwaiter().GetResult();
                 scheduler.JobFactory = new TinyIoCJobFactory(container);
 
                 var jobManager = container.Resolve<IJobManager>();
@@ -478,7 +478,7 @@ namespace MelsaLor.API.Bootstrappers
             try
             {
                 var factory = new StdSchedulerFactory();
-                var scheduler = factory.GetScheduler();
+                var scheduler = factory.GetScheduler().GetAwaiter().GetResult();
                 scheduler.JobFactory = new TinyIoCJobFactory(container);
                 var jobManager = container.Resolve<IJobManager>();
                 jobManager.ProvisionRemoveReportVersionScheduler(scheduler);
