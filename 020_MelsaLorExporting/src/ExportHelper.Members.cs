@@ -38,6 +38,19 @@ namespace MelsaLor.Exporting
             };
         }
 
+        /// <summary>
+        /// Alignment of a field's value cell: right for a percentage field or a number in the
+        /// record (a drill-down record is keyed by field alias), left otherwise.
+        /// </summary>
+        public static string GetFieldValueAlignment(string fieldName, object data, Dictionary<string, string> percentageFields, bool isDrilldown = false)
+        {
+            object value = null;
+            var record = data as IDictionary<string, object>;
+            var isNumber = record != null && fieldName != null && record.TryGetValue(fieldName, out value) && IsNumber(value);
+            var isPercentage = percentageFields != null && percentageFields.ContainsValue(fieldName);
+            return isNumber || isPercentage ? "right" : "left";
+        }
+
         private static bool IsNumber(object value)
         {
             return value != null && !(value is string) && decimal.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out _);

@@ -60,7 +60,7 @@ namespace MelsaLor.Exporting.Excel.Builder
             {
                 ///Drilldown: build each column name object.
                 var cell = BuildCell(columnName.Value, columnIndex, rowIndex, columnName.FieldName,
-                    colSpan: columnName.ColSpan, style: columnName.Style + " header");
+                    columnSpan: columnName.ColSpan, style: columnName.Style + " header");
 
                 exportColumnElements.Add(cell);
                 // Moves past the whole span, so a heading with ColSpan 3 at column 1 puts the next

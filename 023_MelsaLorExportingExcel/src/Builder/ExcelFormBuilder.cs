@@ -148,7 +148,7 @@ namespace MelsaLor.Exporting.Excel.Builder
             table.AddChild(BuildCell(subreportId, rowIndex, currentColumnIndex++, null));
 
             //Add subreport cell
-            var subReport = _subReports.FirstOrDefault(r => r.DocumentId.Equals(subreportId));
+            var subReport = _subReports.FirstOrDefault(r => r.AssociateKey.Equals(subreportId));
 
             // A placeholder whose document id matches no embedded report content gets a not-found
             // message in column 1 next to its label.
@@ -170,6 +170,42 @@ namespace MelsaLor.Exporting.Excel.Builder
                     table.AddChild(BuildEmbeddedReportCell(subReport, _exportSetting, rowIndex,
                         currentColumnIndex++));
             }
+        }
+
+        /// <summary>
+        /// One cell of a form row: a field's label (no record), or the field's value in a record,
+        /// styled by the field's style; a field with an exporting sub-report gets that sub-report.
+        /// </summary>
+        private ExportElement BuildCell(object value, int rowIndex, int columnIndex, string fieldName,
+            IDictionary<string, object> record = null, object fieldNameAlias = null)
+        {
+            var fieldStyle = fieldName == null ? null : FieldStyles.FirstOrDefault(s => s.Name == fieldName);
+            var cell = new CellElement { Value = value, RowIndex = rowIndex, ColumnIndex = columnIndex, FieldName = fieldName, Field = fieldName };
+            if (fieldStyle == null)
+            {
+                return cell;
+            }
+            if (record == null)
+            {
+                cell.IsHeader = true;
+                cell.Style = fieldStyle.HeaderStyle ?? cell.Style;
+                return cell;
+            }
+            var subReportSetting = ExportHelper.GetSubReport(_subReportElements, fieldName);
+            var exportContext = subReportSetting == null ? null
+                : ExportHelper.GetSubExportContext(_exportSetting, subReportSetting, record, _fieldsMappingObject, _subReportLevel,
+                    _subReportStartFieldId, fieldStyle.ContainerName, fieldStyle.Position);
+            if (exportContext != null)
+            {
+                return BuildSubReport(exportContext, columnIndex, rowIndex, fieldNameAlias);
+            }
+            cell.Style = fieldStyle.DataStyle ?? cell.Style;
+            cell.DataType = fieldStyle.DataType;
+            cell.Format = fieldStyle.Format;
+            cell.AltText = ExportHelper.GetFormattedResult((string)cell.Value, fieldStyle.DataType, fieldStyle.AltText, null, fieldStyle.Format);
+            cell.CellColorFormat = ExportHelper.GetFormattedResult((string)cell.Value, fieldStyle.DataType, fieldStyle.CellColor, null, fieldStyle.Format);
+            cell.TextColorFormat = ExportHelper.GetFormattedResult((string)cell.Value, fieldStyle.DataType, fieldStyle.TextColor, null, fieldStyle.Format);
+            return cell;
         }
 
         private ExportElement BuildSubReport(ExportContext exportContext, int columnIndex, int rowIndex, object fieldNameAlias)

@@ -284,7 +284,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 var columnIndex = TotalGrandColumn;
                 // Fills the first TotalGrandColumn positions with empty cells so the label and
                 // value sit in the columns after them.
-                var totalcells = Enumerable.Range(0, TotalGrandColumn).Select(j =>
+                var totalcells = Enumerable.Range(0, TotalGrandColumn).Select<int, ExportElement>(j =>
                         BuildCell(null, TotalGrandColumn, this._rowIndex)).ToList();
                 var headeGrandrTotalLabel = ExportHelper.GetGrandTotalLabel(elements, grandTotalValue);
                 // Falls back to the raw key when no label is found for the total.
@@ -397,7 +397,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 int fieldsMappingItemIndex = FieldsMapping.FindIndex(item => (string)(((dynamic)item).FieldNameAlias) == separatorValue.FieldAlias);
                 if (fieldsMappingItemIndex >= 0)
                 {
-                    var firstCell = BuildCell(FieldsMapping[fieldsMappingItemIndex], rowIndex, i);
+                    var firstCell = BuildCell(FieldsMapping[fieldsMappingItemIndex], i, rowIndex);
                     SetTextOverride(firstCell, separatorValue.Value, this.FieldsMapping, AppConstant.DataAlignLeft);
                     groupedTableElement.AddChild(firstCell);
                     i++;
@@ -406,7 +406,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 int columnIndexKey = this.FieldsMapping.FindIndex(item => (string)(((dynamic)item).FieldName) == separatorValue.FieldAlias);
                 if (columnIndexKey >= 0)
                 {
-                    var firstCell = BuildCell(FieldsMapping[columnIndexKey], rowIndex, i);
+                    var firstCell = BuildCell(FieldsMapping[columnIndexKey], i, rowIndex);
                     SetStyleProperties(firstCell, separatorValue.Value);
                     groupedTableElement.AddChild(firstCell);
                     i++;
@@ -472,11 +472,12 @@ namespace MelsaLor.Exporting.Excel.Builder
 
                         // A missing value gives an empty cell; otherwise the value is formatted
                         // with the grid's format rules.
-                        var cell = BuildCell(AppConstant.FormatSubTotal + key.Item1, rowIndex, i, null,
+                        var cell = BuildCell(
                             key.Item3 == null
                                 ? string.Empty
                                 : GetFormattedResult(BuildCell(FormatType.Undefined, null, rowIndex, i, key.Item3),
-                                    GetFieldStyle(FormatType.Undefined), null, ReportPartGrid.FormatRules),
+                                    GetFieldStyle(FormatType.Undefined), null, GetFieldStyle(FormatType.Undefined).AltText),
+                            i, rowIndex, AppConstant.FormatSubTotal + key.Item1, null,
                             AppConstant.DataFormatterTotal, AppConstant.DataFormatterTotal);
                         cell.IsSubTotal = true;
                         groupedTableElement.AddChild(cell);
