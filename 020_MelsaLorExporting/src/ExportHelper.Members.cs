@@ -51,6 +51,28 @@ namespace MelsaLor.Exporting
             return isNumber || isPercentage ? "right" : "left";
         }
 
+        /// <summary>
+        /// A pivot value cell with its number written in invariant form, so the sheet reads it as a
+        /// number; other cells are handed back as they are.
+        /// </summary>
+        public static object FormatNumberCell(object cell, Dictionary<string, string> percentageFields)
+        {
+            var pivotCell = cell as PivotValueCell;
+            if (pivotCell != null && decimal.TryParse(pivotCell.Value, NumberStyles.Any, CultureInfo.CurrentCulture, out var number))
+            {
+                pivotCell.Value = number.ToString(CultureInfo.InvariantCulture);
+            }
+            return cell;
+        }
+
+        /// <summary>
+        /// Whether a pivot value cell belongs to a field shown as a percentage.
+        /// </summary>
+        public static bool IsPercentageValueCell(PivotValueCell cell, Dictionary<string, string> percentageFields)
+        {
+            return cell?.FieldName != null && percentageFields != null && percentageFields.ContainsValue(cell.FieldName);
+        }
+
         private static bool IsNumber(object value)
         {
             return value != null && !(value is string) && decimal.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out _);

@@ -9,7 +9,7 @@ using MelsaLor.Framework.Models.ReportDesigner;
 
 namespace MelsaLor.Exporting.Excel.Builder
 {
-    public class ExcelPivotBuilder : ExcelGridBodyBuilder
+    public partial class ExcelPivotBuilder : ExcelGridBodyBuilder
     {
         private int cellIndex;
         private int cellRowIndex;

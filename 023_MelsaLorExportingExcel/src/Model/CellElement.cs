@@ -1,3 +1,4 @@
+using MelsaLor.Framework.Models.Exporting;
 
 namespace MelsaLor.Exporting.Excel.Model
 {
@@ -96,6 +97,22 @@ namespace MelsaLor.Exporting.Excel.Model
         /// External link
         /// </summary>
         public string ExternalLink { get => _externalLink; set => _externalLink = value; }
+
+        // A pivot cell's place, spans and text style, under the names the pivot builder sets them by.
+        public int Row { get => RowIndex; set => RowIndex = value; }
+        public int Column { get => ColumnIndex; set => ColumnIndex = value; }
+        public int ColspanCell { get => ColumnSpan; set => ColumnSpan = value; }
+        public int RowspanCell { get => RowSpan; set => RowSpan = value; }
+        /// <summary>
+        /// A text style replaces the cell's style; the settings below then change that style.
+        /// </summary>
+        public object TextStyle { get => Style; set => Style = value as StyleAttributes ?? Style; }
+        public string BackgroundColor { get => Style.BackgroundColor; set => Style.BackgroundColor = value; }
+        public string VerticalAlignment { get => Style.VerticalAlignment; set => Style.VerticalAlignment = value; }
+        public string TextAlignment { get => Style.Alignment; set => Style.Alignment = value; }
+        public bool BoldStyle { get => Style.Bold ?? false; set => Style.Bold = value; }
+        public bool ItalicStyle { get => Style.Italic ?? false; set => Style.Italic = value; }
+        public bool UnderlineStyle { get => Style.Underline ?? false; set => Style.Underline = value; }
 
         /// <inheritdoc cref="ExportElement.GetElementType"/>
         public override ExportElementType GetElementType() => ExportElementType.Cell;

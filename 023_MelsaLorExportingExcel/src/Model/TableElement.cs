@@ -133,6 +133,14 @@ namespace MelsaLor.Exporting.Excel.Model
             ChildElements.Add(element);
         }
 
+        /// <summary>
+        /// Places a pivot cell at its row and column.
+        /// </summary>
+        public void InsertCell(CellElement cell)
+        {
+            AddChild(cell);
+        }
+
         public void AddChilds(List<ExportElement> elements)
         {
             elements.ForEach(x => { AddChild(x); });
