@@ -6,5 +6,7 @@ namespace MelsaLor.Framework.Constants
     public static class GenericType
     {
         public const string DateTime = "datetime";
+        public const string Guid = "guid";
+        public const string ArrayGuid = "array<guid>";
     }
 }

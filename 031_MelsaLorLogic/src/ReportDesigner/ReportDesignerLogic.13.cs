@@ -124,7 +124,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 return false;
             }
             
-            var report = Repository.GetReport(reportKey.Key.Value, dataSourceProps: DataSourceProps.None);
+            var report = Repository.GetReport(reportKey.Key.Value, reportProperty: ReportProperty.None);
 
             if (report == null)
             {
@@ -225,11 +225,11 @@ namespace MelsaLor.Logic.ReportDesigner
             var report = GetReportAsDraft(reportId.Value);
             if (report == null)
             {
-                report = Repository.GetReport(reportId.Value, DataSourceProps.FilterField, GetTenantReportParams);
+                report = Repository.GetReport(reportId.Value, ReportProperty.Filter, GetTenantReportParams);
 
                 OverrideContextVariableFilter(
                     reportDefinition: report,
-                    clearContextFilterValue: true);
+                    mapToContextVariable: true);
             }
 
             return report.ReportFilter;
@@ -301,7 +301,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     ReportDefinition = report,
                     OptionalPermission = new List<Func<ReportDefinition, bool>>()
                     {
-                        ReportDefinition => ReportDefinition != null && AuthorizationService.IsOwner(ReportDefinition)
+                        ReportDefinition => ReportDefinition != null && ReportDefinition.OwnerId == CurrentUser?.Id
                     }
                 });
 

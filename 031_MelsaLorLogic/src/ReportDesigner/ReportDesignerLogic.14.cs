@@ -432,7 +432,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 if (ignoreFirstNoNameErrors == true && idx == 0)
                     continue;
 
-                modelErrors.AddError(string.Format(messageFormat, dataProperties[idx]), errorLabel, ModelError.ValidationError);
+                modelErrors.AddError(string.Format(messageFormat, dataProperties[idx]), errorLabel, ErrorType.InvalidModel);
             }
         }
 
@@ -440,7 +440,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             foreach (var dataPropertyId in dataProperties)
             {
-                modelErrors.AddError(string.Format(messageFormat, dataPropertyId), errorLabel, ModelError.ValidationError);
+                modelErrors.AddError(string.Format(messageFormat, dataPropertyId), errorLabel, ErrorType.InvalidModel);
             }
         }
 

@@ -59,7 +59,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // so saving an unchanged or renamed field does not clash with itself.
             if (reportDefinition.CalculatedFields.Any(c => c.Name == calculatedField.Name && c.Id != calculatedField.Id))
                 throw new TelteraModelException(
-                    new ModelErrors().AddError(string.Empty, string.Format(Messages.ExistingCalculatedField, calculatedField.Name), ErrorTypes.ExistingCalculatedField));
+                    new ModelErrors().AddError(string.Empty, string.Format(Messages.ExistingCalculatedField, calculatedField.Name), ErrorType.InvalidModel));
 
             var queryTreeBuilder = QueryTreeBuilder ?? new QueryTreeBuilder();
 
@@ -140,11 +140,11 @@ namespace MelsaLor.Logic.ReportDesigner
             // goes through SaveReportDraft.
             if (isChanged)
             {
-                SaveReportDraft2(reportKey, reportDefinition, ReportSection.CreateCalculatedField);
+                SaveReportDraft2(reportKey, reportDefinition, ReportSection.CreateCalculatedField, false, false);
             }
             else
             {
-                SaveReportDraft(reportKey, reportDefinition, ReportSection.CreateCalculatedField);
+                SaveReportDraft(reportKey, reportDefinition, ReportSection.CreateCalculatedField, false);
             }
 
             // State is reset after the save so the returned field no longer looks pending.
@@ -244,11 +244,11 @@ namespace MelsaLor.Logic.ReportDesigner
 
             if (isChanged)
             {
-                SaveReportDraft2(reportKey, reportDefinition, ReportSection.DeleteCalculatedField);
+                SaveReportDraft2(reportKey, reportDefinition, ReportSection.DeleteCalculatedField, false, false);
             }
             else
             {
-                SaveReportDraft(reportKey, reportDefinition, ReportSection.DeleteCalculatedField);
+                SaveReportDraft(reportKey, reportDefinition, ReportSection.DeleteCalculatedField, false);
             }
 
             return true;

@@ -53,12 +53,11 @@ namespace MelsaLor.Logic.ReportDesigner {
                 x => x.Reports.Actions.OverwriteExistingReport || x.Reports.CanCreateNewReport.Value
             };
 
-            // These optional checks let an administrator through when owner-or-admin category
-            // editing is on or when they own the report, and also let through an owner or admin
-            // who holds the ManageReport category action.
+            // These optional checks let an administrator through when they own the report, and also
+            // let through a user with full access to the report.
             validationObject.OptionalPermission = new List<Func<ReportDefinition, bool>> {
-                x => CurrentUser.IsAdmin() && (Context.AllowOwnerOrAdminEditCategory || x.OwnerId == CurrentUser.Id),
-                x => CurrentUser.IsOwnerOrAdminPermission(CategoryAction.ManageReport, x.OwnerId)
+                x => CurrentUser.IsSystemAdmin() && x.OwnerId == CurrentUser.Id,
+                CanManageReport
             };
             AuthorizationService.Authorizes(commands, validationObject);
         }
@@ -111,7 +110,7 @@ namespace MelsaLor.Logic.ReportDesigner {
                 // field, so the lookup falls back to the report's calculated fields by the
                 // filter's UniqueId.
                 var qsf = Repository.GetQuerySourceFieldById(filter.QuerySourceFieldId) ??
-                           CommonHelper.GetCalculatedQsField(reportDefinition.CalculatedFields, filter.UniqueId);
+                           reportDefinition.CalculatedFields?.FirstOrDefault(c => c.Id.ToString().Equals(filter.UniqueId, StringComparison.OrdinalIgnoreCase));
                 var isFilteredValue = false;
                 var value = filter.Value;
                 // A datetime filter on a field that a report part groups by YEAR or QUARTER holds
@@ -121,8 +120,7 @@ namespace MelsaLor.Logic.ReportDesigner {
                 if (qsf != null && !String.IsNullOrEmpty(filter.DataType)) {
                     if (filter.DataType.Equals("datetime", StringComparison.OrdinalIgnoreCase) &&
                         allReportPartFields != null && allReportPartFields.Any()) {
-                        var matchReportPartField = allReportPartFields.FirstOrDefault(x => x.Id == filter.QuerySourceFieldId &&
-                            x.Type.Equals(ReportPartFieldType.GenericField, StringComparison.OrdinalIgnoreCase));
+                        var matchReportPartField = allReportPartFields.FirstOrDefault(x => x.FieldId == filter.QuerySourceFieldId && !x.IsCalculated);
 
                         if (matchReportPartField != null) {
                             if (!String.IsNullOrEmpty(matchReportPartField.Function)) {
@@ -138,7 +136,7 @@ namespace MelsaLor.Logic.ReportDesigner {
                 // For a lookup field the displayed value is swapped for its key before validation,
                 // so the data type and required checks test the key the query will use.
                 if (qsf != null && !string.IsNullOrWhiteSpace(qsf.FilteredValue)) {
-                    var filteredValue = PrepareDataActivity.GetFilterLookupKeyFromLookupValue(this.extensibility, this.Repository, filter, qsf);
+                    var filteredValue = GetFilterLookupKeyFromLookupValue(filter, qsf);
 
                     filter.Value = filteredValue;
                     isFilteredValue = true;
@@ -146,7 +144,7 @@ namespace MelsaLor.Logic.ReportDesigner {
 
                 // Filters typed as a guid or an array of guids skip every check below, including
                 // the required-value, duplicate-alias and operator checks.
-                if (filter.DataType == null || !filter.DataType.Equals(MelsaLor.Framework.Lexicalization.DataType.GuidString, System.StringComparison.OrdinalIgnoreCase) && !filter.DataType.Equals(MelsaLor.Framework.Lexicalization.DataType.ArrayGuidString, System.StringComparison.OrdinalIgnoreCase)) {
+                if (filter.DataType == null || !filter.DataType.Equals(GenericType.Guid, System.StringComparison.OrdinalIgnoreCase) && !filter.DataType.Equals(GenericType.ArrayGuid, System.StringComparison.OrdinalIgnoreCase)) {
                     //validate filter value match filter field datatype. If DataType is guid or array guid we ignore the validation (IM-2847)
                     if (!FilterFieldOperator.ValidateFilterDataType(filter.OperatorId, filter.DataType, filter.Value)) {
                         invalidFilterDatatypeFields.Add(filter);
@@ -173,7 +171,7 @@ namespace MelsaLor.Logic.ReportDesigner {
                                 if (rule.IsPairedValues) {
                                     var value2 =
                                         String.IsNullOrEmpty(filter.Value) ? String.Empty : filter.Value;
-                                    if (value2.Split(new[] { Undefined.SplitMultipleValueTokens }, StringSplitOptions.RemoveEmptyEntries).Length != 2) {
+                                    if (value2.Split(new[] { Constant.SPLIT_VALUE_SEPARATOR }, StringSplitOptions.RemoveEmptyEntries).Length != 2) {
                                         missingValues.Add(filter);
                                     }
                                 }
@@ -285,7 +283,7 @@ namespace MelsaLor.Logic.ReportDesigner {
             // get all DynamicQuerySourceFields
             var report = GetReportAsDraft(reportKey.Key.Value);
             if(report == null) {
-                report = Repository.GetReport(reportKey.Key.Value, GetTenantReportParams, OperationMethod.LoadReportInJoinReport);
+                report = Repository.GetReport(reportKey.Key.Value, GetTenantReportParams);
             }
 
             // Only data sources whose dynamic fields use Grouping display mode count here. Their
@@ -323,7 +321,18 @@ namespace MelsaLor.Logic.ReportDesigner {
         public List<ReportDataSourceCategory> GetPartialReportDataSourceCategories(ReportDataSourceParameter request, Dictionary<string, object> dictionary) {
             // The categories are built in full, and paging is applied to them afterwards.
             var reportDataSourceCategories =  GetReportDataSourceCategories(request.TenantId, request.ReportKey);
-            return ReportCommon.PagingDataSourceCategoriesHandler(request, reportDataSourceCategories, dictionary, true);
+            ReportCommon.DataSourceCategoriesSearchHandler(request, reportDataSourceCategories);
+            return ReportCommon.PagingTreeBaseHandler(request, reportDataSourceCategories.Cast<MelsaLor.Framework.Models.HierachyComparer.IHierarchyComparable>().ToList(), dictionary, true)
+                .Cast<ReportDataSourceCategory>().ToList();
+        }
+
+        /// <summary>
+        /// The key stored for a lookup filter's displayed value: the user-defined values the
+        /// field's filtered-value settings map it to, or the value itself when none match.
+        /// </summary>
+        private static string GetFilterLookupKeyFromLookupValue(ReportFilterField filter, QuerySourceField qsf) {
+            var key = FilteredValueExtendedProperty.FromJson(qsf.FilteredValue).GetUserDefinedFilterValue(filter);
+            return string.IsNullOrEmpty(key) ? filter.Value : key;
         }
 
         /// <summary>
@@ -335,7 +344,7 @@ namespace MelsaLor.Logic.ReportDesigner {
             var dataSourceCategories = GetReportDataSourceCategories(request.TenantId, request.ReportKey);
 
             var dataSource =
-                dataSourceCategories.SelectMany(c => c.QuerySource.Where(x => x.Id == request.ParentId))
+                dataSourceCategories.SelectMany(c => c.QuerySource.Where(x => x.Id == request.QuerySourceId))
                     .FirstOrDefault();
 
             // Only fields with KeyType None are returned. An unknown ParentId, or a data source

@@ -55,7 +55,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     var report = GetReportAsDraft(key.Key.Value);
                     if (report == null)
                     {
-                        report = Repository.GetReport(key.Key.Value, GetTenantReportParams, ReportDefinitionListHolder.CurrentReportDefinitions);
+                        report = Repository.GetReport(key.Key.Value, GetTenantReportParams);
                         // The id check guards against the repository giving back a report other
                         // than the one asked for; either case ends in a model error.
                         if (report == null || report.Id != key.Key.Value)

@@ -142,7 +142,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // build Globle category
             if (criterion.IncludeGlobalCategory)
             {
-                result = result.BuildGlobalCategory(this.GetReportSettings);
+                result = ReportCommon.BuildGlobalCategory(result, this.GetReportSettings);
             }
 
             ReportCommon.GetTreePagingInfo(result, treePagingInfo, false);
@@ -164,7 +164,7 @@ namespace MelsaLor.Logic.ReportDesigner
             var hasMore = false;
             // The page size applies to the subtree found from the parent path and skip count;
             // hasMore reports whether items remain after this page.
-            var filteredResult = ReportCommon.BuildPagingTree(origin, ReportCommon.defaultLevel, criterion.PageSize, true, ref hasMore)
+            var filteredResult = ReportCommon.BuildPagingTree(origin, 0, criterion.PageSize, true, ref hasMore)
                 .Cast<Category>().ToList();
             treePagingInfo["IsLastLeaf"] = hasMore;
 
@@ -235,7 +235,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // the same as for copying.
             context.RequiredUserRolePermissions = new List<Expression<Func<Permission, bool>>>
             {
-                perm => perm.Reports.Actions.OverwriteExistingReport.Value,
+                perm => perm.Reports.Actions.OverwriteExistingReport,
                 perm => !report.IsGlobal || AuthorizationService.IsSystemAdminAtSystemLevel()
             };
 
@@ -255,7 +255,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             // Only copying a template checks the report-type module here; report parts are checked
             // later through CheckReportPartModules.
-            if (report.Type == MelsaLor.Framework.Models.DBStructure.Report.ReportType.ReportTemplate)
+            if (report.Type == CategoryType.ReportTemplate)
             {
                 CheckReportTypeModule();
             }
@@ -280,10 +280,10 @@ namespace MelsaLor.Logic.ReportDesigner
             // load save report data
             var oldReportId = report.Id;
 
-            // A missing version is read as version 1. When no history definition is found, the
+            // When no history definition is found, the
             // report is reloaded from the repository, so the saved copy comes from stored data
             // rather than the caller's object.
-            var inMemoryDefinition = this.LoadReportHistoryDefinition(oldReportId, report.Version ?? 1);
+            var inMemoryDefinition = this.LoadReportHistoryDefinition(oldReportId, report.Version);
 
 
             if (inMemoryDefinition != null)
@@ -311,7 +311,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             var reportKey = new ReportKey() { Key = null, TenantId = report.TenantId };
             // new report
-            var savingResult = this.ResolveReportForSaving(reportKey, newReport, shouldOverwrite: false, updateScheduleInfoFromDb: false);
+            var savingResult = this.ResolveReportForSaving(reportKey, newReport, ReportSection.All, saveDataSourceOwner: false, overwriteWhenSaveReport: false);
 
             // Both the source report's cache entry and the copied definition's caches are dropped
             // after saving so later reads don't serve stale report lists.

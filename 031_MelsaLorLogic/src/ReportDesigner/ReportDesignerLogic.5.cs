@@ -29,7 +29,7 @@ namespace MelsaLor.Logic.ReportDesigner
     {
         public bool MoveReport(ReportDefinition report)
         {
-            if (report.Type == ReportingType.SUBREPORT)
+            if (report.Type == CategoryType.ReportTemplate)
             {
                 CheckReportTypeModule();
             }
@@ -72,7 +72,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
         public List<KeyValuePair<string, string>> GetEmailTemplates(TemplateType templateTyle)
         {
-            return GetEmailTemplates(ReportingType.REPORT, templateTyle);
+            return GetEmailTemplates(ReportingType.Report, templateTyle);
         }
 
         public Category GetSubReportCategory(Guid? parentId, string categoryName)
@@ -136,7 +136,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 result = Repository.GetReport(reportId.Value, GetTenantReportParams);
             }
-            CustomizeReportDefinition(result, "filters", "CustomizeReportFilterFieldSqlTypes", new List<FilterItem>(), masterReportId, inheritMasterReportFilter, overridingFilterValue, overridingFilterOperator);
+            CustomizeReportDefinition(result, 0, -1, new List<FilterItem>(), masterReportId, inheritMasterReportFilter, overridingFilterValue, overridingFilterOperator);
 
             // In the case we need to inherit filter from master report -> need to clear filter for target table
             if (masterReportId.GetValueOrDefault().Equals(Guid.Empty).Equals(false) && inheritMasterReportFilter)

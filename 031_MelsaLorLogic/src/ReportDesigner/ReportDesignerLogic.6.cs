@@ -127,10 +127,10 @@ namespace MelsaLor.Logic.ReportDesigner
 
             reportDataSourceCategories.ForEach(x =>
             {
-                LogHelper.LogInfo("LoadReportSelectedQuerySource - AFTER DataSourceCategoriesSearchHandler",
+                LogMessage(string.Join(" ", "LoadReportSelectedQuerySource - AFTER DataSourceCategoriesSearchHandler",
                     "x.DataSourceCategoryId", x.Id.ToString(),
                     "x.QuerySource.Guid", String.Join(",", x.QuerySource.Select(q => q.Id.ToString())),
-                    "x.QuerySource.IsSelected", String.Join(",", x.QuerySource.Select(q => q.IsSelected.ToString())));
+                    "x.QuerySource.IsSelected", String.Join(",", x.QuerySource.Select(q => q.IsSelected.ToString()))));
             });
 
 
@@ -150,13 +150,13 @@ namespace MelsaLor.Logic.ReportDesigner
             var dataSourceCategories = AppCache.Instance.GetOrAddDataSourceCategories(tenantId, () => Repository.GetReportDataSourceCategories(tenantId));
 
             var querySources = dataSourceCategories.SelectMany(d => d.QuerySource).ToList();
-            ApplyFieldPermissions(querySources, otherSettings.ShouldSortFields);
+            ApplyFieldPermissions(querySources);
 
             // Update querySource as JSON but do not add other querySource as JSON's propoerty
             querySources.Where(q => !q.IsModelQuerySource).ToList().ForEach(q =>
             {
                 q.QuerySourceAsJSON = QuerySourceSerializer.Serialize(q);
-                LogHelper.LogInfo("q.QuerySourceAsJSON", "QuerySourceId", q.QuerySourceId.ToString(), "Fields Count", q.Fields.Count.ToString(), "JSON Length", q.QuerySourceAsJSON.Length.ToString());
+                LogMessage(string.Join(" ", "q.QuerySourceAsJSON", "QuerySourceId", q.Id.ToString(), "Fields Count", q.Fields.Count.ToString(), "JSON Length", q.QuerySourceAsJSON.Length.ToString()));
             });
 
             dataSourceCategories.ForEach(d => d.IsSelected = false);
@@ -277,7 +277,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             content = content ?? string.Empty;
             var match = false;
-            if (searchCriteria.Operation == QueryOperator.Contains)
+            if (searchCriteria.Operation == SearchOperation.Contains)
             {
                 match = content.IndexOf(searchCriteria.Value, StringComparison.OrdinalIgnoreCase) >= 0;
             }
@@ -288,9 +288,28 @@ namespace MelsaLor.Logic.ReportDesigner
             return match;
         }
 
+        /// <summary>
+        /// Marks each query source of the category selected when its id is among the selected
+        /// ids, and the category when any of them is.
+        /// </summary>
+        private static void UpdateIsSelected(ReportDataSourceCategory category, List<Guid> selectedQueryIds)
+        {
+            category.QuerySource.ForEach(q => q.IsSelected = selectedQueryIds.Contains(q.Id));
+            category.IsSelected = category.QuerySource.Any(q => q.IsSelected);
+        }
+
+        /// <summary>
+        /// Stores each query source of the category, except model query sources, as JSON.
+        /// </summary>
+        private static void UpdateQuerySourceAsJSON(ReportDataSourceCategory category)
+        {
+            category.QuerySource.Where(q => !q.IsModelQuerySource).ToList()
+                .ForEach(q => q.QuerySourceAsJSON = QuerySourceSerializer.Serialize(q));
+        }
+
         public bool ValidateFilterSyntax(FilterSyntax filterSyntax)
         {
-            var messageAuthorName = LogUtility.Constants.ValidateFilterSyntax;
+            var messageAuthorName = nameof(ValidateFilterSyntax);
             try
             {
                 var evaluation = new FilterSyntaxExpressionEvaluation(filterSyntax);
@@ -300,13 +319,13 @@ namespace MelsaLor.Logic.ReportDesigner
             catch (TelteraModelException e)
             {
                 var errors = new ModelErrors();
-                var messages = e.Messages.SelectMany(m => m.Value).Distinct();
+                var messages = e.Messages.SelectMany(m => m.Messages).Distinct();
                 var filteredMessages = messages.Where(m => !string.IsNullOrEmpty(m));
                 var combineMessages = filteredMessages.Any() ? filteredMessages.ToList() : messages;
 
                 foreach (var message in combineMessages)
                 {
-                    errors.AddError(messageAuthorName, message, ExpressionErrorCodes.Invalid);
+                    errors.AddError(messageAuthorName, message, ReportDesignerErrorType.FilterSyntax);
                 }
 
                 throw new TelteraModelException(errors);
@@ -314,7 +333,7 @@ namespace MelsaLor.Logic.ReportDesigner
             catch (ExpressionInvalidException e)
             {
                 var errors = new ModelErrors();
-                errors.AddError(messageAuthorName, e.Message, ExpressionErrorCodes.Invalid);
+                errors.AddError(messageAuthorName, e.Message, ReportDesignerErrorType.FilterSyntax);
                 throw new TelteraModelException(errors);
             }
             catch (InvalidOperatorInFilterException e)

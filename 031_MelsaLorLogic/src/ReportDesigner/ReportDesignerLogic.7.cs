@@ -160,7 +160,7 @@ namespace MelsaLor.Logic.ReportDesigner
             if (recordNum > 0)
             {
                 ModelErrors modelErrors = new ModelErrors();
-                modelErrors.AddError(string.Empty, Messages.InvalidDeletingReportCategory, ErrorMessageTranslator);
+                modelErrors.AddError(string.Empty, Messages.InvalidDeletingReportCategory, ErrorType.InvalidModel);
                 throw new TelteraModelException(modelErrors);
             }
             var cateIdList = Repository.GetReportDashboardCategoryByParent(reportCategoryId);
@@ -176,7 +176,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     if (recordNum > 0)
                     {
                         ModelErrors modelErrors = new ModelErrors();
-                        modelErrors.AddError(string.Empty, Messages.InvalidDeletingReportCategory, ErrorMessageTranslator);
+                        modelErrors.AddError(string.Empty, Messages.InvalidDeletingReportCategory, ErrorType.InvalidModel);
                         throw new TelteraModelException(modelErrors);
                     }
                 }
@@ -228,7 +228,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 // A system admin gets categories only for the empty type or the raw value -1. For
                 // any other type the list stays empty.
-                if (type == CategoryType.Empty || (int)type == -1)
+                if ((int)type == -1)
                 {
                     categories = GetUserCategories(tenantId, type, allowCache, includeGlobal);
                 }
@@ -390,7 +390,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 var extendedProperty = Repository.GetExtendedProperty(reportFilterCriteria.QuerySourceFieldId);
                 if (extendedProperty != null)
                 {
-                    if (extendedProperty.Type == Framework.Constants.ValueType.ListOfValues)
+                    if (extendedProperty.Type == (int)PropertyFilteredValue.UserDefined)
                     {
                         // Empty user-defined values are dropped before deciding whether the list
                         // can be used.
@@ -398,13 +398,13 @@ namespace MelsaLor.Logic.ReportDesigner
 
                         // The override applies only when at least one non-empty user-defined value
                         // remains.
-                        if (extendedProperty.Type != Framework.Constants.ValueType.ListOfValues || extendedProperty.UserDefinedValues.Any())
+                        if (extendedProperty.Type != (int)PropertyFilteredValue.UserDefined || extendedProperty.UserDefinedValues.Any())
                         {
                             var splitChars = new[] { "::" };
                             var values = reportFilterCriteria.Value.Split(splitChars, System.StringSplitOptions.RemoveEmptyEntries);
                             // If any part of the value is empty, the filter is set to a value that
                             // must not match, and no context variable is resolved.
-                            if (values.Any(e => e.IsNullOrEmpty()))
+                            if (values.Any(e => string.IsNullOrEmpty(e)))
                             {
                                 reportFilterCriteria.Value = PerspectiveParameterFilterValue.PerspectiveParameterFilterMustNotMatch;
                                 continue;

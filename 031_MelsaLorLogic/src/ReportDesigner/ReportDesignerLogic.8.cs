@@ -168,7 +168,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // The filter logic is updated with the new fields before they are flagged as context
             // filters. The flag therefore applies to the same instances that were merged into the
             // report.
-            report.UpdateFilterLogic(extraFilterFields, null);
+            ReportCommon.UpdateFilterLogic(report, extraFilterFields, null);
             extraFilterFields.ForEach((f) => f.IsContextFilter = true);
 
             return queryTreeBuilderContext;
@@ -454,7 +454,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             // When validation fails, nothing is persisted and the prepared report object is
             // returned as it is.
-            if (ValidateReport(report, isDraftMode: false, isWidgetValidation: false))
+            if (ValidateReport(report, ignoreCheckName: false, ignoreCheckRelationship: false))
             {
                 ValidateCycleRelationships(report.ReportRelationship);
 
@@ -558,7 +558,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 // Duplicated drafts skip the relationship, filter and access checks.
                 if (!asReportDuplication)
                 {
-                    var isValidationSuccessed = ValidateRelationships(report, isDraftMode: true);
+                    var isValidationSuccessed = ValidateRelationships(report);
                     var isRelationSelectedDataSourceValidationSuccessed = ValidateSelectedDataSourceHasRelationship(report);
                 }
             }

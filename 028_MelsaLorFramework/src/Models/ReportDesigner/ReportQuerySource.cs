@@ -159,5 +159,6 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public bool IsSelected { get; set; }
         public bool IsModelQuerySource { get; set; }
         public string TempId { get; set; }
+        public string QuerySourceAsJSON { get; set; }
     }
 }
