@@ -7,5 +7,7 @@ namespace MelsaLor.Framework.Constants
     public static class ComparisonKeys
     {
         public const string Eq = FilterGenerator.FilterSettingMultipleValues;
+        // The operator setting of a filter that compares the date part only.
+        public const string Date = "date";
     }
 }

@@ -21,6 +21,10 @@ namespace MelsaLor.Framework.Constants
         Report = 256,
         /// <summary>Ids written in the stored format (fixed by the adaptor).</summary>
         FixIdFormat = 512,
+        /// <summary>Read requests of the designer that the repository reads no extra section for.</summary>
+        ValidateConnectionString = 2048,
+        KeepValueAndFormat = 4096,
+        KeepComponent = 8192,
         ReportSchedule = Scheduling,
         ReportFilterCommonField = Filter,
         /// <summary>Names no section, so the repository reads no extra one for it.</summary>

@@ -6,6 +6,9 @@ namespace MelsaLor.Framework.Models
     public enum FormatType
     {
         DataFormat = 0,
-        UIFormat = 1
+        UIFormat = 1,
+        // Formats that validate values, and percentage formats; filters offer neither.
+        VALIDATE = 2,
+        PER = 3
     }
 }

@@ -116,7 +116,7 @@ namespace MelsaLor.Logic.ReportDesigner
                         var operatorUnknownText = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.IsUnknown.GetDisplayDescription();
                         var value = string.Empty;
 
-                        var sortType = SortType.None.GetKey();
+                        var sortType = SortType.None;
                         switch (parameter.TelteraDataType)
                         {
                             case Constants.SpParamType.DateTime:
@@ -135,17 +135,17 @@ namespace MelsaLor.Logic.ReportDesigner
                                 value = DateTime.Now.Date.ToString();
                                 break;
                             case Constants.SpParamType.Bool:
-                                value = DefaultBool.True;
+                                value = FilterGenerator.True;
                                 break;
                         }
 
                         // This runs after the switch and overrides the IsEqualTo operator set
-                        // there for DateTime with the Equals operator; the default value stays the
+                        // there for DateTime with the EqualsDateTime operator; the default value stays the
                         // current date and time.
                         if (parameter.TelteraDataType.Equals(Constants.SpParamType.DateTime))
                         {
-                            operatorUnknownId = FilterOperator.Equals.GetUid(); // operatorId
-                            operatorUnknownText = FilterOperator.Equals.GetDisplayDescription();
+                            operatorUnknownId = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsDateTime.GetUid(); // operatorId
+                            operatorUnknownText = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsDateTime.GetDisplayDescription();
                         }
 
                         position = newFilterFields.Count > 0 ? newFilterFields[newFilterFields.Count - 1].Position + 1 : 0;
@@ -186,7 +186,7 @@ namespace MelsaLor.Logic.ReportDesigner
                             SourceFieldVisible = parameter.Visible,
                             SortType = sortType,
                             State = EntityState.Inserted,
-                            Type = FilterFieldType.Condition,
+                            Type = FilterFieldType.BaseFilter,
                             TextColor = "#262626",
                             Version = 0,
                             Visible = false,
@@ -263,7 +263,7 @@ namespace MelsaLor.Logic.ReportDesigner
             CopyReportDefinitionFields(reportDefinition);
             if (!isPublicReport)
             {
-                Logic.Authorization.Filters.ReportPermissionFilter.ValidateAccessibleReport(reportDefinition, Repository, extensibility, DefaultPermissions.View);
+                Logic.Authorization.Filters.ReportPermissionFilter.ValidateAccessibleReport(reportDefinition, Repository, extensibility);
             }
 
             UpdateParamFilterForStoreProcedure(reportDefinition, true);

@@ -355,7 +355,7 @@ namespace MelsaLor.Logic.ReportDesigner
 					}
 				}
 
-				var reportValidator = new ReportValidatorVisitor(ReportUtility.GetReportRelatedData(reportDefinition, false, extensibility, GlobalSetting));
+				var reportValidator = new ReportValidatorVisitor(ReportUtility.GetReportRelatedData(reportDefinition, 0, extensibility, GlobalSetting));
 				reportDefinition.Accept(reportValidator);
 				result.Messages = reportValidator.Errors.Errors;
 				// Success requires a definition and no validator errors.

@@ -26,10 +26,10 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             var timePeriods = adHocConfig.InnerLoadCustomTimePeriod();
 
-            // Custom periods are copied into new TimePeriod objects with only these four
-            // properties.
+            // Custom periods are copied into new TimePeriod objects marked as custom, keyed by
+            // their name.
             var customTimePeriod = timePeriods.Select(x =>
-                          new TimePeriod { DisplayType = x.DisplayType, Expression = x.Expression, Name = x.Name, Sql = x.Sql }
+                          new TimePeriod { Name = x.Name, Type = x.Operator.ToString(), IsCustomFilter = true, CustomId = x.Name }
                       ).ToList();
 
             // A new list is made so that adding the custom periods never changes the built-in
@@ -46,7 +46,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             var Collections = DataFormats.All;
             // Validation formats are never offered for filters.
-            var all = Collections.Where(x => x.Type != DataFormatType.VALIDATE);
+            var all = Collections.Where(x => x.Type != FormatType.VALIDATE);
             if (dataType.Equals(Constants.IntDataType, StringComparison.OrdinalIgnoreCase))
             {
                 // Int filters get every non-validation format except "table".
@@ -114,9 +114,9 @@ namespace MelsaLor.Logic.ReportDesigner
             // The Union removes user-defined formats equal to built-in ones; percentage and
             // validation formats are left out of both sets.
             return
-                DataFormats.All.Where(x => x.Type != DataFormatType.VALIDATE && x.Type != DataFormatType.PER)
+                DataFormats.All.Where(x => x.Type != FormatType.VALIDATE && x.Type != FormatType.PER)
                     .Where(x => x.DataType == dataType)
-                    .Union(userDefinedFormats.Where(x => x.Type != DataFormatType.PER && x.DataType == dataType))
+                    .Union(userDefinedFormats.Where(x => x.Type != FormatType.PER && x.DataType == dataType))
                     .ToList();
         }
 
@@ -127,9 +127,9 @@ namespace MelsaLor.Logic.ReportDesigner
         /// <param name="tenantId">Id of tenant</param>
         public List<ReportFunction> GetFunctionByDataType(ReportFunctionMode functionMode, string dataType, Guid? tenantId, List<Guid> querySourceIds = null)
         {
-            // Only functions whose type list holds the exact dataType string are kept.
+            // Only functions of the exact dataType string are kept.
             var listFunction = Repository.GetFunctions(functionMode, tenantId, extensibility.GetSupportedAdaptorBaseDataTypes(), querySourceIds)
-                .Where(function => function.ReportFunctionTypes.Contains(dataType)).ToList();
+                .Where(function => function.DataType == dataType).ToList();
 
             // Changes listFunction in place, so this must run before the list is returned.
             FilterUserDefinedFunctionsByUserRoles(listFunction);
@@ -212,7 +212,7 @@ namespace MelsaLor.Logic.ReportDesigner
             return new ReportRelationshipResult
             {
                 Result = page.Result,
-                TotalRows = page.TotalRows,
+                Total = page.Total,
                 HasRemovedRelationship = DectectRelationshipChangeByDataSource(relationshipPageRequest)
             };
         }
@@ -473,9 +473,9 @@ namespace MelsaLor.Logic.ReportDesigner
                 if (reportDefinition.DynamicQuerySourceFields.Count > 0)
                 {
                     // Dynamic fields only fill in ids the repository did not return, so a
-                    // repository type always wins; system columns and fields with no Field are
+                    // repository type always wins; system columns and fields with no name are
                     // left out.
-                    foreach (var querySourceField in reportDefinition.DynamicQuerySourceFields.Where(x => !x.IsSystemColumn && x.Field != null))
+                    foreach (var querySourceField in reportDefinition.DynamicQuerySourceFields.Where(x => !x.IsSystemColumn && x.FieldName != null))
                     {
                         if (!columnIdTelteraDataTypes.ContainsKey(querySourceField.Id))
                             columnIdTelteraDataTypes.Add(querySourceField.Id, querySourceField.TelteraDataType);

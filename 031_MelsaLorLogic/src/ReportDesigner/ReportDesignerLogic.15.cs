@@ -114,7 +114,7 @@ namespace MelsaLor.Logic.ReportDesigner
             const string key = DesignerModelMessageKey.Distinct;
             if (report.ReportPart != null)
             {
-                var querySources = report.ReportDataSource.Where(a => a.QuerySource != null).ToList();
+                var querySources = report.ReportDataSource.Where(a => a.QuerySourceId != null).ToList();
                 var datasourceFieldsValidateDistincts = Repository.GetAllDisallowDistinctFields(querySources).Select(t => t.Id).ToList();
                 // No field in the report's query sources disallows distinct, so no grid can fail.
                 if (datasourceFieldsValidateDistincts.Count == 0) return;
@@ -122,7 +122,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 // Only grids are checked. Other part types may use these fields under a distinct
                 // report.
                 var reportParts = report.ReportPart.Where(rp => rp.ReportPartContent != null
-                     && rp.ReportPartContent.IsGrid).ToList();
+                     && rp.ReportPartContent.IsReportPartContentKind<ReportPartGrid>()).ToList();
                 foreach (var rp in reportParts)
                 {
                     var fields = rp.ReportPartContent.GetAllFields(false);
@@ -145,7 +145,7 @@ namespace MelsaLor.Logic.ReportDesigner
             report.ReportPart = report.ReportPart ?? new List<ReportPartDefinition>();
             // Grids are left out, so names, duplicates and aliases are checked only among the
             // other part types.
-            var reportPart = report.ReportPart.Where(rp => rp.ReportPartContent != null && !rp.ReportPartContent.IsGrid).ToList();
+            var reportPart = report.ReportPart.Where(rp => rp.ReportPartContent != null && !rp.ReportPartContent.IsReportPartContentKind<ReportPartGrid>()).ToList();
             if (reportPart.Count == 0)
             {
                 return true;

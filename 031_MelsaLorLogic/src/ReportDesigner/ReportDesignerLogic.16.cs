@@ -93,7 +93,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // self-link cannot reuse the nickname of any data object in the report.
             var featureTypeIds = report.ReportDataSource.Select(x => x.QuerySourceId).ToList();
             var querySources = Repository.GetQuerySourceByIds(featureTypeIds.Where(i => i.HasValue).Select(i => i.Value).ToList(), true);
-            var querySourceIds = querySources.Select(x => x.TempId).ToList();
+            var querySourceIds = querySources.Select(x => x.Name).ToList();
 
             // Only a link from a source to itself needs a nickname distinct from the data-object
             // ids.
@@ -255,6 +255,23 @@ namespace MelsaLor.Logic.ReportDesigner
         /// method throws if any error has been collected, including errors collected before the
         /// call.
         /// </summary>
+        /// <summary>
+        /// Two links are duplicates when they join the same two sources under the same alias by
+        /// the same field pairs, in any order.
+        /// </summary>
+        private static bool ValidateRelationship(Relationship first, Relationship second)
+        {
+            if (first.JoinQuerySourceId != second.JoinQuerySourceId || first.ForeignQuerySourceId != second.ForeignQuerySourceId
+                || !string.Equals(first.Alias, second.Alias, StringComparison.OrdinalIgnoreCase))
+            {
+                return false;
+            }
+
+            Func<Relationship, List<string>> fieldPairs = r => (r.RelationshipKeyJoins ?? new List<RelationshipKeyJoin>())
+                .Select(k => $"{k.JoinFieldId}|{k.ForeignFieldId}").OrderBy(p => p).ToList();
+            return fieldPairs(first).SequenceEqual(fieldPairs(second));
+        }
+
         private void ValidateRelationshipSources(Guid? tenantId, List<Relationship> relationships, ModelErrors modelErrors)
         {
             const string querySourceLeftCode = ".LeftSource";
@@ -276,7 +293,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             // Any id not returned, for example a source that was deleted or that the tenant cannot
             // access, marks every link that uses it on that side.
-            var nonAvailableRelationqueryIds = ids.Except(availableRelationQuerySources.Select(y => y.TempId)).ToList();
+            var nonAvailableRelationqueryIds = ids.Except(availableRelationQuerySources.Select(y => y.Id)).ToList();
             if (nonAvailableRelationqueryIds.Any())
             {
                 var nonAvailableRelations = relationships.Where(y => nonAvailableRelationqueryIds.Contains(Guid.Parse(y.JoinQuerySourceId.ToString())));

@@ -113,7 +113,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     var count = 1;
                     // Names are read from the repository by id, so the list shows source names
                     // rather than ids. Items are numbered from 1.
-                    var quertSourceRelationships = Repository.GetQuerySourceByIds(missingQuerySources.Select(qs => qs.JoinQuerySourceId).ToList(), true);
+                    var quertSourceRelationships = Repository.GetQuerySourceByIds(missingQuerySources.Select(qs => qs.QuerySourceId.GetValueOrDefault()).ToList(), true);
                     foreach (var item in quertSourceRelationships)
                     {
                         errorMsgBuilder.AppendLine(string.Format("<li>{2}. {3}</li>", validateStart, validateEnd, count, item.Name));
@@ -152,9 +152,9 @@ namespace MelsaLor.Logic.ReportDesigner
 
         private void ValidateGridFieldAliases(ModelErrors errors, ReportPartGrid gridPart, string reportName, string reportPartName)
         {
-            // Fields clash when two or more share the same FieldNameWithQuerySource. A part with
+            // Fields clash when two or more share the same field name under the same query source. A part with
             // no such pairs adds no errors.
-            var allFields = gridPart.GetAllFields().GroupBy(f => f.FieldNameWithQuerySource).Where(g => g.Count() > 1);
+            var allFields = gridPart.GetAllFields().GroupBy(f => $"{f.QuerySourceUniqueName}.{f.FieldName}").Where(g => g.Count() > 1);
 
             if (allFields.Any())
             {
@@ -196,7 +196,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             // This is the same clash rule as for grids, applied to chart fields by
             // FieldNameWithQuerySource.
-            var allFields = chartPart.GetAllFields().GroupBy(f => f.FieldNameWithQuerySource).Where(g => g.Count() > 1);
+            var allFields = chartPart.GetAllFields().GroupBy(f => $"{f.QuerySourceUniqueName}.{f.FieldName}").Where(g => g.Count() > 1);
 
             if (allFields.Any())
             {

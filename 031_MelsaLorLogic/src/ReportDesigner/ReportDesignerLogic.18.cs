@@ -382,7 +382,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 // Filter state is refreshed against the filterable fields only, and never against
                 // the calculated fields gathered above.
-                var fieldFilters = reportDefinition.ReportFilter.FilterFields.Where(c => c.FilterType == ReportFilterType.Field);
+                var fieldFilters = reportDefinition.ReportFilter.FilterFields.Where(c => !c.IsCalculated);
                 fieldFilters.ToList().ForEach(c => c.UpdateStateFromDataSourceFilterFieldsRefresh(filterableFields));
             }
 

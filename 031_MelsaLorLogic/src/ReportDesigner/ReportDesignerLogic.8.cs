@@ -54,16 +54,16 @@ namespace MelsaLor.Logic.ReportDesigner
             // ValueModifierManager.
             var dateOnlyModifier = new ValueModifier<string>
             {
-                Source = new List<string> { BinaryOperator.On.Value, BinaryOperator.NotOn.Value },
-                Destination = BinaryOperator.OnDate.Value,
+                Source = new List<string> { MelsaLor.Framework.Enums.FilterOperator.FilterOperator.ON.GetUid().ToString(), MelsaLor.Framework.Enums.FilterOperator.FilterOperator.DateIsNotEqual.GetUid().ToString() },
+                Destination = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsDate.GetUid().ToString(),
                 IncludeNull = modifierManager.IncludeNull,
                 Formatter = (id) => id
             };
 
             var dateTimeOnlyModifier = new ValueModifier<string>
             {
-                Source = new List<string> { BinaryOperator.On.Value, BinaryOperator.NotOn.Value },
-                Destination = BinaryOperator.OnDateTime.Value,
+                Source = new List<string> { MelsaLor.Framework.Enums.FilterOperator.FilterOperator.ON.GetUid().ToString(), MelsaLor.Framework.Enums.FilterOperator.FilterOperator.DateIsNotEqual.GetUid().ToString() },
+                Destination = MelsaLor.Framework.Enums.FilterOperator.FilterOperator.EqualsDateTime.GetUid().ToString(),
                 IncludeNull = modifierManager.IncludeNull,
                 Formatter = (id) => id
             };
@@ -90,7 +90,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             // A filter counts only when its operator is in the list and its operator setting is
             // the Date combo operator.
-            return filter.OperatorSetting.IsNotNullAndEquals(ComboOperator.Date.Value);
+            return filter.OperatorSetting.IsNotNullAndEquals(ComparisonKeys.Date);
         }
         private void ApplyFilterOperators(ReportDefinition report, Dictionary<string, Guid> reportFieldIdAndNewOperatorDictionary)
         {
@@ -156,10 +156,10 @@ namespace MelsaLor.Logic.ReportDesigner
             // ref into BuildReportFilterFields so that the filter preprocessing works against it.
             if (queryTreeBuilderContext == null)
             {
-                queryTreeBuilderContext = report.GetReportRelatedData(version, extensibility, globalSetting, isContextExpressionField: true);
+                queryTreeBuilderContext = ReportUtility.GetReportRelatedData(report, version, extensibility, globalSetting);
             }
 
-            var allFields = report.GetAllReportFields(version);
+            var allFields = ReportUtility.GetAllReportFields(report, version);
             var maxFilterPosition = report.GetMaxFilterPosition();
 
             // The new filters are numbered from the highest existing filter position upward, so
@@ -198,7 +198,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 {
                     var dateTimeFormatFunction = ReportUtility.GetDateTimeFormatFunction(filterItem);
                     var hasDateTimeFormatFunction = string.IsNullOrEmpty(dateTimeFormatFunction) == false;
-                    Token newTree = null;
+                    MelsaLor.Framework.Components.ExpressionEvaluations.Token newTree = null;
                     CalculatedFieldExpressionEvaluation evaluation = null;
 
                     if (hasDateTimeFormatFunction == true)
@@ -246,15 +246,13 @@ namespace MelsaLor.Logic.ReportDesigner
                 var isFound = false;
                 if (filter != null)
                 {
-                    // The node is looked up in the filter tree by the filter's unique id. ToField
-                    // then supplies the query source and field that the comparison below uses.
-                    var node = queryTreeBuilderContext.Filter.Tree.FindByKey2((n) => n.Id.Equals(filter.FieldUniqueId)) as ExpressionParsingNode;
-                    var sourceField = ToField(node);
+                    // The filter's field is looked up among the query source fields of the
+                    // context; it matches when it is there under the filter's query source.
+                    var sourceField = queryTreeBuilderContext.AllQuerySourceFields.Values.FirstOrDefault(f => f.Id == filter.QuerySourceFieldId);
                     // The aggregate flag on the tree side comes from the report, while the flag on
                     // the filter side comes from the filter itself.
-                    var equals = ReportUtility.IsEqualReportFields(
-                        Tuple.Create(sourceField.QuerySourceId, sourceField.FieldId, report.IsDataAggregate, false),
-                        Tuple.Create(filter.QuerySourceId, filter.QuerySourceFieldId, filter.IsDataAggregate, false));
+                    var equals = sourceField != null && sourceField.QuerySourceId == filter.QuerySourceId
+                        && report.IsDataAggregate == filter.IsDataAggregate;
 
                     if (equals == true)
                     {
@@ -309,10 +307,9 @@ namespace MelsaLor.Logic.ReportDesigner
 
                     if (reportCategory.ParentId.HasValue)
                     {
-                        const string table = Schema.Tables.Reports.TableName;
                         // The parent is loaded only to put its name into the duplicate-subcategory
                         // message.
-                        var parentReport = Repository.SelectByField<Category>(table, reportCategory.ParentId.Value).FirstOrDefault();
+                        var parentReport = Repository.SelectByField<Category>(x => x.Id, reportCategory.ParentId.Value).FirstOrDefault();
                         error.AddError(() => reportCategory.Name, string.Format(Messages.ExistingReportSubCategoryName, parentReport.Name));
                     }
                 }

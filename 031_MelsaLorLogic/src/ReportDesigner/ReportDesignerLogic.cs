@@ -300,7 +300,7 @@ namespace MelsaLor.Logic.ReportDesigner
             ValidateDistinctReportParts(report);
 
             // check report part
-            var fields = report.GetAllReportPartFields();
+            var fields = ReportUtility.GetAllReportPartFields(report);
             ValidateFilter(report, fields);
             var isValid = ValidateReportPart(report);
 

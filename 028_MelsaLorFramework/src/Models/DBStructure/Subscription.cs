@@ -260,6 +260,12 @@ namespace MelsaLor.Framework.Models.DBStructure
         [EntityMember]
         public bool IsSubscription { get; set; }
 
+        /// <summary>The filter field each subscription filter value belongs to, by the value's id.</summary>
+        public Dictionary<Guid, Guid> ParameterIdMap { get; set; }
+
+        public Dictionary<Guid, Guid> GetParameterIdMap() =>
+            System.Linq.Enumerable.ToDictionary(SubscriptionFilterFields ?? new List<SubscriptionFilterField>(), f => f.Id, f => f.FilterFieldId);
+
         /// <summary>
         /// Kept out of updates, so the creator recorded on insert stays fixed through later edits.
         /// </summary>

@@ -160,6 +160,9 @@ namespace MelsaLor.Framework.Models.DBStructure
             set => _tempId = value;
         }
 
+        // The admin data source of the access; global reports drop it.
+        public string AdminDataSource { get; set; }
+
         private Guid? _reportAccessRightId;
 
         public Guid? ReportAccessRightId
