@@ -662,5 +662,6 @@ namespace MelsaLor.Framework.Models
         public bool IsRelationshipField { get; set; }
         public bool IsSystemColumn { get; set; }
         public string UniqueIdWithValues { get; set; }
+        public Enums.DataSourceDisplayMode? DataSourceDisplayMode { get; set; }
     }
 }

@@ -92,5 +92,8 @@ namespace MelsaLor.Framework.Models
             //calculate display field code from QuerySourceId (for Adhoc, Design/Edt2, Custom)
             return FieldUtil.GetMd5Hash(QuerySourceId.ToString(), "");
         }
+
+        // The stored-procedure parameter filters of the source, when loaded with it.
+        public System.Collections.Generic.List<ReportDesigner.ReportFilterField> SqlParamFilters { get; set; }
     }
 }

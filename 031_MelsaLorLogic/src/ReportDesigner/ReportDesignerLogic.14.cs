@@ -26,10 +26,9 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             var timePeriods = adHocConfig.InnerLoadCustomTimePeriod();
 
-            // Custom periods are copied into new TimePeriod objects marked as custom, keyed by
-            // their name.
+            // Custom periods are copied into new TimePeriod objects marked as custom.
             var customTimePeriod = timePeriods.Select(x =>
-                          new TimePeriod { Name = x.Name, Type = x.Operator.ToString(), IsCustomFilter = true, CustomId = x.Name }
+                          new TimePeriod { Name = x.Name, Type = x.Operator.ToString(), IsCustomFilter = true }
                       ).ToList();
 
             // A new list is made so that adding the custom periods never changes the built-in
@@ -50,26 +49,26 @@ namespace MelsaLor.Logic.ReportDesigner
             if (dataType.Equals(Constants.IntDataType, StringComparison.OrdinalIgnoreCase))
             {
                 // Int filters get every non-validation format except "table".
-                return all.Where(x => !x.DataFormatString.Equals("table")).ToList();
+                return all.Where(x => !x.Format.Equals("table")).ToList();
             }
             if (dataType.Equals(Constants.StringDataType, StringComparison.OrdinalIgnoreCase) ||
                 dataType.Equals(Constants.GuidDataType, StringComparison.OrdinalIgnoreCase))
             {
-                return all.Where(x => x.DataFormatString.Equals("#.##") || 
-                                      x.DataFormatString.Equals("table") ||
-                                      x.DataFormatString.Equals("max")).ToList();
+                return all.Where(x => x.Format.Equals("#.##") || 
+                                      x.Format.Equals("table") ||
+                                      x.Format.Equals("max")).ToList();
             }
             if (dataType.Equals(Constants.DateTimeDataType, StringComparison.OrdinalIgnoreCase))
             {
                 return
                     all.Where(
                         x =>
-                            x.DataFormatString.Equals("yyyy-MM-dd") ||
-                            x.DataFormatString.Equals("MM/dd/yyyy") ||
-                            x.DataFormatString.Equals("d") ||
-                            x.DataFormatString.Equals("hh:mm tt")||
-                            x.DataFormatString.Equals("table")||
-                            x.DataFormatString.Equals("max")
+                            x.Format.Equals("yyyy-MM-dd") ||
+                            x.Format.Equals("MM/dd/yyyy") ||
+                            x.Format.Equals("d") ||
+                            x.Format.Equals("hh:mm tt")||
+                            x.Format.Equals("table")||
+                            x.Format.Equals("max")
                             ).ToList(); ;
             }
             // Data types other than int, string, guid and datetime give null, not an empty list,

@@ -129,7 +129,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     if (fields == null) continue;
                     // The first grid with any such field throws at once, so later grids are not
                     // examined.
-                    var containInvalidField = fields.FirstOrDefault(f => datasourceFieldsValidateDistincts.Contains(f.QuerySourceFieldId)) != null;
+                    var containInvalidField = fields.FirstOrDefault(f => datasourceFieldsValidateDistincts.Contains(f.FieldId)) != null;
                     if(containInvalidField)
                     {
                         var exception = new ModelErrors();
@@ -183,11 +183,12 @@ namespace MelsaLor.Logic.ReportDesigner
                 switch (content.Type)
                 {
                     case ReportPartType.Chart:
-                        ValidateChartFieldAliases(error, content.validateChart(), positionString, reportPartName);
+                        ValidateChartFieldAliases(error, content.GetChartReportContent(), positionString, reportPartName);
                         mapII = mapII + 1;
                         break;
                     case ReportPartType.Map:
-                        ValidateGridFieldAliases(error, content.ThisOrValidateMap(), positionString, reportPartName);
+                        // Only a map laid out as a grid has cells whose aliases can clash.
+                        if (content is ReportPartGrid mapGrid) ValidateGridFieldAliases(error, mapGrid, positionString, reportPartName);
                         break;
                     case ReportPartType.Gauge: mapII += 1; break;
                     case ReportPartType.ParameterControl: mapII += 0; break;

@@ -58,8 +58,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // Names must be unique among the report's calculated fields; the same Id is excluded
             // so saving an unchanged or renamed field does not clash with itself.
             if (reportDefinition.CalculatedFields.Any(c => c.Name == calculatedField.Name && c.Id != calculatedField.Id))
-                throw new TelteraModelException(
-                    new ModelErrors().AddError(string.Empty, string.Format(Messages.ExistingCalculatedField, calculatedField.Name), ErrorType.InvalidModel));
+                ThrowModelError(string.Empty, string.Format(Messages.ExistingCalculatedField, calculatedField.Name));
 
             var queryTreeBuilder = QueryTreeBuilder ?? new QueryTreeBuilder();
 
@@ -342,6 +341,16 @@ namespace MelsaLor.Logic.ReportDesigner
         }
 
         /// <summary>
+        /// A filter stays filterable only while its field is among the report's filterable
+        /// fields; a stored filter is marked edited.
+        /// </summary>
+        private static void UpdateStateFromDataSourceFilterFieldsRefresh(ReportFilterField filter, List<ReportField> filterableFields)
+        {
+            filter.SourceFieldFilterable = filterableFields.Exists(f => f.FieldId == filter.QuerySourceFieldId);
+            if (filter.State != EntityState.New) filter.State = EntityState.Edit;
+        }
+
+        /// <summary>
         /// A calculated field is visible when at least one field in its expression is a visible
         /// report field; one with no expression fields is always hidden.
         /// </summary>
@@ -383,7 +392,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 // Filter state is refreshed against the filterable fields only, and never against
                 // the calculated fields gathered above.
                 var fieldFilters = reportDefinition.ReportFilter.FilterFields.Where(c => !c.IsCalculated);
-                fieldFilters.ToList().ForEach(c => c.UpdateStateFromDataSourceFilterFieldsRefresh(filterableFields));
+                fieldFilters.ToList().ForEach(c => UpdateStateFromDataSourceFilterFieldsRefresh(c, filterableFields));
             }
 
             if (reportDefinition.ReportPart != null)

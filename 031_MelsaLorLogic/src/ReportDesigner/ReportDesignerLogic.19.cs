@@ -79,6 +79,25 @@ namespace MelsaLor.Logic.ReportDesigner
             return reportDef;
         }
 
+        /// <summary>
+        /// Checking a report for changes needs the access that editing it needs.
+        /// </summary>
+        private void AuthorizeForDetectReportChange(ReportKey reportKey, ReportDefinition report)
+        {
+            var handlers = new List<IAuthorizationValidatorHandler<ReportHandlerContextBase>>
+            {
+                new ReportAccessAuthorizeHandler(),
+                new ReportPermissionAccessAuthorizeHandler()
+            };
+            var context = new ReportHandlerContextBase(extensibility)
+            {
+                ReportDefinition = report,
+                ReportId = reportKey?.Key ?? Guid.Empty,
+                OptionalPermission = new List<Func<ReportDefinition, bool>> { CanEditReport }
+            };
+            AuthorizationService.Authorizes(handlers, context);
+        }
+
         public bool DetectReportChange(ReportKey reportKey, ReportDefinition reportDefinition, ReportSection reportSection, bool IsSavingReport = true)
         {
             var errors = new ModelErrors();
@@ -128,7 +147,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
             #endregion
 
-            var funcMode = ReportFunctionMode.Logical;
+            var funcMode = ReportFunctionMode.FieldProperty;
             // Relationship calculated fields are appended after their own check so the filter and
             // part checks below treat them as valid fields.
             predefineFields.AddRange(predefineNameFields);
@@ -254,7 +273,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 RequiredUserRolePermissions = new List<Expression<Func<Permission, bool>>>
                 {
                     // Report Subscriptions
-                    rp => AuthorizationService.HasModule(ModuleConstants.MyReports),
+                    rp => AuthorizationService.HasModule(LicenseModuleConst.ReportModule),
                     rp => rp.Reports.Actions.Subscribe
                 }
             };

@@ -291,7 +291,7 @@ namespace MelsaLor.Logic.ReportDesigner {
             var dynamicQuerySources =
                 report.DynamicQuerySourceFields.Where(x => x.DataSourceDisplayMode.HasValue &&
                                                            x.DataSourceDisplayMode.Value ==
-                                                           DataSourceDisplayMode.Grouping)
+                                                           MelsaLor.Framework.Enums.DataSourceDisplayMode.Grouping)
                     .Select(x => x.ParentId)
                     .Distinct()
                     .ToList();
@@ -347,9 +347,9 @@ namespace MelsaLor.Logic.ReportDesigner {
                 dataSourceCategories.SelectMany(c => c.QuerySource.Where(x => x.Id == request.QuerySourceId))
                     .FirstOrDefault();
 
-            // Only fields with KeyType None are returned. An unknown ParentId, or a data source
+            // Only fields that are not relationship keys are returned. An unknown ParentId, or a data source
             // with no fields, gives an empty list.
-            return dataSource?.Fields?.Where(x => x.KeyType == KeyType.None).ToList() ?? new List<QuerySourceField>();
+            return dataSource?.Fields?.Where(x => !x.IsRelationshipField).ToList() ?? new List<QuerySourceField>();
         }
     }
 }

@@ -69,7 +69,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // Nothing is done here with the ids this returns.
             var selectableFieldsKeys = GetRelatedQuerySourceIds(includeDataSourceKeys);
 
-            var categoryDataSources = sources.SelectMany(x => x.ReportDataSources).ToList();
+            var categoryDataSources = sources.SelectMany(x => x.QuerySource).ToList();
             // Every data source is adjusted before custom fields are merged in, so the merge below
             // works on the adjusted field lists.
             categoryDataSources.ForEach(AdjustDataSourceFields);
@@ -98,6 +98,15 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             return sources;
+        }
+
+        /// <summary>
+        /// Gives a data source an empty field list when it has none, so custom fields can be
+        /// merged into it.
+        /// </summary>
+        private static void AdjustDataSourceFields(ReportQuerySource dataSource)
+        {
+            dataSource.Fields = dataSource.Fields ?? new List<QuerySourceField>();
         }
 
         /// <summary>

@@ -58,7 +58,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             Func<List<MelsaLor.Framework.Models.Category>> getOrigin = () =>
             {
-                List<MelsaLor.Framework.Models.Category> origin = this.Repository.GetReportsOrTemplates2(criterion);
+                List<MelsaLor.Framework.Models.Category> origin = this.Repository.GetReportsOrTemplates(criterion);
                 return origin;
             };
 
@@ -92,7 +92,7 @@ namespace MelsaLor.Logic.ReportDesigner
             stopwatch = Stopwatch.StartNew();
             // The global report setting is passed as a delegate so it is only loaded if the paging
             // handler asks for it.
-            Func<ReportSetting> getGlobalReport = () => this.GetGlobalReportSetting(ReportSetting.SettingTypeEnum.ReportDashboardScreen);
+            Func<ReportSetting> getGlobalReport = this.GetReportSettings;
 
             var treeResult = ReportCommon.PagingTreeCategoryHandler(criterion, categories, treePagingInfo, false, getGlobalReport);
             stopwatch.Stop();

@@ -223,11 +223,35 @@ namespace MelsaLor.Logic.ReportDesigner
             ApplyQuerySourceFieldSettings(report, dataSources, matchedTenantIds);
             ApplyFilterOperators(report, overridingFilterOperator);
 
-            ApplyFilterValueOverrides(report, overridingFilterOperator, overridingFilterValue, StringRes.IsNull);
+            ApplyFilterValueOverrides(report, overridingFilterOperator, overridingFilterValue);
 
             // Context-variable filters are resolved only when not saving, so a saved report keeps
             // the variables rather than their current values.
             OverrideContextVariableFilter(report, isSavingAction != true);
+        }
+
+        /// <summary>
+        /// Points each parameter filter at the data source that holds its parameter field.
+        /// </summary>
+        private static void UpdateParameterizedFilterQuerySources(ReportDefinition report, List<ReportQuerySource> dataSources, List<string> matchedTenantIds, bool isGlobalReport)
+        {
+            foreach (var filter in report.ReportFilter.FilterFields.Where(f => f.IsParameter))
+            {
+                var source = dataSources.FirstOrDefault(s => s.Fields != null && s.Fields.Any(f => f.Id == filter.QuerySourceFieldId));
+                if (source != null)
+                {
+                    filter.QuerySourceId = source.Id;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows a history entry's creation and change times in the user's timestamp offset.
+        /// </summary>
+        private static void HandleHistoryFields(ReportHistory history, decimal timestampOffset)
+        {
+            history.Created = history.Created?.AddHours(Convert.ToDouble(timestampOffset));
+            history.Modified = history.Modified?.AddHours(Convert.ToDouble(timestampOffset));
         }
 
         private void ApplyQuerySourceFieldSettings(ReportDefinition report, List<ReportQuerySource> dataSources, List<string> matchedTenantIds)
@@ -258,7 +282,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     // never sent empty.
                     filterField.Value = parameterFilterSourceField.MatchedTenant
                         ? string.Join(Constant.DefaultConnectingString, matchedTenantIds)
-                        : string.IsNullOrWhiteSpace(filterField.Value) ? StringRes.All : filterField.Value;
+                        : string.IsNullOrWhiteSpace(filterField.Value) ? FilterGenerator.All : filterField.Value;
                 }
             }
         }

@@ -492,11 +492,12 @@ namespace MelsaLor.Logic.ReportDesigner
                 var isAllFilterValue = values.Count() > 2;
 
                 // More than two values are rejected only when the filter's operator is not a
-                // single-value one, and an operator override exists for this filter's index or the
+                // single-value one, and an operator override (keyed "field" plus the index, as
+                // ApplyFilterOperators reads them) exists for this filter's index or the
                 // filter uses a two-value operator. In every other case the values are joined and
                 // applied.
                 if (isAllFilterValue && !singleValueOperator.Contains(reportFilter.OperatorId ?? Guid.Empty)
-                    && (operatorDictionary.ContainsKey(string.Format(RegexFormat.PATTERN_4, regexPattern, index)) || IsFilterOperatorIncluded(reportFilter, twoValuesOperator)))
+                    && (operatorDictionary.ContainsKey("field" + index) || IsFilterOperatorIncluded(reportFilter, twoValuesOperator)))
                 {
                     throw new TelteraException(Messages.NumberOfFilterValueIsNotValid);
                 }
