@@ -11,6 +11,9 @@ namespace MelsaLor.Framework.Models
     [Entity(EntityProviderKey.Dictionary.TelteraReportPart)]
     public class ReportPart : Entity
     {
+        // The expanded level that shows every group of a part; -1 means no level is set.
+        public const int AllDataPartGroupLevel = -2;
+
         #region Properties
         private string _title;
         [EntityMember]

@@ -24,6 +24,19 @@ namespace MelsaLor.Logic.ReportDesigner
 {
 	public partial class ReportDesignerLogic : BusinessLogicBase, IReportDesignerLogic
 	{
+		/// <summary>
+		/// Data sources that reference no query source are replaced by the stored report's data
+		/// sources, so the definition is complete without the physical check.
+		/// </summary>
+		private void ForceReloadUnreferencedData(ReportDefinition report)
+		{
+			if (report.ReportDataSource.Any(ds => !ds.QuerySourceId.HasValue))
+			{
+				var storedReport = Repository.GetReport(report.Id, ReportProperty.ReportDataSource, GetTenantReportParams);
+				report.ReportDataSource = storedReport?.ReportDataSource ?? report.ReportDataSource;
+			}
+		}
+
 		protected void AuthorizeForSavingReport(ReportKey reportKey, ReportDefinition report, bool insertWithAssignedId, bool isSaveAs)
 		{
 			// flag is true when the save targets an identified report, assigns its own id, or is a

@@ -64,17 +64,10 @@ namespace MelsaLor.Logic.ReportDesigner
             var joinQuerySourceIds = relationships.Select(x => x.JoinQuerySourceId).ToList();
             // An explicit tenant takes precedence over the report's own tenant.
             var tenantId = reportParameter.TenantId ?? report.TenantId;
+            // The tenant's data source categories, each with its query sources, fill the category
+            // list that is searched below.
             var querySources = AppCache.Instance.GetOrAddDataSourceCategories(tenantId, () =>
-                Repository.GetQuerySourcesByTenant(tenantId));
-            // Each data source category gets the query sources whose ids appear among its built-in
-            // or section names, using the cached name lists. This fills the category list that is
-            // searched below.
-            querySources.ForEach(x =>
-            {
-                var qsNames = AppCache.Instance.GetOrAddQuerySourceNames(x.Id, tenantId, () => Repository.GetQuerySourceNamesWithType(x.Id, tenantId));
-                x.QuerySource = querySources.Where(y => qsNames.Buildin.Select(z => z.ItemKey)
-                    .Union(qsNames.Section.Select(z => z.ItemKey)).Contains(y.Id)).ToList();
-            });
+                Repository.GetReportDataSourceCategories(tenantId));
 
             // The output follows the order of the requested ids. Ids not found among the report's
             // relationships are skipped, and a repeated id gives a repeated entry.
@@ -341,11 +334,11 @@ namespace MelsaLor.Logic.ReportDesigner
             // filter is applied, because the parts are restored from it at the end.
             var reportDef = ObjectCloner.Clone(reportDefinition);
 
-            var context = QueryTreeBuilderContext.Empty;
+            QueryTreeBuilderContext context = null;
             if (inheritMasterReportFilter)
             {
-                // Master-report filters are applied only on request. Otherwise the context stays
-                // empty, and extra filters start from an empty context.
+                // Master-report filters are applied only on request. Otherwise there is no
+                // context yet, and extra filters build it from the report.
                 context = GetRelatedDataByReportId(reportDefinition, reportPartIndex, masterReportId, overridingFilterValue, overridingFilterOperator);
             }
 
@@ -375,6 +368,9 @@ namespace MelsaLor.Logic.ReportDesigner
         /// </summary>
         /// <param name="reportDefinition"></param>
         /// <param name="mapToContextVariable"></param>
+        // A context-variable filter value that no data holds, so the filter matches nothing.
+        private const string PerspectiveParameterFilterMustNotMatch = "[MUST_NOT_MATCH]";
+
         public void OverrideContextVariableFilter(ReportDefinition reportDefinition, bool mapToContextVariable)
         {
             // Only filter fields with a query source field id are processed. A missing filter or
@@ -406,7 +402,7 @@ namespace MelsaLor.Logic.ReportDesigner
                             // must not match, and no context variable is resolved.
                             if (values.Any(e => string.IsNullOrEmpty(e)))
                             {
-                                reportFilterCriteria.Value = PerspectiveParameterFilterValue.PerspectiveParameterFilterMustNotMatch;
+                                reportFilterCriteria.Value = PerspectiveParameterFilterMustNotMatch;
                                 continue;
                             }
 

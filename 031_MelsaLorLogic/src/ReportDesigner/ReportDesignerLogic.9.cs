@@ -402,7 +402,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
         /// <summary>
         /// A field qualifies only if it is visible, not deleted, a parameter, filterable, and has a
-        /// data type, and its Type is exactly "QuerySourceField". A null field never qualifies.
+        /// data type, and its Type is Parameter. A null field never qualifies.
         /// </summary>
         private bool IsFilterableParameterField(QuerySourceField queryField)
         {
@@ -418,7 +418,7 @@ namespace MelsaLor.Logic.ReportDesigner
                             {
                                 if (!string.IsNullOrEmpty(queryField.TelteraDataType))
                                 {
-                                    return queryField.Type == "QuerySourceField";
+                                    return queryField.Type == (int)QuerySourceFieldType.Parameter;
                                 }
                             }
                         }

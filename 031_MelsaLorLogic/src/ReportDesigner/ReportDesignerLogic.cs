@@ -206,7 +206,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             // A report with no stored copy is new, and new reports get no optional sub category
             // view check.
-            var isNew = GetExistingReport(report.Id) == null;
+            var isNew = !ReportExists(report.Id);
 
             // Existing ids win; the nested category ids are used only when the flat ids are null.
             report.CategoryId = report.CategoryId ?? report.Category?.Id;
@@ -230,10 +230,8 @@ namespace MelsaLor.Logic.ReportDesigner
                         rp => rp.SubCategoryId == null ||
                             AuthorizationService.HasPermission(u => u.Reports
                                         .ReportCategoriesSubcategories
-                                        .AllCategories
-                                        .Permissions.View.Enabled 
-                                && u.Reports.ReportCategoriesSubcategories.AllCategories
-                                .Permissions.View.Category.Any(p => p.Id == rp.SubCategoryId.Value))
+                                        .CategoryAccessibility
+                                        .Categories.Any(p => p.Id == rp.SubCategoryId.Value))
                     }
             };
 

@@ -27,6 +27,23 @@ namespace MelsaLor.Logic.ReportDesigner
     public partial class ReportDesignerLogic
     {
         /// <summary>
+        /// Sets a listed report's flags from the access right, where a lower priority number gives
+        /// more rights: full access (or the report's own owner) edits, moves and deletes, save-as
+        /// or better copies.
+        /// </summary>
+        private static void AssignDefinitionTag(Report report, bool hasSelect, Guid accessRight)
+        {
+            int priority;
+            ReportAccessRight.Priority.TryGetValue(accessRight, out priority);
+            var fullPriority = ReportAccessRight.Priority[ReportAccessRight.FullAccess];
+            report.AccessPriority = hasSelect ? fullPriority : priority;
+            report.Editable = report.AccessPriority == fullPriority;
+            report.Deletable = report.Editable;
+            report.Movable = report.Editable;
+            report.Copyable = report.AccessPriority > 0 && report.AccessPriority <= ReportAccessRight.Priority[ReportAccessRight.SaveAs];
+        }
+
+        /// <summary>
         /// Drops reports the current user has no access right to, shifts the kept reports'
         /// timestamps by the user's hour offset, tags each report, and prunes subcategories and
         /// categories left empty. The input list is changed and then returned.
@@ -40,7 +57,7 @@ namespace MelsaLor.Logic.ReportDesigner
             if (ignorePermissionFilter)
             {
                 authorizeReports = ReportPermissionFilter.FilterGlobalReports(authorizeReports, Repository, extensibility, null);
-                authorizeReports = ReportPermissionFilter.FilterReport(authorizeReports, Repository, extensibility, null, IsUsingSpecificReports, IsSpecificReportAccess);
+                authorizeReports = ReportPermissionFilter.FilterReport(authorizeReports, Repository, extensibility, null);
             }
 
             var user = UserContext.Current.CurrentUser;
@@ -55,10 +72,9 @@ namespace MelsaLor.Logic.ReportDesigner
             var authorizeReportIds = authorizeReports.Where(r => r.OwnerId == currentUserId).Select(r => r.Id).ToList();
 
             List<Guid> reportIdsHaveSelectAction = authorizeReports.Where(x => !authorizeReportIds.Contains(x.Id)).Select(r => r.Id).ToList();
-            // Access rows are fetched only when the count is above ConstantValue.MaximumReportId.
-            // Otherwise allListAccess stays empty and every report the user does not own is
-            // resolved from an empty permission list.
-            if (reportIdsHaveSelectAction.Count > ConstantValue.MaximumReportId)
+            // Access rows are fetched only when there are reports the user does not own.
+            // Otherwise allListAccess stays empty.
+            if (reportIdsHaveSelectAction.Count > 0)
             {
                 allListAccess = Repository.GetReportListAccessRights(reportIdsHaveSelectAction, currentUserId);
             }
@@ -354,7 +370,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
                 IQueryTreeBuilder queryBuilder = QueryTreeBuilder ?? new QueryTreeBuilder();
 
-                var context = queryBuilder.GetReportRelatedData(reportQueryTree, (int)QueryTreeBuilderActivity.All);
+                var context = queryBuilder.GetReportRelatedData(reportQueryTree, -1);
 
                 // Each reference is checked by constructing an evaluation object against the
                 // report's query context. A reference that fails surfaces as an exception from
