@@ -71,6 +71,9 @@ namespace MelsaLor.Framework.Models
             get { return _selected; }
             set { _selected = value; }
         }
+
+        // The stored-procedure parameter filters of the source, when loaded with it.
+        public System.Collections.Generic.List<ReportDesigner.ReportFilterField> SqlParamFilters { get; set; }
         #endregion
 
         /// <summary>
@@ -92,8 +95,5 @@ namespace MelsaLor.Framework.Models
             //calculate display field code from QuerySourceId (for Adhoc, Design/Edt2, Custom)
             return FieldUtil.GetMd5Hash(QuerySourceId.ToString(), "");
         }
-
-        // The stored-procedure parameter filters of the source, when loaded with it.
-        public System.Collections.Generic.List<ReportDesigner.ReportFilterField> SqlParamFilters { get; set; }
     }
 }
