@@ -71,6 +71,9 @@ namespace MelsaLor.Framework.Models
             get { return _selected; }
             set { _selected = value; }
         }
+
+        // The stored-procedure parameter filters of the source, when loaded with it.
+        public System.Collections.Generic.List<ReportDesigner.ReportFilterField> SqlParamFilters { get; set; }
         #endregion
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace MelsaLor.Logic.ReportDesigner
             const string key = DesignerModelMessageKey.Distinct;
             if (report.ReportPart != null)
             {
-                var querySources = report.ReportDataSource.Where(a => a.QuerySource != null).ToList();
+                var querySources = report.ReportDataSource.Where(a => a.QuerySourceId != null).ToList();
                 var datasourceFieldsValidateDistincts = Repository.GetAllDisallowDistinctFields(querySources).Select(t => t.Id).ToList();
                 // No field in the report's query sources disallows distinct, so no grid can fail.
                 if (datasourceFieldsValidateDistincts.Count == 0) return;
@@ -122,14 +122,14 @@ namespace MelsaLor.Logic.ReportDesigner
                 // Only grids are checked. Other part types may use these fields under a distinct
                 // report.
                 var reportParts = report.ReportPart.Where(rp => rp.ReportPartContent != null
-                     && rp.ReportPartContent.IsGrid).ToList();
+                     && rp.ReportPartContent.IsReportPartContentKind<ReportPartGrid>()).ToList();
                 foreach (var rp in reportParts)
                 {
                     var fields = rp.ReportPartContent.GetAllFields(false);
                     if (fields == null) continue;
                     // The first grid with any such field throws at once, so later grids are not
                     // examined.
-                    var containInvalidField = fields.FirstOrDefault(f => datasourceFieldsValidateDistincts.Contains(f.QuerySourceFieldId)) != null;
+                    var containInvalidField = fields.FirstOrDefault(f => datasourceFieldsValidateDistincts.Contains(f.FieldId)) != null;
                     if(containInvalidField)
                     {
                         var exception = new ModelErrors();
@@ -145,7 +145,7 @@ namespace MelsaLor.Logic.ReportDesigner
             report.ReportPart = report.ReportPart ?? new List<ReportPartDefinition>();
             // Grids are left out, so names, duplicates and aliases are checked only among the
             // other part types.
-            var reportPart = report.ReportPart.Where(rp => rp.ReportPartContent != null && !rp.ReportPartContent.IsGrid).ToList();
+            var reportPart = report.ReportPart.Where(rp => rp.ReportPartContent != null && !rp.ReportPartContent.IsReportPartContentKind<ReportPartGrid>()).ToList();
             if (reportPart.Count == 0)
             {
                 return true;
@@ -183,11 +183,12 @@ namespace MelsaLor.Logic.ReportDesigner
                 switch (content.Type)
                 {
                     case ReportPartType.Chart:
-                        ValidateChartFieldAliases(error, content.validateChart(), positionString, reportPartName);
+                        ValidateChartFieldAliases(error, content.GetChartReportContent(), positionString, reportPartName);
                         mapII = mapII + 1;
                         break;
                     case ReportPartType.Map:
-                        ValidateGridFieldAliases(error, content.ThisOrValidateMap(), positionString, reportPartName);
+                        // Only a map laid out as a grid has cells whose aliases can clash.
+                        if (content is ReportPartGrid mapGrid) ValidateGridFieldAliases(error, mapGrid, positionString, reportPartName);
                         break;
                     case ReportPartType.Gauge: mapII += 1; break;
                     case ReportPartType.ParameterControl: mapII += 0; break;

@@ -64,17 +64,10 @@ namespace MelsaLor.Logic.ReportDesigner
             var joinQuerySourceIds = relationships.Select(x => x.JoinQuerySourceId).ToList();
             // An explicit tenant takes precedence over the report's own tenant.
             var tenantId = reportParameter.TenantId ?? report.TenantId;
+            // The tenant's data source categories, each with its query sources, fill the category
+            // list that is searched below.
             var querySources = AppCache.Instance.GetOrAddDataSourceCategories(tenantId, () =>
-                Repository.GetQuerySourcesByTenant(tenantId));
-            // Each data source category gets the query sources whose ids appear among its built-in
-            // or section names, using the cached name lists. This fills the category list that is
-            // searched below.
-            querySources.ForEach(x =>
-            {
-                var qsNames = AppCache.Instance.GetOrAddQuerySourceNames(x.Id, tenantId, () => Repository.GetQuerySourceNamesWithType(x.Id, tenantId));
-                x.QuerySource = querySources.Where(y => qsNames.Buildin.Select(z => z.ItemKey)
-                    .Union(qsNames.Section.Select(z => z.ItemKey)).Contains(y.Id)).ToList();
-            });
+                Repository.GetReportDataSourceCategories(tenantId));
 
             // The output follows the order of the requested ids. Ids not found among the report's
             // relationships are skipped, and a repeated id gives a repeated entry.
@@ -160,7 +153,7 @@ namespace MelsaLor.Logic.ReportDesigner
             if (recordNum > 0)
             {
                 ModelErrors modelErrors = new ModelErrors();
-                modelErrors.AddError(string.Empty, Messages.InvalidDeletingReportCategory, ErrorMessageTranslator);
+                modelErrors.AddError(string.Empty, Messages.InvalidDeletingReportCategory, ErrorType.InvalidModel);
                 throw new TelteraModelException(modelErrors);
             }
             var cateIdList = Repository.GetReportDashboardCategoryByParent(reportCategoryId);
@@ -176,7 +169,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     if (recordNum > 0)
                     {
                         ModelErrors modelErrors = new ModelErrors();
-                        modelErrors.AddError(string.Empty, Messages.InvalidDeletingReportCategory, ErrorMessageTranslator);
+                        modelErrors.AddError(string.Empty, Messages.InvalidDeletingReportCategory, ErrorType.InvalidModel);
                         throw new TelteraModelException(modelErrors);
                     }
                 }
@@ -228,7 +221,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 // A system admin gets categories only for the empty type or the raw value -1. For
                 // any other type the list stays empty.
-                if (type == CategoryType.Empty || (int)type == -1)
+                if ((int)type == -1)
                 {
                     categories = GetUserCategories(tenantId, type, allowCache, includeGlobal);
                 }
@@ -341,11 +334,11 @@ namespace MelsaLor.Logic.ReportDesigner
             // filter is applied, because the parts are restored from it at the end.
             var reportDef = ObjectCloner.Clone(reportDefinition);
 
-            var context = QueryTreeBuilderContext.Empty;
+            QueryTreeBuilderContext context = null;
             if (inheritMasterReportFilter)
             {
-                // Master-report filters are applied only on request. Otherwise the context stays
-                // empty, and extra filters start from an empty context.
+                // Master-report filters are applied only on request. Otherwise there is no
+                // context yet, and extra filters build it from the report.
                 context = GetRelatedDataByReportId(reportDefinition, reportPartIndex, masterReportId, overridingFilterValue, overridingFilterOperator);
             }
 
@@ -375,6 +368,9 @@ namespace MelsaLor.Logic.ReportDesigner
         /// </summary>
         /// <param name="reportDefinition"></param>
         /// <param name="mapToContextVariable"></param>
+        // A context-variable filter value that no data holds, so the filter matches nothing.
+        private const string PerspectiveParameterFilterMustNotMatch = "[MUST_NOT_MATCH]";
+
         public void OverrideContextVariableFilter(ReportDefinition reportDefinition, bool mapToContextVariable)
         {
             // Only filter fields with a query source field id are processed. A missing filter or
@@ -390,7 +386,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 var extendedProperty = Repository.GetExtendedProperty(reportFilterCriteria.QuerySourceFieldId);
                 if (extendedProperty != null)
                 {
-                    if (extendedProperty.Type == Framework.Constants.ValueType.ListOfValues)
+                    if (extendedProperty.Type == (int)PropertyFilteredValue.UserDefined)
                     {
                         // Empty user-defined values are dropped before deciding whether the list
                         // can be used.
@@ -398,15 +394,15 @@ namespace MelsaLor.Logic.ReportDesigner
 
                         // The override applies only when at least one non-empty user-defined value
                         // remains.
-                        if (extendedProperty.Type != Framework.Constants.ValueType.ListOfValues || extendedProperty.UserDefinedValues.Any())
+                        if (extendedProperty.Type != (int)PropertyFilteredValue.UserDefined || extendedProperty.UserDefinedValues.Any())
                         {
                             var splitChars = new[] { "::" };
                             var values = reportFilterCriteria.Value.Split(splitChars, System.StringSplitOptions.RemoveEmptyEntries);
                             // If any part of the value is empty, the filter is set to a value that
                             // must not match, and no context variable is resolved.
-                            if (values.Any(e => e.IsNullOrEmpty()))
+                            if (values.Any(e => string.IsNullOrEmpty(e)))
                             {
-                                reportFilterCriteria.Value = PerspectiveParameterFilterValue.PerspectiveParameterFilterMustNotMatch;
+                                reportFilterCriteria.Value = PerspectiveParameterFilterMustNotMatch;
                                 continue;
                             }
 
@@ -492,11 +488,12 @@ namespace MelsaLor.Logic.ReportDesigner
                 var isAllFilterValue = values.Count() > 2;
 
                 // More than two values are rejected only when the filter's operator is not a
-                // single-value one, and an operator override exists for this filter's index or the
+                // single-value one, and an operator override (keyed "field" plus the index, as
+                // ApplyFilterOperators reads them) exists for this filter's index or the
                 // filter uses a two-value operator. In every other case the values are joined and
                 // applied.
                 if (isAllFilterValue && !singleValueOperator.Contains(reportFilter.OperatorId ?? Guid.Empty)
-                    && (operatorDictionary.ContainsKey(string.Format(RegexFormat.PATTERN_4, regexPattern, index)) || IsFilterOperatorIncluded(reportFilter, twoValuesOperator)))
+                    && (operatorDictionary.ContainsKey("field" + index) || IsFilterOperatorIncluded(reportFilter, twoValuesOperator)))
                 {
                     throw new TelteraException(Messages.NumberOfFilterValueIsNotValid);
                 }
