@@ -353,5 +353,9 @@ namespace MelsaLor.Framework.Models
         public int RelationshipType { get; set; }
         public bool? IsCheckedRelationship { get; set; }
         public bool IsDynamic { get; set; }
+        public bool IsExtraConnectionTable { get; set; }
+        public Guid? ExtraTableQuerySourceId { get; set; }
+        public Connection Connection { get; set; }
+        public bool IsSameForeignRelationship(Relationship other) => other != null && JoinQuerySourceId == other.JoinQuerySourceId && ForeignQuerySourceId == other.ForeignQuerySourceId && JoinType == other.JoinType;
     }
 }

@@ -92,5 +92,6 @@ namespace MelsaLor.Framework.Models
             //calculate display field code from QuerySourceId (for Adhoc, Design/Edt2, Custom)
             return FieldUtil.GetMd5Hash(QuerySourceId.ToString(), "");
         }
+        public Constants.ReportTypeTitle TitleType { get; set; }
     }
 }

@@ -878,5 +878,6 @@ namespace MelsaLor.Framework.Utility
 			// join conditions are lost when it leaves the list.
 			nearestRelationship.RelationshipKeyJoins.AddRange(lastRelationship.RelationshipKeyJoins);
 		}
+		public static bool IsFilterConditionTableField(ReportFilterField filter) => filter.Type == FilterFieldType.AndFilter || filter.Type == FilterFieldType.OrFilter;
 	}
 }

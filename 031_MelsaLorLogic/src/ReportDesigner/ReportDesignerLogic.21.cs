@@ -234,9 +234,9 @@ namespace MelsaLor.Logic.ReportDesigner
                 //break down and go
                 List<ReportFilterField> requestFields = report.ReportFilter.FilterFields.Where(
                     x =>
-                        !String.IsNullOrEmpty(x.Name) &&
-                        !String.IsNullOrEmpty(x.FilterName) &&
-                        (x.FilterQueryFilterField == null || x.FilterQueryFilterField.Id == null)
+                        !String.IsNullOrEmpty(x.QuerySourceFieldName) &&
+                        !String.IsNullOrEmpty(x.Alias) &&
+                        x.CompareField == null
                     ).ToList<ReportFilterField>();
 
                 //look out for the same filter field among all context
@@ -248,7 +248,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 {
                     //second, look for in archived report (confirmed committed)
                     dbReport = this.Repository.GetReport(
-                        report.Id, ReportProperty.Filters, this.GetTenantReportParams, null, ReportExtraProperty.FilterReportFieldLayoutInformations);
+                        report.Id, ReportProperty.Filters, this.GetTenantReportParams, null, ReportExtraProperty.Filter);
                 }
 
                 if (dbReport != null)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
@@ -61,7 +62,7 @@ namespace MelsaLor.Logic.ReportDesigner
 								// Check access edit rp of schedule job
 								CheckPermissionOfScheduleJob(rpDef.ProcedureName),
 								// Check access edit owner
-								CheckEditOwner(rpDef.ReportOwner),
+								CheckEditOwner(rpDef.OwnerId),
 
 	                        }.Any(p => p == true);
 	                    }
@@ -158,7 +159,7 @@ namespace MelsaLor.Logic.ReportDesigner
 				// With no stored dynamic fields for this source, the repository's field list is
 				// used as the baseline.
 				if (dynamicFieldSource == null || dynamicFieldSource.Any() == false)
-					dynamicFieldSource = Repository.GetQuerySourceFields(qsId, true);
+					dynamicFieldSource = Repository.GetQuerySourceFields(qsId);
 
 				var intactFields = LoadFilterParameterFields(qsId, filter, report.TenantId);
 
@@ -215,8 +216,8 @@ namespace MelsaLor.Logic.ReportDesigner
 
 		private ReportFilterSetting BuildFilterSettings(ReportDefinition report)
 		{
-			var rpDatasourceInDraft = report.ReportDataSource.Where(p => p.TitleType == ReportTypeTitle.RootDataSource).Select(p => p.QuerySourceId).ToList();
-			var rootClusteredList = Repository.GetQuerySourceFields(rpDatasourceInDraft).Where(x => x.Clustered).ToList();
+			var rpDatasourceInDraft = report.ReportDataSource.Where(p => p.TitleType == ReportTypeTitle.RootDataSource).Select(p => p.QuerySourceId.GetValueOrDefault()).ToList();
+			var rootClusteredList = Repository.GetQuerySourceFields(rpDatasourceInDraft).Where(x => x.MatchedTenant).ToList();
 			// Works on a clone, so adding hidden parameters and trimming tenant values do not
 			// change the report's own filter.
 			var filterSetting = ObjectCloner.Clone(report.ReportFilter);
@@ -286,6 +287,27 @@ namespace MelsaLor.Logic.ReportDesigner
 			}
 
 			return filterSetting;
+		}
+
+		/// <summary>
+		/// A report run by a scheduled job (it names the job's procedure) may be edited by users who
+		/// may schedule for system users; null when the report is no job.
+		/// </summary>
+		private bool? CheckPermissionOfScheduleJob(string procedureName)
+		{
+			if (string.IsNullOrEmpty(procedureName))
+				return null;
+			return AuthorizationService.HasPermission(p => p.Scheduling.SchedulingScope.SystemUsers);
+		}
+
+		/// <summary>
+		/// The report's owner may edit it; null when the report has no owner.
+		/// </summary>
+		private bool? CheckEditOwner(Guid? ownerId)
+		{
+			if (ownerId == null)
+				return null;
+			return ownerId == UserContext.Current?.CurrentUser?.Id;
 		}
 	}
 }

@@ -413,5 +413,19 @@ namespace MelsaLor.Logic.ReportDesigner
             return lstItem.LastOrDefault();
         }
         #endregion
+
+        /// <summary>
+        /// A parameter's stored value may list the values of several tenants; for the given tenant only
+        /// its own id is kept when it is listed, else the stored value is used.
+        /// </summary>
+        private string GetParameterFilterFieldValue(ReportFilterField filterField, Guid? tenantId)
+        {
+            var value = filterField.Value;
+            if (string.IsNullOrEmpty(value) || tenantId == null)
+                return value;
+            var tenant = Repository.GetAllTenants()?.FirstOrDefault(t => t.Id == tenantId);
+            var values = value.Split(new[] { GlobalSetting.StoredProcParamDelimiter }, StringSplitOptions.RemoveEmptyEntries);
+            return tenant != null && values.Contains(tenant.TenantID) ? tenant.TenantID : value;
+        }
     }
 }

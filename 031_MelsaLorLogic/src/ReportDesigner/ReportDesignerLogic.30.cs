@@ -101,12 +101,12 @@ namespace MelsaLor.Logic.ReportDesigner
 
                     // Only lookup filters go on to the alias replacement below; a plain filter
                     // gets just the pattern rewrite above.
-                    if (string.IsNullOrEmpty(filterFiled.LookUpTable))
+                    if (string.IsNullOrEmpty(filterFiled.AliasQuerySource))
                         return;
 
                     // The lookup relationship is found by its current alias, so this relies on the
                     // definition already holding the new aliases.
-                    var selectedRelationship = reportDefinition.ReportRelationship.FirstOrDefault(x => x.Alias == filterFiled.LookUpTable);
+                    var selectedRelationship = reportDefinition.ReportRelationship.FirstOrDefault(x => x.Alias == filterFiled.AliasQuerySource);
                     // An empty alias means the relationship is referenced by its join source name,
                     // so that name stands in for the alias on either side of the rename.
                     if (string.IsNullOrEmpty(originalAlias))
@@ -369,5 +369,98 @@ namespace MelsaLor.Logic.ReportDesigner
         }
 
         #endregion Private API
+
+        private void ReplaceRelationshipAlias(ReportDefinition reportDefinition, Element element, Dictionary<Guid, Object> updatedAliasRelationships)
+        {
+            // An element's field and its own expression both name relationships by alias.
+            var field = element.Field;
+            if (field != null)
+                ReplaceRelationshipAlias(reportDefinition, field, updatedAliasRelationships);
+            if (!string.IsNullOrEmpty(element.Expression))
+                element.Expression = ReplaceRelationshipAlias(reportDefinition, element.Expression, updatedAliasRelationships);
+        }
+
+        private void ReplaceRelationshipAlias(ReportDefinition reportDefinition, QuerySourceField calculatedField, Dictionary<Guid, Object> updatedAliasRelationships)
+        {
+            if (!string.IsNullOrEmpty(calculatedField.Expression))
+                calculatedField.Expression = ReplaceRelationshipAlias(reportDefinition, calculatedField.Expression, updatedAliasRelationships);
+        }
+
+        /// <summary>
+        /// The saved report's filter on the same field (and relationship alias) takes the value and
+        /// operator of the preview report's filter.
+        /// </summary>
+        private void UpdateRelatedFilterField(ReportDefinition savedReport, ReportDefinition previewReport, ReportFilterField filterField)
+        {
+            var savedFilter = FindSameFilterField(savedReport, previewReport, filterField);
+            if (savedFilter == null)
+                return;
+            savedFilter.Value = filterField.Value;
+            savedFilter.OperatorId = filterField.OperatorId;
+            savedFilter.OperatorSetting = filterField.OperatorSetting;
+        }
+
+        private bool IsFilterFieldNotInReport(ReportDefinition savedReport, ReportDefinition previewReport, ReportFilterField filterField)
+        {
+            return FindSameFilterField(savedReport, previewReport, filterField) == null;
+        }
+
+        /// <summary>
+        /// A filter can be carried over when its source is one of the saved report's data sources
+        /// (or it is a calculated filter) and, when it is on a joined source, the saved report holds a
+        /// relationship under the same alias.
+        /// </summary>
+        private bool CanAddFilterField(ReportDefinition savedReport, ReportDefinition previewReport, ReportFilterField filterField)
+        {
+            if (filterField.QuerySourceFieldId == Guid.Empty)
+                return false;
+            var hasSource = ReportCommon.IsReportCalculatedFilter(filterField)
+                || savedReport.ReportDataSource.Any(ds => !ds.Deleted && ds.QuerySourceId == filterField.QuerySourceId)
+                || savedReport.ReportRelationship.Any(r => r.ForeignQuerySourceId == filterField.QuerySourceId || r.JoinQuerySourceId == filterField.QuerySourceId);
+            if (!hasSource || filterField.RelationshipId == null)
+                return hasSource;
+            return GetSavedRelationship(savedReport, previewReport, filterField.RelationshipId) != null;
+        }
+
+        private bool IsHiddenFilterField(ReportFilterField filterField)
+        {
+            return filterField.IsHiddenFilter || filterField.Type == FilterFieldType.HiddenFilter;
+        }
+
+        private void SetFilterPosition(ReportFilterField filterField, ref int filterPosition)
+        {
+            filterField.Position = ++filterPosition;
+        }
+
+        /// <summary>
+        /// The new filters become the saved report's own: they point at its filter setting, and at its
+        /// relationship under the same alias instead of the preview report's one.
+        /// </summary>
+        private void ApplyNewFilterFields(ReportDefinition previewReport, ReportDefinition savedReport, List<ReportFilterField> newFilterFields)
+        {
+            foreach (var filterField in newFilterFields)
+            {
+                filterField.ReportFilterId = savedReport.ReportFilter.Id;
+                filterField.ReportId = savedReport.Id;
+                if (filterField.RelationshipId != null)
+                    filterField.RelationshipId = GetSavedRelationship(savedReport, previewReport, filterField.RelationshipId)?.Id;
+            }
+        }
+
+        private ReportFilterField FindSameFilterField(ReportDefinition savedReport, ReportDefinition previewReport, ReportFilterField filterField)
+        {
+            var savedRelationshipId = filterField.RelationshipId == null ? null : GetSavedRelationship(savedReport, previewReport, filterField.RelationshipId)?.Id;
+            return savedReport.ReportFilter.FilterFields.FirstOrDefault(f => f.QuerySourceFieldId == filterField.QuerySourceFieldId
+                && f.QuerySourceId == filterField.QuerySourceId && f.RelationshipId == savedRelationshipId);
+        }
+
+        private Relationship GetSavedRelationship(ReportDefinition savedReport, ReportDefinition previewReport, Guid? previewRelationshipId)
+        {
+            var previewRelationship = previewReport.ReportRelationship.FirstOrDefault(r => r.Id == previewRelationshipId);
+            if (previewRelationship == null)
+                return null;
+            return savedReport.ReportRelationship.FirstOrDefault(r => r.ForeignQuerySourceId == previewRelationship.ForeignQuerySourceId
+                && string.Equals(r.Alias ?? string.Empty, previewRelationship.Alias ?? string.Empty, StringComparison.OrdinalIgnoreCase));
+        }
     }
 }

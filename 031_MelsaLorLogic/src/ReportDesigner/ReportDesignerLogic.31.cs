@@ -126,7 +126,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
         private List<Category> GetVisibleCategories(ReportDashboardSearchCriteria reportSearchCriteria)
         {
-            reportSearchCriteria.SetVisibleCategoryForSearchingCriteria(AvailableCategoryType.Viewable);
+            ReportDashboardCategoryFilter.SetVisibleCategoryForSearchingCriteria(reportSearchCriteria, AvailableCategoryType.ReportTemplate);
 
             reportSearchCriteria.TimestampOffset = Convert.ToDecimal(GetTimestampOffset(advancedSettingLogic));
 
@@ -159,7 +159,7 @@ namespace MelsaLor.Logic.ReportDesigner
             var reports = new List<ReportDefinition>();
             // The "as" cast gives null for children that are not ReportDefinition, so the result
             // can contain null entries.
-            categories.ForEach(c => reports.AddRange(c.ChildDefinition.Select(o => o as ReportDefinition)));
+            categories.ForEach(c => reports.AddRange(c.Reports.Select(o => o as ReportDefinition)));
 
             return reports;
         }
@@ -304,6 +304,52 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             return report;
+        }
+
+        /// <summary>
+        /// Sets the current user's rights on every report of the category tree. Reports the user owns
+        /// have full access; the access rows of the others are read in one call.
+        /// </summary>
+        private void BatchGetReportPermission(Category category)
+        {
+            var reports = new List<Report>();
+            var pending = new Stack<Category>();
+            pending.Push(category);
+            while (pending.Count > 0)
+            {
+                var current = pending.Pop();
+                reports.AddRange(current.Reports ?? new List<Report>());
+                (current.SubCategories ?? new List<Category>()).ForEach(pending.Push);
+            }
+            if (reports.Count == 0)
+                return;
+
+            var userId = UserContext.Current?.CurrentUser?.Id;
+            var otherReportIds = reports.Where(r => userId == null || r.OwnerId != userId).Select(r => r.Id).Distinct().ToList();
+            var accesses = otherReportIds.Count > 0 ? Repository.GetReportListAccessRights(otherReportIds, userId) ?? new List<UserPermission>() : new List<UserPermission>();
+            foreach (var report in reports)
+            {
+                var isOwner = userId != null && report.OwnerId == userId;
+                var accessRight = isOwner ? ReportAccessRight.FullAccess
+                    : ReportPermissionFilter.GetReportAccessRight(accesses.Where(a => a.ReportId == report.Id).ToList(), userId);
+                ApplyReportAccessRight(report, isOwner, accessRight);
+            }
+        }
+
+        /// <summary>
+        /// The list flags follow the access right (a lower priority is a wider right): full access
+        /// edits, moves and deletes; save-as or wider copies. The owner may do all of it.
+        /// </summary>
+        private static void ApplyReportAccessRight(Report report, bool isOwner, Guid accessRight)
+        {
+            int priority;
+            if (!ReportAccessRight.Priority.TryGetValue(accessRight, out priority))
+                priority = ReportAccessRight.Priority[ReportAccessRight.NoAccess];
+            report.AccessPriority = isOwner ? ReportAccessRight.Priority[ReportAccessRight.FullAccess] : priority;
+            report.Editable = report.AccessPriority <= ReportAccessRight.Priority[ReportAccessRight.FullAccess];
+            report.Deletable = report.Editable;
+            report.Movable = report.Editable;
+            report.Copyable = report.AccessPriority <= ReportAccessRight.Priority[ReportAccessRight.SaveAs];
         }
     }
 }

@@ -266,7 +266,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 CategoryId = rd.CategoryId,
                 SubCategoryId = rd.SubCategoryId,
                 IsGlobal = rd.IsGlobal,
-                Accesses = rd.Accesses == null ? UserPermissionListHolder.CurrentUserPermissions : rd.Accesses.ToList(),
+                Accesses = rd.Accesses == null ? LoadAccessDefaults(AccessRightType.Shared_Report, rd.IsGlobal) : rd.Accesses.ToList(),
                 Version = rd.Version
             };
             var accessRight = GetAccessRightForDefinition(accessDefinition, ResourceBundle.GetDataSourceName(15041) != 0);
@@ -292,7 +292,7 @@ namespace MelsaLor.Logic.ReportDesigner
             CheckReportPartModules(rd);
 
             // Check permission for export report part
-            if (rd.Type == ReportType.Drilldown)
+            if (rd.Type == CategoryType.Template)
             {
                 // Drilldown reports need at least one of the two reporting modules; either one is
                 // enough.
@@ -411,6 +411,14 @@ namespace MelsaLor.Logic.ReportDesigner
         }
 
         #endregion
+
+        /// <summary>
+        /// Applies the owner flag and access right worked out for the report to its list flags.
+        /// </summary>
+        private void CopyReportDefinitionFields(ReportDefinition rd, bool isOwner, Guid accessRight)
+        {
+            ApplyReportAccessRight(rd, isOwner, accessRight);
+        }
     }
 
 }

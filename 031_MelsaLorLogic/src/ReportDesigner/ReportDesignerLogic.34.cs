@@ -42,11 +42,11 @@ namespace MelsaLor.Logic.ReportDesigner
                 alldashboardParts.ForEach(r =>
                 {
                     // Every tile gets the same list instance.
-                    r.RequiredReportFilterFields = dashboardPartFilterFields;
+                    r.Filters = dashboardPartFilterFields;
                 });
                 // Child filter rows that are no longer in the list are marked for delete, not
                 // kept.
-                this.Repository.Merge(alldashboardParts, o => o.DashboardPartFilterFields);
+                this.Repository.Merge(alldashboardParts, o => o.Filters);
             }
         }
 
@@ -300,7 +300,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
         private Func<RelationshipKeyJoin, bool> GetRelationshipKeyJoinPredicate()
         {
-            return r => r.LeftJoinOper == r.RightJoinOper;
+            return r => r.JoinFieldId == r.ForeignFieldId;
         }
 
         private bool IsRelationshipInSources(Relationship relationship, List<Guid> whiteListQuerySources)

@@ -301,18 +301,18 @@ namespace MelsaLor.Logic.ReportDesigner
             //all real/virtual-querysources
             reportDefinition.DynamicQuerySourceFields?.ForEach(querySource =>
             {
-                querySources.Add(querySource);
+                querySources.Add(querySource.QuerySource ?? new QuerySource { Id = querySource.QuerySourceId, Name = querySource.QuerySourceName });
             });
 
             fieldIdAndNamePairs.ForEach(x =>
             {
                 // Only the first query source with a matching field name is used.
-                var querySourceField = querySources.FirstOrDefault(qs => qs.FieldName == x.FieldName);
+                var querySourceField = querySources.FirstOrDefault(qs => qs.Id == x.QuerySourceId);
                 if (querySourceField != null)
                 {
                     // The second dot-separated section of the stored name is taken as the field
                     // part. A value with no dot would throw here.
-                    var nameSections = x.Value.Split(LogicConstants.Dot[0]);
+                    var nameSections = Convert.ToString(x.Value).Split(LogicConstants.Dot[0]);
 
                     if (!checkedFieldsDictionary.ContainsKey(querySourceField.Id)) checkedFieldsDictionary[querySourceField.Id] = new List<string>();
                     // The accepted name is the last unique-name part of the query source, resolved

@@ -364,5 +364,14 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             return Repository.GetDefaultExportMarginSetting();
         }
+
+        /// <summary>
+        /// The source field ids of the filters; calculated filters, which have none, are left out.
+        /// </summary>
+        private List<Guid> GetReportFilterQuerySourceFieldsId(List<ReportFilterField> filterFields)
+        {
+            return filterFields.Where(f => f.QuerySourceFieldId != Guid.Empty && !ReportCommon.IsReportCalculatedFilter(f))
+                .Select(f => f.QuerySourceFieldId).Distinct().ToList();
+        }
     }
 }

@@ -385,5 +385,7 @@ namespace MelsaLor.Framework.Models.DBStructure
         /// The kind of field, compared with a filter field's FieldType.
         /// </summary>
         public int FieldType { get; set; }
+        public Connection Connection { get; set; }
+        public void UpdateLookupColumnTable(string originalAlias, string updatedAlias) { if (!string.IsNullOrEmpty(originalAlias) && string.Equals(SourceAlias, originalAlias, StringComparison.OrdinalIgnoreCase)) SourceAlias = updatedAlias; }
     }
 }

@@ -579,5 +579,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public bool AllowEditing { get; set; }
         public bool IsNewReport { get; set; }
         public bool IsDataAggregate { get; set; }
+        public string TaskId { get; set; }
+        public System.Threading.Tasks.TaskStatus Status { get; set; }
+        public string ProcedureName { get; set; }
     }
 }

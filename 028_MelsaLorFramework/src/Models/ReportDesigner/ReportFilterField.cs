@@ -354,5 +354,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public bool IsAggregated { get; set; }
         public bool IsContextFilter { get; set; }
         public bool IsDataAggregate { get; set; }
+        public System.Collections.Generic.List<ReportFilterField> QuerySettingFields { get; set; }
+        public void EnsureFilterFieldType() { if (IsHiddenFilter && Type == FilterFieldType.BaseFilter) Type = FilterFieldType.HiddenFilter; }
+        public DBStructure.DashboardPartFilterField ToDashboardPartFilterField() => new DBStructure.DashboardPartFilterField { FilterFieldId = Id, FilterField = this, Value = Value, OperatorId = OperatorId, OperatorSetting = OperatorSetting, DisplayName = Alias, Position = Position, DataType = DataType, Required = Required, FieldName = QuerySourceFieldName };
     }
 }
