@@ -354,5 +354,9 @@ namespace MelsaLor.Framework.Models
         public bool? IsCheckedRelationship { get; set; }
         public bool IsDynamic { get; set; }
         public string InvalidMessage { get; set; }
+        public bool IsExtraConnectionTable { get; set; }
+        public Guid? ExtraTableQuerySourceId { get; set; }
+        public Connection Connection { get; set; }
+        public bool IsSameForeignRelationship(Relationship other) => other != null && JoinQuerySourceId == other.JoinQuerySourceId && ForeignQuerySourceId == other.ForeignQuerySourceId && JoinType == other.JoinType;
     }
 }
