@@ -29,7 +29,7 @@ namespace MelsaLor.API.Connection
             Get["/{tenantId?}"] = parameters => ExecuteInMornitoringContext(false, (object)parameters, () =>
             {
                 string tenantId = parameters.tenantId;
-                var connections = this.connectionLogic.GetConnections(tenantId);
+                var connections = this.connectionLogic.GetConnections(tenantId, true);
                 //Hide empty parent for current tenant which doesn't have any visible children database
                 return this.Response.AsJson(connections);
             });
@@ -52,7 +52,7 @@ namespace MelsaLor.API.Connection
                 bool? defaultChecked = Request.Query.defaultChecked;
                 var connections = connectionLogic.GetConnectionDetails(tenantId, out tenantName,
                     true, true, loadStoreProcSchema: loadStoreProcSchema.GetValueOrDefault(false), loadInactiveConnections: loadInactiveConnections.GetValueOrDefault(false),
-                    removeEmptyParent: removeEmptyParent.GetValueOrDefault(true), loadTreeViewLink: true, defaultChecked: defaultChecked.GetValueOrDefault(true));
+                    removeEmptyParent: removeEmptyParent.GetValueOrDefault(true), defaultChecked: defaultChecked.GetValueOrDefault(true));
                 if (!parameters.loadField)
                     connectionLogic.RemoveQuerySourceFields(connections);
                 return JsonUtcResult.CreateResponse(new { TenantName = tenantName, Connections = connections }, HttpStatusCode.OK);
@@ -88,8 +88,8 @@ namespace MelsaLor.API.Connection
                     bool loadField = param.LoadField.GetValueOrDefault(true);
                     var connections = connectionLogic.GetConnectionDetails(tenantId, out tenantName,
                         loadField, true, loadStoreProcSchema: param.LoadStoreProcSchema.GetValueOrDefault(false), loadInactiveConnections: param.LoadInactiveConnections.GetValueOrDefault(false),
-                        removeEmptyParent: param.RemoveEmptyParent.GetValueOrDefault(true), loadTreeViewLink: true, defaultChecked: param.DefaultChecked.GetValueOrDefault(true),
-                        pagedRequest: pagedRequest, paging: paging);
+                        removeEmptyParent: param.RemoveEmptyParent.GetValueOrDefault(true), defaultChecked: param.DefaultChecked.GetValueOrDefault(true),
+                        pagedRequest: pagedRequest, treePagingInfo: paging);
                     if (!loadField)
                         connectionLogic.RemoveQuerySourceFields(connections);
                     if (paging != null)

@@ -173,7 +173,7 @@ namespace MelsaLor.API.CopyManagement
                 var param = this.BindAnonymous(new
                 {
                     TenantId = (Guid?)null,
-                    SourceId = (string)null,
+                    SourceId = (Guid?)null,
                     SourceHashCode = (string)null,
                     SelectedSources = (List<Connection>)null,
                     SelectedReports = (List<Category>)null,

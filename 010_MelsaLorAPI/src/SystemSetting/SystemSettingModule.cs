@@ -82,7 +82,7 @@ namespace MelsaLor.API.SystemSetting
             {
                 // This route is not wrapped in ExecuteInMornitoringContext, so it reports only
                 // whether a global setting is present, with no monitoring around it.
-                bool result = GlobalSetting != null;
+                bool result = systemSettingLogic.GetGlobalSetting() != null;
 
                 return Response.AsJson(result, HttpStatusCode.OK);
             };
