@@ -171,8 +171,8 @@ namespace MelsaLor.API.ReportDesigner
             };
             Post["/delete"] = parameters =>
             {
-                var report = this.Bind<ReportSelectedPagedRequest>();
-                return this.ExecuteInMornitoringContext(false, report, () => reportDesignerLogic.DeleteReports(reportDesignerLogic.PopulateReportParameterFromReportFilter(report)));
+                var report = this.Bind<ReportParameter>();
+                return this.ExecuteInMornitoringContext(false, report, () => reportDesignerLogic.DeleteReportWithAuthorizeHandler(report.ReportKey));
             };
 
             #region Work with Fields
@@ -186,20 +186,20 @@ namespace MelsaLor.API.ReportDesigner
 
             Post["/validateReportName"] = parameters =>
             {
-                var reportParameter = this.Bind<ReportParameter>();
-                return this.ExecuteInMornitoringContext(false, reportParameter, () => reportDesignerLogic.ValidateVariableReportName(reportParameter));
+                var reportParameter = this.Bind<ReportDefinition>();
+                return this.ExecuteInMornitoringContext(false, reportParameter, () => reportDesignerLogic.ValidateReportName(reportParameter));
             };
 
             Post["/validate"] = parameters =>
             {
-                var reportParameter = this.Bind<ReportParameter>();
-                return this.ExecuteInMornitoringContext(true, reportParameter, () => reportDesignerLogic.ValidateFormula(reportParameter));
+                var reportParameter = this.Bind<ReportSavingParameter>();
+                return this.ExecuteInMornitoringContext(true, reportParameter, () => reportDesignerLogic.ValidateReport(reportParameter));
             };
 
             Post["/validateCycleRelationships"] = parameters =>
             {
-                var reportParameter = this.Bind<ReportParameter>();
-                return this.ExecuteInMornitoringContext(true, reportParameter, () => reportDesignerLogic.ValidateCycleRelationshipsPermission(reportParameter));
+                var reportParameter = this.Bind<List<Relationship>>();
+                return this.ExecuteInMornitoringContext(true, reportParameter, () => reportDesignerLogic.ValidateCycleRelationships(reportParameter));
             };
 
             Post["/validateFilterSyntax"] = parameters =>

@@ -425,5 +425,9 @@ namespace MelsaLor.Logic.Contracts
 
         void InsertReportCategory(ReportDefinition report);
         void UpdateSharingCategoriesPermission(ReportDefinition report);
+
+        bool AddReportCategory(Category category);
+        List<Category> GetAllowedSavingCategories(Guid? tenantId);
+        List<Category> GetAllowedSavingSubCategories(Guid? tenantId);
     }
 }
