@@ -155,7 +155,7 @@ namespace MelsaLor.API.ReportDesigner
 
             Post["/version/{reportId}/{version?}"] = parameters =>
                 this.ExecuteInMornitoringContext(false, new { parameters.reportId, parameters.version }, () =>
-                    this.reportDesignerLogic.ToggleReportVersion(parameters.reportId, parameters.version));
+                    this.reportDesignerLogic.ToggleReportVersion(ParseGuid((string)parameters.reportId), int.Parse((string)parameters.version)));
 
             Delete["/history/{reportId}/{version?}"] = parameters =>
                 this.ExecuteInMornitoringContext(false, new { parameters.reportId, parameters.version }, () =>

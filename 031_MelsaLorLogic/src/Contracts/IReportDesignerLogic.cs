@@ -429,5 +429,6 @@ namespace MelsaLor.Logic.Contracts
         bool AddReportCategory(Category category);
         List<Category> GetAllowedSavingCategories(Guid? tenantId);
         List<Category> GetAllowedSavingSubCategories(Guid? tenantId);
+        ReportSavingResult ToggleReportVersion(Guid? reportId, int version);
     }
 }

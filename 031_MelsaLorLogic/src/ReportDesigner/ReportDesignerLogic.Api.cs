@@ -2,6 +2,7 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.Permissions;
+using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Logic.Authorization;
 using MelsaLor.Logic.Contracts;
 using System;
@@ -10,7 +11,7 @@ using System.Linq;
 
 namespace MelsaLor.Logic.ReportDesigner
 {
-    // The report module's category routes: adding a category and the categories a report may be saved in.
+    // The report module's routes with no other member: adding a category, the categories a report may be saved in, restoring a version.
     public partial class ReportDesignerLogic : BusinessLogicBase, IReportDesignerLogic
     {
         /// <summary>Adds a report category of the caller's tenant (those who may create categories).</summary>
@@ -47,6 +48,14 @@ namespace MelsaLor.Logic.ReportDesigner
             }
             var savableIds = SavableReportCategories().SelectMany(c => c.SubCategories ?? new List<Category>()).Where(c => c.Savable).Select(c => c.Id).ToList();
             return subCategories.Where(c => savableIds.Contains(c.Id)).ToList();
+        }
+
+        /// <summary>Makes a version from the report's history its current one (saved as a new version).</summary>
+        public ReportSavingResult ToggleReportVersion(Guid? reportId, int version)
+        {
+            var report = GetReportVersion(reportId, version);
+            report.Active = true;
+            return SaveReport(new ReportKey { Key = reportId, TenantId = report.TenantId }, report, ReportSection.All, report.TenantId, false, false, true);
         }
 
         private static List<Category> SavableReportCategories()
