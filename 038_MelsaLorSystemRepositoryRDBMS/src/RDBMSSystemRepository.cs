@@ -39,6 +39,10 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         protected double DefaultTimeSpanForTransaction = 10;
 
+        /// <summary>How a repository wraps its statements in a transaction scope: read committed, joining an ambient scope.</summary>
+        protected System.Transactions.IsolationLevel DefaultTransactionIsolationLevel = System.Transactions.IsolationLevel.ReadCommitted;
+        protected TransactionScopeOption DefaultTransactionOption = TransactionScopeOption.Required;
+
         private ILogManager logManager;
 
         /// <summary>The names of the built-in categories.</summary>

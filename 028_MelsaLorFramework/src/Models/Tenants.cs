@@ -132,5 +132,6 @@ namespace MelsaLor.Framework.Models
             }
         }
         public bool Deleted { get; set; }
+        public int? Version { get; set; }
     }
 }

@@ -360,7 +360,7 @@ namespace Reporting
     /// factors and array sizes and indexes. Every one of those members depends on resourceBytes
     /// being loaded first.
     /// </summary>
-    internal class EmbeddedResourceLoader
+    internal partial class EmbeddedResourceLoader
     {
         /// <summary>
         /// This field is assigned only in the static constructor, so it is filled once per
@@ -480,7 +480,7 @@ namespace Reporting
     /// resource independently of EmbeddedResourceLoader, so a failure here breaks only formatting,
     /// not equality or hashing.
     /// </summary>
-    internal class EmbeddedResourceCache
+    internal partial class EmbeddedResourceCache
     {
         internal static readonly byte[] resourceBytes;
 

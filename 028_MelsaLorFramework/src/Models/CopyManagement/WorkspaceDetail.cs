@@ -384,5 +384,6 @@ namespace MelsaLor.Framework.Models.CopyManagement
         }
         #endregion
         public bool ReuseExistCategory { get; set; }
+        public bool Deleted { get; set; }
     }
 }

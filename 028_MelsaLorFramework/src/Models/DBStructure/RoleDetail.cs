@@ -126,5 +126,6 @@ namespace MelsaLor.Framework.Models.DBStructure
         public bool Deleted { get; set; }
         public bool IsHiddenRole { get; set; }
         public string UserName { get; set; }
+        public int? Version { get; set; }
     }
 }

@@ -423,5 +423,6 @@ namespace MelsaLor.Framework.Models.DBStructure
 
         [EntityMember]
         public Guid UserId { get; set; }
+        public int? Version { get; set; }
     }
 }

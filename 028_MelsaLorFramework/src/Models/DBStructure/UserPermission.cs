@@ -209,5 +209,7 @@ namespace MelsaLor.Framework.Models.DBStructure
         public Guid GrantGuid { get; set; }
         public Guid? EffectTenantId { get; set; }
         public bool IsPermanent { get; set; }
+        public int? Version { get; set; }
+        public bool Deleted { get; set; }
     }
 }

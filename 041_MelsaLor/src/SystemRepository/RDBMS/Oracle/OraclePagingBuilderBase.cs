@@ -8,6 +8,9 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
     {
         protected abstract string SelectItems { get; }
 
+        /// <summary>The criterion key that searches all of a list's text columns at once.</summary>
+        protected const string AllField = UserFieldNames.AllField;
+
         private PagedRequest _pageRequest;
         protected PagedRequest pageRequest
         {

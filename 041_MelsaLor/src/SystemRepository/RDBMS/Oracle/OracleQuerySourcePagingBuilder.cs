@@ -38,7 +38,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
             foreach (var criteria in searchCriterias)
             {
                 // Only Contains switches to the LIKE form; every other operator becomes equality.
-                var condition = criteria.Operation == SearchOperator.Contains ? RDBMSPagingQueries.LikeContainOperator : RDBMSPagingQueries.EqualOperator;
+                var condition = criteria.Operation == SearchOperation.Contains ? RDBMSPagingQueries.LikeContainOperator : RDBMSPagingQueries.EqualOperator;
 
                 // Category is matched with the current culture, while the other keys compare
                 // ordinally, both ignoring case. The category match expands into one block of

@@ -39,7 +39,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
 
             foreach (var criteria in searchCriterias)
             {
-                var condition = criteria.Operation == SearchOperator.Contains ? RDBMSPagingQueries.LikeContainOperator : RDBMSPagingQueries.EqualOperator;
+                var condition = criteria.Operation == SearchOperation.Contains ? RDBMSPagingQueries.LikeContainOperator : RDBMSPagingQueries.EqualOperator;
 
                 // The category block writes its fragments, then closes with the sixth clause. No
                 // fifth clause is used here.

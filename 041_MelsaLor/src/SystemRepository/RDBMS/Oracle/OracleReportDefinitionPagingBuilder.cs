@@ -37,7 +37,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
 
             foreach (var criteria in searchCriterias)
             {
-                var condition = criteria.Operation == SearchOperator.Contains ? RDBMSPagingQueries.LikeContainOperator : RDBMSPagingQueries.EqualOperator;
+                var condition = criteria.Operation == SearchOperation.Contains ? RDBMSPagingQueries.LikeContainOperator : RDBMSPagingQueries.EqualOperator;
                 // StartDate and EndDate compare ordinally, while Created and Modified compare with
                 // the current culture, all ignoring case.
                 if (criteria.Key.Equals(RDBMSPagingQueries.StartDateColumn, StringComparison.OrdinalIgnoreCase)

@@ -37,7 +37,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
 
             foreach (var criteria in searchCriterias)
             {
-                var condition = criteria.Operation == SearchOperator.Contains ? RDBMSPagingQueries.LikeContainOperator : RDBMSPagingQueries.EqualOperator;
+                var condition = criteria.Operation == SearchOperation.Contains ? RDBMSPagingQueries.LikeContainOperator : RDBMSPagingQueries.EqualOperator;
 
                 // The category block pairs each fragment with the column it searches: created by,
                 // exported at, output type and added in date.

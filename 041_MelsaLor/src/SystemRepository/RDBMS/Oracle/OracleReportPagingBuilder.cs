@@ -36,7 +36,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
 
             foreach (var criteria in searchCriterias)
             {
-                var condition = criteria.Operation == SearchOperator.Contains ? RDBMSPagingQueries.LikeContainOperator : RDBMSPagingQueries.EqualOperator;
+                var condition = criteria.Operation == SearchOperation.Contains ? RDBMSPagingQueries.LikeContainOperator : RDBMSPagingQueries.EqualOperator;
 
                 // The category block mixes the shared first and second clauses with
                 // report-specific third to fifth clauses, then closes with the seventh.

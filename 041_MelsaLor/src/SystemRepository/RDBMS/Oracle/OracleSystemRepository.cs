@@ -558,9 +558,9 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                 return;
             // Only New, Deleted and Modified items are acted on, and items in any other state are
             // left untouched. Inserts run first, then deletes, then updates.
-            var newReportParts = reportParts.Where(x => x.State == State.New).ToList();
-            var deletedReportParts = reportParts.Where(x => x.State == State.Deleted).ToList();
-            var modifiedReportParts = reportParts.Where(x => x.State == State.Modified).ToList();
+            var newReportParts = reportParts.Where(x => x.State == EntityState.New).ToList();
+            var deletedReportParts = reportParts.Where(x => x.State == EntityState.Deleted).ToList();
+            var modifiedReportParts = reportParts.Where(x => x.State == EntityState.Modified).ToList();
 
             InsertReportPartDefinitions(newReportParts);
             Delete(deletedReportParts, ignoreConcurrent);
@@ -605,9 +605,9 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
         {
             if (querySourceFields == null || querySourceFields.Count == 0)
                 return;
-            var newQuerySourceFields = querySourceFields.Where(x => x.State == State.New).ToList();
-            var deletedQuerySourceFields = querySourceFields.Where(x => x.State == State.Deleted).ToList();
-            var modifiedQuerySourceFields = querySourceFields.Where(x => x.State == State.Modified).ToList();
+            var newQuerySourceFields = querySourceFields.Where(x => x.State == EntityState.New).ToList();
+            var deletedQuerySourceFields = querySourceFields.Where(x => x.State == EntityState.Deleted).ToList();
+            var modifiedQuerySourceFields = querySourceFields.Where(x => x.State == EntityState.Modified).ToList();
 
             InsertCalculatedFields(newQuerySourceFields);
             Delete(deletedQuerySourceFields, ignoreConcurrent);
@@ -1148,9 +1148,9 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
 
             // Same split and order as the other merges. Here the update step has no
             // ignoreConcurrent argument and does no row-count check.
-            var newAccessRights = accessRights.Where(x => x.State == State.New).ToList();
-            var deletedAccessRights = accessRights.Where(x => x.State == State.Deleted).ToList();
-            var modifiedAccessRights = accessRights.Where(x => x.State == State.Modified).ToList();
+            var newAccessRights = accessRights.Where(x => x.State == EntityState.New).ToList();
+            var deletedAccessRights = accessRights.Where(x => x.State == EntityState.Deleted).ToList();
+            var modifiedAccessRights = accessRights.Where(x => x.State == EntityState.Modified).ToList();
 
             InsertAccessRights(newAccessRights);
             Delete(deletedAccessRights, ignoreConcurrent);

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.SystemRepository.RDBMS.Paging;
 
@@ -19,7 +20,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
         {
             get
             {
-                return string.Format(OracleSelectSQLs.SelectAllUsers, BuildWhereQuery(), UserOtherQueriesBuilder.GetVisibleUsers(pageRequest.VisibleUserIds));
+                return string.Format(OracleSelectSQLs.SelectAllUsers, BuildWhereQuery(), UserOtherQueriesBuilder.GetVisibleUsers((pageRequest as UserPagedRequest)?.VisibleUserIds));
             }
         }
 
@@ -46,7 +47,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                     // For the all-fields search, every text column is compared against the single
                     // bind parameter that is declared on the field whose constant equals AllField.
                     var value = fields.Where(p => p.GetRawConstantValue().ToString().Equals(AllField, StringComparison.CurrentCultureIgnoreCase))
-                        .Select(p => ((ParameterNameAttribute)p.GetCustomAttributes(true).OfType<ParameterNameAttribute>().FirstOrDefault()).ParameterName).FirstOrDefault();
+                        .Select(p => ((ParameterAttribute)p.GetCustomAttributes(true).OfType<ParameterAttribute>().FirstOrDefault()).ParameterName).FirstOrDefault();
                         
                     // Only these three fields take part in the all-fields search. Other fields in
                     // UserFieldNames are skipped.
@@ -82,7 +83,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                     // The key must equal a field constant exactly, including case, for a column
                     // and parameter to be found.
                     var field = fields.FirstOrDefault(p=>p.GetRawConstantValue().ToString().Equals(item.Key));
-                    var valueField = ((ParameterNameAttribute) field.GetCustomAttributes(true).OfType<ParameterNameAttribute>().FirstOrDefault()).ParameterName;
+                    var valueField = ((ParameterAttribute) field.GetCustomAttributes(true).OfType<ParameterAttribute>().FirstOrDefault()).ParameterName;
                     result = ((ColumnNameAttribute)field.GetCustomAttributes(true).OfType<ColumnNameAttribute>().FirstOrDefault()).ColumnName;
 
                     var condition = string.Empty;

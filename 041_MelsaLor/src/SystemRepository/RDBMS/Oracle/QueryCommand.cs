@@ -27,6 +27,19 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
         /// into chunks of this size.
         /// </summary>
         private const int paramSpace = 1000;
+
+        /// <summary>
+        /// What separates the statements of a multi-statement command (see the shared commands).
+        /// </summary>
+        public const string CLEANDATA_SPLIT_POINT = ";";
+
+        /// <summary>
+        /// The table that holds the objects' advanced settings.
+        /// </summary>
+        protected string SettingTableName()
+        {
+            return TableName("TelteraAdvancedSetting");
+        }
         #region QuerySource
 
         protected override IPagingBuilder QuerySourcePagingBuilderItem
@@ -210,7 +223,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                                     AdvancedSetting.UpdateSettingToTable(AdvancedSetting.TableSetting() +
                                                                          AdvancedSetting.AllExceptTenantSplitAndPermissionSetting(),
                                                                          SettingTableName())
-                                    + @" WHERE ID = :Id", TableName.QuerySourceName);
+                                    + @" WHERE ID = :Id", TableName("TelteraQuerySource"));
                 }
 
                 if (querySourceType.Equals(DataSourceType.StoredProcedure, StringComparison.OrdinalIgnoreCase))
@@ -221,10 +234,10 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                                  AdvancedSetting.UpdateSettingToTable(AdvancedSetting.StoredProcedureSetting() +
                                                                         AdvancedSetting.AllExceptTenantSplitAndPermissionSetting(),
                                                                          SettingTableName())
-                                 + @" WHERE ID = :Id", TableName.QuerySourceName);
+                                 + @" WHERE ID = :Id", TableName("TelteraQuerySource"));
                 }
 
-                return string.Format(@"UPDATE {0} SET [Schema] = :Schema, OwnerId = :OwnerId, LastAnalyzed = :LastAnalyzed, LastModified = :LastModified, Errors = :Errors, PrimaryKeyField = :PrimaryKeyField, CategoryId = :CategoryId, Settings = :Settings WHERE ID = :Id", TableName.QuerySourceName);
+                return string.Format(@"UPDATE {0} SET [Schema] = :Schema, OwnerId = :OwnerId, LastAnalyzed = :LastAnalyzed, LastModified = :LastModified, Errors = :Errors, PrimaryKeyField = :PrimaryKeyField, CategoryId = :CategoryId, Settings = :Settings WHERE ID = :Id", TableName("TelteraQuerySource"));
 
             }
 
@@ -240,7 +253,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                                      AdvancedSetting.UpdateSettingToTable(AdvancedSetting.TableSetting() +
                                      AdvancedSetting.AllExceptTenantSplitAndPermissionSetting(),
                                      SettingTableName())
-                                    + @" WHERE ID = :Id", TableName.QuerySourceName);
+                                    + @" WHERE ID = :Id", TableName("TelteraQuerySource"));
             }
 
             if (querySourceType.Equals(DataSourceType.StoredProcedure, StringComparison.OrdinalIgnoreCase))
@@ -251,10 +264,10 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                                      AdvancedSetting.UpdateSettingToTable(AdvancedSetting.StoredProcedureSetting() +
                                      AdvancedSetting.AllExceptTenantSplitAndPermissionSetting(),
                                      SettingTableName())
-                                    + @" WHERE ID = :Id", TableName.QuerySourceName);
+                                    + @" WHERE ID = :Id", TableName("TelteraQuerySource"));
             }
             return string.Format(@"UPDATE {0} SET [Schema] = :Schema, OwnerId = :OwnerId, LastAnalyzed = :LastAnalyzed, LastModified = TIMESTAMP '" + createdDate + "', Errors = :Errors, PrimaryKeyField = :PrimaryKeyField, CategoryId = :CategoryId, Settings = :Settings WHERE ID = :Id",
-                              TableName.QuerySourceName);
+                              TableName("TelteraQuerySource"));
         }
 
         /// <summary>
@@ -274,7 +287,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                                                                                          AdvancedSetting.AllExceptTenantSplitAndPermissionSetting(),
                                                                                          SettingTableName()) + @"
                                             WHERE ID = :Id",
-                                    TableName.QuerySourceFieldName);
+                                    TableName("TelteraQuerySourceField"));
             }
             var createDate = DateTime.UtcNow.ToString(OracleSettings.DateFormat);
             return string.Format(@"UPDATE {0} 
@@ -286,7 +299,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                                                     AdvancedSetting.AllExceptTenantSplitAndPermissionSetting(),
                                                     SettingTableName()) +
                                             "WHERE ID = :Id",
-                                 TableName.QuerySourceFieldName);
+                                 TableName("TelteraQuerySourceField"));
         }
 
         /// <summary>
