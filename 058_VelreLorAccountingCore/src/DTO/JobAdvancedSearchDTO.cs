@@ -8,5 +8,6 @@ namespace VelreLor.AccountingCore.DTO
     {
         public bool RestrictToDualJobs { get; set; }
         public bool RestrictToJobsWithUsePJChangeManagementSetting { get; set; }
+        public Enum.JobAdvancedSearchStatus Status { get; set; }
     }
 }

@@ -42,7 +42,7 @@ namespace VelreLor.AccountingServices.AB
             {
                 errors.Add(string.Format(CultureInfo.CurrentCulture, "{0}: {1}", propertyName, ValidationMessages.ABContactInvalidOrDoesNotExist));
             }
-            else if (type.HasValue && found.Type != (short)type.Value)
+            else if (type.HasValue && found.ABContact.Type != (short)type.Value)
             {
                 errors.Add(string.Format(CultureInfo.CurrentCulture, "{0}: {1}", propertyName, ValidationMessages.ABContactTypeMatchFailure));
             }

@@ -54,7 +54,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
       _server.UsingWithDeadLockRetryTransaction(_connection.Database, transaction =>
       {
         var whereTerms = new PJM_MASTER__JOB_SETTINGS.WhereTerms();
-        whereTerms.Add(PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns.Index, ComparisonOperator.Equals, jobIndex);
+        whereTerms.Add(PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns.Job_Index, ComparisonOperator.Equals, jobIndex);
         exists = PJM_MASTER__JOB_SETTINGS.RowExists_WithCriteria(transaction, whereTerms);
 
       });
@@ -85,7 +85,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
       _server.UsingWithDeadLockRetryTransaction(_connection.Database, transaction =>
       {
         var whereTerms = new PJM_MASTER__JOB_SETTINGS.WhereTerms();
-        whereTerms.Add(PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns.Index, ComparisonOperator.Equals, jobIndex);
+        whereTerms.Add(PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns.Job_Index, ComparisonOperator.Equals, jobIndex);
         exists = PJM_MASTER__JOB_SETTINGS.RowExists_WithCriteria(transaction, whereTerms);
 
       });
@@ -152,14 +152,14 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
         {
           // The trailing flag repeats the criteria value, which is already true inside this
           // branch.
-          whereTerms.Add(PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns.AllowTandMTimeCardEntry, 
+          whereTerms.Add(PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns.Dual_Job, 
             ComparisonOperator.Equals, 
             true, 
             criteria.IncludeDualJobsOnly);
         }
         if (criteria.IncludeJobsWithUsePJChangeManagementSettingOnly)
         {
-          whereTerms.Add(PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns.UsePJChangeManagementSettings, 
+          whereTerms.Add(PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns.Use_PJ_Change_Management, 
             ComparisonOperator.Equals, 
             true, 
             criteria.IncludeJobsWithUsePJChangeManagementSettingOnly);
@@ -168,9 +168,9 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
         // The enum name is used as the stored status text, except for InProgress, whose stored
         // text contains a space and is set explicitly below.
         var statusVal = criteria.JobStatus.ToString();
-        // AllExceptClosed excludes only Closed, so jobs with any other status text match; All adds
+        // Open excludes only Closed, so jobs with any other status text match; Any adds
         // no status term at all.
-        if (criteria.JobStatus == PJJobStatus.AllExceptClosed)
+        if (criteria.JobStatus == PJJobStatus.Open)
         {
           whereTerms.Add(PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns.Status,
             ComparisonOperator.NotEquals,
@@ -183,7 +183,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
             ComparisonOperator.Equals, 
             statusVal);
         }
-        else if (criteria.JobStatus != PJJobStatus.All)
+        else if (criteria.JobStatus != PJJobStatus.Any)
         {
           whereTerms.Add(PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns.Status, 
             ComparisonOperator.Equals, 
@@ -299,7 +299,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
       //multi-select statuses: In progress OR Unstarted OR Closed all in 1 DTO 
       switch (searchDTO.Status)
       {
-        case JobAdvancedSearchStatus.All:
+        case JobAdvancedSearchStatus.Any:
           statusGroup.Add(IndexedSQLColumns.Status, ComparisonOperator.In, "In progress", "Unstarted", "Closed");
           break;
         case JobAdvancedSearchStatus.Closed:
@@ -308,13 +308,13 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
         case JobAdvancedSearchStatus.InProgress:
           statusGroup.Add(IndexedSQLColumns.Status, ComparisonOperator.In, "In progress");
           break;
-        case JobAdvancedSearchStatus.InProgressOrClosed:
+        case JobAdvancedSearchStatus.InProgressClosed:
           statusGroup.Add(IndexedSQLColumns.Status, ComparisonOperator.In, "In progress", "Closed");
           break;
         case JobAdvancedSearchStatus.Unstarted:
           statusGroup.Add(IndexedSQLColumns.Status, ComparisonOperator.In, "Unstarted");
           break;
-        case JobAdvancedSearchStatus.UnstartedOrClosed:
+        case JobAdvancedSearchStatus.UnstartedClosed:
           statusGroup.Add(IndexedSQLColumns.Status, ComparisonOperator.In, "Unstarted", "Closed");
           break;
         // Any status not listed, including the default value, falls back to in-progress or

@@ -46,6 +46,7 @@ namespace VelreLor.AccountingServiceConfiguration
             if (container.IsRegistered<IABContactService>()) return;
             container.RegisterType<IABContactService, ABContactService>(new ContainerControlledLifetimeManager());
             Repository<IABContactRepository, ABContactRepository>(container);
+            Repository<IABPersonRepository, ABPersonRepository>(container);
         }
 
         public static void CNContractItemService(IUnityContainer container)

@@ -3,10 +3,10 @@ using VelreLor.AccountingCore.Entities;
 namespace VelreLor.AccountingServices.AB.Interfaces
 {
     /// <summary>
-    /// Address book contact lookup by contact id.
+    /// Address book contact lookup by contact id, with its company and person records.
     /// </summary>
     public interface IABContactService
     {
-        ABContact Get(string contactId);
+        ABContactFull Get(string contactId);
     }
 }

@@ -2,6 +2,7 @@ namespace VelreLor.AccountingServices.Send
 {
     using Microsoft.Practices.Unity;
     using VelreLor.AccountingCore.DTO;
+    using VelreLor.AccountingCore.DTO.Enum;
     using VelreLor.AccountingCore.Entities;
     using VelreLor.AccountingCore.Enums;
     using VelreLor.AccountingCore.Interfaces.Repository_Interfaces;

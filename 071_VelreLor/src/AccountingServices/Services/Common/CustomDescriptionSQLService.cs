@@ -1,3 +1,4 @@
+using VelreLor.AccountingCore.Constants;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
@@ -253,6 +254,86 @@ namespace VelreLor.AccountingServices.Services.Common
 		{
 			IEnumerable<SectionInformation> sections = _customDescriptionsRepository.GetSectionsForFieldCode(fieldCode, sectionCode);
 			return UnformatText(sections, text);
+		}
+
+		public Task<bool> GetAllCapsForFieldAsync(int fieldCode)
+		{
+			return Task.Run(() => GetAllCapsForField(fieldCode));
+		}
+
+		public Task<bool> GetRightJustifyAsync(int fieldCode)
+		{
+			return Task.Run(() => GetRightJustify(fieldCode));
+		}
+
+		/// <summary>
+		/// Keys are kept and each value is read as a field code, giving its all-caps flag.
+		/// </summary>
+		public Dictionary<string, bool> DetermineCustomFieldCapitalizationStatusList(Dictionary<string, int> CustomFieldsLookupTable)
+		{
+			if (CustomFieldsLookupTable == null)
+			{
+				throw new ArgumentNullException(nameof(CustomFieldsLookupTable));
+			}
+
+			return CustomFieldsLookupTable.ToDictionary(kvp => kvp.Key, kvp => GetAllCapsForField(kvp.Value));
+		}
+
+		/// <summary>
+		/// Keys are kept and each value is read as a field code, giving its maximum length.
+		/// </summary>
+		public Dictionary<string, int> DetermineCustomFieldMaxLengthList(Dictionary<string, int> CustomFieldsLookupTable)
+		{
+			if (CustomFieldsLookupTable == null)
+			{
+				throw new ArgumentNullException(nameof(CustomFieldsLookupTable));
+			}
+
+			return CustomFieldsLookupTable.ToDictionary(kvp => kvp.Key, kvp => GetFieldLength(kvp.Value));
+		}
+
+		/// <summary>
+		/// Code 1110 with modifiers "P" is expanded as "[1110P]".
+		/// </summary>
+		public string GetCustomDescription(CustomDescriptionCode code, string modifiers = "")
+		{
+			return GetCustomDescription(string.Format(CultureInfo.InvariantCulture, "[{0}{1}]", (int)code, modifiers ?? string.Empty));
+		}
+
+		public Task<string> GetSectionDescriptionAsync(int fieldCode, int sectionNumber)
+		{
+			return GetSectionDescriptionAsync(fieldCode, sectionNumber, string.Empty);
+		}
+
+		public Task<string> GetSectionDescriptionAsync(int fieldCode, int sectionNumber, string inModifierTokens)
+		{
+			return Task.Run(() => _customDescriptionsRepository.GetSectionDescription(fieldCode, sectionNumber, inModifierTokens));
+		}
+
+		/// <summary>
+		/// The input is valid when, with its punctuation taken out, it fills the field's sections
+		/// exactly; otherwise the message says why, cut to maxCharsAllowedForError characters.
+		/// </summary>
+		public Task<Tuple<bool, string>> IsValidEntryAsync(int fieldCode, int sectionNumber, string input, int maxCharsAllowedForError)
+		{
+			return Task.Run(() =>
+			{
+				IEnumerable<SectionInformation> sections = _customDescriptionsRepository.GetSectionsForFieldCode(fieldCode, sectionNumber);
+				try
+				{
+					FormatText(sections, UnformatText(sections, input ?? string.Empty));
+					return new Tuple<bool, string>(true, string.Empty);
+				}
+				catch (Exception ex)
+				{
+					string message = ex.Message;
+					if (maxCharsAllowedForError >= 0 && message.Length > maxCharsAllowedForError)
+					{
+						message = message.Substring(0, maxCharsAllowedForError);
+					}
+					return new Tuple<bool, string>(false, message);
+				}
+			});
 		}
 
 		#endregion

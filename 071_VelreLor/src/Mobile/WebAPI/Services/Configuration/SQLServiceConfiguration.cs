@@ -632,6 +632,7 @@ namespace VelreLor.Mobile.WebAPI.Services.Configuration
                 return;
 
             PJMJobSQLService(container);
+            PJFieldReportSQLRepository(container);
 
             container.RegisterType<IPJFieldReportSQLServiceValidator, PJFieldReportSQLServiceValidator>(new ContainerControlledLifetimeManager());
         }
