@@ -1,5 +1,6 @@
 namespace VelreLor.Mobile.WebAPI.Controllers
 {
+    using Microsoft.Practices.Unity;
     using VelreLor.AccountingServices.CN.Interfaces;
     using VelreLor.Mobile.WebAPI.Attributes;
     using VelreLor.Mobile.WebAPI.Services.Configuration;

@@ -1,5 +1,6 @@
 namespace VelreLor.Mobile.WebAPI.Controllers
 {
+    using Microsoft.Practices.Unity;
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingCore.Models;
     using VelreLor.AccountingServiceConfiguration;
