@@ -663,5 +663,7 @@ namespace MelsaLor.Framework.Models
         public bool IsSystemColumn { get; set; }
         public string UniqueIdWithValues { get; set; }
         public Enums.DataSourceDisplayMode? DataSourceDisplayMode { get; set; }
+        /// <summary>Encrypts the calculated field's SQL formulas with the system passphrase; nothing in the code decrypts them.</summary>
+        public void EncryptSqlInfos() { CalculatedField = CalculatedField == null ? null : Utility.PassphraseCipherExtension.Encrypt(CalculatedField, SystemConfiguration.PassPhrase); RollupFormula = RollupFormula == null ? null : Utility.PassphraseCipherExtension.Encrypt(RollupFormula, SystemConfiguration.PassPhrase); }
     }
 }

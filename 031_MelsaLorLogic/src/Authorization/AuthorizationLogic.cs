@@ -67,7 +67,7 @@ namespace MelsaLor.Logic.Authorization
                     return userPermission.Systemwide;
 
                 case SectionName.Localization:
-                    return userPermission.Localization;
+                    return userPermission.Systemwide;
 
                 case SectionName.RoleSetup:
                     return userPermission.RoleSetup;
@@ -183,6 +183,16 @@ namespace MelsaLor.Logic.Authorization
             // from the license.
             context.Permissions = OverridePermissionByLicense(context);
             return context;
+        }
+
+        /// <summary>
+        /// The current tenant is the user's own; a user of no tenant (a system user) works in the
+        /// selected tenant, if any.
+        /// </summary>
+        private void SetupTenantContext(UserContext context, Guid? selectedTenantId)
+        {
+            var tenantId = context.CurrentUser?.TenantId ?? selectedTenantId;
+            context.CurrentTenant = tenantId.HasValue ? Repository.GetTenantById(tenantId) : null;
         }
 
         private List<string> GetLicenseModules()

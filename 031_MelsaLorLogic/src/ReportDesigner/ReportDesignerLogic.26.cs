@@ -5,6 +5,7 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models;
 using System.Xml.XPath;
+using Newtonsoft.Json.Linq;
 
 namespace MelsaLor.Logic.ReportDesigner
 {
@@ -21,13 +22,24 @@ namespace MelsaLor.Logic.ReportDesigner
                     // The match is on literal text, ignoring case only, so an empty items element
                     // written as "<Items/>" or "<Items></Items>" gives false.
                     var headerResult = rd.Header.Contains("<Items />", StringComparison.OrdinalIgnoreCase);
-                    ProcessHeaderFooterContent(headerResult);
+                    ProcessHeaderFooterContent(headerResult, rd.Header);
                 }
             if (rd.Footer != null)
                 {
                     var footerResult = rd.Footer.Contains("<Items />", StringComparison.OrdinalIgnoreCase);
-                    ProcessHeaderFooterContent(footerResult);
+                    ProcessHeaderFooterContent(footerResult, rd.Footer);
                 }
+        }
+
+        /// <summary>
+        /// A section whose text holds an empty items element has nothing to check; otherwise the
+        /// names of the items in its JSON rows (as the exporters read them) are validated.
+        /// </summary>
+        private void ProcessHeaderFooterContent(bool hasEmptyItems, string content)
+        {
+            if (hasEmptyItems || !content.TrimStart().StartsWith("{")) return;
+            var rows = JObject.Parse(content).GetValue("rows", StringComparison.OrdinalIgnoreCase);
+            if (rows != null && rows.HasValues) ValidateNameInHeaderFooterContainer(rows);
         }
     }
 }

@@ -1,0 +1,34 @@
+using MelsaLor.Framework.Models.Contexts;
+using MelsaLor.Logic.Authorization.Validators;
+
+namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess.Handler
+{
+    public partial class ReportAccessAuthorizeHandler
+    {
+        /// <summary>
+        /// A global report is shared with every tenant: it is open when the user's role grants its
+        /// (global) category.
+        /// </summary>
+        private void CheckingIsGlobal(ReportHandlerContextBase context)
+        {
+            var report = context.ReportDefinition;
+            if (!CategoryValidator.CheckReportVisibleCategory(report.CategoryId, report.SubCategoryId, true))
+            {
+                HandleUnAuthorizeAccess();
+            }
+        }
+
+        /// <summary>
+        /// Any other report is open only in its own tenant: the user's, or for a user of no tenant
+        /// the tenant being worked in.
+        /// </summary>
+        private void CheckingNotGlobal(ReportHandlerContextBase context)
+        {
+            var tenantId = UserContext.Current.CurrentUser.TenantId ?? UserContext.Current.CurrentTenant?.Id;
+            if (context.ReportDefinition.TenantId != tenantId)
+            {
+                HandleUnAuthorizeAccess();
+            }
+        }
+    }
+}
