@@ -90,7 +90,7 @@ namespace MelsaLor.Logic
 
 				var newFields = new List<QuerySourceField>();
 				var paramFields = adaptor.LoadFields(querySourceInfo.ConnectionString, querySource.Type, querySourceInfo.Category, querySource.Name, GlobalSetting.RollbackSPWhenLoadSchema, parameters, true, GlobalSetting.CommandTimeout);
-				var calculatedFields = Repository.GetQuerySourceFields(querySourceId, FieldSchemaType.CalculatedField);
+				var calculatedFields = Repository.GetQuerySourceFields(querySourceId, (int)ExpressionFieldType.CalculatedField);
 				paramFields.ForEach(p => p.ParameterType = "REQUIRE");
 				newFields.AddRange(currentFields);
 				newFields.AddRange(paramFields);
@@ -366,6 +366,14 @@ namespace MelsaLor.Logic
 			}
 
 			return items;
+		}
+
+		/// <summary>
+		/// The name shown for a changed source type: the stored type text, trimmed.
+		/// </summary>
+		private static string ExtractChangedQuerySourceName(string key)
+		{
+			return key?.Trim() ?? string.Empty;
 		}
 
 		/// <summary>

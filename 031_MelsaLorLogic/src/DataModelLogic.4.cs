@@ -236,6 +236,18 @@ namespace MelsaLor.Logic
             }
         }
 
+        /// <summary>
+        /// Another field of the same source with the field's name, ignoring case, is a duplicate;
+        /// the field itself is not.
+        /// </summary>
+        private static void CheckDuplicateFieldName(QuerySourceField otherField, QuerySourceField field, int index, Action<System.Linq.Expressions.Expression<Func<string>>, int> addDuplicateError)
+        {
+            if (!ReferenceEquals(otherField, field) && string.Equals(otherField.Name, field.Name, StringComparison.OrdinalIgnoreCase))
+            {
+                addDuplicateError(() => field.Name, index);
+            }
+        }
+
         private void ValidateAliases(DataModel dataModel)
         {
             var positions = BuildQuerySourceIndexMap(dataModel);
@@ -325,7 +337,7 @@ namespace MelsaLor.Logic
 
             foreach (var relationship in relationships)
             {
-                if (!relationship.JoinType.EqualsIgnoreCase(RelationOperatorUtil.OperatorMappings[RelationOperator.NoJoin]))
+                if (!relationship.JoinType.EqualsIgnoreCase(MelsaLor.Framework.Constants.JoinType.Cross))
                 {
                     // When a relationship is not NoJoin, both its JoinFieldId and ForeignFieldId
                     // must be among the fields the repository returned, or FirstOrDefault yields

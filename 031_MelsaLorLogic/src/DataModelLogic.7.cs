@@ -234,7 +234,7 @@ namespace MelsaLor.Logic
                     if (dbField != null)
                     {
                         // The saved calculated definition overwrites the one sent by the client.
-                        customListField.CalculatedDefinition = dbField.CalculatedDefinition;
+                        customListField.CalculatedField = dbField.CalculatedField;
                     }
                     addedFields.Add(customListField);
                 }
@@ -254,6 +254,28 @@ namespace MelsaLor.Logic
         }
 
         #region Private Method
+
+        // A custom view is stored as a view; its definition (CustomDefinition) marks it custom.
+        private const string CustomViewQuerySourceType = QuerySource.QuerySourceConstants.View;
+
+        /// <summary>
+        /// The columns that the custom definition's SQL returns, read through the data source
+        /// adaptor of the view's connection, as fields of the view and its category.
+        /// </summary>
+        private List<QuerySourceField> GetCustomQuerySourceColumns(QuerySource querySource)
+        {
+            var connection = Repository.GetConnection(querySource.ConnectionId, true);
+            var adaptor = this.extensibility.GetDataSourceAdaptor(connection.ServerTypeId);
+            var columns = adaptor.LoadCustomQuerySourceFields(ConnectionStringCipher.Decrypt(connection.ConnectionString, Framework.SystemConfiguration.PassPhrase), querySource.CustomDefinition) ?? new List<QuerySourceField>();
+            columns.ForEach(c =>
+            {
+                c.QuerySourceId = querySource.Id;
+                c.CategoryId = querySource.CategoryId;
+                c.Selected = true;
+                c.Deleted = false;
+            });
+            return columns;
+        }
 
         private bool IsWithinMatch(Group group, MatchCollection matchComment)
         {

@@ -186,12 +186,12 @@ namespace MelsaLor.Logic.Authorization
         }
 
         /// <summary>
-        /// The current tenant is the user's own; a user of no tenant (a system user) works in the
-        /// selected tenant, if any.
+        /// A system admin works in the tenant selected for the session; every other user in the
+        /// tenant they belong to. No tenant leaves the context without one.
         /// </summary>
         private void SetupTenantContext(UserContext context, Guid? selectedTenantId)
         {
-            var tenantId = context.CurrentUser?.TenantId ?? selectedTenantId;
+            var tenantId = AuthorizationService.IsSystemAdmin(context.CurrentUser) ? selectedTenantId : context.CurrentUser.TenantId;
             context.CurrentTenant = tenantId.HasValue ? Repository.GetTenantById(tenantId) : null;
         }
 

@@ -30,11 +30,11 @@ namespace MelsaLor.Logic.Fusion
                 // a field alias must already carry the group suffix to match here.
                 if ((ele.FieldNameAlias + ReportFieldMapping.GroupSufix == reportField.FieldNameAlias) && hasGrouping)
                 {
-                    return ele.Value;
+                    return ele.Alias;
                 }
                 else if (ele.FieldNameAlias == reportField.FieldNameAlias && !hasGrouping)
                 {
-                    return ele.Value;
+                    return ele.Alias;
                 }
             }
 

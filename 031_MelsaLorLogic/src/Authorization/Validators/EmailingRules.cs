@@ -1,15 +1,11 @@
-using System;
 using MelsaLor.Framework.Constants;
-using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Resource;
 
 namespace MelsaLor.Logic.Authorization.Validators
 {
     /// <summary>
-    /// The emailing rules of the current user's role: an e-mailed subscription may use only the
-    /// delivery methods, and for attachments the file types, that the role grants.
+    /// The emailing permissions a subscription's delivery needs: its delivery method, and for an
+    /// attachment also its file type. Other deliveries (such as to disk) need no emailing right.
     /// </summary>
     public class EmailingRules
     {
@@ -17,36 +13,46 @@ namespace MelsaLor.Logic.Authorization.Validators
 
         public void CheckDeliveryPermissions(Subscription subscription)
         {
-            if (subscription == null || !subscription.EmailSubscription || AuthorizationService.IsSystemAdmin())
+            switch (subscription.DeliveryMethod?.ToLowerInvariant())
             {
-                return;
-            }
-
-            var emailing = UserContext.Current?.Permissions?.Emailing;
-            var method = subscription.DeliveryMethod?.ToLower();
-            var allowed = emailing != null && (
-                method == SubscriptionDeliveryMethod.Link_Lower ? emailing.DeliveryMethod.Link
-                : method == SubscriptionDeliveryMethod.EmbeddedHTML_Lower ? emailing.DeliveryMethod.EmbeddedHTML
-                : method == SubscriptionDeliveryMethod.Attachment_Lower ? emailing.DeliveryMethod.Attachment && IsAttachmentTypeAllowed(emailing.AttachmentType, subscription.ExportFileType ?? subscription.ExportAttachmentType)
-                : true);
-            if (!allowed)
-            {
-                throw new TelteraException(Messages.Unauthorized);
+                case SubscriptionDeliveryMethod.Link_Lower:
+                    AuthorizationService.RequirePermission(p => p.Emailing.DeliveryMethod.Link);
+                    break;
+                case SubscriptionDeliveryMethod.EmbeddedHTML_Lower:
+                    AuthorizationService.RequirePermission(p => p.Emailing.DeliveryMethod.EmbeddedHTML);
+                    break;
+                case SubscriptionDeliveryMethod.Attachment_Lower:
+                    AuthorizationService.RequirePermission(p => p.Emailing.DeliveryMethod.Attachment);
+                    CheckAttachmentType(subscription.ExportFileType);
+                    break;
             }
         }
 
-        private static bool IsAttachmentTypeAllowed(Framework.Models.Permissions.Emailing.AttachmentType types, string fileType)
+        private static void CheckAttachmentType(string fileType)
         {
-            switch (fileType?.ToLower())
+            switch (fileType?.ToLowerInvariant())
             {
-                case SubscriptionExportFileType.Word_Lower: return types.Word;
-                case SubscriptionExportFileType.Excel_Lower: return types.Excel;
-                case SubscriptionExportFileType.Pdf_Lower: return types.Pdf;
-                case SubscriptionExportFileType.Csv_Lower: return types.Csv;
-                case SubscriptionExportFileType.Xml_Lower: return types.Xml;
-                case SubscriptionExportFileType.Json_Lower: return types.Json;
-                case SubscriptionExportFileType.Definition_Lower: return types.Definition;
-                default: return true;
+                case SubscriptionExportFileType.Word_Lower:
+                    AuthorizationService.RequirePermission(p => p.Emailing.AttachmentType.Word);
+                    break;
+                case SubscriptionExportFileType.Excel_Lower:
+                    AuthorizationService.RequirePermission(p => p.Emailing.AttachmentType.Excel);
+                    break;
+                case SubscriptionExportFileType.Pdf_Lower:
+                    AuthorizationService.RequirePermission(p => p.Emailing.AttachmentType.Pdf);
+                    break;
+                case SubscriptionExportFileType.Csv_Lower:
+                    AuthorizationService.RequirePermission(p => p.Emailing.AttachmentType.Csv);
+                    break;
+                case SubscriptionExportFileType.Xml_Lower:
+                    AuthorizationService.RequirePermission(p => p.Emailing.AttachmentType.Xml);
+                    break;
+                case SubscriptionExportFileType.Json_Lower:
+                    AuthorizationService.RequirePermission(p => p.Emailing.AttachmentType.Json);
+                    break;
+                case SubscriptionExportFileType.Definition_Lower:
+                    AuthorizationService.RequirePermission(p => p.Emailing.AttachmentType.Definition);
+                    break;
             }
         }
     }
