@@ -105,6 +105,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public ReportPartGrid GetHtmlReportContent() => AsReportPartGrid();
         public ReportPartGrid FindGrid() => AsReportPartGrid();
         public ReportPartChart GetChartReportContent() => this as ReportPartChart;
+        public ReportPartMap GetMapContent() => this as ReportPartMap;
         public ReportPartForm AsReportPartGrouping() => this as ReportPartForm;
 
         public virtual List<ReportField> GetSortingFields()
