@@ -285,5 +285,7 @@ namespace MelsaLor.Framework.Models
             }
         }
 
+        /// <summary>Pivot header branches, each with its ValueField; nothing in the code fills them yet.</summary>
+        public List<dynamic> Branches { get; set; } = new List<dynamic>();
     }
 }
