@@ -14,7 +14,5 @@
         public const string Gauge = "2";
         public const string Grid = "3";
         public const string Map = "4";
-        // A map part's content, as ReportPartMap.Type gives it.
-        public const string UsaMap = ReportPartType.Map;
     }
 }

@@ -105,7 +105,6 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public ReportPartGrid GetHtmlReportContent() => AsReportPartGrid();
         public ReportPartGrid FindGrid() => AsReportPartGrid();
         public ReportPartChart GetChartReportContent() => this as ReportPartChart;
-        public ReportPartMap GetMapContent() => this as ReportPartMap;
         public ReportPartForm AsReportPartGrouping() => this as ReportPartForm;
 
         public virtual List<ReportField> GetSortingFields()
@@ -799,5 +798,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             Properties[key] = value;
         }
         #endregion
+
+        /// <summary>The content as a map part, or null when it is another kind.</summary>
+        public ReportPartMap GetMapContent() => this as ReportPartMap;
     }
 }
