@@ -6,13 +6,14 @@ namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess.Handler
     public partial class ReportAccessAuthorizeHandler
     {
         /// <summary>
-        /// A global report is shared with every tenant: it is open when the user's role grants its
-        /// (global) category.
+        /// A global report is shared with every tenant: a categorized one is open when the user's
+        /// role grants its (global) category.
         /// </summary>
         private void CheckingIsGlobal(ReportHandlerContextBase context)
         {
             var report = context.ReportDefinition;
-            if (!CategoryValidator.CheckReportVisibleCategory(report.CategoryId, report.SubCategoryId, true))
+            if (report.CategoryId.HasValue && report.CategoryId != System.Guid.Empty
+                && !CategoryValidator.CheckReportVisibleCategory(report.CategoryId, report.SubCategoryId, true))
             {
                 HandleUnAuthorizeAccess();
             }
