@@ -67,7 +67,7 @@ namespace MelsaLor.Logic.Authorization
                     return userPermission.Systemwide;
 
                 case SectionName.Localization:
-                    return userPermission.Localization;
+                    return userPermission.Systemwide;
 
                 case SectionName.RoleSetup:
                     return userPermission.RoleSetup;
@@ -183,6 +183,16 @@ namespace MelsaLor.Logic.Authorization
             // from the license.
             context.Permissions = OverridePermissionByLicense(context);
             return context;
+        }
+
+        /// <summary>
+        /// A system admin works in the tenant selected for the session; every other user in the
+        /// tenant they belong to. No tenant leaves the context without one.
+        /// </summary>
+        private void SetupTenantContext(UserContext context, Guid? selectedTenantId)
+        {
+            var tenantId = AuthorizationService.IsSystemAdmin(context.CurrentUser) ? selectedTenantId : context.CurrentUser.TenantId;
+            context.CurrentTenant = tenantId.HasValue ? Repository.GetTenantById(tenantId) : null;
         }
 
         private List<string> GetLicenseModules()
