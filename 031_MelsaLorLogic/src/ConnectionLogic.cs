@@ -457,6 +457,33 @@ namespace MelsaLor.Logic
             connections.SelectMany(conn => conn.DBSource.QuerySources).SelectMany(queryCatetory => queryCatetory.QuerySources).ToList().ForEach((query) => { query.QuerySourceFields = fields.Where(field => field.QuerySourceId.Equals(query.Id)).ToList(); });
         }
 
+        /// <summary>
+        /// Fills a connection that holds only its id with its stored details and query-source tree.
+        /// </summary>
+        public void LoadConnection(Connection connection)
+        {
+            var stored = Repository.GetConnection(connection.Id, true);
+            if (stored == null) return;
+            connection.Name = stored.Name;
+            connection.ConnectionString = stored.ConnectionString;
+            connection.ServerTypeId = stored.ServerTypeId;
+            connection.ServerTypeName = stored.ServerTypeName;
+            connection.DatabaseName = stored.DatabaseName;
+            connection.DatabaseServer = stored.DatabaseServer;
+            connection.TenantId = stored.TenantId;
+            connection.Visible = stored.Visible;
+            connection.DBSource = stored.DBSource;
+            connection.Relationships = stored.Relationships;
+        }
+
+        /// <summary>
+        /// Fills a category that holds only its id with its stored query sources.
+        /// </summary>
+        public void LoadQuerySourceCategory(QuerySourceCategory category)
+        {
+            category.QuerySources = Repository.GetQuerySourceByCategory(category.Id);
+        }
+
         public void RemoveQuerySourceFields(List<Connection> connections)
         {
             var querySources = connections.SelectMany(conn => conn.DBSource.QuerySources).SelectMany(queryCatetory => queryCatetory.QuerySources).ToList();

@@ -63,7 +63,7 @@ namespace MelsaLor.Logic
 					var customFunctionGetor = new CustomFunctionGetorLogicalDesigner();
 					customFunctionGetor.RefreshFunctionsForFieldProperty(tenantId);
 				});
-				return Repository.GetAllFunctionsForFieldProperty();
+				return Repository.GetFunctionsForFieldProperty(tenantId);
 			};
 			var userDefineFunctions = AppCache.Instance.GetOrAddFunctionsForFieldProperty(tenantId, getDataFromOutSourceStorage);
 			var filteredFunctions = Repository.FilterUserDefineFunctionByConnections(userDefineFunctions, connectionIds);

@@ -26,6 +26,10 @@
         ReportFolder = 6,
         ReportsAndDashboards = ReportDashboard,
 
+        // Favorite and ad hoc reports are stored as reports.
+        FavoriteReport = Report,
+        AdHocReport = Report,
+
         // No kind: a search narrowed to it finds nothing.
         None = -1
     }

@@ -44,6 +44,10 @@ namespace MelsaLor.Logic.Contracts
 
         void RemoveQuerySourceFields(List<Connection> connections);
 
+        void LoadConnection(Connection connection);
+
+        void LoadQuerySourceCategory(QuerySourceCategory category);
+
         /// <summary>
         /// physicalChange defaults to -1 when the caller gives no value.
         /// </summary>

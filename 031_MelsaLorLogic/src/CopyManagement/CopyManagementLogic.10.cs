@@ -253,6 +253,34 @@ namespace MelsaLor.Logic.CopyManagement
             // the role's permission is the subset.
             return PermissionUtil.ModifySubsetPermission(targetPermission, sourcePermission);
         }
+        /// <summary>
+        /// Copies the selected security roles of the source tenant into each target tenant that
+        /// has no role of the same name yet; same-named roles are left to the role permission copy.
+        /// </summary>
+        private void CopySecurityRole(WorkspaceDetail workspaceDetail)
+        {
+            if (workspaceDetail.SourceId.GetValueOrDefault() == Guid.Empty || !workspaceDetail.CopyRoles || workspaceDetail.CopiedRoles == null || !workspaceDetail.CopiedRoles.Any())
+            {
+                return;
+            }
+            var sourceRoles = roleLogic.GetRolesByTenant(workspaceDetail.SourceId).Where(r => workspaceDetail.CopiedRoles.Contains(r.Id)).ToList();
+            var results = new List<RoleDetail>();
+            foreach (var toTenant in workspaceDetail.WorkspaceTenants)
+            {
+                var existingNames = roleLogic.GetRolesByTenant(toTenant.TenantId).Select(r => r.Name).ToList();
+                var tenant = tenantLogic.GetTenantById(toTenant.TenantId);
+                foreach (var sourceRole in sourceRoles.Where(r => !existingNames.Contains(r.Name)))
+                {
+                    var newRoleDetail = sourceRole.Clone();
+                    newRoleDetail.Id = Guid.Empty;
+                    newRoleDetail.TenantId = toTenant.TenantId;
+                    ResetPermissionLimits(newRoleDetail);
+                    newRoleDetail.Permission = ApplySubsetPermission(newRoleDetail.Permission, tenant.Permission);
+                    results.Add(newRoleDetail);
+                }
+            }
+            results.ForEach(SaveRoleDetailNoResult);
+        }
         private bool ArePermissionsEqual(Permission sourcePermission, Permission targetPermission)
         {
             // Both sides are cloned so that resetting limits for the comparison does not change

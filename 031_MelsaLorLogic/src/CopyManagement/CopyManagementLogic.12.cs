@@ -322,6 +322,15 @@ namespace MelsaLor.Logic.CopyManagement
         /// Null and empty count as the same category. Otherwise the names are compared ordinally,
         /// ignoring case.
         /// </summary>
+        /// <summary>
+        /// A report already in the target is replaced only when the workspace copies reports or a
+        /// dashboard copy needs it.
+        /// </summary>
+        private bool ShouldCopyReport(WorkspaceDetail workspace, CategoryType categoryType, bool copyReportOfDashboard, Report existingReport)
+        {
+            return copyReportOfDashboard || workspace.CopyReport;
+        }
+
         protected bool IsSameCategory(string src, string dest)
         {
             if (string.IsNullOrEmpty(src))

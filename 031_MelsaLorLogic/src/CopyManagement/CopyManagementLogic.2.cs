@@ -54,7 +54,7 @@ namespace MelsaLor.Logic.CopyManagement
 
             var connection = GetLatestSourceConnection(workspace.SourceId, selectedSources);
 
-            List<Framework.Models.Connection> connectionsReport = connectionLogic.ConvertConnectionData(connection);
+            List<Framework.Models.Connection> connectionsReport = ((Tuple<string, List<Connection>, List<Connection>>)connection).Item2;
 
             var connectionMappings = ReplaceTokenMapping(workspace);
             #endregion
@@ -236,8 +236,8 @@ namespace MelsaLor.Logic.CopyManagement
 
                 // copy report Share
                 CopyReportAccessRight<Report>(workspace, listOldSubReportReferencesDefault,
-                    () => advancedSettingLogic.GetAdvanceReportAccessRightsForRoot(),
-                    (rootCategory) => rootCategory.TemporaryId,
+                    () => listOldSubReportReferencesDefault.Keys.Where(k => k.HasValue).Select(k => k.Value).ToList(),
+                    (rootCategory) => rootCategory.Id,
                     (rootCategory) => rootCategory.TenantId);
             }
         }

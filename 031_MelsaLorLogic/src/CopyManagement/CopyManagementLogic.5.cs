@@ -200,7 +200,7 @@ namespace MelsaLor.Logic.CopyManagement
                 }
                 // The workspace is valid only when every tenant is marked completed; with no
                 // tenants this returns true.
-                return workspace.WorkspaceTenants.All(m => m.IsCompleted);
+                return workspace.WorkspaceTenants.All(m => m.Status == (int)WorkspaceTenantStatus.ReadyToCopy);
             }
         }
     }

@@ -182,6 +182,19 @@ namespace MelsaLor.Logic.CopyManagement
         /// <summary>
         /// Find connection by server type and database
         /// </summary>
+        /// <summary>
+        /// Adds the source-to-destination database object pair of one common path to the id
+        /// mappings; a side without a database object adds nothing.
+        /// </summary>
+        private static Dictionary<Guid, Guid> GetDictionary(Guid? sourceDatabaseObject, Guid? destinationDatabaseObject, Dictionary<Guid, Guid> mappings)
+        {
+            if (sourceDatabaseObject.HasValue && destinationDatabaseObject.HasValue)
+            {
+                mappings[sourceDatabaseObject.Value] = destinationDatabaseObject.Value;
+            }
+            return mappings;
+        }
+
         public static Connection FindConnectionByServerTypeAndDatabase(string databaseName, string databaseServer,
             List<Connection> connections, IExtensibilityFactory extensibility, IGrouping<dynamic, WorkspaceMappingDetail> mappings = null)
         {

@@ -87,7 +87,7 @@ namespace MelsaLor.Logic.CopyManagement
             }
 
             // mapping cho report part
-            var targetedReports = reportContainerMapping.Values.ToDictionary(p => p, p => _repository.GetReportDefinition(p));
+            var targetedReports = reportContainerMapping.Values.ToDictionary(p => p, p => _repository.GetReport(p));
 
             // content mapping for report part
             var reportMappings = CopyManagementUtil.GetReportMappings(reportContainerMapping, reportMapping, targetedReports);

@@ -92,7 +92,7 @@ namespace MelsaLor.Logic.Exporting
                 _ExportSetting.AccessToken = userLogic.AuthenticationLogic.GetAutoAccessToken(UserContext.Current.CurrentUser?.UserName, UserContext.Current.CurrentUser?.TenantId, evo)?.Token;
                 _ExportSetting.GetReportIdFunction = (id, name, alias, tenantId) =>
                 {
-                    var report = _Repository.GetReportBasicByName(id, name, alias, tenantId);
+                    var report = _Repository.GetReportDefinitionByName(new ReportDefinition { Name = alias, Category = new Category { Name = id }, SubCategory = new Category { Name = name }, TenantId = tenantId });
 
                     return report?.Id;
                 };

@@ -393,5 +393,7 @@ namespace MelsaLor.Framework.Models.DBStructure
         {
         }
         public int? Version { get; set; }
+    
+        public Constants.DashboardStatus Status { get; set; } = Constants.DashboardStatus.Published;
     }
 }

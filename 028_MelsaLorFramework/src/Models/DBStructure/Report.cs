@@ -668,5 +668,9 @@ namespace MelsaLor.Framework.Models.DBStructure
         /// The category the report hangs under in a report tree (GetReportListById).
         /// </summary>
         public Category Category { get; set; }
+    
+        /// <summary>Key shared by a report and its copy in another tenant (nothing in the code sets it yet).</summary>
+        public Guid TemporaryId { get; set; }
+        public Constants.ReportStatus Status { get; set; } = Constants.ReportStatus.Published;
     }
 }

@@ -24,5 +24,10 @@ namespace MelsaLor.Framework.Models.HierachyComparer
 
         public List<string> ViewCategoryNames { get; set; } = new List<string>();
 
+    
+        public System.Guid Id => Item?.GetId() ?? System.Guid.Empty;
+
+        /// <summary>The database object a query-source category node stands for, if any.</summary>
+        public System.Guid? DatabaseObjects => (Item as QuerySourceCategory)?.DatabaseObjectId;
     }
 }

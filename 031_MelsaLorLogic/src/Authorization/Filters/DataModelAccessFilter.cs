@@ -162,7 +162,7 @@ namespace MelsaLor.Logic.Authorization.Filters
         /// </summary>
         public List<AccessibleQuerySourceField> GetAccessibleFieldNames(List<Guid> categoryIds, UserContext userContext)
         {
-            var missedValues = new Func<List<Guid>, List<AccessibleQuerySourceField>>(ids => repository.GetAccessibleQuerySourceFieldsByCategories(ids));
+            var missedValues = new Func<List<Guid>, List<AccessibleQuerySourceField>>(ids => repository.GetFieldUniqueNamesByCategoryIds(ids));
             var tenantId = userContext.CurrentTenant?.Id;
             var userId = userContext.CurrentUser?.Id;
             var isUpdated = false;
