@@ -878,5 +878,9 @@ namespace MelsaLor.Framework.Utility
 			// join conditions are lost when it leaves the list.
 			nearestRelationship.RelationshipKeyJoins.AddRange(lastRelationship.RelationshipKeyJoins);
 		}
+
+		// Search criteria keys of the category trees (the designer's trees search under "Value" too).
+		public const string Value = "Value";
+		public const string Subs = Value;
 	}
 }

@@ -70,7 +70,7 @@ namespace MelsaLor.Logic.Dashboard
                 foreach (var filterField in filterFields)
                 {
                     var extendedProperty = repository.GetExtendedProperty(filterField.QuerySourceFieldId);
-                    if (extendedProperty != null && extendedProperty.Type == "userdefined")
+                    if (extendedProperty != null && extendedProperty.Type == (int)PropertyFilteredValue.UserDefined)
                     {
                         // RemoveEmptyEntries has already dropped empty pieces, so this test for an
                         // empty entry cannot be true after the split.
@@ -94,7 +94,7 @@ namespace MelsaLor.Logic.Dashboard
 
                 // A Like operator keeps every entry, joined with SeparatorActual; any other
                 // operator keeps only the first entry, or an empty string when none remain.
-                commonFilter.Value = commonFilter.OperatorSetting.IsNotNullAndEquals(OperatorConstants.OperatorDefinitionStrings.Like)
+                commonFilter.Value = commonFilter.OperatorSetting.IsNotNullAndEquals(FilterGenerator.FilterSettingMultipleValues)
                         ? string.Join(FilterConstants.SeparatorActual, nonSubsitutationSystemVariables)
                         : nonSubsitutationSystemVariables.FirstOrDefault() ?? string.Empty;
             }
@@ -148,7 +148,7 @@ namespace MelsaLor.Logic.Dashboard
             var extendedProperty = filterField == null ? null : repository.GetExtendedProperty(filterField.QuerySourceFieldId);
             // A value stays unchanged when it is empty, when no field was found, or when the field
             // is not userdefined.
-            if (string.IsNullOrEmpty(filterValue) || extendedProperty == null || extendedProperty.Type != "userdefined")
+            if (string.IsNullOrEmpty(filterValue) || extendedProperty == null || extendedProperty.Type != (int)PropertyFilteredValue.UserDefined)
             {
                 return filterValue;
             }
@@ -156,7 +156,7 @@ namespace MelsaLor.Logic.Dashboard
             // Blank entries are removed from UserDefinedValues in place on the fetched property
             // before the emptiness check; the removed count is not read.
             var numberOfRemovedParameters = extendedProperty.UserDefinedValues.RemoveAll(string.IsNullOrWhiteSpace);
-            if (extendedProperty.Type == ExtendedPropertyConstants.UserDefinedType && !extendedProperty.UserDefinedValues.Any())
+            if (extendedProperty.Type == (int)PropertyFilteredValue.UserDefined && !extendedProperty.UserDefinedValues.Any())
             {
                 return filterValue;
             }

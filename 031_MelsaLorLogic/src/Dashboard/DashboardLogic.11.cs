@@ -130,7 +130,7 @@ namespace MelsaLor.Logic.Dashboard
                     dashboard.Subscriptions.ForEach(s =>
                     {
                         s.RoleId = null;
-                        s.UserId = null;
+                        s.CreatedById = null;
                     });
                 }
             }

@@ -47,7 +47,7 @@ namespace MelsaLor.Logic.Dashboard
                 {
                     if (part.Dashboards != null && part.Dashboards.Count > 0)
                     {
-                        dashboardDefinition.AddRange(part.Dashboards);
+                        dashboardDefinition.AddRange(part.Dashboards.OfType<DashboardDefinition>());
                     }
                 });
             }));
@@ -103,7 +103,7 @@ namespace MelsaLor.Logic.Dashboard
             var isSave = HasFullOrOwnedAccess(dashboard.Id, userId) || hasFullAccess;
             if (!isSave)
             {
-                dashboard.Subscriptions.RemoveAll(x => !x.IsSave);
+                dashboard.Subscriptions.RemoveAll(x => x.CreatedById != userId);
             }
         }
 
@@ -281,7 +281,7 @@ namespace MelsaLor.Logic.Dashboard
             dashboard.TenantId = currentDashboard.TenantId;
             dashboard.NumberOfView = 0;
             dashboard.RenderingTime = 0;
-            dashboard.Version = DefaultConfiguration.ObjectVersion;
+            dashboard.Version = 1;
             dashboard.LastViewed = null;
             dashboard.ModifiedById = userId;
             dashboard.CreatedById = userId;

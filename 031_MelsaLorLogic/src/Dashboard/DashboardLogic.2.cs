@@ -93,12 +93,12 @@ namespace MelsaLor.Logic.Dashboard
             string tenantId)
         {
             var dataSourceIds = commonFilterFields.SelectMany(cf => cf.DataSourceIds).ToList();
-            var reportFilterFields = exps.SelectMany(r => r.ReportFilter.FilterFields).Where(r => dataSourceIds.Contains(r.DataSourceId)).ToList();
+            var reportFilterFields = exps.SelectMany(r => r.ReportFilter.FilterFields).Where(r => dataSourceIds.Contains(r.QuerySourceId.GetValueOrDefault())).ToList();
             var matchedQuerySources = querySources.SelectMany(r => r.Fields).ToList();
 
             foreach (var commonFilterField in commonFilterFields)
             {
-                var reportFilterIds = commonFilterField.FilterFields.Select(r => (Guid)r.Id).ToList();
+                var reportFilterIds = commonFilterField.FilterFields.Select(r => (Guid)r).ToList();
                 var querySourceFieldIds = reportFilterFields.Where(r => reportFilterIds.Contains(r.Id)).Select(r => r.FieldId).Distinct();
                 var querySourceFilterField = matchedQuerySources.FirstOrDefault(q => querySourceFieldIds.Contains(q.Id));
                 if (querySourceFilterField != null)

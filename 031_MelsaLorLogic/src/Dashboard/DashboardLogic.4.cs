@@ -229,7 +229,7 @@ namespace MelsaLor.Logic.Dashboard
             hashCode = GetHashCodeDashboard(list);
             return ReportCommon.PagingTreeCategoryHandler(criterion, list, treePagingInfo, false, () =>
                 {
-                    return advancedSettingLogic.GetActualValue(0, ReportSettingType.DashboardVersion);
+                    return GetReportSettingSnapshot();
                 }, true);
         }
 
@@ -302,7 +302,7 @@ namespace MelsaLor.Logic.Dashboard
             var totalItems = (int)treePagingInfo[PagingInfo.TOTAL_ITEMS];
             // The reported total counts categories only: dashboards are subtracted from the total
             // the tree paging computed.
-            totalItems -= dashboardCollection.SelectMany(c => c).Sum(c => c.Dashboards.Count);
+            totalItems -= dashboardCollection.SelectMany(c => c.SubCategories).Sum(c => c.Dashboards.Count);
             treePagingInfo[PagingInfo.TOTAL_ITEMS] = totalItems;
 
             IHierarchyComparable selectedItem = null;

@@ -131,7 +131,7 @@ namespace MelsaLor.Logic.Dashboard
                 paging = GetReportPartPagingInfo(reportDefinition.ReportPart[partIndex]);
             }
 
-            return fusionLogic.Query(reportDefinition, partIndex, UserContext.Current?.CurrentTenant?.Id, expandedLevel, filters, masterReportId, inheritMasterReportFilter, paging, overridingFilterValue, overridingFilterOperator, enableCacheData: dashboardPart.EnableCacheData, sortOrders: sortOrders);
+            return fusionLogic.Query(reportDefinition, partIndex, UserContext.Current?.CurrentTenant?.Id, expandedLevel, filters, masterReportId, inheritMasterReportFilter, paging, overridingFilterValue, overridingFilterOperator, sortOrders: sortOrders);
         }
 
 		/// <summary>

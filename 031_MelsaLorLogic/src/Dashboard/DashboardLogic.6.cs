@@ -233,7 +233,7 @@ namespace MelsaLor.Logic.Dashboard
             var previousAccesses = Repository.SelectByField<UserPermission>((ua) => ua.DashboardId, dashboardId);
             //spliting the current user permissions list due to the logic in ValidateAccessRights
             var dashboardIds = dashboard.Accesses.Where((ua) => ua.DashboardId.HasValue).Select((ua) => ua.DashboardId.Value).ToList();        
-            var userAccesses = dashboard.Accesses.Where((ua) => ua.UserId.HasValue).ToList();
+            var userAccesses = dashboard.Accesses.Where((ua) => ua.PrincipalId.HasValue).ToList();
             // Stored accesses for every dashboard id named in the incoming list are discarded and
             // replaced. For example, 3 stored rows for dashboard D plus 2 incoming rows tagged
             // with D and a user id leave only those 2 rows for validation.

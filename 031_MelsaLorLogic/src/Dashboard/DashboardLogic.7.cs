@@ -91,7 +91,7 @@ namespace MelsaLor.Logic.Dashboard
                 var globalReportIds = Repository.GetGlobalReportIdsByIds(reportIds);
                 var globalReports = globalReportIds.Select(f => GetReportDefinitionWithParams(f))
                     .ToList();
-                var baseReportIds = globalReports.SelectMany(f => f.ReportBaseIds);
+                var baseReportIds = globalReports.SelectMany(f => f.ReportDataSource.Where(d => d.QuerySourceId.HasValue).Select(d => d.QuerySourceId.Value));
                 var querySourceIds = GetQuerySourcesForTenant(UserContext.Current.CurrentUser?.TenantId, baseReportIds.ToList());
                 ApplyCommonFilterValues(result, globalReports, querySourceIds, tenantId);
             }
@@ -203,7 +203,7 @@ namespace MelsaLor.Logic.Dashboard
             pagedRequest.RemoveEmptyCriteria();
             pagedRequest.Criteria = pagedRequest.Criteria ?? new List<SearchCriteria>();
 
-            var searchCriteria = pagedRequest.Criteria.FirstOrDefault(x => string.Compare(FORM_FIELD.COMMON_FILTER_VALUE, x.FieldName, StringComparison.Ordinal) == 0);
+            var searchCriteria = pagedRequest.Criteria.FirstOrDefault(x => string.Compare(ReportCommon.Value, x.Key, StringComparison.Ordinal) == 0);
 
             if (searchCriteria != null)
             {

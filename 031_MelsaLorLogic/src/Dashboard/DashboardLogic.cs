@@ -362,7 +362,7 @@ namespace MelsaLor.Logic.Dashboard
                 .ToList();
 
             var querySourceIds = reportDefinitions
-                .SelectMany(r => r.ReportPart.Where(p => p.ReportViewId.HasValue).Select(p => p.ReportViewId.Value));
+                .SelectMany(r => r.ReportDataSource.Where(d => d.QuerySourceId.HasValue).Select(d => d.QuerySourceId.Value));
             var user = UserContext.Current.CurrentUser;
             var reportQuerySources = GetQuerySourcesForTenant(user?.TenantId, querySourceIds);
 

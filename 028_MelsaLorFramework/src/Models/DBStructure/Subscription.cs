@@ -342,6 +342,8 @@ namespace MelsaLor.Framework.Models.DBStructure
 
         public bool IsScheduleSubscription => !IsAlertSubscription;
         public bool EmailSubscription => DeliveryType == SubscriptionDeliveryType.Email;
+        /// <summary>Role the subscription is delivered for; nothing in the code sets it yet.</summary>
+        public Guid? RoleId { get; set; }
     }
 
     /// <summary>

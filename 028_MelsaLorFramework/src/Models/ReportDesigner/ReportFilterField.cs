@@ -354,5 +354,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public bool IsAggregated { get; set; }
         public bool IsContextFilter { get; set; }
         public bool IsDataAggregate { get; set; }
+        /// <summary>Filter values are entered by hand on the dashboard; nothing in the code sets it yet.</summary>
+        public bool ManualDisplay { get; set; }
+        public Constants.FilterMethod FilterMethod { get; set; }
+        public Constants.DataSourceType DataSource { get; set; }
+        public int TotalType { get; set; }
+        public string TargetFieldName { get; set; }
     }
 }
