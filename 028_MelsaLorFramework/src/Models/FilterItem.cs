@@ -55,5 +55,14 @@ namespace MelsaLor.Framework.Models
 		public string FieldType { get; set; }
 
 		#endregion
+
+		// Filter settings sent with the request.
+		public Constants.FilterKeyType KeyType { get; set; }
+		public bool IsCustomExpression { get; set; }
+		public bool IsDynamicQuerySourceField { get; set; }
+		public Guid QuerySourceFieldInfoId { get; set; }
+		public string FieldName { get; set; }
+		public string DataType { get; set; }
+		public string DataFormat { get; set; }
 	}
 }

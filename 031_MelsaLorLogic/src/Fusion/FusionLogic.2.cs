@@ -102,7 +102,7 @@ namespace MelsaLor.Logic.Fusion
             {
                 // The local tenantId is always null here, so the tenant that applies is the one on
                 // the report definition.
-                var result = Query(reportDefinition, previewRecordCount, reportDefinition.TenantId, 1, tenantId: tenantId);
+                var result = Query(reportDefinition, previewRecordCount, reportDefinition.TenantId, 1);
                 if (((List<IDictionary<string, object>>)result.Records).Count == 0)
                     return new FusionPreviewResult
                     {
@@ -231,10 +231,10 @@ namespace MelsaLor.Logic.Fusion
             
             // The lookup first runs with the flag set to false; only when that finds nothing is it
             // repeated with the default value for that flag.
-            total = GetSqlFieldNameOrTotalCaption(subTotalMapping, reportField, false);
+            total = GetColumnMappingName(subTotalMapping, reportField, false);
             if (string.IsNullOrEmpty(total))
             {
-                total = GetSqlFieldNameOrTotalCaption(subTotalMapping, reportField);
+                total = GetColumnMappingName(subTotalMapping, reportField);
             }
             var previewInfo = ((List<IDictionary<string, object>>)result.Records).FirstOrDefault(f => f.ContainsKey(total));
             // Unlike the empty-records case, a missing total column returns null, which the

@@ -83,7 +83,7 @@ namespace MelsaLor.Logic.Fusion
 
             // apply relationship
             reportDefinition.ReportRelationship = reportDefinition.ReportRelationship != null
-                ? reportDefinition.ReportRelationship.Where(r => r.ShouldUse).ToList()
+                ? reportDefinition.ReportRelationship.Where(r => !r.Deleted).ToList()
                 : new List<Relationship>();
 
             // Strips the quotes, and the isnull-to-empty wrapper, around each field alias in the

@@ -68,7 +68,7 @@ namespace MelsaLor.Logic.Fusion
                     // Only the first report part that has a field with this name and a non-empty
                     // format sets the format. The break leaves only the part loop, so the next
                     // filter is still processed.
-                    var field = reportPart.ReportPartContent.GetAllFields().FirstOrDefault(x => x.Name == filter.FieldName);
+                    var field = reportPart.ReportPartContent.GetAllFields().FirstOrDefault(x => x.FieldName == filter.FieldName);
                     if (field != null)
                     {
                         if (!string.IsNullOrEmpty(field.Formating.Format))
@@ -89,7 +89,7 @@ namespace MelsaLor.Logic.Fusion
         {
             additionalFilters.ForEach(filter =>
             {
-                if (filter.DataType == PropertyType.DATETIME)
+                if (filter.DataType == TelteraDataType.DatetimeType)
                 {
                     // This replaces any DataFormat already on a DATETIME filter, including one set
                     // from a field format.
@@ -152,12 +152,12 @@ namespace MelsaLor.Logic.Fusion
                     {
                         if (element is ReportField)
                         {
-                            var currentReportField = element as ReportField;
+                            var currentReportField = element.Field;
                             // Only date, date-time and hour fields pass their format to sort
                             // items. A null format fails TryParse and leaves DataFormat null.
-                            if (currentReportField.FieldType == FieldType.Date ||
-                                currentReportField.FieldType == FieldType.DateTime ||
-                                currentReportField.FieldType == FieldType.Hour)
+                            if (currentReportField.DataFieldType == TelteraDataType.DateType ||
+                                currentReportField.DataFieldType == TelteraDataType.DatetimeType ||
+                                currentReportField.DataFieldType == TelteraDataType.TimeType)
                             {
                                 var firGuid = Guid.NewGuid();
                                 x.DataFormat = Guid.TryParse(currentReportField.Formating.Format, out firGuid) ? 

@@ -105,7 +105,7 @@ namespace MelsaLor.Logic.Fusion
                 foreach (var dynamicFilter in dynamicQuerySourceFilters)
                 {
                     // Get query field info
-                    var info = queryFieldsInfo.FirstOrDefault(x => x.QuerySourceFieldInfoId == dynamicFilter.QuerySourceFieldInfoId);
+                    var info = queryFieldsInfo.FirstOrDefault(x => x.Id == dynamicFilter.QuerySourceFieldInfoId);
 
                     // if field info not found, try getting from report definition
                     if (info != null)
@@ -118,7 +118,7 @@ namespace MelsaLor.Logic.Fusion
                     {
                         // The fallback key is the plain field name from the report definition. If
                         // neither lookup finds the field, the filter keeps its current key.
-                        var field = querySourceFields.FirstOrDefault(x => x.QuerySourceFieldInfoId == dynamicFilter.QuerySourceFieldInfoId);
+                        var field = querySourceFields.FirstOrDefault(x => x.Id == dynamicFilter.QuerySourceFieldInfoId);
                         if (field != null)
                             dynamicFilter.Key = string.Format("{0}", field.Name);
                     }

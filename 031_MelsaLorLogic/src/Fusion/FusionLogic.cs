@@ -61,7 +61,7 @@ namespace MelsaLor.Logic.Fusion
             // dropped from the copies taken from the stored report. Only fields without an
             // expression are passed on to the query.
             var indexRemove = reportDefinition.CalculatedFields.RemoveAll(p => !String.IsNullOrEmpty(p.Expression));
-            var indexRemove2 = reportDefinition.DynamicQuerySourceFields.RemoveAll(p => p.IsExpressionField == true);
+            var indexRemove2 = reportDefinition.DynamicQuerySourceFields.RemoveAll(p => !String.IsNullOrEmpty(p.Expression));
             if (reportDefinition.ReportFilter.FilterFields != null)
             {
                 // Report filter fields whose TotalType is above 1 are removed before querying.
@@ -112,7 +112,7 @@ namespace MelsaLor.Logic.Fusion
                     Key = (string)firstRecord[(string)reportPart.FieldsMapping[i]],
                     Value = (string)firstRecord[(string)reportPart.FieldsMapping[i]],
 
-                    OperatorId = KnownOperators.EqualOperator
+                    OperatorId = IF.Utility.EnumExtensions.GetUid(IF.Enums.FilterOperator.FilterOperator.Equal)
                 });
             }
             // The second load replaces the caller's filters with the sampled path only. Overriding

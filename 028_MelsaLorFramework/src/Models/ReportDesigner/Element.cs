@@ -361,5 +361,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             }
             return true;
         }
+        /// <summary>A FunctionSourceType value, read from the part content.</summary>
+        public int SubType { get; set; }
     }
 }
