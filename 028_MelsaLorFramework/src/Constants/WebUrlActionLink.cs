@@ -12,5 +12,7 @@ namespace MelsaLor.Framework.Constants
         ReportViewer = 4,
         ExportAction = 5,
         WebApi = 6,
+        DisplayReportByReportScheduler = 7,
+        DisplayDashboardByReportScheduler = 8,
     }
 }

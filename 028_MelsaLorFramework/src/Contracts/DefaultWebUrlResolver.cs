@@ -28,6 +28,10 @@ namespace MelsaLor.Framework.Contracts
                     return $"{trimmedUrl}/dashboard/{id}/view";
                 case WebUrlActionLink.ViewReportPart:
                     return $"{trimmedUrl}/reportpart/{id}/view";
+                case WebUrlActionLink.DisplayReportByReportScheduler:
+                    return $"{trimmedUrl}/report/{id}/view?scheduler=true";
+                case WebUrlActionLink.DisplayDashboardByReportScheduler:
+                    return $"{trimmedUrl}/dashboard/{id}/view?scheduler=true";
                 case WebUrlActionLink.ExportAction:
                     // The site root that an export's relative image links are resolved against.
                     return trimmedUrl + "/";

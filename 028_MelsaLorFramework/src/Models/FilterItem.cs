@@ -64,5 +64,6 @@ namespace MelsaLor.Framework.Models
 		public string FieldName { get; set; }
 		public string DataType { get; set; }
 		public string DataFormat { get; set; }
+		public bool HasInvalidValue { get; set; }
 	}
 }

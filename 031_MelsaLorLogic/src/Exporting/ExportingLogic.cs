@@ -280,7 +280,7 @@ namespace MelsaLor.Logic.Exporting
                     {
                         Key = filterField.FilterFieldId.ToString(),
                         Value = filterField.Value,
-                        OperatorId = filterField.OperatorId != null ? filterField.OperatorId.Value : 0
+                        OperatorId = filterField.OperatorId != null ? filterField.OperatorId.Value : Guid.Empty
                     });
                 }
             }
@@ -293,7 +293,7 @@ namespace MelsaLor.Logic.Exporting
                     {
                         Key = filterField.CommonFilterFieldId.ToString(),
                         Value = filterField.Value,
-                        OperatorId = filterField.OperatorId != null ? filterField.OperatorId.Value : 0
+                        OperatorId = filterField.OperatorId != null ? filterField.OperatorId.Value : Guid.Empty
                     });
                 }
             }
@@ -388,7 +388,7 @@ namespace MelsaLor.Logic.Exporting
             if (sub.DashboardId != null)
             {
                 const string fmt = "&Value{0}={1}";
-                baseUrl = this._webUrlResolver.ResolveUrl(siteRoot, WebUrlActionLink.DisplayDashboardByReportScheduler, sub.DashboardId, EncoderType.HtmlEncode);
+                baseUrl = this._webUrlResolver.ResolveUrl(siteRoot, WebUrlActionLink.DisplayDashboardByReportScheduler, sub.DashboardId);
                 sub.SubscriptionCommonFilterFields = sub.SubscriptionCommonFilterFields ?? new List<SubscriptionCommonFilterField>();
                 foreach (var subCommonFilterField in sub.SubscriptionCommonFilterFields)
                 {
@@ -406,7 +406,7 @@ namespace MelsaLor.Logic.Exporting
             else
             {
                 const string fmt = "&Value{0}={1}";
-                baseUrl = this._webUrlResolver.ResolveUrl(siteRoot, WebUrlActionLink.DisplayReportByReportScheduler, sub.ReportId, EncoderType.HtmlEncode);
+                baseUrl = this._webUrlResolver.ResolveUrl(siteRoot, WebUrlActionLink.DisplayReportByReportScheduler, sub.ReportId);
                 sub.SubscriptionFilterFields = sub.SubscriptionFilterFields ?? new List<SubscriptionFilterField>();
                 foreach (var subFilterField in sub.SubscriptionFilterFields)
                 {

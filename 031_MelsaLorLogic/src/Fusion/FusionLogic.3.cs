@@ -78,7 +78,7 @@ namespace MelsaLor.Logic.Fusion
             if (hasInvalidValue)
                 return fusionResult;
 
-            var clonedReportDefinition = reportDesignerLogic.CustomizeReportDefinition(reportDefinition, reportPartIndex, null, queryParameters, masterReportId, inheritMasterReportFilter,
+            var clonedReportDefinition = reportDesignerLogic.CustomizeReportDefinition(reportDefinition, reportPartIndex, -1, queryParameters, masterReportId, inheritMasterReportFilter,
                 overridingFilterValue, overridingFilterOperator);
 
             // apply relationship
@@ -108,7 +108,7 @@ namespace MelsaLor.Logic.Fusion
             }
 
             queryTreeBuilder.SetReportDefinition(reportDefinition, reportPartIndex, paging: paging, printQuery: printQuery
-                , expandedLevel: expandedLevel, queryFilters: queryFilterCriterias);
+                , expandLevel: expandedLevel, drillDownFilters: queryFilterCriterias);
 
             queryTreeBuilder.SetExtensibility(extensibility);
             queryTreeBuilder.SetAdvancedSetting(performanceSetting, otherSetting, securitySetting, ApplicationSetting.UseDMLStatement);

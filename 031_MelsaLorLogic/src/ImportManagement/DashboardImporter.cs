@@ -439,7 +439,7 @@ namespace MelsaLor.Logic.ImportManagement
                     List<DashboardPartFilterField> dashboardPartFilters = (from part in dashboardOverride.DashboardParts select part.Filters).SelectMany(searchCondition => searchCondition).ToList();
                     foreach (var dashboardPartFilter in dashboardPartFilters)
                     {
-                        DashboardPartFilterField dashboardPartFilterField = dashboardPartFiltersOverride.FirstOrDefault(x => (x.PartFilterId == dashboardPartFilter.PartFilterId));
+                        DashboardPartFilterField dashboardPartFilterField = dashboardPartFiltersOverride.FirstOrDefault(x => (x.FilterFieldId == dashboardPartFilter.FilterFieldId));
                         if (dashboardPartFilterField != null)
                         {
                             dashboardPartFilterField.Value = dashboardPartFilter.Value;

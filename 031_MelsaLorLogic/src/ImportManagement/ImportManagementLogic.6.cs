@@ -97,7 +97,7 @@ namespace MelsaLor.Logic.ImportManagement
 
                         // Retrieve calculated fields
                         var calculatedFields = query.QuerySourceFields?
-                            .Where(f => f.IsCalculatedField || f.IsDefined).ToList() ?? new List<QuerySourceField>();
+                            .Where(f => f.IsCalculated || !string.IsNullOrEmpty(f.Expression)).ToList() ?? new List<QuerySourceField>();
                         foreach (var field in calculatedFields)
                         {
                             var uniqueFieldInfo = string.Format("{0}.{1}", uniqueInfo, field.Name);

@@ -87,7 +87,7 @@ namespace MelsaLor.Logic.ImportManagement
                 // Built the first time it is read unless a different importer was set before that;
                 // this lets another implementation be set in its place.
                 return reportImporter ??
-                       (reportImporter = new ReportImporter(this.Repository, this.reportLogic, Utility.Utility.UtilCommon));
+                       (reportImporter = new ReportImporter(this.Repository, this.reportLogic));
             }
 
             set { reportImporter = value; }

@@ -579,5 +579,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public bool AllowEditing { get; set; }
         public bool IsNewReport { get; set; }
         public bool IsDataAggregate { get; set; }
+        /// <summary>The report is imported under its source id (ImportWorkspace.ImportSourceId); nothing in the code sets it yet.</summary>
+        public bool ImportSourceId { get; set; }
     }
 }
