@@ -77,7 +77,7 @@ namespace MelsaLor.Logic
 				lsResult.AddRange(GetUserCustomFuntions(GlobalSetting.CustomFunctionFilePath));
 			}
 
-			return lsResult.OrderBy(f => f.DisplayName).ToList();
+			return lsResult.OrderBy(f => f.Name).ToList();
 		}
 		
 		public List<QuerySourceInfo> GetQuerySourceInformation(Guid connectionId, string type = "")

@@ -87,10 +87,10 @@ namespace MelsaLor.Logic
                 var sqlServerValidMapping = from x in mappings
                                             group x by new
                                             {
-                                                x.ServerName,
-                                                x.ServerType,
+                                                ServerName = x.FromServer,
+                                                ServerType = x.ServerTypeId,
                                                 x.DatabaseName,
-                                                MappingType = x.MappingType,
+                                                MappingType = x.Type,
                                             }
                                                 into ids where ids.Any()
                                                 select ids;
@@ -122,12 +122,12 @@ namespace MelsaLor.Logic
                                  where x.FromObject.HasValue && x.FromType.HasValue && x.ToType.HasValue && x.ToObject.HasValue
                                  group x by new
                                  {
-                                     x.ServerName,
-                                     x.ServerType,
+                                     ServerName = x.FromServer,
+                                     ServerType = x.ServerTypeId,
                                      x.DatabaseName,
                                      x.FromObject,
                                      x.FromType,
-                                     MappingType = x.MappingType,
+                                     MappingType = x.Type,
                                  }
                                      into ids where ids.Any() select ids).ToList();
 
@@ -171,11 +171,11 @@ namespace MelsaLor.Logic
                                    where x.FromType == GlobalDatabaseMappingType.Unknown
                                    group x by new
                                    {
-                                       x.ServerName,
-                                       x.ServerType,
+                                       ServerName = x.FromServer,
+                                       ServerType = x.ServerTypeId,
                                        x.DatabaseName,
                                        x.ToType,
-                                       MappingType = x.MappingType,
+                                       MappingType = x.Type,
                                    } into ids where ids.Any() select ids).ToList();
 
                 if (noFromTypes.Any())

@@ -128,7 +128,7 @@ namespace MelsaLor.Logic
                     // Any failure while loading the schema is logged when a log manager exists.
                     // The result is then whatever was assigned before the failure, usually the
                     // repository result.
-                    querySourceFields = dataSourceAdapter.LoadFields(querySource.ConnectionString, querySource.ConnectionName, querySource.Category, querySource.Name, this.GlobalSetting.RollbackSPWhenLoadSchema, null, true, true);
+                    querySourceFields = dataSourceAdapter.LoadFields(querySource.ConnectionString, querySource.ConnectionName, querySource.Category, querySource.Name, this.GlobalSetting.RollbackSPWhenLoadSchema, null, true, this.GlobalSetting.CommandTimeout);
                     // Fields loaded from the schema carry no source id until this line, so the id
                     // is stamped on each of them.
                     querySourceFields.ForEach(f => f.QuerySourceId = id);

@@ -99,6 +99,34 @@ namespace MelsaLor.SystemRepository.RDBMS
             };
         }
 
+        public Report DuplicateReport(string name, Guid sourceReportId, Guid? tenantId, ref string message)
+        {
+            var copy = GetReport(sourceReportId);
+            if (copy == null)
+            {
+                message = string.Format("Report {0} was not found.", sourceReportId);
+                return null;
+            }
+
+            // Every row of the copy is inserted as new, in the target tenant, and remembers its source.
+            copy.ResetId();
+            copy.SetState(EntityState.New);
+            copy.TenantId = tenantId;
+            copy.SourceId = sourceReportId;
+            if (!string.IsNullOrEmpty(name))
+            {
+                copy.Name = name;
+            }
+            return InsertReport(copy);
+        }
+
+        public ReportDefinition DuplicateReportInNewContainer(Guid sourceReportId, Guid containerReportId, Guid? tenantId)
+        {
+            // DuplicateReport copies the whole definition, and a report reused by name keeps its
+            // own content, so the container already holds what the copy needs.
+            return GetReport(containerReportId);
+        }
+
         public ReportDefinition InsertReport(ReportDefinition report)
         {
             // The clone taken before ConvertToUniqueNameFormat is what the caller gets back, so

@@ -89,5 +89,11 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             get { return this._ExtendedProperties; }
             set { this._ExtendedProperties = value; }
         }
+
+        /// <summary>A function is listed unless switched off; nothing in the code switches one off yet.</summary>
+        public bool IsActive { get; set; } = true;
+
+        /// <summary>A user-defined function is itself a query source, so access to it is access to that source.</summary>
+        public List<Guid> AccessibleQuerySourceIds => Id.HasValue ? new List<Guid> { Id.Value } : new List<Guid>();
     }
 }

@@ -398,6 +398,17 @@ namespace MelsaLor.SystemRepository
         bool UpdateReportSubscriptions(List<Subscription> reportSubscriptions);
         bool UpdateDashboardSubscriptions(List<Subscription> dashboardSubscriptions);
         Report GetReportOrTemplateOfCategoryByName(Report report);
+
+        /// <summary>
+        /// Copies a stored report with its content into a tenant under a new id; message tells
+        /// why nothing was copied.
+        /// </summary>
+        Report DuplicateReport(string name, Guid sourceReportId, Guid? tenantId, ref string message);
+
+        /// <summary>
+        /// The definition of a report copied from another, read from the report that holds the copy.
+        /// </summary>
+        ReportDefinition DuplicateReportInNewContainer(Guid sourceReportId, Guid containerReportId, Guid? tenantId);
         bool MoveReportOrTemplateToOtherCategory(Report report);
         List<Subscription> GetAllActiveSubscriptions();
         int ResetAllSubscriptionScheduleStatuses();
