@@ -185,6 +185,16 @@ namespace MelsaLor.Logic.Authorization
             return context;
         }
 
+        /// <summary>
+        /// A system admin works in the tenant selected for the session; every other user in the
+        /// tenant they belong to. No tenant leaves the context without one.
+        /// </summary>
+        private void SetupTenantContext(UserContext context, Guid? selectedTenantId)
+        {
+            var tenantId = AuthorizationService.IsSystemAdmin(context.CurrentUser) ? selectedTenantId : context.CurrentUser.TenantId;
+            context.CurrentTenant = tenantId.HasValue ? Repository.GetTenantById(tenantId) : null;
+        }
+
         private List<string> GetLicenseModules()
         {
             var token = _licenseLogic.GetCurrentToken();

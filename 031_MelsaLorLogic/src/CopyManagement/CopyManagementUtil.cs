@@ -389,7 +389,7 @@ namespace MelsaLor.Logic.CopyManagement
                     var destinationReportTitle = string.Join(HtmlMediaTags.FIELD_SEPARATOR, reportPartIds.Select(s => mappingReportParts[Guid.Parse(s)].ToString()));
                     // The data-name value must equal the joined part ids exactly, in the same
                     // order and with the same separator.
-                    var node_title = nodes.Where(foo => foo.CheckNodeHasAnyAttributeHasKey(HtmlMediaTags.DATA_NAME)).FirstOrDefault(foo => CheckNodeHasSelectedId(foo, HtmlMediaTags.DATA_NAME, sourceReportTitle));
+                    var node_title = nodes.Where(foo => foo.Attributes.Any(a => a.Name.IsNotNullAndEquals(HtmlMediaTags.DATA_NAME))).FirstOrDefault(foo => CheckNodeHasSelectedId(foo, HtmlMediaTags.DATA_NAME, sourceReportTitle));
                     if (node_title != null)
                     {
                         var att_value = node_title.Attributes.FirstOrDefault(foo => foo.Name.IsNotNullAndEquals(HtmlMediaTags.DATA_NAME));
