@@ -346,7 +346,7 @@ namespace MelsaLor.Logic
             if (!loadStoreProcSchema)
             {
                 var removeEmptyFields = connections.SelectMany(conn => conn.DBSource.QuerySources).ToList().SelectMany(queryCatetory => queryCatetory.QuerySources).Where(query => query.Type.Equals("StoredProc")).ToList();
-                removeEmptyFields.ForEach((query) => query.QuerySourceFields.RemoveAll(field => field.Type == (int)ReportFieldType.COLUMN));
+                removeEmptyFields.ForEach((query) => query.QuerySourceFields.RemoveAll(field => field.Type == (int)FieldType.Field));
             }
 
             // The hash is computed before custom-name deduplication, selection filtering and
