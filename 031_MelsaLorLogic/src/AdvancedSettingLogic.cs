@@ -513,6 +513,15 @@ namespace MelsaLor.Logic
             };
         }
 
+        /// <summary>
+        /// A category sent with an empty tenant id belongs to no tenant: its tenant becomes null
+        /// before the tenant checks and the duplicate check group categories by tenant.
+        /// </summary>
+        private void EnsureCategoryHasNullOrNonExistTenantValue(List<DataSourceCategory> categories)
+        {
+            categories.ForEach(c => c.TenantId = MelsaLor.Framework.Utility.GuidExtension.EmptyToNull(c.TenantId));
+        }
+
         private void EnsureNoDuplicateCategoryInSameTenant(List<DataSourceCategory> categories)
         {
             foreach (var category in categories)

@@ -221,6 +221,23 @@ namespace MelsaLor.Logic.Dashboard
         /// Every child collection is stamped with the dashboard's id. A null collection is left as
         /// it is.
         /// </summary>
+        /// <summary>
+        /// A dashboard saved as new keeps none of the ids its children were sent with, so
+        /// EnsureChildIds gives every part, part filter, common filter, access and subscription a
+        /// new row instead of touching the rows of the dashboard it came from.
+        /// </summary>
+        private void SetNullIds(DashboardDefinition dashboard)
+        {
+            dashboard.Accesses?.ForEach(a => a.Id = Guid.Empty);
+            dashboard.Subscriptions?.ForEach(s => { if (s != null) s.Id = Guid.Empty; });
+            dashboard.CommonFilterFields?.ForEach(c => c.Id = Guid.Empty);
+            dashboard.DashboardParts?.ForEach(dp =>
+            {
+                dp.Id = Guid.Empty;
+                dp.Filters?.ForEach(f => f.Id = Guid.Empty);
+            });
+        }
+
         private void EnsureChildIds(DashboardDefinition dashboard)
         {
             if (dashboard.Accesses != null)

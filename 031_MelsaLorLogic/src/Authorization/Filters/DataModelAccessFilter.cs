@@ -67,7 +67,7 @@ namespace MelsaLor.Logic.Authorization.Filters
             // has no entry for this tenant.
             var sources = AppCache.Instance.GetOrAddDataSourceCategories(tenantId, () =>
             {
-                return repository.GetDataSourceCategories(new DataSourceCategorySearchCriteria());
+                return repository.GetReportDataSourceCategories(tenantId);
             });
 
 
