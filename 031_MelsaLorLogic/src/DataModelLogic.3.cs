@@ -221,7 +221,7 @@ namespace MelsaLor.Logic
 		    {
 		        // For query sources only the first active connection's name is listed. Other types
 		        // list the distinct category names across all active connections.
-		        if (pagedRequest.Type == GlobalObjectTypeEnum.QuerySource)
+		        if (pagedRequest.Type == MelsaLor.Framework.Constants.DatabaseMappingType.Database)
 		        {
 		            allObjectNames.Add(listConnection.FirstOrDefault().Name);
 		        }

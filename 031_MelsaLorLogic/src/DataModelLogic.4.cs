@@ -191,6 +191,19 @@ namespace MelsaLor.Logic
             return result;
         }
 
+        /// <summary>
+        /// Reports the field at the given index when another field of the source has the same
+        /// name (compared ignoring case, as column names are); a field is not compared with itself.
+        /// </summary>
+        private static void CheckDuplicateFieldName(QuerySourceField otherField, QuerySourceField field, int index,
+            Action<System.Linq.Expressions.Expression<Func<string>>, int> addDuplicateError)
+        {
+            if (!ReferenceEquals(otherField, field) && string.Equals(otherField.Name, field.Name, StringComparison.OrdinalIgnoreCase))
+            {
+                addDuplicateError(() => field.Name, index);
+            }
+        }
+
         private void ValidateQuerySources(DataModel dataModel)
         {
             // Only the first query source that has fields is checked; column names in later
@@ -325,7 +338,7 @@ namespace MelsaLor.Logic
 
             foreach (var relationship in relationships)
             {
-                if (!relationship.JoinType.EqualsIgnoreCase(RelationOperatorUtil.OperatorMappings[RelationOperator.NoJoin]))
+                if (!relationship.JoinType.EqualsIgnoreCase(MelsaLor.Framework.Constants.JoinType.SelectOnly))
                 {
                     // When a relationship is not NoJoin, both its JoinFieldId and ForeignFieldId
                     // must be among the fields the repository returned, or FirstOrDefault yields

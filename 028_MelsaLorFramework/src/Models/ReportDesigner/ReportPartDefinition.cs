@@ -118,5 +118,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         [JsonIgnore] public string ReportType => ReportPartType;
         [JsonIgnore] public System.Guid ReportPartId => Id;
         public bool IsReportSummary { get; set; }
+        /// <summary>The stored record of this part, carried with an exported definition (ExportDataQuery).</summary>
+        public ReportPartDefinition ReportPartShareS3 { get; set; }
     }
 }
