@@ -335,6 +335,18 @@ namespace MelsaLor.Logic
         /// warning for the first listed field that a report uses. An empty list means nothing is
         /// affected.
         /// </summary>
+        /// <summary>
+        /// The name a report's field references give a query source: its unique name in the
+        /// report's data sources, the source name when the report came without them, or empty
+        /// when the report does not read the source.
+        /// </summary>
+        private static string GetReportDataSourceName(ReportDefinition report, QuerySource querySource)
+        {
+            if (report.ReportDataSource == null) return querySource.Name;
+            var dataSource = report.ReportDataSource.FirstOrDefault(d => d.QuerySourceId == querySource.Id);
+            return dataSource == null ? string.Empty : (dataSource.QuerySourceUniqueName ?? querySource.Name);
+        }
+
         private List<string> FindFieldsUsedInReports(QuerySource input, List<QuerySourceField> fieldsCheckBlackListWord)
         {
             List<string> lstErr = new List<string>();

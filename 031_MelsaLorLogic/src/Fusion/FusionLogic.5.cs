@@ -23,7 +23,7 @@ namespace MelsaLor.Logic.Fusion
                 return false;
 
             var part = rd.ReportPart[partIndex];
-            if (part.ReportPartContent.Type != ReportPartContentType.UsaMap)
+            if (part.ReportPartContent.Type != EnumUIWidgets.Map)
                 return false;
 
             var map = part.ReportPartContent.GetMapContent();

@@ -282,7 +282,7 @@ namespace MelsaLor.Logic.ImportManagement
             if (importAccessRights)
             {
                 dashboardDefinition.Accesses = dashboardDefinition.Accesses ?? new List<UserPermission>();
-                dashboardDefinition.Accesses.ForEach(access => { access.DataType = (int) PermissionDataType.Dashboard; });
+                dashboardDefinition.Accesses.ForEach(access => { access.DashboardId = dashboardDefinition.Id; });
 
                 dashboardDefinition.Accesses = _systemRepository.InsertAccessRights(dashboardDefinition.Accesses,
                     dashboardDefinition.TenantId, dashboardDefinition.IsGlobal);

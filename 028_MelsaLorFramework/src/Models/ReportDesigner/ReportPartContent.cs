@@ -798,5 +798,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             Properties[key] = value;
         }
         #endregion
+
+        /// <summary>The content as a map part, or null when it is another kind.</summary>
+        public ReportPartMap GetMapContent() => this as ReportPartMap;
     }
 }
