@@ -400,7 +400,7 @@ namespace MelsaLor.Logic
                 // Tree paging returns the paged model without going through
                 // AuthorizationService.Filter; only the non-paged branch applies the connection
                 // filter.
-                ReportCommon.GetTreePagingInfo(connections, treePagingInfo, loadFields);
+                ReportCommon.GetTreePagingInfo(connections.Cast<IHierarchyComparable>(), treePagingInfo, loadFields);
                 // handle paging
                 var parents = ReportCommon.FindObjectByFullPath(connections.Cast<IHierarchyComparable>(), pagedRequest.ParentIds, pagedRequest.SkipItems, ref rootFindByFullPath, ref parentFindByFullPath);
 

@@ -220,6 +220,51 @@ namespace MelsaLor.Logic.Setting
         /// </summary>
         /// <param name="securityPolicy"></param>
         /// <returns></returns>
+        /// <summary>
+        /// A policy is required. Each minimum (SecurityPolicyValidate with IsMinValue) must stay
+        /// below the maximum that carries the same key, or equal it where AllowEqual says so, and
+        /// a password reset may not ask more questions than a profile holds.
+        /// </summary>
+        private static void ValidateSecurityPolicy(SecurityPolicy securityPolicy)
+        {
+            if (securityPolicy == null)
+            {
+                throw new TelteraException(Messages.SecurityPolicyRequired);
+            }
+
+            var errors = new ModelErrors();
+            var bounds = typeof(SecurityPolicy).GetProperties()
+                .SelectMany(p => p.GetCustomAttributes(typeof(Framework.CustomAttributes.SecurityPolicyValidateAttribute), false)
+                    .Cast<Framework.CustomAttributes.SecurityPolicyValidateAttribute>()
+                    .Select(a => new { Property = p, Attribute = a }))
+                .GroupBy(x => x.Attribute.Key);
+            foreach (var bound in bounds)
+            {
+                var min = bound.FirstOrDefault(x => x.Attribute.IsMinValue);
+                var max = bound.FirstOrDefault(x => !x.Attribute.IsMinValue);
+                var minValue = (int?)min?.Property.GetValue(securityPolicy);
+                var maxValue = (int?)max?.Property.GetValue(securityPolicy);
+                if (minValue.HasValue && maxValue.HasValue
+                    && (minValue > maxValue || (minValue == maxValue && !min.Attribute.AllowEqual && !max.Attribute.AllowEqual)))
+                {
+                    var message = bound.Key == Key.MinNumberOfPasswordLenght ? Messages.MinPasswordLenghtInvalid
+                        : bound.Key == Key.MinNumberOfPasswordAge ? Messages.PasswordMinAgeInvalid
+                        : Messages.NumberOfLenghtPasswordInvalid;
+                    errors.AddError(min.Property.Name, message);
+                }
+            }
+
+            if (securityPolicy.NumberOfQuestionResetPassword > securityPolicy.NumberOfQuestionProfile)
+            {
+                errors.AddError(nameof(SecurityPolicy.NumberOfQuestionResetPassword), Messages.NumberSecurityQuestionResetPasswordInvalid);
+            }
+
+            if (errors.HasError())
+            {
+                throw new TelteraModelException(errors);
+            }
+        }
+
         public SecurityPolicy SaveOrUpdateSecurityPolicy(SecurityPolicy securityPolicy)
         {
             // Only system administrators may change the policy; validation runs before any write.
