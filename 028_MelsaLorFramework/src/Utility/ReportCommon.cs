@@ -882,5 +882,6 @@ namespace MelsaLor.Framework.Utility
 		// Search criteria keys of the category trees (the designer's trees search under "Value" too).
 		public const string Value = "Value";
 		public const string Subs = Value;
+		public static bool IsFilterConditionTableField(ReportFilterField filter) => filter.Type == FilterFieldType.AndFilter || filter.Type == FilterFieldType.OrFilter;
 	}
 }

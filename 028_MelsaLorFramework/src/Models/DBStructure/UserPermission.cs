@@ -160,6 +160,9 @@ namespace MelsaLor.Framework.Models.DBStructure
             set => _tempId = value;
         }
 
+        // The admin data source of the access; global reports drop it.
+        public string AdminDataSource { get; set; }
+
         private Guid? _reportAccessRightId;
 
         public Guid? ReportAccessRightId
@@ -209,5 +212,7 @@ namespace MelsaLor.Framework.Models.DBStructure
         public Guid GrantGuid { get; set; }
         public Guid? EffectTenantId { get; set; }
         public bool IsPermanent { get; set; }
+        public int? Version { get; set; }
+        public bool Deleted { get; set; }
     }
 }

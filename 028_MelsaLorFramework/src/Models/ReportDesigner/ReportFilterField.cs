@@ -360,5 +360,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public Constants.DataSourceType DataSource { get; set; }
         public int TotalType { get; set; }
         public string TargetFieldName { get; set; }
+        public System.Collections.Generic.List<ReportFilterField> QuerySettingFields { get; set; }
+        public void EnsureFilterFieldType() { if (IsHiddenFilter && Type == FilterFieldType.BaseFilter) Type = FilterFieldType.HiddenFilter; }
+        public DBStructure.DashboardPartFilterField ToDashboardPartFilterField() => new DBStructure.DashboardPartFilterField { FilterFieldId = Id, FilterField = this, Value = Value, OperatorId = OperatorId, OperatorSetting = OperatorSetting, DisplayName = Alias, Position = Position, DataType = DataType, Required = Required, FieldName = QuerySourceFieldName };
     }
 }

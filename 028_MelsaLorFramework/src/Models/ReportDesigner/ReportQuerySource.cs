@@ -161,5 +161,6 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public string TempId { get; set; }
         public string Alias { get; set; }
         public List<QuerySourceField> CalculatedFields { get; set; }
+        public string QuerySourceAsJSON { get; set; }
     }
 }
