@@ -346,7 +346,7 @@ namespace MelsaLor.Logic
             if (!loadStoreProcSchema)
             {
                 var removeEmptyFields = connections.SelectMany(conn => conn.DBSource.QuerySources).ToList().SelectMany(queryCatetory => queryCatetory.QuerySources).Where(query => query.Type.Equals("StoredProc")).ToList();
-                removeEmptyFields.ForEach((query) => query.QuerySourceFields.RemoveAll(field => field.Type == (int)ReportFieldType.COLUMN));
+                removeEmptyFields.ForEach((query) => query.QuerySourceFields.RemoveAll(field => field.Type == (int)FieldType.Field));
             }
 
             // The hash is computed before custom-name deduplication, selection filtering and
@@ -400,7 +400,7 @@ namespace MelsaLor.Logic
                 // Tree paging returns the paged model without going through
                 // AuthorizationService.Filter; only the non-paged branch applies the connection
                 // filter.
-                ReportCommon.GetTreePagingInfo(connections, treePagingInfo, loadFields);
+                ReportCommon.GetTreePagingInfo(connections.Cast<IHierarchyComparable>(), treePagingInfo, loadFields);
                 // handle paging
                 var parents = ReportCommon.FindObjectByFullPath(connections.Cast<IHierarchyComparable>(), pagedRequest.ParentIds, pagedRequest.SkipItems, ref rootFindByFullPath, ref parentFindByFullPath);
 
@@ -455,6 +455,33 @@ namespace MelsaLor.Logic
             List<Guid> querySourceIds = connections.SelectMany(conn => conn.DBSource.QuerySources).SelectMany(queryCatetory => queryCatetory.QuerySources).Select(query => query.Id).ToList();
             var fields = Repository.GetQuerySourceFieldByQuerySourceIds(querySourceIds, orderSetting);
             connections.SelectMany(conn => conn.DBSource.QuerySources).SelectMany(queryCatetory => queryCatetory.QuerySources).ToList().ForEach((query) => { query.QuerySourceFields = fields.Where(field => field.QuerySourceId.Equals(query.Id)).ToList(); });
+        }
+
+        /// <summary>
+        /// Fills a connection that holds only its id with its stored details and query-source tree.
+        /// </summary>
+        public void LoadConnection(Connection connection)
+        {
+            var stored = Repository.GetConnection(connection.Id, true);
+            if (stored == null) return;
+            connection.Name = stored.Name;
+            connection.ConnectionString = stored.ConnectionString;
+            connection.ServerTypeId = stored.ServerTypeId;
+            connection.ServerTypeName = stored.ServerTypeName;
+            connection.DatabaseName = stored.DatabaseName;
+            connection.DatabaseServer = stored.DatabaseServer;
+            connection.TenantId = stored.TenantId;
+            connection.Visible = stored.Visible;
+            connection.DBSource = stored.DBSource;
+            connection.Relationships = stored.Relationships;
+        }
+
+        /// <summary>
+        /// Fills a category that holds only its id with its stored query sources.
+        /// </summary>
+        public void LoadQuerySourceCategory(QuerySourceCategory category)
+        {
+            category.QuerySources = Repository.GetQuerySourceByCategory(category.Id);
         }
 
         public void RemoveQuerySourceFields(List<Connection> connections)

@@ -182,6 +182,19 @@ namespace MelsaLor.Logic.CopyManagement
         /// <summary>
         /// Find connection by server type and database
         /// </summary>
+        /// <summary>
+        /// Adds the source-to-destination database object pair of one common path to the id
+        /// mappings; a side without a database object adds nothing.
+        /// </summary>
+        private static Dictionary<Guid, Guid> GetDictionary(Guid? sourceDatabaseObject, Guid? destinationDatabaseObject, Dictionary<Guid, Guid> mappings)
+        {
+            if (sourceDatabaseObject.HasValue && destinationDatabaseObject.HasValue)
+            {
+                mappings[sourceDatabaseObject.Value] = destinationDatabaseObject.Value;
+            }
+            return mappings;
+        }
+
         public static Connection FindConnectionByServerTypeAndDatabase(string databaseName, string databaseServer,
             List<Connection> connections, IExtensibilityFactory extensibility, IGrouping<dynamic, WorkspaceMappingDetail> mappings = null)
         {
@@ -376,7 +389,7 @@ namespace MelsaLor.Logic.CopyManagement
                     var destinationReportTitle = string.Join(HtmlMediaTags.FIELD_SEPARATOR, reportPartIds.Select(s => mappingReportParts[Guid.Parse(s)].ToString()));
                     // The data-name value must equal the joined part ids exactly, in the same
                     // order and with the same separator.
-                    var node_title = nodes.Where(foo => foo.CheckNodeHasAnyAttributeHasKey(HtmlMediaTags.DATA_NAME)).FirstOrDefault(foo => CheckNodeHasSelectedId(foo, HtmlMediaTags.DATA_NAME, sourceReportTitle));
+                    var node_title = nodes.Where(foo => foo.Attributes.Any(a => a.Name.IsNotNullAndEquals(HtmlMediaTags.DATA_NAME))).FirstOrDefault(foo => CheckNodeHasSelectedId(foo, HtmlMediaTags.DATA_NAME, sourceReportTitle));
                     if (node_title != null)
                     {
                         var att_value = node_title.Attributes.FirstOrDefault(foo => foo.Name.IsNotNullAndEquals(HtmlMediaTags.DATA_NAME));

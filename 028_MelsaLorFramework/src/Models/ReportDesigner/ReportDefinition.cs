@@ -579,6 +579,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public bool AllowEditing { get; set; }
         public bool IsNewReport { get; set; }
         public bool IsDataAggregate { get; set; }
+        /// <summary>The report is imported under its source id (ImportWorkspace.ImportSourceId); nothing in the code sets it yet.</summary>
+        public bool ImportSourceId { get; set; }
         public string TaskId { get; set; }
         public System.Threading.Tasks.TaskStatus Status { get; set; }
         public string ProcedureName { get; set; }

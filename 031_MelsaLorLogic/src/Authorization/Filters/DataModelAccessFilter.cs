@@ -67,7 +67,7 @@ namespace MelsaLor.Logic.Authorization.Filters
             // has no entry for this tenant.
             var sources = AppCache.Instance.GetOrAddDataSourceCategories(tenantId, () =>
             {
-                return repository.GetDataSourceCategories(new DataSourceCategorySearchCriteria());
+                return repository.GetReportDataSourceCategories(tenantId);
             });
 
 
@@ -162,7 +162,7 @@ namespace MelsaLor.Logic.Authorization.Filters
         /// </summary>
         public List<AccessibleQuerySourceField> GetAccessibleFieldNames(List<Guid> categoryIds, UserContext userContext)
         {
-            var missedValues = new Func<List<Guid>, List<AccessibleQuerySourceField>>(ids => repository.GetAccessibleQuerySourceFieldsByCategories(ids));
+            var missedValues = new Func<List<Guid>, List<AccessibleQuerySourceField>>(ids => repository.GetFieldUniqueNamesByCategoryIds(ids));
             var tenantId = userContext.CurrentTenant?.Id;
             var userId = userContext.CurrentUser?.Id;
             var isUpdated = false;
