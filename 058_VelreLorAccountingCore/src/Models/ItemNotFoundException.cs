@@ -8,6 +8,10 @@ namespace VelreLor.AccountingCore.Models
     [Serializable]
     public class ItemNotFoundException : Exception
     {
+        public ItemNotFoundException()
+        {
+        }
+
         public ItemNotFoundException(string message)
             : base(message)
         {

@@ -1,5 +1,6 @@
 namespace VelreLor.Mobile.WebAPI.Controllers
 {
+    using Microsoft.Practices.Unity;
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingCore.Entities;
     using VelreLor.AccountingServices.AB.Interfaces;
@@ -98,7 +99,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers
         /// </summary>
         [HttpPost]
         [Route("advancedsearch")]
-        [ResponseType(typeof(SUDA.dbo.JobContactAdvancedList.EnhancedList))]        
+        [ResponseType(typeof(Sage.ALLAREL.dbo.JobContactAdvancedList.EnhancedList))]        
         [SagePermission()]
         [APIGroup("Address Book")]
         public IHttpActionResult AdvancedSearch(JCLAdvancedSearchDTO dto)
@@ -125,7 +126,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers
         /// </summary>
         [HttpPost]
         [Route("getcontactbyid")]
-        [ResponseType(typeof(SUDA.dbo.ABM_MASTER__CONTACT_VIEW))]
+        [ResponseType(typeof(Sage.ALLAREL.dbo.ABM_MASTER__CONTACT_VIEW))]
         [SagePermission()]
         [APIGroup("Address Book")]
         public IHttpActionResult GetContactById(string contact_id)

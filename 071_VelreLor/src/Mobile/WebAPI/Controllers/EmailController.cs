@@ -1,5 +1,4 @@
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingCore.Interfaces.PM;
 using System;
 using System.Linq;
 using System.Net.Http;

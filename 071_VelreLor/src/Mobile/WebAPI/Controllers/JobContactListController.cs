@@ -11,7 +11,6 @@ using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using Sage.ALLAREL.dbo;
 using VelreLor.AccountingServiceConfiguration;
-using VelreLor.AccountingCore.Exception;
 
 
 namespace VelreLor.Mobile.WebAPI.Controllers

@@ -442,8 +442,8 @@ namespace VelreLor.Mobile.WebAPI.Controllers
 			IPJDCommitmentChangeOrderFullService service = _container.Resolve<IPJDCommitmentChangeOrderFullService>();
 			// The action is chosen before the service saves, because the save fills in the index
 			// of a new record. An index of zero means the order has not been stored yet and
-			// selects ReplicatorAction.A; any other index selects ReplicatorAction.C.
-			ReplicatorAction action = commitmentChangeOrder.CommitmentCOIndex.Equals(0) ? ReplicatorAction.A : ReplicatorAction.C;
+			// selects ReplicatorAction.Insert; any other index selects ReplicatorAction.Update.
+			ReplicatorAction action = commitmentChangeOrder.CommitmentCOIndex.Equals(0) ? ReplicatorAction.Insert : ReplicatorAction.Update;
 			// The row ID used for the replication wait comes from the saved result, not from the
 			// request, so a newly created order is tracked by the ID the save assigned.
 			PJDCommitmentChangeOrderSaveDTO result = service.Save(commitmentChangeOrder);

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
-using VelreLor.Mobile.WebAPI.Extension;
 using Sage.JsonApi;
 using System.Web.Http;
 using System.Web.Http.Description;

@@ -4,7 +4,6 @@ using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.BusinessEntity;
 using VelreLor.AccountingServices.ApplicationSettings.Interfaces;
 using VelreLor.Mobile.WebAPI.Attributes;
-using VelreLor.Mobile.WebAPI.Extension;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
 
 namespace VelreLor.Mobile.WebAPI.Controllers.AP

@@ -2,8 +2,6 @@ using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.BusinessEntity;
 using VelreLor.AccountingServices.AP.Interfaces;
 using VelreLor.Mobile.WebAPI.Attributes;
-using VelreLor.Mobile.WebAPI.Extension;
-using VelreLor.Mobile.WebAPI.Interfaces;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
 using System.Collections.Generic;
 using System.Net.Http;

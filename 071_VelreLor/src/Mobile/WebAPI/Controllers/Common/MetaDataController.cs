@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
 using VelreLor.AccountingServices;
-using VelreLor.Logging;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Controllers.v1;
 using VelreLor.AccountingServices.MetaData.Interfaces;

@@ -19,28 +19,20 @@ using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.ApplicationSettings.Interfaces;
 using Sage.Business.Security;
 using VelreLor.Mobile.Thumbnail;
-using VelreLor.AccountingServices.Common.Strings;
-using VelreLor.Mobile.WebAPI.Services.StringResource;
 using VelreLor.Mobile.WebAPI.Logging;
 using VelreLor.WorkerEngineJobs.Jobs;
-using VelreLor.Mobile.WebAPI.WorkerEngine;
 using VelreLor.WorkerEngineJobs.JobRequestParams;
 using System.Web.Hosting;
-using VelreLor.WorkerEngineJobs.JobManager;
 using Sage.PersistentStorage.Interfaces;
-using VelreLor.Mobile.WebAPI.Services.Common;
 using VelreLor.Mobile.WebAPI.Helpers;
 using Swashbuckle.Swagger.Annotations;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Sage.GeneratedORM.Common;
-using VelreLor.WorkerEngineClient.Common;
-using VelreLor.WorkerEngineJobs.Proxies;
 using RemotePrintCommonInterface;
+using SageReportException = RemotePrintWCFService.SageReportException;
 using VelreLor.AccountingServiceConfiguration;
-using VelreLor.AccountingSQLRepositories.RolesProvider.Interfaces.Repositories.Common;
-using VelreLor.AccountingSQLRepositories.ViewModels.RolesProvider.CreCustomRoles;
 using System.Configuration;
 
 namespace VelreLor.Mobile.WebAPI.Controllers.Common
@@ -175,7 +167,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.Common
             var remotePrintEndPoint = System.Configuration.ConfigurationManager.AppSettings["RemotePrintEndpoint"];
 
             IReportService reportService = this.ResolveMainService();
-            BISQL.ReplicatedDatabase dbInfo = GetReplicatedDatabaseInfo(HttpRequestContext);
+            Sage.BISQL.ReplicatedDatabase dbInfo = GetReplicatedDatabaseInfo(HttpRequestContext);
 
             var parameters = reportService.GetParameterList(dbInfo.DataFolderPath, reportFile, remotePrintEndPoint);
 

@@ -1,6 +1,5 @@
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingServices.Interfaces.Facades;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Services.Configuration;

@@ -4,17 +4,12 @@ using VelreLor.AccountingCore.Metadata;
 using System;
 using System.Web.Http;
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingCore.MetaData;
-using VelreLor.AccountingCore.Interfaces.ClassInterfaces;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using VelreLor.AccountingServices.Services;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Controllers.v1;
-using VelreLor.Mobile.WebAPI.Models.Metadata;
-using VelreLor.HttpHelpers;
 using System.Web.Http.Description;
 using VelreLor.WeatherService.Entities.DTOs;
-using VelreLor.Mobile.WebAPI.Models.WebServices;
 using VelreLor.AccountingServices.Interfaces.PJ.BusinessProcess;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
 

@@ -5,7 +5,6 @@ using VelreLor.AccountingServices.Interfaces.Service.JC;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
-using VelreLor.ServiceContracts;
 using Sage.ALLAREL.dbo;
 using System.Collections.Generic;
 using System.Web.Http;

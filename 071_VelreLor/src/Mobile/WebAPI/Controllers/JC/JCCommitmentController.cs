@@ -1,14 +1,12 @@
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.TMSupplemental.Interfaces;
 using VelreLor.AccountingServices.ApplicationSettings.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.JC;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
-using VelreLor.ServiceContracts;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,9 +16,7 @@ using System.Web.Http;
 using System.Web.Http.Description;
 using VelreLor.AccountingCore.Models;
 using Swashbuckle.Swagger.Annotations;
-using Swashbuckle.Swagger.XmlComments;
 using Sage.JsonApi;
-using VelreLor.Mobile.WebAPI.Filters;
 using VelreLor.AccountingCore.BusinessEntity;
 
 namespace VelreLor.Mobile.WebAPI.Controllers.JC

@@ -23,7 +23,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
             }
             if (initialContact == null && afterContact != null)
             {
-                replicatorNotificationService.NotifyReplicator("PJD_DOCUMENT__DOCUMENT_CONTACT", afterContact.Row_ID, afterContact.Row_Version, ReplicatorAction.Add, replicatorTimeout);
+                replicatorNotificationService.NotifyReplicator("PJD_DOCUMENT__DOCUMENT_CONTACT", afterContact.Row_ID, afterContact.Row_Version, ReplicatorAction.Insert, replicatorTimeout);
                 return;
             }
             if (initialContact != null && afterContact == null)

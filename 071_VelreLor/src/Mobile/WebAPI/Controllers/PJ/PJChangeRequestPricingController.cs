@@ -4,7 +4,6 @@ using System.Web.Http.Description;
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServiceConfiguration;
-using VelreLor.AccountingServices.Common.ExtensionMethods;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.ChangeManagement.ChangeRequest.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.Mobile.WebAPI.Attributes;
@@ -84,7 +83,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         /// <param name="request">The change request and the view of the Time and Material grid that it is being requested</param>
         /// <returns>The list of change request pricing</returns>
         [HttpPost]
-        [Route("gettimematerialslist"), ResponseType(typeof(SUDA.dbo.PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.EnhancedList))]
+        [Route("gettimematerialslist"), ResponseType(typeof(Sage.ALLAREL.dbo.PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.EnhancedList))]
         [SagePermission("PJ > Change Requests")]
         [APIGroup("Project Management - Change Request")]
         public IHttpActionResult GetTimeMaterialsList(PJCRPriceCostEstimateListDTO request)
@@ -110,7 +109,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         /// <param name="request">The change request and the view of the Lump Sum grid that it is being requested</param>
         /// <returns>The list of change request pricing</returns>
         [HttpPost]
-        [Route("getlumpsumlist"), ResponseType(typeof(SUDA.dbo.PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.EnhancedList))]
+        [Route("getlumpsumlist"), ResponseType(typeof(Sage.ALLAREL.dbo.PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.EnhancedList))]
         [SagePermission("PJ > Change Requests")]
         [APIGroup("Project Management - Change Request")]
         public IHttpActionResult GetLumpSumList(PJCRPriceCostEstimateListDTO request)

@@ -5,7 +5,6 @@ using System.Web.Http.Description;
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServiceConfiguration;
-using VelreLor.AccountingServices.Common.ExtensionMethods;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
@@ -27,7 +26,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 		[HttpPost]
 		[Route("getbyjobindex")]
 		[SagePermission("MP > RFIs")]
-		[ResponseType(typeof(SUDA.dbo.PJD_DOCUMENT__DRAWING_Thin.EnhancedList))]
+		[ResponseType(typeof(Sage.ALLAREL.dbo.PJD_DOCUMENT__DRAWING_Thin.EnhancedList))]
 		[APIGroup("Project Management")]
 		public IHttpActionResult GetDrawingLogsByJobIndex([FromBody] DrawingLogListDTO request)
 		{

@@ -59,7 +59,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [APIGroup("Project Management - Field Report")]
         [ResponseType(typeof(Sage.ALLAREL.dbo.PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT.EnhancedList))]
         [SagePermission("MP > Field Reports")]
-        public IHttpActionResult GetList(PJFREquipmentListDTO observationListDTO)
+        public IHttpActionResult GetList(PJFRObservationListDTO observationListDTO)
         {
             // Configure the service using a route
             ValidateContext(HttpRequestContext);
@@ -111,7 +111,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [APIGroup("Project Management - Field Report")]
         [ResponseType(typeof(PJFRObservationPrefillListDTO<Sage.ALLAREL.dbo.PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.EnhancedList>))]
         [SagePermission("MP > Field Reports")]
-        public IHttpActionResult GetPrefillPrevious(PJFREquipmentListDTO request)
+        public IHttpActionResult GetPrefillPrevious(PJFRObservationListDTO request)
         {
             // Configure the service using a route
             ValidateContext(HttpRequestContext);

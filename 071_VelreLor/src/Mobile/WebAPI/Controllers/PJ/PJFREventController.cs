@@ -2,31 +2,20 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 {
     using Microsoft.Practices.Unity;
     using VelreLor.AccountingCore.BusinessEntity;
-    using VelreLor.AccountingCore.Contexts;
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingCore.Entities;
     using VelreLor.AccountingCore.Enums;
-    using VelreLor.AccountingCore.Exceptions;
-    using VelreLor.AccountingCore.ViewEntities;
     using VelreLor.AccountingServiceConfiguration;
-    using VelreLor.AccountingServices.Interfaces.Entities;
     using VelreLor.AccountingServices.Interfaces.Service.Common;
     using VelreLor.AccountingServices.Interfaces.Service.PJ;
     using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
-    using VelreLor.AccountingServices.Queries;
     using VelreLor.AccountingServices.Services;
     using VelreLor.LicenseAdmin.Infrastructure.Services;
     using VelreLor.Mobile.RolesProviderService;
     using VelreLor.Mobile.WebAPI.Attributes;
-    using VelreLor.Mobile.WebAPI.Common;
-    using VelreLor.Mobile.WebAPI.Filters;
     using VelreLor.Mobile.WebAPI.Helpers;
     using VelreLor.Mobile.WebAPI.Services;
     using VelreLor.Mobile.WebAPI.Services.Configuration;
-    using VelreLor.Mobile.WebAPI.Services.PJ;
-    using VelreLor.Mobile.WebAPI.Services.Services.PJ;
-    using VelreLor.Services.Common;
-    using Sage.LS1.ASBS.Extensions;
     using Sage.MINOVIO.DataConnectionProvider;
     using Sage.ALLAREL.dbo;
     using System.Collections.Generic;
@@ -105,7 +94,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [ResponseType(typeof(PJF_FIELDREPORTS__EVENT_WITH_CONTACTS.EnhancedList))]
         [SagePermission("MP > Field Reports")]
         [APIGroup("Project Management - Field Report")]
-        public IHttpActionResult GetList(PJFREventListDTO observationListDTO)
+        public IHttpActionResult GetList(PJFRObservationListDTO observationListDTO)
         {
             ValidateContext(this.HttpRequestContext);
             RegisterServer(this._container);
@@ -252,7 +241,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
             // their sum. Each wait uses the same replicatorTimeout.
             using (var tEvent = new Task(() =>
             {
-                notificationSvc.NotifyReplicator("PJF_FIELDREPORTS__EVENT", result.Event.Row_ID, result.Event.Row_Version, dbEntity == null ? ReplicatorAction.Create : ReplicatorAction.Update, replicatorTimeout);
+                notificationSvc.NotifyReplicator("PJF_FIELDREPORTS__EVENT", result.Event.Row_ID, result.Event.Row_Version, dbEntity == null ? ReplicatorAction.Insert : ReplicatorAction.Update, replicatorTimeout);
             }))
             using (var tContactEmp = new Task(() =>
             {

@@ -2,31 +2,20 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 {
     using Microsoft.Practices.Unity;
     using VelreLor.AccountingCore.BusinessEntity;
-    using VelreLor.AccountingCore.Contexts;
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingCore.Entities;
     using VelreLor.AccountingCore.Enums;
-    using VelreLor.AccountingCore.Exceptions;
-    using VelreLor.AccountingCore.ViewEntities;
     using VelreLor.AccountingServiceConfiguration;
-    using VelreLor.AccountingServices.Interfaces.Entities;
     using VelreLor.AccountingServices.Interfaces.Service.Common;
     using VelreLor.AccountingServices.Interfaces.Service.PJ;
     using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
-    using VelreLor.AccountingServices.Queries;
     using VelreLor.AccountingServices.Services;
     using VelreLor.LicenseAdmin.Infrastructure.Services;
     using VelreLor.Mobile.RolesProviderService;
     using VelreLor.Mobile.WebAPI.Attributes;
-    using VelreLor.Mobile.WebAPI.Common;
-    using VelreLor.Mobile.WebAPI.Filters;
     using VelreLor.Mobile.WebAPI.Helpers;
     using VelreLor.Mobile.WebAPI.Services;
     using VelreLor.Mobile.WebAPI.Services.Configuration;
-    using VelreLor.Mobile.WebAPI.Services.PJ;
-    using VelreLor.Mobile.WebAPI.Services.Services.PJ;
-    using VelreLor.Services.Common;
-    using Sage.LS1.ASBS.Extensions;
     using Sage.MINOVIO.DataConnectionProvider;
     using Sage.ALLAREL.dbo;
     using System;
@@ -71,14 +60,14 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         }
 
          /// <summary>
-        /// Gets the list of Extras from the PJFRExtraListDTO.
+        /// Gets the list of Extras from the PJFRObservationListDTO.
         /// </summary>
         [HttpPost]
         [Route("v2/getbyfieldreportid")]
         [ResponseType(typeof(PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.EnhancedList))]
         [SagePermission("MP > Field Reports")]
         [APIGroup("Project Management - Field Report")]
-        public IHttpActionResult GetList(PJFRExtraListDTO observationListDTO)
+        public IHttpActionResult GetList(PJFRObservationListDTO observationListDTO)
         {
             ValidateContext(this.HttpRequestContext);
             RegisterServer(this._container);
@@ -232,7 +221,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 
             using (var tEvent = new Task(() =>
             {
-                notificationSvc.NotifyReplicator("PJF_FIELDREPORTS__EXTRA", result.Extra.Row_ID, result.Extra.Row_Version, dbEntity == null ? ReplicatorAction.Create : ReplicatorAction.Update, replicatorTimeout);
+                notificationSvc.NotifyReplicator("PJF_FIELDREPORTS__EXTRA", result.Extra.Row_ID, result.Extra.Row_Version, dbEntity == null ? ReplicatorAction.Insert : ReplicatorAction.Update, replicatorTimeout);
             }))
             using (var tContactValSub = new Task(() =>
             {

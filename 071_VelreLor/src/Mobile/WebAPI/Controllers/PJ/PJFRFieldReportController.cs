@@ -181,12 +181,12 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
             IReplicatorNotificationService replicatorNotificationService;
             int? replicatorTimeout;
             ClosePervasiveAndGetReplicator(out replicatorNotificationService, out replicatorTimeout,
-                nameof(VelreLor.Mobile.WebAPI.Resources.Web_config.ReplicatorWaitTimeout_FieldReport));
+                "ReplicatorWaitTimeout_FieldReport");
 
             replicatorNotificationService.NotifyReplicator(
                 "PJF_FIELDREPORTS__FIELD_REPORT",
                 observation.FieldReport.Row_ID, observation.FieldReport.Row_Version,
-                ReplicatorAction.Remove, replicatorTimeout);
+                ReplicatorAction.Delete, replicatorTimeout);
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
             IReplicatorNotificationService replicatorNotificationService;
             int? replicatorTimeout;
             ClosePervasiveAndGetReplicator(out replicatorNotificationService,
-                out replicatorTimeout, nameof(VelreLor.Mobile.WebAPI.Resources.Web_config.ReplicatorWaitTimeout_FieldReport));
+                out replicatorTimeout, "ReplicatorWaitTimeout_FieldReport");
 
             // Tasks created with new Task start only when Start is called. An exception in either
             // one surfaces as an AggregateException from WaitAll.
@@ -208,7 +208,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
                 replicatorNotificationService.NotifyReplicator(
                     "PJF_FIELDREPORTS__FIELD_REPORT", result.FieldReport.Row_ID,
                     result.FieldReport.Row_Version, dbEntity == null
-                        ? ReplicatorAction.Add
+                        ? ReplicatorAction.Insert
                         : ReplicatorAction.Update, replicatorTimeout);
             }))
             using (var noticationReplicatorTask = new Task(() =>

@@ -59,7 +59,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         /// hybrid delegate service.
         /// </summary>
         [HttpPost, Route("v2/getbyfieldreportid"), ResponseType(typeof(Sage.ALLAREL.dbo.PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST.EnhancedList)), SagePermission("MP > Field Reports"), APIGroup("Project Management - Field Report")]
-        public IHttpActionResult GetList(VelreLor.AccountingCore.DTO.PJFRJournalEntryListDTO observationListDTO)
+        public IHttpActionResult GetList(VelreLor.AccountingCore.DTO.PJFRObservationListDTO observationListDTO)
         {
             ValidateContext(HttpRequestContext);
             RegisterServer(_container);
@@ -109,7 +109,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 
             // Add or Update is decided from the incoming index before the save, because the save
             // may assign a new index. An index of exactly 0 means a new entry.
-            var action = request.JournalEntry.Journal_Entry_Index.Equals(0d) ? ReplicatorAction.Add : ReplicatorAction.Update;
+            var action = request.JournalEntry.Journal_Entry_Index.Equals(0d) ? ReplicatorAction.Insert : ReplicatorAction.Update;
             var result = ExecuteInPervasiveTransaction(() => mainService.Save(request));
             WaitForSaveReplication(result, action);
             return Ok(result);
@@ -141,12 +141,12 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
             IReplicatorNotificationService replicatorNotificationService;
             int? replicatorTimeout;
             ClosePervasiveAndGetReplicator(out replicatorNotificationService, out replicatorTimeout,
-                nameof(VelreLor.Mobile.WebAPI.Resources.Web_config.ReplicatorWaitTimeout_FieldReport));
+                "ReplicatorWaitTimeout_FieldReport");
 
             replicatorNotificationService.NotifyReplicator(
                 "PJF_FIELDREPORTS__JOURNAL_ENTRY",
                 observation?.JournalEntry?.Row_ID, observation?.JournalEntry?.Row_Version,
-                ReplicatorAction.Remove, replicatorTimeout);
+                ReplicatorAction.Delete, replicatorTimeout);
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
             IReplicatorNotificationService replicatorNotificationService;
             int? replicatorTimeout;
             ClosePervasiveAndGetReplicator(out replicatorNotificationService,
-                out replicatorTimeout, nameof(VelreLor.Mobile.WebAPI.Resources.Web_config.ReplicatorWaitTimeout_FieldReport));
+                out replicatorTimeout, "ReplicatorWaitTimeout_FieldReport");
 
             replicatorNotificationService.NotifyReplicator(
                         "PJF_FIELDREPORTS__JOURNAL_ENTRY",

@@ -7,7 +7,6 @@ using VelreLor.AccountingServices.Interfaces.Service.Common;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.Mobile.WebAPI.Attributes;
-using VelreLor.Mobile.WebAPI.Remote;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
 using Sage.ALLAREL.dbo;
 using System.Collections.Generic;
@@ -45,7 +44,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 		/// <param name="observationListDTO">should include either laborIndex, equipmentIndex or materialIndex</param>
 		/// <returns>PJF_FIELDREPORTS__LABOR_WITH_CONTACT.EnhancedList</returns>
 		[HttpPost, Route("v2/getbyfieldreportid"), ResponseType(typeof(PJF_FIELDREPORTS__LABOR_WITH_CONTACT.EnhancedList)), SagePermission("MP > Field Reports"), APIGroup("Project Management - Field Report")]
-		public IHttpActionResult GetList(PJFRLaborListDTO observationListDTO)
+		public IHttpActionResult GetList(PJFRObservationListDTO observationListDTO)
 		{
 			ValidateContext(HttpRequestContext);
 			RegisterServer(_container);
@@ -76,7 +75,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 		/// <param name="request"></param>
 		/// <returns></returns>
 		[HttpPost, Route("prefillprevious/get"), ResponseType(typeof(PJFRObservationPrefillListDTO<PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.EnhancedList>)), SagePermission("MP > Field Reports"), APIGroup("Project Management - Field Report")]
-		public IHttpActionResult GetPrefillPrevious(PJFRLaborListDTO request)
+		public IHttpActionResult GetPrefillPrevious(PJFRObservationListDTO request)
 		{
 			ValidateContext(HttpRequestContext);
 			RegisterServer(_container);
@@ -199,7 +198,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 			ClosePervasiveAndGetReplicator(out IReplicatorNotificationService replicatorNotificationService, out int? replicatorTimeout, "ReplicatorWaitTimeout_FieldReport");
 
 			System.Threading.Tasks.Parallel.ForEach(results,
-			item => replicatorNotificationService.NotifyReplicator("PJF_FIELDREPORTS__LABOR", item?.Labor?.Row_ID, item?.Labor?.Row_Version, ReplicatorAction.Create, replicatorTimeout)
+			item => replicatorNotificationService.NotifyReplicator("PJF_FIELDREPORTS__LABOR", item?.Labor?.Row_ID, item?.Labor?.Row_Version, ReplicatorAction.Insert, replicatorTimeout)
 			);
 		}
 
@@ -230,7 +229,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 						"PJF_FIELDREPORTS__LABOR",
 						result?.Labor?.Row_ID,
 						result?.Labor?.Row_Version,
-						 (dbEntity == null ? ReplicatorAction.Create : ReplicatorAction.Update),
+						 (dbEntity == null ? ReplicatorAction.Insert : ReplicatorAction.Update),
 						replicatorTimeout);
 				}),
 				new System.Threading.Tasks.Task(()=>

@@ -51,14 +51,14 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         /// <summary>
         /// Gets list of Payroll Time with extra fields
         /// </summary>
-        /// <param name="observationListDTO"><see cref="PJFRPayrollListDTO"/></param>
-        /// <returns><see cref="SUDA.dbo.PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.EnhancedList"/></returns>
+        /// <param name="observationListDTO"><see cref="PJFRObservationListDTO"/></param>
+        /// <returns><see cref="Sage.ALLAREL.dbo.PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.EnhancedList"/></returns>
         [HttpPost]
         [Route("v2/getbyfieldreportid")]
-        [ResponseType(typeof(SUDA.dbo.PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.EnhancedList))]
+        [ResponseType(typeof(Sage.ALLAREL.dbo.PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.EnhancedList))]
         [SagePermission("MP > Field Reports")]
         [APIGroup("Project Management - Field Report")]
-        public IHttpActionResult GetList(PJFRPayrollListDTO observationListDTO)
+        public IHttpActionResult GetList(PJFRObservationListDTO observationListDTO)
         {
             ValidateContext(HttpRequestContext);
 
@@ -116,14 +116,14 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         /// <summary>
         /// Gets the list of payroll time observation to pre-fill
         /// </summary>
-        /// <param name="request"><see cref="PJFRPayrollListDTO"/></param>
-        /// <returns><see cref="SUDA.dbo.PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.EnhancedList"/></returns>
+        /// <param name="request"><see cref="PJFRObservationListDTO"/></param>
+        /// <returns><see cref="Sage.ALLAREL.dbo.PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.EnhancedList"/></returns>
         [HttpPost]
         [Route("prefillprevious/get")]
-        [ResponseType(typeof(PJFRObservationPrefillListDTO<SUDA.dbo.PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.EnhancedList>))]
+        [ResponseType(typeof(PJFRObservationPrefillListDTO<Sage.ALLAREL.dbo.PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.EnhancedList>))]
         [SagePermission("MP > Field Reports")]
         [APIGroup("Project Management - Field Report")]
-        public IHttpActionResult GetPrefillPrevious(PJFRPayrollListDTO request)
+        public IHttpActionResult GetPrefillPrevious(PJFRObservationListDTO request)
         {
             ValidateContext(HttpRequestContext);
 
@@ -186,7 +186,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 
             // Decided from the incoming entity before saving. A Payroll_Index of 0 marks a new
             // entry and is reported as Create, and any other value is reported as Update.
-            var replicatorAction = payrollTime.PayrollTime.Payroll_Index.Equals(0) ? ReplicatorAction.Create : ReplicatorAction.Update;
+            var replicatorAction = payrollTime.PayrollTime.Payroll_Index.Equals(0) ? ReplicatorAction.Insert : ReplicatorAction.Update;
 
             // The save commits inside the transaction before replication is awaited. Waiting first
             // would look for a row version that does not exist yet.
@@ -298,7 +298,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
                 replicatorNotificationService.NotifyReplicator("PJF_FIELDREPORTS__PAYROLL_TIME",
                                                                item?.PayrollTime?.Row_ID,
                                                                item?.PayrollTime?.Row_Version,
-                                                               ReplicatorAction.Create,
+                                                               ReplicatorAction.Insert,
                                                                replicatorTimeout);
             });
         }

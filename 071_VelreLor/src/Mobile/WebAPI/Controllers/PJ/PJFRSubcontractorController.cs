@@ -13,12 +13,8 @@ using VelreLor.AccountingServices.Interfaces.Service.Common;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.Mobile.WebAPI.Attributes;
-using VelreLor.Mobile.WebAPI.Controllers.PJ.Services.Vendors.BusinessProcess;
-using VelreLor.Mobile.WebAPI.Controllers.PJ.Services.Vendors.DataAccess;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
 using VelreLor.AccountingServiceConfiguration;
-using System.Web.Http.Cors;
-using VelreLor.AccountingCore.CommonEntities;
 using Sage.ALLAREL.dbo;
 namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 {
@@ -60,7 +56,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [ResponseType(typeof(PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST.EnhancedList))]
         [SagePermission("MP > Field Reports")]
         [APIGroup("Project Management - Field Report")]
-        public IHttpActionResult GetList(PJFRSubcontractorListDTO observationListDTO)
+        public IHttpActionResult GetList(PJFRObservationListDTO observationListDTO)
         {
             ValidateContext(HttpRequestContext);
             RegisterServer(_container);
@@ -98,7 +94,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [ResponseType(typeof(PJFRObservationPrefillListDTO<PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.EnhancedList>))]
         [SagePermission("MP > Field Reports")]
         [APIGroup("Project Management - Field Report")]
-        public IHttpActionResult GetPrefillPrevious(PJFRSubcontractorListDTO request)
+        public IHttpActionResult GetPrefillPrevious(PJFRObservationListDTO request)
         {
             ValidateContext(HttpRequestContext);
             RegisterServer(_container);
@@ -267,7 +263,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
                     "PJF_FIELDREPORTS__SUBCONTRACTOR",
                     result?.Subcontractor?.Row_ID,
                     result?.Subcontractor?.Row_Version,
-                    dbEntity == null ? ReplicatorAction.NewRow : ReplicatorAction.Update,
+                    dbEntity == null ? ReplicatorAction.Insert : ReplicatorAction.Update,
                     replicatorTimeout
                 );
             }))
@@ -305,7 +301,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
                     "PJF_FIELDREPORTS__SUBCONTRACTOR",
                     item?.Subcontractor?.Row_ID,
                     item?.Subcontractor?.Row_Version,
-                    ReplicatorAction.NewRow,
+                    ReplicatorAction.Insert,
                     replicatorTimeout
                 );
             });
@@ -347,7 +343,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
                         "PJF_FIELDREPORTS__SUBCONTRACTOR_HRS_WORKED",
                         pjfrSubcontractorHrsWorked.Row_ID,
                         pjfrSubcontractorHrsWorked.Row_Version,
-                        ReplicatorAction.NewRow,
+                        ReplicatorAction.Insert,
                         replicatorTimeout
                     );
                 });
@@ -381,7 +377,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
                         "PJF_FIELDREPORTS__SUBCONTRACTOR_HRS_WORKED",
                         pjfrSubcontractorHrsWorked.Row_ID,
                         pjfrSubcontractorHrsWorked.Row_Version,
-                        ReplicatorAction.NewRow,
+                        ReplicatorAction.Insert,
                         replicatorTimeout
                     );
                 });

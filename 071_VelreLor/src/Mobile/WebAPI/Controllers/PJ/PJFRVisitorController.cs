@@ -1,14 +1,13 @@
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingSQL.Entities;
 using VelreLor.AccountingServiceConfiguration;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
-using Sage.ALLAREL.dbo.PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS;
+using static Sage.ALLAREL.dbo.PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS;
 using System;
 using System.Threading.Tasks;
 using System.Web.Http;
@@ -86,7 +85,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [ResponseType(typeof(EnhancedList))]
         [SagePermission("MP > Field Reports")]
         [APIGroup("Project Management - Field Report")]
-        public IHttpActionResult GetList(PJFRVisitorListDTO observationListDTO)
+        public IHttpActionResult GetList(PJFRObservationListDTO observationListDTO)
         {
             ValidateContext(HttpRequestContext);
             RegisterServer(_container);
@@ -203,7 +202,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 
             // Launch 4 replication notifications in multiple threads so they run in parallel.
             using (var t1 = new Task(() =>
-                    replicatorNotificationService.NotifyReplicator("PJF_FIELDREPORTS__VISITOR", result?.Visitor?.Row_ID, result?.Visitor?.Row_Version, dbEntity == null ? VelreLor.AccountingCore.Enums.ReplicatorAction.Create : VelreLor.AccountingCore.Enums.ReplicatorAction.Update, replicatorTimeout)
+                    replicatorNotificationService.NotifyReplicator("PJF_FIELDREPORTS__VISITOR", result?.Visitor?.Row_ID, result?.Visitor?.Row_Version, dbEntity == null ? VelreLor.AccountingCore.Enums.ReplicatorAction.Insert : VelreLor.AccountingCore.Enums.ReplicatorAction.Update, replicatorTimeout)
                     ))
             using (var t2 = new Task(() =>
                     NotifyReplicatorForPJContact(replicatorNotificationService, dbEntity?.VisitingCompany?.PJDocumentContact, result?.VisitingCompany?.PJDocumentContact, replicatorTimeout)

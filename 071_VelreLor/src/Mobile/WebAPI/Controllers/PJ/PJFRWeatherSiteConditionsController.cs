@@ -7,7 +7,6 @@ using VelreLor.AccountingServices.Interfaces.Service.Common;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.Mobile.WebAPI.Attributes;
-using VelreLor.Mobile.WebAPI.Remote;
 using Sage.ALLAREL.dbo;
 using System;
 using System.Web.Http;
@@ -63,7 +62,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 		/// the enhanced list type.
 		/// </summary>
 		[HttpPost, Route("v2/getbyfieldreportid"), ResponseType(typeof(PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST.EnhancedList)), SagePermission("MP > Field Reports"), APIGroup("Project Management - Field Report")]
-		public IHttpActionResult GetList(PJFRWeatherListDTO observationListDTO)
+		public IHttpActionResult GetList(PJFRObservationListDTO observationListDTO)
 		{
 			ValidateContext(HttpRequestContext);
 			RegisterServer(_container);
@@ -88,7 +87,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 			// The action is chosen before the save. An index of 0 marks a new entry, so a Create
 			// is sent. Any other index sends an Update. After the save the index would no longer
 			// be 0.
-			ReplicatorAction action = request.WeatherSiteConditions.FR_Weather_Index.Equals(0) ? ReplicatorAction.Create : ReplicatorAction.Update;
+			ReplicatorAction action = request.WeatherSiteConditions.FR_Weather_Index.Equals(0) ? ReplicatorAction.Insert : ReplicatorAction.Update;
 			var service = _container.Resolve<IPJFRWeatherSiteConditionsFullService>();
 			var result = service.Save(request);
 			// The response is sent only after replication has been waited on, so a client that

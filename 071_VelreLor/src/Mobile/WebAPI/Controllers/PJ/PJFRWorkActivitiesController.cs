@@ -43,7 +43,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 
         [HttpPost]
         [Route("v2/getbyfieldreportid")]
-        [ResponseType(typeof(SUDA.dbo.PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO.EnhancedList))]
+        [ResponseType(typeof(Sage.ALLAREL.dbo.PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO.EnhancedList))]
         [SagePermission("MP > Field Reports")]
         [APIGroup("Project Management - Field Report")]
         public IHttpActionResult GetList(PJFRWorkActivitiesListDTO observationListDTO)
@@ -80,7 +80,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 
         [HttpPost]
         [Route("prefillprevious/get")]
-        [ResponseType(typeof(PJFRObservationPrefillListDTO<SUDA.dbo.PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS.EnhancedList>))]
+        [ResponseType(typeof(PJFRObservationPrefillListDTO<Sage.ALLAREL.dbo.PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS.EnhancedList>))]
         [SagePermission("MP > Field Reports")]
         [APIGroup("Project Management - Field Report")]
         public IHttpActionResult GetPrefillPrevious(PJFRWorkActivitiesListDTO request)
@@ -207,7 +207,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
                 "PJF_FIELDREPORTS__WORK_ACTIVITIES",
                 observation.WorkActivities.Row_ID,
                 observation.WorkActivities.Row_Version,
-                VelreLor.AccountingCore.Enums.ReplicatorAction.delete,
+                VelreLor.AccountingCore.Enums.ReplicatorAction.Delete,
                 replicatorTimeout);
         }
 
@@ -232,8 +232,8 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
                     result?.WorkActivities?.Row_ID,
                     result?.WorkActivities?.Row_Version,
                     dbEntity == null ?
-                        VelreLor.AccountingCore.Enums.ReplicatorAction.create :
-                        VelreLor.AccountingCore.Enums.ReplicatorAction.update,
+                        VelreLor.AccountingCore.Enums.ReplicatorAction.Insert :
+                        VelreLor.AccountingCore.Enums.ReplicatorAction.Update,
                     replicatorTimeout)))
             using (Task task2 = new Task(() => NotifyReplicatorForPJContact(
                     replicatorNotificationService,
@@ -269,7 +269,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
                     "PJF_FIELDREPORTS__WORK_ACTIVITIES",
                     item?.WorkActivities?.Row_ID,
                     item?.WorkActivities?.Row_Version,
-                    VelreLor.AccountingCore.Enums.ReplicatorAction.create,
+                    VelreLor.AccountingCore.Enums.ReplicatorAction.Insert,
                     replicatorTimeout));
         }
     }

@@ -5,7 +5,6 @@ using System.Web.Http.Description;
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServiceConfiguration;
-using VelreLor.AccountingServices.Common.ExtensionMethods;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
@@ -52,7 +51,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [HttpPost]
 		[SagePermission()]
 		[Route("jobsettings/getbyid")]
-		[ResponseType(typeof(SUDA.dbo.PJM_MASTER__JOB_SETTINGS))]
+		[ResponseType(typeof(Sage.ALLAREL.dbo.PJM_MASTER__JOB_SETTINGS))]
 		[APIGroup("Project Management")]
 		public IHttpActionResult GetJobSettings(string jobId)
         {
@@ -74,7 +73,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [HttpPost]
 		[SagePermission()]
 		[Route("jobsettings/getbyindex")]
-		[ResponseType(typeof(SUDA.dbo.PJM_MASTER__JOB_SETTINGS))]
+		[ResponseType(typeof(Sage.ALLAREL.dbo.PJM_MASTER__JOB_SETTINGS))]
 		[APIGroup("Project Management")]
 		public IHttpActionResult GetJobSettings(int jobIndex)
         {
@@ -94,7 +93,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [HttpPost]
         [Route("search")]
         [SagePermission()]
-        [ResponseType(typeof(SUDA.dbo.PJM_MASTER__JOB_SETTINGS.EnhancedList))]
+        [ResponseType(typeof(Sage.ALLAREL.dbo.PJM_MASTER__JOB_SETTINGS.EnhancedList))]
         [APIGroup("Project Management")]
         public IHttpActionResult Search([FromBody] JobSearchDTO searchCriteria)
         {
@@ -115,7 +114,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [HttpPost]
         [Route("advancedsearch")]
         [SagePermission()]
-        [ResponseType(typeof(SUDA.dbo.PJJobAdvancedSearch.EnhancedList))]
+        [ResponseType(typeof(Sage.ALLAREL.dbo.PJJobAdvancedSearch.EnhancedList))]
         [APIGroup("Project Management")]
         public IHttpActionResult JobAdvancedSearch(JobAdvancedSearchDTO searchParams)
         {
@@ -124,7 +123,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
 
             // This new list is replaced by the service result below, so an empty list is never
             // what gets returned.
-            SUDA.dbo.PJJobAdvancedSearch.EnhancedList retVal = new SUDA.dbo.PJJobAdvancedSearch.EnhancedList();
+            Sage.ALLAREL.dbo.PJJobAdvancedSearch.EnhancedList retVal = new Sage.ALLAREL.dbo.PJJobAdvancedSearch.EnhancedList();
             // Registers inline the same job SQL service that RegisterSQLConnectAndMainService
             // registers.
             RegisterSQLConnectWithDelegates(HttpRequestContext, () =>

@@ -1,7 +1,6 @@
 using Microsoft.Practices.Unity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.Entities.CustomFields;
 using VelreLor.AccountingCore.Enums;
 using VelreLor.AccountingServiceConfiguration;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
@@ -12,7 +11,7 @@ using VelreLor.AccountingServices.Services.PJ;
 using VelreLor.Mobile.WebAPI.Attributes;
 using VelreLor.Mobile.WebAPI.Services.Configuration;
 using Sage.Diagnostics;
-using Sage.ALLAREL.dbo.RFI_List;
+using static Sage.ALLAREL.dbo.RFI_List;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Http;
