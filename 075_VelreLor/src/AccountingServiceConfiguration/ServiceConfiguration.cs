@@ -47,6 +47,9 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterType<IABContactService, ABContactService>(new ContainerControlledLifetimeManager());
             Repository<IABContactRepository, ABContactRepository>(container);
             Repository<IABPersonRepository, ABPersonRepository>(container);
+            Repository<IABCompanyRepository, ABCompanyRepository>(container);
+            Repository<IABCompanyPersonAddressRepository, ABCompanyPersonAddressRepository>(container);
+            Repository<IABCompanyTradeRepository, ABCompanyTradeRepository>(container);
         }
 
         public static void CNContractItemService(IUnityContainer container)
