@@ -119,7 +119,7 @@ namespace MelsaLor.Logic
 
                 //check duplicated from type and to type
                 var fromTypes = (from x in mappings
-                                 where x.FromObject.HasValue && x.FromType.HasValue && x.ToType.HasValue && x.ToObject.HasValue
+                                 where !string.IsNullOrEmpty(x.FromObject) && x.FromType.HasValue && x.ToType.HasValue && !string.IsNullOrEmpty(x.ToObject)
                                  group x by new
                                  {
                                      ServerName = x.FromServer,
@@ -147,14 +147,14 @@ namespace MelsaLor.Logic
                                                     && z.ToObject == x.ToObject
                                               group z by new
                                               {
-                                                  z.ServerName,
-                                                  z.ServerType,
+                                                  ServerName = z.FromServer,
+                                                  ServerType = z.ServerTypeId,
                                                   z.DatabaseName,
                                                   z.FromObject,
                                                   z.FromType,
                                                   z.ToObject,
                                                   z.ToType,
-                                                  MappingType = z.MappingType,
+                                                  MappingType = z.Type,
                                               }
                                                   into vv
                                                   where vv.Any()
@@ -192,13 +192,13 @@ namespace MelsaLor.Logic
                                                     && z.ToObject == x.ToObject
                                               group z by new
                                               {
-                                                  z.ServerName,
-                                                  z.ServerType,
+                                                  ServerName = z.FromServer,
+                                                  ServerType = z.ServerTypeId,
                                                   z.DatabaseName,
                                                   z.ToType,
                                                   z.ToObject,
                                                   z.FromType,
-                                                  MappingType = z.MappingType,
+                                                  MappingType = z.Type,
                                               }
                                                   into vv
                                                   where vv.Any()
@@ -268,10 +268,10 @@ namespace MelsaLor.Logic
 
             foreach (var type in allTypes)
             {
-                // Only the first custom attribute of each type is read. If it is not a
-                // TokenSignAttribute, the cast gives null.
+                // Only the first custom attribute of each type is read. Types whose first
+                // attribute is not a TokenSignAttribute are no functions and are skipped.
                 var tokenAttribute = type.GetCustomAttributes(false).FirstOrDefault() as TokenSignAttribute;
-                if (tokenAttribute.Syntax != string.Empty && !tokenAttribute.Hidden)
+                if (tokenAttribute != null && tokenAttribute.Syntax != string.Empty && !tokenAttribute.Hidden)
                 {
                     // The date-with-date, date-with-datetime and date-with-time tokens use their
                     // upper-cased Name as the expression text rather than their Syntax, and they

@@ -100,5 +100,10 @@ namespace MelsaLor.Framework.Models
         }
         /// <summary>Whether the mapping or any of its fields carries an error.</summary>
         public bool IsErrorMappings() => ErrorType != DatabaseMappingErrorType.None || (MappingFieldErrorType != null && MappingFieldErrorType.Count > 0);
+        /// <summary>Kinds of the mapped source and target objects, and the mapped field; nothing in the code sets them yet.</summary>
+        public GlobalDatabaseMappingType? FromType { get; set; }
+        public GlobalDatabaseMappingType? ToType { get; set; }
+        public GlobalDatabaseMappingFieldType DatabaseFieldType { get; set; }
+        public string DatabaseFieldName { get; set; }
     }
 }

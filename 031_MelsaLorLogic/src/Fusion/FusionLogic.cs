@@ -238,7 +238,7 @@ namespace MelsaLor.Logic.Fusion
                     return string.Empty;
                 }
 
-                UpdateIsValidatedField(result, telteraDataType);
+                UpdateDatatype(result, telteraDataType);
 
                 return string.IsNullOrEmpty(telteraDataType) ? result.DataType : telteraDataType;
             }
@@ -304,7 +304,7 @@ namespace MelsaLor.Logic.Fusion
                     return string.Empty;
                 }
 
-                UpdateIsValidatedField(result, telteraDataType);
+                UpdateDatatype(result, telteraDataType);
                 return string.IsNullOrEmpty(telteraDataType) ? result.DataType : telteraDataType;
             }
             catch (TelteraModelException ex)
@@ -363,7 +363,7 @@ namespace MelsaLor.Logic.Fusion
                     return string.Empty;
                 }
 
-                UpdateIsValidatedField(result, telteraDataType);
+                UpdateDatatype(result, telteraDataType);
                 return string.IsNullOrEmpty(telteraDataType) ? result.DataType : telteraDataType;
             }
             catch (TelteraModelException ex)
