@@ -92,7 +92,7 @@ namespace MelsaLor.Logic.CopyManagement
 
             var sourceHasBelongToCopiedReportQuerySource = ObjectCloner.Clone(sourceHasBelongToCopiedReportQuerySourceClone);
 
-            if (mapping.Type == "OLAP")
+            if (mapping.Type == (int)WorkspaceMappingType.Database)
             {
                 sourceConnection = sourceHasBelongToCopiedReportQuerySource.FirstOrDefault(g => g.Name == mapping.FromDatabaseName);
                 destinationConnection = destinationClone.FirstOrDefault(g => g.Name == mapping.ToDatabaseName);
@@ -105,7 +105,7 @@ namespace MelsaLor.Logic.CopyManagement
                     destinationConnection.Name = sourceConnection.Name;
                 }
             }
-            else if (mapping.Type == "RDB")
+            else if (mapping.Type == (int)WorkspaceMappingType.Schema)
             {
                 sourceConnection = FindConnectionByServerTypeAndDatabase(mapping.FromDatabaseName, mapping.FromServer
                     , sourceHasBelongToCopiedReportQuerySource, extensibility);
