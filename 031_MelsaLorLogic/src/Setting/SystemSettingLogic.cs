@@ -418,6 +418,24 @@ namespace MelsaLor.Logic.Setting
             return Repository.GetReportSetting();
         }
 
+        /// <summary>
+        /// A report setting is required, keeps no negative number of archived versions, and a
+        /// recurrent cleanup may not start on a day already past (UTC).
+        /// </summary>
+        private static void ValidateReportSettingRequest(ReportSetting reportSetting)
+        {
+            if (reportSetting == null || reportSetting.NumOfArchivedVersionToKeep < 0)
+            {
+                throw new TelteraException(Messages.InvalidReportSetting);
+            }
+
+            var startDate = reportSetting.RecurrentReportSetting?.StartDate;
+            if (startDate.HasValue && startDate.Value.Date < DateTime.UtcNow.Date)
+            {
+                throw new TelteraException(Messages.ReportSettingStartDateInPast);
+            }
+        }
+
         public ReportSetting SaveReportSetting(ReportSetting reportSetting)
         {
             if (UserContext.Current?.CurrentTenant != null)
