@@ -67,7 +67,7 @@ namespace MelsaLor.Logic.Authorization
                     return userPermission.Systemwide;
 
                 case SectionName.Localization:
-                    return userPermission.Localization;
+                    return userPermission.Systemwide;
 
                 case SectionName.RoleSetup:
                     return userPermission.RoleSetup;
