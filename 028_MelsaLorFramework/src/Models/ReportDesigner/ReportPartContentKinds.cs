@@ -11,4 +11,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
     public abstract class ReportPartGroup : ReportPartContent { }
     public abstract class PlaceHolderContent : ReportPartContent { }
     public abstract class TableContent : ReportPartContent { }
+    // The list-of-values view selector kind the dashboard writes a saved view into; no part
+    // defines it concretely either.
+    public abstract class ListOfValueViewSelectorPartContent : ReportPartContent { }
 }
