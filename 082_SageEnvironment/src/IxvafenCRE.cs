@@ -8,11 +8,16 @@ namespace Sage.Environment
   public static class IxvafenCRE
   {
     /// <summary>
-    /// The product's data folder shared by all users: "{CommonApplicationData}\IxvafenCRE".
+    /// The product's data folder shared by all users: the <c>IxvafenCRE.ApplicationDataDirectory</c> setting
+    /// (appSettings, else the environment variable of that name), by default "{CommonApplicationData}\IxvafenCRE".
     /// </summary>
     public static string ApplicationDataDirectory
     {
-      get { return Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "IxvafenCRE"); }
+      get
+      {
+        return Sage.Configuration.PathRegistrar.Setting("IxvafenCRE.ApplicationDataDirectory")
+          ?? Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "IxvafenCRE");
+      }
     }
   }
 }

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Web;
 
@@ -24,8 +25,18 @@ namespace AspNetHost
             var worker = new WorkerRequest(verb, path, query, headers, body, remoteAddress, remotePort, localPort);
             HttpRuntime.ProcessRequest(worker);
             worker.Done.Wait();
+            ApplicationStarted();
             worker.Response.Body = worker.Output.ToArray();
             return worker.Response;
+        }
+
+        // ASP.NET calls Application_Start once: when it throws, the first request gets the error and later requests are
+        // served by what it set up. Mono's System.Web calls it again on each request until it succeeds; this marks it called.
+        private static void ApplicationStarted()
+        {
+            var factoryType = typeof(HttpRuntime).Assembly.GetType("System.Web.HttpApplicationFactory");
+            var factory = factoryType.GetField("theFactory", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            factoryType.GetField("app_start_needed", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(factory, false);
         }
 
         private sealed class WorkerRequest : HttpWorkerRequest

@@ -3,61 +3,81 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
-using System.Threading;
 using Xunit;
 
 namespace Backend.Tests.MobileWebAPI
 {
-    public class MobileWebApiStartTests
+    /// <summary>
+    /// The mobile Web API in the host on 127.0.0.1:9071, its data folder (IxvafenCRE.ApplicationDataDirectory) a temporary
+    /// folder that holds the connection settings of the Web.config instance "(local)". The first request runs Application_Start.
+    /// </summary>
+    public sealed class MobileWebApiHost : IDisposable
     {
-        private static string RepositoryRoot()
+        public const string Address = "http://127.0.0.1:9071/";
+        private readonly Process _host;
+        public readonly HttpClient Client = new HttpClient { BaseAddress = new Uri(Address), Timeout = TimeSpan.FromMinutes(3) };
+        public readonly HttpResponseMessage FirstResponse;
+        public readonly string FirstBody;
+
+        public MobileWebApiHost()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "Backend.sln"))) dir = dir.Parent;
-            return dir.FullName;
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        [Fact]
-        public void Start_RunsApplicationStartThroughTheOwinStartupToTheMobileAccountSetUp()
-        {
-            var root = RepositoryRoot();
-            var port = FreePort();
-            var host = Process.Start(new ProcessStartInfo("mono",
-                $"\"{Path.Combine(root, "stubs/AspNetHost/bin/Debug/AspNetHost.exe")}\" --address 127.0.0.1 --port {port} --root \"{Path.Combine(root, "071_VelreLor")}\"")
+            var data = Path.Combine(Path.GetTempPath(), "mobilewebapi-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(data, "ACCOUNTING", "MISC"));
+            File.WriteAllText(Path.Combine(data, "ACCOUNTING", "MISC", "(local)¦¦ConnectionSettings.xml"),
+                "<ConnectionSettings><DataSource>tcp:127.0.0.1</DataSource><ConnectTimeout>2</ConnectTimeout></ConnectionSettings>");
+            var start = new ProcessStartInfo("mono",
+                $"\"{Path.Combine(dir.FullName, "stubs/AspNetHost/bin/Debug/AspNetHost.exe")}\" --address 127.0.0.1 --port 9071 --root \"{Path.Combine(dir.FullName, "071_VelreLor")}\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
-            });
-            try
-            {
-                Assert.StartsWith("Listening on", host.StandardOutput.ReadLine());
-                using (var client = new HttpClient { Timeout = TimeSpan.FromMinutes(3) })
-                {
-                    var response = client.GetAsync($"http://127.0.0.1:{port}/swagger/ui/index").Result;
-                    var body = response.Content.ReadAsStringAsync().Result;
+            };
+            start.EnvironmentVariables["IxvafenCRE.ApplicationDataDirectory"] = data;
+            _host = Process.Start(start);
+            Assert.StartsWith("Listening on", _host.StandardOutput.ReadLine());
+            FirstResponse = Client.GetAsync("api/credentials/needstoken").Result;
+            FirstBody = FirstResponse.Content.ReadAsStringAsync().Result;
+        }
 
-                    // Web API, Swagger and Unity are configured first; the [OwinStartup] class then sets up the mobile
-                    // account, which needs the SQL Server instance of Web.config (not on this machine).
-                    Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
-                    Assert.Contains("VelreLor.Mobile.WebAPI.Helpers.SqlAccountInitializationHelper.InitializeMobileAccount", body);
-                    Assert.Contains("VelreLor.Mobile.WebAPI.Startup.Configuration", body);
-                }
-            }
-            finally
-            {
-                host.Kill();
-                host.WaitForExit();
-            }
+        public void Dispose()
+        {
+            _host.Kill();
+            _host.WaitForExit();
+        }
+    }
+
+    public class MobileWebApiStartTests : IClassFixture<MobileWebApiHost>
+    {
+        private readonly MobileWebApiHost _host;
+
+        public MobileWebApiStartTests(MobileWebApiHost host)
+        {
+            _host = host;
+        }
+
+        [Fact]
+        public void Start_SetsUpTheMobileAccountOnSqlServerOnceAndThenAnswersRoutes()
+        {
+            // Application_Start configures Web API, Swagger and Unity; the [OwinStartup] class then sets up the mobile
+            // account, whose secured password is kept on the SQL Server of the connection settings (not on this machine).
+            Assert.Equal(HttpStatusCode.InternalServerError, _host.FirstResponse.StatusCode);
+            Assert.Contains("Sage.BISQL.StoredProcedureExecutors.Security.SecuredAccountStorage.HasSecuredValue", _host.FirstBody);
+            Assert.Contains("VelreLor.Mobile.WebAPI.Helpers.SqlAccountInitializationHelper.InitializeMobileAccount", _host.FirstBody);
+
+            // As under ASP.NET, Application_Start is not run again: later requests reach the routes it registered.
+            var response = _host.Client.GetAsync("api/credentials/needstoken").Result;
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            Assert.Equal("true", response.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
+        public void Request_WithoutCredentials_IsRefusedByThePermissionAttribute()
+        {
+            var response = _host.Client.GetAsync("api/attachments/getfileextensionwhitelist").Result;
+
+            Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+            Assert.Equal("Unauthorized to access the application.", response.Content.ReadAsStringAsync().Result);
         }
     }
 }

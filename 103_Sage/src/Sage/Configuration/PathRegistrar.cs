@@ -73,7 +73,7 @@ namespace Sage.Configuration
 		/// <summary>
 		/// Reads a setting from the application's appSettings, else from the environment variable of that name.
 		/// </summary>
-		internal static string Setting(string name)
+		public static string Setting(string name)
 		{
 			var value = ConfigurationManager.AppSettings[name];
 			if (string.IsNullOrEmpty(value))
