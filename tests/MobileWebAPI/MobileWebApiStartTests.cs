@@ -15,6 +15,7 @@ namespace Backend.Tests.MobileWebAPI
     {
         public const string Address = "http://127.0.0.1:9071/";
         private readonly Process _host;
+        private readonly string _data = Path.Combine(Path.GetTempPath(), "mobilewebapi-" + Guid.NewGuid().ToString("N"));
         public readonly HttpClient Client = new HttpClient { BaseAddress = new Uri(Address), Timeout = TimeSpan.FromMinutes(3) };
         public readonly HttpResponseMessage FirstResponse;
         public readonly string FirstBody;
@@ -23,10 +24,10 @@ namespace Backend.Tests.MobileWebAPI
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "Backend.sln"))) dir = dir.Parent;
-            var data = Path.Combine(Path.GetTempPath(), "mobilewebapi-" + Guid.NewGuid().ToString("N"));
+            var data = _data;
             Directory.CreateDirectory(Path.Combine(data, "ACCOUNTING", "MISC"));
             File.WriteAllText(Path.Combine(data, "ACCOUNTING", "MISC", "(local)¦¦ConnectionSettings.xml"),
-                "<ConnectionSettings><DataSource>tcp:127.0.0.1</DataSource><ConnectTimeout>2</ConnectTimeout></ConnectionSettings>");
+                "<ConnectionSettings><ConnectTimeout>2</ConnectTimeout></ConnectionSettings>");
             var start = new ProcessStartInfo("mono",
                 $"\"{Path.Combine(dir.FullName, "stubs/AspNetHost/bin/Debug/AspNetHost.exe")}\" --address 127.0.0.1 --port 9071 --root \"{Path.Combine(dir.FullName, "071_VelreLor")}\"")
             {
@@ -44,6 +45,7 @@ namespace Backend.Tests.MobileWebAPI
         {
             _host.Kill();
             _host.WaitForExit();
+            Directory.Delete(_data, true);
         }
     }
 
