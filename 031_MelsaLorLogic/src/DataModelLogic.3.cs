@@ -63,7 +63,7 @@ namespace MelsaLor.Logic
 					var customFunctionGetor = new CustomFunctionGetorLogicalDesigner();
 					customFunctionGetor.RefreshFunctionsForFieldProperty(tenantId);
 				});
-				return Repository.GetAllFunctionsForFieldProperty();
+				return Repository.GetFunctionsForFieldProperty(tenantId);
 			};
 			var userDefineFunctions = AppCache.Instance.GetOrAddFunctionsForFieldProperty(tenantId, getDataFromOutSourceStorage);
 			var filteredFunctions = Repository.FilterUserDefineFunctionByConnections(userDefineFunctions, connectionIds);
@@ -77,7 +77,7 @@ namespace MelsaLor.Logic
 				lsResult.AddRange(GetUserCustomFuntions(GlobalSetting.CustomFunctionFilePath));
 			}
 
-			return lsResult.OrderBy(f => f.DisplayName).ToList();
+			return lsResult.OrderBy(f => f.Name).ToList();
 		}
 		
 		public List<QuerySourceInfo> GetQuerySourceInformation(Guid connectionId, string type = "")
@@ -221,7 +221,7 @@ namespace MelsaLor.Logic
 		    {
 		        // For query sources only the first active connection's name is listed. Other types
 		        // list the distinct category names across all active connections.
-		        if (pagedRequest.Type == GlobalObjectTypeEnum.QuerySource)
+		        if (pagedRequest.Type == MelsaLor.Framework.Constants.DatabaseMappingType.Database)
 		        {
 		            allObjectNames.Add(listConnection.FirstOrDefault().Name);
 		        }

@@ -282,7 +282,7 @@ namespace MelsaLor.Logic.ImportManagement
             if (importAccessRights)
             {
                 dashboardDefinition.Accesses = dashboardDefinition.Accesses ?? new List<UserPermission>();
-                dashboardDefinition.Accesses.ForEach(access => { access.DataType = (int) PermissionDataType.Dashboard; });
+                dashboardDefinition.Accesses.ForEach(access => { access.DashboardId = dashboardDefinition.Id; });
 
                 dashboardDefinition.Accesses = _systemRepository.InsertAccessRights(dashboardDefinition.Accesses,
                     dashboardDefinition.TenantId, dashboardDefinition.IsGlobal);
@@ -439,7 +439,7 @@ namespace MelsaLor.Logic.ImportManagement
                     List<DashboardPartFilterField> dashboardPartFilters = (from part in dashboardOverride.DashboardParts select part.Filters).SelectMany(searchCondition => searchCondition).ToList();
                     foreach (var dashboardPartFilter in dashboardPartFilters)
                     {
-                        DashboardPartFilterField dashboardPartFilterField = dashboardPartFiltersOverride.FirstOrDefault(x => (x.PartFilterId == dashboardPartFilter.PartFilterId));
+                        DashboardPartFilterField dashboardPartFilterField = dashboardPartFiltersOverride.FirstOrDefault(x => (x.FilterFieldId == dashboardPartFilter.FilterFieldId));
                         if (dashboardPartFilterField != null)
                         {
                             dashboardPartFilterField.Value = dashboardPartFilter.Value;

@@ -354,6 +354,12 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public bool IsAggregated { get; set; }
         public bool IsContextFilter { get; set; }
         public bool IsDataAggregate { get; set; }
+        /// <summary>Filter values are entered by hand on the dashboard; nothing in the code sets it yet.</summary>
+        public bool ManualDisplay { get; set; }
+        public Constants.FilterMethod FilterMethod { get; set; }
+        public Constants.DataSourceType DataSource { get; set; }
+        public int TotalType { get; set; }
+        public string TargetFieldName { get; set; }
         public System.Collections.Generic.List<ReportFilterField> QuerySettingFields { get; set; }
         public void EnsureFilterFieldType() { if (IsHiddenFilter && Type == FilterFieldType.BaseFilter) Type = FilterFieldType.HiddenFilter; }
         public DBStructure.DashboardPartFilterField ToDashboardPartFilterField() => new DBStructure.DashboardPartFilterField { FilterFieldId = Id, FilterField = this, Value = Value, OperatorId = OperatorId, OperatorSetting = OperatorSetting, DisplayName = Alias, Position = Position, DataType = DataType, Required = Required, FieldName = QuerySourceFieldName };
