@@ -74,6 +74,17 @@ namespace Backend.Tests.MobileWebAPI
         }
 
         [Fact]
+        public void Credentials_WithoutPassword_AreRefusedWithAnEmptyToken()
+        {
+            // A password is checked by the Windows logon (ADVAPI32, not on this machine); an empty one is refused before it.
+            var response = _host.Client.PostAsync("api/credentials/authenticatecredentials",
+                new StringContent("{\"userid\":\"nobody\",\"password\":\"\"}", System.Text.Encoding.UTF8, "application/json")).Result;
+
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            Assert.Equal("\"\"", response.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
         public void Request_WithoutCredentials_IsRefusedByThePermissionAttribute()
         {
             var response = _host.Client.GetAsync("api/attachments/getfileextensionwhitelist").Result;
