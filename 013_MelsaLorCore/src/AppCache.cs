@@ -236,6 +236,12 @@ namespace MelsaLor.Core
                 dataFetcher);
         }
 
+        public void RemoveFunctionsByAllDataTypes(ReportFunctionMode functionMode, Guid? tenantId)
+        {
+            string cacheKey = string.Format(CommonConstants.ReportDesignerFunctionCacheKey, functionMode, tenantId);
+            _cache.Remove(cacheKey);
+        }
+
         public List<AdvancedSetting> GetOrAddAdvancedSetting(Guid? tenantId, Func<List<AdvancedSetting>> dataFetcher)
         {
             string cacheKey = string.Format(CommonConstants.AdvancedSettingCacheKey, tenantId);

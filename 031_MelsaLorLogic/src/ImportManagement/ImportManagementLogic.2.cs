@@ -93,6 +93,22 @@ namespace MelsaLor.Logic.ImportManagement
 			ValidateCommonRules(Messages.Dashboards, allObjectsToCheckForDuplication, allExistingObjectToCheckForDuplication, errors);
 		}
 
+		/// <summary>
+		/// Names taken from an import file that hold markup are HTML-encoded, so no script in a
+		/// file's names reaches a page that shows them.
+		/// </summary>
+		private void ValidateScriptFileContentByFileExtension(FileContent content)
+		{
+			content.Name = EncodeMarkup(content.Name);
+			content.CategoryName = EncodeMarkup(content.CategoryName);
+			content.SubCategoryName = EncodeMarkup(content.SubCategoryName);
+		}
+
+		private static string EncodeMarkup(string text)
+		{
+			return text != null && text.IndexOfAny(new[] { '<', '>' }) >= 0 ? HttpUtility.HtmlEncode(text) : text;
+		}
+
 		private void ValidateDuplicateFileNames(List<FileContent> allActiveDashboards, List<FileContent> allActiveReports, List<ReportDefinition> allExistingReports, ModelErrors errors)
 		{
 			var allObjectsToCheckForDuplication = allActiveDashboards.Concat(allActiveReports).ToList();

@@ -197,6 +197,29 @@ namespace MelsaLor.Logic.Users
         }
 
         /// <summary>
+        /// Rejects a role name that the host's own roles already hold. The host hands its role check
+        /// in through RoleIntegrationConfig.ExternalHasRole; the check this logic binds there itself
+        /// is its own store, which ValidateAndPrepareRole has already checked.
+        /// </summary>
+        /// <param name="roleDetail">The role to be saved</param>
+        /// <param name="allowExisting">True if a host role of the same name may stand</param>
+        private void CheckExternalRoleBeforeSave(RoleDetail roleDetail, bool allowExisting)
+        {
+            var externalHasRole = CustomConfiguration.RoleIntegrationConfig.ExternalHasRole;
+            if (allowExisting || externalHasRole == null || externalHasRole.Target is IRoleLogic)
+            {
+                return;
+            }
+
+            if (externalHasRole(roleDetail))
+            {
+                var errors = new ModelErrors();
+                errors.AddError(() => roleDetail.Name, Messages.PredefinedDuplicateRole, null, ModelErrorType.Duplicated);
+                throw new TelteraModelException(errors);
+            }
+        }
+
+        /// <summary>
         /// Save Role
         /// </summary>
         /// <param name="roleDetail">Role detail data save.</param>
