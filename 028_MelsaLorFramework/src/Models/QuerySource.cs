@@ -247,5 +247,7 @@ namespace MelsaLor.Framework.Models
         public short Usage { get; set; }
         public string ModifiedBy { get; set; }
         public DateTime? Created { get; set; }
+        /// <summary>Whether the source is defined by its own SQL command rather than a database object; set by copy management.</summary>
+        public bool IsSqlCommand { get; set; }
     }
 }

@@ -146,5 +146,14 @@ namespace MelsaLor.Logic.Dashboard
                 }
             }
         }
+
+        /// <summary>
+        /// Resolves the system variables in the dashboard's common and part filter values, so the
+        /// filter settings applied to the parts' reports carry actual values.
+        /// </summary>
+        private void SetFilter(DashboardDefinition dashboardDefinition)
+        {
+            OverrideFilterFieldSystemVariables(dashboardDefinition, false);
+        }
     }
 }

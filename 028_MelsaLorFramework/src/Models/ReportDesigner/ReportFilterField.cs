@@ -362,6 +362,9 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         public string TargetFieldName { get; set; }
         public System.Collections.Generic.List<ReportFilterField> QuerySettingFields { get; set; }
         public void EnsureFilterFieldType() { if (IsHiddenFilter && Type == FilterFieldType.BaseFilter) Type = FilterFieldType.HiddenFilter; }
+        /// <summary>The query source field the filter is on, as far as the filter names it; null when it names none.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public QuerySourceField Field => string.IsNullOrEmpty(QuerySourceFieldName) ? null : new QuerySourceField { Id = QuerySourceFieldId, Name = QuerySourceFieldName };
         public DBStructure.DashboardPartFilterField ToDashboardPartFilterField() => new DBStructure.DashboardPartFilterField { FilterFieldId = Id, FilterField = this, Value = Value, OperatorId = OperatorId, OperatorSetting = OperatorSetting, DisplayName = Alias, Position = Position, DataType = DataType, Required = Required, FieldName = QuerySourceFieldName };
     }
 }

@@ -801,5 +801,64 @@ namespace MelsaLor.Framework.Models.ReportDesigner
 
         /// <summary>The content as a map part, or null when it is another kind.</summary>
         public ReportPartMap GetMapContent() => this as ReportPartMap;
+
+        #region Sub-report parts embedded in the HTML content
+
+        /// <summary>
+        /// The report part with the given id when the HTML content refers to it, else null.
+        /// </summary>
+        public ReportPartDefinition GetReportPartFromHTMLContent(Guid reportPartId)
+        {
+            var htmlContent = GetHtmlContent();
+            if (string.IsNullOrEmpty(htmlContent) || htmlContent.IndexOf(reportPartId.ToString(), StringComparison.OrdinalIgnoreCase) < 0)
+            {
+                return null;
+            }
+
+            return new ReportPartDefinition { Id = reportPartId };
+        }
+
+        /// <summary>
+        /// The id attribute of the first HTML element whose attributes refer to the report part,
+        /// or null when no element does.
+        /// </summary>
+        public string GetUniqueIdAssignedForElement(Guid reportPartId)
+        {
+            var htmlContent = GetHtmlContent();
+            if (string.IsNullOrEmpty(htmlContent))
+            {
+                return null;
+            }
+
+            var document = new HtmlAgilityPack.HtmlDocument();
+            document.LoadHtml(htmlContent);
+            var element = document.DocumentNode.Descendants().FirstOrDefault(node => node.Attributes.Any(a => a.Name != "id"
+                && a.Value != null && a.Value.IndexOf(reportPartId.ToString(), StringComparison.OrdinalIgnoreCase) >= 0));
+            return element?.GetAttributeValue("id", null);
+        }
+
+        /// <summary>
+        /// Gives the element assigned to the source part the unique id of the destination part in
+        /// the HTML content, and returns the destination part id that replaces the source one.
+        /// </summary>
+        public string GetHTMLContentFromReportPart(Guid sourceReportId, Guid sourceReportPartId, string sourceUniqueId,
+            Guid destinationReportId, Guid destinationReportPartId, string destinationUniqueId)
+        {
+            var htmlContent = GetHtmlContent();
+            if (!string.IsNullOrEmpty(htmlContent) && !string.IsNullOrEmpty(sourceUniqueId) && !string.IsNullOrEmpty(destinationUniqueId))
+            {
+                var document = new HtmlAgilityPack.HtmlDocument();
+                document.LoadHtml(htmlContent);
+                foreach (var node in document.DocumentNode.Descendants().Where(n => n.GetAttributeValue("id", null) == sourceUniqueId).ToList())
+                {
+                    node.SetAttributeValue("id", destinationUniqueId);
+                }
+                SetHtmlContent(document.DocumentNode.OuterHtml);
+            }
+
+            return destinationReportPartId.ToString();
+        }
+
+        #endregion
     }
 }
