@@ -99,7 +99,7 @@ namespace MelsaLor.Logic.CopyManagement
 
                         var reportMappings = CopyManagementUtil.GetReportMappings(sourceReport, destReport);
 
-                        Dictionary<Guid, Guid> allReportPartMappingBetweenSrcAndDst = reportMappings.Parts;
+                        Dictionary<Guid, Guid> allReportPartMappingBetweenSrcAndDst = reportMappings.UniqueReportPartsIdsMappings;
 
                         UpdateSubReportPart(new SubReportPartLinkInfo
                         {
@@ -141,9 +141,9 @@ namespace MelsaLor.Logic.CopyManagement
                     var reportPart = definition.ReportPartContent.GetReportPartFromHTMLContent(new Guid(ps));
                     if (reportPart == null) return null;
 
-                    // Matches on the mapping's value; default(KeyValuePair) has an empty key, so a
-                    // part with no match gives null.
-                    var reportPartInDst = definition.AllReportPartMapping.FirstOrDefault(m => m.Value == reportPart.ReportPartId);
+                    // The mapping is keyed by source part id; default(KeyValuePair) has an empty
+                    // key, so a part with no match gives null.
+                    var reportPartInDst = definition.AllReportPartMapping.FirstOrDefault(m => m.Key == reportPart.ReportPartId);
                     if (reportPartInDst.Key == Guid.Empty) return null;
 
                     var destReportPart = _reportLogic.GetReportPartDefinition(reportPartInDst.Value);
