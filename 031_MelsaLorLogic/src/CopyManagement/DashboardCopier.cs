@@ -93,8 +93,8 @@ namespace MelsaLor.Logic.CopyManagement
             var reportMappings = CopyManagementUtil.GetReportMappings(reportContainerMapping, reportMapping, targetedReports);
 
             // create a new definition from this one
-            return ReplaceReportPart(reportMappings.newReportMapping, reportMappings.newReportPartMapping,
-                reportMappings.newReportFilterFieldMapping);
+            return ReplaceReportPart(reportMappings.UniqueReportsIdsMappings, reportMappings.UniqueReportPartsIdsMappings,
+                reportMappings.UniqueFilterFieldsIdsMappings);
         }
         #endregion
 

@@ -97,9 +97,9 @@ namespace MelsaLor.Logic.ImportManagement
                 var reportMappings = CopyManagementUtil.GetReportMappings(reportImportContext.IdMappings, _reportImporter.Context.ReportKeeper,
                     _reportImporter.Context.ReportKeeper);
                 dynamic reportIdMapping = reportMappings;
-                Dictionary<Guid, Guid> mainReportIdMappings = reportIdMapping.main;
-                Dictionary<Guid, Guid> filterReportIdMappings = reportIdMapping.filter;
-                Dictionary<Guid, Guid> chartDrillDownReportIdMappings = reportIdMapping.drillDown;
+                Dictionary<Guid, Guid> mainReportIdMappings = reportIdMapping.UniqueReportPartsIdsMappings;
+                Dictionary<Guid, Guid> filterReportIdMappings = reportIdMapping.UniqueFilterFieldsIdsMappings;
+                Dictionary<Guid, Guid> chartDrillDownReportIdMappings = reportIdMapping.UniqueReportsIdsMappings;
 
                 DashboardDefinition dashboardDefinition = CloneDashboardDefinition(sourceDashboard, mainReportIdMappings, filterReportIdMappings, chartDrillDownReportIdMappings);
                 SetBaseImportProperties(dashboardDefinition, import, tenantId, workspace.ImportSourceCat);
