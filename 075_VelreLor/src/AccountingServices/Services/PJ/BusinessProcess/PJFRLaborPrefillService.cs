@@ -1,5 +1,5 @@
-using System;
-using System.Linq;
+using System.Collections.Generic;
+using Sage.ALLAREL.dbo;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
@@ -14,46 +14,27 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
 	/// <summary>
 	/// Replaces a field report's labor entries with copies of the rows from the previous field report.
 	/// </summary>
-	public class PJFRLaborPrefillService : IPJFRLaborPrefillService
+	public class PJFRLaborPrefillService : PJFRPrefillPreviousService<IPJFRLaborSQLService, IPJFRLaborFullService, PJFRLaborFull, PJFRLaborFull, PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS>, IPJFRLaborPrefillService
 	{
-		private readonly IPJFRLaborSQLService _sqlService;
-		private readonly IPJFRLaborFullService _fullService;
-		private readonly IPJFRObservationPrefillPreviousServiceValidator _validator;
-		private readonly IPJFRFieldReportParentContextRepository _pjfrFieldReportParentContextRepository;
-
 		public PJFRLaborPrefillService(IPJFRLaborSQLService sqlService, IPJFRLaborFullService fullService, IPJFRObservationPrefillPreviousServiceValidator validator, IPJFRFieldReportParentContextRepository pjfrFieldReportParentContextRepository)
+			: base(sqlService, fullService, validator, pjfrFieldReportParentContextRepository)
 		{
-			_sqlService = sqlService ?? throw new ArgumentNullException(nameof(sqlService));
-			_fullService = fullService ?? throw new ArgumentNullException(nameof(fullService));
-			_validator = validator ?? throw new ArgumentNullException(nameof(validator));
-			_pjfrFieldReportParentContextRepository = pjfrFieldReportParentContextRepository ?? throw new ArgumentNullException(nameof(pjfrFieldReportParentContextRepository));
 		}
 
-		/// <summary>
-		/// Existing rows are removed before the prefilled rows are added, so running the prefill
-		/// again replaces them instead of doubling them; each save carries the updated parent
-		/// context into the next.
-		/// </summary>
 		[SageRequiredPermission(Task = "MP > Field Reports")]
-		public void SavePrefillPrevious(int FRID)
+		public void SavePrefillPrevious(int FRID) => SavePrefillPreviousRows(FRID);
+
+		protected override IEnumerable<PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS> ReadPrefills(PJFRObservationListDTO dto) => _sqlService.GetListPreFillPrevious(dto).PrefillList.list;
+
+		protected override double IndexOf(PJFRLaborFull observation) => observation.Labor.Labor_Index;
+
+		protected override PJFRLaborFull Create(PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS prefillRow, PJFRFieldReportParentContext fieldReportParentContext) => new PJFRLaborFull
 		{
-			_validator.ValidateSavePrefillPrevious(FRID);
+			FieldReportParentContext = fieldReportParentContext,
+			Labor = new PJFRLabor(),
+			Employee = new PJContact { ABContact = new ABContact { Contact_ID = prefillRow.Employee_Contact_ID } }
+		};
 
-			var prefills = _sqlService.GetListPreFillPrevious(new PJFRObservationListDTO { FRID = FRID });
-			var current = _fullService.GetListByFieldReport(new PJFObservationListDTO { frid = FRID }).List;
-			_fullService.RemoveList(current.Select(observation => observation.Labor.Labor_Index), false);
-			var fieldReportParentContext = _pjfrFieldReportParentContextRepository.Get(new PJFRFieldReportParentContextKey { Field_Report_Index = FRID });
-
-			foreach (var prefillRow in prefills.PrefillList.list)
-			{
-				var labor = new PJFRLaborFull
-				{
-					FieldReportParentContext = fieldReportParentContext,
-					Labor = new PJFRLabor(),
-					Employee = new PJContact { ABContact = new ABContact { Contact_ID = prefillRow.Employee_Contact_ID } }
-				};
-				fieldReportParentContext = _fullService.Save(labor, true).FieldReportParentContext;
-			}
-		}
+		protected override PJFRFieldReportParentContext Save(PJFRLaborFull observation) => _fullService.Save(observation, true).FieldReportParentContext;
 	}
 }

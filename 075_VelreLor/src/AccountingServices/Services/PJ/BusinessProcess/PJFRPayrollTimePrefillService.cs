@@ -1,5 +1,5 @@
-using System;
-using System.Linq;
+using System.Collections.Generic;
+using Sage.ALLAREL.dbo;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
@@ -14,52 +14,33 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
 	/// <summary>
 	/// Replaces a field report's payroll time entries with copies of the rows from the previous field report.
 	/// </summary>
-	public class PJFRPayrollTimePrefillService : IPJFRPayrollTimePrefillService
+	public class PJFRPayrollTimePrefillService : PJFRPrefillPreviousService<IPJFRPayrollSQLService, IPJFRPayrollTimeFullService, PJFRPayrollTimeFull, PJFRPayrollTimeFull, PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS>, IPJFRPayrollTimePrefillService
 	{
-		private readonly IPJFRPayrollSQLService _sqlService;
-		private readonly IPJFRPayrollTimeFullService _fullService;
-		private readonly IPJFRObservationPrefillPreviousServiceValidator _validator;
-		private readonly IPJFRFieldReportParentContextRepository _pjfrFieldReportParentContextRepository;
-
 		public PJFRPayrollTimePrefillService(IPJFRPayrollSQLService sqlService, IPJFRPayrollTimeFullService fullService, IPJFRObservationPrefillPreviousServiceValidator validator, IPJFRFieldReportParentContextRepository pjfrFieldReportParentContextRepository)
+			: base(sqlService, fullService, validator, pjfrFieldReportParentContextRepository)
 		{
-			_sqlService = sqlService ?? throw new ArgumentNullException(nameof(sqlService));
-			_fullService = fullService ?? throw new ArgumentNullException(nameof(fullService));
-			_validator = validator ?? throw new ArgumentNullException(nameof(validator));
-			_pjfrFieldReportParentContextRepository = pjfrFieldReportParentContextRepository ?? throw new ArgumentNullException(nameof(pjfrFieldReportParentContextRepository));
 		}
 
-		/// <summary>
-		/// Existing rows are removed before the prefilled rows are added, so running the prefill
-		/// again replaces them instead of doubling them; each save carries the updated parent
-		/// context into the next.
-		/// </summary>
 		[SageRequiredPermission(Task = "MP > Field Reports")]
-		public void SavePrefillPrevious(int FRID)
+		public void SavePrefillPrevious(int FRID) => SavePrefillPreviousRows(FRID);
+
+		protected override IEnumerable<PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS> ReadPrefills(PJFRObservationListDTO dto) => _sqlService.GetListPreFillPrevious(dto).PrefillList.list;
+
+		protected override double IndexOf(PJFRPayrollTimeFull observation) => observation.PayrollTime.Payroll_Index;
+
+		protected override PJFRPayrollTimeFull Create(PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS prefillRow, PJFRFieldReportParentContext fieldReportParentContext) => new PJFRPayrollTimeFull
 		{
-			_validator.ValidateSavePrefillPrevious(FRID);
-
-			var prefills = _sqlService.GetListPreFillPrevious(new PJFRObservationListDTO { FRID = FRID });
-			var current = _fullService.GetListByFieldReport(new PJFObservationListDTO { frid = FRID }).List;
-			_fullService.RemoveList(current.Select(observation => observation.PayrollTime.Payroll_Index), false);
-			var fieldReportParentContext = _pjfrFieldReportParentContextRepository.Get(new PJFRFieldReportParentContextKey { Field_Report_Index = FRID });
-
-			foreach (var prefillRow in prefills.PrefillList.list)
+			FieldReportParentContext = fieldReportParentContext,
+			PayrollTime = new PJFRPayrollTime
 			{
-				var payrollTime = new PJFRPayrollTimeFull
-				{
-					FieldReportParentContext = fieldReportParentContext,
-					PayrollTime = new PJFRPayrollTime
-					{
-						PR_Employee_ID = prefillRow.PR_Employee_ID,
-						Payroll_Pay_ID = prefillRow.Payroll_Pay_ID,
-						Extra = prefillRow.Extra,
-						Cost_Code = prefillRow.Cost_Code,
-						Category = prefillRow.Category
-					}
-				};
-				fieldReportParentContext = _fullService.SavePrefillPrevious(payrollTime).FieldReportParentContext;
+				PR_Employee_ID = prefillRow.PR_Employee_ID,
+				Payroll_Pay_ID = prefillRow.Payroll_Pay_ID,
+				Extra = prefillRow.Extra,
+				Cost_Code = prefillRow.Cost_Code,
+				Category = prefillRow.Category
 			}
-		}
+		};
+
+		protected override PJFRFieldReportParentContext Save(PJFRPayrollTimeFull observation) => _fullService.SavePrefillPrevious(observation).FieldReportParentContext;
 	}
 }
