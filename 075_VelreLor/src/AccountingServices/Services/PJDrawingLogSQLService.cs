@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.Interfaces.Validator;
@@ -24,9 +22,7 @@ namespace VelreLor.AccountingServices.Services
 
         public PJD_DOCUMENT__DRAWING_Thin.EnhancedList GetList(DrawingLogListDTO selectProperties)
         {
-            var errors = _validator.ValidateGetList(selectProperties);
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateGetList(selectProperties));
 
             return _repository.GetList(selectProperties);
         }

@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.Interfaces.Validator;
@@ -24,17 +22,13 @@ namespace VelreLor.AccountingServices.Services
 
         public RFI_List.EnhancedList GetRFIList(RFIListDTO request)
         {
-            var errors = _validator.ValidateGet(request);
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateGet(request));
             return _repository.GetRFIList(request);
         }
 
         public long GetRFICount(PJRFICountDTO pjRFICountDTO)
         {
-            var errors = _validator.ValidateCount(pjRFICountDTO);
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateCount(pjRFICountDTO));
             return _repository.GetRFICount(pjRFICountDTO);
         }
     }

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.Interfaces.Validator;
@@ -31,9 +29,7 @@ namespace VelreLor.AccountingServices.Services
 
         public IEnumerable<JCM_MASTER__CATEGORY_Thin> GetList(JCMCategoryListForPJFDTO request)
         {
-            var errors = _validator.ValidateGet(request);
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateGet(request));
             return _repository.GetListByJobIdExtraAndCostCode(request.Job, request.Extra, request.CostCode);
         }
 

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.Interfaces.Validator;
@@ -27,13 +25,13 @@ namespace VelreLor.AccountingServices.Services
 
         public IEnumerable<JCM_MASTER__EXTRA_Thin> GetListByJobId(JCMExtraListDTO request)
         {
-            ThrowIfAny(_validator.ValidateGet(request));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateGet(request));
             return _repository.GetListByJobId(request);
         }
 
         public IEnumerable<JCM_MASTER__EXTRA_Thin> GetListByJobId(string jcJob)
         {
-            ThrowIfAny(_validator.ValidateGet(jcJob));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateGet(jcJob));
             return _repository.GetListByJobId(jcJob);
         }
 
@@ -44,12 +42,6 @@ namespace VelreLor.AccountingServices.Services
         {
             return _jobRepository.Exists(jcJob)
                 && !_repository.CheckIfJobExtraExists(new JCJobDTO { Job = jcJob, Extra = extra });
-        }
-
-        private static void ThrowIfAny(IEnumerable<string> errors)
-        {
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
         }
     }
 }

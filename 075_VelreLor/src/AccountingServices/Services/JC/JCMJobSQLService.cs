@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using VelreLor.AccountingCore.BusinessEntity;
@@ -36,9 +35,7 @@ namespace VelreLor.AccountingServices.Services
 
         public JCM_MASTER__JOB_SETTINGS GetJobSettings(string jcJob)
         {
-            var errors = _validator.ValidateJobSettingsExist(jcJob);
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateJobSettingsExist(jcJob));
             return _repository.GetJobSettings(jcJob);
         }
     }

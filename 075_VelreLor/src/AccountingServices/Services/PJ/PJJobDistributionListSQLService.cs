@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.Interfaces.Validator;
@@ -25,9 +23,7 @@ namespace VelreLor.AccountingServices.Services
         public DistributionListContactReturn GetListOfDLsByJob(PJJobDistributionListDTO dto)
         {
             double jobIndex;
-            var errors = _validator.ValidateRequest(dto, out jobIndex);
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateRequest(dto, out jobIndex));
             return _repository.GetListOfDLsByJob(dto);
         }
     }

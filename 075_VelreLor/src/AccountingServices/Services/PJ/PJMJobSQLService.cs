@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using VelreLor.AccountingCore.BusinessEntity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services;
@@ -45,32 +42,26 @@ namespace VelreLor.AccountingServices.Services
 
         public PJM_MASTER__JOB_SETTINGS GetJobSettings(string job)
         {
-            ThrowIfAny(_validator.ValidateJobSettingsExist(job));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateJobSettingsExist(job));
             return _repository.GetJobSettings(job);
         }
 
         public PJM_MASTER__JOB_SETTINGS GetJobSettings(double jobIndex)
         {
-            ThrowIfAny(_validator.ValidateJobSettingsExist(jobIndex));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateJobSettingsExist(jobIndex));
             return _repository.GetJobSettings(jobIndex);
         }
 
         public PJM_MASTER__JOB_SETTINGS.EnhancedList Search(JobSearchDTO criteria)
         {
-            ThrowIfAny(_validator.ValidateSearch(criteria));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateSearch(criteria));
             return _repository.Search(criteria);
         }
 
         public PJJobAdvancedSearch.EnhancedList JobAdvancedSearch(JobAdvancedSearchDTO searchDTO)
         {
-            ThrowIfAny(_validator.ValidateAdvancedSearch(searchDTO));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateAdvancedSearch(searchDTO));
             return _repository.JobAdvancedSearch(searchDTO);
-        }
-
-        private static void ThrowIfAny(IEnumerable<string> errors)
-        {
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using VelreLor.AccountingCore.BusinessEntity;
@@ -25,9 +24,7 @@ namespace VelreLor.AccountingServices.Services
 
         public IEnumerable<PJSpecSectionForList> GetList(JobSpecSectionListDTO request)
         {
-            var errors = _validator.ValidateGet(request);
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateGet(request));
             return _repository.GetListByJobIndex(request)
                 .Select(s => new PJSpecSectionForList { SpecSection = s.Spec_Section, Description = s.Description }).ToList();
         }

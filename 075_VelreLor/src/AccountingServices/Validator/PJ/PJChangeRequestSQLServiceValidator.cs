@@ -72,10 +72,7 @@ namespace VelreLor.AccountingServices.Validator
             }
             if (!_repository.CheckIfJobExist(request.Job))
                 errors.Add(ValidationMessages.JobDoesNotExist);
-            if (request.Skip < 0)
-                errors.Add(string.Format(CultureInfo.CurrentCulture, ValidationMessages.NotValid, "Skip"));
-            if (request.Take < 0)
-                errors.Add(string.Format(CultureInfo.CurrentCulture, ValidationMessages.NotValid, "Take"));
+            PJMJobSQLServiceValidator.AddPagingErrors(errors, request.Skip, request.Take);
             return errors;
         }
     }

@@ -59,10 +59,7 @@ namespace VelreLor.AccountingServices.Validator
             if (request == null)
                 return new[] { string.Format(CultureInfo.CurrentCulture, ValidationMessages.NullInvalid, nameof(FieldReportListDTO)) };
             var errors = new List<string>(ValidateJob(request.Job));
-            if (request.Skip < 0)
-                errors.Add(string.Format(CultureInfo.CurrentCulture, ValidationMessages.NotValid, "Skip"));
-            if (request.Take < 0)
-                errors.Add(string.Format(CultureInfo.CurrentCulture, ValidationMessages.NotValid, "Take"));
+            PJMJobSQLServiceValidator.AddPagingErrors(errors, request.Skip, request.Take);
             return errors;
         }
 

@@ -1,10 +1,10 @@
-using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Validator;
 using VelreLor.AccountingServices.Properties;
+using VelreLor.AccountingServices.Services;
 using VelreLor.AccountingSQLRepositories;
 
 namespace VelreLor.AccountingServices.Validator
@@ -34,8 +34,7 @@ namespace VelreLor.AccountingServices.Validator
             var errors = ValidateGet(Job).ToList();
             if (!errors.Any() && !_repository.CheckIfJobExist(Job))
                 errors.Add(ValidationMessages.JobDoesNotExist);
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
+            SQLServiceErrors.ThrowIfAny(errors);
         }
 
         public IEnumerable<string> ValidateJobSettingsExist(double job)
@@ -83,7 +82,10 @@ namespace VelreLor.AccountingServices.Validator
             return errors;
         }
 
-        private static void AddPagingErrors(List<string> errors, int skip, int take)
+        /// <summary>
+        /// A negative skip or take is an error; the PJ list validators share this check.
+        /// </summary>
+        internal static void AddPagingErrors(List<string> errors, int skip, int take)
         {
             if (skip < 0)
                 errors.Add(string.Format(CultureInfo.CurrentCulture, ValidationMessages.NotValid, "Skip"));

@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
@@ -26,13 +24,13 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
 
         public PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.EnhancedList GetChangeRequestDetailLumpSumView(PJCRPriceCostEstimateListDTO selectProperties)
         {
-            ThrowIfAny(_validator.ValidateRequest(selectProperties, PJDChangeRequestPricingMethod.LumpSum));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateRequest(selectProperties, PJDChangeRequestPricingMethod.LumpSum));
             return _repository.GetChangeRequestDetailLumpSumView(selectProperties);
         }
 
         public PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.EnhancedList GetChangeRequestDetailTimeAndMaterialsView(PJCRPriceCostEstimateListDTO selectProperties)
         {
-            ThrowIfAny(_validator.ValidateRequest(selectProperties, PJDChangeRequestPricingMethod.TimeAndMaterial));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateRequest(selectProperties, PJDChangeRequestPricingMethod.TimeAndMaterial));
             return _repository.GetChangeRequestDetailTimeAndMaterialsView(selectProperties);
         }
 
@@ -67,12 +65,6 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
                     Commitment = r.Commitment
                 }).ToList()
             };
-        }
-
-        private static void ThrowIfAny(IEnumerable<string> errors)
-        {
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
         }
     }
 }

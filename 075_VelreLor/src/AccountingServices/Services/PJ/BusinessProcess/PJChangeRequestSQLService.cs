@@ -31,7 +31,7 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
 
         public PJD_DOCUMENT__CHANGE_REQUEST_Thin.EnhancedList GetChangeRequests(PJChangeRequestListDTO selectProperties)
         {
-            ThrowIfAny(_validator.ValidateRequest(selectProperties));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateRequest(selectProperties));
             return _repository.GetChangeRequests(selectProperties);
         }
 
@@ -65,7 +65,7 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
 
         public PJD_DOCUMENT__ADDON_ChangeRequestListView.EnhancedList GetChangeRequestAddOns(PJCRPriceCostEstimateListDTO selectProperties)
         {
-            ThrowIfAny(_validator.ValidateAddOnRequest(selectProperties));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateAddOnRequest(selectProperties));
             return _addOnRepository.GetChangeRequestAddOns(selectProperties);
         }
 
@@ -99,12 +99,6 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
                             }).ToList()
                     };
                 }).ToList();
-        }
-
-        private static void ThrowIfAny(IEnumerable<string> errors)
-        {
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
         }
     }
 }

@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Validator;
@@ -26,19 +23,19 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
 
         public FieldReportWithJobInfo.EnhancedList GetFieldReports(FieldReportListDTO selectProperties)
         {
-            ThrowOnErrors(_validator.ValidateRequest(selectProperties));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateRequest(selectProperties));
             return _repository.GetFieldReports(selectProperties);
         }
 
         public long GetFieldReportCount(PJFieldReportCountDTO pjFieldReportCountDTO)
         {
-            ThrowOnErrors(_validator.ValidateCount(pjFieldReportCountDTO));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateCount(pjFieldReportCountDTO));
             return _repository.GetFieldReportCount(pjFieldReportCountDTO);
         }
 
         public long GetUnsentToPayrollFieldReportCount(string job)
         {
-            ThrowOnErrors(_validator.ValidateUnsentToPayrollRequest(job));
+            SQLServiceErrors.ThrowIfAny(_validator.ValidateUnsentToPayrollRequest(job));
             return _repository.GetUnsentToPayrollFieldReportCount(job);
         }
 
@@ -55,12 +52,6 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
         {
             _validator.ValidateFRIDExists(fieldReportIndex);
             return _repository.GetPreviousFieldReport(_repository.GetFieldReport(fieldReportIndex));
-        }
-
-        private static void ThrowOnErrors(IEnumerable<string> errors)
-        {
-            if (errors.Any())
-                throw new ArgumentException(string.Join("\r\n", errors));
         }
     }
 }
