@@ -5,7 +5,7 @@ using System.Linq;
 namespace VelreLor.AccountingServices.Services
 {
     /// <summary>
-    /// Turns a validator's error list into one exception, for the SQL services that check a request before reading.
+    /// Turns a list of validation errors into one exception, for the SQL services (and the job validator) that check a request before reading.
     /// </summary>
     internal static class SQLServiceErrors
     {
