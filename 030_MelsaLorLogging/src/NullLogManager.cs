@@ -1,11 +1,13 @@
 using System;
+using System.ComponentModel.Composition;
 
 namespace MelsaLor.Logging
 {
     /// <summary>
     /// A way to pass a null value to ILogManager.
-    /// Provides a fake log object.
+    /// Provides a fake log object. Exported as the log manager that the system repositories import.
     /// </summary>
+    [Export(typeof(ILogManager))]
     public sealed class NullLogManager : ILogManager
     {
         /// <summary>
