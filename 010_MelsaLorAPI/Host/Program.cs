@@ -8,13 +8,13 @@ using Nancy.Hosting.Self;
 namespace MelsaLor.API.Host
 {
     /// <summary>
-    /// Serves the reporting API (TelteraBootstraper and its modules) on 127.0.0.1 at the port of
-    /// App.config. A system-database connection string given there is stored as the system
+    /// Serves the reporting API (TelteraBootstraper and its modules) on 127.0.0.1 at the port given
+    /// as the first argument, else the port of App.config. A system-database connection string given there is stored as the system
     /// configuration while none is; else the system database is set up through databaseSetup.
     /// </summary>
     public static class Program
     {
-        public static void Main()
+        public static void Main(string[] args)
         {
             var systemDatabase = ConfigurationManager.ConnectionStrings["SystemDatabase"];
             if (systemDatabase != null && !string.IsNullOrEmpty(systemDatabase.ConnectionString)
@@ -28,7 +28,8 @@ namespace MelsaLor.API.Host
                 });
             }
 
-            var uri = new Uri("http://127.0.0.1:" + ConfigurationManager.AppSettings["Port"] + "/");
+            var port = args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["Port"];
+            var uri = new Uri("http://127.0.0.1:" + port + "/");
             using (var host = new NancyHost(new TelteraBootstraper(), uri))
             {
                 host.Start();
