@@ -102,11 +102,11 @@ namespace Nancy.TinyIoc
                 if (_instances.TryGetValue(contract, out instance)) return instance;
                 _implementations.TryGetValue(contract, out implementations);
             }
-            // A contract with one class is built from that class; one with several only where the
-            // contract itself is a concrete class among them.
+            // A contract is built from itself where it is a concrete class among its classes, else
+            // from the first class registered for it (AutoRegister's single, or first of several).
             Type implementation;
-            if (implementations != null && implementations.Count == 1) implementation = implementations[0];
-            else if (implementations != null && implementations.Contains(contract)) implementation = contract;
+            if (implementations != null && implementations.Contains(contract)) implementation = contract;
+            else if (implementations != null && implementations.Count > 0) implementation = implementations[0];
             else if (implementations == null && contract.IsClass && !contract.IsAbstract && contract != typeof(string)) implementation = contract;
             else throw new InvalidOperationException("Cannot resolve " + contract.FullName + ".");
 
