@@ -1,16 +1,22 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Security.Principal;
 using System.Threading;
 using MelsaLor.API.Bootstrappers;
 using MelsaLor.Core;
 using MelsaLor.Core.Factories;
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Contracts;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Logic.Contracts;
+using MelsaLor.Resource;
+using MelsaLor.SystemRepository;
+using Backend.Tests.SystemRepository;
 using Nancy.TinyIoc;
 using Xunit;
 
@@ -18,43 +24,80 @@ namespace Backend.Tests.MelsaLorLogic
 {
     /// <summary>
     /// The reporting logic's jobs through the logic classes as the API's container
-    /// (TelteraBootstraper) builds them. Each job reaches the system repository only through
-    /// SystemConfiguration, whose hidden resources cannot be read (see README), so what is tested
-    /// here is what runs before it.
+    /// (TelteraBootstraper) builds them, with the PostgreSQL system repository on 127.0.0.1 handed
+    /// out by the extensibility factory. The logic's own repository (BusinessLogicBase.Repository)
+    /// is reached only through SystemConfiguration, whose hidden resources cannot be read (see
+    /// README), so what is tested here is what runs before it.
     /// </summary>
     public class MelsaLorLogicJobs : IDisposable
     {
+        private readonly PostgreSQLSystemDatabase database = new PostgreSQLSystemDatabase();
         private readonly IPrincipal principal = Thread.CurrentPrincipal;
-        private readonly TinyIoCContainer container = new Bootstrapper().Configure();
+        private readonly TinyIoCContainer container;
 
-        /// <summary>The API's container set-up, with the extensibility factory on the test's Mef folder.</summary>
+        /// <summary>The API's container set-up, with the given extensibility factory.</summary>
         private class Bootstrapper : TelteraBootstraper
         {
-            public TinyIoCContainer Configure()
+            public TinyIoCContainer Configure(IExtensibilityFactory extensibility)
             {
                 var container = new TinyIoCContainer();
-                container.Register<IExtensibilityFactory>(new ExtensibilityFactory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mef")));
+                container.Register(extensibility);
                 ConfigureApplicationContainer(container);
                 return container;
             }
         }
 
+        public MelsaLorLogicJobs()
+        {
+            database.Repository.Provision(database.ConnectionString);
+            var repository = database.Repository;
+            container = new Bootstrapper().Configure(new ExtensibilityFactory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mef"))
+            {
+                SystemRepositories = new List<Lazy<ISystemRepository, IServerTypeMetaData>>
+                {
+                    new Lazy<ISystemRepository, IServerTypeMetaData>(() => repository, null)
+                }
+            });
+        }
+
         public void Dispose()
         {
             Thread.CurrentPrincipal = principal;
+            database.Dispose();
+        }
+
+        private static void SignIn(Permission permission)
+        {
+            Thread.CurrentPrincipal = new UserContext
+            {
+                CurrentUser = new User { Id = Guid.NewGuid(), UserName = "analyst" },
+                Permissions = permission,
+                Roles = new List<Role>()
+            };
         }
 
         [Fact]
         public void AUserWithoutThePermissionToCreateReportsIsRefused()
         {
-            Thread.CurrentPrincipal = new UserContext
-            {
-                CurrentUser = new User { Id = Guid.NewGuid(), UserName = "viewer" },
-                Permissions = new Permission()
-            };
+            SignIn(new Permission());
             var logic = container.Resolve<IReportDesignerLogic>();
 
             Assert.Throws<UnAuthorizeException>(() => logic.UpdateReportDataModel(new ReportKey(), new ReportDefinition { Name = "Sales" }));
+        }
+
+        [Fact]
+        public void AUserWithNoAccessRightOnAnotherUsersStoredReportIsRefusedSavingIt()
+        {
+            var owner = Guid.NewGuid();
+            var stored = new ReportDefinition { Id = Guid.NewGuid(), Name = "Monthly sales", OwnerId = owner, CreatedById = owner, State = EntityState.Insert };
+            database.Repository.InsertReport(stored);
+            SignIn(new Permission { FullReportAndDashboardAccess = true });
+            var logic = container.Resolve<IReportDesignerLogic>();
+
+            var refusal = Assert.Throws<TelteraException>(() => logic.SaveReport(new ReportKey { Key = stored.Id },
+                new ReportDefinition { Id = stored.Id, Name = "Monthly sales", Published = true },
+                default(ReportSection), null, saveAsDraft: false, isSaveAs: true, ignoreCheckChange: true));
+            Assert.Equal(Messages.Unauthorized, refusal.Message);
         }
     }
 }
