@@ -9,6 +9,7 @@ using MobileDashboard.Helpers;
 using Newtonsoft.Json;
 using Sage.BISQL;
 using Sage.SQL;
+using Connection = MelsaLor.Framework.Models.Connection;
 using Sage.ALLAREL.dbo;
 using System;
 using System.Collections.Generic;

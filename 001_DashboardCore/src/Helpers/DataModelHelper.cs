@@ -8,6 +8,7 @@ using MelsaLor.Framework.Models.Paging;
 using Newtonsoft.Json;
 using Sage.BISQL.StoredProcedureExecutors;
 using Sage.SQL;
+using Connection = MelsaLor.Framework.Models.Connection;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -120,8 +120,8 @@ namespace Dashboard.Core.Helpers
                     {
                         http.DefaultRequestHeaders.Add("access_token", this.Izusername);
                         // The URL is built from the local machine name with the scheme and port of
-                        // BaseUri, so the call always goes to this host whatever host BaseUri
-                        // names.
+                        // BaseUri, so the call goes to this host whatever host BaseUri names
+                        // (TelteraAPI takes the "TelteraBaseUrl" setting instead where it is set).
                         string baseUrl = string.Format(
                             CultureInfo.InvariantCulture, "{0}://{1}:{2}/MobileDashboard/", this.BaseUri.Scheme, Environment.MachineName, this.BaseUri.Port);
 

@@ -47,6 +47,7 @@ namespace Dashboard.Core.Helpers
         public TelteraAPI(HttpClient http, string baseUrl, IVelreLorLogger logger)
         {
             _http = http;
+            baseUrl = ConfiguredBaseUrl(baseUrl);
             _baseUrl = baseUrl.EndsWith("/") ?
                         baseUrl.Remove(baseUrl.Length - 1, 1) :
                         baseUrl;
@@ -405,6 +406,15 @@ namespace Dashboard.Core.Helpers
         /// Accepts paths with or without one leading slash, for example "/api/report" and
         /// "api/report" give the same URL.
         /// </summary>
+        /// <summary>
+        /// The reporting engine's base address: the appSetting "TelteraBaseUrl" where it is set, else the given one.
+        /// </summary>
+        public static string ConfiguredBaseUrl(string baseUrl)
+        {
+            string configured = System.Configuration.ConfigurationManager.AppSettings["TelteraBaseUrl"];
+            return string.IsNullOrWhiteSpace(configured) ? baseUrl : configured.TrimEnd('/') + "/";
+        }
+
         private Uri GetFullApiUrl(string api)
         {
             if (api.StartsWith("/"))

@@ -129,7 +129,7 @@ namespace Dashboard.Core.Helpers
             RoleVirtualNode virtualNode = new RoleVirtualNode()
             {
                 Id = user.Id,
-                Name = user.Name,
+                Name = user.UserName,
                 Checked = true,
                 Indeterminate = false,
             };

@@ -16,7 +16,7 @@ namespace Dashboard.Core.Helpers
     {
         public Uri BaseURI { get; set; }
 
-        public string BaseUrl => string.Format(CultureInfo.InvariantCulture, "{0}://{1}:{2}/MobileDashboard/", BaseURI.Scheme, Environment.MachineName, BaseURI.Port);
+        public string BaseUrl => TelteraAPI.ConfiguredBaseUrl(string.Format(CultureInfo.InvariantCulture, "{0}://{1}:{2}/MobileDashboard/", BaseURI.Scheme, Environment.MachineName, BaseURI.Port));
 
         public string ConfigPath { get; set; }
 

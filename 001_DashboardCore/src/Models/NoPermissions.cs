@@ -15,6 +15,7 @@ using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Permissions.Dashboards;
 using MelsaLor.Framework.Models.Permissions.Reports;
 using System.Collections.Generic;
+using DataModel = MelsaLor.Framework.Models.Permissions.DataSetup.DataModel;
 
 namespace Dashboard.Core.Models
 {
@@ -169,7 +170,7 @@ namespace Dashboard.Core.Models
             };
             this.TenantSetup = new TenantSetup
             {
-                Actions = new MelsaLor.Framework.Models.Permissions.RoleSetup.Actions
+                Actions = new MelsaLor.Framework.Models.Permissions.TenantSetup.Actions
                 {
                     Create = false,
                     Del = false,

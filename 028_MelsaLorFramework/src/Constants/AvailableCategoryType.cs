@@ -23,6 +23,9 @@ namespace MelsaLor.Framework.Constants
 
         // Report names the report categories; All both kinds.
         Report = ReportTemplate,
+        // The mobile dashboard's import names them in the plural.
+        Reports = ReportTemplate,
+        Dashboards = Dashboard,
         All = 2
     }
 }

@@ -28,6 +28,7 @@ namespace MelsaLor.Framework.Constants
         Source = DataSource,
         DataSelection = DataSource,
         Parameter = DataSource,
+        ReportParameter = DataSource,
         QuerySourceField = Fields,
         CreateCalculatedField = CalulatedField,
         DeleteCalculatedField = CalulatedField,

@@ -11,6 +11,8 @@ namespace MelsaLor.Framework.Constants
 
         // How a report being saved is found: reloaded from storage, or copied from another.
         Existing = 3,
-        SaveCopy = 4
+        SaveCopy = 4,
+        // A definition that is saved as it is submitted (neither reloaded nor copied).
+        New = 5
     }
 }

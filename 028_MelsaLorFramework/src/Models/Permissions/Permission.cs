@@ -49,6 +49,8 @@ namespace MelsaLor.Framework.Models.Permissions
         public Exporting.Exporting Exporting { get; set; }
         public Systemwide.Systemwide Systemwide { get; set; }
         public SystemConfiguration.SystemConfiguration SystemConfiguration { get; set; }
+        /// <summary>The access-limit tree a client posts with the role: checked role nodes with their users.</summary>
+        public System.Collections.Generic.List<RoleVirtualNode> AccessLimitsTree { get; set; }
         /// <summary>Whether this permission set satisfies the expression.</summary>
         public bool HasPermission(System.Linq.Expressions.Expression<System.Func<Permission, bool>> exp) => exp.Compile()(this);
         /// <summary>The value under a dotted property path, such as "Reports.Actions.Email", as text; empty when the path is not found.</summary>
