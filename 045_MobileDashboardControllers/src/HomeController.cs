@@ -22,7 +22,6 @@ using log4net;
 using Newtonsoft.Json;
 using Sage.BISQL;
 using Sage.BISQL.SecuredAccounts;
-using Sage.BISQL.Svcs;
 using Sage.GeneratedORM.Replicator;
 using Sage.SQL;
 

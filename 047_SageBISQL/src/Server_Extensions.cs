@@ -168,6 +168,17 @@ namespace Sage.BISQL
             return result;
         }
 
+        /// <summary>
+        /// A database's extended property read as a boolean; a missing, empty or unparsable value gives the default.
+        /// </summary>
+        public static bool GetDatabaseExtendedPropertyBool(this Server server, string databaseName, string propertyName, bool defaultValue)
+        {
+            using (Database database = server.GetDatabase(databaseName))
+            {
+                return bool.TryParse(database.GetExtendedProperty_String(propertyName), out bool value) ? value : defaultValue;
+            }
+        }
+
         public static bool IsDatabaseFullyReplicated(this Server server, string databaseName)
         {
             bool isFullyReplicated = false;

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Remoting.Messaging;
 using System.Threading;
 using System.Web;
 
@@ -19,13 +20,35 @@ namespace AspNetHost
     {
         public override object InitializeLifetimeService() => null;
 
+        public SiteHost()
+        {
+            HttpApplication.RegisterModule(typeof(FlowContextModule));
+        }
+
         public SiteResponse Process(string verb, string path, string query, string[][] headers, byte[] body, string remoteAddress, int remotePort, int localPort)
         {
             var worker = new WorkerRequest(verb, path, query, headers, body, remoteAddress, remotePort, localPort);
             HttpRuntime.ProcessRequest(worker);
             worker.Done.Wait();
+            // The request's context is not handed back across the application domain.
+            CallContext.FreeNamedDataSlot(ContextSlot);
             worker.Response.Body = worker.Output.ToArray();
             return worker.Response;
+        }
+
+        // Mono's System.Web keeps HttpContext.Current in the thread's call context ("c"), which code running after an
+        // await (an async MVC action's result) no longer sees; IIS flows it. The module puts it in the logical call
+        // context, which flows with the request's tasks.
+        private const string ContextSlot = "c";
+
+        public sealed class FlowContextModule : IHttpModule
+        {
+            public void Init(HttpApplication application) =>
+                application.BeginRequest += (sender, e) => CallContext.LogicalSetData(ContextSlot, HttpContext.Current);
+
+            public void Dispose()
+            {
+            }
         }
 
         private sealed class WorkerRequest : HttpWorkerRequest
