@@ -109,7 +109,7 @@ namespace MobileDashboard.Controllers
             using (http)
             {
                 http.DefaultRequestHeaders.Add("access_token", MvcApplication.AdminUser);
-                Uri uri = new Uri(HttpContext.Current.Request.Url.OriginalString);
+                Uri uri = new Uri(System.Web.HttpContext.Current.Request.Url.OriginalString);
                 var baseUri = $"{uri.Scheme}://{Environment.MachineName}:{uri.Port}/MobileDashboard/";
                 var importer = new TelteraImport(_status, _logger);
 
@@ -158,7 +158,7 @@ namespace MobileDashboard.Controllers
             using (http)
             {
                 http.DefaultRequestHeaders.Add("access_token", MvcApplication.AdminUser);
-                Uri uri = new Uri(HttpContext.Current.Request.Url.OriginalString);
+                Uri uri = new Uri(System.Web.HttpContext.Current.Request.Url.OriginalString);
                 var baseUri = $"{uri.Scheme}://{uri.Host}:{uri.Port}/MobileDashboard/";
                 var importer = new TelteraImport(_status, _logger);
 
@@ -182,7 +182,7 @@ namespace MobileDashboard.Controllers
             using (http)
             {
                 http.DefaultRequestHeaders.Add("access_token", MvcApplication.AdminUser);
-                Uri uri = new Uri(HttpContext.Current.Request.Url.OriginalString);
+                Uri uri = new Uri(System.Web.HttpContext.Current.Request.Url.OriginalString);
                 var baseUri = $"{uri.Scheme}://{Environment.MachineName}:{uri.Port}/MobileDashboard/";
 
                 var importer = new TelteraImport(_status, _logger, currentLoggedInTelteraUserName, categoryName);
@@ -288,7 +288,7 @@ namespace MobileDashboard.Controllers
             using (http)
             {
                 http.DefaultRequestHeaders.Add("access_token", MvcApplication.AdminUser);
-                Uri uri = new Uri(HttpContext.Current.Request.Url.OriginalString);
+                Uri uri = new Uri(System.Web.HttpContext.Current.Request.Url.OriginalString);
                 var baseUri = $"{uri.Scheme}://{uri.Host}:{uri.Port}/MobileDashboard/";
 
                 var importer = new TelteraImport(_status, _logger, currentLoggedInTelteraUserName, categoryName);

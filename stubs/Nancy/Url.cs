@@ -1,4 +1,4 @@
-// Stand-in for Nancy's Url: the requested address.
+// Stand-in for Nancy's Url: the requested address; Path is taken below the host's base path (BasePath).
 using System;
 
 namespace Nancy
@@ -7,14 +7,23 @@ namespace Nancy
     {
         private readonly Uri _uri;
 
-        public Url(Uri uri)
+        public Url(Uri uri, string basePath = "")
         {
             _uri = uri;
+            BasePath = basePath ?? string.Empty;
         }
+
+        public string BasePath { get; }
 
         public string Path
         {
-            get { return _uri.AbsolutePath; }
+            get
+            {
+                var path = _uri.AbsolutePath;
+                return BasePath.Length > 0 && path.StartsWith(BasePath, StringComparison.OrdinalIgnoreCase)
+                    ? "/" + path.Substring(BasePath.Length).TrimStart('/')
+                    : path;
+            }
         }
 
         public bool IsSecure

@@ -83,7 +83,10 @@ namespace Nancy.Hosting.Self
             var output = listenerContext.Response;
             try
             {
-                var response = _engine.HandleRequest(RequestReader.Read(listenerContext.Request));
+                // Routes are matched below the path of the base address the request came in on, as Nancy's self host does.
+                var url = listenerContext.Request.Url;
+                var baseUri = _baseUris.OrderByDescending(u => u.AbsolutePath.Length).FirstOrDefault(u => u.Port == url.Port && url.AbsolutePath.StartsWith(u.AbsolutePath.TrimEnd('/'), StringComparison.OrdinalIgnoreCase));
+                var response = _engine.HandleRequest(RequestReader.Read(listenerContext.Request, baseUri?.AbsolutePath.TrimEnd('/')));
                 byte[] body;
                 try
                 {

@@ -12,14 +12,14 @@ namespace Nancy.Hosting.Self
 {
     internal static class RequestReader
     {
-        public static Request Read(HttpListenerRequest source)
+        public static Request Read(HttpListenerRequest source, string basePath)
         {
             var headers = source.Headers.AllKeys.ToDictionary(k => k,
                 k => (IEnumerable<string>)source.Headers.GetValues(k).SelectMany(v => v.Split(',')).Select(v => v.Trim()).ToList());
             var body = new MemoryStream();
             if (source.HasEntityBody) source.InputStream.CopyTo(body);
             body.Position = 0;
-            var request = new Request(source.HttpMethod, new Url(source.Url), new RequestHeaders(headers), body);
+            var request = new Request(source.HttpMethod, new Url(source.Url, basePath), new RequestHeaders(headers), body);
 
             AddValues((DynamicDictionary)request.Query, HttpUtility.ParseQueryString(source.Url.Query));
             var contentType = request.Headers.ContentType ?? string.Empty;
