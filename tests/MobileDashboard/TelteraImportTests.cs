@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using Dashboard.Core.Helpers;
+using Dashboard.Core.Interfaces;
+using Dashboard.Core.Logging;
+using MelsaLor.Framework.Models;
+using MelsaLor.Framework.Models.ReportDesigner;
+using Xunit;
+
+namespace Backend.Tests.MobileDashboard
+{
+    public class TelteraImportTests
+    {
+        private sealed class Recorder : IStatus, IVelreLorLogger
+        {
+            public readonly List<string> Messages = new List<string>();
+            public void SendStatus(string message) => Messages.Add(message);
+            public void SendError(string message) => Messages.Add(message);
+            public void SendWarning(string message) => Messages.Add(message);
+            public void SendDebug(string message) => Messages.Add(message);
+            public void SendInfo(string message) => Messages.Add(message);
+        }
+
+        [Fact]
+        public void ImportReportDefinitionFiles_RefusesAReportFileThatIsNoArchiveBeforeCallingTheEngine()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "Sales.birt"), "{\"ReportDefinition\":{}}");
+                var recorder = new Recorder();
+                using (var http = new HttpClient())
+                {
+                    // No engine answers at this address: the file is refused before any call.
+                    var error = Assert.Throws<AggregateException>(() => new TelteraImport(recorder, recorder)
+                        .ImportReportDefinitionFiles(dir, http, "http://127.0.0.1:9/", "Acme").Wait()).InnerException;
+
+                    Assert.IsType<InvalidOperationException>(error);
+                    Assert.Equal("Invalid data file Type.", error.Message);
+                    Assert.DoesNotContain(recorder.Messages, m => m.StartsWith("Uploading: "));
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void ConstructDatabaseMappingDtos_RetargetsEachConnectionToTheCompanyKeepingItsFirstSchema()
+        {
+            var report = new ReportDefinition
+            {
+                Connections = new List<Connection>
+                {
+                    new Connection { ServerTypeName = "SAGESQL", DatabaseName = "TimberlineConstruction",
+                        QuerySourceCategories = new List<QuerySourceCategory> { new QuerySourceCategory { Name = "Reports" }, new QuerySourceCategory { Name = "Std" } } },
+                    new Connection { ServerTypeName = "SAGESQL", DatabaseName = "Other" }
+                }
+            };
+
+            var mappings = TelteraImport.ConstructDatabaseMappingDtos("Acme", report);
+
+            Assert.Equal(new[] { "TimberlineConstruction>Acme Reports>Reports", "Other>Acme >" },
+                mappings.Select(m => $"{m.SourceDatabaseName}>{m.DestDatabaseName} {m.SourceSchema}>{m.DestSchema}"));
+        }
+    }
+}
