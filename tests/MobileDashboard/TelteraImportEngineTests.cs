@@ -8,8 +8,6 @@ using System.Net.Http;
 using System.Net.Sockets;
 using System.Threading;
 using Dashboard.Core.Helpers;
-using Dashboard.Core.Interfaces;
-using Dashboard.Core.Logging;
 using Xunit;
 
 namespace Backend.Tests.MobileDashboard
@@ -21,16 +19,6 @@ namespace Backend.Tests.MobileDashboard
     /// </summary>
     public class TelteraImportEngineTests : IDisposable
     {
-        private sealed class Recorder : IStatus, IVelreLorLogger
-        {
-            public readonly List<string> Messages = new List<string>();
-            public void SendStatus(string message) => Messages.Add(message);
-            public void SendError(string message) => Messages.Add(message);
-            public void SendWarning(string message) => Messages.Add(message);
-            public void SendDebug(string message) => Messages.Add(message);
-            public void SendInfo(string message) => Messages.Add(message);
-        }
-
         private readonly Process _engine;
         private readonly string _engineUrl;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -97,7 +85,7 @@ namespace Backend.Tests.MobileDashboard
             WriteDefinitionFile("Sales.birt", "{\"Version\":\"1\",\"ReportDefinition\":{\"Id\":\"" + Guid.NewGuid() + "\",\"Name\":\"Sales\",\"Connections\":[]}}");
             WriteDefinitionFile("Overview.bidb", "{\"Version\":\"1\",\"DashboardDefinition\":{\"Id\":\"" + Guid.NewGuid() + "\",\"Name\":\"Overview\"},"
                 + "\"ReportDefinitions\":[{\"Id\":\"" + Guid.NewGuid() + "\",\"Name\":\"Sales\",\"Connections\":[]}]}");
-            var recorder = new Recorder();
+            var recorder = new StatusRecorder();
 
             using (var http = new HttpClient())
             {

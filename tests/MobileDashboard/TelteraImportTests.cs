@@ -4,8 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using Dashboard.Core.Helpers;
-using Dashboard.Core.Interfaces;
-using Dashboard.Core.Logging;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.ReportDesigner;
 using Xunit;
@@ -14,16 +12,6 @@ namespace Backend.Tests.MobileDashboard
 {
     public class TelteraImportTests
     {
-        private sealed class Recorder : IStatus, IVelreLorLogger
-        {
-            public readonly List<string> Messages = new List<string>();
-            public void SendStatus(string message) => Messages.Add(message);
-            public void SendError(string message) => Messages.Add(message);
-            public void SendWarning(string message) => Messages.Add(message);
-            public void SendDebug(string message) => Messages.Add(message);
-            public void SendInfo(string message) => Messages.Add(message);
-        }
-
         [Fact]
         public void ImportReportDefinitionFiles_RefusesAReportFileThatIsNoArchiveBeforeCallingTheEngine()
         {
@@ -32,7 +20,7 @@ namespace Backend.Tests.MobileDashboard
             try
             {
                 File.WriteAllText(Path.Combine(dir, "Sales.birt"), "{\"ReportDefinition\":{}}");
-                var recorder = new Recorder();
+                var recorder = new StatusRecorder();
                 using (var http = new HttpClient())
                 {
                     // No engine answers at this address: the file is refused before any call.
