@@ -22,7 +22,6 @@ using log4net;
 using Newtonsoft.Json;
 using Sage.BISQL;
 using Sage.BISQL.SecuredAccounts;
-using Sage.BISQL.Svcs;
 using Sage.GeneratedORM.Replicator;
 using Sage.SQL;
 
@@ -110,7 +109,7 @@ namespace MobileDashboard.Controllers
             using (http)
             {
                 http.DefaultRequestHeaders.Add("access_token", MvcApplication.AdminUser);
-                Uri uri = new Uri(HttpContext.Current.Request.Url.OriginalString);
+                Uri uri = new Uri(System.Web.HttpContext.Current.Request.Url.OriginalString);
                 var baseUri = $"{uri.Scheme}://{Environment.MachineName}:{uri.Port}/MobileDashboard/";
                 var importer = new TelteraImport(_status, _logger);
 
@@ -159,7 +158,7 @@ namespace MobileDashboard.Controllers
             using (http)
             {
                 http.DefaultRequestHeaders.Add("access_token", MvcApplication.AdminUser);
-                Uri uri = new Uri(HttpContext.Current.Request.Url.OriginalString);
+                Uri uri = new Uri(System.Web.HttpContext.Current.Request.Url.OriginalString);
                 var baseUri = $"{uri.Scheme}://{uri.Host}:{uri.Port}/MobileDashboard/";
                 var importer = new TelteraImport(_status, _logger);
 
@@ -183,7 +182,7 @@ namespace MobileDashboard.Controllers
             using (http)
             {
                 http.DefaultRequestHeaders.Add("access_token", MvcApplication.AdminUser);
-                Uri uri = new Uri(HttpContext.Current.Request.Url.OriginalString);
+                Uri uri = new Uri(System.Web.HttpContext.Current.Request.Url.OriginalString);
                 var baseUri = $"{uri.Scheme}://{Environment.MachineName}:{uri.Port}/MobileDashboard/";
 
                 var importer = new TelteraImport(_status, _logger, currentLoggedInTelteraUserName, categoryName);
@@ -289,7 +288,7 @@ namespace MobileDashboard.Controllers
             using (http)
             {
                 http.DefaultRequestHeaders.Add("access_token", MvcApplication.AdminUser);
-                Uri uri = new Uri(HttpContext.Current.Request.Url.OriginalString);
+                Uri uri = new Uri(System.Web.HttpContext.Current.Request.Url.OriginalString);
                 var baseUri = $"{uri.Scheme}://{uri.Host}:{uri.Port}/MobileDashboard/";
 
                 var importer = new TelteraImport(_status, _logger, currentLoggedInTelteraUserName, categoryName);
