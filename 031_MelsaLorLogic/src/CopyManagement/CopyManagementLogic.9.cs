@@ -43,8 +43,8 @@ namespace MelsaLor.Logic.CopyManagement
                 {
                     var result = CopyManagementUtil.GetMappings(workspace.SourceConnections,
                         destinationId.DestinationConnections, mappingDetail, extensibility);
-                    Dictionary<Guid, Guid> sourceToDestionMapping = result.sourceToDestionMapping;
-                    Dictionary<Guid, Guid> destinationToSourceMapping = result.destinationToSourceMapping;
+                    Dictionary<Guid, Guid> sourceToDestionMapping = result.UniqueConnectionsIdsMappings;
+                    Dictionary<Guid, Guid> destinationToSourceMapping = result.DestinationToSourceIdsMappings;
 
                     // A mapping detail that maps nothing in either direction adds no relationships
                     // and deletes nothing.

@@ -39,6 +39,10 @@ namespace MelsaLor.Logic.CopyManagement
 
             var reportsSourceCategoryCachedNamesMappings = new Dictionary<string, string>();
 
+            var querySourceNames = new Dictionary<string, string>();
+
+            var querySourceAliases = new Dictionary<string, string>();
+
             foreach (var mapping in mappings)
             {
                 dynamic destinationData = GetMappings(source, destination, mapping, extensibility);
@@ -50,6 +54,8 @@ namespace MelsaLor.Logic.CopyManagement
                 AddToDictionary(destinationData.UniqueSchemasNamesMappings, uniqueSchemasNamesMappings);
                 AddToDictionary(destinationData.ReportsSourceCategoryCachedNamesMappings,
                     reportsSourceCategoryCachedNamesMappings);
+                AddToDictionary(destinationData.QuerySourceNames, querySourceNames);
+                AddToDictionary(destinationData.QuerySourceAliases, querySourceAliases);
             }
 
             return
@@ -58,7 +64,9 @@ namespace MelsaLor.Logic.CopyManagement
                     UniqueConnectionsIdsMappings = uniqueConnectionsIdsMappings,
                     ReportsSourceCategoryCachedIdMappings = reportsSourceCategoryCachedIdMappings,
                     UniqueSchemasNamesMappings = uniqueSchemasNamesMappings,
-                    ReportsSourceCategoryCachedNamesMappings = reportsSourceCategoryCachedNamesMappings
+                    ReportsSourceCategoryCachedNamesMappings = reportsSourceCategoryCachedNamesMappings,
+                    QuerySourceNames = querySourceNames,
+                    QuerySourceAliases = querySourceAliases
                 };
         }
 
@@ -79,6 +87,12 @@ namespace MelsaLor.Logic.CopyManagement
             var uniqueSchemasNamesMappings = new Dictionary<string, string>();
 
             var reportsSourceCategoryCachedNamesMappings = new Dictionary<string, string>();
+
+            var destinationToSourceIdsMappings = new Dictionary<Guid, Guid>();
+
+            var querySourceNames = new Dictionary<string, string>();
+
+            var querySourceAliases = new Dictionary<string, string>();
 
             Connection sourceConnection = null, destinationConnection = null;
 
@@ -160,10 +174,22 @@ namespace MelsaLor.Logic.CopyManagement
                     .ToList();
 
             // Paths found on only one side are dropped, so those nodes get no id mapping and keep
-            // their source ids.
+            // their source ids. The id mappings hold every common node: categories, query sources
+            // and their fields.
             sourceSingleDataNodePath.ForEach(a =>
             {
                 uniqueConnectionsIdsMappings[sourceHierarchyVisitor.Data[a].Id] = destinationHierarchyVisitor.Data[a].Id;
+                destinationToSourceIdsMappings[destinationHierarchyVisitor.Data[a].Id] = sourceHierarchyVisitor.Data[a].Id;
+                // Query sources also map their names, and their aliases to the name the
+                // destination is shown by: its alias, else its name.
+                var sourceQuerySource = sourceHierarchyVisitor.Data[a].Item as QuerySource;
+                var destinationQuerySource = destinationHierarchyVisitor.Data[a].Item as QuerySource;
+                if (sourceQuerySource != null && destinationQuerySource != null)
+                {
+                    querySourceNames[sourceQuerySource.Name] = destinationQuerySource.Name;
+                    if (!string.IsNullOrEmpty(sourceQuerySource.Alias))
+                        querySourceAliases[sourceQuerySource.Alias] = string.IsNullOrEmpty(destinationQuerySource.Alias) ? destinationQuerySource.Name : destinationQuerySource.Alias;
+                }
                 // GetDictionary's result is assigned back on each path, so the id mappings build
                 // up across every common path rather than keeping only the last one.
                 reportsSourceCategoryCachedIdMappings = GetDictionary(sourceHierarchyVisitor.Data[a].DatabaseObjects,
@@ -175,7 +201,10 @@ namespace MelsaLor.Logic.CopyManagement
                 UniqueConnectionsIdsMappings = uniqueConnectionsIdsMappings,
                 ReportsSourceCategoryCachedIdMappings = reportsSourceCategoryCachedIdMappings,
                 UniqueSchemasNamesMappings = uniqueSchemasNamesMappings,
-                ReportsSourceCategoryCachedNamesMappings = reportsSourceCategoryCachedNamesMappings
+                ReportsSourceCategoryCachedNamesMappings = reportsSourceCategoryCachedNamesMappings,
+                DestinationToSourceIdsMappings = destinationToSourceIdsMappings,
+                QuerySourceNames = querySourceNames,
+                QuerySourceAliases = querySourceAliases
             };
         }
 

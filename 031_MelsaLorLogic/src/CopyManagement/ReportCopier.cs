@@ -96,8 +96,8 @@ namespace MelsaLor.Logic.CopyManagement
             }
 
             dynamic mappings = CopyManagementUtil.GetMappings(allSourceConnections, _destinationConnections, _mappings, _extensibility);
-            Dictionary<Guid, Guid> querySourceMapping = mappings.QuerySourceMappings;
-            Dictionary<Guid, Guid> fieldMapping = mappings.QuerySourceFieldMappings;
+            Dictionary<Guid, Guid> querySourceMapping = mappings.UniqueConnectionsIdsMappings;
+            Dictionary<Guid, Guid> fieldMapping = mappings.UniqueConnectionsIdsMappings;
             Dictionary<string, string> querySourceNameMapping = mappings.QuerySourceNames;
             Dictionary<string, string> querySourceAliasMapping = mappings.QuerySourceAliases;
             
