@@ -299,9 +299,10 @@ namespace MelsaLor.Logic.CopyManagement
         }
 
         /// <summary>
-        /// Returns a Tuple of source name, source connections and destination connections, boxed as
-        /// object, so callers must cast it back. The destination list is a clone taken before the
-        /// resets, and all three lists end with their physical changes reset.
+        /// Returns a Tuple of the source connections' hash code, the source connections and the
+        /// destination connections, boxed as object, so callers must cast it back. The destination
+        /// list is a clone taken before the resets, and all three lists end with their physical
+        /// changes reset.
         /// </summary>
         private object GetLatestSourceConnection(Guid? sourceId, List<Connection> selectedSources, bool loadStoreProcSchema = false)
         {

@@ -173,12 +173,12 @@ namespace MelsaLor.Logic.CopyManagement
                 CollectSelectedDataSourceIds(selectedSources, workspace.SourceReports, workspace.SourceTemplates);
                 CleanConnections(selectedSources);
 
-                // The result is read through dynamic members, so a missing AvailableSource or
-                // AvailableDestination fails at run time, not at compile time.
-                dynamic latest = GetLatestSourceConnection(workspace.SourceId, selectedSources);
-                List<Connection> availSource = latest.AvailableSource;
+                // The result is the tuple of hash code, source connections and their cleaned
+                // clone for the destinations.
+                var latest = (Tuple<string, List<Connection>, List<Connection>>)GetLatestSourceConnection(workspace.SourceId, selectedSources);
+                List<Connection> availSource = latest.Item2;
 
-                List<Connection> availTenant = latest.AvailableDestination;
+                List<Connection> availTenant = latest.Item3;
                 workspace.SourceConnections = availSource;
 
                 var datasetsForMapping = ReplaceTokenMapping(workspace);

@@ -61,9 +61,9 @@ namespace MelsaLor.Logic.CopyManagement
                     // finished rather than passed; callers read Status for the outcome.
                     return true;
                 }
-                dynamic latestSourceConnection = GetLatestSourceConnection(sourceId, selectedSources);
-                string sourceHashCodeRaw = latestSourceConnection.ConnectionsHashCode;
-                List<Connection> sourceConnections = latestSourceConnection.Connections;
+                var latestSourceConnection = (Tuple<string, List<Connection>, List<Connection>>)GetLatestSourceConnection(sourceId, selectedSources);
+                string sourceHashCodeRaw = latestSourceConnection.Item1;
+                List<Connection> sourceConnections = latestSourceConnection.Item2;
                 // The stored source hash must match the hash of the freshly loaded connections; a
                 // mismatch throws a model error tagged as a source conflict before any tenant
                 // state is changed.
