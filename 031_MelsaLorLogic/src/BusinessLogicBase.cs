@@ -632,6 +632,11 @@ namespace MelsaLor.Logic
 		    });
 		}
 
+        /// <summary>
+        /// Flattens the category tree into one entry per category, read through dynamic by name:
+        /// a category is listed under CategoryName with an empty SubCategoryName, a subcategory
+        /// under its parent's name as CategoryName and its own as SubCategoryName.
+        /// </summary>
         protected List<object> FlattenListCategory(List<Category> categories)
         {
             var flattenList = new List<object>();
@@ -640,29 +645,31 @@ namespace MelsaLor.Logic
                     category =>
                     new
                     {
-                        name = category.Name ?? string.Empty,
-                        description = string.Empty,
-                        id = category.Id,
-                        categoryId = Guid.Empty,
-                        reports =
+                        Name = category.Name ?? string.Empty,
+                        Description = string.Empty,
+                        Id = category.Id,
+                        ParentId = Guid.Empty,
+                        CategoryName = category.Name ?? string.Empty,
+                        SubCategoryName = string.Empty,
+                        Reports =
                             category.SubCategories.FirstOrDefault(sub => sub.Id == Guid.Empty)?.Reports ??
                             new List<Report>(),
-                        dashboards =
+                        Dashboards =
                             category.SubCategories.FirstOrDefault(sub => sub.Id == Guid.Empty)?.Dashboards ??
                             new List<Framework.Models.DBStructure.Dashboard>(),
-                        isGlobal = category.IsGlobal,
-                        type = category.Type
+                        IsGlobal = category.IsGlobal,
+                        CategoryType = category.Type
                     }).ToList();
             flattenList.AddRange(catDetails);
             // Children are looked for among the top-level list passed in, matched by ParentId, and
             // not in SubCategories. A parent cycle would recurse without end.
             catDetails.ForEach(
-                c => FlattenSubCategories(categories, c.id, flattenList));
+                c => FlattenSubCategories(categories, c.Id, c.Name, flattenList));
 
             return flattenList;
         }
 
-        private void FlattenSubCategories<T>(List<Category> categories, System.Guid parentId,
+        private void FlattenSubCategories<T>(List<Category> categories, System.Guid parentId, string parentName,
             List<T> flattenList)
         {
             foreach (var item in categories)
@@ -676,17 +683,19 @@ namespace MelsaLor.Logic
                     // type cannot be named.
                     flattenList.Add((T)(object)new
                     {
-                        name = item.Name ?? string.Empty,
-                        description = string.Empty,
-                        id = item.Id,
-                        categoryId = parentId,
-                        dashboards = item.Dashboards ?? new List<Framework.Models.DBStructure.Dashboard>(),
-                        reports = item.Reports ?? new List<Report>(),
-                        isGlobal = item.IsGlobal,
-                        type = item.Type
+                        Name = item.Name ?? string.Empty,
+                        Description = string.Empty,
+                        Id = item.Id,
+                        ParentId = parentId,
+                        CategoryName = parentName,
+                        SubCategoryName = item.Name ?? string.Empty,
+                        Dashboards = item.Dashboards ?? new List<Framework.Models.DBStructure.Dashboard>(),
+                        Reports = item.Reports ?? new List<Report>(),
+                        IsGlobal = item.IsGlobal,
+                        CategoryType = item.Type
                     });
 
-                    FlattenSubCategories(categories, item.Id, flattenList);
+                    FlattenSubCategories(categories, item.Id, item.Name ?? string.Empty, flattenList);
                 }
             }
         }
