@@ -51,7 +51,7 @@ namespace MelsaLor.Logic.CopyManagement
                     if (!sourceToDestionMapping.Keys.Any() && !destinationToSourceMapping.Keys.Any()) continue;
 
                     var querySources =
-                        sourceToDestionMapping.Select(c => c.Key)
+                        destinationToSourceMapping.Select(c => c.Key)
                             .ToList()
                             .Select(c => new QuerySource
                             {
@@ -59,9 +59,9 @@ namespace MelsaLor.Logic.CopyManagement
                             })
                             .ToList();
 
-                    // Relationships already attached to the mapped query sources are removed
-                    // before the copies are added, so running the copy again replaces them instead
-                    // of adding duplicates.
+                    // Relationships already attached to the mapped destination query sources are
+                    // removed before the copies are added, so running the copy again replaces them
+                    // instead of adding duplicates.
                     var relativeRelationships = GetRelationshipsByConnections(querySources);
 
                     Repository.DeleteRelationship(relativeRelationships.Select(r => r.Id).ToList());
