@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using MelsaLor.Core.Factories;
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Models;
+using MelsaLor.Framework.Models.CopyConsole;
+using MelsaLor.Framework.Models.CopyManagement;
+using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Logic.Contracts;
+using MelsaLor.Logic.CopyManagement;
+using MelsaLor.SystemRepository;
+using Moq;
+using Xunit;
+
+namespace Backend.Tests.MelsaLorLogic
+{
+    public class CopyManagementTests
+    {
+        // One database holding schema "dbo" with table "Orders" (aliased as given) and its field "Total".
+        private static Connection Database(string name, string alias)
+        {
+            var field = new QuerySourceField { Id = Guid.NewGuid(), Name = "Total" };
+            var table = new QuerySource { Id = Guid.NewGuid(), Name = "Orders", Alias = alias, BelongToCopiedReport = true, QuerySourceFields = new List<QuerySourceField> { field } };
+            var schema = new QuerySourceCategory { Id = Guid.NewGuid(), Name = "dbo", QuerySources = new List<QuerySource> { table } };
+            return new Connection { Id = Guid.NewGuid(), Name = name, Checked = true, DBSource = new DBSource { QuerySources = new List<QuerySourceCategory> { schema } } };
+        }
+
+        private static QuerySource Table(Connection connection) => connection.DBSource.QuerySources[0].QuerySources[0];
+
+        private static WorkspaceMappingDetail DatabaseMapping() =>
+            new WorkspaceMappingDetail { Type = (int)WorkspaceMappingType.Database, FromDatabaseName = "Sales", ToDatabaseName = "SalesCopy" };
+
+        [Fact]
+        public void ReportCopyIntoAnotherTenantTakesTheMappedDatabase()
+        {
+            var source = Database("Sales", "Orders of sales");
+            var destination = Database("SalesCopy", string.Empty);
+            var report = new ReportDefinition { Id = Guid.NewGuid(), Name = "Orders", TenantId = Guid.NewGuid() };
+            report.ReportDataSource.Add(new ReportDataSource { QuerySourceId = Table(source).Id });
+            var repository = new Mock<ISystemRepository>();
+            repository.Setup(r => r.GetRelationshipsByQuerySourceTwoWay(It.IsAny<List<Guid>>())).Returns(new List<Relationship>());
+            var tenantId = Guid.NewGuid();
+
+            var copier = new ReportCopier(report, tenantId, new List<WorkspaceMappingDetail> { DatabaseMapping() },
+                new List<Connection> { destination }, repository.Object, Mock.Of<IExtensibilityFactory>(), Mock.Of<IConnectionLogic>());
+            var copy = copier.Copy(new DataSourceConnections
+            {
+                AllSourceConnections = new List<Connection> { source },
+                QuerySourceInfos = new List<QuerySourceInfo>(),
+                QuerySourceFieldInfos = new List<QuerySourceFieldInfo>()
+            });
+
+            Assert.Equal(tenantId, copy.TenantId);
+            Assert.Equal(report.Id, copy.SourceId);
+            Assert.NotEqual(report.Id, copy.Id);
+        }
+    }
+}
