@@ -43,15 +43,15 @@ namespace MelsaLor.Logic.CopyManagement
                 {
                     var result = CopyManagementUtil.GetMappings(workspace.SourceConnections,
                         destinationId.DestinationConnections, mappingDetail, extensibility);
-                    Dictionary<Guid, Guid> sourceToDestionMapping = result.sourceToDestionMapping;
-                    Dictionary<Guid, Guid> destinationToSourceMapping = result.destinationToSourceMapping;
+                    Dictionary<Guid, Guid> sourceToDestionMapping = result.UniqueConnectionsIdsMappings;
+                    Dictionary<Guid, Guid> destinationToSourceMapping = result.DestinationToSourceIdsMappings;
 
                     // A mapping detail that maps nothing in either direction adds no relationships
                     // and deletes nothing.
                     if (!sourceToDestionMapping.Keys.Any() && !destinationToSourceMapping.Keys.Any()) continue;
 
                     var querySources =
-                        sourceToDestionMapping.Select(c => c.Key)
+                        destinationToSourceMapping.Select(c => c.Key)
                             .ToList()
                             .Select(c => new QuerySource
                             {
@@ -59,9 +59,9 @@ namespace MelsaLor.Logic.CopyManagement
                             })
                             .ToList();
 
-                    // Relationships already attached to the mapped query sources are removed
-                    // before the copies are added, so running the copy again replaces them instead
-                    // of adding duplicates.
+                    // Relationships already attached to the mapped destination query sources are
+                    // removed before the copies are added, so running the copy again replaces them
+                    // instead of adding duplicates.
                     var relativeRelationships = GetRelationshipsByConnections(querySources);
 
                     Repository.DeleteRelationship(relativeRelationships.Select(r => r.Id).ToList());
