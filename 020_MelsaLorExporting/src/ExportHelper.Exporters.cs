@@ -81,6 +81,51 @@ namespace MelsaLor.Exporting
         }
 
         /// <summary>
+        /// The format type of a pivot cell whose value is a number.
+        /// </summary>
+        public const string NumberFormat = "number";
+
+        /// <summary>
+        /// The .NET pattern a pivot cell of the given data type is written with: the cell's own
+        /// format, with a date pattern's literal quotes and middle dots made .NET-readable; empty
+        /// when the cell has none. fieldNames maps the fields' keys to their names.
+        /// </summary>
+        public static string FormatValue(string dataType, string format, Dictionary<string, string> fieldNames, bool excelExport)
+        {
+            if (string.IsNullOrEmpty(format))
+            {
+                return string.Empty;
+            }
+            return dataType == "date" || dataType == "datetime" || dataType == "money" ? NormalizeDateFormat(format) : format;
+        }
+
+        /// <summary>
+        /// A pivot cell's value as text: by the field's style where the field has one, else a
+        /// number or date in the given pattern, else its plain text.
+        /// </summary>
+        public static string ExportFormatValue(object value, FieldStyle fieldStyle, string format, bool isNumber)
+        {
+            var text = GetValueAsString(value);
+            if (IsNullValue(text))
+            {
+                return string.Empty;
+            }
+            if (fieldStyle != null)
+            {
+                return FormatData(text, fieldStyle);
+            }
+            if (string.IsNullOrEmpty(format))
+            {
+                return text;
+            }
+            if (isNumber && decimal.TryParse(text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var number))
+            {
+                return number.ToString(format);
+            }
+            return System.DateTime.TryParse(text, out var date) ? date.ToString(format) : text;
+        }
+
+        /// <summary>
         /// Where a cell sits in a grid of rowCount by columnCount cells whose first row and column
         /// are numbered <paramref name="start"/>: corner, edge or middle of a full grid; end or middle
         /// of a one-cell-wide column (a single cell counts as the top of one); end or middle of a

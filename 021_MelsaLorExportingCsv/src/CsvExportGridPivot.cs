@@ -138,7 +138,7 @@ namespace MelsaLor.Exporting.Csv
         private string ConvertValue(dynamic cell)
         {
             // This can be null when no style matches the field name, and it is passed on as is.
-            var fieldStyle = fieldsStyle.FirstOrDefault(x => x.FieldName == cell.FieldName);
+            var fieldStyle = fieldsStyle.FirstOrDefault(x => x.Name == cell.FieldName);
 
             // A null value becomes an empty, unquoted cell, and any ColSpan padding is still added
             // by ConvertCell.

@@ -157,6 +157,9 @@
         public const string ModuleSchedule = TelteraLicenseModule.Scheduling;
 
         public const string Comma = ",";
+        // An empty CSV cell, and the quotes a CSV cell's text is written in.
+        public const string Empty = EmptyString;
+        public const string QuoteFormat = "\"{0}\"";
         public const int MaxInt = int.MaxValue;
 
         /// <summary>Joins the values of a parameter filter, as a stored filter value list does.</summary>
