@@ -24,6 +24,9 @@
         // Categories holding both reports and dashboards, and report folders.
         ReportDashboard = 5,
         ReportFolder = 6,
+
+        // Categories of SQL Server Reporting Services reports, which an import places apart.
+        SsrsReport = 7,
         ReportsAndDashboards = ReportDashboard,
 
         // Favorite and ad hoc reports are stored as reports.

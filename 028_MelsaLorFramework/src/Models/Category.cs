@@ -29,6 +29,9 @@ namespace MelsaLor.Framework.Models
         public Guid? TenantId { get; set; }
         [EntityMember]
         public bool IsGlobal { get; set; }
+
+        // A category that imports may not place objects in.
+        public bool IsImportLocked { get; set; }
         [EntityMember]
         [TelteraJsonIgnore]
         [TelteraJsonExportIgnore]

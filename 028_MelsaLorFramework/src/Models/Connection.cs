@@ -32,6 +32,9 @@ namespace MelsaLor.Framework.Models
         [EntityMember]
         public bool Visible { get; set; }
 
+        // The report connection parameter this connection of a report stands for.
+        public Guid? ReportParamId { get; set; }
+
         [EntityMember]
         public string Color { get; set; }
 

@@ -611,6 +611,19 @@ namespace MelsaLor.Framework.Models.Exporting {
             set { this.reportDefinitions = value; }
         }
 
+        // What an external import request names the exported file by: its name, text and stored
+        // file id, whether it is global, its category and organization unit.
+        public string Name { get; set; }
+        public string Definition { get; set; }
+        public string FileId { get; set; }
+        public bool IsGlobal { get; set; }
+        public string Category { get; set; }
+        public Guid? OrganizationUnitId { get; set; }
+        public string OrganizationUnitName { get; set; }
+        public string OrganizationUnitFullPath { get; set; }
+        public List<string> DashboardCategories { get; set; }
+        public string DashboardCategoryName { get; set; }
+
 	}
 }
 
@@ -632,6 +645,20 @@ namespace MelsaLor.Framework.Models.Exporting {
             get { return this.reportDefinition; }
             set { this.reportDefinition = value; }
         }
+
+        // What an external import request names the exported file by: its name, text and stored
+        // file id, whether it is global, its category and organization unit.
+        public string Name { get; set; }
+        public string Definition { get; set; }
+        public string FileId { get; set; }
+        public bool IsGlobal { get; set; }
+        public string Category { get; set; }
+        public Guid? OrganizationUnitId { get; set; }
+        public string OrganizationUnitName { get; set; }
+        public string OrganizationUnitFullPath { get; set; }
+        public bool Approved { get; set; }
+        public List<string> ReportCategories { get; set; }
+        public string ReportCategoryName { get; set; }
 	}
 }
 

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using MelsaLor.Resource;
 
@@ -35,5 +36,13 @@ namespace MelsaLor.Framework.Models.ImportManagement.External
         /// True to import as global file, False to  import as not-global file
         /// </summary>
         public bool IsGlobal { get; set; }
+
+        // The exported file's text, its category and its organization unit, as the import
+        // request hands them on to the export definition it reads the source report from.
+        public string File { get; set; }
+        public string Category { get; set; }
+        public Guid? OrganizationUnitId { get; set; }
+        public string OrganizationUnitName { get; set; }
+        public string OrganizationUnitFullPath { get; set; }
     }
 }

@@ -6,6 +6,7 @@ using MelsaLor.Framework.CustomAttributes;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models.ImportManagement.External.Report;
 using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Resource;
 using Teltera.Synergy.StorageProvider;
 
@@ -106,5 +107,43 @@ namespace MelsaLor.Framework.Models.ImportManagement.External
         /// </summary>
         /// <returns></returns>
         public virtual List<ReportDefinition> GetAllSourceReports(IStorageProvider storageProvider) { return new List<ReportDefinition>(); }
+
+        /// <summary>
+        /// The report of an exported report file: the stored file when the definition names one,
+        /// else the exported text it carries; null when it has neither.
+        /// </summary>
+        protected ReportDefinition GetSourceReports(ExportReportDefinition definition, IStorageProvider storageProvider)
+        {
+            return ReadExportFile<ExportReportDefinition>(definition.FileId, definition.Definition, storageProvider)?.ReportDefinition;
+        }
+
+        /// <summary>
+        /// The reports of an exported dashboard file as one source report: the connections and
+        /// report parameters of all its reports, which the database mapping is checked against.
+        /// </summary>
+        protected ReportDefinition GetSourceReports(ExportDashboardDefinition definition, IStorageProvider storageProvider)
+        {
+            var reports = ReadExportFile<ExportDashboardDefinition>(definition.FileId, definition.Definition, storageProvider)?.ReportDefinitions;
+            if (reports == null)
+            {
+                return null;
+            }
+            var source = new ReportDefinition { ReportParams = new List<ReportConnectionParam>() };
+            reports.ForEach(report =>
+            {
+                source.Connections.AddRange(report.Connections ?? new List<Connection>());
+                source.ReportParams.AddRange(report.ReportParams ?? new List<ReportConnectionParam>());
+            });
+            return source;
+        }
+
+        private static T ReadExportFile<T>(string fileId, string text, IStorageProvider storageProvider) where T : class
+        {
+            if (!string.IsNullOrWhiteSpace(fileId))
+            {
+                return storageProvider.Get<T>(fileId);
+            }
+            return string.IsNullOrWhiteSpace(text) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<T>(text);
+        }
     }
 }

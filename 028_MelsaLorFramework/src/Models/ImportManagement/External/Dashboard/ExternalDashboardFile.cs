@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using MelsaLor.Framework.CustomAttributes;
 using System.ComponentModel.DataAnnotations;
 using MelsaLor.Resource;
@@ -17,5 +18,9 @@ namespace MelsaLor.Framework.Models.ImportManagement.External.Dashboard
             ErrorMessageResourceType = typeof(Messages),
             ErrorMessageResourceName = "InvalidDashboardNamePattern")]
         public string DashboardName { get; set; }
+
+        // The dashboard categories the dashboard goes into.
+        public List<string> DashboardCategories { get; set; }
+        public string DashboardCategoryName { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using MelsaLor.Framework.CustomAttributes;
 using System.ComponentModel.DataAnnotations;
 using MelsaLor.Resource;
@@ -17,5 +18,10 @@ namespace MelsaLor.Framework.Models.ImportManagement.External.Report
             ErrorMessageResourceType = typeof(Messages),
             ErrorMessageResourceName = "InvalidReportNamePattern")]
         public string ReportName { get; set; }
+
+        // Whether the report is approved, and the report categories it goes into.
+        public bool Approved { get; set; }
+        public List<string> ReportCategories { get; set; }
+        public string ReportCategoryName { get; set; }
     }
 }
