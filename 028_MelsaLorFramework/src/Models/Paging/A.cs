@@ -590,7 +590,7 @@ namespace MelsaLor.Framework.Models.Exporting {
     /// Bundles a dashboard with the report definitions it carries and a free-text Version string.
     /// ReportDefinitions is not initialised and may be null.
     /// </summary>
-    public class ExportDashboardDefinition {
+    public class ExportDashboardDefinition : ExportFileDefinition {
         public ExportDashboardDefinition() {
         }
 
@@ -611,16 +611,7 @@ namespace MelsaLor.Framework.Models.Exporting {
             set { this.reportDefinitions = value; }
         }
 
-        // What an external import request names the exported file by: its name, text and stored
-        // file id, whether it is global, its category and organization unit.
-        public string Name { get; set; }
-        public string Definition { get; set; }
-        public string FileId { get; set; }
-        public bool IsGlobal { get; set; }
-        public string Category { get; set; }
-        public Guid? OrganizationUnitId { get; set; }
-        public string OrganizationUnitName { get; set; }
-        public string OrganizationUnitFullPath { get; set; }
+        // The dashboard categories an external import places the dashboard in.
         public List<string> DashboardCategories { get; set; }
         public string DashboardCategoryName { get; set; }
 
@@ -631,7 +622,7 @@ namespace MelsaLor.Framework.Models.Exporting {
     /// <summary>
     /// Single-report counterpart of ExportDashboardDefinition, with its own Version string.
     /// </summary>
-    public class ExportReportDefinition {
+    public class ExportReportDefinition : ExportFileDefinition {
         public ExportReportDefinition() {
         }
 
@@ -646,16 +637,7 @@ namespace MelsaLor.Framework.Models.Exporting {
             set { this.reportDefinition = value; }
         }
 
-        // What an external import request names the exported file by: its name, text and stored
-        // file id, whether it is global, its category and organization unit.
-        public string Name { get; set; }
-        public string Definition { get; set; }
-        public string FileId { get; set; }
-        public bool IsGlobal { get; set; }
-        public string Category { get; set; }
-        public Guid? OrganizationUnitId { get; set; }
-        public string OrganizationUnitName { get; set; }
-        public string OrganizationUnitFullPath { get; set; }
+        // Whether an externally imported report is approved, and the report categories it goes into.
         public bool Approved { get; set; }
         public List<string> ReportCategories { get; set; }
         public string ReportCategoryName { get; set; }
