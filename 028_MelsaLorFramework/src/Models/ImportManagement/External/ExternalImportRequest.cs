@@ -114,7 +114,9 @@ namespace MelsaLor.Framework.Models.ImportManagement.External
         /// </summary>
         protected ReportDefinition GetSourceReports(ExportReportDefinition definition, IStorageProvider storageProvider)
         {
-            return ReadExportFile<ExportReportDefinition>(definition.FileId, definition.Definition, storageProvider)?.ReportDefinition;
+            var report = ReadExportFile<ExportReportDefinition>(definition.FileId, definition.Definition, storageProvider)?.ReportDefinition;
+            LinkConnectionParams(report);
+            return report;
         }
 
         /// <summary>
@@ -131,10 +133,21 @@ namespace MelsaLor.Framework.Models.ImportManagement.External
             var source = new ReportDefinition { ReportParams = new List<ReportConnectionParam>() };
             reports.ForEach(report =>
             {
+                LinkConnectionParams(report);
                 source.Connections.AddRange(report.Connections ?? new List<Connection>());
                 source.ReportParams.AddRange(report.ReportParams ?? new List<ReportConnectionParam>());
             });
             return source;
+        }
+
+        /// <summary>
+        /// Marks each connection of a source report with the report's connection parameter on it,
+        /// which the database mapping is matched by.
+        /// </summary>
+        private static void LinkConnectionParams(ReportDefinition report)
+        {
+            report?.Connections?.ForEach(connection =>
+                connection.ReportParamId = report.ReportParams?.FirstOrDefault(p => p.ConnectionId == connection.Id)?.Id);
         }
 
         private static T ReadExportFile<T>(string fileId, string text, IStorageProvider storageProvider) where T : class
