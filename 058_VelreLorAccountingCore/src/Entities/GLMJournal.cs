@@ -12,14 +12,9 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Web.Http;
 using Newtonsoft.Json;
-using PelraRo.Exceptions;
-using PelraRo.Helpers;
-using PelraRo.Log;
 using PelraRo.MetaDataInterfaces;
-using PelraRo.ObjectModel;
-using PelraRo.Service;
-using PelraRo.ServiceManagement;
-using PelraRo.WebClient;
+using DataType = PelraRo.MetaDataInterfaces.DataType;
+using DataTypeAttribute = PelraRo.MetaDataInterfaces.DataTypeAttribute;
 
 
 

@@ -1,15 +1,9 @@
 using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using PelraRo.Helpers;
 using PelraRo.MetaDataInterfaces;
 
 using Newtonsoft.Json;
-using PelraRo.Exceptions;
-using PelraRo.Log;
-using PelraRo.ServiceManagement;
-using PelraRo.ObjectModel;
-using PelraRo.Service;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.ComponentModel.DataAnnotations;
@@ -17,7 +11,6 @@ using System.Web.Http;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Collections.Generic;
-using PelraRo.WebClient;
 using System.Dynamic;
 
 
