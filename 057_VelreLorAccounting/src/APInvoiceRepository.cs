@@ -36,7 +36,7 @@ namespace VelreLor.Accounting
 
         public void OpenSession(string dataFolder, int fileNum)
         {
-            _dataFolder = new Sage.Data.CRE.Transactional.DataFolder(dataFolder, Data.CRE.Transactional.CursorMode.None, "", "");
+            _dataFolder = new Sage.Data.CRE.Transactional.DataFolder(dataFolder, Sage.Data.CRE.Transactional.CursorMode.None, "", "");
             _fileNum = fileNum;
         }
 

@@ -274,7 +274,7 @@ namespace VelreLor.Accounting
                 oRecord.Data.Key = key;
                 
                 //only fetch eq lock when trying to update the data
-                if (oRecord.FetchEQ(lockRecord: true))
+                if (oRecord.FetchEQ(doLock: true))
                 {
                     // This runs only when the locked fetch finds the key. A missing counter is not
                     // created and no error is raised.
