@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AccountingServices.Interfaces;
+using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingServices.ApplicationSettings.Interfaces;
 using System.Threading.Tasks;
 using System.Linq;
