@@ -60,6 +60,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// </summary>
         /// <param name="properties"></param>
         /// <returns></returns>
-        IEnumerable<TEntity> GetAll(params string[] properties);
+        IEnumerable<TEntity> GetAll(string[] properties);
     }
 }

@@ -26,7 +26,7 @@ namespace VelreLor.AccountingServices.Services.PR
         public IDictionary<string, string> GetAllList()
         {
             return _repo
-                .GetAll("Employee", "Employee_Name")
+                .GetAll(new[] { "Employee", "Employee_Name" })
                 .ToDictionary(x => x.Employee, x => x.Employee_Name);
         }
 
