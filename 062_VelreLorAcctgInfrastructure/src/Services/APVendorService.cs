@@ -186,6 +186,14 @@ namespace VelreLor.AcctgInfrastructure.Services
         }
 
         /// <summary>
+        /// Reads the vendor with this ID; null when there is none.
+        /// </summary>
+        public void LookupVendor(string vendorID, out APVendor outVendor)
+        {
+            outVendor = _apVendorRepository.Get(vendorID);
+        }
+
+        /// <summary>
         /// Call the isAllowed method of the securityService and throws an exception when no
         /// permissions are set for this task.
         /// </summary>
