@@ -120,7 +120,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 // fetch fails, since a refused row may not be returned at all.
                 genericRecord.FetchEQ((int)PervaiveKeyNum.Primary);
 
-                EntityError rlsStatus = genericRecord.GetRLSStatus();
+                EntityError rlsStatus = (EntityError)genericRecord.GetRLSStatus();
                 // Only the EditCode21 refusal counts as denied; any other status, including a
                 // plain missing job, returns false.
                 if (rlsStatus == EntityError.UserDoesNotHaveRLSPermission_EditCode21)
@@ -174,7 +174,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 // can create a job they are then not allowed to see.
                 if (!gr.FetchEQ((int)PervaiveKeyNum.Primary))
                 {
-                    if (gr.GetRLSStatus() != EntityError.UserDoesNotHaveRLSPermission_EditCode21)
+                    if ((EntityError)gr.GetRLSStatus() != EntityError.UserDoesNotHaveRLSPermission_EditCode21)
                     {
                         throw new System.Data.DataException(string.Format(@"Data Conflict: Job could not be added."));
                     }
