@@ -1,5 +1,6 @@
 using System;
 using VelreLor.AcctgInfrastructure.Resources;
+using GoldInterop = Sage.GoldInterop;
 
 namespace VelreLor.AcctgInfrastructure
 {

@@ -2,6 +2,7 @@ using System;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
+using VelreLor.Accounting.DAL;
 
 namespace VelreLor.AcctgInfrastructure.Services
 {
@@ -31,15 +32,15 @@ namespace VelreLor.AcctgInfrastructure.Services
             batch.Batch = _armProcessingSettingsRepository.IncrementAndReturnLastBatch();
             batch.BatchType = (short)ARBatchTypeEnum.CashReceiptsBatch;
 
-            if (TaskID == (short)ARTaskEnumeration.ManageElectronicPayments) //AR0057
+            if (TaskID == (short)ARTransactionDefs.ManageElectronicPaymentsTaskID) //AR0057
             {
-                batch.BatchSource = (short)ARBatchSourceEnum.ManageElectronicPayments;
+                batch.BatchSource = (short)ARTransactionDefs.ARBatchOrTransactionSourceValues.ManageElectronicPayments;
                 batch.SourceDescription = "Manage Electronic Payments";
                 batch.BatchDescription = "Manage Electronic Payments";
             }
             else //AR0055
             {
-                batch.BatchSource = (short)ARBatchSourceEnum.ElectronicPaymentsInterface;
+                batch.BatchSource = (short)ARTransactionDefs.ARBatchOrTransactionSourceValues.ElectronicPaymentInterface;
                 batch.SourceDescription = "Electronic Payment Interface";
                 batch.BatchDescription = "Electronic Payment Interface";
             }            

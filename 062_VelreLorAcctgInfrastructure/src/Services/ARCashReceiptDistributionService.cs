@@ -99,12 +99,12 @@ namespace VelreLor.AcctgInfrastructure.Services
 
                 // The method is neither Cash nor Accrual when both blocks run, so accrual and cash
                 // accounts can both be set.
-                if(AccountingMethod != AccountingMethodEnum.CashMethod)
+                if(AccountingMethod != AccountingMethodEnum.Cash)
                 {
                     dist.CreditAccountAccrual = debitAccount;
                     dist.DebitAccountAccrual = creditAccount;
                 }
-                if(AccountingMethod != AccountingMethodEnum.AccrualMethod)
+                if(AccountingMethod != AccountingMethodEnum.Accrual)
                 {
                     dist.CreditAccountCash = customerCreditAccount;
                     dist.DebitAccountCash = creditAccount;
@@ -114,12 +114,12 @@ namespace VelreLor.AcctgInfrastructure.Services
             {
                 // For non-applied amounts, the existing accrual debit account becomes the credit,
                 // and the bank's GL account becomes the debit.
-                if (AccountingMethod != AccountingMethodEnum.CashMethod)
+                if (AccountingMethod != AccountingMethodEnum.Cash)
                 {
                     dist.CreditAccountAccrual = dist.DebitAccountAccrual;
                     dist.DebitAccountAccrual = creditAccount;
                 }
-                if (AccountingMethod != AccountingMethodEnum.AccrualMethod)
+                if (AccountingMethod != AccountingMethodEnum.Accrual)
                 {
                     // Bug Fix - CRE5-3470 - If customer level sets to blank use the calculated.
                     if (String.IsNullOrEmpty(dist.CreditAccountCash))

@@ -1,3 +1,4 @@
+using tsApplicationInfo = Sage.GoldInterop.tsxCore.tsApplicationInfo;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 
 namespace VelreLor.AcctgInfrastructure.Services

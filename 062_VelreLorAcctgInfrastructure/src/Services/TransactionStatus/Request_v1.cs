@@ -24,7 +24,7 @@ namespace VelreLor.AcctgInfrastructure.Services.TransactionStatus
     public class Application_
     {
         public string ApplicationID = Helper.GetApplicationID();
-        public string LanguageID = CRE300.AcctgInfrastructure.Resources.Resource.LanguageID;
+        public string LanguageID = Resource.LanguageID;
         public string ClientID = Helper.GetApplicationID();                            // the client id should be the same as the application id
         public string ClientKey = Helper.GetClientKey(); 
         #region Constructors

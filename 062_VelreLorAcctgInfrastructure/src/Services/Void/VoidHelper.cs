@@ -33,7 +33,7 @@ namespace VelreLor.AcctgInfrastructure.Services.Void
     public class Application_
     {
         public string ApplicationID = Helper.GetApplicationID();
-        public string LanguageID = CRE300.AcctgInfrastructure.Resources.Resource.LanguageID;
+        public string LanguageID = Resource.LanguageID;
         /// <summary>
         /// ClientID takes the same value as ApplicationID.
         /// </summary>
