@@ -30,7 +30,7 @@ namespace VelreLor.AcctgInfrastructure.Services
             batch.ApplicationofOrigin = "AR";
             // This consumes the next batch number from the settings even if a later step fails.
             batch.Batch = _armProcessingSettingsRepository.IncrementAndReturnLastBatch();
-            batch.BatchType = (short)ARBatchTypeEnum.CashReceiptsBatch;
+            batch.BatchType = (short)GeneralDefs.BatchTypeValues.Automatic;
 
             if (TaskID == (short)ARTransactionDefs.ManageElectronicPaymentsTaskID) //AR0057
             {
