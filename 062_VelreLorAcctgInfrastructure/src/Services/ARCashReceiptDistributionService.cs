@@ -88,7 +88,7 @@ namespace VelreLor.AcctgInfrastructure.Services
                 dist.DebitAccountCash = String.Empty;
             }
 
-            if (dist.AmountType == (ushort)ARAmountType.AppliedAmount)
+            if (dist.AmountType == (ushort)ARDistribution.AmountTypeValues.Unapplied)
             {
                 dist.Customer = activity.Customer;
                 dist.StatusType = activity.StatusType;
