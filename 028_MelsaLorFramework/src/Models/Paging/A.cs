@@ -590,7 +590,7 @@ namespace MelsaLor.Framework.Models.Exporting {
     /// Bundles a dashboard with the report definitions it carries and a free-text Version string.
     /// ReportDefinitions is not initialised and may be null.
     /// </summary>
-    public class ExportDashboardDefinition {
+    public class ExportDashboardDefinition : ExportFileDefinition {
         public ExportDashboardDefinition() {
         }
 
@@ -611,6 +611,10 @@ namespace MelsaLor.Framework.Models.Exporting {
             set { this.reportDefinitions = value; }
         }
 
+        // The dashboard categories an external import places the dashboard in.
+        public List<string> DashboardCategories { get; set; }
+        public string DashboardCategoryName { get; set; }
+
 	}
 }
 
@@ -618,7 +622,7 @@ namespace MelsaLor.Framework.Models.Exporting {
     /// <summary>
     /// Single-report counterpart of ExportDashboardDefinition, with its own Version string.
     /// </summary>
-    public class ExportReportDefinition {
+    public class ExportReportDefinition : ExportFileDefinition {
         public ExportReportDefinition() {
         }
 
@@ -632,6 +636,11 @@ namespace MelsaLor.Framework.Models.Exporting {
             get { return this.reportDefinition; }
             set { this.reportDefinition = value; }
         }
+
+        // Whether an externally imported report is approved, and the report categories it goes into.
+        public bool Approved { get; set; }
+        public List<string> ReportCategories { get; set; }
+        public string ReportCategoryName { get; set; }
 	}
 }
 
