@@ -2,6 +2,7 @@ using System;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
+using VelreLor.Accounting.DAL;
 
 namespace VelreLor.AcctgInfrastructure.Services
 {
@@ -29,17 +30,17 @@ namespace VelreLor.AcctgInfrastructure.Services
             batch.ApplicationofOrigin = "AR";
             // This consumes the next batch number from the settings even if a later step fails.
             batch.Batch = _armProcessingSettingsRepository.IncrementAndReturnLastBatch();
-            batch.BatchType = (short)ARBatchTypeEnum.CashReceiptsBatch;
+            batch.BatchType = (short)GeneralDefs.BatchTypeValues.Automatic;
 
-            if (TaskID == (short)ARTaskEnumeration.ManageElectronicPayments) //AR0057
+            if (TaskID == (short)ARTransactionDefs.ManageElectronicPaymentsTaskID) //AR0057
             {
-                batch.BatchSource = (short)ARBatchSourceEnum.ManageElectronicPayments;
+                batch.BatchSource = (short)ARTransactionDefs.ARBatchOrTransactionSourceValues.ManageElectronicPayments;
                 batch.SourceDescription = "Manage Electronic Payments";
                 batch.BatchDescription = "Manage Electronic Payments";
             }
             else //AR0055
             {
-                batch.BatchSource = (short)ARBatchSourceEnum.ElectronicPaymentsInterface;
+                batch.BatchSource = (short)ARTransactionDefs.ARBatchOrTransactionSourceValues.ElectronicPaymentInterface;
                 batch.SourceDescription = "Electronic Payment Interface";
                 batch.BatchDescription = "Electronic Payment Interface";
             }            
