@@ -20,9 +20,9 @@ namespace VelreLor.AccountingCore.Interfaces
         Created = 1, Insert = 1, InsertCandidate = 1, Initialize = 1, Initialized = 1, InitialValuesIndicator = 1, Valid = 1, Validate = 1,
         Active = 1, Clean = 1, Dirty = 1, Edited = 1, EDITED = 1, Loaded = 1, NoChange = 1, NonMember = 1, None = 1, NotApplicable = 1,
         NotEdited = 1, Read = 1, Saved = 1, Unedited = 1, Unknown = 1, Unmodified = 1, User = 1, Virtual = 1, FROM_DATASTORE = 1,
-        // RepositoryUnitOfWork's names for an entity to update and one to delete.
+        // RepositoryUnitOfWork's names for an entity to update and one to delete (Deleted: the settings screen's).
         Updated = 2,
-        Removed = 3,
+        Removed = 3, Deleted = 3,
         // Custom fields built from metadata rather than loaded: nothing to save.
         Original = 0, ReadOnly = 0,
     }

@@ -8,7 +8,6 @@ using VelreLor.AccountingUI.AffordableCareAct.ViewModel;
 using System.Windows;
 using System.Threading;
 using System.Linq;
-using AccountingUI.Infrastructure.MVVM;
 using VelreLor.Accounting;
 using System.Diagnostics;
 

@@ -54,5 +54,14 @@ namespace VelreLor.AccountingUI.Properties
 
         /// <summary>Looks up a string like "No matching deposit items found.".</summary>
         internal static string IDS_SPS_NO_MATCHING_DEPOSIT_ITEMS => ResourceManager.GetString("IDS_SPS_NO_MATCHING_DEPOSIT_ITEMS", Culture);
+
+        /// <summary>Looks up a string like "A bank account is used more than once.".</summary>
+        internal static string IDS_BANKACCOUNT_USED_MORE_THAN_ONCE => ResourceManager.GetString("IDS_BANKACCOUNT_USED_MORE_THAN_ONCE", Culture);
+
+        /// <summary>Looks up a string like "The {0} were changed by another user. They have been reloaded.".</summary>
+        internal static string IDS_CONCURRENCY_PLURAL_ERROR => ResourceManager.GetString("IDS_CONCURRENCY_PLURAL_ERROR", Culture);
+
+        /// <summary>Looks up a string like "The merchant settings are not valid (merchant ID {0}, merchant key {1}): {2}".</summary>
+        internal static string IDS_SETTINGS_MERCHANT_VALIDATION_FAILED => ResourceManager.GetString("IDS_SETTINGS_MERCHANT_VALIDATION_FAILED", Culture);
     }
 }

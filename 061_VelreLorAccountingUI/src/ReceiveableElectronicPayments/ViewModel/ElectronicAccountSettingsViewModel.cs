@@ -2,7 +2,6 @@ namespace VelreLor.AccountingUI.ReceiveableElectronicPayments.ViewModel
 {
     using VelreLor.AccountingCore.Entities;
     using VelreLor.Accounting.Domain;
-    using VelreLor.Accounting.ViewModel;
     using VelreLor.AccountingCore;
     using VelreLor.AccountingCore.Interfaces;
     using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
