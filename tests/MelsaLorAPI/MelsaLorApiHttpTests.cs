@@ -10,10 +10,13 @@ using Xunit;
 namespace Backend.Tests.MelsaLorAPI
 {
     /// <summary>
-    /// Starts the reporting API's program (010_MelsaLorAPI/Host, plug-ins in its bin/Mef) on 127.0.0.1:8211, as the README does.
+    /// Starts the reporting API's program (010_MelsaLorAPI/Host, plug-ins in its bin/Mef) on 127.0.0.1:8211, as the README does,
+    /// once for every test class of the collection that runs against it.
     /// </summary>
     public sealed class MelsaLorApiHost : IDisposable
     {
+        public const string Collection = "MelsaLor.API program";
+
         private readonly Process _host;
 
         public HttpClient Client { get; }
@@ -73,7 +76,13 @@ namespace Backend.Tests.MelsaLorAPI
     /// validator cannot be created: the licence check stands, and every module that needs it
     /// (through AuthorizationLogic and LicenseLogic) is left out by the host.
     /// </summary>
-    public class MelsaLorApiHttpTests : IClassFixture<MelsaLorApiHost>
+    [CollectionDefinition(MelsaLorApiHost.Collection)]
+    public class MelsaLorApiCollection : ICollectionFixture<MelsaLorApiHost>
+    {
+    }
+
+    [Collection(MelsaLorApiHost.Collection)]
+    public class MelsaLorApiHttpTests
     {
         private readonly HttpClient _client;
 

@@ -1,72 +1,32 @@
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
-using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
-using System.Threading;
+using Backend.Tests.MelsaLorAPI;
 using Dashboard.Core.Helpers;
 using Xunit;
 
 namespace Backend.Tests.MobileDashboard
 {
     /// <summary>
-    /// Imports through Dashboard.Core into the running reporting engine (010's program, on a free port). The engine
+    /// Imports through Dashboard.Core into the running reporting engine (010's program, started once for its collection). The engine
     /// serves no file upload (api/external/file): its modules that need the licence validator are left out, and
     /// none serves the external import. So each import stops at the upload.
     /// </summary>
+    [Collection(MelsaLorApiHost.Collection)]
     public class TelteraImportEngineTests : IDisposable
     {
-        private readonly Process _engine;
         private readonly string _engineUrl;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
-        public TelteraImportEngineTests()
+        public TelteraImportEngineTests(MelsaLorApiHost engine)
         {
-            var root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(root.FullName, "Backend.sln"))) root = root.Parent;
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            _engineUrl = $"http://127.0.0.1:{port}/";
-            _engine = Process.Start(new ProcessStartInfo("mono", $"MelsaLor.API.Host.exe {port}")
-            {
-                WorkingDirectory = Path.Combine(root.FullName, "010_MelsaLorAPI", "Host", "bin", "Debug"),
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            });
-            _engine.OutputDataReceived += (s, e) => { };
-            _engine.ErrorDataReceived += (s, e) => { };
-            _engine.BeginOutputReadLine();
-            _engine.BeginErrorReadLine();
-            using (var client = new HttpClient())
-            {
-                var deadline = DateTime.UtcNow.AddMinutes(2);
-                while (true)
-                {
-                    try
-                    {
-                        client.GetAsync(_engineUrl).Result.Dispose();
-                        break;
-                    }
-                    catch (AggregateException) when (DateTime.UtcNow < deadline && !_engine.HasExited)
-                    {
-                        Thread.Sleep(500);
-                    }
-                }
-            }
+            _engineUrl = engine.Client.BaseAddress.ToString();
             Directory.CreateDirectory(_dir);
         }
 
         public void Dispose()
         {
-            if (!_engine.HasExited) _engine.Kill();
-            _engine.Dispose();
             Directory.Delete(_dir, true);
         }
 
