@@ -1,6 +1,4 @@
-using System.Globalization;
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.Validator;
 using VelreLor.AccountingServices.Properties;
 
@@ -14,30 +12,15 @@ namespace VelreLor.AccountingServices.Validator
         public void ValidateAdvancedSearch(JCMCommitmentAdvancedSearchDTO dto)
         {
             if (dto == null)
-                throw Invalid(ValidationMessages.NullInvalid, nameof(JCMCommitmentAdvancedSearchDTO));
-            ValidatePaging(dto.Skip, dto.Take, dto.SortDirection);
+                throw PJDCommitmentChangeOrderSQLServiceValidator.Invalid(ValidationMessages.NullInvalid, nameof(JCMCommitmentAdvancedSearchDTO));
+            PJDCommitmentChangeOrderSQLServiceValidator.ValidatePaging(dto.Skip, dto.Take, dto.SortDirection);
         }
 
         public void ValidateCommitmentItemSearch(JCMCommitmentItemSearchDTO dto)
         {
             if (dto == null)
-                throw Invalid(ValidationMessages.NullInvalid, nameof(JCMCommitmentItemSearchDTO));
-            ValidatePaging(dto.Skip, dto.Take, dto.SortDirection);
-        }
-
-        private static void ValidatePaging(int skip, int take, SortDirection sortDirection)
-        {
-            if (skip < 0)
-                throw Invalid(ValidationMessages.Invalid, "Skip");
-            if (take < 0)
-                throw Invalid(ValidationMessages.Invalid, "Take");
-            if (sortDirection != SortDirection.Ascending && sortDirection != SortDirection.Descending)
-                throw Invalid(ValidationMessages.Invalid, "Sort Direction");
-        }
-
-        private static ValidationException Invalid(string message, string name)
-        {
-            return new ValidationException(string.Empty, string.Empty, string.Format(CultureInfo.CurrentCulture, message, name));
+                throw PJDCommitmentChangeOrderSQLServiceValidator.Invalid(ValidationMessages.NullInvalid, nameof(JCMCommitmentItemSearchDTO));
+            PJDCommitmentChangeOrderSQLServiceValidator.ValidatePaging(dto.Skip, dto.Take, dto.SortDirection);
         }
     }
 }
