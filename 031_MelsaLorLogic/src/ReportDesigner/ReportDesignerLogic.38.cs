@@ -351,7 +351,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             internal bool HasJoinTypeMatch(Relationship relationship)
             {
-                return StringMatcher.mra(relationship.JoinType, ResourceLoader.GetSqlText(9546));
+                return StringChecks.mol(relationship.JoinType, ResourceLoader.GetSqlText(9546));
             }
 
             internal void ClearRelationshipFieldIds(Relationship relationship)
