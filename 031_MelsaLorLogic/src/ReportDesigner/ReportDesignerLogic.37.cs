@@ -679,7 +679,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             internal bool IsNewRelationshipState(Relationship g)
             {
-                if (GuidComparer2.mpz(g.Id, Guid.Empty))
+                if (GuidComparer.mpv(g.Id, Guid.Empty))
                 {
                     return ((int)g.State == ResourceBundle.GetDataSourceName(31504) ? 1 : 0) == ResourceBundle.GetDataSourceName(31508);
                 }
