@@ -1,37 +1,17 @@
 // Stand-in: in this deployment mode the back end takes its users from an outside identity provider, which is not part of this project; every sign-in is refused.
-using System;
-using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.UserManagement;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.SystemRepository;
 
 namespace MelsaLor.Logic.Users
 {
-    public class BEIntergratedFEStandAloneAuthenticationLogic : IAuthenticationLogic
+    /// <summary>
+    /// Refuses every sign-in, as <see cref="AllIntergratedAuthenticationLogic"/> does.
+    /// </summary>
+    public class BEIntergratedFEStandAloneAuthenticationLogic : AllIntergratedAuthenticationLogic
     {
         public BEIntergratedFEStandAloneAuthenticationLogic(ISystemRepository repository, IAuthenticationService authenticationService)
+            : base(repository)
         {
-        }
-
-        public AccessToken Login(Credential userCredential, Func<AccessToken, User, AccessToken> func)
-        {
-            throw new UnAuthorizeException();
-        }
-
-        public bool Logout(string userName, Guid? tenantId)
-        {
-            return false;
-        }
-
-        public AccessTokenInfo ValidateAccessToken(string accessToken, Guid? selectedTenantId)
-        {
-            throw new UnAuthorizeException();
-        }
-
-        public AccessToken GetAutoAccessToken(string userName, Guid? tenantId, string tenantDisplayId = "")
-        {
-            return null;
         }
     }
 }

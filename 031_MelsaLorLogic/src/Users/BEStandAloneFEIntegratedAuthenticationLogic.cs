@@ -1,37 +1,16 @@
 // Stand-in: in this deployment mode the front end signs users in through an outside identity provider, which is not part of this project; every sign-in is refused.
-using System;
-using MelsaLor.Framework.Exceptions;
-using MelsaLor.Framework.Models.DBStructure;
-using MelsaLor.Framework.Models.UserManagement;
-using MelsaLor.Logic.Contracts;
 using MelsaLor.SystemRepository;
 
 namespace MelsaLor.Logic.Users
 {
-    public class BEStandAloneFEIntegratedAuthenticationLogic : IAuthenticationLogic
+    /// <summary>
+    /// Refuses every sign-in, as <see cref="AllIntergratedAuthenticationLogic"/> does.
+    /// </summary>
+    public class BEStandAloneFEIntegratedAuthenticationLogic : AllIntergratedAuthenticationLogic
     {
         public BEStandAloneFEIntegratedAuthenticationLogic(ISystemRepository repository)
+            : base(repository)
         {
-        }
-
-        public AccessToken Login(Credential userCredential, Func<AccessToken, User, AccessToken> func)
-        {
-            throw new UnAuthorizeException();
-        }
-
-        public bool Logout(string userName, Guid? tenantId)
-        {
-            return false;
-        }
-
-        public AccessTokenInfo ValidateAccessToken(string accessToken, Guid? selectedTenantId)
-        {
-            throw new UnAuthorizeException();
-        }
-
-        public AccessToken GetAutoAccessToken(string userName, Guid? tenantId, string tenantDisplayId = "")
-        {
-            return null;
         }
     }
 }
