@@ -1,6 +1,4 @@
-using System.Globalization;
 using VelreLor.AccountingCore.DTO;
-using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.Validator;
 using VelreLor.AccountingServices.Properties;
 using Sage.PersistentStorage.Interfaces;
@@ -29,13 +27,8 @@ namespace VelreLor.AccountingServices.Validator
         internal static void ValidateListRequest(PJFRObservationListDTO dto)
         {
             if (dto == null)
-                throw new ValidationException(string.Empty, string.Empty, string.Format(CultureInfo.CurrentCulture, ValidationMessages.NullInvalid, nameof(PJFRObservationListDTO)));
-            if (dto.Skip < 0)
-                throw new ValidationException(string.Empty, string.Empty, string.Format(CultureInfo.CurrentCulture, ValidationMessages.Invalid, "Skip"));
-            if (dto.Take < 0)
-                throw new ValidationException(string.Empty, string.Empty, string.Format(CultureInfo.CurrentCulture, ValidationMessages.Invalid, "Take"));
-            if (dto.SortDirection != SortDirection.Ascending && dto.SortDirection != SortDirection.Descending)
-                throw new ValidationException(string.Empty, string.Empty, string.Format(CultureInfo.CurrentCulture, ValidationMessages.Invalid, "Sort Direction"));
+                throw PJDCommitmentChangeOrderSQLServiceValidator.Invalid(ValidationMessages.NullInvalid, nameof(PJFRObservationListDTO));
+            PJDCommitmentChangeOrderSQLServiceValidator.ValidatePaging(dto.Skip, dto.Take, dto.SortDirection);
         }
     }
 }
