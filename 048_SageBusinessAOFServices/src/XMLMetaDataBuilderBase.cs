@@ -1,13 +1,11 @@
-using System;
 using System.Collections;
 using System.Data;
-using System.IO;
 using Sage.AOF;
 
 namespace Sage.Business.AOF.Services
 {
   /// <summary>
-  /// Base of the entity builders that read their data from the XML metadata (MetaData.xml beside the program).
+  /// Base of the entity builders that read their data from the XML metadata beside the program.
   /// </summary>
   public abstract class XMLMetaDataBuilderBase : IEntityBuilder
   {
@@ -24,8 +22,7 @@ namespace Sage.Business.AOF.Services
     /// <returns>The table, empty when the metadata has none of that name.</returns>
     public static DataTable ReadTable(string tableName)
     {
-      DataSet metaData = new DataSet();
-      metaData.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MetaData.xml"));
+      DataSet metaData = SageEntityService.MetaData;
       return metaData.Tables.Contains(tableName) ? metaData.Tables[tableName] : new DataTable(tableName);
     }
   }

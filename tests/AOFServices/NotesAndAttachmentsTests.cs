@@ -27,14 +27,11 @@ namespace Backend.Tests.AOFServices
         [Fact]
         public void NotesOfAnEntityAreReadAndANewNoteIsSavedForThatEntityOnly()
         {
-            DataSet notes = new DataSet("JobNotes");
-            DataTable table = notes.Tables.Add(NotesService.SqlNotesTableName);
-            table.Columns.Add("Job", typeof(string));
-            table.Columns.Add(NotesService.SqlNotesFldName, typeof(string));
-            table.Columns.Add(NotesService.SqlNotesFldGuid, typeof(Guid));
-            table.Rows.Add("J1", "first", Guid.NewGuid());
-            table.Rows.Add("J2", "other job", Guid.NewGuid());
-            SageEntityService.DefineOperation("JobNotes_Get", "JobNotes", notes, null, null);
+            SageEntityService store = new SageEntityService(new TestSession());
+            DataSet notes = store.GetEntity("JobNotes", "JobNotes_Get", false);
+            notes.Tables[NotesService.SqlNotesTableName].Rows.Add("J1", "first", Guid.NewGuid());
+            notes.Tables[NotesService.SqlNotesTableName].Rows.Add("J2", "other job", Guid.NewGuid());
+            store.UpdateEntity(notes);
 
             NotesService service = new NotesService("JobNotes_Get", new TestSession());
             DataRow job = JobRow("J1");
@@ -62,14 +59,11 @@ namespace Backend.Tests.AOFServices
                 foreach (string f in new[] { a, b, c })
                     File.WriteAllText(f, "x");
 
-                DataSet stored = new DataSet("JobAttachments");
-                DataTable table = stored.Tables.Add("Attachments_Pervasive");
-                table.Columns.Add("Job", typeof(string));
-                table.Columns.Add(AttachmentsService.SqlAttachmentsFldLocation, typeof(string));
-                table.PrimaryKey = new[] { table.Columns["Job"] };
-                table.Rows.Add("J1", a + "|" + b);
-                SageEntityService.DefineOperation("JobAttachments_Get", "JobAttachments", stored,
-                    new PervasiveAttachmentsBuilder(), new PervasiveAttachmentsUpdater());
+                // The job's attachments as Pervasive keeps them: one field, without the builder and updater.
+                SageEntityService store = new SageEntityService(new TestSession());
+                DataSet stored = store.GetEntity("JobAttachments", "JobAttachments_Get", null, null, false, false, true, false, null);
+                stored.Tables[0].Rows.Add("J1", a + "|" + b);
+                store.UpdateEntity(stored, null, null, true);
 
                 AttachmentsService service = new AttachmentsService("JobAttachments_Get", new TestSession());
                 DataRow job = JobRow("J1");
@@ -86,7 +80,7 @@ namespace Backend.Tests.AOFServices
                 read.Tables[0].Rows.Add(added);
                 service.UpdateAttachments(job, read, false);
 
-                DataSet again = new SageEntityService(null).GetEntity("JobAttachments", "JobAttachments_Get", null, null, false, false, true, false, null);
+                DataSet again = store.GetEntity("JobAttachments", "JobAttachments_Get", null, null, false, false, true, false, null);
                 Assert.Equal(b + "|" + c, again.Tables[0].Rows[0][AttachmentsService.SqlAttachmentsFldLocation]);
             }
             finally

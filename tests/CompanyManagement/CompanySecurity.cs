@@ -16,8 +16,6 @@ namespace Backend.Tests.CompanyManagement
 		public static IEntityService Create(params string[] userNames)
 		{
 			Directory.CreateDirectory(Path.Combine(DataRoot.Create(), "Config"));
-			foreach (string entity in SecurityEntities.All)
-				SageEntityService.DefineOperation(entity, entity, SecurityEntities.Schema(entity), null, null);
 			IEntityService es = EntityServiceFactory.Create(CRESessionFactory.GetCRESession());
 			// The entities live in the process: the roles and users of earlier tests go first (the
 			// Company activity stays, its id is cached for the process).

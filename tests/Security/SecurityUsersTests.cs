@@ -24,20 +24,14 @@ namespace Backend.Tests.Security
         [Fact]
         public void StoUsersAreListedByName()
         {
-            DataSet users = new DataSet(UserServices.UserEntity);
-            DataTable table = users.Tables.Add(UserClass.UserTable);
-            foreach (string column in new[] { "UserId", "UserName", "Description", "LinkedWindowsUser" })
-                table.Columns.Add(column);
-            table.Rows.Add("2", "zoe", "Estimator", null);
-            table.Rows.Add("1", "adam", "Administrator", "DOMAIN\\adam");
-            SageEntityService.DefineOperation(UserServices.AllUsersOperation, UserServices.UserEntity, users, null, null);
             // The entity service keeps the users that other tests stored: they give way to these.
             SageEntityService store = new SageEntityService(new TestSession());
             DataSet stored = store.GetEntity(UserServices.UserEntity, UserServices.AllUsersOperation, false);
-            foreach (DataRow row in stored.Tables[UserClass.UserTable].Rows)
-                row.Delete();
+            DataTable table = stored.Tables[UserClass.UserTable];
             foreach (DataRow row in table.Rows)
-                stored.Tables[UserClass.UserTable].Rows.Add(row["UserId"], row["UserName"], row["Description"], row["LinkedWindowsUser"]);
+                row.Delete();
+            table.Rows.Add("2", "zoe", "Estimator", null);
+            table.Rows.Add("1", "adam", "Administrator", "DOMAIN\\adam");
             store.UpdateEntity(stored);
 
             using (WorkingSet ws = new WorkingSet())

@@ -22,11 +22,6 @@ namespace Backend.Tests.SecurityUpgrade
 
         private static IEntityService Security()
         {
-            foreach (string entity in SecurityEntities.All)
-            {
-                if (entity != UserServices.UserEntity)
-                    SageEntityService.DefineOperation(entity, entity, SecurityEntities.Schema(entity), null, null);
-            }
             IEntityService es = EntityServiceFactory.Create(new SystemSession());
             if (RoleClass.GetIdFromName(es, "Application Administrator") == null)
             {

@@ -1,7 +1,6 @@
-// Stands in for the AOF framework's Sage.Business.AOF.ComponentFactory: creates a registered component (its type name is in the "Component" table of MetaData.xml beside the program).
+// Stands in for the AOF framework's Sage.Business.AOF.ComponentFactory: creates a registered component (its type name is in the "Component" table of the AOF metadata beside the program).
 using System;
 using System.Data;
-using System.IO;
 
 namespace Sage.Business.AOF
 {
@@ -11,9 +10,7 @@ namespace Sage.Business.AOF
         {
             try
             {
-                DataSet metaData = new DataSet();
-                metaData.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MetaData.xml"));
-                foreach (DataRow row in metaData.Tables["Component"].Rows)
+                foreach (DataRow row in SageEntityService.MetaData.Tables["Component"].Rows)
                 {
                     if (new Guid(row["ComponentId"].ToString()) == componentId)
                         return SageEntityService.CreateComponentFromName(row["TypeName"].ToString());

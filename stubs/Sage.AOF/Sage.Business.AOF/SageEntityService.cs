@@ -1,7 +1,8 @@
-// Stands in for the AOF framework's data engine (Sage.Business.AOF.SageEntityService): entities live in memory, one DataSet per entity; an operation names its entity and may name a builder and an updater.
+// Stands in for the AOF framework's data engine (Sage.Business.AOF.SageEntityService): entities live in memory, one DataSet per entity; an operation names its entity and may name its tables, the columns its parameters select on, a builder and an updater. All of it comes from the AOF metadata beside the program.
 using System;
 using System.Collections;
 using System.Data;
+using System.IO;
 using Sage.AOF;
 
 namespace Sage.Business.AOF
@@ -11,18 +12,23 @@ namespace Sage.Business.AOF
         private class Operation
         {
             public string EntityName;
+            public string[] Tables;
+            public Hashtable Parameters = new Hashtable();
             public IEntityBuilder Builder;
             public IEntityUpdater Updater;
         }
 
         private static readonly Hashtable _operations = Hashtable.Synchronized(new Hashtable());
         private static readonly Hashtable _entities = Hashtable.Synchronized(new Hashtable());
+        private static readonly Lazy<DataSet> _metaData = new Lazy<DataSet>(LoadMetaData);
 
         private readonly ISession _session;
 
         public SageEntityService(ISession session)
         {
             _session = session;
+            // The first service of the process reads the metadata, which defines the operations and entities.
+            _ = _metaData.Value;
         }
 
         public ISession Session { get { return _session; } }
@@ -32,12 +38,59 @@ namespace Sage.Business.AOF
         {
         }
 
-        /// <summary>Defines an operation of an entity (what the AOF metadata holds); the entity's data starts as <paramref name="schema"/>'s tables and rows.</summary>
-        public static void DefineOperation(string operationName, string entityName, DataSet schema, IEntityBuilder builder, IEntityUpdater updater)
+        /// <summary>The AOF metadata beside the program, read once per process: MetaData.xml and each part's
+        /// &lt;assembly&gt;.MetaData.xml (DataSet XML with its schema inline), merged into one DataSet.</summary>
+        public static DataSet MetaData { get { return _metaData.Value; } }
+
+        // Its "Operation" rows define the operations (Name, Entity; optional Tables and Parameters, space-separated,
+        // a parameter as "@Name=Column"; Builder, Updater, and Schema, a type whose static Schema(entity) gives the
+        // entity's empty data set); a table named "Entity.Table" is that table of the entity, with its first rows.
+        private static DataSet LoadMetaData()
         {
-            _operations[operationName] = new Operation { EntityName = entityName, Builder = builder, Updater = updater };
-            if (schema != null && !_entities.ContainsKey(entityName))
-                _entities[entityName] = schema.Copy();
+            DataSet metaData = new DataSet("MetaData");
+            // Beside the program: its folder, or the bin folder of a web application.
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, AppDomain.CurrentDomain.RelativeSearchPath ?? "");
+            foreach (string file in Directory.GetFiles(folder, "*MetaData.xml"))
+            {
+                DataSet part = new DataSet();
+                part.ReadXml(file);
+                metaData.Merge(part);
+            }
+            foreach (DataTable table in metaData.Tables)
+            {
+                int dot = table.TableName.IndexOf('.');
+                if (dot < 0)
+                    continue;
+                string entity = table.TableName.Substring(0, dot);
+                DataSet data = _entities[entity] as DataSet ?? new DataSet(entity);
+                DataTable copy = table.Copy();
+                copy.TableName = table.TableName.Substring(dot + 1);
+                data.Tables.Add(copy);
+                _entities[entity] = data;
+            }
+            if (!metaData.Tables.Contains("Operation"))
+                return metaData;
+            foreach (DataRow row in metaData.Tables["Operation"].Rows)
+            {
+                Operation op = new Operation { EntityName = Value(row, "Entity") };
+                if (Value(row, "Tables") != null)
+                    op.Tables = Value(row, "Tables").Split(' ');
+                foreach (string parameter in (Value(row, "Parameters") ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                    op.Parameters[parameter.Split('=')[0]] = parameter.Split('=')[1];
+                if (Value(row, "Builder") != null)
+                    op.Builder = (IEntityBuilder)CreateComponentFromName(Value(row, "Builder"));
+                if (Value(row, "Updater") != null)
+                    op.Updater = (IEntityUpdater)CreateComponentFromName(Value(row, "Updater"));
+                if (Value(row, "Schema") != null && !_entities.ContainsKey(op.EntityName))
+                    _entities[op.EntityName] = Type.GetType(Value(row, "Schema"), true).GetMethod("Schema").Invoke(null, new object[] { op.EntityName });
+                _operations[Value(row, "Name")] = op;
+            }
+            return metaData;
+        }
+
+        private static string Value(DataRow row, string column)
+        {
+            return row.Table.Columns.Contains(column) && !row.IsNull(column) ? row[column].ToString() : null;
         }
 
         public static object CreateComponentFromName(string componentName)
@@ -94,39 +147,39 @@ namespace Sage.Business.AOF
             bool readOnly, bool useLocks, bool skipBuilder, bool skipCache, string[] tableNames)
         {
             Operation op = _operations[operationSet] as Operation;
+            // A builder gets the caller's working set, else a new one.
             if (!skipBuilder && op != null && op.Builder != null)
-                return op.Builder.BuildEntityData(this, entityName, operationSet, parameters, workingSet, readOnly, useLocks);
+                return op.Builder.BuildEntityData(this, entityName, operationSet, parameters, workingSet ?? new WorkingSet(), readOnly, useLocks);
 
             DataSet stored = _entities[entityName] as DataSet;
             if (stored == null)
                 throw new ArgumentException("Unknown entity " + entityName, "entityName");
-            DataSet result = stored.Clone();
-            result.DataSetName = entityName;
-            // The store's keys only locate rows on update; callers get unconstrained tables.
-            foreach (DataTable table in result.Tables)
-            {
-                table.PrimaryKey = new DataColumn[0];
-                table.Constraints.Clear();
-            }
+            string[] tables = tableNames ?? (op == null ? null : op.Tables);
+            DataSet result = new DataSet(entityName);
             lock (stored)
             {
                 foreach (DataTable table in stored.Tables)
                 {
-                    if (tableNames != null && Array.IndexOf(tableNames, table.TableName) < 0)
+                    if (tables != null && Array.IndexOf(tables, table.TableName) < 0)
                         continue;
+                    // The store's keys only locate rows on update; callers get unconstrained tables.
+                    DataTable read = table.Clone();
+                    read.PrimaryKey = new DataColumn[0];
+                    read.Constraints.Clear();
                     foreach (DataRow row in table.Rows)
                     {
-                        if (Matches(row, parameters))
-                            result.Tables[table.TableName].ImportRow(row);
+                        if (Matches(row, parameters, op))
+                            read.ImportRow(row);
                     }
+                    result.Tables.Add(read);
                 }
             }
             result.AcceptChanges();
             return result;
         }
 
-        // Query by example: "@Name" parameters and the columns of a parameter row select the rows whose same-named columns are equal.
-        private static bool Matches(DataRow row, Hashtable parameters)
+        // Query by example: "@Name" parameters (or the column the operation gives them) and the columns of a parameter row select the rows whose same-named columns are equal.
+        private static bool Matches(DataRow row, Hashtable parameters, Operation op)
         {
             if (parameters == null)
                 return true;
@@ -143,9 +196,11 @@ namespace Sage.Business.AOF
                             return false;
                     }
                 }
-                else if (name.StartsWith("@") && columns.Contains(name.Substring(1)) && !Equals(row[name.Substring(1)], entry.Value))
+                else
                 {
-                    return false;
+                    string column = (op == null ? null : op.Parameters[name] as string) ?? (name.StartsWith("@") ? name.Substring(1) : null);
+                    if (column != null && columns.Contains(column) && !Equals(row[column], entry.Value))
+                        return false;
                 }
             }
             return true;

@@ -7,7 +7,8 @@ namespace Sage.Business.Security
 {
     /// <summary>
     /// The security database's entities as the entity service holds them: one table per entity,
-    /// named as the entity, keyed by string ids.
+    /// named as the entity, keyed by string ids. The AOF metadata (048's MetaData.xml) takes their
+    /// tables from Schema.
     /// </summary>
     public static class SecurityEntities
     {
@@ -18,9 +19,6 @@ namespace Sage.Business.Security
         public const string RoleActivity = "SecurityRoleActivity";
         public const string RoleCategory = "SecurityRoleCategory";
         public const string CategoryActivity = "SecurityCategoryActivity";
-
-        /// <summary>The security entities, users first.</summary>
-        public static readonly string[] All = { UserServices.UserEntity, Role, Activity, ActivityCategory, RoleUser, RoleActivity, RoleCategory, CategoryActivity };
 
         /// <summary>
         /// The empty data set of an entity, with the columns that the security classes read and write.
