@@ -38,6 +38,8 @@ namespace Sage.MINOVIO.WebServices.Framework
 
 		private static IMessageBoard _msgBoard;
 
+		private static TextWriterTraceListener _traceListener;
+
         /// <summary>
         /// Gets the message board.
         /// </summary>
@@ -74,9 +76,11 @@ namespace Sage.MINOVIO.WebServices.Framework
 			MessageTypeDescriptor messageType = new MessageTypeDescriptor(typeDescriptor);
 			messageType.ExtendedXml = string.Format("{0}{1}", libraryInformation, extendedXMLContents);
 
-			// Adds another console listener on every call, so each message is traced once for
-			// every earlier call as well.
-			Trace.Listeners.Add(new TextWriterTraceListener(Console.Out));
+			// The console listener is added on the first call only, so each message is traced once.
+			if (_traceListener == null)
+			{
+				Trace.Listeners.Add(_traceListener = new TextWriterTraceListener(Console.Out));
+			}
 			Trace.AutoFlush = true;
 			Trace.Indent();
 			Trace.WriteLine(messageType.Xml);

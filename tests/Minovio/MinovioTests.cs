@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
 using Backend.Tests.SageBase;
@@ -148,6 +149,18 @@ namespace Backend.Tests.Minovio
 			Assert.Equal(1, responses.ErrorCount);
 			Assert.Equal("AddressBook", responses.Errors.Item(0).TargetId);
 			Assert.Equal("No Company with ID \"7\".", responses.Errors.Item(0).Message);
+		}
+
+		[Fact]
+		public void EachSentMessageIsTracedOnce()
+		{
+			var listeners = Trace.Listeners.Count;
+			for (var i = 0; i < 2; i++)
+			{
+				Sage.MINOVIO.WebServices.Framework.Messaging.SendMessage("GetCompany", LibraryInformation.GetLibraryInformation("admin", "secret", "Demo", "false"), "<Company ID=\"7\" />");
+			}
+
+			Assert.InRange(Trace.Listeners.Count, listeners, listeners + 1);
 		}
 	}
 }
