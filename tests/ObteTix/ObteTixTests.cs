@@ -17,12 +17,12 @@ namespace Backend.Tests.ObteTix
             var fresh = Path.Combine(dir, "fresh.log");
             File.WriteAllText(expired, "old");
             File.WriteAllText(fresh, "new");
-            var twoHoursAgo = DateTime.UtcNow.AddHours(-2);
-            File.SetCreationTimeUtc(expired, twoHoursAgo);
-            File.SetLastWriteTimeUtc(expired, twoHoursAgo);
+            var sixtyDaysAgo = DateTime.UtcNow.AddDays(-60);
+            File.SetCreationTimeUtc(expired, sixtyDaysAgo);
+            File.SetLastWriteTimeUtc(expired, sixtyDaysAgo);
 
             global::ObteTix.Program.ForceUserInteractive = true;
-            var main = new Thread(() => global::ObteTix.Program.Main(new[] { dir, "3600" })) { IsBackground = true };
+            var main = new Thread(() => global::ObteTix.Program.Main(new[] { dir, "2592000" })) { IsBackground = true };
             main.Start();
             try
             {
@@ -34,6 +34,14 @@ namespace Backend.Tests.ObteTix
 
                 Assert.False(File.Exists(expired));
                 Assert.True(File.Exists(fresh));
+
+                // A 30-day longevity waits a tenth of it (3 days) before the next pass, not the 1 s floor.
+                var next = Path.Combine(dir, "next.log");
+                File.WriteAllText(next, "old");
+                File.SetCreationTimeUtc(next, sixtyDaysAgo);
+                File.SetLastWriteTimeUtc(next, sixtyDaysAgo);
+                Thread.Sleep(2500);
+                Assert.True(File.Exists(next));
             }
             finally
             {

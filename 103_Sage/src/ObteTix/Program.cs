@@ -79,9 +79,9 @@ Result Codes:
                 }
 
                 // This is a tenth of the shortest longevity, with a floor of 1000 ms. For example,
-                // 14 days gives 120,960,000 ms, while 5 seconds gives 1000. The cast to int comes
-                // before the division, so longevities above about 24.8 days overflow.
-                int waitTime = Math.Max(1000, (int)shortestDuration.TotalMilliseconds / 10); //  Perform a check at least once per second but not faster
+                // 14 days gives 120,960,000 ms, while 5 seconds gives 1000. The division comes
+                // before the cast to int, so longevities up to about 248 days fit.
+                int waitTime = Math.Max(1000, (int)(shortestDuration.TotalMilliseconds / 10)); //  Perform a check at least once per second but not faster
                                                                                               //  than every tenth of the requested file longevity.
 
                 Log.Information("Wait Time: {0:N0} ms.", waitTime);
