@@ -370,6 +370,7 @@ namespace MelsaLor.API.Bootstrappers
         {
             base.ConfigureApplicationContainer(container);
             Container.AutoResolve(container);
+            container.Register(container.Resolve<IExtensibilityFactory>().GetSystemRepository());
         }
 
         private void LogError(TinyIoCContainer container, string message, Exception ex)
