@@ -38,7 +38,7 @@ namespace ControlsExample
                 ComboBoxExt1 combo = (ComboBoxExt1)c;
                 ((ListBox)combo.ListControl).Items.AddRange(new object[] { "Open", "On hold", "Closed" });
                 combo.SelectedValue = "On hold";
-                combo.SelectedValueChanged += (s, e) => _status.Text = "Status " + combo.SelectedValue;
+                combo.SelectedValueChanged += (s, e) => _status.Text = "Status " + combo.Text;
             }, 350);
             DataTable vendors = new DataTable();
             vendors.Columns.Add("Id", typeof(string));
@@ -143,7 +143,7 @@ namespace ControlsExample
         {
             Application.EnableVisualStyles();
             ControlsForm form = new ControlsForm();
-            if (args.Length > 0 && double.TryParse(args[0], out double seconds))
+            if (args.Length > 0 && double.TryParse(args[0], out double seconds) && seconds > 0)
             {
                 form.Shown += (s, e) => form.RunWork(form.Controls[form.Controls.Count - 3]);
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = (int)(seconds * 1000) };
