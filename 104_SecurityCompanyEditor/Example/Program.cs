@@ -114,21 +114,6 @@ namespace Backend.Examples.Host
         {
             Console.WriteLine();
             Console.WriteLine("050 company management, 104 company editor");
-            // The security database as installed: the Company activity and category, and the Application Administrator role.
-            IEntityService entities = EntityServiceFactory.Create(CRESessionFactory.GetCRESession());
-            var activities = new ActivityServices { EntityService = entities };
-            activities.NewActivity();
-            activities.CachedActivity.ActivityName = SecurityConstants.CompanyActivity;
-            activities.SaveActivity();
-            var categories = new ActivityCategoryServices { EntityService = entities };
-            categories.NewActivityCategory();
-            categories.CachedActivityCategory.ActivityCategoryName = SecurityConstants.CompanyActivity;
-            categories.SaveActivityCategory();
-            var roles = new RoleServices { EntityService = entities };
-            roles.NewRole();
-            roles.CachedRole.RoleName = SecurityConstants.ApplicationAdministratorRole;
-            roles.SaveRole();
-
             var companies = new CompanyManagementService();
             foreach (string name in new[] { "Acme", "Birch" })
             {

@@ -9,7 +9,7 @@ namespace Backend.Tests.CompanyManagement
 {
 	/// <summary>
 	/// A new data root with an empty company register, and security entities that hold the
-	/// Company activity and category and the given users.
+	/// Company activity and category (shipped in 048's metadata) and the given users.
 	/// </summary>
 	static class CompanySecurity
 	{
@@ -18,7 +18,7 @@ namespace Backend.Tests.CompanyManagement
 			Directory.CreateDirectory(Path.Combine(DataRoot.Create(), "Config"));
 			IEntityService es = EntityServiceFactory.Create(CRESessionFactory.GetCRESession());
 			// The entities live in the process: the roles and users of earlier tests go first (the
-			// Company activity stays, its id is cached for the process).
+			// shipped Company activity stays, its id is cached for the process).
 			foreach (string entity in new[] { UserServices.UserEntity, SecurityEntities.Role, SecurityEntities.RoleUser, SecurityEntities.RoleActivity, SecurityEntities.RoleCategory })
 			{
 				DataSet data = es.GetEntity(entity, entity, false);
@@ -39,16 +39,6 @@ namespace Backend.Tests.CompanyManagement
 				}
 				es.UpdateEntity(data);
 			}
-			if (ActivityClass.GetIdFromName(es, "Company") != null)
-				return es;
-			ActivityServices activities = new ActivityServices { EntityService = es };
-			activities.NewActivity();
-			activities.CachedActivity.ActivityName = "Company";
-			activities.SaveActivity();
-			ActivityCategoryServices categories = new ActivityCategoryServices { EntityService = es };
-			categories.NewActivityCategory();
-			categories.CachedActivityCategory.ActivityCategoryName = "Company";
-			categories.SaveActivityCategory();
 			return es;
 		}
 	}

@@ -44,7 +44,8 @@ namespace Sage.Business.AOF
 
         // Its "Operation" rows define the operations (Name, Entity; optional Tables and Parameters, space-separated,
         // a parameter as "@Name=Column"; Builder, Updater, and Schema, a type whose static Schema(entity) gives the
-        // entity's empty data set); a table named "Entity.Table" is that table of the entity, with its first rows.
+        // entity's empty data set); a table named "Entity.Table" holds first rows of that table of the entity (it is the
+        // table where the entity has no schema).
         private static DataSet LoadMetaData()
         {
             DataSet metaData = new DataSet("MetaData");
@@ -56,21 +57,8 @@ namespace Sage.Business.AOF
                 part.ReadXml(file);
                 metaData.Merge(part);
             }
-            foreach (DataTable table in metaData.Tables)
-            {
-                int dot = table.TableName.IndexOf('.');
-                if (dot < 0)
-                    continue;
-                string entity = table.TableName.Substring(0, dot);
-                DataSet data = _entities[entity] as DataSet ?? new DataSet(entity);
-                DataTable copy = table.Copy();
-                copy.TableName = table.TableName.Substring(dot + 1);
-                data.Tables.Add(copy);
-                _entities[entity] = data;
-            }
-            if (!metaData.Tables.Contains("Operation"))
-                return metaData;
-            foreach (DataRow row in metaData.Tables["Operation"].Rows)
+            DataRow[] operations = metaData.Tables.Contains("Operation") ? metaData.Tables["Operation"].Select() : new DataRow[0];
+            foreach (DataRow row in operations)
             {
                 Operation op = new Operation { EntityName = Value(row, "Entity") };
                 if (Value(row, "Tables") != null)
@@ -84,6 +72,22 @@ namespace Sage.Business.AOF
                 if (Value(row, "Schema") != null && !_entities.ContainsKey(op.EntityName))
                     _entities[op.EntityName] = Type.GetType(Value(row, "Schema"), true).GetMethod("Schema").Invoke(null, new object[] { op.EntityName });
                 _operations[Value(row, "Name")] = op;
+            }
+            // An entity's rows shipped in the metadata join the table of its schema, or are that table.
+            foreach (DataTable table in metaData.Tables)
+            {
+                int dot = table.TableName.IndexOf('.');
+                if (dot < 0)
+                    continue;
+                string entity = table.TableName.Substring(0, dot);
+                DataSet data = _entities[entity] as DataSet ?? new DataSet(entity);
+                DataTable copy = table.Copy();
+                copy.TableName = table.TableName.Substring(dot + 1);
+                if (data.Tables.Contains(copy.TableName))
+                    data.Tables[copy.TableName].Merge(copy, false, MissingSchemaAction.Ignore);
+                else
+                    data.Tables.Add(copy);
+                _entities[entity] = data;
             }
             return metaData;
         }
