@@ -423,7 +423,7 @@ namespace MelsaLor.Logic.ReportDesigner
             var value = filterField.Value;
             if (string.IsNullOrEmpty(value) || tenantId == null)
                 return value;
-            var tenant = Repository.GetAllTenants()?.FirstOrDefault(t => t.Id == tenantId);
+            var tenant = Repository.GetTenantById(tenantId);
             var values = value.Split(new[] { GlobalSetting.StoredProcParamDelimiter }, StringSplitOptions.RemoveEmptyEntries);
             return tenant != null && values.Contains(tenant.TenantID) ? tenant.TenantID : value;
         }
