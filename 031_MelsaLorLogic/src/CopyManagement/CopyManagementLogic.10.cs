@@ -229,16 +229,7 @@ namespace MelsaLor.Logic.CopyManagement
                         // create new
                         else
                         {
-                            // The new role gets an empty id and the destination tenant id, so it
-                            // is saved as a new role under that tenant. Its limits are cleared
-                            // rather than carried over from the source tenant.
-                            var newRoleDetail = sourceRole.Clone();
-                            newRoleDetail.Id = Guid.Empty;
-                            newRoleDetail.TenantId = toTenant.TenantId;
-                            ResetPermissionLimits(newRoleDetail);
-                            var newPermission = ApplySubsetPermission(newRoleDetail.Permission, tenant.Permission);
-                            newRoleDetail.Permission = newPermission;
-                            resutls.Add(newRoleDetail);
+                            resutls.Add(CreateRoleForTenant(sourceRole, toTenant.TenantId, tenant));
                         }
                     }
                 }
@@ -246,6 +237,18 @@ namespace MelsaLor.Logic.CopyManagement
             // Roles are saved only after every tenant has been processed. An exception earlier
             // means none of them are saved.
             resutls.ForEach(SaveRoleDetailNoResult);
+        }
+        private RoleDetail CreateRoleForTenant(RoleDetail sourceRole, Guid? tenantId, Tenants tenant)
+        {
+            // The new role gets an empty id and the destination tenant id, so it
+            // is saved as a new role under that tenant. Its limits are cleared
+            // rather than carried over from the source tenant.
+            var newRoleDetail = sourceRole.Clone();
+            newRoleDetail.Id = Guid.Empty;
+            newRoleDetail.TenantId = tenantId;
+            ResetPermissionLimits(newRoleDetail);
+            newRoleDetail.Permission = ApplySubsetPermission(newRoleDetail.Permission, tenant.Permission);
+            return newRoleDetail;
         }
         private Permission ApplySubsetPermission(Permission sourcePermission, Permission targetPermission)
         {
@@ -271,12 +274,7 @@ namespace MelsaLor.Logic.CopyManagement
                 var tenant = tenantLogic.GetTenantById(toTenant.TenantId);
                 foreach (var sourceRole in sourceRoles.Where(r => !existingNames.Contains(r.Name)))
                 {
-                    var newRoleDetail = sourceRole.Clone();
-                    newRoleDetail.Id = Guid.Empty;
-                    newRoleDetail.TenantId = toTenant.TenantId;
-                    ResetPermissionLimits(newRoleDetail);
-                    newRoleDetail.Permission = ApplySubsetPermission(newRoleDetail.Permission, tenant.Permission);
-                    results.Add(newRoleDetail);
+                    results.Add(CreateRoleForTenant(sourceRole, toTenant.TenantId, tenant));
                 }
             }
             results.ForEach(SaveRoleDetailNoResult);
