@@ -84,18 +84,7 @@ namespace MelsaLor.Logic.ReportDesigner
         /// </summary>
         private void AuthorizeForDetectReportChange(ReportKey reportKey, ReportDefinition report)
         {
-            var handlers = new List<IAuthorizationValidatorHandler<ReportHandlerContextBase>>
-            {
-                new ReportAccessAuthorizeHandler(),
-                new ReportPermissionAccessAuthorizeHandler()
-            };
-            var context = new ReportHandlerContextBase(extensibility)
-            {
-                ReportDefinition = report,
-                ReportId = reportKey?.Key ?? Guid.Empty,
-                OptionalPermission = new List<Func<ReportDefinition, bool>> { CanEditReport }
-            };
-            AuthorizationService.Authorizes(handlers, context);
+            AuthorizeForGetReportVersion(reportKey?.Key ?? Guid.Empty, report);
         }
 
         public bool DetectReportChange(ReportKey reportKey, ReportDefinition reportDefinition, ReportSection reportSection, bool IsSavingReport = true)

@@ -176,7 +176,7 @@ namespace MelsaLor.Logic.ReportDesigner
         /// <summary>
         /// Authorize for get report version
         /// </summary>
-        protected void AuthorizeForGetReportVersion(Guid reportId)
+        protected void AuthorizeForGetReportVersion(Guid reportId, ReportDefinition report = null)
         {
             var validationHandlers = new List<IAuthorizationValidatorHandler<ReportHandlerContextBase>>
             {
@@ -187,6 +187,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // the loaded report.
             var context = new ReportHandlerContextBase(extensibility)
             {
+                ReportDefinition = report,
                 ReportId = reportId,
                 OptionalPermission = new List<Func<ReportDefinition, bool>>() { CanEditReport }
             };
