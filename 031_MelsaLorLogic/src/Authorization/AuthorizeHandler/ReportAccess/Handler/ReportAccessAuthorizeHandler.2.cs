@@ -1,5 +1,4 @@
 using MelsaLor.Framework.Models.Contexts;
-using MelsaLor.Logic.Authorization.Validators;
 
 namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess.Handler
 {
@@ -11,12 +10,7 @@ namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess.Handler
         /// </summary>
         private void CheckingIsGlobal(ReportHandlerContextBase context)
         {
-            var report = context.ReportDefinition;
-            if (report.CategoryId.HasValue && report.CategoryId != System.Guid.Empty
-                && !CategoryValidator.CheckReportVisibleCategory(report.CategoryId, report.SubCategoryId, true))
-            {
-                HandleUnAuthorizeAccess();
-            }
+            CheckReportViewCategory(context);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Contexts;
+using MelsaLor.Logic.Authorization.Validators;
 using MelsaLor.Resource;
 
 namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess.Handler
@@ -31,6 +32,19 @@ namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess.Handler
 
             // This always throws, so code after a call runs only when access was granted.
             throw exception;
+        }
+
+        /// <summary>
+        /// A stored report's category must be one the user's role can see. The tenant is not read.
+        /// </summary>
+        protected void CheckReportViewCategory(ReportHandlerContextBase context, Guid? tenantId = null)
+        {
+            var report = context.ReportDefinition;
+            if (report != null && report.CategoryId.HasValue && report.CategoryId != Guid.Empty
+                && !CategoryValidator.CheckReportVisibleCategory(report.CategoryId, report.SubCategoryId, report.IsGlobal))
+            {
+                HandleUnAuthorizeAccess();
+            }
         }
     }
 }

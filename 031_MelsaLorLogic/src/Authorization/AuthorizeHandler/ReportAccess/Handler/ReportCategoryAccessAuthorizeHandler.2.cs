@@ -1,5 +1,4 @@
 using System;
-using MelsaLor.Logic.Authorization.Validators;
 
 namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess.Handler
 {
@@ -18,19 +17,6 @@ namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess.Handler
                 {
                     HandleUnAuthorizeAccess();
                 }
-            }
-        }
-
-        /// <summary>
-        /// A stored report's category must be one the user's role can see.
-        /// </summary>
-        private void CheckReportViewCategory(ReportHandlerContextBase context, Guid? tenantId)
-        {
-            var report = context.ReportDefinition;
-            if (report != null && report.CategoryId.HasValue && report.CategoryId != Guid.Empty
-                && !CategoryValidator.CheckReportVisibleCategory(report.CategoryId, report.SubCategoryId, report.IsGlobal))
-            {
-                HandleUnAuthorizeAccess();
             }
         }
     }
