@@ -1,7 +1,7 @@
-using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Validator;
+using VelreLor.AccountingSQLRepositories.DTO;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories.PJ;
 using Sage.ALLAREL.dbo;
 
@@ -36,35 +36,7 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
 
         public PJChangeRequestDetailReturnDTO GetChangeRequestDetailList(PJChangeRequestDetailSearchDTO dto)
         {
-            var rows = _repository.GetChangeRequestDetailList(dto);
-            return new PJChangeRequestDetailReturnDTO
-            {
-                TotalRecordCount = rows.TotalRowCount,
-                Items = rows.list.Select(r => new PJChangeRequestDetailItemDTO
-                {
-                    ChangeRequestIndex = r.Change_Request_Index,
-                    ChangeRequestDetailIndex = r.Change_Request_Detail_Index,
-                    ChangeRequestNumber = r.Change_Request_Number,
-                    ChangeRequestDescription = r.ChangeRequestDescription,
-                    ChangeRequestDate = r.Change_Request_Date,
-                    ChangeOrderIndex = r.Change_Order_Index,
-                    ChangeRequestStatus = r.ChangeRequestStatus,
-                    Sequence = r.Sequence,
-                    Contract = r.Contract,
-                    ContractItem = r.Contract_Item,
-                    Job = r.Job,
-                    Vendor = r.Vendor,
-                    Extra = r.Extra,
-                    CostCode = r.Cost_Code,
-                    Category = r.Category,
-                    VendorPrice = r.Vendor_Price,
-                    VendorName = r.VendorName,
-                    Description = r.Description,
-                    ChangeOrderNumber = r.ChangeOrderNumber,
-                    JobIndex = r.Job_Index,
-                    Commitment = r.Commitment
-                }).ToList()
-            };
+            return _repository.GetChangeRequestDetailList(dto).ToDTO();
         }
     }
 }
