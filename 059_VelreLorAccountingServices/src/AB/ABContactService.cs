@@ -49,11 +49,11 @@ namespace VelreLor.AccountingServices.AB
         {
             var contactId = SaveContact(company, AccountingCore.DTO.Enum.ABContactType.Company);
             company.ABCompany.Contact_ID = contactId;
-            Save(_abCompanyRepository.Value, company.ABCompany, new ABCompanyKey { Contact_ID = contactId });
+            Save(_abCompanyRepository.Value, company.ABCompany);
             foreach (var trade in company.ABCompanyTradeList ?? Enumerable.Empty<ABCompanyTrade>())
             {
                 trade.Company_Contact_ID = contactId;
-                Save(_abTradeRepository.Value, trade, new ABCompanyTradeKey { Company_Contact_ID = contactId, Trade = trade.Trade });
+                Save(_abTradeRepository.Value, trade);
             }
             SaveAddresses(company, contactId);
             return Get(contactId);
@@ -63,7 +63,7 @@ namespace VelreLor.AccountingServices.AB
         {
             var contactId = SaveContact(person, AccountingCore.DTO.Enum.ABContactType.Person);
             person.ABPerson.Contact_ID = contactId;
-            Save(_abPersonRepository, person.ABPerson, new ABPersonKey { Contact_ID = contactId });
+            Save(_abPersonRepository, person.ABPerson);
             SaveAddresses(person, contactId);
             return Get(contactId);
         }
@@ -79,7 +79,7 @@ namespace VelreLor.AccountingServices.AB
                 contact.Contact_ID = Guid.NewGuid().ToString().ToUpper();
             }
             contact.Type = (short)type;
-            Save(_abContactRepository, contact, new ABContactKey { Contact_ID = contact.Contact_ID });
+            Save(_abContactRepository, contact);
             return contact.Contact_ID;
         }
 
@@ -88,13 +88,13 @@ namespace VelreLor.AccountingServices.AB
             foreach (var address in full.ABCompanyPersonAddress ?? Enumerable.Empty<ABCompanyPersonAddress>())
             {
                 address.Contact_ID = contactId;
-                Save(_abAddressRepository.Value, address, new ABCompanyPersonAddressKey { Contact_ID = contactId, Address_Type = address.Address_Type });
+                Save(_abAddressRepository.Value, address);
             }
         }
 
-        private static void Save<TEntity, TKey>(IEnhancedRepository<TEntity, TKey> repository, TEntity entity, TKey key) where TEntity : IEntityBase<TKey>
+        private static void Save<TEntity, TKey>(IEnhancedRepository<TEntity, TKey> repository, TEntity entity) where TEntity : IEntityBase<TKey>
         {
-            if (repository.Exists(key))
+            if (repository.Exists(entity.PrimaryKey))
             {
                 repository.Update(entity);
             }
