@@ -403,10 +403,6 @@ namespace Dashboard.Core.Helpers
         }
 
         /// <summary>
-        /// Accepts paths with or without one leading slash, for example "/api/report" and
-        /// "api/report" give the same URL.
-        /// </summary>
-        /// <summary>
         /// The reporting engine's base address: the appSetting "TelteraBaseUrl" where it is set, else the given one.
         /// </summary>
         public static string ConfiguredBaseUrl(string baseUrl)
@@ -415,6 +411,10 @@ namespace Dashboard.Core.Helpers
             return string.IsNullOrWhiteSpace(configured) ? baseUrl : configured.TrimEnd('/') + "/";
         }
 
+        /// <summary>
+        /// Accepts paths with or without one leading slash, for example "/api/report" and
+        /// "api/report" give the same URL.
+        /// </summary>
         private Uri GetFullApiUrl(string api)
         {
             if (api.StartsWith("/"))
