@@ -181,31 +181,18 @@ namespace MelsaLor.Exporting.Excel.Builder
         {
             var fieldStyle = fieldName == null ? null : FieldStyles.FirstOrDefault(s => s.Name == fieldName);
             var cell = new CellElement { Value = value, RowIndex = rowIndex, ColumnIndex = columnIndex, FieldName = fieldName, Field = fieldName };
-            if (fieldStyle == null)
+            if (fieldStyle != null && record != null)
             {
-                return cell;
+                var subReportSetting = ExportHelper.GetSubReport(_subReportElements, fieldName);
+                var exportContext = subReportSetting == null ? null
+                    : ExportHelper.GetSubExportContext(_exportSetting, subReportSetting, record, _fieldsMappingObject, _subReportLevel,
+                        _subReportStartFieldId, fieldStyle.ContainerName, fieldStyle.Position);
+                if (exportContext != null)
+                {
+                    return BuildSubReport(exportContext, columnIndex, rowIndex, fieldNameAlias);
+                }
             }
-            if (record == null)
-            {
-                cell.IsHeader = true;
-                cell.Style = fieldStyle.HeaderStyle ?? cell.Style;
-                return cell;
-            }
-            var subReportSetting = ExportHelper.GetSubReport(_subReportElements, fieldName);
-            var exportContext = subReportSetting == null ? null
-                : ExportHelper.GetSubExportContext(_exportSetting, subReportSetting, record, _fieldsMappingObject, _subReportLevel,
-                    _subReportStartFieldId, fieldStyle.ContainerName, fieldStyle.Position);
-            if (exportContext != null)
-            {
-                return BuildSubReport(exportContext, columnIndex, rowIndex, fieldNameAlias);
-            }
-            cell.Style = fieldStyle.DataStyle ?? cell.Style;
-            cell.DataType = fieldStyle.DataType;
-            cell.Format = fieldStyle.Format;
-            cell.AltText = ExportHelper.GetFormattedResult((string)cell.Value, fieldStyle.DataType, fieldStyle.AltText, null, fieldStyle.Format);
-            cell.CellColorFormat = ExportHelper.GetFormattedResult((string)cell.Value, fieldStyle.DataType, fieldStyle.CellColor, null, fieldStyle.Format);
-            cell.TextColorFormat = ExportHelper.GetFormattedResult((string)cell.Value, fieldStyle.DataType, fieldStyle.TextColor, null, fieldStyle.Format);
-            return cell;
+            return cell.ApplyFieldStyle(fieldStyle, record == null, null);
         }
 
         private ExportElement BuildSubReport(ExportContext exportContext, int columnIndex, int rowIndex, object fieldNameAlias)

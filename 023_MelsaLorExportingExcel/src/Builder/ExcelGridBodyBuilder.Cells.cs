@@ -162,24 +162,7 @@ namespace MelsaLor.Exporting.Excel.Builder
         {
             var cell = new CellElement { Value = value, ColumnIndex = columnIndex, RowIndex = rowIndex, FieldName = fieldName, Field = fieldName };
             var fieldStyle = fieldName == null ? null : FieldsStyle?.FirstOrDefault(s => s.Name == fieldName);
-            if (fieldStyle == null)
-            {
-                return cell;
-            }
-            if (record == null && Equals(value, fieldName))
-            {
-                cell.IsHeader = true;
-                cell.Style = fieldStyle.HeaderStyle ?? cell.Style;
-                return cell;
-            }
-            var text = (string)cell.Value;
-            cell.Style = fieldStyle.DataStyle ?? cell.Style;
-            cell.DataType = fieldStyle.DataType;
-            cell.Format = fieldStyle.Format;
-            cell.AltText = ExportHelper.GetFormattedResult(text, fieldStyle.DataType, fieldStyle.AltText, percentValue, fieldStyle.Format);
-            cell.CellColorFormat = ExportHelper.GetFormattedResult(text, fieldStyle.DataType, fieldStyle.CellColor, percentValue, fieldStyle.Format);
-            cell.TextColorFormat = ExportHelper.GetFormattedResult(text, fieldStyle.DataType, fieldStyle.TextColor, percentValue, fieldStyle.Format);
-            return cell;
+            return cell.ApplyFieldStyle(fieldStyle, record == null && Equals(value, fieldName), percentValue);
         }
 
         /// <summary>

@@ -114,6 +114,34 @@ namespace MelsaLor.Exporting.Excel.Model
         public bool ItalicStyle { get => Style.Italic ?? false; set => Style.Italic = value; }
         public bool UnderlineStyle { get => Style.Underline ?? false; set => Style.Underline = value; }
 
+        /// <summary>
+        /// Styles this cell by its field's style, when there is one: a header cell takes the
+        /// field's header style; a data cell its data style, data type and format, and the alt
+        /// text, cell colour and text colour that the field's rules give its value and the percent
+        /// value.
+        /// </summary>
+        internal CellElement ApplyFieldStyle(FieldStyle fieldStyle, bool isHeader, object percentValue)
+        {
+            if (fieldStyle == null)
+            {
+                return this;
+            }
+            if (isHeader)
+            {
+                IsHeader = true;
+                Style = fieldStyle.HeaderStyle ?? Style;
+                return this;
+            }
+            var text = (string)Value;
+            Style = fieldStyle.DataStyle ?? Style;
+            DataType = fieldStyle.DataType;
+            Format = fieldStyle.Format;
+            AltText = ExportHelper.GetFormattedResult(text, fieldStyle.DataType, fieldStyle.AltText, percentValue, fieldStyle.Format);
+            CellColorFormat = ExportHelper.GetFormattedResult(text, fieldStyle.DataType, fieldStyle.CellColor, percentValue, fieldStyle.Format);
+            TextColorFormat = ExportHelper.GetFormattedResult(text, fieldStyle.DataType, fieldStyle.TextColor, percentValue, fieldStyle.Format);
+            return this;
+        }
+
         /// <inheritdoc cref="ExportElement.GetElementType"/>
         public override ExportElementType GetElementType() => ExportElementType.Cell;
     }
