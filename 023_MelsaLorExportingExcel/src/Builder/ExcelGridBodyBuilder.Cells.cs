@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Exporting.Excel.Model;
 using MelsaLor.Framework.Models.Exporting;
-using Newtonsoft.Json;
 
 namespace MelsaLor.Exporting.Excel.Builder
 {
@@ -202,7 +201,7 @@ namespace MelsaLor.Exporting.Excel.Builder
 
         private static StyleAttributes Copy(StyleAttributes style)
         {
-            return style == null ? new StyleAttributes() : JsonConvert.DeserializeObject<StyleAttributes>(JsonConvert.SerializeObject(style));
+            return style == null ? new StyleAttributes() : style.Clone();
         }
     }
 }

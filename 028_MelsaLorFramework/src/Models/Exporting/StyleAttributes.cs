@@ -45,6 +45,11 @@ namespace MelsaLor.Framework.Models.Exporting
         public double? RowHeight { get; set; }
 
         /// <summary>
+        /// A copy of this style; every property is a string or a nullable value.
+        /// </summary>
+        public StyleAttributes Clone() => (StyleAttributes)MemberwiseClone();
+
+        /// <summary>
         /// Equality compares the value properties one by one, and a null other throws.
         /// VerticalAlignment is not compared, so two styles that differ only there are treated as
         /// equal.
