@@ -80,17 +80,13 @@ namespace MelsaLor.Exporting.Excel.Builder
         }
 
         /// <summary>
-        /// A total cell at a row and column: its label, or its value when one is given, in the
-        /// given number format.
+        /// A total cell at a row and column: its label, or its value when one is given; its format
+        /// is its field style's (<see cref="FormatType"/> has only Undefined).
         /// </summary>
         protected CellElement BuildCell(FormatType formatType, string label, int rowIndex, int columnIndex,
             object value = null, string fieldName = null, string style = null, string contentStyle = null)
         {
             var cell = NewCell(value ?? label, columnIndex, rowIndex, fieldName, null, null);
-            if (formatType != FormatType.Undefined)
-            {
-                cell.Format = formatType.ToString();
-            }
             ApplyStyleKey(cell, style);
             ApplyStyleKey(cell, contentStyle);
             return cell;
@@ -143,13 +139,14 @@ namespace MelsaLor.Exporting.Excel.Builder
         }
 
         /// <summary>
-        /// The field style a cell of the given number format takes when it has no field.
+        /// The field style a cell takes when it has no field: no format and no format rules
+        /// (<see cref="FormatType"/> has only Undefined).
         /// </summary>
         protected FieldStyle GetFieldStyle(FormatType formatType)
         {
             return new FieldStyle
             {
-                Format = formatType == FormatType.Undefined ? string.Empty : formatType.ToString(),
+                Format = string.Empty,
                 AltText = new List<FormatRule>(),
                 CellColor = new List<FormatRule>(),
                 TextColor = new List<FormatRule>()

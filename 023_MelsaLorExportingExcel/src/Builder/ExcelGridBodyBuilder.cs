@@ -472,11 +472,12 @@ namespace MelsaLor.Exporting.Excel.Builder
 
                         // A missing value gives an empty cell; otherwise the value is formatted
                         // with the grid's format rules.
+                        var fieldStyle = GetFieldStyle(FormatType.Undefined);
                         var cell = BuildCell(
                             key.Item3 == null
                                 ? string.Empty
                                 : GetFormattedResult(BuildCell(FormatType.Undefined, null, rowIndex, i, key.Item3),
-                                    GetFieldStyle(FormatType.Undefined), null, GetFieldStyle(FormatType.Undefined).AltText),
+                                    fieldStyle, null, fieldStyle.AltText),
                             i, rowIndex, AppConstant.FormatSubTotal + key.Item1, null,
                             AppConstant.DataFormatterTotal, AppConstant.DataFormatterTotal);
                         cell.IsSubTotal = true;
