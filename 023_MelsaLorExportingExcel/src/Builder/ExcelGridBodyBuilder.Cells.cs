@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using MelsaLor.Exporting.Excel.Model;
 using MelsaLor.Framework.Models.Exporting;
-using Newtonsoft.Json;
 
 namespace MelsaLor.Exporting.Excel.Builder
 {
@@ -81,17 +80,13 @@ namespace MelsaLor.Exporting.Excel.Builder
         }
 
         /// <summary>
-        /// A total cell at a row and column: its label, or its value when one is given, in the
-        /// given number format.
+        /// A total cell at a row and column: its label, or its value when one is given; its format
+        /// is its field style's (<see cref="FormatType"/> has only Undefined).
         /// </summary>
         protected CellElement BuildCell(FormatType formatType, string label, int rowIndex, int columnIndex,
             object value = null, string fieldName = null, string style = null, string contentStyle = null)
         {
             var cell = NewCell(value ?? label, columnIndex, rowIndex, fieldName, null, null);
-            if (formatType != FormatType.Undefined)
-            {
-                cell.Format = formatType.ToString();
-            }
             ApplyStyleKey(cell, style);
             ApplyStyleKey(cell, contentStyle);
             return cell;
@@ -144,13 +139,14 @@ namespace MelsaLor.Exporting.Excel.Builder
         }
 
         /// <summary>
-        /// The field style a cell of the given number format takes when it has no field.
+        /// The field style a cell takes when it has no field: no format and no format rules
+        /// (<see cref="FormatType"/> has only Undefined).
         /// </summary>
         protected FieldStyle GetFieldStyle(FormatType formatType)
         {
             return new FieldStyle
             {
-                Format = formatType == FormatType.Undefined ? string.Empty : formatType.ToString(),
+                Format = string.Empty,
                 AltText = new List<FormatRule>(),
                 CellColor = new List<FormatRule>(),
                 TextColor = new List<FormatRule>()
@@ -162,24 +158,7 @@ namespace MelsaLor.Exporting.Excel.Builder
         {
             var cell = new CellElement { Value = value, ColumnIndex = columnIndex, RowIndex = rowIndex, FieldName = fieldName, Field = fieldName };
             var fieldStyle = fieldName == null ? null : FieldsStyle?.FirstOrDefault(s => s.Name == fieldName);
-            if (fieldStyle == null)
-            {
-                return cell;
-            }
-            if (record == null && Equals(value, fieldName))
-            {
-                cell.IsHeader = true;
-                cell.Style = fieldStyle.HeaderStyle ?? cell.Style;
-                return cell;
-            }
-            var text = (string)cell.Value;
-            cell.Style = fieldStyle.DataStyle ?? cell.Style;
-            cell.DataType = fieldStyle.DataType;
-            cell.Format = fieldStyle.Format;
-            cell.AltText = ExportHelper.GetFormattedResult(text, fieldStyle.DataType, fieldStyle.AltText, percentValue, fieldStyle.Format);
-            cell.CellColorFormat = ExportHelper.GetFormattedResult(text, fieldStyle.DataType, fieldStyle.CellColor, percentValue, fieldStyle.Format);
-            cell.TextColorFormat = ExportHelper.GetFormattedResult(text, fieldStyle.DataType, fieldStyle.TextColor, percentValue, fieldStyle.Format);
-            return cell;
+            return cell.ApplyFieldStyle(fieldStyle, record == null && Equals(value, fieldName), percentValue);
         }
 
         /// <summary>
@@ -219,7 +198,7 @@ namespace MelsaLor.Exporting.Excel.Builder
 
         private static StyleAttributes Copy(StyleAttributes style)
         {
-            return style == null ? new StyleAttributes() : JsonConvert.DeserializeObject<StyleAttributes>(JsonConvert.SerializeObject(style));
+            return style == null ? new StyleAttributes() : style.Clone();
         }
     }
 }
