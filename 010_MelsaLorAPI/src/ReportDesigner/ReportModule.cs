@@ -70,8 +70,9 @@ namespace MelsaLor.API.ReportDesigner
             #endregion
 
             #region Category
-            Get["/category/{type}/{tenantId?}"] = parameters => this.ExecuteInMornitoringContext(false, (object)parameters, () =>
+            Func<dynamic, dynamic> getCategories = parameters => this.ExecuteInMornitoringContext(false, (object)parameters, () =>
                 this.reportDesignerLogic.GetReportCategoryTreeStructure(Helper.UserPermissionModel.GetUserPermission(fusionLogic, Context, (object)parameters.tenantId).TenantID, ParseEnum<CategoryType>((string)parameters.type)));
+            Get["/category/{type}/{tenantId?}"] = getCategories;
 
             // get information about which categories is allowed to save
             Post["/allowedSavingCategories"] = parameters =>
@@ -134,8 +135,9 @@ namespace MelsaLor.API.ReportDesigner
 
             #region Get report info
 
-            Get["/{tenantId?}"] = parameters => this.ExecuteInMornitoringContext(false, (object)parameters, () => reportDesignerLogic.GetReportsOrTemplates(new ReportDashboardSearchCriteria
+            Func<dynamic, dynamic> getReports = parameters => this.ExecuteInMornitoringContext(false, (object)parameters, () => reportDesignerLogic.GetReportsOrTemplates(new ReportDashboardSearchCriteria
                 { TenantId = Helper.UserPermissionModel.GetUserPermission(fusionLogic, Context, (object)parameters.tenantId).TenantID, Type = CategoryType.Report }));
+            Get["/{tenantId?}"] = getReports;
 
             Get["/info/{reportId}/{version?}"] = parameters =>
                 this.ExecuteInMornitoringContext(false, new { parameters.reportId, parameters.version }, () => this.reportDesignerLogic.GetReportInformation(ParseGuid((string)parameters.reportId), ParseInt((string)parameters.version)));
@@ -326,11 +328,9 @@ namespace MelsaLor.API.ReportDesigner
             };
             #endregion
             #region Library/Files
-            Get["/allReports/{tenantId?}"] = parameters => this.ExecuteInMornitoringContext(false, (object)parameters, () => reportDesignerLogic.GetReportsOrTemplates(new ReportDashboardSearchCriteria
-                { TenantId = Helper.UserPermissionModel.GetUserPermission(fusionLogic, Context, (object)parameters.tenantId).TenantID, Type = CategoryType.Report }));
+            Get["/allReports/{tenantId?}"] = getReports;
 
-            Get["/allCategories/{type}/{tenantId?}"] = parameters => this.ExecuteInMornitoringContext(false, (object)parameters, () =>
-                this.reportDesignerLogic.GetReportCategoryTreeStructure(Helper.UserPermissionModel.GetUserPermission(fusionLogic, Context, (object)parameters.tenantId).TenantID, ParseEnum<CategoryType>((string)parameters.type)));
+            Get["/allCategories/{type}/{tenantId?}"] = getCategories;
 
             Post["allCategories"] = parameters =>
             {
