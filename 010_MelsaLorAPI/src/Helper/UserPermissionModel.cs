@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using MelsaLor.API.ReportDesigner;
 using MelsaLor.Logic.Contracts;
 using Nancy;
 
@@ -15,17 +16,12 @@ namespace MelsaLor.API.Helper
 
         public static UserPermissionModel GetUserPermission(IFusionLogic fusionLogic, NancyContext context, object tenantId = null, bool useSelectedTenant = true)
         {
-            Guid? tenant = ParseTenant(tenantId == null ? null : tenantId.ToString());
+            Guid? tenant = ReportModule.ParseGuid(tenantId == null ? null : tenantId.ToString());
             if (tenant == null && useSelectedTenant && context != null && context.Request != null)
             {
-                tenant = ParseTenant(context.Request.Headers["current_tenant"].FirstOrDefault());
+                tenant = ReportModule.ParseGuid(context.Request.Headers["current_tenant"].FirstOrDefault());
             }
             return new UserPermissionModel { TenantID = tenant };
-        }
-
-        private static Guid? ParseTenant(string tenant)
-        {
-            return Guid.TryParse(tenant, out Guid id) ? id : (Guid?)null;
         }
     }
 }

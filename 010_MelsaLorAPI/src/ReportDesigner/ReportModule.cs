@@ -570,7 +570,7 @@ namespace MelsaLor.API.ReportDesigner
             return reportDefinition;
         }
 
-        private static Guid? ParseGuid(string value)
+        internal static Guid? ParseGuid(string value)
         {
             return Guid.TryParse(value, out Guid id) ? id : (Guid?)null;
         }
