@@ -19,7 +19,6 @@ namespace MelsaLor.API
         protected const string accessTokenKey = "access_token";
         protected const string currentTenantKey = "current_tenant";
 
-        protected IExtensibilityFactory extensibilityFactory;
         protected IAuthorizationLogic authorizationLogic;
         protected IUserLogic userLogic;
         protected ITenantLogic tenantLogic;
@@ -33,17 +32,10 @@ namespace MelsaLor.API
         {
         }
 
-        /// <summary>The name is the module's title; routes go under the path.</summary>
-        protected TelteraModule(string modulePath, string moduleName)
-            : base(modulePath)
-        {
-        }
-
         protected TelteraModule(IExtensibilityFactory extensibility, IAuthorizationLogic authorizationLogic,
             IUserLogic userLogic, ITenantLogic tenantLogic, string modulePath)
             : base(modulePath)
         {
-            extensibilityFactory = extensibility;
             this.authorizationLogic = authorizationLogic;
             this.userLogic = userLogic;
             this.tenantLogic = tenantLogic;
