@@ -105,16 +105,8 @@ namespace MelsaLor.Exporting
         /// </summary>
         public static string ExportFormatValue(object value, FieldStyle fieldStyle, string format, bool isNumber)
         {
-            var text = GetValueAsString(value);
-            if (IsNullValue(text))
-            {
-                return string.Empty;
-            }
-            if (fieldStyle != null)
-            {
-                return FormatData(text, fieldStyle);
-            }
-            if (string.IsNullOrEmpty(format))
+            var text = FormatValue(value, fieldStyle, null);
+            if (fieldStyle != null || string.IsNullOrEmpty(format) || string.IsNullOrEmpty(text))
             {
                 return text;
             }
