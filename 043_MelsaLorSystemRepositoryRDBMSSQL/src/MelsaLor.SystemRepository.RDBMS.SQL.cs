@@ -92,7 +92,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
             TransactionUtil.QueryUnderTransactionScope(() =>
             {
                 result = base.Query<T>(sql, param, transaction, buffered, commandTimeout, isStoredProcedure, unbuffered, isTextCommand, commandType);
-            }, RuntimeSettings.TransactionIsolationLevel, RuntimeSettings.TransactionScopeOption, commandTimeout, RuntimeSettings.EnableTransactionScope);
+            }, DefaultTransactionIsolationLevel, DefaultTransactionOption, commandTimeout, RuntimeSettings.EnableTransactionScope);
             return result;
         }
 
