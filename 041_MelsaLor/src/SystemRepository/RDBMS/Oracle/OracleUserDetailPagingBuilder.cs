@@ -25,7 +25,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
             List<SearchCriteria> searchCriterias = pageRequest.Criteria;
             // The identifier fields and table alias are read here but never used later in this
             // method.
-            FieldInfo[] ins = typeof(Identifier).GetFields();
+            FieldInfo[] ins = typeof(UserDetailFields).GetFields();
             string tableAlias = string.Empty;
 
             if (searchCriterias == null)
