@@ -91,7 +91,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
         public const string RelationCategoryWhereThirdClause = " OR LOWER(t.\"RightTable\") LIKE '%' || LOWER(:{0}) || '%'";
         public const string RelationCategoryWhereFourthClause = " OR LOWER(t.\"LeftColumn\") LIKE '%' || LOWER(:{0}) || '%'";
         public const string RelationCategoryWhereSixthClause = " OR 1 = 0)";
-        public const string RelationDatabaseClause = " AND t.\"DatabaseName\" {0} :{1}";
+        public const string RelationDatabaseClause = DatabaseClause;
         public const string RelationLeftTableClause = " AND t.\"LeftTable\" {0} :{1}";
         public const string RelationRightTableClause = " AND t.\"RightTable\" {0} :{1}";
         public const string RelationLeftColumnClause = " AND t.\"LeftColumn\" {0} :{1}";
@@ -99,13 +99,13 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
 
         // Reports; {0} of the select items is ReportCommandBuilder's filter on rr.
         public const string SelectItems_Oracle_Report = "SL.*, (SELECT COUNT(*) FROM (SELECT rr.\"ReportId\" FROM \"TelteraReportDataSource\" rr {0}) x WHERE x.\"ReportId\" = SL.\"Id\") AS \"SelectedSourceCount\"";
-        public const string ReportCategoryWhereThirdClause = " OR LOWER(t.\"Type\") LIKE '%' || LOWER(:{0}) || '%'";
-        public const string ReportCategoryWhereFourthClause = " OR LOWER(t.\"DatabaseName\") LIKE '%' || LOWER(:{0}) || '%'";
+        public const string ReportCategoryWhereThirdClause = CategoryWhereThirdClause;
+        public const string ReportCategoryWhereFourthClause = CategoryWhereFifthClause;
         public const string ReportCategoryWhereFifthClause = " OR LOWER(t.\"QuerySourceName\") LIKE '%' || LOWER(:{0}) || '%'";
         public const string ReportCategoryWhereSeventhClause = ")";
-        public const string ReportGroupClause = " AND t.\"GroupName\" {0} :{1}";
-        public const string ReportDatabaseClause = " AND t.\"DatabaseName\" {0} :{1}";
-        public const string ReportNameClause = " AND t.\"Name\" {0} :{1}";
+        public const string ReportGroupClause = GroupClause;
+        public const string ReportDatabaseClause = DatabaseClause;
+        public const string ReportNameClause = NameClause;
         public const string ReportTypeClause = " AND t.\"Type\" {0} :{1}";
         public const string ReportQuerySourceClause = " AND t.\"QuerySourceName\" {0} :{1}";
 
@@ -115,7 +115,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
         public const string ReportDefEndDateClause = " AND TRUNC(t.\"EndDate\") <= TRUNC(:{0})";
         public const string ReportDefCreatedDateClause = " AND TRUNC(t.\"Created\") = TRUNC(:{0})";
         public const string ReportDefModifiedDateClause = " AND TRUNC(t.\"Modified\") = TRUNC(:{0})";
-        public const string ReportDefNameClause = " AND t.\"Name\" {0} :{1}";
+        public const string ReportDefNameClause = NameClause;
         public const string ReportDefAddedRunningClause = " AND t.\"AddedRunning\" {0} :{1}";
         public const string ReportDefAddedHistoryClause = " AND t.\"AddedHistory\" {0} :{1}";
 
@@ -124,7 +124,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
         public const string ReportHistoryCategoryWhereFirstClause = " AND (LOWER(t.\"{0}\") LIKE '%' || LOWER(:{1}) || '%'";
         public const string ReportHistoryCategoryWhereSecondClause = " OR TO_CHAR(t.\"{0}\") LIKE '%' || :{1} || '%'";
         public const string ReportHistoryCategoryWhereThirdClause = " OR LOWER(t.\"{0}\") LIKE '%' || LOWER(:{1}) || '%'";
-        public const string ReportHistoryCategoryWhereFourthClause = " OR TO_CHAR(t.\"{0}\") LIKE '%' || :{1} || '%'";
+        public const string ReportHistoryCategoryWhereFourthClause = ReportHistoryCategoryWhereSecondClause;
         public const string ReportHistoryCategoryWhereFifthClause = ")";
         public const string ReportHistoryExportedAtClause = " AND TO_CHAR(t.\"ExportedAt\") {0} :{1}";
         public const string ReportHistoryOutputTypeClause = " AND t.\"OutputType\" {0} :{1}";
@@ -143,7 +143,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
         public const string SystemSchModifiedClause = " AND TRUNC(t.\"Modified\") = TRUNC(:{0})";
         public const string SystemSchMonthsClause = " AND (t.\"{0}\" IS NOT NULL";
         public const string SystemSchMonthClause = "INSTR(t.\"Months\", :{0}{1}) > 0 OR ";
-        public const string SystemSchMonthFirstClause = " AND ({0})";
+        public const string SystemSchMonthFirstClause = SystemSchWeekDayFirstClause;
         public const string SystemSchMonthLastClause = ")";
         public const string SystemSchIntervalTypeClause = " AND t.\"IntervalType\" = :{0}";
         public const string SystemSchReportNameClause = " AND INSTR(LOWER(t.\"ReportName\"), LOWER(:{0})) > 0";
