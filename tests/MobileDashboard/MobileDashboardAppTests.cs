@@ -9,13 +9,16 @@ using Xunit;
 
 namespace Backend.Tests.MobileDashboard
 {
-    public class MobileDashboardAppTests : IDisposable
+    /// <summary>
+    /// 045's site under the web host stand-in on a free port of 127.0.0.1, started once for the tests below.
+    /// </summary>
+    public sealed class MobileDashboardSite : IDisposable
     {
         private readonly Process _host;
-        private readonly string _site;
-        private readonly HttpClient _client = new HttpClient { Timeout = TimeSpan.FromMinutes(3) };
+        public readonly string Site;
+        public readonly HttpClient Client = new HttpClient { Timeout = TimeSpan.FromMinutes(3) };
 
-        public MobileDashboardAppTests()
+        public MobileDashboardSite()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "Backend.sln"))) dir = dir.Parent;
@@ -23,7 +26,7 @@ namespace Backend.Tests.MobileDashboard
             listener.Start();
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            _site = $"http://127.0.0.1:{port}/";
+            Site = $"http://127.0.0.1:{port}/";
             _host = Process.Start(new ProcessStartInfo("mono",
                 $"\"{Path.Combine(dir.FullName, "stubs/AspNetHost/bin/Debug/AspNetHost.exe")}\" --address 127.0.0.1 --port {port} --root \"{Path.Combine(dir.FullName, "045_MobileDashboardControllers")}\"")
             {
@@ -35,9 +38,21 @@ namespace Backend.Tests.MobileDashboard
 
         public void Dispose()
         {
-            _client.Dispose();
+            Client.Dispose();
             _host.Kill();
             _host.WaitForExit();
+        }
+    }
+
+    public class MobileDashboardAppTests : IClassFixture<MobileDashboardSite>
+    {
+        private readonly string _site;
+        private readonly HttpClient _client;
+
+        public MobileDashboardAppTests(MobileDashboardSite site)
+        {
+            _site = site.Site;
+            _client = site.Client;
         }
 
         [Fact]
