@@ -10,12 +10,6 @@ namespace Backend.Tests.AOFServices
     /// </summary>
     public class ListProviderServiceTests
     {
-        private class TestSession : ISession
-        {
-            public object GetObject(string name) { return null; }
-            public string GetString(string name) { return null; }
-        }
-
         [Fact]
         public void AnEntityWithoutAListProviderExtensionHasNone()
         {

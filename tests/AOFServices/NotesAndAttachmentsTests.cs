@@ -10,12 +10,6 @@ namespace Backend.Tests.AOFServices
 {
     public class NotesAndAttachmentsTests
     {
-        private class TestSession : ISession
-        {
-            public object GetObject(string name) { return null; }
-            public string GetString(string name) { return null; }
-        }
-
         private static DataRow JobRow(string job)
         {
             DataTable jobs = new DataTable("Job");

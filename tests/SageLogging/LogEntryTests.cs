@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using Backend.Tests.AOFServices;
 using Sage.AOF;
 using Sage.Logging;
 using Xunit;
@@ -14,12 +15,6 @@ namespace Backend.Tests.SageLogging
 	/// </summary>
 	public class LogEntryTests
 	{
-		private class TestSession : ISession
-		{
-			public object GetObject(string name) { return null; }
-			public string GetString(string name) { return null; }
-		}
-
 		[Fact]
 		public void EntriesOfEnabledLogTypesAreWrittenAndListed()
 		{

@@ -1,5 +1,6 @@
 using System.Data;
 using System.Linq;
+using Backend.Tests.AOFServices;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Business.Security;
@@ -15,12 +16,6 @@ namespace Backend.Tests.Security
     /// </summary>
     public class SecurityUsersTests
     {
-        private class TestSession : ISession
-        {
-            public object GetObject(string name) { return null; }
-            public string GetString(string name) { return null; }
-        }
-
         [Fact]
         public void StoUsersAreListedByName()
         {
