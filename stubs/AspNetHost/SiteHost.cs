@@ -55,11 +55,13 @@ namespace AspNetHost
 
         // ASP.NET calls Application_Start once: when it throws, the first request gets the error and later requests are
         // served by what it set up. Mono's System.Web calls it again on each request until it succeeds; this marks it called.
+        private static readonly Type FactoryType = typeof(HttpRuntime).Assembly.GetType("System.Web.HttpApplicationFactory");
+        private static readonly FieldInfo TheFactory = FactoryType.GetField("theFactory", BindingFlags.NonPublic | BindingFlags.Static);
+        private static readonly FieldInfo AppStartNeeded = FactoryType.GetField("app_start_needed", BindingFlags.NonPublic | BindingFlags.Instance);
+
         private static void ApplicationStarted()
         {
-            var factoryType = typeof(HttpRuntime).Assembly.GetType("System.Web.HttpApplicationFactory");
-            var factory = factoryType.GetField("theFactory", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            factoryType.GetField("app_start_needed", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(factory, false);
+            AppStartNeeded.SetValue(TheFactory.GetValue(null), false);
         }
 
         private sealed class WorkerRequest : HttpWorkerRequest

@@ -17,7 +17,8 @@ namespace Nancy.Hosting.Self
         public NancyHost(DefaultNancyBootstrapper bootstrapper, params Uri[] baseUris)
         {
             _bootstrapper = bootstrapper;
-            _baseUris = baseUris;
+            // Longest path first: a request is answered below the most specific base address it came in on.
+            _baseUris = baseUris.OrderByDescending(u => u.AbsolutePath.Length).ToArray();
         }
 
         /// <summary>
@@ -85,7 +86,7 @@ namespace Nancy.Hosting.Self
             {
                 // Routes are matched below the path of the base address the request came in on, as Nancy's self host does.
                 var url = listenerContext.Request.Url;
-                var baseUri = _baseUris.OrderByDescending(u => u.AbsolutePath.Length).FirstOrDefault(u => u.Port == url.Port && url.AbsolutePath.StartsWith(u.AbsolutePath.TrimEnd('/'), StringComparison.OrdinalIgnoreCase));
+                var baseUri = _baseUris.FirstOrDefault(u => u.Port == url.Port && url.AbsolutePath.StartsWith(u.AbsolutePath.TrimEnd('/'), StringComparison.OrdinalIgnoreCase));
                 var response = _engine.HandleRequest(RequestReader.Read(listenerContext.Request, baseUri?.AbsolutePath.TrimEnd('/')));
                 byte[] body;
                 try
