@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Text;
@@ -22,20 +21,9 @@ namespace Backend.Tests.DppApi
 
         public DppApiSite()
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "Backend.sln")))
-            {
-                dir = dir.Parent;
-            }
-
-            var site = Path.Combine(dir.FullName, "065_VelreLorDppApi");
-            var webHost = Path.Combine(dir.FullName, "stubs", "AspNetHost", "bin", "Debug", "AspNetHost.exe");
-            _host = Process.Start(new ProcessStartInfo("mono", $"\"{webHost}\" --root \"{site}\" --port 9065 --address 127.0.0.1")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            });
+            var start = TestHosts.AspNetHost("065_VelreLorDppApi", 9065);
+            start.RedirectStandardError = true;
+            _host = Process.Start(start);
             _host.OutputDataReceived += (s, e) => { };
             _host.ErrorDataReceived += (s, e) => { };
             _host.BeginOutputReadLine();

@@ -23,13 +23,7 @@ namespace Backend.Tests.MelsaLorAPI
 
         public MelsaLorApiHost()
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "Backend.sln")))
-            {
-                dir = dir.Parent;
-            }
-
-            var bin = Path.Combine(dir.FullName, "010_MelsaLorAPI", "Host", "bin", "Debug");
+            var bin = Path.Combine(TestHosts.RepositoryRoot, "010_MelsaLorAPI", "Host", "bin", "Debug");
             // Standard input stays open: the program serves until a line is read from it.
             _host = Process.Start(new ProcessStartInfo("mono", "MelsaLor.API.Host.exe 8211")
             {

@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Backend.Tests.SageBase;
 using Sage.Messaging;
@@ -28,10 +26,7 @@ namespace Backend.Tests.Messaging
 		public void LocalBoardChannelPostsToTheBoardThatRemoteHostPublishes()
 		{
 			DataRoot.Create();
-			var listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			var port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString(CultureInfo.InvariantCulture);
-			listener.Stop();
+			var port = TestHosts.FreePort().ToString(CultureInfo.InvariantCulture);
 			Environment.SetEnvironmentVariable("Sage.ServiceHost.WorkstationModePort", port);
 			var hostFolder = Path.Combine(MessagingConfigLocator.VersionFolderPath, "RemoteHosts", "TestHost");
 			Directory.CreateDirectory(hostFolder);

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using Xunit;
 
 namespace Backend.Tests.MobileDashboard
@@ -20,19 +18,9 @@ namespace Backend.Tests.MobileDashboard
 
         public MobileDashboardSite()
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Backend.sln"))) dir = dir.Parent;
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = TestHosts.FreePort();
             Site = $"http://127.0.0.1:{port}/";
-            _host = Process.Start(new ProcessStartInfo("mono",
-                $"\"{Path.Combine(dir.FullName, "stubs/AspNetHost/bin/Debug/AspNetHost.exe")}\" --address 127.0.0.1 --port {port} --root \"{Path.Combine(dir.FullName, "045_MobileDashboardControllers")}\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
+            _host = Process.Start(TestHosts.AspNetHost("045_MobileDashboardControllers", port));
             Assert.StartsWith("Listening on", _host.StandardOutput.ReadLine());
         }
 

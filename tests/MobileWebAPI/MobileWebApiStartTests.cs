@@ -22,18 +22,11 @@ namespace Backend.Tests.MobileWebAPI
 
         public MobileWebApiHost()
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Backend.sln"))) dir = dir.Parent;
             var data = _data;
             Directory.CreateDirectory(Path.Combine(data, "ACCOUNTING", "MISC"));
             File.WriteAllText(Path.Combine(data, "ACCOUNTING", "MISC", "(local)¦¦ConnectionSettings.xml"),
                 "<ConnectionSettings><ConnectTimeout>2</ConnectTimeout></ConnectionSettings>");
-            var start = new ProcessStartInfo("mono",
-                $"\"{Path.Combine(dir.FullName, "stubs/AspNetHost/bin/Debug/AspNetHost.exe")}\" --address 127.0.0.1 --port 9071 --root \"{Path.Combine(dir.FullName, "071_VelreLor")}\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            };
+            var start = TestHosts.AspNetHost("071_VelreLor", 9071);
             start.EnvironmentVariables["IxvafenCRE.ApplicationDataDirectory"] = data;
             _host = Process.Start(start);
             Assert.StartsWith("Listening on", _host.StandardOutput.ReadLine());

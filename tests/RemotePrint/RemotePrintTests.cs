@@ -4,8 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.ServiceModel;
 using System.Threading;
 using Microsoft.Win32;
@@ -25,10 +23,7 @@ namespace Backend.Tests.RemotePrint
 
         public RemotePrintHostFixture()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = TestHosts.FreePort();
             var address = "http://127.0.0.1:" + port + "/RemotePrint";
             host = new ServiceHost(typeof(global::RemotePrintWCFService.RemotePrint));
             host.AddServiceEndpoint(typeof(IRemotePrint), new BasicHttpBinding(), address);

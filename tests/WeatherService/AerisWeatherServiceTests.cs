@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Models;
@@ -19,10 +18,7 @@ namespace Backend.Tests.WeatherService
         // through the AerisUrlBase setting. Returns the path and query that were asked for.
         private static Task<string> ServeOnce(string json, out string urlBase)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = TestHosts.FreePort();
             urlBase = "http://127.0.0.1:" + port + "/";
             var listener = new HttpListener();
             listener.Prefixes.Add(urlBase);
