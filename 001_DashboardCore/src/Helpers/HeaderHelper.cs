@@ -222,10 +222,19 @@ namespace Dashboard.Core.Helpers
                                 new Uri(baseUrl + "api/user/entitlements/get", UriKind.RelativeOrAbsolute), content)
                             .ConfigureAwait(false);
 
+                    if (!response.IsSuccessStatusCode)
+                    {
+                        return;
+                    }
+
                     string resultJson = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                    // A response body that holds no JSON list can give null here, and the Any
-                    // calls below would then throw.
+                    // A response body that holds no JSON list can give null here, which leaves
+                    // both rights denied.
                     IList<EntitlementDTO> result = JsonConvert.DeserializeObject<IList<EntitlementDTO>>(resultJson);
+                    if (result == null)
+                    {
+                        return;
+                    }
 
                     // The licence counts on its expiry day too: an expiration date equal to today
                     // still passes.
