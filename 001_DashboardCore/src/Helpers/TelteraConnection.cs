@@ -67,6 +67,7 @@ namespace Dashboard.Core.Helpers
                 InitialCatalog = "Teltera",
                 UserID = userName ?? string.Empty,
                 Password = password ?? string.Empty,
+                IntegratedSecurity = serverConnectionString.IntegratedSecurity,
             };
 
             return telteraConnectionString.ConnectionString;
