@@ -291,8 +291,10 @@ namespace Dashboard.Core.Helpers
             // field, so references to the dashboard from other parts of the definition get the
             // same new guid. Each call produces fresh guids, so importing the same file twice
             // yields two distinct dashboards.
+            if (exportDashboardDefinition?.DashboardDefinition == null)
+                return input;
             input = input.Replace(exportDashboardDefinition.DashboardDefinition.Id.ToString(), Guid.NewGuid().ToString());
-            foreach (ReportDefinition reportDef in exportDashboardDefinition.ReportDefinitions)
+            foreach (ReportDefinition reportDef in exportDashboardDefinition.ReportDefinitions ?? new List<ReportDefinition>())
             {
                 // Each embedded report gets its own new guid, handled the same way as the
                 // dashboard id.
