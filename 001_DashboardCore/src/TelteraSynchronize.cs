@@ -796,7 +796,23 @@ namespace Dashboard.Core
                     }
 
                     // A user with no roles is neither created nor updated. A user who already
-                    // exists and has lost every entitlement is left on the server unchanged.
+                    // exists and has lost every entitlement is removed from the server.
+                    if (!userRoles.Any())
+                    {
+                        var telteraUser = telteraUsers.SingleOrDefault(u => u.UserName == creUserName);
+                        if (telteraUser != null)
+                        {
+                            if (!await telteraAPI.TelteraDeleteAsyncBool($"api/user/{telteraUser.Id}").ConfigureAwait(false))
+                            {
+                                _dashboardScopedLogger.LogError(nameof(TelteraSynchronize), nameof(CreateTelteraUsers), "failed to remove user without roles " + creUserName);
+                            }
+                            else
+                            {
+                                telteraUsers.Remove(telteraUser);
+                            }
+                        }
+                    }
+
                     if (userRoles.Any())
                     {
                         var userDetail = new UserDetail
@@ -944,6 +960,22 @@ namespace Dashboard.Core
                     if (adminuser)
                     {
                         userRoles.Add(adminRole);
+                    }
+
+                    if (!userRoles.Any())
+                    {
+                        var telteraUser = telteraUsers.SingleOrDefault(u => u.UserName == creUserName);
+                        if (telteraUser != null)
+                        {
+                            if (!await telteraAPI.TelteraDeleteAsyncBool($"api/user/{telteraUser.Id}").ConfigureAwait(false))
+                            {
+                                _dashboardScopedLogger.LogError(nameof(TelteraSynchronize), nameof(CreateTelteraUsers), "failed to remove user without roles " + creUserName);
+                            }
+                            else
+                            {
+                                telteraUsers.Remove(telteraUser);
+                            }
+                        }
                     }
 
                     if (userRoles.Any())
