@@ -144,7 +144,7 @@ namespace RemotePrintWCFService
                     parameter.Value = string.Empty;
                     break;
                 case "boolean":
-                    parameter.Value = parameter.List.FirstOrDefault().ToLowerInvariant(); //Boolean requires string values "true" or "false"
+                    parameter.Value = (parameter.List != null && parameter.List.Any() ? parameter.List.First() : parameter.Value).ToLowerInvariant(); //Boolean requires string values "true" or "false"
                     parameter.List = null;
                     break;
                 case "date":
@@ -183,14 +183,14 @@ namespace RemotePrintWCFService
             {
                 case "date":
                     DateTime startDate;
-                    if (!DateTime.TryParse(parameter.Value, out startDate))
+                    if (!DateTime.TryParse(parameter.RangeStartValue, out startDate))
                     {
                         startDate = DateTime.Now;
                     }
                     parameter.RangeStartValue = startDate.ToString("MM-dd-yyyy");
 
                     DateTime endDate;
-                    if (!DateTime.TryParse(parameter.Value, out endDate))
+                    if (!DateTime.TryParse(parameter.RangeEndValue, out endDate))
                     {
                         endDate = DateTime.Now;
                     }
@@ -198,14 +198,14 @@ namespace RemotePrintWCFService
                     break;
                 case "time":
                     DateTime startTime;
-                    if (!DateTime.TryParse(parameter.Value, out startTime))
+                    if (!DateTime.TryParse(parameter.RangeStartValue, out startTime))
                     {
                         startTime = DateTime.Now;
                     }
                     parameter.RangeStartValue = startTime.ToString("hh:mm:ss tt");
 
                     DateTime endTime;
-                    if (!DateTime.TryParse(parameter.Value, out endTime))
+                    if (!DateTime.TryParse(parameter.RangeEndValue, out endTime))
                     {
                         endTime = DateTime.Now;
                     }
@@ -213,14 +213,14 @@ namespace RemotePrintWCFService
                     break;
                 case "datetime":
                     DateTime startDateTime;
-                    if (!DateTime.TryParse(parameter.Value, out startDateTime))
+                    if (!DateTime.TryParse(parameter.RangeStartValue, out startDateTime))
                     {
                         startDateTime = DateTime.Now;
                     }
                     parameter.RangeStartValue = startDateTime.ToString("MM-dd-yyyy hh:mm:ss tt");
 
                     DateTime endDateTime;
-                    if (!DateTime.TryParse(parameter.Value, out endDateTime))
+                    if (!DateTime.TryParse(parameter.RangeEndValue, out endDateTime))
                     {
                         endDateTime = DateTime.Now;
                     }
