@@ -108,9 +108,10 @@ namespace RemotePrintWCFService
 						if (File.Exists(filePath))
 						{
 							XmlSerializer serializer = new XmlSerializer(typeof(RPInstalledPrinters));
-							FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-							returnValue = (RPInstalledPrinters)serializer.Deserialize(fs);
-							fs.Close();
+							using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+							{
+								returnValue = (RPInstalledPrinters)serializer.Deserialize(fs);
+							}
 						}
 					}
 				}
