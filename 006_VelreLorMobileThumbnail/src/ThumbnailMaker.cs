@@ -113,6 +113,7 @@ namespace VelreLor.Mobile.Thumbnail
             // GetThumbnailImage needs an abort delegate. ThumbnailCallback always returns false,
             // so it never asks to abort.
             Image imgThumbnail = bmp.GetThumbnailImage(pWidth, pHeight, callBack, IntPtr.Zero);
+            bmp.Dispose();
 
             using (MemoryStream stream = new MemoryStream())
             {
