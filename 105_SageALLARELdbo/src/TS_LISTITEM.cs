@@ -600,6 +600,7 @@ EXEC [dbo].[TS_LISTITEM¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDeclare, 
                 {
                     TS_LISTITEM.Delete(transaction, item);
                 }
+                _deleted.Clear();
                 foreach (TS_LISTITEM item in Values)
                 {
                     TS_LISTITEM.Upsert(transaction, item, subTables);

@@ -304,10 +304,11 @@ namespace Sage.GeneratedORM.Common
 
 			var wt = new WhereTerms( DyadicOperator.And );
 
-			if ( whereTerms != null && whereTerms.Count > 0 )
+			if ( whereTerms != null && whereTerms.ToString().Length > 0 )
 				wt.Add( whereTerms );
 
-			wt.Add( searchTerms );
+			if ( searchColumns.Count > 0 && tokens.Any( x => !string.IsNullOrEmpty( x ) ) )
+				wt.Add( searchTerms );
 
 			return SelectEnhancedList_WithCriteriaOrderBy( transaction, wt, orderBy, deepSelect, subTables );
 		}
@@ -323,6 +324,8 @@ namespace Sage.GeneratedORM.Common
 
 				whereTerms.BindParameters( command );
 				var sql = string.Format( "SELECT COUNT_BIG(*) FROM [Common].[Inbox] {0};", whereTerms );
+				if ( whereTerms.NeedsDateNow() )
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation( sql );
 
 				return ( long ) command.ExecuteScalar( sql );
@@ -340,6 +343,8 @@ namespace Sage.GeneratedORM.Common
 
 				whereTerms.BindParameters( command );
 				var sql = string.Format( "IF (EXISTS(SELECT * FROM [Common].[Inbox] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms );
+				if ( whereTerms.NeedsDateNow() )
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation( sql );
 
 				return ( bool ) command.ExecuteScalar( sql );
@@ -816,6 +821,7 @@ namespace Sage.GeneratedORM.Common
 			{
 				foreach ( var item in _deleted )
 					Delete(transaction, item);
+				_deleted.Clear();
 
 				foreach ( var item in Values )
 					Inbox.Upsert( transaction, item, subTables );

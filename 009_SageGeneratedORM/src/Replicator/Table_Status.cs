@@ -848,6 +848,7 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 			{
 				foreach (var item in _deleted)
 					Delete(transaction, item);
+				_deleted.Clear();
 				foreach (var item in Values)
 					Table_Status.Upsert(transaction, item);
 			}

@@ -276,6 +276,7 @@ namespace Sage.SQL.Common
 				{
 					LocalizedString.Delete(transaction, deleted);
 				}
+				_deleted.Clear();
 				foreach (LocalizedString item in this.Values)
 				{
 					LocalizedString.Upsert(transaction, item);

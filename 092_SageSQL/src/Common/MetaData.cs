@@ -314,6 +314,7 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;");
                 {
                     Delete(transaction, item);
                 }
+                _deleted.Clear();
 
                 foreach (var item in this.Values)
                 {

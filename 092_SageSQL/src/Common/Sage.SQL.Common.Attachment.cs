@@ -1075,6 +1075,7 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
         {
           Attachment.Delete(transaction, item);
         }
+        _deleted.Clear();
 
         foreach (var item in Values)
         {

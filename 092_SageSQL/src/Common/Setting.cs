@@ -1717,6 +1717,7 @@ EXEC [Common].[Setting¦B¦_Ids] @_Ids;", whereTerms, orderBy, sql_declare_date_
                 {
                     Setting.Delete(transaction, item);
                 }
+                _deleted.Clear();
                 foreach (Setting item in Values)
                 {
                     Setting.Upsert(transaction, item);

@@ -79,6 +79,7 @@ namespace Sage.SQL.Common {
     
             public void Upsert(Transaction transaction) {
                 foreach (Tag item in _deleted) { Tag.Delete(transaction, item); }
+                _deleted.Clear();
                 foreach (Tag item in Values) { Tag.Upsert(transaction, item); }
             }
         }

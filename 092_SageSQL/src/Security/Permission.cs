@@ -921,6 +921,7 @@ namespace Sage.SQL.Security
                 // the remaining rows are pushed.
                 foreach (Permission item in this._deleted)
                     Permission.Delete(transaction, item);
+                this._deleted.Clear();
 
                 foreach (Permission item in this.Values)
                     Permission.Upsert(transaction, item);

@@ -1029,6 +1029,7 @@ namespace Sage.SQL.Security
                 // same batch applies the delete first.
                 foreach (var item in _deleted)
                     Role.Delete(transaction, item);
+                _deleted.Clear();
                 foreach (var item in Values)
                     Role.Upsert(transaction, item, subTables);
             }

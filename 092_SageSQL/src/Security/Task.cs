@@ -1307,6 +1307,7 @@ namespace Sage.SQL.Security
 				{
 					Task.Delete(transaction, item);
 				}
+				_deleted.Clear();
 				
 				foreach(var item in Values)
 				{

@@ -125,7 +125,7 @@ namespace Sage.SQL.Security
       }
       /// <summary>
       /// Removed records are deleted first and then the current values are upserted. The list of
-      /// removed records is not emptied here, so calling this again issues the same deletes again.
+      /// removed records is emptied after the deletes, so calling this again does not repeat them.
       /// </summary>
       public void Upsert(Transaction transaction, params SubTable[] subTables)
       {
@@ -133,6 +133,7 @@ namespace Sage.SQL.Security
         {
           TaskCategory.Delete(transaction, item);
         }
+        this._deleted.Clear();
         foreach (var item in this.Values)
         {
           TaskCategory.Upsert(transaction, item, subTables);

@@ -149,6 +149,7 @@ namespace Sage.SQL.Security
                 {
                     User.Delete(transaction, item);
                 }
+                _deleted.Clear();
                 
                 foreach (User item in this.Values)
                 {
