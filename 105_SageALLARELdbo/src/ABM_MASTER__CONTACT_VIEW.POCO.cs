@@ -791,7 +791,11 @@ namespace Sage.ALLAREL.dbo
 				allTerms.Add(whereTerms);
 			}
 
-			allTerms.Add(orTerms);
+			if (searchColumns.Count > 0 &&
+				tokens.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				allTerms.Add(orTerms);
+			}
 			
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, allTerms, orderBy);
 		}

@@ -1340,7 +1340,10 @@ whereTerms, orderBy, dateNowDeclarationClause, selectCountClause);
 			{
 				joinedWhereTerms.Add(whereTerms);
 			}
-			joinedWhereTerms.Add(searchWhereTerms);
+			if (searchColumns.Count > 0 && wordsOrPhrases.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				joinedWhereTerms.Add(searchWhereTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, joinedWhereTerms, orderBy);
 		}

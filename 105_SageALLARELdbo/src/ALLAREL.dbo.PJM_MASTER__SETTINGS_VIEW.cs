@@ -1278,7 +1278,10 @@ namespace Sage.ALLAREL.dbo
 			{
 				combined.Add(whereTerms);
 			}
-			combined.Add(anyColumn);
+			if (searchColumns.Count > 0 && words.Any(w => !string.IsNullOrEmpty(w)))
+			{
+				combined.Add(anyColumn);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, combined, orderBy);
 		}

@@ -324,7 +324,9 @@ namespace Sage.ALLAREL.dbo {
 			if (whereTerms != null && whereTerms.Count > 0) {
 				allTerms.Add(whereTerms);
 			}
-			allTerms.Add(anyColumnTerms);
+			if (searchColumns.Count > 0 && tokens.Any(t => !string.IsNullOrEmpty(t))) {
+				allTerms.Add(anyColumnTerms);
+			}
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, allTerms, orderBy);
 		}
 

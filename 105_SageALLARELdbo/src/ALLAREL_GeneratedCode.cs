@@ -314,7 +314,9 @@ public static EnhancedList GridSearch(Transaction transaction, WhereTerms whereT
 	if (whereTerms != null && whereTerms.Count > 0) {
 		where.Add(whereTerms);
 	}
-	where.Add(searchTermsWhereClause);
+	if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x))) {
+		where.Add(searchTermsWhereClause);
+	}
 	return SelectEnhancedList_WithCriteriaOrderBy(transaction, where, orderBy);
 }
 		/// <summary>

@@ -458,7 +458,8 @@ EXEC [dbo].[APM_MASTER__AP_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
       if (whereTerms != null && whereTerms.Count > 0)
         whereFinal.Add(whereTerms);
       
-      whereFinal.Add(whereDynamic);
+      if (searchColumns.Count > 0 && searchTerms.Any(x=>!string.IsNullOrEmpty(x)))
+        whereFinal.Add(whereDynamic);
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, whereFinal, orderBy);
     }
 

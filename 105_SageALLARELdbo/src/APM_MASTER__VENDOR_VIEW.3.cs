@@ -911,8 +911,8 @@ EXEC [dbo].[APM_MASTER__VENDOR_VIEW¦B¦_Ids] @_Ids;", whereTerms.ToString(), or
                 {
                     innerTerms.Add(column, ComparisonOperator.Contains, new object[] { keyword });
                 }
-                // An innerTerms is added for each column even when no keyword survives, so an
-                // empty or all-whitespace criteria adds one empty group per column.
+                // An innerTerms is added for each column even when no keyword survives; an
+                // empty or all-whitespace criteria then leaves the search out below.
                 searchTerms.Add(innerTerms);
             }
             // The caller's filter and the keyword search are ANDed, so the search can only narrow
@@ -922,7 +922,10 @@ EXEC [dbo].[APM_MASTER__VENDOR_VIEW¦B¦_Ids] @_Ids;", whereTerms.ToString(), or
             {
                 terms.Add(whereTerms);
             }
-            terms.Add(searchTerms);
+            if (searchColumns.Count > 0 && keywords.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                terms.Add(searchTerms);
+            }
             // Paging and TotalRowCount come from orderBy as handled by
             // SelectEnhancedList_WithCriteriaOrderBy.
             return APM_MASTER__VENDOR_VIEW.SelectEnhancedList_WithCriteriaOrderBy(transaction, terms, orderBy);

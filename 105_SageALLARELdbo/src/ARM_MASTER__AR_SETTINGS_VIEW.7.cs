@@ -592,7 +592,10 @@ namespace Sage.ALLAREL.dbo
 			{
 				allWheres.Add(whereTerms);
 			}
-			allWheres.Add(searches);
+			if (searchColumns.Count > 0 && search_terms.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				allWheres.Add(searches);
+			}
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, allWheres, orderBy);
 		}
 

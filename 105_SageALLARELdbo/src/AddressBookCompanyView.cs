@@ -658,7 +658,10 @@ EXEC [dbo].[AddressBookCompanyView¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateS
          {
             finalTerms.Add(whereTerms);
          }
-         finalTerms.Add(searchTerms);
+         if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+         {
+            finalTerms.Add(searchTerms);
+         }
          return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalTerms, orderBy);
       }
 

@@ -715,7 +715,7 @@ EXEC [dbo].[AddressBookDistributionListView¦B¦_Ids] @_Ids;";
 
 			WhereTerms filter = new WhereTerms(Sage.SQL.DyadicOperator.And);
 			if (null != whereTerms && whereTerms.Count > 0) filter.Add(whereTerms);
-			filter.Add(ors);
+			if (0 < searchColumns.Count && matches.Any(x => !string.IsNullOrEmpty(x))) filter.Add(ors);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, filter, orderBy);
 		}

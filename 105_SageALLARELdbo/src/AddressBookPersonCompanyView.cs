@@ -798,7 +798,10 @@ EXEC [dbo].[AddressBookPersonCompanyView¦B¦_Ids] @_Ids;",
                  allparams.Add(whereTerms);
              }
 
-             allparams.Add(searchParams);
+             if (searchColumns.Count > 0 && criteriaSplit.Any(x => !string.IsNullOrEmpty(x)))
+             {
+                 allparams.Add(searchParams);
+             }
 
              return AddressBookPersonCompanyView.SelectEnhancedList_WithCriteriaOrderBy(transaction, allparams, orderBy);
          }

@@ -1435,7 +1435,10 @@ namespace Sage.ALLAREL.dbo
       {
         outerWhereTerms.Add(whereTerms);
       }
-      outerWhereTerms.Add(intraColumnWhereTerms);
+      if (searchColumns.Count > 0 && matches.Any(x => !string.IsNullOrEmpty(x)))
+      {
+        outerWhereTerms.Add(intraColumnWhereTerms);
+      }
       return AddressBookPersonView.SelectEnhancedList_WithCriteriaOrderBy(transaction, outerWhereTerms, orderBy);
     }
     #endregion // Selection Methods

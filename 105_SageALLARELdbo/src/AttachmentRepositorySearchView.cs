@@ -1028,7 +1028,8 @@ EXEC [dbo].[AttachmentRepositorySearchView¦B¦_Ids] @_Ids;", whereTerms, orderB
             WhereTerms allTerms = new WhereTerms(DyadicOperator.And);
             if (whereTerms != null && whereTerms.Count > 0)
                 allTerms.Add(whereTerms);
-            allTerms.Add(gridSearchTerms);
+            if (searchColumns.Count > 0 && criteriaList.Any(x => !string.IsNullOrEmpty(x)))
+                allTerms.Add(gridSearchTerms);
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, allTerms, orderBy);
         }

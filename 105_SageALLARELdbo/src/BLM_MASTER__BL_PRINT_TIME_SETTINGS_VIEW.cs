@@ -768,7 +768,10 @@ EXEC [dbo].[BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW¦B¦_Ids] @_Ids;"
 				top.Add(whereTerms);
 			}
 
-			top.Add(orTerms);
+			if (searchColumns.Count > 0 && parts.Any(x => x != ""))
+			{
+				top.Add(orTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, top, orderBy);
 		}

@@ -2335,7 +2335,10 @@ EXEC [dbo].[BLM_MASTER__BL_SETTINGS_VIEW¦B¦_Ids] @_Ids;";
 			{
 				finalSearchTerm.Add(whereTerms);
 			}
-			finalSearchTerm.Add(searchTermGroups);
+			if (searchColumns.Count > 0 && searchTerms.Any(x => !String.IsNullOrEmpty(x)))
+			{
+				finalSearchTerm.Add(searchTermGroups);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalSearchTerm, orderBy);
 		}

@@ -1299,7 +1299,10 @@ EXEC [dbo].[CMM_MASTER__CM_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy,
             {
                 terms.Add(whereTerms);
             }
-            terms.Add(searchTerms);
+            if (searchColumns.Count > 0 && matchValues.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                terms.Add(searchTerms);
+            }
 
             // Perform search in database
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, terms, orderBy);

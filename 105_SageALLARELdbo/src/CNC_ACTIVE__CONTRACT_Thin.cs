@@ -504,7 +504,10 @@ namespace Sage.ALLAREL.dbo
         combined.Add(whereTerms);
       }
 
-      combined.Add(anyColumn);
+      if (searchColumns.Count > 0 && searchWords.Any(x => !string.IsNullOrEmpty(x)))
+      {
+        combined.Add(anyColumn);
+      }
 
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, combined, orderBy);
     }

@@ -334,7 +334,10 @@ namespace Sage.ALLAREL.dbo
 			{
 				prunedWhereTerms.Add(whereTerms);
 			}
-			prunedWhereTerms.Add(searchTerms);
+			if (searchColumns.Count > 0 && criteriaTerms.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				prunedWhereTerms.Add(searchTerms);
+			}
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, prunedWhereTerms, orderBy);
 		}
 

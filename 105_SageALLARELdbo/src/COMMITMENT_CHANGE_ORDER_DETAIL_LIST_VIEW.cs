@@ -2322,7 +2322,10 @@ EXEC [dbo].[COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;";
                 critWTsFinal.Add(whereTerms);
             }
 
-            critWTsFinal.Add(critWTs);
+            if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                critWTsFinal.Add(critWTs);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, critWTsFinal, orderBy);
         }

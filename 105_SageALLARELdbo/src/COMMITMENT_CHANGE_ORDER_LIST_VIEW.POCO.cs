@@ -1188,7 +1188,8 @@ EXEC [dbo].[COMMITMENT_CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;"
 			var combinedTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
 			if (whereTerms != null && whereTerms.Count > 0)
 				combinedTerms.Add(whereTerms);
-			combinedTerms.Add(gridTerms);
+			if (searchColumns.Count > 0 && searchWords.Any(x => !String.IsNullOrEmpty(x)))
+				combinedTerms.Add(gridTerms);
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedTerms, orderBy);
 		}
 

@@ -512,7 +512,10 @@ namespace Sage.ALLAREL.dbo {
                         && (whereTerms.Count > 0)) {
                 lastTerms.Add(whereTerms);
             }
-            lastTerms.Add(searchTerms);
+            if((searchColumns.Count > 0) 
+                        && results.Any(x => !string.IsNullOrEmpty(x))) {
+                lastTerms.Add(searchTerms);
+            }
             return CTL_TS__INTERFACES_VIEW.SelectEnhancedList_WithCriteriaOrderBy(transaction, lastTerms, orderBy);
         }
 

@@ -597,7 +597,10 @@ EXEC [dbo].[CTL_TS__SECTIONS_VIEW¦B¦_Ids] @_Ids;";
 				filteredWhereTerms.Add(whereTerms);
 			}
 
-			filteredWhereTerms.Add(allColumnTerms);
+			if (searchColumns.Count > 0 && criteriaList.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				filteredWhereTerms.Add(allColumnTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, filteredWhereTerms, orderBy);
 		}

@@ -1881,7 +1881,10 @@ EXEC [dbo].[EQM_MASTER__EQ_CONTROLS_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy,
 				andedWT.Add(whereTerms);
 			}
 			
-			andedWT.Add(searchTerms);
+			if(searchColumns.Count > 0 && rhsTerms.Any(x => !String.IsNullOrEmpty(x)))
+			{
+				andedWT.Add(searchTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, andedWT, orderBy);
 		}

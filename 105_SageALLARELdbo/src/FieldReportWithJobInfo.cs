@@ -1630,7 +1630,10 @@ EXEC [dbo].[FieldReportWithJobInfo¦B¦_Ids] @_Ids;"
             {
                 allTerms.Add(whereTerms);
             }
-            allTerms.Add(innerTerms);
+            if (searchColumns.Count > 0 && searchArray.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                allTerms.Add(innerTerms);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, allTerms, orderBy);
         }

@@ -941,7 +941,9 @@ namespace Sage.ALLAREL.dbo {
             if ((whereTerms != null) && (whereTerms.Count > 0)) {
                 combinedTerms.Add(whereTerms);
             }
-            combinedTerms.Add(searchTerms);
+            if ((searchColumns.Count > 0) && (words.Any(x => !string.IsNullOrEmpty(x)))) {
+                combinedTerms.Add(searchTerms);
+            }
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedTerms, orderBy);
         }
         

@@ -358,7 +358,10 @@ namespace Sage.ALLAREL.dbo
             {
                 terms.Add(whereTerms);
             }
-            terms.Add(searchTerms);
+            if (searchColumns.Count > 0 && search.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                terms.Add(searchTerms);
+            }
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, terms, orderBy);
         }
         public static long SelectCount_WithCriteria(Transaction transaction, WhereTerms whereTerms)

@@ -195,15 +195,15 @@ EXEC [dbo].[GLM_MASTER__DERIVED_FLDS__FS_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
             foreach (var col in searchColumns) {
                 var innerTerms = new GLM_MASTER__DERIVED_FLDS__FS_VIEW.WhereTerms(DyadicOperator.And);
                 // Empty tokens are skipped so that an empty quoted phrase adds no condition; if no
-                // tokens remain, the column's inner group is empty.
+                // tokens remain, the column's inner group is empty and the search is left out.
                 foreach (var arg in arr.Where(x => !string.IsNullOrEmpty(x))) { innerTerms.Add(col, ComparisonOperator.Contains, arg); }
                 outerTerms.Add(innerTerms);
             }
             var terms = new GLM_MASTER__DERIVED_FLDS__FS_VIEW.WhereTerms(DyadicOperator.And);
-            // Only a non-empty caller filter is added, so no empty group is placed in the AND
-            // list.
+            // Only a non-empty caller filter and a non-empty search are added, so no empty group
+            // is placed in the AND list.
             if (whereTerms != null && whereTerms.Count > 0) { terms.Add(whereTerms); }
-            terms.Add(outerTerms);
+            if (searchColumns.Count > 0 && arr.Any(x => !string.IsNullOrEmpty(x))) { terms.Add(outerTerms); }
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, terms, orderBy);
         }
 

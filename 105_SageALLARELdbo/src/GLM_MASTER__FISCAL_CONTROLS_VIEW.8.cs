@@ -319,13 +319,13 @@ EXEC [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
 
             WhereTerms searchColumnsAndCriteria = new WhereTerms(dyadicOperator);
 
-            // An empty searchColumns list adds an empty OR group.
+            // An empty searchColumns list leaves the OR group empty; it is then left out below.
             foreach (var searchColumn in searchColumns)
             {
                 WhereTerms searchCriteria = new WhereTerms(DyadicOperator.And);
 
-                // Empty terms, such as those from "", are skipped. If no terms are left, each
-                // column group has no conditions.
+                // Empty terms, such as those from "", are skipped. If no terms are left, the
+                // search is left out below.
                 foreach (var searchContains in criteriaList.Where(x => !string.IsNullOrEmpty(x)))
                 {
                     searchCriteria.Add(searchColumn, ComparisonOperator.Contains, searchContains);
@@ -343,7 +343,10 @@ EXEC [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
                 searchWhereTerms.Add(whereTerms);
             }
 
-            searchWhereTerms.Add(searchColumnsAndCriteria);
+            if (searchColumns.Count > 0 && criteriaList.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                searchWhereTerms.Add(searchColumnsAndCriteria);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, searchWhereTerms, orderBy);
         }

@@ -727,7 +727,10 @@ EXEC [dbo].[GLM_MASTER__LEDGER_SETTINGS_VIEW¦B¦_Ids] @_Ids;";
             {
                 whereTerms2.Add(whereTerms);
             }
-            whereTerms2.Add(innerWhereTerms1);
+            if (searchColumns.Count > 0 && System.Linq.Enumerable.Any(whereList, x => !string.IsNullOrEmpty(x)))
+            {
+                whereTerms2.Add(innerWhereTerms1);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, whereTerms2, orderBy);
         }

@@ -2364,7 +2364,8 @@ namespace Sage.ALLAREL.dbo
 			WhereTerms whereList = new WhereTerms(DyadicOperator.And);
 			if (whereTerms != null && whereTerms.Count > 0)
 				whereList.Add(whereTerms);
-			whereList.Add(searchTerms);
+			if (searchColumns.Count > 0 && criteriaItems.Any(x => !string.IsNullOrEmpty(x)))
+				whereList.Add(searchTerms);
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, whereList, orderBy);
 		}
 

@@ -1775,7 +1775,10 @@ namespace Sage.ALLAREL.dbo
 			{
 				searchCriteria.Add(whereTerms);
 			}
-			searchCriteria.Add(orGroup);
+			if (searchColumns.Count > 0 && matches.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				searchCriteria.Add(orGroup);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, searchCriteria, orderBy);
 		}

@@ -899,7 +899,10 @@ EXEC [dbo].[JCM_MASTER__COMMITMENT_ListView¦B¦_Ids] @_Ids;", whereTerms, order
 			{
 				combinedWhere.Add(whereTerms);
 			}
-			combinedWhere.Add(columnSearchTerms);
+			if(searchColumns.Count > 0 && criteraList.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				combinedWhere.Add(columnSearchTerms);
+			}
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedWhere, orderBy);
 		}
 		public static long SelectCount_WithCriteria(Sage.SQL.Transaction transaction, WhereTerms whereTerms)

@@ -817,7 +817,10 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 			{
 				innerWhereTerms.Add(whereTerms);
 			}
-			innerWhereTerms.Add(searchTerms);
+			if (searchColumns.Count > 0 && regexMatches.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				innerWhereTerms.Add(searchTerms);
+			}
 
 			JCM_MASTER__COST_CODE_Thin.EnhancedList records = JCM_MASTER__COST_CODE_Thin.SelectEnhancedList_WithCriteriaOrderBy(transaction, innerWhereTerms, orderBy);
 			return records;

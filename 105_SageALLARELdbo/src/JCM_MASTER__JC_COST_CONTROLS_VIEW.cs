@@ -2885,7 +2885,8 @@ rowCount);
 			WhereTerms result = new WhereTerms(DyadicOperator.And);
 			if (whereTerms != null && whereTerms.Count > 0)
 				result.Add(whereTerms);
-			result.Add(searches);
+			if (searchColumns.Count > 0 && criteriaTerms.Any(x => !string.IsNullOrEmpty(x)))
+				result.Add(searches);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, result, orderBy);
 		}

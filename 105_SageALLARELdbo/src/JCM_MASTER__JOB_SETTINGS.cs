@@ -2024,7 +2024,8 @@ EXEC [dbo].[JCM_MASTER__JOB_SETTINGS¦B¦_Ids] @_Ids;", whereTerms.ToString(), o
             if (whereTerms != null && (whereTerms.Count > 0))
                 qualificationWhereTerms.Add(whereTerms);
 
-            qualificationWhereTerms.Add(searchWhereTerms);
+            if (searchColumns.Count > 0 && (parsedValues.Any(x => !string.IsNullOrEmpty(x))))
+                qualificationWhereTerms.Add(searchWhereTerms);
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, qualificationWhereTerms, orderBy);
         }

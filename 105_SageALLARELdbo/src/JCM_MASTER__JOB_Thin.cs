@@ -617,7 +617,10 @@ EXEC [dbo].[JCM_MASTER__JOB_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow
                         && (whereTerms.Count > 0))) {
                 finalWhereTerms.Add(whereTerms);
             }
-            finalWhereTerms.Add(searchWhereTerms);
+            if (((searchColumns.Count > 0) 
+                        && criteriaList.Any(x => !string.IsNullOrEmpty(x)))) {
+                finalWhereTerms.Add(searchWhereTerms);
+            }
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalWhereTerms, orderBy);
         }
         

@@ -1091,7 +1091,10 @@ EXEC [dbo].[JCM_MASTER__STANDARD_CATEGORY_Thin¦B¦_Ids] @_Ids;";
             {
                 searchTerms.Add(whereTerms);
             }
-            searchTerms.Add(criteriaTerms);
+            if (searchColumns.Count > 0 && System.Linq.Enumerable.Any(uniqueSearchTerms, x => !string.IsNullOrEmpty(x)))
+            {
+                searchTerms.Add(criteriaTerms);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, searchTerms, orderBy);
         }

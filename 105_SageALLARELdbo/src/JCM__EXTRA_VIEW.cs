@@ -483,7 +483,10 @@ EXEC [dbo].[JCM__EXTRA_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDecla
             {
                 completeWhereTerms.Add(whereTerms);
             }
-            completeWhereTerms.Add(gridSearchWhereTerms);
+            if (searchColumns.Count > 0 && searches.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                completeWhereTerms.Add(gridSearchWhereTerms);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, completeWhereTerms, orderBy);
         }

@@ -696,7 +696,7 @@ namespace Sage.ALLAREL.dbo
             
             WhereTerms searchWithWhereTerms = new WhereTerms(DyadicOperator.And);
             if(whereTerms != null && whereTerms.Count > 0) searchWithWhereTerms.Add(whereTerms);
-            searchWithWhereTerms.Add(searchTerms);
+            if(searchColumns.Count > 0 && splitedResult.Any(x => !String.IsNullOrEmpty(x))) searchWithWhereTerms.Add(searchTerms);
             
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, searchWithWhereTerms, orderBy);
         }

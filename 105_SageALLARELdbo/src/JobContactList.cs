@@ -688,7 +688,10 @@ EXEC [dbo].[JobContactList¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow, tota
                 where.Add(whereTerms);
             }
 
-            where.Add(searchWhere);
+            if (searchColumns.Count > 0 && columns.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                where.Add(searchWhere);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, where, orderBy);
         }

@@ -1170,7 +1170,10 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_ChangeRequestListView¦B¦_Ids] @_Ids;",
 			{
 				whereClause.Add(whereTerms);
 			}
-			whereClause.Add(orTerms);
+			if (searchColumns.Count > 0 && criteriaTokens.Any(x => !String.IsNullOrEmpty(x)))
+			{
+				whereClause.Add(orTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, whereClause, orderBy);
 		}

@@ -396,7 +396,10 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_Thin¦B¦_Ids] @_Ids;",
                 mainStatement.Add( whereTerms );
             }
 
-            mainStatement.Add( statement );
+            if (searchColumns.Count > 0 && searchTerms.Any( x => string.IsNullOrEmpty( x ) == false ))
+            {
+                mainStatement.Add( statement );
+            }
             return SelectEnhancedList_WithCriteriaOrderBy( transaction, mainStatement, orderBy );
         }
 

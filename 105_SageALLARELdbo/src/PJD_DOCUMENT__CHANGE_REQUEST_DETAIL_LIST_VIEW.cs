@@ -2200,7 +2200,10 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;", whe
 			{
 				finalTerms.Add(whereTerms);
 			}
-			finalTerms.Add(gridSearchTerms);
+			if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				finalTerms.Add(gridSearchTerms);
+			}
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalTerms, orderBy);
 		}
         public static System.Guid Get_Id(Sage.SQL.Transaction transaction, string rowId)

@@ -2291,7 +2291,10 @@ namespace Sage.ALLAREL.dbo
 			{
 				masterWhere.Add(whereTerms);
 			}
-			masterWhere.Add(orTerms);
+			if(searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				masterWhere.Add(orTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, masterWhere, orderBy);
 		}

@@ -970,7 +970,10 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_Thin¦B¦_Ids] @_Ids;", whereTerms, ord
       {
         actualWhere.Add(whereTerms);
       }
-      actualWhere.Add(searchTerms);
+      if (searchColumns.Count > 0 && split.Any(x => !string.IsNullOrEmpty(x)))
+      {
+        actualWhere.Add(searchTerms);
+      }
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, actualWhere, orderBy);
     }
 

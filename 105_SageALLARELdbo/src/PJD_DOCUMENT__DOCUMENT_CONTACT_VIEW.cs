@@ -1133,10 +1133,10 @@ EXEC [dbo].[PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW¦B¦_Ids] @_Ids;";
 
 			WhereTerms merged = new WhereTerms(Sage.SQL.DyadicOperator.And);
 			// The caller's filter is combined with the search using AND, and only when it holds at
-			// least one direct term. Terms that were nested through Add(WhereTerms) are not
-			// counted by Count.
+			// least one term, direct or nested through Add(WhereTerms). The search is added only
+			// when it has a column and a term.
 			if (whereTerms != null && whereTerms.Count > 0) { merged.Add(whereTerms); }
-			merged.Add(inner);
+			if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x))) { merged.Add(inner); }
 
 			// The search runs through the enhanced-list path, so paging, ordering and
 			// TotalRowCount follow the same rules as any other filtered query.

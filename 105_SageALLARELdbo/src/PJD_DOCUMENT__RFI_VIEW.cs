@@ -549,7 +549,7 @@ EXEC [dbo].[PJD_DOCUMENT__RFI_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateN
 			}
 			WhereTerms combinedTerms = new WhereTerms(DyadicOperator.And);
 			if (whereTerms != null && whereTerms.Count > 0) { combinedTerms.Add(whereTerms); }
-			combinedTerms.Add(searchTerms);
+			if (searchColumns.Count > 0 && strs.Any((string x) => !string.IsNullOrEmpty(x))) { combinedTerms.Add(searchTerms); }
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedTerms, orderBy);
 		}
 		public static System.Guid Get_Id(Transaction transaction, string rowId) {

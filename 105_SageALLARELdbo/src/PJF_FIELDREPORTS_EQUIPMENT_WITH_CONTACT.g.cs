@@ -1280,7 +1280,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT¦B¦_Ids] @_Ids;";
 				whereTermsGridSearch.Add(whereTerms);
 			}
 
-			whereTermsGridSearch.Add(compoundWhereTerms);
+			if ((searchColumns.Count > 0) && (terms.Any(x => !string.IsNullOrEmpty(x))))
+			{
+				whereTermsGridSearch.Add(compoundWhereTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, whereTermsGridSearch, orderBy);
 		}

@@ -1096,7 +1096,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__EXTRA_WITH_CONTACT¦B¦_Ids] @_Ids;",
 				{
 					combinedTerms.Add(whereTerms);
 				}
-				combinedTerms.Add(orTerms);
+				if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+				{
+					combinedTerms.Add(orTerms);
+				}
 			    return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedTerms, orderBy);
 			}
 		#endregion

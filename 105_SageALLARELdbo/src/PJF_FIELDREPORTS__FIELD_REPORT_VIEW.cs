@@ -2091,7 +2091,8 @@ namespace Sage.ALLAREL.dbo
 			if(whereTerms != null && whereTerms.Count > 0)
 				finalWhereTerms.Add(whereTerms);
 
-			finalWhereTerms.Add(columnSearch);
+			if(searchColumns.Count > 0 && matches.Any(x => !string.IsNullOrEmpty(x)))
+				finalWhereTerms.Add(columnSearch);
 
 			// execute command
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalWhereTerms, orderBy);

@@ -2445,7 +2445,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST¦B¦_Ids] @_Ids
 			{
 				mergedTerms.Add(whereTerms);
 			}
-			mergedTerms.Add(searchWhereTerms);
+			if (searchColumns.Count > 0 && splitCriteria.Any((x) => { return !String.IsNullOrEmpty(x); }))
+			{
+				mergedTerms.Add(searchWhereTerms);
+			}
 			return PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST.SelectEnhancedList_WithCriteriaOrderBy(transaction, mergedTerms, orderBy);
 		}
 

@@ -1546,7 +1546,8 @@ namespace Sage.ALLAREL.dbo
             if (whereTerms != null && whereTerms.Count > 0)
                 fullWhere.Add(whereTerms);
 
-            fullWhere.Add(searchColumnWhere);
+            if (searchColumns.Count > 0 && tokens.Any(x => !String.IsNullOrEmpty(x)))
+                fullWhere.Add(searchColumnWhere);
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, fullWhere, orderBy);
         }

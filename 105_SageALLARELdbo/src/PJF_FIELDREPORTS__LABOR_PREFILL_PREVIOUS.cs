@@ -486,7 +486,8 @@ namespace Sage.ALLAREL.dbo
 			WhereTerms criteriaTerms = new WhereTerms(DyadicOperator.And);
 			if (whereTerms != null && whereTerms.Count > 0)
 				criteriaTerms.Add(whereTerms);
-			criteriaTerms.Add(searchTerms);
+			if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+				criteriaTerms.Add(searchTerms);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, criteriaTerms, orderBy);
 		}

@@ -1347,8 +1347,11 @@ EXEC [dbo].[PJF_FIELDREPORTS__LABOR_WITH_CONTACT¦B¦_Ids] @_Ids;";
 				deeperWhere.Add(whereTerms);
 			}
 			
-			// Always add at least the tokens.
-			deeperWhere.Add(orSearch);
+			// Add the tokens when there are any to search for.
+			if (searchColumns.Count > 0 && tokens.Any(x => !String.IsNullOrEmpty(x)))
+			{
+				deeperWhere.Add(orSearch);
+			}
 			
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, deeperWhere, orderBy);
 		}

@@ -994,7 +994,7 @@ namespace Sage.ALLAREL.dbo
 			// combine where clauses
 			var clause = new WhereTerms(DyadicOperator.And);
 			if (whereTerms != null && whereTerms.Count > 0) { clause.Add(whereTerms); }
-			clause.Add(searchClause);
+			if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x))) { clause.Add(searchClause); }
 
 			// select rows table
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, clause, orderBy);

@@ -1641,7 +1641,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE¦B¦_Ids] @_Ids;", wher
 			{
 				mergedTerms.Add(whereTerms);
 			}
-			mergedTerms.Add(rootTerms);
+			if(searchColumns.Count > 0 && criteriaExtracted.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				mergedTerms.Add(rootTerms);
+			}
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, mergedTerms, orderBy);
 		}
 

@@ -1399,7 +1399,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST¦B¦_Ids] @_Ids;
       if (whereTerms != null && whereTerms.Count > 0)
         fullMatch.Add(whereTerms);
 
-      fullMatch.Add(match);
+      if (searchColumns.Count > 0 && tokens.Any(x => !string.IsNullOrEmpty(x)))
+        fullMatch.Add(match);
 
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, fullMatch, orderBy);
     }

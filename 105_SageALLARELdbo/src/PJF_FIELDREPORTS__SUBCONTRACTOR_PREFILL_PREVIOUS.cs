@@ -1414,7 +1414,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS¦B¦_Ids] @_Ids;";
 				userWheres.Add(whereTerms);
 			}
 
-			userWheres.Add(whereSearch);
+			if (searchColumns.Count > 0 && splitBySpaceExceptInDoubleQuotes.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				userWheres.Add(whereSearch);
+			}
 
 			var result = PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.SelectEnhancedList_WithCriteriaOrderBy(transaction, userWheres, orderBy);
 			return result;

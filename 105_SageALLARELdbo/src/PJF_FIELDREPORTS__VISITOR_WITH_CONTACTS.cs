@@ -2838,7 +2838,10 @@ namespace Sage.ALLAREL.dbo
             {
                 terms.Add(whereTerms);
             }
-            terms.Add(criteriaTerms);
+            if (searchColumns.Count > 0 && criteriaMatches.Any(x => !String.IsNullOrEmpty(x)))
+            {
+                terms.Add(criteriaTerms);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, terms, orderBy);
 

@@ -2016,7 +2016,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS¦B¦_Ids] @_Ids;"
 				where.Add(whereTerms);
 			}
 
-			where.Add(orTerms);
+			if (searchColumns.Count > 0 && criterion.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				where.Add(orTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, where, orderBy);
 		}

@@ -1831,7 +1831,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO¦B¦_Ids]
 			if (whereTerms != null && whereTerms.Count > 0)
 				results.Add(whereTerms);
 
-			results.Add(checkboxes);
+			if (searchColumns.Count > 0 && matches.Any(x => !String.IsNullOrEmpty(x)))
+				results.Add(checkboxes);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, results, orderBy);
 		}

@@ -389,7 +389,10 @@ EXEC [dbo].[PJJobAdvancedSearch¦B¦_Ids] @_Ids;";
 				combinedTerms.Add(whereTerms);
 			}
 
-			combinedTerms.Add(terms);
+			if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				combinedTerms.Add(terms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedTerms, orderBy);
 		}

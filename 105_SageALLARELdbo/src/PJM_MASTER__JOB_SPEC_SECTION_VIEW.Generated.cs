@@ -618,7 +618,8 @@ EXEC [dbo].[PJM_MASTER__JOB_SPEC_SECTION_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
             if (whereTerms != null && whereTerms.Count > 0)
                 analysisWhereTerms.Add(whereTerms);
 
-            analysisWhereTerms.Add(outerOrWhereTerms);
+            if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x)))
+                analysisWhereTerms.Add(outerOrWhereTerms);
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, analysisWhereTerms, orderBy);
         }

@@ -1585,7 +1585,10 @@ EXEC [dbo].[PJVViewDetailsView¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDe
 			{
 				finalWhereTerms.Add(whereTerms);
 			}
-			finalWhereTerms.Add(searchTerms);
+			if (searchColumns.Count > 0 && parsedCriteriaKeywords.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				finalWhereTerms.Add(searchTerms);
+			}
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalWhereTerms, orderBy);
 		}
 

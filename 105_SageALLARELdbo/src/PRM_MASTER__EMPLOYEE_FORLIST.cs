@@ -406,7 +406,10 @@ EXEC [dbo].[PRM_MASTER__EMPLOYEE_FORLIST¦B¦_Ids] @_Ids;",
 			{
 				baseWhereTerms.Add(whereTerms);
 			}
-			baseWhereTerms.Add(term);
+			if (searchColumns.Count > 0 && matches.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				baseWhereTerms.Add(term);
+			}
 
 			var list = SelectEnhancedList_WithCriteriaOrderBy(transaction, baseWhereTerms, orderBy);
 			return list;

@@ -891,7 +891,8 @@ namespace Sage.ALLAREL.dbo
             WhereTerms finalWhere = new WhereTerms(DyadicOperator.And);
             if (whereTerms != null && whereTerms.Count > 0)
                 finalWhere.Add(whereTerms);
-            finalWhere.Add(searchWheres);
+            if (searchColumns.Count > 0 && words.Any(x => !string.IsNullOrEmpty(x)))
+                finalWhere.Add(searchWheres);
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalWhere, orderBy);
         }

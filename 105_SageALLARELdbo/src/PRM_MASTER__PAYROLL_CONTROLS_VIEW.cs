@@ -1331,7 +1331,10 @@ EXEC [dbo].[PRM_MASTER__PAYROLL_CONTROLS_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
 				searchTerms.Add(whereTerms);
 			}
 
-			searchTerms.Add(criteriaTerms);
+			if (searchColumns.Count > 0 && words.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				searchTerms.Add(criteriaTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, searchTerms, orderBy);
 		}

@@ -689,7 +689,7 @@ EXEC [dbo].[PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerm
       }
       WhereTerms combinedTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
       if (whereTerms != null && whereTerms.Count > 0) { combinedTerms.Add(whereTerms); }
-      combinedTerms.Add(searchTerms);
+      if (searchColumns.Count > 0 && searchWords.Any(x => !string.IsNullOrEmpty(x))) { combinedTerms.Add(searchTerms); }
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedTerms, orderBy);
     }
 

@@ -333,7 +333,8 @@ EXEC [dbo].[PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW¦B¦_Ids] @_Ids;",
 			WhereTerms search = new WhereTerms(DyadicOperator.And);
 			if (whereTerms != null && whereTerms.Count > 0)
 				search.Add(whereTerms);
-			search.Add(searcher);
+			if (searchColumns.Count > 0 && searchWords.Any(x => !string.IsNullOrEmpty(x)))
+				search.Add(searcher);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, search, orderBy);
 		}

@@ -376,7 +376,10 @@ EXEC [dbo].[PRS_SYSTEM__CM_SETTINGS_VIEW¦B¦_Ids] @_Ids;",
       {
         searchWhere.Add(whereTerms);
       }
-      searchWhere.Add(searchTerms);
+      if (searchColumns.Count > 0 && ProcessedSearch.Any(x => !string.IsNullOrEmpty(x)))
+      {
+        searchWhere.Add(searchTerms);
+      }
 
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, searchWhere, orderBy);
     }

@@ -439,7 +439,10 @@ EXEC [dbo].[PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerms,
 			{
 				whereClause.Add(whereTerms);
 			}
-			whereClause.Add(inner);
+			if(searchColumns.Count > 0 && criterion.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				whereClause.Add(inner);
+			}
 			
 			var eList = PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW.SelectEnhancedList_WithCriteriaOrderBy(transaction, whereClause, orderBy);
 			return eList;

@@ -637,7 +637,7 @@ EXEC [dbo].[PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW¦B¦_Ids] @_Ids;",
 
 			var wt = new WhereTerms(DyadicOperator.And);
 			if (whereTerms != null && whereTerms.Count > 0) wt.Add(whereTerms);
-			wt.Add(condition1);
+			if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x))) wt.Add(condition1);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, wt, orderBy);
 		}

@@ -713,7 +713,10 @@ EXEC [dbo].[PRS_SYSTEM__PAY_Thin¦B¦_Ids] @_Ids;",
 			{
 				finalWhere.Add(whereTerms);
 			}
-			finalWhere.Add(where);
+			if(searchColumns.Count > 0 && arguments.Any(x => !String.IsNullOrEmpty(x)))
+			{
+				finalWhere.Add(where);
+			}
 			
 			return PRS_SYSTEM__PAY_Thin.SelectEnhancedList_WithCriteriaOrderBy(transaction, finalWhere, orderBy);
 		}

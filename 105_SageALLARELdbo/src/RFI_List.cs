@@ -1528,7 +1528,8 @@ EXEC [dbo].[RFI_List¦B¦_Ids] @_Ids;";
             var fullCriteria = new WhereTerms(DyadicOperator.And);
             if (whereTerms != null && whereTerms.Count > 0)
                 fullCriteria.Add(whereTerms);
-            fullCriteria.Add(criteriaTerm);
+            if (searchColumns.Count > 0 && splitCriteria.Any(x => !string.IsNullOrEmpty(x)))
+                fullCriteria.Add(criteriaTerm);
 
             //perform our normal search
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, fullCriteria,orderBy);

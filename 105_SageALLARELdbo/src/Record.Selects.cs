@@ -603,7 +603,8 @@ EXEC [dbo].[PJM_MASTER__JOB_SETTINGS¦B¦_Ids] @_Ids;", whereTerms, orderBy, dat
             {
                 PJM_MASTER__JOB_SETTINGS.WhereTerms searchTerms
                         = new PJM_MASTER__JOB_SETTINGS.WhereTerms(DyadicOperator.And);
-                // If criteria holds no usable words, each per-column group stays empty.
+                // If criteria holds no usable words, each per-column group stays empty and the
+                // search is left out below.
                 foreach (string match in matches.Where(x => !string.IsNullOrEmpty(x)))
                 {
                     searchTerms.Add(column, ComparisonOperator.Contains, match);
@@ -615,14 +616,16 @@ EXEC [dbo].[PJM_MASTER__JOB_SETTINGS¦B¦_Ids] @_Ids;", whereTerms, orderBy, dat
                     = new PJM_MASTER__JOB_SETTINGS.WhereTerms(DyadicOperator.And);
 
             // Caller filters are combined with AND in front of the search group, and only when at
-            // least one direct term exists. A whereTerms that holds only nested groups has Count 0
-            // and is dropped.
+            // least one term exists, direct or in a nested group.
             if (whereTerms != null && whereTerms.Count > 0)
             {
                 newWhereTerms.Add(whereTerms);
             }
 
-            newWhereTerms.Add(orTerms);
+            if (searchColumns.Count > 0 && matches.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                newWhereTerms.Add(orTerms);
+            }
 
             return PJM_MASTER__JOB_SETTINGS.SelectEnhancedList_WithCriteriaOrderBy(transaction, newWhereTerms, orderBy);
         }

@@ -1142,7 +1142,9 @@ EXEC [dbo].[PJF_FIELDREPORTS__EVENT_WITH_CONTACTS¦B¦_Ids] @_Ids;";
             if(whereTerms != null && whereTerms.Count > 0) {
                 final.Add(whereTerms);
             }
-            final.Add(outerAnd);
+            if(searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x))) {
+                final.Add(outerAnd);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, final, orderBy);
         }

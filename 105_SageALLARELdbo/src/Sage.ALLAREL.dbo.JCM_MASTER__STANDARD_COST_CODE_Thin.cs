@@ -550,7 +550,10 @@ namespace Sage.ALLAREL.dbo
             {
                 combined.Add(whereTerms);
             }
-            combined.Add(searchTerms);
+            if (searchColumns.Count > 0 && tokens.Any(token => !string.IsNullOrEmpty(token)))
+            {
+                combined.Add(searchTerms);
+            }
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, combined, orderBy);
         }
 

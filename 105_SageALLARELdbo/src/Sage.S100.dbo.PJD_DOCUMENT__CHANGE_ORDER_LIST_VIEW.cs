@@ -1308,7 +1308,10 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;";
 			{
 				fullTerm.Add(whereTerms);
 			}
-			fullTerm.Add(searchTerms);
+			if(searchColumns.Count > 0 && pieces.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				fullTerm.Add(searchTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, fullTerm, orderBy);
 		}

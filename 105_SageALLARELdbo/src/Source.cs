@@ -628,7 +628,7 @@ EXEC [dbo].[Source¦B¦_Ids] @_Ids;";
 			// Now merge these terms with the provided WhereTerms and submit the query.
 			WhereTerms newWhere = new WhereTerms(DyadicOperator.And);
 			if (whereTerms != null && whereTerms.Count > 0) { newWhere.Add(whereTerms); }
-			newWhere.Add(orSearchTerms);
+			if (searchColumns.Count > 0 && terms.Any(x => !String.IsNullOrEmpty(x))) { newWhere.Add(orSearchTerms); }
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, newWhere, orderBy);
 		}
 

@@ -260,7 +260,10 @@ EXEC [dbo].[TS_LISTITEM¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDeclare, 
             {
                 searchWhereTerms.Add(whereTerms);
             }
-            searchWhereTerms.Add(columnSearchTerms);
+            if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                searchWhereTerms.Add(columnSearchTerms);
+            }
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, searchWhereTerms, orderBy, subTables);
         }
 

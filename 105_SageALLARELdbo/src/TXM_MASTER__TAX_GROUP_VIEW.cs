@@ -731,7 +731,8 @@ EXEC [dbo].[TXM_MASTER__TAX_GROUP_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, D
             WhereTerms joinedTerms = new WhereTerms(DyadicOperator.And);
             if (null != whereTerms && whereTerms.Count > 0)
                 joinedTerms.Add(whereTerms);
-            joinedTerms.Add(innerSearchTerms);
+            if (0 < searchColumns.Count && splitCriteria.Any(x => !string.IsNullOrEmpty(x)))
+                joinedTerms.Add(innerSearchTerms);
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, joinedTerms, orderBy);
         }

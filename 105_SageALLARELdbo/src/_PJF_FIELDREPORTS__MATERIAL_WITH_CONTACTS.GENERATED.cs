@@ -1277,8 +1277,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS¦B¦_Ids] @_Ids;", whereTer
                     // false because this Add overload passes false.
                     columnSearch.Add(column, ComparisonOperator.Contains, term);
                 }
-                // A column with no usable terms still adds an empty inner group, because the inner
-                // group is added whether or not it received any terms.
+                // A column with no usable terms still adds an empty inner group; with no usable
+                // terms at all the search is left out below.
                 searchTerms.Add(columnSearch);
             }
 
@@ -1286,7 +1286,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS¦B¦_Ids] @_Ids;", whereTer
             // Caller filters are ANDed with the search, so the search can only narrow them. Null
             // or empty caller filters are left out.
             if (whereTerms != null && whereTerms.Count > 0) allTerms.Add(whereTerms);
-            allTerms.Add(searchTerms);
+            if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x))) allTerms.Add(searchTerms);
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, allTerms, orderBy);
         }

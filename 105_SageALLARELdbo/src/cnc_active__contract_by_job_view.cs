@@ -459,7 +459,8 @@ EXEC [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW¦B¦_Ids] @_Ids;",
             var whereTerms2 = new CNC_ACTIVE__CONTRACT_BY_JOB_VIEW.WhereTerms(DyadicOperator.And);
             if (whereTerms != null && whereTerms.Count > 0)
                 whereTerms2.Add(whereTerms);
-            whereTerms2.Add(search);
+            if (searchColumns.Count > 0 && matches.Any(x => !String.IsNullOrEmpty(x)))
+                whereTerms2.Add(search);
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, whereTerms2, orderBy);
         }

@@ -464,7 +464,7 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
             {
                 var searchTerms = new WhereTerms(DyadicOperator.And);
                 // If there are no non-empty terms, each column adds an empty inner group, and
-                // CreateClause renders that group as "(())".
+                // the search is left out below.
                 foreach (string criterion in regexCriteria.Where(x => !string.IsNullOrEmpty(x)))
                 {
                     searchTerms.Add(col, ComparisonOperator.Contains, criterion);
@@ -472,13 +472,16 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
                 userSearchTerms.Add(searchTerms);
             }
             var finalSearchTerms = new WhereTerms(DyadicOperator.And);
-            // Caller terms are added only when they have direct terms. Terms that contain only
-            // inner groups have Count 0 and are dropped.
+            // Caller terms are added only when they render a clause, direct terms or inner
+            // groups.
             if (whereTerms != null && whereTerms.Count > 0) //user passed where terms, these will be first in the terms series, in dyadic clause
             {
                 finalSearchTerms.Add(whereTerms);
             }
-            finalSearchTerms.Add(userSearchTerms);
+            if (searchColumns.Count > 0 && regexCriteria.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                finalSearchTerms.Add(userSearchTerms);
+            }
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalSearchTerms, orderBy);
         }
         #endregion

@@ -408,7 +408,10 @@ namespace Sage.ALLAREL.dbo
 			{
 				wc.Add(whereTerms);
 			}
-			wc.Add(searchTerms);
+			if (searchColumns.Count > 0 && tokens.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				wc.Add(searchTerms);
+			}
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, wc, orderBy);
 		}
 		/// <summary>

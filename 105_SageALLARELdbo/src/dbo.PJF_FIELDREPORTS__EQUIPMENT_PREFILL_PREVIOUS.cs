@@ -394,8 +394,11 @@ namespace Sage.ALLAREL.dbo
             {
                 finalWhere.Add(whereTerms);
             }
-            //The String match options are a child expression
-            finalWhere.Add(searchColumnTerms);
+            //The String match options are a child expression, added when there is something to match
+            if ((0 < searchColumns.Count) && System.Linq.Enumerable.Any(sLikeCriteria, x => !string.IsNullOrEmpty(x)))
+            {
+                finalWhere.Add(searchColumnTerms);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalWhere, orderBy);
         }

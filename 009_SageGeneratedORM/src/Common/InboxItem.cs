@@ -147,6 +147,7 @@ namespace Sage.GeneratedORM.Common
         // delete...
         foreach(InboxItem item in _deleted)
           InboxItem.Delete(transaction, item);
+        _deleted.Clear();
         foreach(InboxItem item in this.Values)
           InboxItem.Upsert(transaction, item, subTables);
       }
@@ -857,9 +858,10 @@ EXEC [Common].[InboxItem¦B¦_Ids] @_Ids;", whereTerms, orderBy, statement0, sta
       }
 
       WhereTerms returnWhere = new WhereTerms(DyadicOperator.And);
-      if(whereTerms != null && whereTerms.Count > 0)
+      if(whereTerms != null && whereTerms.ToString().Length > 0)
         returnWhere.Add(whereTerms);
-      returnWhere.Add(orWhere);
+      if(searchColumns.Count > 0 && cleanWords.Any(x => !string.IsNullOrEmpty(x)))
+        returnWhere.Add(orWhere);
 
       return InboxItem.SelectEnhancedList_WithCriteriaOrderBy(transaction, returnWhere, orderBy, deepSelect, subTables);
     }
@@ -875,6 +877,8 @@ EXEC [Common].[InboxItem¦B¦_Ids] @_Ids;", whereTerms, orderBy, statement0, sta
           whereTerms = new WhereTerms();
         whereTerms.BindParameters(command);
         string statement = string.Format(@"SELECT COUNT_BIG(*) FROM [Common].[InboxItem] {0};", whereTerms);
+        if(whereTerms.NeedsDateNow())
+          statement = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + statement;
         statement = transaction.Connection.Database.AdjustCollation(statement);
         result = (System.Int64)command.ExecuteScalar(statement);
       }
@@ -892,6 +896,8 @@ EXEC [Common].[InboxItem¦B¦_Ids] @_Ids;", whereTerms, orderBy, statement0, sta
           whereTerms = new WhereTerms();
         whereTerms.BindParameters(command);
         string statement = string.Format(@"IF (EXISTS(SELECT * FROM [Common].[InboxItem] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+        if(whereTerms.NeedsDateNow())
+          statement = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + statement;
         statement = transaction.Connection.Database.AdjustCollation(statement);
         result = (System.Boolean)command.ExecuteScalar(statement);
       }

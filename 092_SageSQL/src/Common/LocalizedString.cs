@@ -915,7 +915,10 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 			{
 				extraWhereTerms.Add(whereTerms);
 			}
-			extraWhereTerms.Add(columnTerms);
+			if (searchColumns.Count > 0 && words.Any((x) => !string.IsNullOrEmpty(x)))
+			{
+				extraWhereTerms.Add(columnTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, extraWhereTerms, orderBy);
 		}

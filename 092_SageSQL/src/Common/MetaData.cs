@@ -1133,7 +1133,10 @@ EXEC [Common].[MetaData¦B¦_Ids] @_Ids;";
             {
                 termCriteria.Add(whereTerms);
             }
-            termCriteria.Add(orClause);
+            if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                termCriteria.Add(orClause);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, termCriteria, orderBy);
         }

@@ -668,7 +668,10 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
         finalWhereTerms.Add(whereTerms);
       }
 
-      finalWhereTerms.Add(columnGroups);
+      if (searchColumns.Count > 0 && criteriaTerms.Any(x => !string.IsNullOrEmpty(x)))
+      {
+        finalWhereTerms.Add(columnGroups);
+      }
 
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalWhereTerms, orderBy, deepSelect, subTables);
     }

@@ -831,7 +831,10 @@ EXEC [Common].[Setting¦B¦_Ids] @_Ids;", whereTerms, orderBy, sql_declare_date_
             {
                 filtered.Add(whereTerms);
             }
-            filtered.Add(search);
+            if (searchColumns.Count > 0 && words.Any(x => !String.IsNullOrEmpty(x)))
+            {
+                filtered.Add(search);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, filtered, orderBy);
         }

@@ -550,7 +550,7 @@ namespace Sage.SQL.Common {
             }
             global::Sage.SQL.Common.Tag.WhereTerms wheres = new global::Sage.SQL.Common.Tag.WhereTerms(Sage.SQL.DyadicOperator.And);
             if (whereTerms != null && whereTerms.Count > 0) { wheres.Add(whereTerms); }
-            wheres.Add(search);
+            if (searchColumns.Count > 0 && criteriaList.Any(x => !string.IsNullOrEmpty(x))) { wheres.Add(search); }
             return global::Sage.SQL.Common.Tag.SelectEnhancedList_WithCriteriaOrderBy(transaction, wheres, orderBy);
         }
 

@@ -1291,7 +1291,7 @@ EXEC [Security].[DelayedExecutionTask¦B¦_Ids] @_Ids;",
             // Combines the whereTerms sent in from the "base" search, which are using the "And" operator with the generalized search
             var combinedWhereTerms = new WhereTerms(DyadicOperator.And);
             if (whereTerms != null && whereTerms.Count > 0) { combinedWhereTerms.Add(whereTerms); }
-            combinedWhereTerms.Add(generalSearchTerms);
+            if (searchColumns.Count > 0 && splitCriteria.Any(x => !string.IsNullOrEmpty(x))) { combinedWhereTerms.Add(generalSearchTerms); }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedWhereTerms, orderBy);
         }

@@ -401,7 +401,8 @@ namespace Sage.SQL.Security
             // filter. Empty or null caller terms are left out entirely.
             if (whereTerms != null && whereTerms.Count > 0)
                 outerWhereTerms.Add(whereTerms);
-            outerWhereTerms.Add(innerWhereTerms);
+            if (searchColumns.Count > 0 && words.Any(x => string.IsNullOrEmpty(x) == false))
+                outerWhereTerms.Add(innerWhereTerms);
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, outerWhereTerms, orderBy);
         }
 

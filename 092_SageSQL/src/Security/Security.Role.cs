@@ -519,7 +519,7 @@ namespace Sage.SQL.Security
             {
                 var termGroup = new WhereTerms(DyadicOperator.And);
                 // Empty terms, such as one produced by "", are skipped. If criteria has no usable
-                // terms, each column group stays empty.
+                // terms, each column group stays empty and the search is left out below.
                 foreach (var term in terms.Where(x => !string.IsNullOrEmpty(x)))
                     termGroup.Add(column, ComparisonOperator.Contains, term);
                 searchGroup.Add(termGroup);
@@ -528,7 +528,8 @@ namespace Sage.SQL.Security
             // Caller filters are ANDed with the search, so the search can only narrow them.
             if (whereTerms != null && whereTerms.Count > 0)
                 clauses.Add(whereTerms);
-            clauses.Add(searchGroup);
+            if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+                clauses.Add(searchGroup);
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, clauses, orderBy, deepSelect, subTables);
         }
 

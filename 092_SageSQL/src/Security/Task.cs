@@ -516,7 +516,10 @@ namespace Sage.SQL.Security
 			{
 				terms.Add(whereTerms);
 			}
-			terms.Add(criteriaTerms);
+			if (searchColumns.Count > 0 && criterias.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				terms.Add(criteriaTerms);
+			}
 			
 			
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, terms, orderBy, deepSelect, subTables);

@@ -1326,13 +1326,16 @@ EXEC [Security].[TaskCategory¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateTimeDe
         searchColumnTerms.Add(columnSearch);
       }
       var customSearchTerm = new WhereTerms(DyadicOperator.And);
-      // Caller terms are added only when the list has direct terms. A WhereTerms that holds only
-      // inner groups has Count 0 and is left out.
+      // Caller terms are added only when the list renders a clause, so a list that holds only
+      // inner groups is kept. The search is added only when it has a column and a term.
       if (whereTerms != null && whereTerms.Count > 0)
       {
         customSearchTerm.Add(whereTerms);
       }
-      customSearchTerm.Add(searchColumnTerms);
+      if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x)))
+      {
+        customSearchTerm.Add(searchColumnTerms);
+      }
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, customSearchTerm, orderBy, deepSelect, subTables);
     }
 

@@ -1933,7 +1933,10 @@ selectCountBig
             {
                 termsScope.Add(whereTerms);
             }
-            termsScope.Add(searchClause);      //  this is an or clause nested in the And Clause.
+            if (searchColumns.Count > 0 && searchParts.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                termsScope.Add(searchClause);      //  this is an or clause nested in the And Clause.
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, termsScope, orderBy, deepSelect, subTables);
         }
