@@ -786,7 +786,7 @@ namespace Sage.ALLAREL.dbo
 			WhereTerms allTerms = new WhereTerms(DyadicOperator.And);
 
 			if (whereTerms != null &&
-				whereTerms.Count > 0)
+				whereTerms.ToString().Length > 0)
 			{
 				allTerms.Add(whereTerms);
 			}
@@ -825,6 +825,10 @@ namespace Sage.ALLAREL.dbo
 				whereTerms.BindParameters(command);
 	
 				string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[ABM_MASTER__CONTACT_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				
 				return (long)command.ExecuteScalar(sql);
@@ -843,6 +847,10 @@ namespace Sage.ALLAREL.dbo
 				whereTerms.BindParameters(command);
 	
 				string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[ABM_MASTER__CONTACT_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				
 				return (bool)command.ExecuteScalar(sql);

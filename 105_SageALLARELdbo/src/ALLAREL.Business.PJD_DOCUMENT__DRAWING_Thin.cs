@@ -1336,7 +1336,7 @@ whereTerms, orderBy, dateNowDeclarationClause, selectCountClause);
 
 			WhereTerms joinedWhereTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
 
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				joinedWhereTerms.Add(whereTerms);
 			}
@@ -1364,6 +1364,7 @@ whereTerms, orderBy, dateNowDeclarationClause, selectCountClause);
 				if(whereTerms == null)    whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				string commandText = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__DRAWING_Thin] {0};", whereTerms);
+				if(whereTerms.NeedsDateNow())    commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
 				commandText = transaction.Connection.Database.AdjustCollation(commandText);
 				return (long)command.ExecuteScalar(commandText);
 			}
@@ -1376,6 +1377,7 @@ whereTerms, orderBy, dateNowDeclarationClause, selectCountClause);
 				if(whereTerms == null)    whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				string commandText = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__DRAWING_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if(whereTerms.NeedsDateNow())    commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
 				commandText = transaction.Connection.Database.AdjustCollation(commandText);
 				return (bool)command.ExecuteScalar(commandText);
 			}

@@ -1274,7 +1274,7 @@ namespace Sage.ALLAREL.dbo
 			}
 
 			WhereTerms combined = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				combined.Add(whereTerms);
 			}
@@ -1303,6 +1303,10 @@ namespace Sage.ALLAREL.dbo
 
 				whereTerms.BindParameters(command);
 				string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJM_MASTER__SETTINGS_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+				}
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (long)command.ExecuteScalar(query, null);
 			}
@@ -1325,6 +1329,10 @@ namespace Sage.ALLAREL.dbo
 
 				whereTerms.BindParameters(command);
 				string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJM_MASTER__SETTINGS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+				}
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (bool)command.ExecuteScalar(query, null);
 			}

@@ -321,7 +321,7 @@ namespace Sage.ALLAREL.dbo {
 				anyColumnTerms.Add(columnTerms);
 			}
 			var allTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0) {
+			if (whereTerms != null && whereTerms.ToString().Length > 0) {
 				allTerms.Add(whereTerms);
 			}
 			if (searchColumns.Count > 0 && tokens.Any(t => !string.IsNullOrEmpty(t))) {
@@ -337,6 +337,9 @@ namespace Sage.ALLAREL.dbo {
 				}
 				whereTerms.BindParameters(command);
 				var sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[REPORTING_RELATIONSHIP] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow()) {
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql, null);
 			}
@@ -349,6 +352,9 @@ namespace Sage.ALLAREL.dbo {
 				}
 				whereTerms.BindParameters(command);
 				var sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[REPORTING_RELATIONSHIP] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow()) {
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql, null);
 			}

@@ -311,7 +311,7 @@ public static EnhancedList GridSearch(Transaction transaction, WhereTerms whereT
 		searchTermsWhereClause.Add(columnTerm);
 	}
 	var where = new WhereTerms(DyadicOperator.And);
-	if (whereTerms != null && whereTerms.Count > 0) {
+	if (whereTerms != null && whereTerms.ToString().Length > 0) {
 		where.Add(whereTerms);
 	}
 	if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x))) {
@@ -342,6 +342,9 @@ public static EnhancedList GridSearch(Transaction transaction, WhereTerms whereT
 
 				whereTerms.BindParameters(command);
 				var commandText = $"SELECT COUNT_BIG(*) FROM [dbo].[PRS_SYSTEM__JC_ENTRY_SETTINGS_VIEW] {whereTerms};";
+				if (whereTerms.NeedsDateNow()) {
+					commandText = $"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+				}
 				commandText = transaction.Connection.Database.AdjustCollation(commandText);
 				return (Int64)command.ExecuteScalar( commandText);
 			}
@@ -370,6 +373,9 @@ public static EnhancedList GridSearch(Transaction transaction, WhereTerms whereT
 
 				whereTerms.BindParameters(command);
 				var commandText = $"IF (EXISTS(SELECT * FROM [dbo].[PRS_SYSTEM__JC_ENTRY_SETTINGS_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow()) {
+					commandText = $"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+				}
 				commandText = transaction.Connection.Database.AdjustCollation(commandText);
 				return (bool)command.ExecuteScalar( commandText);
 			}

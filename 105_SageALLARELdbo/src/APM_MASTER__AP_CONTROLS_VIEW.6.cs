@@ -455,7 +455,7 @@ EXEC [dbo].[APM_MASTER__AP_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
       WhereTerms whereFinal = new WhereTerms(DyadicOperator.And);
       
       // Caller filters are combined with AND, so they narrow the text search and never widen it.
-      if (whereTerms != null && whereTerms.Count > 0)
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
         whereFinal.Add(whereTerms);
       
       if (searchColumns.Count > 0 && searchTerms.Any(x=>!string.IsNullOrEmpty(x)))
@@ -481,6 +481,8 @@ EXEC [dbo].[APM_MASTER__AP_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
         whereTerms.BindParameters(command);
 
         var sql = $@"SELECT COUNT_BIG(*) FROM [dbo].[APM_MASTER__AP_CONTROLS_VIEW] {whereTerms};";
+        if (whereTerms.NeedsDateNow())
+          sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
         sql = transaction.Connection.Database.AdjustCollation(sql);
 
         // COUNT_BIG returns bigint, so the scalar is unboxed as long.
@@ -508,6 +510,8 @@ EXEC [dbo].[APM_MASTER__AP_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
         // The query always returns exactly one bit value, 1 or 0, so the scalar can be cast
         // straight to bool.
         var sql = $@"IF (EXISTS(SELECT * FROM [dbo].[APM_MASTER__AP_CONTROLS_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+        if (whereTerms.NeedsDateNow())
+          sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
         sql = transaction.Connection.Database.AdjustCollation(sql);
 
         return (bool) command.ExecuteScalar(sql);

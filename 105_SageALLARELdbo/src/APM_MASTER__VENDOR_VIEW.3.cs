@@ -916,9 +916,9 @@ EXEC [dbo].[APM_MASTER__VENDOR_VIEW¦B¦_Ids] @_Ids;", whereTerms.ToString(), or
                 searchTerms.Add(innerTerms);
             }
             // The caller's filter and the keyword search are ANDed, so the search can only narrow
-            // the caller's rows. The caller's filter is added only when it has at least one term.
+            // the caller's rows. The caller's filter is added only when it has a term or group.
             var terms = new Sage.ALLAREL.dbo.APM_MASTER__VENDOR_VIEW.WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 terms.Add(whereTerms);
             }
@@ -956,6 +956,11 @@ EXEC [dbo].[APM_MASTER__VENDOR_VIEW¦B¦_Ids] @_Ids;", whereTerms.ToString(), or
                 }
                 whereTerms.BindParameters(command);
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[APM_MASTER__VENDOR_VIEW] {0};", whereTerms.ToString());
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); " +
+                          "DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 // COUNT_BIG returns bigint, which is why the result is unboxed as long and not
                 // int.
@@ -978,6 +983,11 @@ EXEC [dbo].[APM_MASTER__VENDOR_VIEW¦B¦_Ids] @_Ids;", whereTerms.ToString(), or
                 // EXISTS stops at the first match, and the CAST to bit lets the scalar unbox
                 // directly to bool.
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[APM_MASTER__VENDOR_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms.ToString());
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); " +
+                          "DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);
             }

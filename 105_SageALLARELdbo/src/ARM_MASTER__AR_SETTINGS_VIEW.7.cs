@@ -588,7 +588,7 @@ namespace Sage.ALLAREL.dbo
 				searches.Add(whereColumnSearch);
 			}
 			ARM_MASTER__AR_SETTINGS_VIEW.WhereTerms allWheres = new ARM_MASTER__AR_SETTINGS_VIEW.WhereTerms(Sage.SQL.DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				allWheres.Add(whereTerms);
 			}
@@ -613,6 +613,10 @@ namespace Sage.ALLAREL.dbo
 				}
 				whereTerms.BindParameters(command);
 				string sql = $"SELECT COUNT_BIG(*) FROM [dbo].[ARM_MASTER__AR_SETTINGS_VIEW] {whereTerms};";
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 			}
@@ -632,6 +636,10 @@ namespace Sage.ALLAREL.dbo
 				}
 				whereTerms.BindParameters(command);
 				string sql = $"IF (EXISTS(SELECT * FROM [dbo].[ARM_MASTER__AR_SETTINGS_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

@@ -654,7 +654,7 @@ EXEC [dbo].[AddressBookCompanyView¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateS
             searchTerms.Add(subTerms);
          }
          var finalTerms = new WhereTerms(global::Sage.SQL.DyadicOperator.And);
-         if (whereTerms != null && whereTerms.Count > 0)
+         if (whereTerms != null && whereTerms.ToString().Length > 0)
          {
             finalTerms.Add(whereTerms);
          }
@@ -675,6 +675,10 @@ EXEC [dbo].[AddressBookCompanyView¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateS
             }
             whereTerms.BindParameters(command);
             var sql = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[AddressBookCompanyView] {0};", whereTerms);
+            if (whereTerms.NeedsDateNow())
+            {
+               sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+            }
             sql = transaction.Connection.Database.AdjustCollation(sql);
             return (long)command.ExecuteScalar(sql);
          }
@@ -690,6 +694,10 @@ EXEC [dbo].[AddressBookCompanyView¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateS
             }
             whereTerms.BindParameters(command);
             var sql = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[AddressBookCompanyView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+            if (whereTerms.NeedsDateNow())
+            {
+               sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+            }
             sql = transaction.Connection.Database.AdjustCollation(sql);
             return (bool)command.ExecuteScalar(sql);
          }

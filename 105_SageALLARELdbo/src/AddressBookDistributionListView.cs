@@ -714,7 +714,7 @@ EXEC [dbo].[AddressBookDistributionListView¦B¦_Ids] @_Ids;";
 			}
 
 			WhereTerms filter = new WhereTerms(Sage.SQL.DyadicOperator.And);
-			if (null != whereTerms && whereTerms.Count > 0) filter.Add(whereTerms);
+			if (null != whereTerms && whereTerms.ToString().Length > 0) filter.Add(whereTerms);
 			if (0 < searchColumns.Count && matches.Any(x => !string.IsNullOrEmpty(x))) filter.Add(ors);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, filter, orderBy);
@@ -735,6 +735,7 @@ EXEC [dbo].[AddressBookDistributionListView¦B¦_Ids] @_Ids;";
 				if (null == whereTerms) whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				var sql = $@"SELECT COUNT_BIG(*) FROM [dbo].[AddressBookDistributionListView] {whereTerms};";
+				if (whereTerms.NeedsDateNow()) sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 			}
@@ -753,6 +754,7 @@ EXEC [dbo].[AddressBookDistributionListView¦B¦_Ids] @_Ids;";
 				if (null == whereTerms) whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				var sql = $@"IF (EXISTS(SELECT * FROM [dbo].[AddressBookDistributionListView] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow()) sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

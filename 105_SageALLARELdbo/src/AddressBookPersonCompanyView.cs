@@ -793,7 +793,7 @@ EXEC [dbo].[AddressBookPersonCompanyView¦B¦_Ids] @_Ids;",
              }
 
              WhereTerms allparams = new WhereTerms(Sage.SQL.DyadicOperator.And);
-             if (whereTerms != null && whereTerms.Count > 0)
+             if (whereTerms != null && whereTerms.ToString().Length > 0)
              {
                  allparams.Add(whereTerms);
              }
@@ -823,6 +823,10 @@ EXEC [dbo].[AddressBookPersonCompanyView¦B¦_Ids] @_Ids;",
 				whereTerms.BindParameters(command);
 				
 				string count = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[AddressBookPersonCompanyView] {0};",  whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					count = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + count;
+				}
 				count = transaction.Connection.Database.AdjustCollation(count);
 				return (long)command.ExecuteScalar(count);
 			}
@@ -846,6 +850,10 @@ EXEC [dbo].[AddressBookPersonCompanyView¦B¦_Ids] @_Ids;",
 				whereTerms.BindParameters(command);
 				
 				string exists = string.Format("IF (EXISTS(SELECT * FROM [dbo].[AddressBookPersonCompanyView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);",  whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					exists = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + exists;
+				}
 				exists = transaction.Connection.Database.AdjustCollation(exists);
 				return (bool)command.ExecuteScalar(exists);
 			}

@@ -1431,7 +1431,7 @@ namespace Sage.ALLAREL.dbo
       }
       // filter by the requested column searches then finally any provided WhereTerms
       AddressBookPersonView.WhereTerms outerWhereTerms = new AddressBookPersonView.WhereTerms(DyadicOperator.And);
-      if (whereTerms != null && whereTerms.Count > 0)
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
       {
         outerWhereTerms.Add(whereTerms);
       }
@@ -1457,6 +1457,10 @@ namespace Sage.ALLAREL.dbo
         }
         whereTerms.BindParameters(command);
         string commandText = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[AddressBookPersonView] {0};", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+        }
         commandText = transaction.Connection.Database.AdjustCollation(commandText);
         return (long)command.ExecuteScalar(commandText, null);
       }
@@ -1477,6 +1481,10 @@ namespace Sage.ALLAREL.dbo
         }
         whereTerms.BindParameters(command);
         string commandText = string.Format("IF (EXISTS(SELECT * FROM [dbo].[AddressBookPersonView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+        }
         commandText = transaction.Connection.Database.AdjustCollation(commandText);
         return (bool)command.ExecuteScalar(commandText, null);
       }

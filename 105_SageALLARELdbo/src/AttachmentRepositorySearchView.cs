@@ -1026,7 +1026,7 @@ EXEC [dbo].[AttachmentRepositorySearchView¦B¦_Ids] @_Ids;", whereTerms, orderB
 
             // add user filters
             WhereTerms allTerms = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
                 allTerms.Add(whereTerms);
             if (searchColumns.Count > 0 && criteriaList.Any(x => !string.IsNullOrEmpty(x)))
                 allTerms.Add(gridSearchTerms);
@@ -1050,6 +1050,10 @@ EXEC [dbo].[AttachmentRepositorySearchView¦B¦_Ids] @_Ids;", whereTerms, orderB
                 whereTerms.BindParameters(command);
                 string sql = string.Format(
 @"SELECT COUNT_BIG(*) FROM [dbo].[AttachmentRepositorySearchView] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (Int64)command.ExecuteScalar(sql, null);
             }
@@ -1070,6 +1074,10 @@ EXEC [dbo].[AttachmentRepositorySearchView¦B¦_Ids] @_Ids;", whereTerms, orderB
                 whereTerms.BindParameters(command);
                 string sql = string.Format(
 @"IF (EXISTS(SELECT * FROM [dbo].[AttachmentRepositorySearchView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql, null);
             }

@@ -763,7 +763,7 @@ EXEC [dbo].[BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW¦B¦_Ids] @_Ids;"
 
 			WhereTerms top = new WhereTerms(DyadicOperator.And);
 
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				top.Add(whereTerms);
 			}
@@ -789,6 +789,7 @@ EXEC [dbo].[BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW¦B¦_Ids] @_Ids;"
 
 				// Build query
 				string dataQuery = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow()) { dataQuery = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + dataQuery; }
 				dataQuery = transaction.Connection.Database.AdjustCollation(dataQuery);
 
 				// Execute query
@@ -809,6 +810,7 @@ EXEC [dbo].[BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW¦B¦_Ids] @_Ids;"
 
 				// Build query
 				string dataQuery = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow()) { dataQuery = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + dataQuery; }
 				dataQuery = transaction.Connection.Database.AdjustCollation(dataQuery);
 
 				// Execute query

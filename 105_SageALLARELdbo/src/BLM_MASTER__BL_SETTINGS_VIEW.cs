@@ -2331,7 +2331,7 @@ EXEC [dbo].[BLM_MASTER__BL_SETTINGS_VIEW¦B¦_Ids] @_Ids;";
 				searchTermGroups.Add(andTerms);
 			}
 			BLM_MASTER__BL_SETTINGS_VIEW.WhereTerms finalSearchTerm = new BLM_MASTER__BL_SETTINGS_VIEW.WhereTerms(Sage.SQL.DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				finalSearchTerm.Add(whereTerms);
 			}
@@ -2355,6 +2355,10 @@ EXEC [dbo].[BLM_MASTER__BL_SETTINGS_VIEW¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(cmd);
 
 				string sql = $"SELECT COUNT_BIG(*) FROM [dbo].[BLM_MASTER__BL_SETTINGS_VIEW] {whereTerms};";
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = $"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (Int64)cmd.ExecuteScalar(sql);
 			}
@@ -2372,6 +2376,10 @@ EXEC [dbo].[BLM_MASTER__BL_SETTINGS_VIEW¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(cmd);
 
 				string sql = $"IF (EXISTS(SELECT * FROM [dbo].[BLM_MASTER__BL_SETTINGS_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = $"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)cmd.ExecuteScalar(sql);
 			}

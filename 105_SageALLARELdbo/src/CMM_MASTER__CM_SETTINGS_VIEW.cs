@@ -1295,7 +1295,7 @@ EXEC [dbo].[CMM_MASTER__CM_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy,
 
             // Add search terms to initial criteria
             var terms = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 terms.Add(whereTerms);
             }
@@ -1338,6 +1338,10 @@ EXEC [dbo].[CMM_MASTER__CM_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy,
                 whereTerms.BindParameters(cmd);
 
                 var sql = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[CMM_MASTER__CM_SETTINGS_VIEW] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)cmd.ExecuteScalar(sql);
@@ -1375,6 +1379,10 @@ EXEC [dbo].[CMM_MASTER__CM_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy,
                 whereTerms.BindParameters(cmd);
 
                 var sql = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[CMM_MASTER__CM_SETTINGS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)cmd.ExecuteScalar(sql);

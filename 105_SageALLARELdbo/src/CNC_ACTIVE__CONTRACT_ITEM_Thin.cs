@@ -1426,7 +1426,7 @@ namespace Sage.ALLAREL.dbo
             }
 
             CNC_ACTIVE__CONTRACT_ITEM_Thin.WhereTerms combined = new CNC_ACTIVE__CONTRACT_ITEM_Thin.WhereTerms(Sage.SQL.DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 combined.Add(whereTerms);
             }
@@ -1447,6 +1447,10 @@ namespace Sage.ALLAREL.dbo
                 }
                 whereTerms.BindParameters(command);
                 string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[CNC_ACTIVE__CONTRACT_ITEM_Thin] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (long)command.ExecuteScalar(query, null);
             }
@@ -1462,6 +1466,10 @@ namespace Sage.ALLAREL.dbo
                 }
                 whereTerms.BindParameters(command);
                 string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[CNC_ACTIVE__CONTRACT_ITEM_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)command.ExecuteScalar(query, null);
             }

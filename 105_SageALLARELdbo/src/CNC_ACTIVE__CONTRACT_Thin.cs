@@ -499,7 +499,7 @@ namespace Sage.ALLAREL.dbo
 
       var combined = new Sage.ALLAREL.dbo.CNC_ACTIVE__CONTRACT_Thin.WhereTerms(Sage.SQL.DyadicOperator.And);
 
-      if (whereTerms != null && whereTerms.Count > 0)
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
       {
         combined.Add(whereTerms);
       }
@@ -540,6 +540,10 @@ namespace Sage.ALLAREL.dbo
         whereTerms.BindParameters(command);
 
         string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[CNC_ACTIVE__CONTRACT_Thin] {0};", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+        }
         query = transaction.Connection.Database.AdjustCollation(query);
 
         return (long)command.ExecuteScalar(query, null);
@@ -561,6 +565,10 @@ namespace Sage.ALLAREL.dbo
         whereTerms.BindParameters(command);
 
         string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[CNC_ACTIVE__CONTRACT_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+        }
         query = transaction.Connection.Database.AdjustCollation(query);
 
         return (bool)command.ExecuteScalar(query, null);

@@ -330,7 +330,7 @@ namespace Sage.ALLAREL.dbo
 			}
 
 			WhereTerms prunedWhereTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				prunedWhereTerms.Add(whereTerms);
 			}
@@ -353,6 +353,10 @@ namespace Sage.ALLAREL.dbo
 				// Where clauses
 				whereTerms.BindParameters(command);
 				string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[CNS_SETTINGS__CN_SETTINGS_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+				}
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (long) command.ExecuteScalar(query);
 			}
@@ -370,6 +374,10 @@ namespace Sage.ALLAREL.dbo
 				// Where clauses
 				whereTerms.BindParameters(command);
 				string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[CNS_SETTINGS__CN_SETTINGS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+				}
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (bool) command.ExecuteScalar(query);
 			}

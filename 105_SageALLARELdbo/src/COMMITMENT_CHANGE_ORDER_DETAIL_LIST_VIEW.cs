@@ -2317,7 +2317,7 @@ EXEC [dbo].[COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;";
 
             var critWTsFinal = new WhereTerms(DyadicOperator.And);
 
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 critWTsFinal.Add(whereTerms);
             }
@@ -2362,6 +2362,7 @@ EXEC [dbo].[COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;";
                 whereTerms.BindParameters(command);
 
                 string statement = transaction.Connection.Database.AdjustCollation($"SELECT COUNT_BIG(*) FROM [dbo].[COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW] {whereTerms};");
+                if (whereTerms.NeedsDateNow()) statement = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + statement;
                 return (long)command.ExecuteScalar(statement);
             }
         }
@@ -2380,6 +2381,7 @@ EXEC [dbo].[COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;";
                 whereTerms.BindParameters(command);
 
                 string statement = transaction.Connection.Database.AdjustCollation($"IF (EXISTS(SELECT * FROM [dbo].[COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);");
+                if (whereTerms.NeedsDateNow()) statement = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + statement;
                 return (bool)command.ExecuteScalar(statement);
             }
         }

@@ -1186,7 +1186,7 @@ EXEC [dbo].[COMMITMENT_CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;"
 				gridTerms.Add(terms);
 			}
 			var combinedTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				combinedTerms.Add(whereTerms);
 			if (searchColumns.Count > 0 && searchWords.Any(x => !String.IsNullOrEmpty(x)))
 				combinedTerms.Add(gridTerms);
@@ -1210,6 +1210,8 @@ EXEC [dbo].[COMMITMENT_CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;"
 					whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[COMMITMENT_CHANGE_ORDER_LIST_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (long)command.ExecuteScalar(query);
 			}
@@ -1223,6 +1225,8 @@ EXEC [dbo].[COMMITMENT_CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;"
 					whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[COMMITMENT_CHANGE_ORDER_LIST_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (bool)command.ExecuteScalar(query);
 			}

@@ -509,7 +509,7 @@ namespace Sage.ALLAREL.dbo {
             }
             WhereTerms lastTerms = new WhereTerms(DyadicOperator.And);
             if((whereTerms != null) 
-                        && (whereTerms.Count > 0)) {
+                        && (whereTerms.ToString().Length > 0)) {
                 lastTerms.Add(whereTerms);
             }
             if((searchColumns.Count > 0) 
@@ -533,6 +533,9 @@ namespace Sage.ALLAREL.dbo {
                 }
                 whereTerms.BindParameters(cmd);
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[CTL_TS__INTERFACES_VIEW] {0};", whereTerms);
+                if(whereTerms.NeedsDateNow()) {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return ((long)(cmd.ExecuteScalar(sql)));
             }
@@ -546,6 +549,9 @@ namespace Sage.ALLAREL.dbo {
                 whereTerms.BindParameters(cmd);
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[CTL_TS__INTERFACES_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0" +
                         " as bit);", whereTerms);
+                if(whereTerms.NeedsDateNow()) {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return ((bool)(cmd.ExecuteScalar(sql)));
             }

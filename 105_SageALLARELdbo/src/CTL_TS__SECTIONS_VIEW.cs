@@ -592,7 +592,7 @@ EXEC [dbo].[CTL_TS__SECTIONS_VIEW¦B¦_Ids] @_Ids;";
 
 			WhereTerms filteredWhereTerms = new WhereTerms(DyadicOperator.And);
 
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				filteredWhereTerms.Add(whereTerms);
 			}
@@ -636,6 +636,8 @@ EXEC [dbo].[CTL_TS__SECTIONS_VIEW¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				var query = $"SELECT COUNT_BIG(*) FROM [dbo].[CTL_TS__SECTIONS_VIEW] {whereTerms};";
+				if (whereTerms.NeedsDateNow())
+					query = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				query = transaction.Connection.Database.AdjustCollation(query);
 
 				return (long)command.ExecuteScalar(query);
@@ -661,6 +663,8 @@ EXEC [dbo].[CTL_TS__SECTIONS_VIEW¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				var query = $"IF (EXISTS(SELECT * FROM [dbo].[CTL_TS__SECTIONS_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow())
+					query = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				query = transaction.Connection.Database.AdjustCollation(query);
 
 				return (bool)command.ExecuteScalar(query);

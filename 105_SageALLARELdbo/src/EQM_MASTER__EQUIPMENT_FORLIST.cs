@@ -402,7 +402,7 @@ EXEC [dbo].[EQM_MASTER__EQUIPMENT_FORLIST¦B¦_Ids] @_Ids;";
 			}
 
 			WhereTerms combinedTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				combinedTerms.Add(whereTerms);
 			}
@@ -440,6 +440,10 @@ EXEC [dbo].[EQM_MASTER__EQUIPMENT_FORLIST¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string sqlQuery = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[EQM_MASTER__EQUIPMENT_FORLIST] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sqlQuery = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sqlQuery;
+				}
 
 				sqlQuery = transaction.Connection.Database.AdjustCollation(sqlQuery);
 
@@ -459,6 +463,10 @@ EXEC [dbo].[EQM_MASTER__EQUIPMENT_FORLIST¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string sqlQuery = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[EQM_MASTER__EQUIPMENT_FORLIST] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sqlQuery = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sqlQuery;
+				}
 
 				sqlQuery = transaction.Connection.Database.AdjustCollation(sqlQuery);
 

@@ -1876,7 +1876,7 @@ EXEC [dbo].[EQM_MASTER__EQ_CONTROLS_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy,
 
 			var andedWT = new WhereTerms(Sage.SQL.DyadicOperator.And);
 
-			if(whereTerms != null && whereTerms.Count > 0)
+			if(whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				andedWT.Add(whereTerms);
 			}
@@ -1899,6 +1899,10 @@ EXEC [dbo].[EQM_MASTER__EQ_CONTROLS_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy,
 				}
 				whereTerms.BindParameters(command);
 				var sql = string.Format( "SELECT COUNT_BIG(*) FROM [dbo].[EQM_MASTER__EQ_CONTROLS_VIEW] {0};", whereTerms);
+				if( whereTerms.NeedsDateNow() )
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 			}
@@ -1914,6 +1918,10 @@ EXEC [dbo].[EQM_MASTER__EQ_CONTROLS_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy,
 				}
 				whereTerms.BindParameters(command);
 				var sql = string.Format( "IF (EXISTS(SELECT * FROM [dbo].[EQM_MASTER__EQ_CONTROLS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if( whereTerms.NeedsDateNow() )
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

@@ -1626,7 +1626,7 @@ EXEC [dbo].[FieldReportWithJobInfo¦B¦_Ids] @_Ids;"
             }
 
             var allTerms = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 allTerms.Add(whereTerms);
             }
@@ -1660,6 +1660,10 @@ EXEC [dbo].[FieldReportWithJobInfo¦B¦_Ids] @_Ids;"
 
                 whereTerms.BindParameters(command);
                 string select = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[FieldReportWithJobInfo] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    select = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + select;
+                }
                 select = transaction.Connection.Database.AdjustCollation(select);
 
                 return (long)command.ExecuteScalar(select);
@@ -1677,6 +1681,10 @@ EXEC [dbo].[FieldReportWithJobInfo¦B¦_Ids] @_Ids;"
 
                 whereTerms.BindParameters(command);
                 string select = string.Format("IF (EXISTS(SELECT * FROM [dbo].[FieldReportWithJobInfo] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    select = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + select;
+                }
                 select = transaction.Connection.Database.AdjustCollation(select);
 
                 return (bool)command.ExecuteScalar(select);

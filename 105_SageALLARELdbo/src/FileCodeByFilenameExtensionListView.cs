@@ -938,7 +938,7 @@ namespace Sage.ALLAREL.dbo {
                 searchTerms.Add(columnTerms);
             }
             WhereTerms combinedTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
-            if ((whereTerms != null) && (whereTerms.Count > 0)) {
+            if ((whereTerms != null) && (whereTerms.ToString().Length > 0)) {
                 combinedTerms.Add(whereTerms);
             }
             if ((searchColumns.Count > 0) && (words.Any(x => !string.IsNullOrEmpty(x)))) {
@@ -954,6 +954,9 @@ namespace Sage.ALLAREL.dbo {
                 }
                 whereTerms.BindParameters(command);
                 string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[FileCodeByFilenameExtensionListView] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow()) {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (long)command.ExecuteScalar(query, (ProgressControl)null);
             }
@@ -966,6 +969,9 @@ namespace Sage.ALLAREL.dbo {
                 }
                 whereTerms.BindParameters(command);
                 string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[FileCodeByFilenameExtensionListView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow()) {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)command.ExecuteScalar(query, (ProgressControl)null);
             }

@@ -354,7 +354,7 @@ namespace Sage.ALLAREL.dbo
             }
 
             WhereTerms terms = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 terms.Add(whereTerms);
             }
@@ -376,6 +376,10 @@ namespace Sage.ALLAREL.dbo
                 whereTerms.BindParameters(command);
 
                 string queryString = $"SELECT COUNT_BIG(*) FROM [dbo].[GLM_MASTER__ACCOUNT_FORMAT_VIEW] {whereTerms};";
+                if (whereTerms.NeedsDateNow())
+                {
+                    queryString = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + queryString;
+                }
                 queryString = transaction.Connection.Database.AdjustCollation(queryString);
 
                 return (long) command.ExecuteScalar(queryString);
@@ -393,6 +397,10 @@ namespace Sage.ALLAREL.dbo
                 whereTerms.BindParameters(command);
 
                 string queryString = $"IF (EXISTS(SELECT * FROM [dbo].[GLM_MASTER__ACCOUNT_FORMAT_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if (whereTerms.NeedsDateNow())
+                {
+                    queryString = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + queryString;
+                }
                 queryString = transaction.Connection.Database.AdjustCollation(queryString);
 
                 return (bool) command.ExecuteScalar(queryString);

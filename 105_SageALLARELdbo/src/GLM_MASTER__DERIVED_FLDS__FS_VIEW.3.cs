@@ -202,7 +202,7 @@ EXEC [dbo].[GLM_MASTER__DERIVED_FLDS__FS_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
             var terms = new GLM_MASTER__DERIVED_FLDS__FS_VIEW.WhereTerms(DyadicOperator.And);
             // Only a non-empty caller filter and a non-empty search are added, so no empty group
             // is placed in the AND list.
-            if (whereTerms != null && whereTerms.Count > 0) { terms.Add(whereTerms); }
+            if (whereTerms != null && whereTerms.ToString().Length > 0) { terms.Add(whereTerms); }
             if (searchColumns.Count > 0 && arr.Any(x => !string.IsNullOrEmpty(x))) { terms.Add(outerTerms); }
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, terms, orderBy);
         }
@@ -219,6 +219,7 @@ EXEC [dbo].[GLM_MASTER__DERIVED_FLDS__FS_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
                 if (whereTerms == null) { whereTerms = new GLM_MASTER__DERIVED_FLDS__FS_VIEW.WhereTerms(); }
                 whereTerms.BindParameters(cmd);
                 var sqlCmd0 = (string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[GLM_MASTER__DERIVED_FLDS__FS_VIEW] {0};", whereTerms));
+                if (whereTerms.NeedsDateNow()) { sqlCmd0 = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sqlCmd0; }
                 sqlCmd0 = transaction.Connection.Database.AdjustCollation(sqlCmd0);
                 // COUNT_BIG returns bigint, so the scalar unboxes directly to long.
                 return (long)cmd.ExecuteScalar(sqlCmd0);
@@ -240,6 +241,7 @@ EXEC [dbo].[GLM_MASTER__DERIVED_FLDS__FS_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
                 // Both branches cast to bit so the scalar always arrives as a boolean and the
                 // unboxing cast below holds.
                 var sqlCmd0 = (string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[GLM_MASTER__DERIVED_FLDS__FS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms));
+                if (whereTerms.NeedsDateNow()) { sqlCmd0 = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sqlCmd0; }
                 sqlCmd0 = transaction.Connection.Database.AdjustCollation(sqlCmd0);
                 return (bool)cmd.ExecuteScalar(sqlCmd0);
             }

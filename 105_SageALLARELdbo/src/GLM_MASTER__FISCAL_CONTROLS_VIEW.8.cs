@@ -338,7 +338,7 @@ EXEC [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
 
             // The caller's filter is ANDed with the search, so search results never widen the
             // given filter. Null or empty filters are left out.
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 searchWhereTerms.Add(whereTerms);
             }
@@ -368,6 +368,8 @@ EXEC [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
                     whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 var query = $@"SELECT COUNT_BIG(*) FROM [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW] {whereTerms};";
+                if (whereTerms.NeedsDateNow())
+                    query = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
                 query = transaction.Connection.Database.AdjustCollation(query);
                 // COUNT_BIG returns bigint, so the value is cast to long. It is 0 when nothing
                 // matches.
@@ -393,6 +395,8 @@ EXEC [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
                 // This always returns exactly one bit, 1 or 0. EXISTS stops at the first matching
                 // row.
                 var query = $@"IF (EXISTS(SELECT * FROM [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if (whereTerms.NeedsDateNow())
+                    query = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)command.ExecuteScalar(query);
             }

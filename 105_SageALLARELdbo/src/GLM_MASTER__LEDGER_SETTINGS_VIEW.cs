@@ -723,7 +723,7 @@ EXEC [dbo].[GLM_MASTER__LEDGER_SETTINGS_VIEW¦B¦_Ids] @_Ids;";
             }
 
             var whereTerms2 = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 whereTerms2.Add(whereTerms);
             }
@@ -751,6 +751,7 @@ EXEC [dbo].[GLM_MASTER__LEDGER_SETTINGS_VIEW¦B¦_Ids] @_Ids;";
                 whereTerms.BindParameters(command);
 
                 string sql = $"SELECT COUNT_BIG(*) FROM [dbo].[GLM_MASTER__LEDGER_SETTINGS_VIEW] {whereTerms};";
+                if (whereTerms.NeedsDateNow()) sql = $"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
                 return (long)command.ExecuteScalar(sql);
@@ -766,6 +767,7 @@ EXEC [dbo].[GLM_MASTER__LEDGER_SETTINGS_VIEW¦B¦_Ids] @_Ids;";
                 whereTerms.BindParameters(command);
 
                 string sql = $"IF (EXISTS(SELECT * FROM [dbo].[GLM_MASTER__LEDGER_SETTINGS_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if (whereTerms.NeedsDateNow()) sql = $"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
                 return (bool)command.ExecuteScalar(sql);

@@ -2362,7 +2362,7 @@ namespace Sage.ALLAREL.dbo
 				searchTerms.Add(individualItems);
 			}
 			WhereTerms whereList = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				whereList.Add(whereTerms);
 			if (searchColumns.Count > 0 && criteriaItems.Any(x => !string.IsNullOrEmpty(x)))
 				whereList.Add(searchTerms);
@@ -2378,6 +2378,8 @@ namespace Sage.ALLAREL.dbo
 
 				whereTerms.BindParameters(command);
 				string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__COMMITMENT_ITEM_ListView] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 			}
@@ -2392,6 +2394,8 @@ namespace Sage.ALLAREL.dbo
 
 				whereTerms.BindParameters(command);
 				string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__COMMITMENT_ITEM_ListView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

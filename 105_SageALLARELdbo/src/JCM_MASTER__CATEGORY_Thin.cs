@@ -1771,7 +1771,7 @@ namespace Sage.ALLAREL.dbo
 			}
 
 			var searchCriteria = new JCM_MASTER__CATEGORY_Thin.WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				searchCriteria.Add(whereTerms);
 			}
@@ -1813,6 +1813,8 @@ namespace Sage.ALLAREL.dbo
 				
 				whereTerms.BindParameters(command);
 				string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__CATEGORY_Thin] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+						query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (Int64)command.ExecuteScalar(query);
 			}
@@ -1833,6 +1835,8 @@ namespace Sage.ALLAREL.dbo
 				
 				whereTerms.BindParameters(command);
 				string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__CATEGORY_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+						query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (bool)command.ExecuteScalar(query);
 			}

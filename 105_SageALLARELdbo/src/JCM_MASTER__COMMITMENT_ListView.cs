@@ -895,7 +895,7 @@ EXEC [dbo].[JCM_MASTER__COMMITMENT_ListView¦B¦_Ids] @_Ids;", whereTerms, order
 				columnSearchTerms.Add(innerTerm);
 			}
 			WhereTerms combinedWhere = new WhereTerms(Sage.SQL.DyadicOperator.And);
-			if(whereTerms != null && whereTerms.Count > 0)
+			if(whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				combinedWhere.Add(whereTerms);
 			}
@@ -914,6 +914,7 @@ EXEC [dbo].[JCM_MASTER__COMMITMENT_ListView¦B¦_Ids] @_Ids;", whereTerms, order
 				string sql = string.Format(
 					"SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__COMMITMENT_ListView] {0};",
 					whereTerms);
+				if(whereTerms.NeedsDateNow()) { sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql; }
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return ((Int64)command.ExecuteScalar(sql));
 			}
@@ -927,6 +928,7 @@ EXEC [dbo].[JCM_MASTER__COMMITMENT_ListView¦B¦_Ids] @_Ids;", whereTerms, order
 				string sql = string.Format(
 					"IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__COMMITMENT_ListView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);",
 					whereTerms);
+				if(whereTerms.NeedsDateNow()) { sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql; }
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return ((Boolean)command.ExecuteScalar(sql));
 			}

@@ -813,7 +813,7 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 			}
 
 			JCM_MASTER__COST_CODE_Thin.WhereTerms innerWhereTerms = new JCM_MASTER__COST_CODE_Thin.WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				innerWhereTerms.Add(whereTerms);
 			}
@@ -853,6 +853,10 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 
 				whereTerms.BindParameters(command);
 				string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__COST_CODE_Thin] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				var result = command.ExecuteScalar(sql);
 				return (long)result;
@@ -870,6 +874,10 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 
 				whereTerms.BindParameters(command);
 				string sql = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__COST_CODE_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				var result = command.ExecuteScalar(sql);
 				return (bool)result;

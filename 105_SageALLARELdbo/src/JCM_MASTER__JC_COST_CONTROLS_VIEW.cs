@@ -2883,7 +2883,7 @@ rowCount);
 			}
             
 			WhereTerms result = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				result.Add(whereTerms);
 			if (searchColumns.Count > 0 && criteriaTerms.Any(x => !string.IsNullOrEmpty(x)))
 				result.Add(searches);
@@ -2912,6 +2912,10 @@ rowCount);
 
 				whereTerms.BindParameters(command);
 				string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__JC_COST_CONTROLS_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 
@@ -2940,6 +2944,10 @@ rowCount);
 
 				whereTerms.BindParameters(command);
 				string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__JC_COST_CONTROLS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 

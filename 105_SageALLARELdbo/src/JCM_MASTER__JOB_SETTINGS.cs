@@ -2021,7 +2021,7 @@ EXEC [dbo].[JCM_MASTER__JOB_SETTINGS¦B¦_Ids] @_Ids;", whereTerms.ToString(), o
 
             var qualificationWhereTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
 
-            if (whereTerms != null && (whereTerms.Count > 0))
+            if (whereTerms != null && (whereTerms.ToString().Length > 0))
                 qualificationWhereTerms.Add(whereTerms);
 
             if (searchColumns.Count > 0 && (parsedValues.Any(x => !string.IsNullOrEmpty(x))))
@@ -2058,6 +2058,8 @@ EXEC [dbo].[JCM_MASTER__JOB_SETTINGS¦B¦_Ids] @_Ids;", whereTerms.ToString(), o
             
                 whereTerms.BindParameters(command);
                 var sql = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__JOB_SETTINGS] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (Int64)command.ExecuteScalar(sql);
             }
@@ -2074,6 +2076,8 @@ EXEC [dbo].[JCM_MASTER__JOB_SETTINGS¦B¦_Ids] @_Ids;", whereTerms.ToString(), o
                 var sql = string.Format(
                     @"IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__JOB_SETTINGS] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);",
                     whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);
             }

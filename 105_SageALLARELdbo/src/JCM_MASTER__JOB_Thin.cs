@@ -614,7 +614,7 @@ EXEC [dbo].[JCM_MASTER__JOB_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow
             }
             WhereTerms finalWhereTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
             if (((whereTerms != null) 
-                        && (whereTerms.Count > 0))) {
+                        && (whereTerms.ToString().Length > 0))) {
                 finalWhereTerms.Add(whereTerms);
             }
             if (((searchColumns.Count > 0) 
@@ -653,6 +653,9 @@ EXEC [dbo].[JCM_MASTER__JOB_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow
                 }
                 whereTerms.BindParameters(cmd);
                 string commandStr = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__JOB_Thin] {0};", whereTerms);
+                if ((whereTerms.NeedsDateNow())) {
+                    commandStr = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandStr;
+                }
                 commandStr = transaction.Connection.Database.AdjustCollation(commandStr);
                 return ((long)(cmd.ExecuteScalar(commandStr)));
             }
@@ -671,6 +674,9 @@ EXEC [dbo].[JCM_MASTER__JOB_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow
                 }
                 whereTerms.BindParameters(cmd);
                 string commandStr = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__JOB_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if ((whereTerms.NeedsDateNow())) {
+                    commandStr = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandStr;
+                }
                 commandStr = transaction.Connection.Database.AdjustCollation(commandStr);
                 return ((bool)(cmd.ExecuteScalar(commandStr)));
             }

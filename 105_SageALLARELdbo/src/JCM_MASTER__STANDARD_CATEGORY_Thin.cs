@@ -1087,7 +1087,7 @@ EXEC [dbo].[JCM_MASTER__STANDARD_CATEGORY_Thin¦B¦_Ids] @_Ids;";
             }
 
             WhereTerms searchTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 searchTerms.Add(whereTerms);
             }
@@ -1134,6 +1134,10 @@ EXEC [dbo].[JCM_MASTER__STANDARD_CATEGORY_Thin¦B¦_Ids] @_Ids;";
                 whereTerms.BindParameters(command);
 
                 string commandText = $"SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__STANDARD_CATEGORY_Thin] {whereTerms};";
+                if (whereTerms.NeedsDateNow())
+                {
+                    commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+                }
                 commandText = transaction.Connection.Database.AdjustCollation(commandText);
                 return (long)command.ExecuteScalar(commandText);
             }
@@ -1158,6 +1162,10 @@ EXEC [dbo].[JCM_MASTER__STANDARD_CATEGORY_Thin¦B¦_Ids] @_Ids;";
                 whereTerms.BindParameters(command);
 
                 string commandText = $"IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__STANDARD_CATEGORY_Thin] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if (whereTerms.NeedsDateNow())
+                {
+                    commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+                }
                 commandText = transaction.Connection.Database.AdjustCollation(commandText);
                 return (bool)command.ExecuteScalar(commandText);
             }

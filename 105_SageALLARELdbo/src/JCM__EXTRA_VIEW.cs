@@ -479,7 +479,7 @@ EXEC [dbo].[JCM__EXTRA_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDecla
             }
 
             WhereTerms completeWhereTerms = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 completeWhereTerms.Add(whereTerms);
             }
@@ -514,6 +514,10 @@ EXEC [dbo].[JCM__EXTRA_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDecla
                 }
                 whereTerms.BindParameters(command);
                 string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[JCM__EXTRA_VIEW] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (long)command.ExecuteScalar(query);
             }
@@ -529,6 +533,10 @@ EXEC [dbo].[JCM__EXTRA_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDecla
                 }
                 whereTerms.BindParameters(command);
                 string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[JCM__EXTRA_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)command.ExecuteScalar(query);
             }

@@ -695,7 +695,7 @@ namespace Sage.ALLAREL.dbo
             }
             
             WhereTerms searchWithWhereTerms = new WhereTerms(DyadicOperator.And);
-            if(whereTerms != null && whereTerms.Count > 0) searchWithWhereTerms.Add(whereTerms);
+            if(whereTerms != null && whereTerms.ToString().Length > 0) searchWithWhereTerms.Add(whereTerms);
             if(searchColumns.Count > 0 && splitedResult.Any(x => !String.IsNullOrEmpty(x))) searchWithWhereTerms.Add(searchTerms);
             
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, searchWithWhereTerms, orderBy);
@@ -713,6 +713,10 @@ namespace Sage.ALLAREL.dbo
                 whereTerms.BindParameters(cmd);
                 
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[JobContactAdvancedList] {0};", whereTerms);
+                if(whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 
@@ -732,6 +736,10 @@ namespace Sage.ALLAREL.dbo
                 whereTerms.BindParameters(cmd);
                 
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[JobContactAdvancedList] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if(whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 

@@ -683,7 +683,7 @@ EXEC [dbo].[JobContactList¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow, tota
 
             var where = new WhereTerms(DyadicOperator.And);
 
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 where.Add(whereTerms);
             }
@@ -714,6 +714,10 @@ EXEC [dbo].[JobContactList¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow, tota
                 whereTerms.BindParameters(selectTotalCommand);
 
                 var sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[JobContactList] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
                 return (long)selectTotalCommand.ExecuteScalar(sql);
@@ -738,6 +742,10 @@ EXEC [dbo].[JobContactList¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow, tota
                 whereTerms.BindParameters(selectTotalCommand);
 
                 var sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[JobContactList] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
                 return (bool)selectTotalCommand.ExecuteScalar(sql);

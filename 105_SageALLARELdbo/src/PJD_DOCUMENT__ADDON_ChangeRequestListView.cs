@@ -1166,7 +1166,7 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_ChangeRequestListView¦B¦_Ids] @_Ids;",
 			}
 
 			PJD_DOCUMENT__ADDON_ChangeRequestListView.WhereTerms whereClause = new PJD_DOCUMENT__ADDON_ChangeRequestListView.WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				whereClause.Add(whereTerms);
 			}
@@ -1201,6 +1201,10 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_ChangeRequestListView¦B¦_Ids] @_Ids;",
 				whereTerms.BindParameters(command);
 
 				string rowCountSQL = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__ADDON_ChangeRequestListView] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					rowCountSQL = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + rowCountSQL;
+				}
 				rowCountSQL = transaction.Connection.Database.AdjustCollation(rowCountSQL);
 				return (long)  command.ExecuteScalar(rowCountSQL);
 			}
@@ -1220,6 +1224,10 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_ChangeRequestListView¦B¦_Ids] @_Ids;",
 				whereTerms.BindParameters(command);
 
 				string existsSQL = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__ADDON_ChangeRequestListView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					existsSQL = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + existsSQL;
+				}
 				existsSQL = transaction.Connection.Database.AdjustCollation(existsSQL);
 				return (bool)command.ExecuteScalar(existsSQL);
 			}

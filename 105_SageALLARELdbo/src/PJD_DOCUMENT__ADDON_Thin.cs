@@ -391,7 +391,7 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_Thin¦B¦_Ids] @_Ids;",
             // Finally add any whereTerms that may have come in as parameter.
 
             WhereTerms mainStatement = new WhereTerms( DyadicOperator.And );
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 mainStatement.Add( whereTerms );
             }
@@ -423,6 +423,10 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_Thin¦B¦_Ids] @_Ids;",
                 whereTerms.BindParameters( command );
 
                 string sqlStatement = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__ADDON_Thin] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sqlStatement = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sqlStatement;
+                }
                 sqlStatement = transaction.Connection.Database.AdjustCollation(sqlStatement);
                 return (Int64)command.ExecuteScalar(sqlStatement);
             }
@@ -439,6 +443,10 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_Thin¦B¦_Ids] @_Ids;",
                 whereTerms.BindParameters( command );
 
                 string sqlStatement = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__ADDON_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sqlStatement = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sqlStatement;
+                }
                 sqlStatement = transaction.Connection.Database.AdjustCollation(sqlStatement);
                 return (Boolean) command.ExecuteScalar(sqlStatement);
             }

@@ -2196,7 +2196,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;", whe
 				gridSearchTerms.Add(searchTerms);
 			}
 			WhereTerms finalTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				finalTerms.Add(whereTerms);
 			}
@@ -2226,6 +2226,10 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;", whe
                 whereTerms.BindParameters(command);
 
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)command.ExecuteScalar(sql);
             }
@@ -2242,6 +2246,10 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;", whe
                 whereTerms.BindParameters(command);
 
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);
             }

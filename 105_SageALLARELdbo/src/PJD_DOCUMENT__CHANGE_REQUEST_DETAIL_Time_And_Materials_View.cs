@@ -2287,7 +2287,7 @@ namespace Sage.ALLAREL.dbo
 			}
 			//Include the Search Columns and the custom whereTerms.
 			PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.WhereTerms masterWhere = new PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.WhereTerms(Sage.SQL.DyadicOperator.And);
-			if(whereTerms != null && whereTerms.Count > 0)
+			if(whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				masterWhere.Add(whereTerms);
 			}
@@ -2332,6 +2332,10 @@ namespace Sage.ALLAREL.dbo
 				}
 				whereTerms.BindParameters(command);
 				string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View] {0};", whereTerms.ToString());
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 			}
@@ -2354,6 +2358,10 @@ namespace Sage.ALLAREL.dbo
 				}
 				whereTerms.BindParameters(command);
 				string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms.ToString());
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

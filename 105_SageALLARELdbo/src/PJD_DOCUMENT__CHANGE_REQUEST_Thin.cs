@@ -966,7 +966,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_Thin¦B¦_Ids] @_Ids;", whereTerms, ord
         searchTerms.Add(innerTerms);
       }
       var actualWhere = new WhereTerms(Sage.SQL.DyadicOperator.And);
-      if (whereTerms != null && whereTerms.Count > 0)
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
       {
         actualWhere.Add(whereTerms);
       }
@@ -987,6 +987,10 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_Thin¦B¦_Ids] @_Ids;", whereTerms, ord
         }
         whereTerms.BindParameters(command);
         string commandText = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_Thin] {0};", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+        }
         commandText = transaction.Connection.Database.AdjustCollation(commandText);
         return (long)command.ExecuteScalar(commandText);
       }
@@ -1002,6 +1006,10 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_Thin¦B¦_Ids] @_Ids;", whereTerms, ord
         }
         whereTerms.BindParameters(command);
         string commandText = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+        }
         commandText = transaction.Connection.Database.AdjustCollation(commandText);
         return (bool)command.ExecuteScalar(commandText);
       }

@@ -1135,7 +1135,7 @@ EXEC [dbo].[PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW¦B¦_Ids] @_Ids;";
 			// The caller's filter is combined with the search using AND, and only when it holds at
 			// least one term, direct or nested through Add(WhereTerms). The search is added only
 			// when it has a column and a term.
-			if (whereTerms != null && whereTerms.Count > 0) { merged.Add(whereTerms); }
+			if (whereTerms != null && whereTerms.ToString().Length > 0) { merged.Add(whereTerms); }
 			if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x))) { merged.Add(inner); }
 
 			// The search runs through the enhanced-list path, so paging, ordering and
@@ -1157,6 +1157,7 @@ EXEC [dbo].[PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW¦B¦_Ids] @_Ids;";
 				if (whereTerms == null) { whereTerms = new WhereTerms(); }
 				whereTerms.BindParameters(command);
 				string sql = $"SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW] {whereTerms};";
+				if (whereTerms.NeedsDateNow()) { sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql; }
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				// COUNT_BIG returns bigint, which arrives as a boxed Int64, so the direct cast is
 				// the correct one.
@@ -1181,6 +1182,7 @@ EXEC [dbo].[PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW¦B¦_Ids] @_Ids;";
 				// a bool. A null filter becomes an empty WHERE and tests whether the view has any
 				// rows at all.
 				string sql = $"IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if(whereTerms.NeedsDateNow()) { sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql; }
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

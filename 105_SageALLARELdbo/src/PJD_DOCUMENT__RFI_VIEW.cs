@@ -548,7 +548,7 @@ EXEC [dbo].[PJD_DOCUMENT__RFI_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateN
 				searchTerms.Add(columnTerms);
 			}
 			WhereTerms combinedTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0) { combinedTerms.Add(whereTerms); }
+			if (whereTerms != null && whereTerms.ToString().Length > 0) { combinedTerms.Add(whereTerms); }
 			if (searchColumns.Count > 0 && strs.Any((string x) => !string.IsNullOrEmpty(x))) { combinedTerms.Add(searchTerms); }
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedTerms, orderBy);
 		}
@@ -564,6 +564,7 @@ EXEC [dbo].[PJD_DOCUMENT__RFI_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateN
 				if (whereTerms == null) { whereTerms = new WhereTerms(); }
 				whereTerms.BindParameters(command);
 				string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__RFI_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow()) { query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query; }
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (long)command.ExecuteScalar(query);
 			}
@@ -573,6 +574,7 @@ EXEC [dbo].[PJD_DOCUMENT__RFI_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateN
 				if (whereTerms == null) { whereTerms = new WhereTerms(); }
 				whereTerms.BindParameters(command);
 				string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__RFI_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow()) { query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query; }
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (bool)command.ExecuteScalar(query);
 			}

@@ -1275,7 +1275,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT¦B¦_Ids] @_Ids;";
 
 			WhereTerms whereTermsGridSearch = new WhereTerms(Sage.SQL.DyadicOperator.And);
 
-			if ((whereTerms != null) && (whereTerms.Count > 0))
+			if ((whereTerms != null) && (whereTerms.ToString().Length > 0))
 			{
 				whereTermsGridSearch.Add(whereTerms);
 			}
@@ -1316,6 +1316,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT¦B¦_Ids] @_Ids;";
                 whereTerms.BindParameters(command);
 
                 string queryText = $@"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT] {whereTerms};";
+                if (whereTerms.NeedsDateNow())
+                {
+                    queryText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + queryText;
+                }
 				queryText = transaction.Connection.Database.AdjustCollation(queryText);
 
                 return (long)command.ExecuteScalar(queryText);
@@ -1334,6 +1338,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT¦B¦_Ids] @_Ids;";
                 whereTerms.BindParameters(command);
 
                 string queryText = $@"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if (whereTerms.NeedsDateNow())
+                {
+                    queryText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + queryText;
+                }
 				queryText = transaction.Connection.Database.AdjustCollation(queryText);
 
                 return (bool)command.ExecuteScalar(queryText);

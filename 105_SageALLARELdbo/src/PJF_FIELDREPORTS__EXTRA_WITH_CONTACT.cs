@@ -1092,7 +1092,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EXTRA_WITH_CONTACT¦B¦_Ids] @_Ids;",
 				
 				//mix the passed in terms and the or terms
 				WhereTerms combinedTerms = new WhereTerms(DyadicOperator.And);
-				if (whereTerms != null && whereTerms.Count > 0)
+				if (whereTerms != null && whereTerms.ToString().Length > 0)
 				{
 					combinedTerms.Add(whereTerms);
 				}
@@ -1135,6 +1135,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EXTRA_WITH_CONTACT¦B¦_Ids] @_Ids;",
 					whereTerms.BindParameters(command);
 					
 					string cmdText = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__EXTRA_WITH_CONTACT] {0};", whereTerms);
+					if (whereTerms.NeedsDateNow()) cmdText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + cmdText;
 
 					//the collation of the values we're passing in should match the current database
                     cmdText = transaction.Connection.Database.AdjustCollation(cmdText);
@@ -1160,6 +1161,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EXTRA_WITH_CONTACT¦B¦_Ids] @_Ids;",
 					whereTerms.BindParameters(command);
 					
 					string cmdText = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__EXTRA_WITH_CONTACT] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+					if (whereTerms.NeedsDateNow()) cmdText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + cmdText;
 					
 					//the collation of the values we're passing in should match the current database
                     cmdText = transaction.Connection.Database.AdjustCollation(cmdText);

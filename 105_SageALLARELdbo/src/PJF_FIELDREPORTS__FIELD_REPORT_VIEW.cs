@@ -2088,7 +2088,7 @@ namespace Sage.ALLAREL.dbo
 			}
 
 			WhereTerms finalWhereTerms = new WhereTerms(DyadicOperator.And);
-			if(whereTerms != null && whereTerms.Count > 0)
+			if(whereTerms != null && whereTerms.ToString().Length > 0)
 				finalWhereTerms.Add(whereTerms);
 
 			if(searchColumns.Count > 0 && matches.Any(x => !string.IsNullOrEmpty(x)))
@@ -2126,6 +2126,8 @@ namespace Sage.ALLAREL.dbo
 					@"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__FIELD_REPORT_VIEW] {0};"
 					,whereTerms
 				);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
@@ -2148,6 +2150,8 @@ namespace Sage.ALLAREL.dbo
 					 "IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__FIELD_REPORT_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);"
 					,whereTerms
 				);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);

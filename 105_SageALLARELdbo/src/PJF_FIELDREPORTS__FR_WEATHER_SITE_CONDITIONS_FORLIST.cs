@@ -2441,7 +2441,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST¦B¦_Ids] @_Ids
 				searchWhereTerms.Add(subWhereTerms);
 			}
 			var mergedTerms = new PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST.WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				mergedTerms.Add(whereTerms);
 			}
@@ -2471,6 +2471,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST¦B¦_Ids] @_Ids
 				}
 				whereTerms.BindParameters(command);
 				var commandText = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+				}
 				commandText = transaction.Connection.Database.AdjustCollation(commandText);
 				return (long)command.ExecuteScalar(commandText);
 			}
@@ -2486,6 +2490,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST¦B¦_Ids] @_Ids
 				}
 				whereTerms.BindParameters(command);
 				var commandText = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+				}
 				commandText = transaction.Connection.Database.AdjustCollation(commandText);
 				return (bool)command.ExecuteScalar(commandText);
 			}

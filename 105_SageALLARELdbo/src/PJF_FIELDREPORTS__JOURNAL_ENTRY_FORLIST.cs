@@ -1543,7 +1543,7 @@ namespace Sage.ALLAREL.dbo
                 searchColumnWhere.Add(searchColumnInnerWhere);
             }
             WhereTerms fullWhere = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
                 fullWhere.Add(whereTerms);
 
             if (searchColumns.Count > 0 && tokens.Any(x => !String.IsNullOrEmpty(x)))
@@ -1573,6 +1573,10 @@ namespace Sage.ALLAREL.dbo
                 whereTerms.BindParameters(command);
 
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)command.ExecuteScalar(sql);
@@ -1594,6 +1598,10 @@ namespace Sage.ALLAREL.dbo
                 whereTerms.BindParameters(command);
 
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);

@@ -484,7 +484,7 @@ namespace Sage.ALLAREL.dbo
 			}
 
 			WhereTerms criteriaTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				criteriaTerms.Add(whereTerms);
 			if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
 				criteriaTerms.Add(searchTerms);
@@ -510,6 +510,8 @@ namespace Sage.ALLAREL.dbo
 
 				whereTerms.BindParameters(command);
 				string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				query = transaction.Connection.Database.AdjustCollation(query);
 				
 				return (Int64)command.ExecuteScalar(query);
@@ -525,6 +527,8 @@ namespace Sage.ALLAREL.dbo
 
 				whereTerms.BindParameters(command);
 				string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				query = transaction.Connection.Database.AdjustCollation(query);
 				
 				return (bool)command.ExecuteScalar(query);

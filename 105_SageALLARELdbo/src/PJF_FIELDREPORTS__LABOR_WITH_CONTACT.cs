@@ -1342,7 +1342,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__LABOR_WITH_CONTACT¦B¦_Ids] @_Ids;";
 			
 			// AND the extra stuff in whereTerms if needed.
 			var deeperWhere = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				deeperWhere.Add(whereTerms);
 			}
@@ -1389,6 +1389,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__LABOR_WITH_CONTACT¦B¦_Ids] @_Ids;";
 					whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				string sql = $"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__LABOR_WITH_CONTACT] {whereTerms};";
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 			}
@@ -1408,6 +1410,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__LABOR_WITH_CONTACT¦B¦_Ids] @_Ids;";
 					whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				string sql = $"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__LABOR_WITH_CONTACT] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

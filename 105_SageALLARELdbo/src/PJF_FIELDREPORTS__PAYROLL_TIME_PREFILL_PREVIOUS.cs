@@ -993,7 +993,7 @@ namespace Sage.ALLAREL.dbo
 
 			// combine where clauses
 			var clause = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0) { clause.Add(whereTerms); }
+			if (whereTerms != null && whereTerms.ToString().Length > 0) { clause.Add(whereTerms); }
 			if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x))) { clause.Add(searchClause); }
 
 			// select rows table
@@ -1031,6 +1031,7 @@ namespace Sage.ALLAREL.dbo
 
 				// generate SQL query
 				var query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow()) { query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query; }
 
 				// fix collation issues
 				query = transaction.Connection.Database.AdjustCollation(query);
@@ -1052,6 +1053,7 @@ namespace Sage.ALLAREL.dbo
 				whereTerms.BindParameters(cmd);
 
 				var query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow()) { query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query; }
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (bool)cmd.ExecuteScalar(query);
 			}

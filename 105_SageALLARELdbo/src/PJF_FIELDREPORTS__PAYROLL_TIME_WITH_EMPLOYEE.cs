@@ -1637,7 +1637,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE¦B¦_Ids] @_Ids;", wher
 			}
 
 			WhereTerms mergedTerms = new PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.WhereTerms(Sage.SQL.DyadicOperator.And);
-			if(whereTerms != null && whereTerms.Count > 0)
+			if(whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				mergedTerms.Add(whereTerms);
 			}
@@ -1677,6 +1677,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE¦B¦_Ids] @_Ids;", wher
 					whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				string sql = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE] {0};", whereTerms);
+				if(whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (Int64)command.ExecuteScalar(sql);
 			}
@@ -1696,6 +1698,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE¦B¦_Ids] @_Ids;", wher
 					whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				string sql = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if(whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

@@ -1396,7 +1396,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST¦B¦_Ids] @_Ids;
 
       // The caller's terms are added as a nested group so their own operator is kept inside the
       // AND.
-      if (whereTerms != null && whereTerms.Count > 0)
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
         fullMatch.Add(whereTerms);
 
       if (searchColumns.Count > 0 && tokens.Any(x => !string.IsNullOrEmpty(x)))
@@ -1415,6 +1415,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST¦B¦_Ids] @_Ids;
         whereTerms.BindParameters(command);
 
         var sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST] {0};", whereTerms);
+        if (whereTerms.NeedsDateNow())
+          sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
         sql = transaction.Connection.Database.AdjustCollation(sql);
 
@@ -1435,6 +1437,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST¦B¦_Ids] @_Ids;
         // The bit result unboxes as bool. EXISTS stops at the first matching row instead of
         // counting them all.
         var sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+        if (whereTerms.NeedsDateNow())
+          sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
         sql = transaction.Connection.Database.AdjustCollation(sql);
 

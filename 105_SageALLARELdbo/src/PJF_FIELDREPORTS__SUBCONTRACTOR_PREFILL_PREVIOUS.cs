@@ -1409,7 +1409,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS¦B¦_Ids] @_Ids;";
 			}
 
 			var userWheres = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				userWheres.Add(whereTerms);
 			}
@@ -1448,6 +1448,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string sql = $@"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS] {whereTerms};";
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = $@"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 			}
@@ -1466,6 +1470,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string sql = $@"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = $@"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

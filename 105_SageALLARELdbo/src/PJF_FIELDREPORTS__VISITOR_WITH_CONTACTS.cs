@@ -2834,7 +2834,7 @@ namespace Sage.ALLAREL.dbo
 
             var terms = new WhereTerms(Sage.SQL.DyadicOperator.And);
 
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 terms.Add(whereTerms);
             }
@@ -2878,6 +2878,10 @@ namespace Sage.ALLAREL.dbo
                 }
                 whereTerms.BindParameters(cmd);
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
                 return (long)cmd.ExecuteScalar(sql);
@@ -2899,6 +2903,10 @@ namespace Sage.ALLAREL.dbo
                 }
                 whereTerms.BindParameters(cmd);
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
                 return (bool)cmd.ExecuteScalar(sql);

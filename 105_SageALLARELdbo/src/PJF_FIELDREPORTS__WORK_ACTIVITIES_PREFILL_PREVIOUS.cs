@@ -2011,7 +2011,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS¦B¦_Ids] @_Ids;"
 
 			WhereTerms where = new WhereTerms(DyadicOperator.And);
 
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				where.Add(whereTerms);
 			}
@@ -2047,6 +2047,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS¦B¦_Ids] @_Ids;"
 				whereTerms.BindParameters(command);
 
 				string commandText = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					commandText = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+				}
 				commandText = transaction.Connection.Database.AdjustCollation(commandText);
 
 				return (long)command.ExecuteScalar(commandText);
@@ -2067,6 +2071,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS¦B¦_Ids] @_Ids;"
 				whereTerms.BindParameters(command);
 
 				string commandText = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					commandText = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+				}
 				commandText = transaction.Connection.Database.AdjustCollation(commandText);
 
 				return (bool)command.ExecuteScalar(commandText);

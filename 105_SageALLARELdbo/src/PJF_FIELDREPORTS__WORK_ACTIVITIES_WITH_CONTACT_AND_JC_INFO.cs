@@ -1828,7 +1828,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO¦B¦_Ids]
 
 			WhereTerms results = new WhereTerms(DyadicOperator.And);
 
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				results.Add(whereTerms);
 
 			if (searchColumns.Count > 0 && matches.Any(x => !String.IsNullOrEmpty(x)))
@@ -1857,6 +1857,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO¦B¦_Ids]
 
 				string sql = string.Format(
 				@"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				
 				return (long)command.ExecuteScalar(sql);
@@ -1874,6 +1876,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO¦B¦_Ids]
 
 				string sql = string.Format(
 	@"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 
 				return (bool)command.ExecuteScalar(sql);

@@ -384,7 +384,7 @@ EXEC [dbo].[PJJobAdvancedSearch¦B¦_Ids] @_Ids;";
 			}
 
 			WhereTerms combinedTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				combinedTerms.Add(whereTerms);
 			}
@@ -422,6 +422,10 @@ EXEC [dbo].[PJJobAdvancedSearch¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string sqlQuery = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[PJJobAdvancedSearch] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sqlQuery = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sqlQuery;
+				}
 
 				sqlQuery = transaction.Connection.Database.AdjustCollation(sqlQuery);
 
@@ -441,6 +445,10 @@ EXEC [dbo].[PJJobAdvancedSearch¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string sqlQuery = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PJJobAdvancedSearch] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sqlQuery = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sqlQuery;
+				}
 
 				sqlQuery = transaction.Connection.Database.AdjustCollation(sqlQuery);
 

@@ -615,7 +615,7 @@ EXEC [dbo].[PJM_MASTER__JOB_SPEC_SECTION_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
             
             // Include outer where terms
             var analysisWhereTerms = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
                 analysisWhereTerms.Add(whereTerms);
 
             if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x)))
@@ -642,6 +642,7 @@ EXEC [dbo].[PJM_MASTER__JOB_SPEC_SECTION_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
                 whereTerms.BindParameters(cmd);
 
                 var queryText = String.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJM_MASTER__JOB_SPEC_SECTION_VIEW] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow()) queryText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + queryText;
                 queryText = transaction.Connection.Database.AdjustCollation(queryText);
                 return (Int64)cmd.ExecuteScalar(queryText);
             }
@@ -655,6 +656,7 @@ EXEC [dbo].[PJM_MASTER__JOB_SPEC_SECTION_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
                 whereTerms.BindParameters(cmd);
 
                 var queryText = String.Format("IF (EXISTS(SELECT * FROM [dbo].[PJM_MASTER__JOB_SPEC_SECTION_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow()) queryText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + queryText;
                 queryText = transaction.Connection.Database.AdjustCollation(queryText);
                 return (Boolean)cmd.ExecuteScalar(queryText);
             }

@@ -1581,7 +1581,7 @@ EXEC [dbo].[PJVViewDetailsView¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDe
 			}
 			
 			var finalWhereTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				finalWhereTerms.Add(whereTerms);
 			}
@@ -1608,6 +1608,10 @@ EXEC [dbo].[PJVViewDetailsView¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDe
 				whereTerms.BindParameters(command);
 
 				string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJVViewDetailsView] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (System.Int64) command.ExecuteScalar(sql);
 			}
@@ -1628,6 +1632,10 @@ EXEC [dbo].[PJVViewDetailsView¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDe
 				}
 				whereTerms.BindParameters(command);
 				string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJVViewDetailsView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool) command.ExecuteScalar(sql);
 			}

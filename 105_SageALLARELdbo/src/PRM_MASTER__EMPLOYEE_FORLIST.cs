@@ -402,7 +402,7 @@ EXEC [dbo].[PRM_MASTER__EMPLOYEE_FORLIST¦B¦_Ids] @_Ids;",
 			}
 
 			var baseWhereTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				baseWhereTerms.Add(whereTerms);
 			}
@@ -431,6 +431,7 @@ EXEC [dbo].[PRM_MASTER__EMPLOYEE_FORLIST¦B¦_Ids] @_Ids;",
 				if (whereTerms == null) whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				var sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PRM_MASTER__EMPLOYEE_FORLIST] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow()) sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (Int64)command.ExecuteScalar(sql);
 			}
@@ -443,6 +444,7 @@ EXEC [dbo].[PRM_MASTER__EMPLOYEE_FORLIST¦B¦_Ids] @_Ids;",
 				if (whereTerms == null) whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				var sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PRM_MASTER__EMPLOYEE_FORLIST] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow()) sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (Boolean)command.ExecuteScalar(sql);
 			}

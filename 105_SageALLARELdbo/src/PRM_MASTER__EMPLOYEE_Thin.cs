@@ -889,7 +889,7 @@ namespace Sage.ALLAREL.dbo
             }
 
             WhereTerms finalWhere = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
                 finalWhere.Add(whereTerms);
             if (searchColumns.Count > 0 && words.Any(x => !string.IsNullOrEmpty(x)))
                 finalWhere.Add(searchWheres);
@@ -931,6 +931,8 @@ namespace Sage.ALLAREL.dbo
                 string commandText = string.Format(
                         @"SELECT COUNT_BIG(*) FROM [dbo].[PRM_MASTER__EMPLOYEE_Thin] {0};",
                          whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    commandText = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
 
                 commandText = transaction.Connection.Database.AdjustCollation(commandText);
                 return (long)command.ExecuteScalar(commandText, null);
@@ -955,6 +957,8 @@ namespace Sage.ALLAREL.dbo
                 string commandText = string.Format(
                         @"IF (EXISTS(SELECT * FROM [dbo].[PRM_MASTER__EMPLOYEE_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);",
                          whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    commandText = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
 
                 commandText = transaction.Connection.Database.AdjustCollation(commandText);
                 return (bool)command.ExecuteScalar(commandText, null);

@@ -1326,7 +1326,7 @@ EXEC [dbo].[PRM_MASTER__PAYROLL_CONTROLS_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
 			}
 
 			WhereTerms searchTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				searchTerms.Add(whereTerms);
 			}
@@ -1352,6 +1352,10 @@ EXEC [dbo].[PRM_MASTER__PAYROLL_CONTROLS_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
 				}
 				whereTerms.BindParameters(command);
 				string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PRM_MASTER__PAYROLL_CONTROLS_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+				}
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (Int64)command.ExecuteScalar(query);
 			}
@@ -1370,6 +1374,10 @@ EXEC [dbo].[PRM_MASTER__PAYROLL_CONTROLS_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
 				}
 				whereTerms.BindParameters(command);
 				string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PRM_MASTER__PAYROLL_CONTROLS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+				}
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (Boolean)command.ExecuteScalar(query);
 			}

@@ -688,7 +688,7 @@ EXEC [dbo].[PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerm
         searchTerms.Add(searchInner);
       }
       WhereTerms combinedTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
-      if (whereTerms != null && whereTerms.Count > 0) { combinedTerms.Add(whereTerms); }
+      if (whereTerms != null && whereTerms.ToString().Length > 0) { combinedTerms.Add(whereTerms); }
       if (searchColumns.Count > 0 && searchWords.Any(x => !string.IsNullOrEmpty(x))) { combinedTerms.Add(searchTerms); }
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedTerms, orderBy);
     }
@@ -698,6 +698,7 @@ EXEC [dbo].[PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerm
         if (whereTerms == null) { whereTerms = new WhereTerms(); }
         whereTerms.BindParameters(command);
         string selectCountQuery = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW] {0};", whereTerms);
+        if (whereTerms.NeedsDateNow()) { selectCountQuery = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + selectCountQuery; }
         selectCountQuery = transaction.Connection.Database.AdjustCollation(selectCountQuery);
         return (long)command.ExecuteScalar(selectCountQuery);
       }
@@ -709,6 +710,7 @@ EXEC [dbo].[PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerm
         whereTerms.BindParameters(command);
         string selectExistsQuery = 
           string.Format("IF (EXISTS(SELECT * FROM [dbo].[PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+        if (whereTerms.NeedsDateNow()) { selectExistsQuery = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + selectExistsQuery; }
         selectExistsQuery = transaction.Connection.Database.AdjustCollation(selectExistsQuery);
         return (bool)command.ExecuteScalar(selectExistsQuery);
       }

@@ -331,7 +331,7 @@ EXEC [dbo].[PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW¦B¦_Ids] @_Ids;",
 			}
 
 			WhereTerms search = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				search.Add(whereTerms);
 			if (searchColumns.Count > 0 && searchWords.Any(x => !string.IsNullOrEmpty(x)))
 				search.Add(searcher);
@@ -352,6 +352,7 @@ EXEC [dbo].[PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW¦B¦_Ids] @_Ids;",
 				if (whereTerms == null) whereTerms = new WhereTerms();
 				whereTerms.BindParameters(cmd);
 				string SQL = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow()) SQL = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + SQL;
                 SQL = transaction.Connection.Database.AdjustCollation(SQL);
                 return (long)cmd.ExecuteScalar(SQL);
 			}
@@ -363,6 +364,7 @@ EXEC [dbo].[PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW¦B¦_Ids] @_Ids;",
 				if (whereTerms == null) whereTerms = new WhereTerms();
 				whereTerms.BindParameters(cmd);
 				string SQL = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow()) SQL = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + SQL;
                 SQL = transaction.Connection.Database.AdjustCollation(SQL);
                 return (bool)cmd.ExecuteScalar(SQL);
 			}

@@ -372,7 +372,7 @@ EXEC [dbo].[PRS_SYSTEM__CM_SETTINGS_VIEW¦B¦_Ids] @_Ids;",
         searchTerms.Add(terms);
       }
       WhereTerms searchWhere = new WhereTerms(DyadicOperator.And);
-      if (whereTerms != null && whereTerms.Count > 0)
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
       {
         searchWhere.Add(whereTerms);
       }
@@ -400,6 +400,10 @@ EXEC [dbo].[PRS_SYSTEM__CM_SETTINGS_VIEW¦B¦_Ids] @_Ids;",
         }
         whereTerms.BindParameters(command);
         string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PRS_SYSTEM__CM_SETTINGS_VIEW] {0};", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+        }
         sql = transaction.Connection.Database.AdjustCollation(sql);
         return (long)command.ExecuteScalar(sql);
       }
@@ -421,6 +425,10 @@ EXEC [dbo].[PRS_SYSTEM__CM_SETTINGS_VIEW¦B¦_Ids] @_Ids;",
         }
         whereTerms.BindParameters(command);
         string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PRS_SYSTEM__CM_SETTINGS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+        }
         sql = transaction.Connection.Database.AdjustCollation(sql);
         return (bool)command.ExecuteScalar(sql);
       }

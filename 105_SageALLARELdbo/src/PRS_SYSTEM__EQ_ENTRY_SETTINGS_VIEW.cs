@@ -435,7 +435,7 @@ EXEC [dbo].[PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerms,
 				inner.Add(columns);
 			}
 			var whereClause = new WhereTerms(DyadicOperator.And);
-			if(whereTerms != null && whereTerms.Count > 0)
+			if(whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				whereClause.Add(whereTerms);
 			}
@@ -469,6 +469,10 @@ EXEC [dbo].[PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerms,
                 whereTerms.BindParameters(command);
                 
                 var sql = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)command.ExecuteScalar(sql);
             }
@@ -492,6 +496,10 @@ EXEC [dbo].[PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerms,
 				whereTerms.BindParameters(command);
 				
 				var sql = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

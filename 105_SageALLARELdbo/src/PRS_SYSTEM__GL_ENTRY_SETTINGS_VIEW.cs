@@ -636,7 +636,7 @@ EXEC [dbo].[PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW¦B¦_Ids] @_Ids;",
 			}
 
 			var wt = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0) wt.Add(whereTerms);
+			if (whereTerms != null && whereTerms.ToString().Length > 0) wt.Add(whereTerms);
 			if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x))) wt.Add(condition1);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, wt, orderBy);
@@ -651,6 +651,7 @@ EXEC [dbo].[PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW¦B¦_Ids] @_Ids;",
 				whereTerms.BindParameters(command);
 
 				string sql = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow()) sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 			}
@@ -665,6 +666,7 @@ EXEC [dbo].[PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW¦B¦_Ids] @_Ids;",
 				whereTerms.BindParameters(command);
 
 				string sql = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow()) sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

@@ -709,7 +709,7 @@ EXEC [dbo].[PRS_SYSTEM__PAY_Thin¦B¦_Ids] @_Ids;",
 			}
 			
 			var finalWhere = new WhereTerms(DyadicOperator.And);
-			if(whereTerms != null && whereTerms.Count > 0)
+			if(whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				finalWhere.Add(whereTerms);
 			}
@@ -733,6 +733,10 @@ EXEC [dbo].[PRS_SYSTEM__PAY_Thin¦B¦_Ids] @_Ids;",
 				whereTerms.BindParameters(command);
 
 				string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PRS_SYSTEM__PAY_Thin] {0};", whereTerms);
+				if(whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 
 				return (long)command.ExecuteScalar(sql);
@@ -751,6 +755,10 @@ EXEC [dbo].[PRS_SYSTEM__PAY_Thin¦B¦_Ids] @_Ids;",
 				whereTerms.BindParameters(command);
 
 				string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PRS_SYSTEM__PAY_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if(whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 
 				return (bool)command.ExecuteScalar(sql);

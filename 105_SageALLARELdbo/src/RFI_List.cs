@@ -1526,7 +1526,7 @@ EXEC [dbo].[RFI_List¦B¦_Ids] @_Ids;";
 
             //add the search string criteria to the existing criteria
             var fullCriteria = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
                 fullCriteria.Add(whereTerms);
             if (searchColumns.Count > 0 && splitCriteria.Any(x => !string.IsNullOrEmpty(x)))
                 fullCriteria.Add(criteriaTerm);
@@ -1554,6 +1554,8 @@ EXEC [dbo].[RFI_List¦B¦_Ids] @_Ids;";
 
                 whereTerms.BindParameters(command);
                 var sql = $@"SELECT COUNT_BIG(*) FROM [dbo].[RFI_List] {whereTerms};";
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long) command.ExecuteScalar(sql, null);
             }
@@ -1575,6 +1577,8 @@ EXEC [dbo].[RFI_List¦B¦_Ids] @_Ids;";
 
                 whereTerms.BindParameters(command);
                 var sql = $@"IF (EXISTS(SELECT * FROM [dbo].[RFI_List] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool) command.ExecuteScalar(sql, null);
             }

@@ -617,7 +617,7 @@ EXEC [dbo].[PJM_MASTER__JOB_SETTINGS¦B¦_Ids] @_Ids;", whereTerms, orderBy, dat
 
             // Caller filters are combined with AND in front of the search group, and only when at
             // least one term exists, direct or in a nested group.
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 newWhereTerms.Add(whereTerms);
             }
@@ -655,6 +655,10 @@ EXEC [dbo].[PJM_MASTER__JOB_SETTINGS¦B¦_Ids] @_Ids;", whereTerms, orderBy, dat
                 // With null or empty terms, WhereTerms renders as an empty string, so this counts
                 // every row in the table.
                 string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJM_MASTER__JOB_SETTINGS] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (long)command.ExecuteScalar(query);
             }
@@ -673,6 +677,10 @@ EXEC [dbo].[PJM_MASTER__JOB_SETTINGS¦B¦_Ids] @_Ids;", whereTerms, orderBy, dat
                 // The query returns a single bit in every case, so the cast to bool always has a
                 // value to work with, even when no row matches.
                 string query = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PJM_MASTER__JOB_SETTINGS] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)command.ExecuteScalar(query);
             }

@@ -1139,7 +1139,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EVENT_WITH_CONTACTS¦B¦_Ids] @_Ids;";
             }
 
             WhereTerms final = new WhereTerms(DyadicOperator.And);
-            if(whereTerms != null && whereTerms.Count > 0) {
+            if(whereTerms != null && whereTerms.ToString().Length > 0) {
                 final.Add(whereTerms);
             }
             if(searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x))) {
@@ -1163,6 +1163,9 @@ EXEC [dbo].[PJF_FIELDREPORTS__EVENT_WITH_CONTACTS¦B¦_Ids] @_Ids;";
                 }
                 whereTerms.BindParameters(command);
                 string text = $"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__EVENT_WITH_CONTACTS] {whereTerms};";
+                if(whereTerms.NeedsDateNow()) {
+                    text = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + text;
+                }
                 text = transaction.Connection.Database.AdjustCollation(text);
                 return (long)command.ExecuteScalar(text);
             }
@@ -1175,6 +1178,9 @@ EXEC [dbo].[PJF_FIELDREPORTS__EVENT_WITH_CONTACTS¦B¦_Ids] @_Ids;";
                 }
                 whereTerms.BindParameters(command);
                 string text = $"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__EVENT_WITH_CONTACTS] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if(whereTerms.NeedsDateNow()) {
+                    text = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + text;
+                }
                 text = transaction.Connection.Database.AdjustCollation(text);
                 return (bool)command.ExecuteScalar(text);
             }

@@ -546,7 +546,7 @@ namespace Sage.ALLAREL.dbo
             }
 
             WhereTerms combined = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 combined.Add(whereTerms);
             }
@@ -578,6 +578,10 @@ namespace Sage.ALLAREL.dbo
                 }
                 whereTerms.BindParameters(command);
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__STANDARD_COST_CODE_Thin] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)command.ExecuteScalar(sql, (ProgressControl)null);
             }
@@ -594,6 +598,10 @@ namespace Sage.ALLAREL.dbo
                 }
                 whereTerms.BindParameters(command);
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__STANDARD_COST_CODE_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql, (ProgressControl)null);
             }

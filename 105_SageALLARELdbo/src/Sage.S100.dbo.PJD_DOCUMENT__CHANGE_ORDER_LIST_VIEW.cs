@@ -1304,7 +1304,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;";
 			}
 
 			var fullTerm = new WhereTerms(DyadicOperator.And);
-			if(whereTerms != null && whereTerms.Count > 0)
+			if(whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				fullTerm.Add(whereTerms);
 			}
@@ -1334,6 +1334,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;";
 				if (whereTerms == null) whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				var sql = $"SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW] {whereTerms};";
+				if (whereTerms.NeedsDateNow()) sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 			}
@@ -1346,6 +1347,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;";
 				if (whereTerms == null) whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				var sql = $"IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow()) sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

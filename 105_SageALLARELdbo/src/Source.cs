@@ -627,7 +627,7 @@ EXEC [dbo].[Source¦B¦_Ids] @_Ids;";
 
 			// Now merge these terms with the provided WhereTerms and submit the query.
 			WhereTerms newWhere = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0) { newWhere.Add(whereTerms); }
+			if (whereTerms != null && whereTerms.ToString().Length > 0) { newWhere.Add(whereTerms); }
 			if (searchColumns.Count > 0 && terms.Any(x => !String.IsNullOrEmpty(x))) { newWhere.Add(orSearchTerms); }
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, newWhere, orderBy);
 		}
@@ -647,6 +647,7 @@ EXEC [dbo].[Source¦B¦_Ids] @_Ids;";
 				if (whereTerms == null) { whereTerms = new WhereTerms(); }
 				whereTerms.BindParameters(cmd);
 				string innerSql = $@"SELECT COUNT_BIG(*) FROM [dbo].[Source] {whereTerms};";
+				if (whereTerms.NeedsDateNow()) { innerSql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + innerSql; }
 				string sql = transaction.Connection.Database.AdjustCollation(innerSql);
 				return (long)cmd.ExecuteScalar(sql);
 			}
@@ -667,6 +668,7 @@ EXEC [dbo].[Source¦B¦_Ids] @_Ids;";
 				if (whereTerms == null) { whereTerms = new WhereTerms(); }
 				whereTerms.BindParameters(cmd);
 				string innerSql = $@"IF (EXISTS(SELECT * FROM [dbo].[Source] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow()) { innerSql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + innerSql; }
 				string sql = transaction.Connection.Database.AdjustCollation(innerSql);
 				return (bool)cmd.ExecuteScalar(sql);
 			}

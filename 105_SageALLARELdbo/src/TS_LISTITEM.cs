@@ -256,7 +256,7 @@ EXEC [dbo].[TS_LISTITEM¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDeclare, 
                 columnSearchTerms.Add(searchTerms);
             }
             WhereTerms searchWhereTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 searchWhereTerms.Add(whereTerms);
             }
@@ -274,6 +274,7 @@ EXEC [dbo].[TS_LISTITEM¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDeclare, 
                 if (whereTerms == null) whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[TS_LISTITEM] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow()) sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)command.ExecuteScalar(sql);
             }
@@ -286,6 +287,7 @@ EXEC [dbo].[TS_LISTITEM¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDeclare, 
                 if (whereTerms == null) whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[TS_LISTITEM] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow()) sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);
             }

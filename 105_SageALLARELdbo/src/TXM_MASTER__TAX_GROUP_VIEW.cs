@@ -729,7 +729,7 @@ EXEC [dbo].[TXM_MASTER__TAX_GROUP_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, D
             }
 
             WhereTerms joinedTerms = new WhereTerms(DyadicOperator.And);
-            if (null != whereTerms && whereTerms.Count > 0)
+            if (null != whereTerms && whereTerms.ToString().Length > 0)
                 joinedTerms.Add(whereTerms);
             if (0 < searchColumns.Count && splitCriteria.Any(x => !string.IsNullOrEmpty(x)))
                 joinedTerms.Add(innerSearchTerms);
@@ -762,6 +762,8 @@ EXEC [dbo].[TXM_MASTER__TAX_GROUP_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, D
                     whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 string query = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[TXM_MASTER__TAX_GROUP_VIEW] {0};", whereTerms);
+                if(whereTerms.NeedsDateNow())
+                    query = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (long)command.ExecuteScalar(query);
             }
@@ -781,6 +783,8 @@ EXEC [dbo].[TXM_MASTER__TAX_GROUP_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, D
                     whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 string query = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[TXM_MASTER__TAX_GROUP_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if(whereTerms.NeedsDateNow())
+                    query = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)command.ExecuteScalar(query);
             }

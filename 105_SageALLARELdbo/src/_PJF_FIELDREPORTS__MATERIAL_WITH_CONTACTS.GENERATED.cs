@@ -1285,7 +1285,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS¦B¦_Ids] @_Ids;", whereTer
             WhereTerms allTerms = new WhereTerms(DyadicOperator.And);
             // Caller filters are ANDed with the search, so the search can only narrow them. Null
             // or empty caller filters are left out.
-            if (whereTerms != null && whereTerms.Count > 0) allTerms.Add(whereTerms);
+            if (whereTerms != null && whereTerms.ToString().Length > 0) allTerms.Add(whereTerms);
             if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x))) allTerms.Add(searchTerms);
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, allTerms, orderBy);
@@ -1313,6 +1313,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS¦B¦_Ids] @_Ids;", whereTer
                 whereTerms.BindParameters(command);
 
                 string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow()) query = $"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
                 query = transaction.Connection.Database.AdjustCollation(query);
                 // COUNT_BIG returns bigint, so the scalar unboxes to long; casting it to int would
                 // throw.
@@ -1333,6 +1334,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS¦B¦_Ids] @_Ids;", whereTer
                 // The query always returns a single bit, so the bool cast is valid whether or not
                 // any row matches.
                 string query = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow()) query = $"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)command.ExecuteScalar(query);
             }

@@ -457,7 +457,7 @@ EXEC [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW¦B¦_Ids] @_Ids;",
                 search.Add(searchColumnTerms);
             }
             var whereTerms2 = new CNC_ACTIVE__CONTRACT_BY_JOB_VIEW.WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
                 whereTerms2.Add(whereTerms);
             if (searchColumns.Count > 0 && matches.Any(x => !String.IsNullOrEmpty(x)))
                 whereTerms2.Add(search);
@@ -480,6 +480,8 @@ EXEC [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW¦B¦_Ids] @_Ids;",
                 whereTerms.BindParameters(command);
 
                 var sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 
@@ -497,6 +499,8 @@ EXEC [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW¦B¦_Ids] @_Ids;",
                 whereTerms.BindParameters(command);
 
                 var sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
 

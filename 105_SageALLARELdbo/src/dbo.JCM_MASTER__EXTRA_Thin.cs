@@ -474,7 +474,7 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
             var finalSearchTerms = new WhereTerms(DyadicOperator.And);
             // Caller terms are added only when they render a clause, direct terms or inner
             // groups.
-            if (whereTerms != null && whereTerms.Count > 0) //user passed where terms, these will be first in the terms series, in dyadic clause
+            if (whereTerms != null && whereTerms.ToString().Length > 0) //user passed where terms, these will be first in the terms series, in dyadic clause
             {
                 finalSearchTerms.Add(whereTerms);
             }
@@ -517,6 +517,8 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
 @"SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__EXTRA_Thin] {0};"
                 , whereTerms
                 );
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql); //adjust the collation of all system string parameters
                 // COUNT_BIG returns bigint, which is why the result is cast to long rather than
                 // int.
@@ -542,6 +544,8 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
 @"IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__EXTRA_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);"
                 , whereTerms
                 );
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql); //adjust the collation of all system string parameters
                 bool result = (bool)command.ExecuteScalar(sql);
                 return result;

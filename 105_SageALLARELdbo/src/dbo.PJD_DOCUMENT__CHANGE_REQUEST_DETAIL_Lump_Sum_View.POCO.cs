@@ -404,7 +404,7 @@ namespace Sage.ALLAREL.dbo
 			var wc = new PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.WhereTerms(DyadicOperator.And);
 			// The caller's filter is added only when it has terms, so a null or empty filter
 			// leaves just the search terms.
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				wc.Add(whereTerms);
 			}
@@ -441,6 +441,10 @@ namespace Sage.ALLAREL.dbo
 				whereTerms.BindParameters(command);
 
 				var text = $"SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View] {whereTerms};";
+				if (whereTerms.NeedsDateNow())
+				{
+					text = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + text;
+				}
 				text = transaction.Connection.Database.AdjustCollation(text);
 				return (long)command.ExecuteScalar(text);
 			}
@@ -459,6 +463,10 @@ namespace Sage.ALLAREL.dbo
 				}
 				whereTerms.BindParameters(command);
 				var text = $"IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow())
+				{
+					text = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + text;
+				}
 				text = transaction.Connection.Database.AdjustCollation(text);
 				return (bool)command.ExecuteScalar(text);
 			}

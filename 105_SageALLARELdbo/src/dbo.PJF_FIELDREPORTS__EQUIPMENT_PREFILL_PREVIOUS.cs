@@ -390,7 +390,7 @@ namespace Sage.ALLAREL.dbo
 
             WhereTerms finalWhere = new WhereTerms(Sage.SQL.DyadicOperator.And);
             //Include any where terms we already had in place
-            if ((null != whereTerms) && (0 < whereTerms.Count))
+            if ((null != whereTerms) && (0 < whereTerms.ToString().Length))
             {
                 finalWhere.Add(whereTerms);
             }
@@ -419,6 +419,7 @@ namespace Sage.ALLAREL.dbo
                 if (null == whereTerms) { whereTerms = new WhereTerms(); }
                 whereTerms.BindParameters(command);
                 string query = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow()) { query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query; }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (long)command.ExecuteScalar(query);
             }
@@ -431,6 +432,7 @@ namespace Sage.ALLAREL.dbo
                 if (null == whereTerms) { whereTerms = new WhereTerms(); }
                 whereTerms.BindParameters(command);
                 string query = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow()) { query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query; }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)command.ExecuteScalar(query);
             }

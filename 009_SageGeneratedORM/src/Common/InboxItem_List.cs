@@ -575,7 +575,7 @@ EXEC [Common].[InboxItem_List¦B¦_Ids] @_Ids;";
 			}
 
 			var completeTerms = new InboxItem_List.WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				completeTerms.Add(whereTerms);
 			completeTerms.Add(searchTerms);
 

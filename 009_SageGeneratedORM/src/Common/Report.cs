@@ -141,6 +141,7 @@ namespace Sage.GeneratedORM.Common
 				{
 					Report.Delete(transaction, delete);
 				}
+				_deleted.Clear();
 				foreach (var item in this.Values)
 				{
 					Report.Upsert(transaction, item, subTables);
@@ -1115,8 +1116,8 @@ EXEC [Common].[Report¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow, selectCou
 			}
 
 			var grandWhere = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0) grandWhere.Add(whereTerms);
-			grandWhere.Add(wordsWhere);
+			if (whereTerms != null && whereTerms.ToString().Length > 0) grandWhere.Add(whereTerms);
+			if (searchColumns.Count > 0 && words.Any(x => !string.IsNullOrEmpty(x))) grandWhere.Add(wordsWhere);
 			return Report.SelectEnhancedList_WithCriteriaOrderBy(transaction, grandWhere, orderBy, deepSelect, subTables);
 		}
 
@@ -1127,6 +1128,11 @@ EXEC [Common].[Report¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow, selectCou
 				if (whereTerms == null) whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				string query = String.Format("SELECT COUNT_BIG(*) FROM [Common].[Report] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); " +
+							"DECLARE @NowDate DATE = CAST(@Now AS DATE);" + Environment.NewLine + query;
+				}
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (Int64)command.ExecuteScalar(query);
 			}
@@ -1139,6 +1145,8 @@ EXEC [Common].[Report¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow, selectCou
 				if (whereTerms == null) whereTerms = new WhereTerms();
 				whereTerms.BindParameters(command);
 				string query = String.Format("IF (EXISTS(SELECT * FROM [Common].[Report] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (bool)command.ExecuteScalar(query);
 			}

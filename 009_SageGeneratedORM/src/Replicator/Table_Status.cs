@@ -354,7 +354,7 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 				wt.Add(indvwt);
 			}
 			var wte = new WhereTerms(Sage.SQL.DyadicOperator.And);
-			if ((whereTerms != null) && (whereTerms.Count > 0))
+			if ((whereTerms != null) && (whereTerms.ToString().Length > 0))
 				wte.Add(whereTerms);
 			wte.Add(wt);
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, wte, orderBy);

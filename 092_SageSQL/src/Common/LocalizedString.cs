@@ -911,7 +911,7 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 			}
 
 			var extraWhereTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				extraWhereTerms.Add(whereTerms);
 			}
@@ -934,6 +934,10 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string command_Text = $@"SELECT COUNT_BIG(*) FROM [Common].[LocalizedString] {whereTerms};";
+				if (whereTerms.NeedsDateNow())
+				{
+					command_Text = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + command_Text;
+				}
 
 				command_Text = transaction.Connection.Database.AdjustCollation(command_Text);
 
@@ -953,6 +957,10 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string command_Text = $@"IF (EXISTS(SELECT * FROM [Common].[LocalizedString] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow())
+				{
+					command_Text = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + command_Text;
+				}
 
 				command_Text = transaction.Connection.Database.AdjustCollation(command_Text);
 

@@ -1129,7 +1129,7 @@ EXEC [Common].[MetaData¦B¦_Ids] @_Ids;";
             }
 
             var termCriteria = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 termCriteria.Add(whereTerms);
             }
@@ -1151,6 +1151,10 @@ EXEC [Common].[MetaData¦B¦_Ids] @_Ids;";
                 }
                 whereTerms.BindParameters(c);
                 string query = $"SELECT COUNT_BIG(*) FROM [Common].[MetaData] {whereTerms};";
+                if (whereTerms.NeedsDateNow())
+                {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (long)c.ExecuteScalar(query);
             }
@@ -1166,6 +1170,10 @@ EXEC [Common].[MetaData¦B¦_Ids] @_Ids;";
                 }
                 whereTerms.BindParameters(c);
                 string query = $"IF (EXISTS(SELECT * FROM [Common].[MetaData] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if (whereTerms.NeedsDateNow())
+                {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)c.ExecuteScalar(query);
             }

@@ -663,7 +663,7 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
       
       var finalWhereTerms = new WhereTerms(DyadicOperator.And);
 
-      if (whereTerms != null && whereTerms.Count > 0)
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
       {
         finalWhereTerms.Add(whereTerms);
       }
@@ -686,6 +686,11 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
 
       var query = $"SELECT COUNT_BIG(*) FROM [Common].[Attachment] {whereTerms};";
 
+      if (whereTerms.NeedsDateNow())
+      {
+        query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+      }
+
       query = transaction.Connection.Database.AdjustCollation(query);
 
       return (long)command.ExecuteScalar(query);
@@ -700,6 +705,11 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
       whereTerms.BindParameters(command);
 
       var query = $"IF (EXISTS(SELECT * FROM [Common].[Attachment] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+
+      if (whereTerms.NeedsDateNow())
+      {
+        query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+      }
 
       query = transaction.Connection.Database.AdjustCollation(query);
 

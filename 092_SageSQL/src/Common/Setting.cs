@@ -827,7 +827,7 @@ EXEC [Common].[Setting¦B¦_Ids] @_Ids;", whereTerms, orderBy, sql_declare_date_
             }
 
             WhereTerms filtered = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 filtered.Add(whereTerms);
             }
@@ -850,6 +850,10 @@ EXEC [Common].[Setting¦B¦_Ids] @_Ids;", whereTerms, orderBy, sql_declare_date_
                 whereTerms.BindParameters(command);
 
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [Common].[Setting] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
 
                 // Make sure this will work in ordinal collation:
                 sql = transaction.Connection.Database.AdjustCollation(sql);
@@ -869,6 +873,10 @@ EXEC [Common].[Setting¦B¦_Ids] @_Ids;", whereTerms, orderBy, sql_declare_date_
                 whereTerms.BindParameters(command);
 
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [Common].[Setting] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
 
                 // Make sure this will work in ordinal collation:
                 sql = transaction.Connection.Database.AdjustCollation(sql);

@@ -393,6 +393,7 @@ namespace Sage.SQL.Common {
                 if (whereTerms == null) { whereTerms = new WhereTerms(); }
                 whereTerms.BindParameters(command);
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [Common].[Tag] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow()) { sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql; }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)command.ExecuteScalar(sql);
             }
@@ -406,6 +407,7 @@ namespace Sage.SQL.Common {
                 if (whereTerms == null) { whereTerms = new WhereTerms(); }
                 whereTerms.BindParameters(command);
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [Common].[Tag] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow()) { sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql; }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);
             }
@@ -549,7 +551,7 @@ namespace Sage.SQL.Common {
 				search.Add(searchAll);
             }
             global::Sage.SQL.Common.Tag.WhereTerms wheres = new global::Sage.SQL.Common.Tag.WhereTerms(Sage.SQL.DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0) { wheres.Add(whereTerms); }
+            if (whereTerms != null && whereTerms.ToString().Length > 0) { wheres.Add(whereTerms); }
             if (searchColumns.Count > 0 && criteriaList.Any(x => !string.IsNullOrEmpty(x))) { wheres.Add(search); }
             return global::Sage.SQL.Common.Tag.SelectEnhancedList_WithCriteriaOrderBy(transaction, wheres, orderBy);
         }

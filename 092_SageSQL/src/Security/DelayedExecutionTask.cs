@@ -1290,7 +1290,7 @@ EXEC [Security].[DelayedExecutionTask¦B¦_Ids] @_Ids;",
 
             // Combines the whereTerms sent in from the "base" search, which are using the "And" operator with the generalized search
             var combinedWhereTerms = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0) { combinedWhereTerms.Add(whereTerms); }
+            if (whereTerms != null && whereTerms.ToString().Length > 0) { combinedWhereTerms.Add(whereTerms); }
             if (searchColumns.Count > 0 && splitCriteria.Any(x => !string.IsNullOrEmpty(x))) { combinedWhereTerms.Add(generalSearchTerms); }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedWhereTerms, orderBy);
@@ -1305,6 +1305,7 @@ EXEC [Security].[DelayedExecutionTask¦B¦_Ids] @_Ids;",
 
                 var queryString = string.Format("SELECT COUNT_BIG(*) FROM [Security].[DelayedExecutionTask] {0};",
                         whereTerms);
+                if (whereTerms.NeedsDateNow()) { queryString = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + queryString; }
 
                 queryString = transaction.Connection.Database.AdjustCollation(queryString);
 
@@ -1325,6 +1326,7 @@ EXEC [Security].[DelayedExecutionTask¦B¦_Ids] @_Ids;",
                 whereTerms.BindParameters(command);
 
                 var qryString = string.Format("IF (EXISTS(SELECT * FROM [Security].[DelayedExecutionTask] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow()) { qryString = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + qryString; }
                 qryString = transaction.Connection.Database.AdjustCollation(qryString);
 
                 var exists = (bool)command.ExecuteScalar(qryString);

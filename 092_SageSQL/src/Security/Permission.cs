@@ -399,7 +399,7 @@ namespace Sage.SQL.Security
             var outerWhereTerms = new WhereTerms(DyadicOperator.And);
             // Caller terms are ANDed with the search, so the search can only narrow the caller's
             // filter. Empty or null caller terms are left out entirely.
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
                 outerWhereTerms.Add(whereTerms);
             if (searchColumns.Count > 0 && words.Any(x => string.IsNullOrEmpty(x) == false))
                 outerWhereTerms.Add(innerWhereTerms);
@@ -418,6 +418,8 @@ namespace Sage.SQL.Security
 
                 string commandText = string.Format(
                     "SELECT COUNT_BIG(*) FROM [Security].[Permission] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
 
                 commandText = transaction.Connection.Database.AdjustCollation(commandText);
                 // COUNT_BIG returns bigint, which comes back as a long.
@@ -437,6 +439,8 @@ namespace Sage.SQL.Security
 
                 string commandText = string.Format(
                     "IF (EXISTS(SELECT * FROM [Security].[Permission] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
 
                 commandText = transaction.Connection.Database.AdjustCollation(commandText);
                 // The CASE-like IF always yields exactly one bit value, so the cast to bool has a

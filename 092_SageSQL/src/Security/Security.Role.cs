@@ -526,7 +526,7 @@ namespace Sage.SQL.Security
             }
             var clauses = new WhereTerms(DyadicOperator.And);
             // Caller filters are ANDed with the search, so the search can only narrow them.
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
                 clauses.Add(whereTerms);
             if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
                 clauses.Add(searchGroup);
@@ -541,6 +541,8 @@ namespace Sage.SQL.Security
                     whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 var countQuery = string.Format("SELECT COUNT_BIG(*) FROM [Security].[Role] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    countQuery = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + countQuery;
                 countQuery = transaction.Connection.Database.AdjustCollation(countQuery);
                 // COUNT_BIG returns bigint, which arrives as a long.
                 return (long)command.ExecuteScalar(countQuery);
@@ -556,6 +558,8 @@ namespace Sage.SQL.Security
                 whereTerms.BindParameters(command);
                 // EXISTS stops at the first matching row instead of counting all of them.
                 var countQuery = string.Format("IF (EXISTS(SELECT * FROM [Security].[Role] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    countQuery = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + countQuery;
                 countQuery = transaction.Connection.Database.AdjustCollation(countQuery);
                 return (bool)command.ExecuteScalar(countQuery);
             }

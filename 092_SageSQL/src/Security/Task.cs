@@ -512,7 +512,7 @@ namespace Sage.SQL.Security
 			}
 			
 			var terms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				terms.Add(whereTerms);
 			}
@@ -539,6 +539,10 @@ namespace Sage.SQL.Security
 
 				whereTerms.BindParameters(command);
 				string sql = string.Format("SELECT COUNT_BIG(*) FROM [Security].[Task] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql, null);
 			}
@@ -556,6 +560,10 @@ namespace Sage.SQL.Security
 
 				whereTerms.BindParameters(command);
 				string sql = string.Format("IF (EXISTS(SELECT * FROM [Security].[Task] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql, null);
 			}

@@ -1328,7 +1328,7 @@ EXEC [Security].[TaskCategory¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateTimeDe
       var customSearchTerm = new WhereTerms(DyadicOperator.And);
       // Caller terms are added only when the list renders a clause, so a list that holds only
       // inner groups is kept. The search is added only when it has a column and a term.
-      if (whereTerms != null && whereTerms.Count > 0)
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
       {
         customSearchTerm.Add(whereTerms);
       }
@@ -1355,6 +1355,10 @@ EXEC [Security].[TaskCategory¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateTimeDe
         }
         whereTerms.BindParameters(command);
         string sql = string.Format("SELECT COUNT_BIG(*) FROM [Security].[TaskCategory] {0};", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+        }
         sql = transaction.Connection.Database.AdjustCollation(sql);
         // COUNT_BIG returns bigint, which unboxes directly to long.
         return (long)command.ExecuteScalar(sql);
@@ -1376,6 +1380,10 @@ EXEC [Security].[TaskCategory¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateTimeDe
         }
         whereTerms.BindParameters(command);
         string sql = string.Format("IF (EXISTS(SELECT * FROM [Security].[TaskCategory] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+        }
         sql = transaction.Connection.Database.AdjustCollation(sql);
         // The query always returns one bit, 1 when a matching row exists and 0 otherwise, so the
         // cast to bool does not see null.

@@ -1929,7 +1929,7 @@ selectCountBig
 
             WhereTerms termsScope = new WhereTerms(DyadicOperator.And);
 
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 termsScope.Add(whereTerms);
             }
@@ -1955,6 +1955,7 @@ selectCountBig
                 whereTerms.BindParameters(command);
 
                 string sql = string.Format(@"SELECT COUNT_BIG(*) FROM [Security].[User] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow()) sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)command.ExecuteScalar(sql);
             }
@@ -1974,6 +1975,7 @@ selectCountBig
                 whereTerms.BindParameters(command);
 
                 string sql = string.Format(@"IF (EXISTS(SELECT * FROM [Security].[User] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow()) sql = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);
             }
