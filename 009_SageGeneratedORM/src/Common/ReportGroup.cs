@@ -72,6 +72,7 @@ namespace Sage.GeneratedORM.Common
 				foreach( var v in _deleted ) {
 					Sage.GeneratedORM.Common.ReportGroup.Delete(transaction,v);
 				}
+				_deleted.Clear();
 				foreach( var v in this.Values ) {
 					Sage.GeneratedORM.Common.ReportGroup.Upsert(transaction,v);
 				}
@@ -475,10 +476,12 @@ namespace Sage.GeneratedORM.Common
 				searchTerms.Add(wordTerms);
 			}
 			Sage.GeneratedORM.Common.ReportGroup.WhereTerms allTerms = new Sage.GeneratedORM.Common.ReportGroup.WhereTerms(Sage.SQL.DyadicOperator.And);
-			if( whereTerms != null && whereTerms.Count > 0 ) {
+			if( whereTerms != null && whereTerms.ToString() != string.Empty ) {
 				allTerms.Add(whereTerms);
 			}
-			allTerms.Add(searchTerms);
+			if( searchColumns.Count > 0 && words.Any(x => !string.IsNullOrEmpty(x)) ) {
+				allTerms.Add(searchTerms);
+			}
 			return Sage.GeneratedORM.Common.ReportGroup.SelectEnhancedList_WithCriteriaOrderBy(transaction,allTerms,orderBy);
 		}
 
@@ -488,6 +491,7 @@ namespace Sage.GeneratedORM.Common
 				if( whereTerms == null ) { whereTerms = new Sage.GeneratedORM.Common.ReportGroup.WhereTerms(); }
 				whereTerms.BindParameters(command);
 				string query = string.Format("SELECT COUNT_BIG(*) FROM [Common].[ReportGroup] {0};",whereTerms);
+				if( whereTerms.NeedsDateNow() == true ) { query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query; }
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (long) command.ExecuteScalar(query);
 			}
@@ -499,6 +503,7 @@ namespace Sage.GeneratedORM.Common
 				if( whereTerms == null ) { whereTerms = new Sage.GeneratedORM.Common.ReportGroup.WhereTerms(); }
 				whereTerms.BindParameters(command);
 				string query = string.Format("IF (EXISTS(SELECT * FROM [Common].[ReportGroup] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);",whereTerms);
+				if( whereTerms.NeedsDateNow() == true ) { query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query; }
 				query = transaction.Connection.Database.AdjustCollation(query);
 				return (bool) command.ExecuteScalar(query);
 			}
