@@ -577,7 +577,8 @@ EXEC [Common].[InboxItem_List¦B¦_Ids] @_Ids;";
 			var completeTerms = new InboxItem_List.WhereTerms(DyadicOperator.And);
 			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				completeTerms.Add(whereTerms);
-			completeTerms.Add(searchTerms);
+			if (searchColumns.Count > 0 && criteriaTerms.Any(x => !String.IsNullOrEmpty(x)))
+				completeTerms.Add(searchTerms);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, completeTerms, orderBy);
 		}

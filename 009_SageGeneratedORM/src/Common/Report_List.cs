@@ -1488,11 +1488,14 @@ namespace Sage.GeneratedORM.Common
 			}
 			
 			WhereTerms combinedTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && !string.IsNullOrEmpty(whereTerms.ToString()))
 			{
 				combinedTerms.Add(whereTerms);
 			}
-			combinedTerms.Add(searchTerms);
+			if (searchColumns.Count > 0 && criterion.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				combinedTerms.Add(searchTerms);
+			}
 			
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedTerms, orderBy);
 		}
@@ -1648,6 +1651,8 @@ EXEC [Common].[Report_List¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 				
 				string query = $"SELECT COUNT_BIG(*) FROM [Common].[Report_List] {whereTerms};";
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				
 				query = transaction.Connection.Database.AdjustCollation(query);
 
@@ -1668,6 +1673,8 @@ EXEC [Common].[Report_List¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 				
 				string query = $"IF (EXISTS(SELECT * FROM [Common].[Report_List] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 				
 				query = transaction.Connection.Database.AdjustCollation(query);
 

@@ -356,7 +356,8 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 			var wte = new WhereTerms(Sage.SQL.DyadicOperator.And);
 			if ((whereTerms != null) && (whereTerms.ToString().Length > 0))
 				wte.Add(whereTerms);
-			wte.Add(wt);
+			if (searchColumns.Count > 0 && picked.Any(x => !String.IsNullOrEmpty(x)))
+				wte.Add(wt);
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, wte, orderBy);
 		}
 
