@@ -381,18 +381,22 @@ EXEC [Replicator].[ChangeQueue¦B¦_Ids] @_Ids;";
             var r_quoted = new Regex(@"(?<match>[^\s""]+)|""(?<match>[^""]*)""", RegexOptions.None);
             var filters = r_quoted.Matches(criteria).Cast<Match>().Where(m=>m.Groups["match"].Success).Select(m=>m.Groups["match"].Value).ToList();
             WhereTerms search = new WhereTerms(Sage.SQL.DyadicOperator.Or);
+            bool hasSearch = false;
             foreach(var column in searchColumns) {
                 var sub = new WhereTerms(Sage.SQL.DyadicOperator.And);
                 foreach(string filter in filters.Where(x=>!string.IsNullOrEmpty(x))) {
                     sub.Add(column, Sage.SQL.ComparisonOperator.Contains, filter);
                 }
-                search.Add(sub);
+                if(sub.Count > 0) {
+                    search.Add(sub);
+                    hasSearch = true;
+                }
             }
             var conditions = new WhereTerms(Sage.SQL.DyadicOperator.And);
-            if(whereTerms != null && whereTerms.Count > 0) {
+            if(whereTerms != null && whereTerms.ToString().Length > 0) {
                 conditions.Add(whereTerms);
             }
-            conditions.Add(search);
+            if(hasSearch) conditions.Add(search);
             return SelectEnhancedList_WithCriteriaOrderBy(
                 transaction,
                 conditions,
@@ -409,6 +413,8 @@ EXEC [Replicator].[ChangeQueue¦B¦_Ids] @_Ids;";
                 if(whereTerms == null) whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 string cmd = $"SELECT COUNT_BIG(*) FROM [Replicator].[ChangeQueue] {whereTerms};";
+                if(whereTerms.NeedsDateNow())
+                    cmd = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + cmd;
                 cmd = transaction.Connection.Database.AdjustCollation(cmd);
                 return (long)command.ExecuteScalar(cmd);
             }
@@ -424,6 +430,8 @@ EXEC [Replicator].[ChangeQueue¦B¦_Ids] @_Ids;";
                 if(whereTerms == null) whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 string cmd = $"IF (EXISTS(SELECT * FROM [Replicator].[ChangeQueue] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if(whereTerms.NeedsDateNow())
+                    cmd = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + cmd;
                 cmd = transaction.Connection.Database.AdjustCollation(cmd);
                 return (bool)command.ExecuteScalar(cmd);
             }
@@ -631,6 +639,7 @@ EXEC [Replicator].[ChangeQueue¦B¦_Ids] @_Ids;";
                 foreach(var item in _deleted) {
                     ChangeQueue.Delete(transaction, item);
                 }
+                _deleted.Clear();
                 foreach(var item in Values) {
                     ChangeQueue.Upsert(transaction, item);
                 }
