@@ -616,8 +616,8 @@ EXEC [Replicator].[Column_Setting¦B¦_Ids] @_Ids;";
             }
 
             WhereTerms fullWhere = new WhereTerms( DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0) fullWhere.Add(whereTerms);
-            fullWhere.Add(wideWhere);
+            if (whereTerms != null && whereTerms.ToString().Length > 0) fullWhere.Add(whereTerms);
+            if (searchColumns.Count > 0 && criteriaParts.Any(x => !string.IsNullOrEmpty(x))) fullWhere.Add(wideWhere);
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, fullWhere, orderBy);
         }
@@ -634,6 +634,8 @@ EXEC [Replicator].[Column_Setting¦B¦_Ids] @_Ids;";
                 if (whereTerms == null) whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 string query = $@"SELECT COUNT_BIG(*) FROM [Replicator].[Column_Setting] {whereTerms};";
+                if (whereTerms.NeedsDateNow())
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return( Int64)command.ExecuteScalar(query);
@@ -652,6 +654,8 @@ EXEC [Replicator].[Column_Setting¦B¦_Ids] @_Ids;";
                 if (whereTerms == null) whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 string query = $@"IF (EXISTS(SELECT * FROM [Replicator].[Column_Setting] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if (whereTerms.NeedsDateNow())
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return( bool)command.ExecuteScalar(query);
@@ -1100,6 +1104,7 @@ EXEC [Replicator].[Column_Setting¦B¦_Ids] @_Ids;";
                 {
                     Column_Setting.Delete( transaction, item);
                 }
+                _deleted.Clear();
 
                 foreach( Column_Setting item in this.Values)
                 {
