@@ -623,6 +623,7 @@ namespace Sage.GeneratedORM.Replicator {
                 foreach (Database_Setting item in _deleted) {
                     Delete(transaction, item);
                 }
+                _deleted.Clear();
                 foreach (Database_Setting item in this.Values) {
                     Database_Setting.Upsert(transaction, item, subTables);
                 }
@@ -1285,11 +1286,11 @@ EXEC [Replicator].[Database_Setting¦B¦_Ids] @_Ids;",
                 foreach (var phrase in phrases.Where(x => !string.IsNullOrEmpty(x))) {
                     innerTerm.Add(col, Sage.SQL.ComparisonOperator.Contains, phrase);
                 }
-                searchTerm.Add(innerTerm);
+                if (innerTerm.Count > 0) searchTerm.Add(innerTerm);
             }
             var finalTerms = new WhereTerms(Sage.SQL.DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0) finalTerms.Add(whereTerms);
-            finalTerms.Add(searchTerm);
+            if (whereTerms != null && whereTerms.ToString().Length > 0) finalTerms.Add(whereTerms);
+            if (searchTerm.ToString().Length > 0) finalTerms.Add(searchTerm);
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalTerms, orderBy, deepSelect, subTables);
         }
 
@@ -1299,6 +1300,8 @@ EXEC [Replicator].[Database_Setting¦B¦_Ids] @_Ids;",
                 whereTerms.BindParameters(command);
                 string sql = string.Format(@"SELECT COUNT_BIG(*) FROM [Replicator].[Database_Setting] {0};",
                     whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)command.ExecuteScalar(sql);
             }
@@ -1309,6 +1312,8 @@ EXEC [Replicator].[Database_Setting¦B¦_Ids] @_Ids;",
                 whereTerms.BindParameters(command);
                 string sql = string.Format(@"IF (EXISTS(SELECT * FROM [Replicator].[Database_Setting] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);",
                     whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);
             }
