@@ -591,6 +591,8 @@ EXEC [Common].[InboxItem_List¦B¦_Ids] @_Ids;";
 					whereTerms = new InboxItem_List.WhereTerms();
 				whereTerms.BindParameters(command);
 				var query = string.Format(@"SELECT COUNT_BIG(*) FROM [Common].[InboxItem_List] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 
 				query = transaction.Connection.Database.AdjustCollation(query);
 
@@ -610,6 +612,8 @@ EXEC [Common].[InboxItem_List¦B¦_Ids] @_Ids;";
 					whereTerms = new InboxItem_List.WhereTerms();
 				whereTerms.BindParameters(command);
 				var query = string.Format(@"IF (EXISTS(SELECT * FROM [Common].[InboxItem_List] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 
 				query = transaction.Connection.Database.AdjustCollation(query);
 

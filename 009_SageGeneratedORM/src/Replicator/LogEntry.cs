@@ -484,6 +484,7 @@ EXEC [Replicator].[LogEntry¦B¦_Ids] @_Ids;";
 				{
 					LogEntry.Delete(transaction, item);
 				}
+				this._deleted.Clear();
 				foreach (LogEntry item in this.Values)
 				{
 					LogEntry.Upsert(transaction, item);
@@ -777,11 +778,14 @@ EXEC [Replicator].[LogEntry¦B¦_Ids] @_Ids;";
 				searchTerms.Add(subTerm);
 			}
 			WhereTerms outerTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				outerTerms.Add(whereTerms);
 			}
-			outerTerms.Add(searchTerms);
+			if (searchColumns.Count > 0 && criteriaTerms.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				outerTerms.Add(searchTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, outerTerms, orderBy);
 		}
@@ -800,7 +804,14 @@ EXEC [Replicator].[LogEntry¦B¦_Ids] @_Ids;";
 
 				whereTerms.BindParameters(command);
 
-				string sql = $@"SELECT COUNT_BIG(*) FROM [Replicator].[LogEntry] {whereTerms};";
+				string dateNowDeclaration = string.Empty;
+				if (whereTerms.NeedsDateNow())
+				{
+					dateNowDeclaration = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE);";
+				}
+
+				string sql = $@"{dateNowDeclaration}
+SELECT COUNT_BIG(*) FROM [Replicator].[LogEntry] {whereTerms};";
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 							
@@ -818,7 +829,14 @@ EXEC [Replicator].[LogEntry¦B¦_Ids] @_Ids;";
 
 				whereTerms.BindParameters(command);
 
-				string sql = $@"IF (EXISTS(SELECT * FROM [Replicator].[LogEntry] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				string dateNowDeclaration = string.Empty;
+				if (whereTerms.NeedsDateNow())
+				{
+					dateNowDeclaration = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE);";
+				}
+
+				string sql = $@"{dateNowDeclaration}
+IF (EXISTS(SELECT * FROM [Replicator].[LogEntry] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

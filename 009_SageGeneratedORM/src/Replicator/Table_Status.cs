@@ -377,6 +377,8 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 				whereTerms.BindParameters(command);
 
 				var sql = string.Format(@"SELECT COUNT_BIG(*) FROM [Replicator].[Table_Status] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 
@@ -401,6 +403,8 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 				whereTerms.BindParameters(command);
 
 				var sql = string.Format(@"IF (EXISTS(SELECT * FROM [Replicator].[Table_Status] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 
