@@ -212,6 +212,8 @@ namespace Sage.GeneratedORM.Replicator
         {
             // Stops early enough that a full match cannot run past the end: a 100-byte array and
             // 8-byte name give a last start of 92.
+            if (array == null)
+                return -1;
             int searchMax = array.Length - sequence.Length;
             byte firstB = sequence[0];
 
