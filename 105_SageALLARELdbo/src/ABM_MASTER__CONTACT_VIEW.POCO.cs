@@ -1673,6 +1673,7 @@ namespace Sage.ALLAREL.dbo
 				{
 					wheres.Add((IndexedSQLColumns)column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
+				Add(wheres);
 			}
 
 			/// <summary>

@@ -1004,6 +1004,7 @@ EXEC [dbo].[AddressBookCompanyView¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateS
                var column = (global::Sage.ALLAREL.dbo.AddressBookCompanyView.IndexedSQLColumns)en;
                terms.Add(column, global::Sage.SQL.ComparisonOperator.Contains, caseSensitive, criteria);
             }
+            Add(terms);
          }
          public override string ToString()
          {

@@ -2098,6 +2098,7 @@ namespace Sage.ALLAREL.dbo
         {
           orTerms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
         }
+        Add(orTerms);
       }
 
       public override string ToString()

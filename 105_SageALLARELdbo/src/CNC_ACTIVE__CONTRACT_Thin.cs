@@ -1738,6 +1738,7 @@ namespace Sage.ALLAREL.dbo
         {
           inner.Add(column, Sage.SQL.ComparisonOperator.Contains, caseSensitive, criteria);
         }
+        Add(inner);
       }
 
       /// <summary>

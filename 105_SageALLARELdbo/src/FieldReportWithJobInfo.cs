@@ -2924,6 +2924,7 @@ EXEC [dbo].[FieldReportWithJobInfo¦B¦_Ids] @_Ids;"
                 {
                     terms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
                 }
+                Add(terms);
             }
 
             public override string ToString()

@@ -537,6 +537,7 @@ namespace Sage.ALLAREL.dbo
 				{
 					search.Add(column, Sage.SQL.ComparisonOperator.Contains, caseSensitive, criteria);
 				}
+				Add(search);
 			}
 
             public override string ToString()

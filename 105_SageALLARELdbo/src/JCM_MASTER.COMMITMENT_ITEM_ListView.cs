@@ -1067,6 +1067,7 @@ namespace Sage.ALLAREL.dbo
 				WhereTerms terms = new WhereTerms(DyadicOperator.Or);
 				foreach (IndexedSQLColumns column in Enum.GetValues(typeof(IndexedSQLColumns)))
 					terms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
+				Add(terms);
 			}
 			public override string ToString()
 			{

@@ -655,6 +655,7 @@ namespace Sage.ALLAREL.dbo
 				{
 					orTerms.Add(c, ComparisonOperator.Contains, caseSensitive: caseSensitive, values: criteria);
 				}
+				Add(orTerms);
 			}
 
 			public override string ToString()

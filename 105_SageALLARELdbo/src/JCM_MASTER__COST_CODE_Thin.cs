@@ -1572,6 +1572,7 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 				{
 					searchTerms.Add(column, Sage.SQL.ComparisonOperator.Contains, caseSensitive, criteria);
 				}
+				Add(searchTerms);
 			}
 
 			public override string ToString()

@@ -2042,6 +2042,7 @@ EXEC [dbo].[JobContactList¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow, tota
                 {
                     inner.Add(column, Sage.SQL.ComparisonOperator.Contains, caseSensitive, criteria);
                 }
+                Add(inner);
             }
 
             /// <summary>

@@ -2249,6 +2249,7 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_ChangeRequestListView¦B¦_Ids] @_Ids;",
 				{
 					orTerms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
+				Add(orTerms);
 			}
 
 			public override string ToString()

@@ -2313,6 +2313,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT¦B¦_Ids] @_Ids;";
 				{
 					whereTerms.Add(column, Sage.SQL.ComparisonOperator.Contains, caseSensitive, new object[]{ criteria });
 				}
+				Add(whereTerms);
 			}
 
 			public override string ToString()

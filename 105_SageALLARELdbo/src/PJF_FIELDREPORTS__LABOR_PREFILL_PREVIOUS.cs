@@ -1048,6 +1048,7 @@ namespace Sage.ALLAREL.dbo
 				foreach (PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.IndexedSQLColumns column in Enum.GetValues(typeof(PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.IndexedSQLColumns)))
 					innerTerms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
 
+				Add(innerTerms);
 			}
 			public override string ToString()
 			{

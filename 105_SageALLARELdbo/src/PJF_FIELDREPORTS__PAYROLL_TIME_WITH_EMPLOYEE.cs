@@ -3043,6 +3043,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE¦B¦_Ids] @_Ids;", wher
 				{
 					search.Add((IndexedSQLColumns)column, Sage.SQL.ComparisonOperator.Contains, caseSensitive, criteria);
 				}
+				Add(search);
 			}
 			/// <summary>
 			/// Returns the string representation of this WHERE clause.

@@ -1086,6 +1086,7 @@ namespace Sage.ALLAREL.dbo
                 {
                     terms.Add(c, Sage.SQL.ComparisonOperator.Contains, caseSensitive, criteria);
                 }
+                Add(terms);
             }
 
             /// <summary>

@@ -2493,6 +2493,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO¦B¦_Ids]
 				{
 					searchCriteria.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
+				Add(searchCriteria);
 			}
 
 			public override string ToString()

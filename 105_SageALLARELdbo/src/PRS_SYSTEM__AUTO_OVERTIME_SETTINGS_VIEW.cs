@@ -463,6 +463,7 @@ namespace Sage.ALLAREL.dbo {
         foreach (var column in Enum.GetValues(typeof(IndexedSQLColumns))) {
           terms.Add((IndexedSQLColumns)column, Sage.SQL.ComparisonOperator.Contains, caseSensitive, criteria);
         }
+        Add(terms);
       }
       public override string ToString() {
         if (Count == 0 && innerTerms.Count == 0) { return string.Empty; }

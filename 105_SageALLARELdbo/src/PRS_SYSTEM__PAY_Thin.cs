@@ -1464,6 +1464,7 @@ EXEC [dbo].[PRS_SYSTEM__PAY_Thin¦B¦_Ids] @_Ids;",
 				{
 					wts.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
+				Add(wts);
 			}
 
 			public override string ToString()

@@ -2757,6 +2757,7 @@ EXEC [dbo].[RFI_List¦B¦_Ids] @_Ids;";
                 var orClause = new WhereTerms(DyadicOperator.Or);
                 foreach (var column in Enum.GetValues(typeof(IndexedSQLColumns)))
                     orClause.Add((IndexedSQLColumns)column, ComparisonOperator.Contains, caseSensitive, criteria);
+                Add(orClause);
             }
 
             public override string ToString()

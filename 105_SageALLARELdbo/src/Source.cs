@@ -1135,6 +1135,7 @@ EXEC [dbo].[Source¦B¦_Ids] @_Ids;";
                 {
                     orSearchTerms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
                 }
+                Add(orSearchTerms);
             }
             public override string ToString()
             {

@@ -1555,6 +1555,7 @@ EXEC [dbo].[TXM_MASTER__TAX_GROUP_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, D
                 {
                     ors.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
                 }
+                Add(ors);
             }
             /// <summary>
             /// Converts the entire WhereTerms into a proper SQL WHERE Clause.

@@ -110,6 +110,7 @@ namespace Sage.GeneratedORM.Replicator
             {
                 foreach (Table_Setting item in _deleted)
                     Table_Setting.Delete(transaction, item);
+                _deleted.Clear();
 
                 foreach (Table_Setting item in Values)
                     Table_Setting.Upsert(transaction, item, subTables);
@@ -623,6 +624,7 @@ namespace Sage.GeneratedORM.Replicator
                 var subWhere = new WhereTerms(DyadicOperator.Or);
                 foreach(var columnName in Enum.GetValues(typeof(IndexedSQLColumns)))
                     subWhere.Add((IndexedSQLColumns)columnName, ComparisonOperator.Contains, caseSensitive, criteria);
+                this.Add(subWhere);
             }
             
             public override string ToString()
@@ -1224,9 +1226,10 @@ namespace Sage.GeneratedORM.Replicator
             }
             
             var searchTerms = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
                 searchTerms.Add(whereTerms);
-            searchTerms.Add(criteriaTerms);
+            if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+                searchTerms.Add(criteriaTerms);
             
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, searchTerms, orderBy, deepSelect, subTables);
         }
@@ -1240,6 +1243,8 @@ namespace Sage.GeneratedORM.Replicator
 
                 whereTerms.BindParameters(command);
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [Replicator].[Table_Setting] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)command.ExecuteScalar(sql);
             }
@@ -1255,6 +1260,8 @@ namespace Sage.GeneratedORM.Replicator
                 whereTerms.BindParameters(command);
                 
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [Replicator].[Table_Setting] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);
@@ -1739,8 +1746,8 @@ namespace Sage.GeneratedORM.Replicator
                             if (!int.TryParse(cd, out delay))
                                 delay = 300;
 
-                        var links = Sage.GlobalSettings.Application.GetSetting("ChainLinks").ToUpperInvariant() + System.Environment.NewLine;
-                        if (string.IsNullOrEmpty(links) || links.Contains(TableName.ToUpperInvariant() + System.Environment.NewLine))
+                        var links = Sage.GlobalSettings.Application.GetSetting("ChainLinks");
+                        if (string.IsNullOrEmpty(links) || (links.ToUpperInvariant() + System.Environment.NewLine).Contains(TableName.ToUpperInvariant() + System.Environment.NewLine))
                         {
                             var q2 = new ChangeQueue();
                             q2.Filename = this.FileName.ToUpperInvariant();
