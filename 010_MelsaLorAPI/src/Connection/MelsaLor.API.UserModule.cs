@@ -147,11 +147,8 @@ namespace MelsaLor.API.Connection
 
             Post["api/users/securityquestion/forgot"] = parameters =>
             {
-                // These values come from the route parameters dictionary, not from a bound request
-                // body.
-                string tenantDisplayId = parameters.tenantDisplayId;
-                string userName = parameters.userName;
-                var user = new UserDetail() { UserName = userName, TenantDisplayId = tenantDisplayId };
+                // These values come from the bound request, as on the neighbouring routes.
+                var user = this.Bind<UserDetail>();
                 var result = ExecuteInMornitoringContext(true, null, () =>
                 {
                     var datas = userLogic.GetSecurityQuestionForgotPassword(user);
