@@ -27,14 +27,14 @@ namespace MelsaLor.API.Connection
                     string id = parameters.id;
                     string tenantId = Request.Query.tenantId;
                     // The third argument is copied as-is into Role.Active for the update.
-                    return Response.AsJson(ProcessActiveOrDeactiveRole(id,tenantId,true));
+                    return Response.AsJson(ProcessActiveOrDeactiveRole(id,tenantId,false));
                 });
 
             this.Get("/reactive/{id}", parameters =>
             {
                 string id = parameters.id;
                 string tenantId = Request.Query.tenantId;
-                return Response.AsJson(ProcessActiveOrDeactiveRole(id, tenantId, false));
+                return Response.AsJson(ProcessActiveOrDeactiveRole(id, tenantId, true));
             });
 
             this.Get("/delete/{id}", parameters =>
