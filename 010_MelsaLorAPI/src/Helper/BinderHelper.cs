@@ -20,13 +20,9 @@ namespace MelsaLor.API.Helper
             // comma, n, t or r. For example, \j in "=\jonh" is matched, but \" is not.
             string pattern = @"(?<!\\)\\(\\\\)*(?!\\)(?![""\,ntr])";
             var regex = new Regex(pattern);
-            var matches = regex.Matches(source);
-            foreach (Match match in matches)
-            {
-                // Putting one more backslash in front makes the run even, so each backslash
-                // reaches the JSON reader as a literal backslash.
-                source = regex.Replace(source, string.Format(@"\{0}",match.Value));
-            }
+            // Putting one more backslash in front makes the run even, so each backslash
+            // reaches the JSON reader as a literal backslash.
+            source = regex.Replace(source, match => string.Format(@"\{0}", match.Value));
             return source;
         }
 
