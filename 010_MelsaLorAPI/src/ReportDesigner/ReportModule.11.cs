@@ -22,7 +22,7 @@ namespace MelsaLor.API.ReportDesigner
         {
             // An empty or missing tenantId or categoryId is passed as null rather than parsed; any
             // other value must be a valid Guid, or Guid.Parse throws and the request fails.
-            Post["/GetReportByCategory"] = parameters => JsonUtcResult.CreateResponse(reportDesignerLogic.GetReportByCategory(
+            Post["/GetReportByCategory/{tenantId?}/{categoryId?}"] = parameters => JsonUtcResult.CreateResponse(reportDesignerLogic.GetReportByCategory(
                  string.IsNullOrEmpty(parameters.tenantId) ? null : Guid.Parse(parameters.tenantId),
                  string.IsNullOrEmpty(parameters.categoryId) ? null : Guid.Parse(parameters.categoryId)));
 
