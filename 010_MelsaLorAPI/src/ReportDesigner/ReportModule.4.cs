@@ -76,7 +76,7 @@ namespace MelsaLor.API.ReportDesigner
 			Get[ApiConstant.GET_FIELD_GROUPS] = parameters =>
 			   {
 			       var id = parameters.id;
-			       Guid fieldId = string.IsNullOrEmpty(id) ? null : Guid.Parse(id);
+			       Guid? fieldId = string.IsNullOrEmpty(id) ? null : Guid.Parse(id);
 			       return ExecuteInMornitoringContext(false, (object)fieldId,
 			          () => reportDesignerLogic.GetReportFieldGroupsList<ReportFieldGroup>(fieldId), false);
 			   };
