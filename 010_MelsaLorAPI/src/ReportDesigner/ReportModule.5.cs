@@ -36,7 +36,7 @@ namespace MelsaLor.API.ReportDesigner
             Get["/api/reportdesigner/report/search"] = parameters =>
             {
                 // get tenantId
-                var tenantIdStr = parameters.tenantId;
+                var tenantIdStr = this.Request.Query.tenantId;
                 // An absent or empty tenantId means no tenant filter and passes null. A non-empty
                 // value that is not a valid GUID makes Guid.Parse throw a FormatException before
                 // the monitored context is entered.
