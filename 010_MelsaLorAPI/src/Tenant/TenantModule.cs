@@ -93,16 +93,15 @@ namespace MelsaLor.API.Tenant
                 });
             };
 
-            Post["api/active"] = parameters =>
+            Post["api/active/{id}"] = parameters =>
             {
-                // These routes carry no {id} segment, so the id has to come from the request in
-                // some other way; Guid.Parse in ProcessActiveOrDeactiveTenant throws on anything
-                // that is not a Guid.
+                // The id comes from the {id} segment of these routes; Guid.Parse in
+                // ProcessActiveOrDeactiveTenant throws on anything that is not a Guid.
                 string tenantId = parameters.id;
                 return Response.AsJson(ProcessActiveOrDeactiveTenant(tenantId ,true));
             };
 
-            Post["api/deactive"] = parameters =>
+            Post["api/deactive/{id}"] = parameters =>
             {
                 string tenantId = parameters.id;
                 return Response.AsJson(ProcessActiveOrDeactiveTenant(tenantId, false));
