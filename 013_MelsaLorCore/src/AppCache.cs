@@ -87,7 +87,7 @@ namespace MelsaLor.Core
             {
                 return ObjectCloner.Clone(result);
             }
-            return result;
+            return ObjectCloner.Clone(result);
         }
 
         public void RemoveDataSourceCategoriesCache(Guid? tenantId)
