@@ -73,7 +73,7 @@ namespace MelsaLor.Core.CalculatedFields
             }
             else if (datePartLower.Equals("millisecond") || datePartLower.Equals("ms"))
             {
-                diff = DateAndTime.DateDiff(DateInterval.Second, startdate, endDate) * 1000;
+                diff = (long)(endDate - startdate).TotalMilliseconds;
             }
             // This overwrites any value already stored for this token id.
             Context[dateDiffToken.TokenId] =  diff;
