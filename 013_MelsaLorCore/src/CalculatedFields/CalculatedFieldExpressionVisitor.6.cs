@@ -55,6 +55,7 @@ namespace MelsaLor.Core.CalculatedFields
 
             switch (datePart)
             {
+                case "year":
                 case "yy":
                 case "yyyy":
                     result = DateAndTime.DatePart(DateInterval.Year, date);
