@@ -40,9 +40,10 @@ namespace MelsaLor.Core.CalculatedFields
                 return;
             }
 
-            var inBeforeValuesCondition = Compare(firstTokenValue, secondTokenValue, new Func<object, object, bool>((x, y) => Comparer.IsLessThanOrEquals(x, y)));
-            // This early false exit applies only when InRange is false.
-            if (inBeforeValuesCondition && !rangeToken.InRange)
+            var inBeforeValuesCondition = Compare(firstTokenValue, secondTokenValue, new Func<object, object, bool>((x, y) => rangeToken.InRange ? Comparer.IsLessThan(x, y) : Comparer.IsLessThanOrEquals(x, y)));
+            // This early false exit applies whatever the InRange flag; with InRange set, a value
+            // equal to the lower bound is still in range.
+            if (inBeforeValuesCondition)
             {
                 Context[rangeToken.TokenId] = false;
                 return;
@@ -107,7 +108,7 @@ namespace MelsaLor.Core.CalculatedFields
                 // Get CONDITION of IF-THEN
                 var ifConditionValue = ExecuteSubTreOnDataSourceForSingleResult(caseWhenToken.SubTrees[conditionIndex].SequenceToken());
                 // Check if outcome of IF is valid
-                var itemCondition = teamItemAlternativeValue == ifConditionValue;
+                var itemCondition = object.Equals(teamItemAlternativeValue, ifConditionValue);
 
                 // The first match wins; later pairs and the else expression are never evaluated.
                 if (itemCondition)

@@ -17,6 +17,11 @@ namespace MelsaLor.Core.CalculatedFields
             return ComparisonOperatorManager.JoinComparisonOperators[">="].Evaluator(x, y);
         }
 
+        public static bool IsLessThan(object x, object y)
+        {
+            return ComparisonOperatorManager.JoinComparisonOperators["<"].Evaluator(x, y);
+        }
+
         public static bool IsLessThanOrEquals(object x, object y)
         {
             return ComparisonOperatorManager.JoinComparisonOperators["<="].Evaluator(x, y);
