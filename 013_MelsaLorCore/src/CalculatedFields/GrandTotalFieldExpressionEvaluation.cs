@@ -44,7 +44,9 @@ namespace MelsaLor.Core.CalculatedFields
             // Quotes are located in the untouched original, so match indexes stay valid while
             // expression is rewritten.
             MatchCollection listOfQuotes = ExpressionParser.GetListOfQuotes(originalExpression);
-            foreach (Match match in matches)
+            // Matches are handled from last to first so the indexes of earlier matches stay valid
+            // after a later match is rewritten.
+            foreach (Match match in matches.Cast<Match>().Reverse())
             {
                 if (ExpressionParser.IsInQuote(match, listOfQuotes))
                     continue;
@@ -66,9 +68,10 @@ namespace MelsaLor.Core.CalculatedFields
                     var newFieldName = keepOriginal
                         ? string.Format("${{{0}}}", FieldUtil.GenerateFieldAlias(field, fusionContext, EmbeddedResourceHolder.GetConstant(13088) != 0, EmbeddedResourceHolder.GetConstant(13092) != 0))
                         : FieldUtil.GenerateFieldAlias(field, fusionContext);
-                    // Replace swaps every occurrence of the name, including later repeats and text
-                    // inside quotes.
-                    expression = expression.Replace(fieldName, newFieldName);
+                    // Only the name inside this match is swapped; other occurrences are handled by
+                    // their own matches.
+                    int nameIndex = match.Index + match.Value.IndexOf(fieldName);
+                    expression = expression.Remove(nameIndex, fieldName.Length).Insert(nameIndex, newFieldName);
                     continue;
                 }
                 // Any match outside quotes that is neither a function nor a known field stops the
