@@ -43,6 +43,13 @@ namespace MelsaLor.Core.Fusion
                 var leftFilterFunction = CreateFilterFunction(tokenLeftClause, filterFields);
                 var rightFilterFunction = CreateFilterFunction(tokenRightClause, filterFields);
 
+                // An operand with no filter of its own sets no condition, so the other side
+                // decides alone.
+                if (leftFilterFunction == null || rightFilterFunction == null)
+                {
+                    return leftFilterFunction ?? rightFilterFunction;
+                }
+
                 if (tokenBinaryOperator.AsAndToken() != null)
                 {
                     return record => leftFilterFunction(record) && rightFilterFunction(record);
