@@ -149,7 +149,7 @@ namespace MelsaLor.Core.Fusion
             try
             {
                 var converter = new ImageConverter();
-                var img = (Image)converter.ConvertFrom(buf);
+                using (var img = (Image)converter.ConvertFrom(buf))
                 using (var ms = new MemoryStream())
                 {
                     img.Save(ms, ImageFormat.Jpeg);
