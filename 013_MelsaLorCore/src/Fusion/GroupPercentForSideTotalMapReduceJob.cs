@@ -76,7 +76,7 @@ namespace MelsaLor.Core.Fusion
 
         public void CalculateSideTotalForEachGroupLevel(List<IDictionary<string, object>> records, List<ReportField> subTotalFields, List<ReportField> remainingGroupings, List<ReportField> groupingFields, List<ReportField> separatorFields, Dictionary<string, decimal> groupValues)
         {
-            if (!remainingGroupings.Any())
+            if (!remainingGroupings.Any() || !records.Any())
             {
                 return;
             }
