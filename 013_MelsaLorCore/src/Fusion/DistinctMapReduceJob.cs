@@ -26,11 +26,10 @@ namespace MelsaLor.Core.Fusion
             {
 
                 var groupByFieldNames = distinctOperator.DistinctByFields.Select(GenerateFieldAlias).ToList();
-                // The key joins the values' string forms with "|". A missing field and a null
-                // value both become an empty string, so they collide with "". Values containing
-                // "|" can also collide. GroupBy keeps groups in order of first appearance, and
-                // each group keeps its first row.
-                result = childRecords.GroupBy(fieldValueByFieldName => string.Join("|", groupByFieldNames.Select(fieldName => fieldValueByFieldName.ContainsKey(fieldName) ? Convert.ToString(fieldValueByFieldName[fieldName]) : string.Empty))).Select(g => g.First()).ToList();
+                // The key joins the values' string forms, each prefixed by its length, with "|". A
+                // missing field and a null value both become "-". GroupBy keeps groups in order of
+                // first appearance, and each group keeps its first row.
+                result = childRecords.GroupBy(fieldValueByFieldName => string.Join("|", groupByFieldNames.Select(fieldName => fieldValueByFieldName.ContainsKey(fieldName) && fieldValueByFieldName[fieldName] != null ? Convert.ToString(fieldValueByFieldName[fieldName]).Length + ":" + fieldValueByFieldName[fieldName] : "-"))).Select(g => g.First()).ToList();
 
             }
             else
