@@ -359,7 +359,7 @@ namespace MelsaLor.Core.Fusion
             {
                 // A null left value is turned into NullValue so it can hit the right-side
                 // NullValue group. That only happens when AllowJoinOnNull is true.
-                var leftJoinFieldValueKey = leftItem[leftKeyOnLeft] ?? NullValue;
+                var leftJoinFieldValueKey = (trimTime ? TrimTime(leftItem[leftKeyOnLeft], leftKeyOnLeft) : leftItem[leftKeyOnLeft]) ?? NullValue;
                 // When nulls are not allowed, a null left key still produces an output row, paired
                 // with the default right row.
                 if (joinOperator.AllowJoinOnNull || !ComparisonOperatorManager.IsNullValue(leftItem[leftKeyOnLeft]))
@@ -441,7 +441,7 @@ namespace MelsaLor.Core.Fusion
                 var joinFieldValue = right[relationship.ForeignFieldName];
 
                 return leftJoinFieldValue != null && joinFieldValue != null &&
-                       !Equals(leftJoinFieldValue, joinFieldValue);
+                       Equals(leftJoinFieldValue, joinFieldValue);
             }
 
             return IsEqual;
