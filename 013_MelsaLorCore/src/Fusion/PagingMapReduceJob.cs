@@ -44,9 +44,9 @@ namespace MelsaLor.Core.Fusion
             else
             {
                 var groupingFields = pagingOperator.PagingFields.Select(x => FieldUtil.GenerateFieldAlias(x, this.contextData)).ToList();
-                // The group key is the paging field values joined with no separator, and groups
+                // The group key is the paging field values, each prefixed by its length, and groups
                 // keep the order of their first row.
-                var groupedRecords = records.GroupBy(x => groupingFields.Aggregate("", (current, fieldAlias) => current + x[fieldAlias]));
+                var groupedRecords = records.GroupBy(x => groupingFields.Aggregate("", (current, fieldAlias) => current + GroupKeyPart(x[fieldAlias])));
                 // With paging fields the total counts groups, not rows.
                 totalRows = groupedRecords.Count();
                 var takenGroupedRecords = groupedRecords.Skip(rowsToSkip).Take(pagingInfo.PageSize);
@@ -58,6 +58,16 @@ namespace MelsaLor.Core.Fusion
             }
 
             return result;
+        }
+
+        internal static string GroupKeyPart(object value)
+        {
+            if (value == null)
+            {
+                return "|";
+            }
+            var text = value.ToString() ?? string.Empty;
+            return text.Length + ":" + text;
         }
 
         protected override void Map(Dictionary<System.Guid, List<IDictionary<string, object>>> dataStorage)
