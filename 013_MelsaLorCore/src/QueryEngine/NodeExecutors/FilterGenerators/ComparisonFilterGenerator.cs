@@ -139,7 +139,7 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
 
             var fieldType = fieldValue.GetType();
 
-            if (fieldType.GetType().Name.Equals("String", StringComparison.OrdinalIgnoreCase))
+            if (fieldType.Name.Equals("String", StringComparison.OrdinalIgnoreCase))
             {
                 var compareResult = string.Compare(fieldValue.ToString(), compareValue, StringComparison.OrdinalIgnoreCase);
                 return evaluateFunction(compareResult, 0);
