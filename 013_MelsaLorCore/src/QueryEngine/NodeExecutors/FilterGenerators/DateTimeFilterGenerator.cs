@@ -32,14 +32,13 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
             }
 
             // Reached with one value, or with two where at least one side is blank. A blank start,
-            // or a single value, gives an upper bound from values[1]; a single value has no
-            // values[1], so this throws IndexOutOfRangeException when the predicate runs. A blank
+            // or a single value, gives an upper bound from the last value. A blank
             // end gives a lower bound from values[0].
             if (values.Count() == 1 || string.IsNullOrWhiteSpace(values[0]))
             {
                 // The bound is parsed on every row here rather than once, so a bad bound surfaces
                 // as a FormatException while filtering, not when the filter is built.
-                return i => ((DateTime) i[fieldName]).Date <= Convert.ToDateTime(values[1]).Date;
+                return i => ((DateTime) i[fieldName]).Date <= Convert.ToDateTime(values.Last()).Date;
             }
 
             return i => ((DateTime) i[fieldName]).Date >= Convert.ToDateTime(values[0]).Date;
@@ -60,7 +59,7 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
 
             if (values.Count() == 1 || string.IsNullOrWhiteSpace(values[0]))
             {
-                return i => ((DateTime)i[fieldName]) <= Convert.ToDateTime(values[1]);
+                return i => ((DateTime)i[fieldName]) <= Convert.ToDateTime(values.Last());
             }
             return i => ((DateTime)i[fieldName]) >= Convert.ToDateTime(values[0]);
         }
@@ -81,7 +80,7 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
 
             if (values.Count() == 1 || string.IsNullOrWhiteSpace(values[0]))
             {
-                return i => ((DateTime)i[fieldName]).TimeOfDay <= Convert.ToDateTime(values[1]).TimeOfDay;
+                return i => ((DateTime)i[fieldName]).TimeOfDay <= Convert.ToDateTime(values.Last()).TimeOfDay;
             }
             return i => ((DateTime)i[fieldName]).TimeOfDay >= Convert.ToDateTime(values[0]).TimeOfDay;
         }
@@ -107,7 +106,7 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
 
             if (values.Count() == 1 || string.IsNullOrWhiteSpace(values[0]))
             {
-                value1 = value2 = Convert.ToDateTime(values[1]).Date;
+                value1 = value2 = Convert.ToDateTime(values.Last()).Date;
             }
             else
             {
@@ -133,7 +132,7 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
 
             if (values.Count() == 1 || string.IsNullOrWhiteSpace(values[0]))
             {
-                value1 = value2 = Convert.ToDateTime(values[1]);
+                value1 = value2 = Convert.ToDateTime(values.Last());
             }
             else
             {
@@ -159,7 +158,7 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
 
             if (values.Count() == 1 || string.IsNullOrWhiteSpace(values[0]))
             {
-                value1 = value2 = Convert.ToDateTime(values[1]).TimeOfDay;
+                value1 = value2 = Convert.ToDateTime(values.Last()).TimeOfDay;
             }
             else
             {
