@@ -33,9 +33,13 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators.DateTimeGener
             if (periodInfo != null)
             {
                 // Shifting by months, e.g. a period of 1 Apr to 30 Jun with increments -3 and -3
-                // gives 1 Jan to 30 Mar.
+                // gives 1 Jan to 31 Mar.
                 var fromDate = periodInfo.FromDate.AddMonths(fromIncrement);
                 var toDate = periodInfo.ToDate.AddMonths(toIncrement);
+                if (periodInfo.ToDate.Day == DateTime.DaysInMonth(periodInfo.ToDate.Year, periodInfo.ToDate.Month))
+                {
+                    toDate = toDate.AddDays(DateTime.DaysInMonth(toDate.Year, toDate.Month) - toDate.Day);
+                }
 
                 return ((x) =>
                 {
