@@ -159,8 +159,8 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
         {
             if (value.ToUpper().Equals("TRUE|FALSE") || string.IsNullOrEmpty(value))
             {
-                // Unlike the manual path, a disabled not-equals filter here rejects every row.
-                return isEquals ? new Func<IDictionary<string, object>, bool>(d => true) : new Func<IDictionary<string, object>, bool>(d => false);
+                // As in the manual path, a disabled filter accepts every row for equals and not-equals.
+                return d => true;
             }
 
             // The inner split on the piece already split by "|" leaves each piece unchanged. Each
@@ -168,12 +168,12 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
             List<string> list = value.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries).Where(m => !string.IsNullOrEmpty(m)).Select(m => m.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries).Last()).ToList();
             if (isEquals)
             {
-                // A null field value throws here, because ToString is called on it.
-                return d => list.Contains(d[fieldName].ToString());
+                // A null field value never matches an entry in the list.
+                return d => list.Contains(d[fieldName]?.ToString());
             }
             else
             {
-                return d => !list.Contains(d[fieldName].ToString());
+                return d => !list.Contains(d[fieldName]?.ToString());
             }
         }
     }
