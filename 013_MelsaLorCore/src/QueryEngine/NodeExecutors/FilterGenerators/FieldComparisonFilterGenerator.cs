@@ -9,26 +9,26 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
         {
             // Both fields are compared through dynamic at run time. Values whose types have no
             // matching operator throw.
-            return d => (dynamic)d[fieldName] < d[alias];
+            return d => (dynamic)d[fieldName] < (dynamic)d[alias];
         }
         public Func<IDictionary<string, object>, bool> IsGreaterThanField(string fieldName, string alias)
         {
 
-            return d => (dynamic)d[fieldName] > d[alias];
+            return d => (dynamic)d[fieldName] > (dynamic)d[alias];
 
         }
         public Func<IDictionary<string, object>, bool> EqualsField(string fieldName, string alias)
         {
 
-            // With dynamic, == compares values for numbers and strings. Two boxed values of other
-            // types are compared by reference.
-            return d => (dynamic)d[fieldName] == d[alias];
+            // With dynamic, == compares values for types that define it. Reference types without
+            // an == operator are compared by reference.
+            return d => (dynamic)d[fieldName] == (dynamic)d[alias];
 
         }
         public Func<IDictionary<string, object>, bool> NotEqualsField(string fieldName, string alias)
         {
 
-            return d => (dynamic)d[fieldName] != d[alias];
+            return d => (dynamic)d[fieldName] != (dynamic)d[alias];
 
         }
     }
