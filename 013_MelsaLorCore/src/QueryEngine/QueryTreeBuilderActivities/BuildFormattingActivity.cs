@@ -73,7 +73,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             formattingNode.FormatFields = allFields.Where(i => !i.IsHidden).ToList();
             // Special fields whose case expression sums over several column conditions are left
             // out of the formatting options.
-            var formatFields = formattingNode.FormatFields.Where(i => FieldUtil.IsSpecialField(i) && !FieldUtil.CaseExpressionHasMultiColumnConditionSum(i));
+            var formatFields = formattingNode.FormatFields.Where(i => !FieldUtil.IsSpecialField(i) || !FieldUtil.CaseExpressionHasMultiColumnConditionSum(i));
 
             // This is used for applying formatting from UI
             var fieldOptions = formatFields.Select(i => new FieldOption
