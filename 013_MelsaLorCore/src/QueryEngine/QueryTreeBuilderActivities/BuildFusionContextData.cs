@@ -88,9 +88,9 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 
         public void BuildSubTotalMapping(FusionContextData contextData)
         {
-            // Sub totals are mapped only when ReportPartIndex is 1 or more. For any smaller index,
+            // Sub totals are mapped only when ReportPartIndex is 0 or more. For any smaller index,
             // SubTotalMapping is left as it is.
-            if (Context.ReportPartIndex < 1)
+            if (Context.ReportPartIndex < 0)
             {
                 return;
             }
