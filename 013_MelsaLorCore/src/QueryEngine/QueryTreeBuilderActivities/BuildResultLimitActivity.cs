@@ -30,7 +30,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 int partRecord = reportPart?.NumberOfRecord ?? 0;
 
                 // Get minimum result for union of record count and query limit
-                if (rowLimit >= 0)
+                if (rowLimit > 0)
                 {
                     // A negative part record count means no part limit, so the preview limit is
                     // kept.
