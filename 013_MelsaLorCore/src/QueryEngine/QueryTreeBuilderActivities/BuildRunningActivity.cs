@@ -458,6 +458,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                     // were enqueued. The tree walk below must visit leaves in that same
                     // left-to-right order, or aliases attach to the wrong operands.
                     EnsureFieldTokenLinkedToReportFieldWasBuilt(ref calculatedTree, runningOperatorNode.RelatedReportFields[reportField.FieldId]);
+                    reportField.CalculatedTree = calculatedTree;
                 }
             }
         }
