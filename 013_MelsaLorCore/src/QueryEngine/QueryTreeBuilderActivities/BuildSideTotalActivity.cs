@@ -35,9 +35,11 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 return;
             var groupFields = GetGroupFields(context, pg);
             var listSideTotalColumnFields = pg.Columns.GetVisibleElements().Select(c => c.Field).ToList();
-            // Takes the last visible row field that is also a group field; Last throws if no
-            // visible row field is a group field.
-            var listSideTotalRowField = pg.Rows.GetVisibleElements().Select(r => r.Field).Last(f => groupFields.Contains(f));
+            // Takes the last visible row field that is also a group field; side totals are
+            // skipped if no visible row field is a group field.
+            var listSideTotalRowField = pg.Rows.GetVisibleElements().Select(r => r.Field).LastOrDefault(f => groupFields.Contains(f));
+            if (listSideTotalRowField == null)
+                return;
             // The chosen row field goes first, so the later removal of the last entry drops the
             // innermost column field, never this row field, when at least one column field exists.
             listSideTotalColumnFields.Insert(0, listSideTotalRowField);
