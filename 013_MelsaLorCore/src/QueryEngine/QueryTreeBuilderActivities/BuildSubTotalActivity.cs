@@ -39,6 +39,9 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 
                 var subTotalOption = reportPartContent.GetSubTotals();
 
+                if (subTotalOption == null)
+                    return;
+
                 bool hasGroupField = reportPartContent.GetGroupingFields().Any();
 
                 // With subtotal options but no field options there is nothing to total, so the
