@@ -264,12 +264,13 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             }
 
             //Get all selected fields in each report part
-            List<ReportField> selectFields =
+            List<ReportField> selectFields = reportPartIndex >= 0 ?
                 reportDefinition
                 .ReportPart[reportPartIndex]
                 .ReportPartContent
                 .GetAllFields(false)
-                .ToList();
+                .ToList() :
+                reportDefinition.ReportFields.ToList();
 
             foreach (ReportFilterField filterField in filterFields)
             {
