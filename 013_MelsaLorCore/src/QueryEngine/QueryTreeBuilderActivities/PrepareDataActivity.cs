@@ -185,7 +185,8 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
 
             allFields.RemoveAll(f => f.PhysicalChange == 1);
             var groupsById = allFields.GroupBy(f => f.QuerySourceId);
-            // In both branches only parameter fields of each source are kept. Fields from other
+            // Sources with dynamic fields keep only their parameter fields, and other sources keep
+            // all their fields. Fields from other
             // sources are added later through the calculated, dynamic and id lookups.
             foreach (var group in groupsById)
             {
@@ -198,7 +199,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                 }
                 else
                 {
-                    fields.AddRange(parameters);
+                    fields.AddRange(group);
                 }
             }
 
