@@ -119,20 +119,17 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             // walk through all fields to find the fields that has format default percentage with out default total
             foreach (var field in allElements)
             {
-                // The loop stops at the first element for which this is true. That happens when
-                // the element has neither subtotal-percentage format, or when its field is already
-                // a default subtotal field. So true is returned only if every element has a
-                // subtotal-percentage format without a default subtotal and none of them trips the
-                // grand-total test below.
-                var percentSubtotalField = !field.HasFormat(Formats.PercentageOfSubtotal) && !field.HasFormat(Formats.PercentageOfSubtotalSummaryField) || defaultSubTotalFields.Contains(field.Field);
-                if (percentSubtotalField) return false;
+                // True when the element has a subtotal-percentage format but its field is not a
+                // default subtotal field. This ends the loop with true.
+                var percentSubtotalField = (field.HasFormat(Formats.PercentageOfSubtotal) || field.HasFormat(Formats.PercentageOfSubtotalSummaryField)) && !defaultSubTotalFields.Contains(field.Field);
+                if (percentSubtotalField) return true;
 
                 // True when the element has a grand-total percentage format but its field is not a
-                // default grand total. This also ends the loop with false.
+                // default grand total. This also ends the loop with true.
                 var percentGrandtotalField = (field.HasFormat(Formats.PercentageOfGrandtotal) || field.HasFormat(Formats.PercentageOfGrandtotalSummaryField)) && !defaultGrandTotalFields.Contains(field.Field);
-                if (percentGrandtotalField) return false;
+                if (percentGrandtotalField) return true;
             }
-            return true;
+            return false;
         }
 
         /// <summary>
