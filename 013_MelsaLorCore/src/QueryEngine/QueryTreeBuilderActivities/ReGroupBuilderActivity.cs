@@ -375,7 +375,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
         {
             // At the higher grouping only filters with aggregates keep their condition; the rest
             // become always-true.
-            Func<ReportFilterField, bool> func1 = i => i.CalculatedTree.HasAggregatedFunctionInCalculatedField() == false;
+            Func<ReportFilterField, bool> func1 = i => i.CalculatedTree.HasAggregatedFunctionInCalculatedField() == true;
 
             AddTrueExpressionForEmptyPositionFilter(higherGroupingOperator.FilterFields, func1);
         }
