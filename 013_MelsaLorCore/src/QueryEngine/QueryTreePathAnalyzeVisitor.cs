@@ -128,7 +128,7 @@ namespace MelsaLor.Core.QueryEngine
                     this.queryTreeExecutionInfoPriority[((BinaryOperator)joinOperator).RightOperation.Id] = executionPriority + ExecutionPriority.JoinBottom;
                 }
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(((BinaryOperator)joinOperator).RightOperation);
                 }
@@ -138,7 +138,7 @@ namespace MelsaLor.Core.QueryEngine
                     this.queryTreeExecutionInfoPriority[((BinaryOperator)joinOperator).LeftOperation.Id] = executionPriority + ExecutionPriority.JoinTop;
                 }
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(((BinaryOperator)joinOperator).LeftOperation);
                 }
@@ -166,7 +166,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new ProjectionMapReduceJob(ContextData, RootNode, projectionOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(projectionOperator.ChildOperand);
                 }
@@ -186,7 +186,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new SelectionMapReduceJob(ContextData, RootNode, selectionOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(selectionOperator.ChildOperand);
                 }
@@ -206,7 +206,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new GroupingMapReduceJob(ContextData, RootNode, groupingOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(groupingOperator.ChildOperand);
                 }
@@ -226,7 +226,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new SortingMapReduceJob(ContextData, RootNode, sortingOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(sortingOperator.ChildOperand);
                 }
@@ -246,7 +246,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new GrandTotalMapReduceJob(ContextData, RootNode, grandTotalOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(grandTotalOperator.ChildOperand);
                 }
@@ -266,7 +266,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new SubTotalMapReduceJob(ContextData, RootNode, subTotalOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(subTotalOperator.ChildOperand);
                 }
@@ -286,7 +286,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new GroupPercentForTotalFieldMapReduceJob(ContextData, RootNode, totalGroupPercentOperator, new DataGroupExtraction())
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(totalGroupPercentOperator.ChildOperand);
                 }
@@ -318,7 +318,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new ResultLimitMapReduceJob(ContextData, RootNode, resultLimitOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(resultLimitOperator.ChildOperand);
                 }
@@ -338,7 +338,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new SideTotalMapReduceJob(ContextData, RootNode, sideTotalOperator, new DataGroupExtraction())
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(sideTotalOperator.ChildOperand);
                 }
@@ -358,7 +358,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new PivotColumnLimitMapReduceJob(ContextData, RootNode, pivotColumnLimitOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(pivotColumnLimitOperator.ChildOperand);
                 }
@@ -378,7 +378,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new DistinctMapReduceJob(ContextData, RootNode, distinctOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(distinctOperator.ChildOperand);
                 }
@@ -398,7 +398,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new PagingMapReduceJob(ContextData, RootNode, pagingOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(pagingOperator.ChildOperand);
                 }
@@ -418,7 +418,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new FormattingMapReduceJob(ContextData, RootNode, formatingOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(formatingOperator.ChildOperand);
                 }
@@ -438,7 +438,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new GroupPercentForNormalFieldMapReduceJob(ContextData, RootNode, groupPercentageOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(groupPercentageOperator.ChildOperand);
                 }
@@ -458,7 +458,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new GroupPercentForSideTotalMapReduceJob(ContextData, RootNode, sideTotalGroupPercentOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(sideTotalGroupPercentOperator.ChildOperand);
                 }
@@ -478,7 +478,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new DefaultPercentMapReduceJob(ContextData, RootNode, defaultPercentageOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(defaultPercentageOperator.ChildOperand);
                 }
@@ -498,7 +498,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new ConvertNullToEmptyMapReduceJob(ContextData, RootNode, convertNullToEmptyOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(convertNullToEmptyOperator.ChildOperand);
                 }
@@ -626,7 +626,7 @@ namespace MelsaLor.Core.QueryEngine
                     Job = new RunningMapReduceJob(ContextData, RootNode, runningOperator)
                 });
 
-                if (databaseQueryable == DatabaseQueryable.None)
+                if (databaseQueryable != DatabaseQueryable.None)
                 {
                     this.VisitNotUsedReUsedNode(runningOperator.ChildOperand);
                 }
