@@ -73,7 +73,7 @@ namespace MelsaLor.Core.SubTotalCalculationStrategy
                 // Every grouped function is computed over the order of the first function's group
                 // fields, so functions with other group fields share that one sort.
                 var firstFunction = groupFunctions.First();
-                var functionGroupFields = firstFunction.Value[0].GroupFields;
+                var functionGroupFields = firstFunction.Value.First(f => f.GroupFields != null && f.GroupFields.Any()).GroupFields;
                 var groupAliases = functionGroupFields.Select(this.GetGroupFieldNameForSorting).ToList();
                 // Sorting brings equal group values next to each other, and the level-by-level
                 // extraction reads consecutive runs of the same value.
