@@ -29,11 +29,10 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             RangeToken tok = token as RangeToken;
             // "[column-field] between {0} [and] {1}"
             string generatedCommand = @"{0} between {1} and {2}";
-            // The in-range form inserts both bounds as generated; the other form wraps them in
-            // single quotes.
+            // Both forms insert the bounds as generated; the other form negates the range.
             if (tok.InRange == false)
             {
-                generatedCommand = @"{0} not in range from '{1}' to '{2}'";
+                generatedCommand = @"{0} not between {1} and {2}";
             }
 
             OrderedDictionary subTrees = tok.SubTrees;
