@@ -65,9 +65,13 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                     result = "quarter";
                     break;
 
-                // Week abbreviations map to "dayofweek", so "wk" and "dw" yield the same name.
+                // Week abbreviations map to "week"; weekday abbreviations map to "dayofweek".
                 case "wk":
                 case "ww":
+                case "week":
+                    result = "week";
+                    break;
+
                 case "w":
                 case "weekday":
                 case "dw":
