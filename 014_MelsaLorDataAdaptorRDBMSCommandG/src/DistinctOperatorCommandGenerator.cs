@@ -23,7 +23,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             if (childCommand.IndexOf("TOP 100 PERCENT") > 0)
             {
                 childCommand = childCommand.Replace("TOP 100 PERCENT", string.Empty);
-                unionCommand = " SELECT TOP 100 PERCENT * FROM ({0}) [TBLDISTINCT]";
+                unionCommand = " SELECT DISTINCT TOP 100 PERCENT * FROM ({0}) [TBLDISTINCT]";
             }
 
             return string.Format(unionCommand, childCommand);
