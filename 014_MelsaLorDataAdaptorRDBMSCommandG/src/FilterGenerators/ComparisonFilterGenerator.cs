@@ -31,6 +31,11 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators
 				}
 			}
 
+			if (values.Count() == 0)
+			{
+				return string.Empty;
+			}
+
 			return (values.Count() == 1 || string.IsNullOrWhiteSpace(values[1]))
 				?
 				string.Format(FunctionFormat.NotLessThanFormat, fieldName, values[0])
@@ -65,6 +70,11 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators
 
 					return string.Format(FunctionFormat.NotBetweenFormat(), fieldName, value1, value2);
 				}
+			}
+
+			if (values.Count() == 0)
+			{
+				return string.Empty;
 			}
 
 			if (values.Count() == 1 || string.IsNullOrWhiteSpace(values[1]))
