@@ -82,8 +82,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators.DateTime
             string nextDayFormat = GetDayFormat(30, fieldName),
                 preDayFormat = GetDayFormat(-30, fieldName);
 
-            // The next 30 days end up ORed with only the single day 30 days back, because of the
-            // -30 special case.
+            // The next 30 days are ORed with the previous 30 days.
             return string.Format("({0}) or (({1}))", nextDayFormat, preDayFormat);
         }
 
@@ -99,9 +98,8 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators.DateTime
             var dateFrom = currentDate.Date;
             var dateTo = dateFrom.Add(new TimeSpan(23, 59, 59));
 
-            // An offset of -30 is handled like 0: it covers that single day 30 days ago, not the
-            // previous 30 days.
-            if (dayValue == 0 || dayValue == -30)
+            // An offset of 0 covers today only.
+            if (dayValue == 0)
             {
                 dateFrom = dateFrom.AddDays(dayValue);
                 dateTo = dateTo.AddDays(dayValue);
