@@ -196,7 +196,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.FilterGenerators
                         {
                             if (dataValue.ToUpper().Equals("_IZB_BLANK_"))
                             {
-                                conditionBuilder.AppendFormat(isEquals ? string.Format(FunctionFormat.OrConditionFormat, CheckBlankFormat) : string.Format(FunctionFormat.AndConditionFormat, CheckNotBlankFormat), fieldName);
+                                conditionBuilder.AppendFormat(isEquals ? string.Format(FunctionFormat.ConditionFormat, CheckBlankFormat) : string.Format(FunctionFormat.ConditionFormat, CheckNotBlankFormat), fieldName);
                             }
                             else if (dataValue.ToUpper().Equals("_IZB_NULL_"))
                             {
