@@ -64,7 +64,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             // Everything before the first opening parenthesis is taken as the function name.
             string functionName = Regex.Match(pattern, "^[^\\(]+").Value;
             // Only the first parenthesised group counts, and parameter names are split on commas
-            // with no trimming, so "(a, b)" looks up " b".
+            // and trimmed, so "(a, b)" looks up "b".
             var patternParam = Regex.Match(pattern, @"\((.*?)\)").Groups["1"].Value;
             var command = CommonConstants.FUNCTION_FORMAT;
 
@@ -77,7 +77,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             var indexs = new List<int>();
             foreach (string p in patternParam.Split(','))
             {
-                indexs.Add(function.Parameters.FindIndex(x => x.Name == p));
+                indexs.Add(function.Parameters.FindIndex(x => x.Name == p.Trim()));
             }
 
             StringBuilder paramCommand = new StringBuilder();
