@@ -30,7 +30,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         public override string GenerateCommand(QueryTreeNode treeNode, string childCommand)
         {
             // Only " DISTINCT " with a space on each side and in upper case is removed.
-            return childCommand.Replace(" DISTINCT ", string.Empty);
+            return childCommand.Replace(" DISTINCT ", " ");
         }
     }
 }
