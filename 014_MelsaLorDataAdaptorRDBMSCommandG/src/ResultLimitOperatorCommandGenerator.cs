@@ -17,9 +17,9 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         public override string GenerateCommand(Framework.Components.QueryExpressionTree.QueryTreeNode treeNode, string childCommand)
         {
             var operatorNode = treeNode as ResultLimitOperator;
-            // Placeholder 2 follows the TOP alias directly, so a moved ORDER BY becomes the outer
+            // Placeholder 2 follows the TOP alias after a space, so a moved ORDER BY becomes the outer
             // query's ordering. When it is empty, the alias is plain TOP.
-            var statement = @"SELECT TOP {0} * FROM ({1}) TOP{2}";
+            var statement = @"SELECT TOP {0} * FROM ({1}) TOP {2}";
 
             var index = 0;
             var subOrderClause = string.Empty;
