@@ -51,7 +51,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.SubTotalGenerator
             {
                 subTotalField.Append(String.Format(", {0}", String.Join(", ", subTotalExpressionList.Select(x => x.GetExpressionString()))));
             }
-            var templateStr = "SELECT {0} FROM ({1}) t {2} {3}";
+            var templateStr = "SELECT {0} FROM ({1}) t GROUP BY {2} {3}";
             var commandSubtotal = string.Format(templateStr, subTotalField.ToString(), childCommand, subTotalGroupString, subTotalSortingCriteria);
             return commandSubtotal;
         }
@@ -102,7 +102,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.SubTotalGenerator
                         var groupingField = ExtractGroupingField(sortField, groupingFields, visitor);
                         if (!string.IsNullOrEmpty(groupingField))
                         {
-                            commandExpression.Append(String.Format("case when GROUPING({0}) = {1} then 1 else {1} end,  GROUPING({0}) {2},", groupingField, sortStart, sortEnd, sortField.Sort));
+                            commandExpression.Append(String.Format("case when GROUPING({0}) = {1} then {1} else {2} end,  GROUPING({0}) {3},", groupingField, sortStart, sortEnd, sortField.Sort));
                         }
                     }
                     else
