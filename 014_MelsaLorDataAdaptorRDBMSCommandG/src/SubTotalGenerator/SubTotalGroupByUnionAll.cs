@@ -94,8 +94,10 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.SubTotalGenerator
 
 		private string GenerateCommandByField(List<string> groupByFields, List<SubTotalExpression> subTotalExpressions, GroupingSetFieldList groupingFields, int index)
 		{
-			var fieldNameAndAlias = groupByFields.Select(x => x.WrapField(SubTotalGeneratorFormat.IndentifierSymbol,
-				SubTotalGeneratorFormat.IndentifierSymbol)).ToList();
+			var fieldNameAndAlias = groupByFields.Select(x => groupingFields.Contains(x)
+				? x.WrapField(SubTotalGeneratorFormat.IndentifierSymbol, SubTotalGeneratorFormat.IndentifierSymbol)
+				: string.Format(SubTotalGeneratorFormat.MappingFormat, "NULL", x.WrapField(SubTotalGeneratorFormat.IndentifierSymbol,
+				SubTotalGeneratorFormat.IndentifierSymbol))).ToList();
 
 			fieldNameAndAlias.AddRange(subTotalExpressions.Select(x => x.GetExpressionString()));
 			fieldNameAndAlias.Add(string.Format(SubTotalGeneratorFormat.DefaultIndexFormat, index,
