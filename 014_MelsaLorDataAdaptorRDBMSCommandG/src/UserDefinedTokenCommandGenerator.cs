@@ -29,9 +29,8 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             UserDefinedFunction tokenToFunction = ExpressionParser.GetFunctionName(token.TokenString);
             if (!string.IsNullOrWhiteSpace(tokenToFunction.Name))
             {
-                // Only the category name is used, giving "[Category]."; Name is passed but unused
-                // by the format.
-                prefix = string.Format("[{0}].", tokenToFunction.QuerySourceCategoryName, tokenToFunction.Name);
+                // The category name qualifies the function name, giving "[Category].[Name]".
+                prefix = string.Format("[{0}].[{1}]", tokenToFunction.QuerySourceCategoryName, tokenToFunction.Name);
             }
 
             StringBuilder paramsList = new StringBuilder();
