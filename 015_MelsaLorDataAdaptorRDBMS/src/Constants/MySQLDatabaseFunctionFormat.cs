@@ -40,8 +40,8 @@ namespace MelsaLor.DataAdaptor.RDBMS.Constants
         public override string CastToTimeFormat(bool isTableField = true)
         {
             // Literal values go through time() directly; table fields are rebuilt from today's
-            // date plus the hour and the '%m' part of the value, then cast to time.
-            return !isTableField ? @"time({0})" : @"CAST((date_add(current_date, interval CAST(date_format({0},'%H') AS SIGNED) hour) + interval CAST(date_format({0},'%m') AS SIGNED) minute) AS time)";
+            // date plus the hour and the '%i' (minute) part of the value, then cast to time.
+            return !isTableField ? @"time({0})" : @"CAST((date_add(current_date, interval CAST(date_format({0},'%H') AS SIGNED) hour) + interval CAST(date_format({0},'%i') AS SIGNED) minute) AS time)";
         }
     }
 }
