@@ -73,9 +73,9 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL.CommandGenerators
 
         private string GenerateQueryHeaderFooterForMySQL(QuerySource querySource, List<ReportFilterField> filterParameters)
         {
-            // The {0} slot receives "category].[name", so the brackets in this template close
+            // The {0} slot receives "category`.`name", so the backticks in this template close
             // around both parts.
-            string selectCommand = "CALL [dbo].[{0}] {1}";
+            string selectCommand = "CALL `{0}`({1})";
             var sbFilterParams = new StringBuilder();
             // Fields are ordered by type, then position, so parameters are passed in the
             // procedure's declared order.
@@ -103,7 +103,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL.CommandGenerators
                 // the command is formatted.
                 sbFilterParams.AppendFormat("@{0},", paramName);
             }
-            var procedureName = string.Format("{0}].[{1}", querySource.QuerySourceCategoryName, querySource.Name);
+            var procedureName = string.Format("{0}`.`{1}", querySource.QuerySourceCategoryName, querySource.Name);
             selectCommand = string.Format(selectCommand, procedureName, sbFilterParams.ToString().TrimEnd(','));
             if (!used)
             {
