@@ -19,7 +19,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL.CommandGenerators
         public override string GenerateCommand(QueryTreeNode treeNode, string childCommand)
         {
             var resultLimitOperator = treeNode as ResultLimitOperator;
-            string resultLimitExpression = "[{0}] LIMIT {1}";
+            string resultLimitExpression = "{0} LIMIT {1}";
             var limit = string.Format(resultLimitExpression, childCommand, resultLimitOperator.Limit);
             ((Dictionary<string, object>)visitor.ContextData.TempData)["Limit"] = limit;
             return limit;
