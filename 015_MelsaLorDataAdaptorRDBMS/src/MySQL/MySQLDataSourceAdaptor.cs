@@ -205,9 +205,9 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL
 
         protected override string StripOutDropTableCommand(string query, List<string> dropCommand)
         {
-            // Only the "DROP TABLE|VIEW IF EXISTS" prefix is matched, not the object name after
-            // it, so only that prefix is collected and removed.
-            string pattern = "DROP (?:TABLE|VIEW) IF EXISTS";
+            // The "DROP TABLE|VIEW IF EXISTS" prefix is matched together with the object name after
+            // it, so the whole drop command is collected and removed.
+            string pattern = @"DROP (?:TABLE|VIEW) IF EXISTS\s+(?:`[^`]*`|[^\s;`]+)+";
             var regexOption = RegexOptions.IgnoreCase | RegexOptions.Singleline;
             foreach (Match match in Regex.Matches(query, pattern, regexOption))
             {
