@@ -46,7 +46,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
                 }
                 else
                 {
-                    return string.Format("CAST(Trunc(SYSDATE, 'yyyy') AS DATE)", expression);
+                    return string.Format("CAST({0} AS DATE)", expression);
                 }
             }
 
