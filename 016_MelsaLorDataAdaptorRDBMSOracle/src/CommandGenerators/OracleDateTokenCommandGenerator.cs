@@ -52,7 +52,11 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
         public string GetDateAddCommand(string datePart)
         {
             var dateAddCommand = string.Empty;
-            if (datePart.Equals("YYYY") || datePart.Equals("MM") || datePart.Equals("GETDATE"))
+            if (datePart.Equals("YYYY"))
+            {
+                dateAddCommand = "ADD_MONTHS({0}, ({1}) * 12)";
+            }
+            else if (datePart.Equals("MM") || datePart.Equals("GETDATE"))
             {
                 dateAddCommand = "ADD_MONTHS({0}, {1})";
             }
@@ -116,15 +120,11 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
             var sb = new StringBuilder();
             if (datePart.Equals("gethour") || datePart.Equals("getminute") || datePart.Equals("get sec"))
             {
-                sb.Append("24 * ");
+                sb.Append("(CAST({1} AS DATE) - CAST({0} AS DATE)){2}");
             }
             else
             {
-                sb.Append("(EXTRACT(YEAR FROM {1}) - ");
-                sb.Append("EXTRACT(YEAR FROM {0})) * ");
-                sb.Append("(EXTRACT(MONTH FROM {1}) ");
-                sb.Append("- EXTRACT(MONTH FROM {0})) * ");
-                sb.Append("(EXTRACT(DAY FROM {1}) - EXTRACT(DAY FROM {0})) * ");
+                sb.Append("(CAST({1} AS DATE) - CAST({0} AS DATE)){2}");
             }
 
             return sb.ToString();
