@@ -143,7 +143,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
                 string argumenQuerySourceItemconvert = string.Format(",{0}", argumenQuerySourceItems);
                 argumenQuerySourceItems = argumenQuerySourceItemconvert.TrimEnd(',');
             }
-            var selectDataSourceBuilder = string.Format(@"{0}{1}.{2}", querySource.QuerySourceCategoryName, querySource.Name);
+            var selectDataSourceBuilder = string.Format(@"{0}.{1}", querySource.QuerySourceCategoryName, querySource.Name);
             // This drops the first character and the last four characters of the table name, so
             // the name must be at least five characters long.
             var querySourceDeclaration = string.Format(parameterDeclare, tableName.Substring(1, tableName.Length - 5));
@@ -168,12 +168,12 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
             // every parameter passed its check.
             var isRepeateRecalculateSummaries_ValidCursorParameter = parameterFields.Where(r => IsCursorDataType(r)).Count() != 0 && valid;
             queryHeader_NoParamsInCommande = isRepeateRecalculateSummaries_ValidCursorParameter
-                ? string.Format(queryHeader_NoParamsInCommande, tableName, autoRsDs_ColumnNameBuilder.ToString().Trim(','), argumenQuerySourceItems)
+                ? string.Format(queryHeader_NoParamsInCommande, tableName, autoRsDs_ColumnNameBuilder.ToString().Trim(','), argumenQuerySourceItems, string.Empty)
                 : string.Empty;
-            var finedQueryHeader = string.Format("{0}{1}{2}{3}{1}{4}{3}", ";", queryHeader, cursorResultSetHeader, queryHeader_NoParamsInCommande, ";", FROM_DUAL);
+            var finedQueryHeader = string.Format("{0}{1}{2}{3}{4}{5}", ";", queryHeader, cursorResultSetHeader, queryHeader_NoParamsInCommande, ";", FROM_DUAL);
             var append = string.Format(cursorAppendRow, tableName);
 
-            var viewDeclaration = string.Format("DROP VIEW {0};CREATE VIEW {0}{1} AS {2} END; SELECT * FROM {0} {3};DROP VIEW {0};", string.Empty, append, string.Empty);
+            var viewDeclaration = string.Format("DROP VIEW {0};CREATE VIEW {0}{1} AS {2} END; SELECT * FROM {0} {3};DROP VIEW {0};", tableName, append, string.Empty, string.Empty);
 
             // If the tag is already in the header, it is replaced with this header. Otherwise the
             // header is appended.
