@@ -26,12 +26,10 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             string firstParam = visitor.NodeData[((Token)subTrees["str"]).TokenId];
             string lengthParam = visitor.NodeData[((Token)subTrees["length"]).TokenId];
             string paddingParam = visitor.NodeData[((Token)subTrees["padding"]).TokenId];
-            // Throws if the length SQL is not an integer literal.
-            int lengthParamNum = Convert.ToInt32(lengthParam);
 
-            // Repeats the padding length minus the string's length times, then prepends it; a
-            // length of 5 and a 3-character string gives 2 repetitions.
-            return string.Format("CONCAT(REPEAT({2}, {1} - LENGTH({0})) , {0})", firstParam, lengthParam, paddingParam);
+            // Pads on the left up to the length; a string already at least that long is kept
+            // whole. A length of 5 and a 3-character string gives 2 padding characters.
+            return string.Format("LPAD({0}, GREATEST({1}, LENGTH({0})), {2})", firstParam, lengthParam, paddingParam);
         }
     }
 
@@ -47,7 +45,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             string fieldFomular = base.GenerateSelfCommand(token);
             // Nulls count as 0 and count(*) includes null rows, so 4, NULL, 5 averages 9/3 = 3.
             // The double casts prevent integer division before rounding.
-            return string.Format("{0}(CAST(SUM(COALESCE({1},0)) AS double)/CAST(count(*) AS double),{2})", this.DatabaseFunction.Round, fieldFomular, Constant.ExportedDecimalsRoundingValue);
+            return string.Format("{0}(CAST(SUM(COALESCE({1},0)) AS BINARY_DOUBLE)/CAST(count(*) AS BINARY_DOUBLE),{2})", this.DatabaseFunction.Round, fieldFomular, Constant.ExportedDecimalsRoundingValue);
         }
     }
 
