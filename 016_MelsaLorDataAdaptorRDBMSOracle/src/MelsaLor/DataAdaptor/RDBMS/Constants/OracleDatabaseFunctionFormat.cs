@@ -19,7 +19,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Constants
         {
             get
             {
-                return @"({0}) - ({1})";
+                return @"TRUNC(MONTHS_BETWEEN(({0}), ({1})))";
             }
         }
 
