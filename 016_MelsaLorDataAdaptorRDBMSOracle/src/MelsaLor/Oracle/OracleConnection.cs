@@ -83,15 +83,17 @@ namespace MelsaLor.Oracle
         {
             try
             {
-                // Joins an ambient transaction if one exists. The scope is never completed, so it
-                // only wraps the open.
+                // Joins an ambient transaction if one exists. The scope is completed after the read,
+                // so it only wraps the open.
                 using (var s = new TransactionScope(TransactionScopeOption.Required))
                 {
                     // The cast gives null if a subclass returns another connection type; reading
                     // DatabaseName then fails into the catch.
                     using (var conn = OpenConnection(connectionString) as OracleClientConnection)
                     {
-                        return conn.DatabaseName;
+                        var databaseName = conn.DatabaseName;
+                        s.Complete();
+                        return databaseName;
                     }
                 }
             }
