@@ -71,7 +71,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
         {
             var sqlSchemaString = $"select username AS Name from sys.all_users WHERE username NOT IN ({excludeSchemas}) OR username IN (SELECT OWNER FROM sys.all_tables t JOIN (SELECT DISTINCT u.name || '.' || col.name AS relyOn FROM sys.all_dependencies d INNER JOIN sys.all_users u ON u.username = d.owner INNER JOIN sys.col$ col ON d.REFERENCED_OWNER IN (SELECT username FROM sys.all_users WHERE username NOT IN ({excludeSchemas})) AND u.user# = col.obj#) f ON concat(concat(t.OWNER, '.'), t.TABLE_NAME) = f.relyOn)";
             var schemas = conn.Query(sqlSchemaString)
-                .Select(s => new QuerySourceCategory { Name = s.Name }).ToList();
+                .Select(s => new QuerySourceCategory { Name = s.NAME }).ToList();
             return schemas;
         }
 
@@ -83,7 +83,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                                  ELSE t.TABLE_NAME
                                  END AS Name from sys.all_tables t JOIN (SELECT DISTINCT u.name || '.' || col.name AS relyOn FROM sys.all_dependencies d INNER JOIN sys.all_users u ON u.username = d.owner INNER JOIN sys.col$ col ON d.REFERENCED_OWNER = :Owner AND u.user# = col.obj#) f ON concat(concat(t.OWNER, '.'), t.TABLE_NAME) = f.relyOn";
             var tables = conn.Query(sqlTextCommand, new { Owner = schemaName })
-                .Select(s => new QuerySource { Name = s.Name, Type = RDBMSConstants.OBJECT_TYPE_TABLE }).ToList();
+                .Select(s => new QuerySource { Name = s.NAME, Type = RDBMSConstants.OBJECT_TYPE_TABLE }).ToList();
 
             return tables;
         }
@@ -96,7 +96,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                                  ELSE t.VIEW_NAME
                                  END AS Name from sys.all_views t JOIN (SELECT DISTINCT u.name || '.' || col.name AS relyOn FROM sys.all_dependencies d INNER JOIN sys.all_users u ON u.username = d.owner INNER JOIN sys.col$ col ON d.REFERENCED_OWNER = :Owner AND u.user# = col.obj#) f ON concat(concat(t.OWNER, '.'), t.VIEW_NAME) = f.relyOn";
             var views = conn.Query(sqlViewCommand, new { Owner = schemaName })
-                .Select(s => new QuerySource { Name = s.Name, Type = RDBMSConstants.OBJECT_TYPE_VIEW }).ToList();
+                .Select(s => new QuerySource { Name = s.NAME, Type = RDBMSConstants.OBJECT_TYPE_VIEW }).ToList();
             return views;
         }
 
@@ -110,7 +110,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                            FROM sys.All_depENDencies d INNER JOIN sys.all_users u ON u.username = d.owner INNER JOIN sys.col$ col ON d.REFERENCED_OWNER = :Owner AND u.user# = col.obj#)
                            OR LOWER(p.PROCEDURE_NAME) = LOWER(:Owner) AND LOWER(p.OBJECT_NAME)= LOWER(:Owner)";
             var procs = conn.Query(sqlProcCommand, new { Owner = schemaName })
-                .Select(s => new QuerySource { Name = s.PROCEDURE_NAME == null ? s.Name : s.Name + "." + s.PROCEDURE_NAME, Type = RDBMSConstants.OBJECT_TYPE_STORE_PROCEDURE }).ToList();
+                .Select(s => new QuerySource { Name = s.PROCEDURE_NAME == null ? s.NAME : s.NAME + "." + s.PROCEDURE_NAME, Type = RDBMSConstants.OBJECT_TYPE_STORE_PROCEDURE }).ToList();
             return procs;
         }
 
@@ -123,7 +123,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                                      FROM sys.All_depENDencies d INNER JOIN sys.all_users u ON u.username = d.owner INNER JOIN sys.col$ col ON d.REFERENCED_OWNER = :Owner AND u.user# = col.obj#)
                                      OR LOWER(p.PROCEDURE_NAME) = LOWER(:Owner) AND LOWER(p.OBJECT_NAME)= LOWER(:Owner)";
             var funcs = conn.Query(sqlFuncCommand, new { Owner = schemaName })
-                .Select(s => new QuerySource { Name = s.Name, Type = RDBMSConstants.OBJECT_TYPE_FUNCTION }).ToList();
+                .Select(s => new QuerySource { Name = s.NAME, Type = RDBMSConstants.OBJECT_TYPE_FUNCTION }).ToList();
             return funcs;
         }
 
@@ -213,7 +213,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                                 LEFT JOIN sys.all_users uu ON lower(priv.ownEE) = lower(uu.username) AND lower(uu.username) = lower(user)";
                 if (!string.IsNullOrWhiteSpace(querySourceName) && !string.IsNullOrWhiteSpace(categoryName))
                 {
-                    columnSql += @" WHERE UPPER(s.TABLE_NAME) = UPPER(@QuerySourceName) AND UPPER(s.OWNER) = UPPER(@CategoryName)";
+                    columnSql += @" WHERE UPPER(s.TABLE_NAME) = UPPER(:QuerySourceName) AND UPPER(s.OWNER) = UPPER(:CategoryName)";
                 }
 
                 fields = conn.Query(columnSql, new
@@ -228,7 +228,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                     DataType = s.DATATYPE,
                     TelteraDataType = supportedType.GetTelteraDataType(s.DATATYPE),
                     AllowDistinct = supportedType.GetAllowDistinct(s.DATATYPE),
-                    ExtendedProperties = s.EXTENDEDPROPERTIES == 0
+                    ExtendedProperties = s.EXTENDEDPROPERTIES == null || s.EXTENDEDPROPERTIES == 0
                     ? string.Empty
                     : new FieldExtendedProperty { PrimaryKey = true }.ToJson(),
                     Position = Convert.ToInt32(s.POSITION)
@@ -261,18 +261,18 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                         var dbObjectName = specificName.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
                         if (dbObjectName.Length == 2)
                         {
-                            sqlParams.Append(@" AND RTRIM(s.SYNONYM_NAME) = @DbObjectName");
-                            sqlParams.Append(@" AND RTRIM(s.TABLE_NAME) = @MethodName");
+                            sqlParams.Append(@" AND RTRIM(s.SYNONYM_NAME) = :DbObjectName");
+                            sqlParams.Append(@" AND RTRIM(s.TABLE_NAME) = :MethodName");
                             objectName = dbObjectName[0];
                             methodName = dbObjectName[1];
                         }
                         else
                         {
-                            sqlParams.Append(@" AND RTRIM(s.SYNONYM_NAME) = @DbObjectName");
+                            sqlParams.Append(@" AND RTRIM(s.SYNONYM_NAME) = :DbObjectName");
                             objectName = dbObjectName[0];
                         }
 
-                        sqlParams.Append(@" AND (lower(RTRIM(s.table_owner)) = lower(@SchemaName) OR lower(RTRIM(s.OWNER)) = lower(@SchemaName))");
+                        sqlParams.Append(@" AND (lower(RTRIM(s.table_owner)) = lower(:SchemaName) OR lower(RTRIM(s.OWNER)) = lower(:SchemaName))");
                     }
                 }
                 sqlParams.Append(" ORDER BY OBJECT_NAME, SUBPROGRAM_ID, POSITION");
@@ -316,6 +316,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                 if (type.Equals(RDBMSConstants.OBJECT_TYPE_STORE_PROCEDURE))
                 {
                     sqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
+                    sqlCommand.CommandText = procedureName;
                 }
 
                 if (parameters != null)
@@ -405,7 +406,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                                 END AS SourceTableName_ForeignKey
                                 from (SELECT
                                     uc.CONSTRAINT_NAME AS foreign_key_name,
-                                    current_schema AS foreign_key_table_schema,
+                                    uc.OWNER AS foreign_key_table_schema,
                                     uc.TABLE_NAME AS foreign_key_table_name,
                                     ucc.column_name AS foreign_key_column_name,
                                     lower(uc.r_constraint_name) AS r_constraint_name
@@ -417,7 +418,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle
                                     AND current_schema in (SELECT username FROM sys.all_users WHERE username NOT IN ({ExcludeSchemas}))) a
                                 JOIN (SELECT
                                     uc.CONSTRAINT_NAME AS primary_key_name,
-                                    current_schema AS table_schema,
+                                    uc.OWNER AS table_schema,
                                     uc.TABLE_NAME AS table_name,
                                     ucc.column_name AS column_name
                                 FROM
