@@ -29,12 +29,12 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL.CommandGenerators.FilterGenerato
                 }
             }
 
-            if (dateStrings.Count() == 3 || string.IsNullOrWhiteSpace(dateStrings[2]))
+            if (dateStrings.Count() == 3 || string.IsNullOrWhiteSpace(dateStrings[Math.Min(2, dateStrings.Count() - 1)]))
             {
                 return string.Format(FunctionFormat.GreaterThanEqualToFormat(), string.Format(PostgreSQLTimestampConvert, fieldName), dateStrings[0]);
             }
 
-            return string.Format(FunctionFormat.LessThanEqualToFormat(), string.Format(PostgreSQLTimestampConvert, fieldName), dateStrings[2]);
+            return string.Format(FunctionFormat.LessThanEqualToFormat(), string.Format(PostgreSQLTimestampConvert, fieldName), dateStrings[Math.Min(2, dateStrings.Count() - 1)]);
         }
 
         public override string NotBetweenDateTime(string value, string fieldName)
@@ -89,12 +89,12 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL.CommandGenerators.FilterGenerato
                 }
             }
 
-            if (timeStrings.Count() == 3 || string.IsNullOrWhiteSpace(timeStrings[2]))
+            if (timeStrings.Count() == 3 || string.IsNullOrWhiteSpace(timeStrings[Math.Min(2, timeStrings.Count() - 1)]))
             {
                 return string.Format(FunctionFormat.GreaterThanEqualToFormat(), string.Format(PostgreSQLTimeConvert, string.Format(PostgreSQLTimestampConvert, fieldName)), timeStrings[0]);
             }
 
-            return string.Format(FunctionFormat.LessThanEqualToFormat(), string.Format(PostgreSQLTimeConvert, string.Format(PostgreSQLTimestampConvert, fieldName)), timeStrings[2]);
+            return string.Format(FunctionFormat.LessThanEqualToFormat(), string.Format(PostgreSQLTimeConvert, string.Format(PostgreSQLTimestampConvert, fieldName)), timeStrings[Math.Min(2, timeStrings.Count() - 1)]);
         }
 
         public override string EqualsDateTime(string value, string fieldName)
