@@ -58,9 +58,9 @@ namespace MelsaLor.DataAdaptor.RDBMS.SQL
             {
                 var additionalSchemas = appSettingSchemas.ToStringBySeperator(',', "'");
                 // This builds the NOT IN list used by GetSchemas, for example
-                // ('sys','INFORMATION_SCHEMA'),'a','b''c' wrapped in one more pair of brackets.
+                // ('sys','INFORMATION_SCHEMA','a','b''c').
                 // The defaults always stay in the list.
-                _excludeSchemas = string.Format(@"({0},{1})", _excludeSchemas, additionalSchemas);
+                _excludeSchemas = string.Format(@"({0},{1})", _excludeSchemas.Substring(1, _excludeSchemas.Length - 2), additionalSchemas);
             }
 
             // These characters are stripped from the schema and procedure names before they are
@@ -413,6 +413,12 @@ namespace MelsaLor.DataAdaptor.RDBMS.SQL
                 // parameters, after GetSqlValue and trimming of the configured characters.
                 // Parameters added below are bound by name against this text.
                 var query = string.Format("EXEC {0}.{1}", categoryName.GetSqlValue(false).TrimCharacters(_trimCharacters), querySourceName.GetSqlValue(false).TrimCharacters(_trimCharacters));
+                if (parameters != null && parameters.Any())
+                {
+                    query += " " + string.Join(", ", parameters
+                        .Select(p => p.Name.StartsWith("@") ? p.Name : "@" + p.Name)
+                        .Select(n => n + " = " + n));
+                }
                 var cmd = new SqlCommand(query, conn)
                 {
                     CommandType = CommandType.Text,
