@@ -74,7 +74,7 @@ namespace MelsaLor.Exporting
             // stands before the selector; braces are doubled to survive string.Format. The
             // selector is inserted unescaped, so its dots and other characters act as regex
             // syntax.
-            var regx = string.Format(@"\/\*\*\s\*\/\s*{0}\s*\{{([\S\s^}}]+)}}", cssElement);
+            var regx = string.Format(@"\/\*\*\s\*\/\s*{0}\s*\{{([^}}]+)}}", cssElement);
             var regex = new Regex(regx);
             var match = regex.Match(GetContent());
 
