@@ -29,14 +29,13 @@ namespace MelsaLor.Exporting
             }
             var format1 = ExcelFormats.String;
             var formatString = "";
-            // Values with no format, or ones IsNumber accepts, go out as plain text without a
-            // custom format.
-            var fVal = format == null || IsNumber((dynamic)value);
-            if (fVal || string.IsNullOrEmpty((dynamic)value))
+            // Values with no format go out as plain text without a custom format.
+            var fVal = format == null;
+            if (fVal || string.IsNullOrEmpty(Convert.ToString(value)))
             {
                 return new ExcelFormattedValue
                 {
-                    Value = (string)value,
+                    Value = Convert.ToString(value),
                     Type = ExcelFormats.String,
                     CustomFormat = string.Empty
                 };
@@ -52,7 +51,7 @@ namespace MelsaLor.Exporting
             }
             // The format and cell type are passed by reference, so FormatExportValue may change
             // the custom format and type that end up in the returned cell.
-            formatString = FormatExportValue((string)value, dataType, ref format, ref format1, false);
+            formatString = FormatExportValue(Convert.ToString(value), dataType, ref format, ref format1, false);
             return new ExcelFormattedValue
             {
                 Value = formatString,
@@ -87,7 +86,7 @@ namespace MelsaLor.Exporting
                 {
                     // A grand total row is written only when the subtotal settings contain the
                     // grand total entry.
-                    dynamic totalSetting = subTotalMapping.FirstOrDefault(s => s == Constants.GrandTotalString);
+                    dynamic totalSetting = subTotalMapping.FirstOrDefault(s => CommonHelper.AnonymousObjectToKeyValues(s).TryGetValue("Name", out var name) && Convert.ToString(name) == Constants.GrandTotalString);
                     if (totalSetting != null)
                     {
                         var totalSubString = Convert.ToString(totalSetting.Name);
