@@ -105,7 +105,7 @@ namespace MelsaLor.Exporting
                 var record = recordList.FirstOrDefault(r => r.ContainsKey(name));
                 dynamic value = record == null
                     ? string.Empty
-                    : record[name];
+                    : Convert.ToString(record[name]);
 
                 // Add throws if two mappings share the same ReportField key.
                 fieldAggregationValues.Add(fieldKey, value);
