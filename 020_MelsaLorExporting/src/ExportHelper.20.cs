@@ -289,7 +289,7 @@ namespace MelsaLor.Exporting
                         break;
                     }
                     string[] valueWeek = SplitDateParts(value);
-                    valueFormat.Value = string.Format("{0}-W{1}", int.Parse(valueWeek[1]).ToString("n0"), valueWeek[0]);
+                    valueFormat.Value = valueWeek.Length == 2 ? string.Format("{0}-W{1}", int.Parse(valueWeek[1]).ToString("n0"), valueWeek[0]) : value;
                     break;
                 case "M":
                     valueFormat.Value = ((TelteraMonthInYear)(isValid ? dateTime.Month : int.Parse(value))).ToString();
@@ -319,8 +319,8 @@ namespace MelsaLor.Exporting
                     jsFormat = jsFormat.Replace("shortDate", "MM/dd/yyyy")
                                        .Replace("mediumDate", "MMM d, yyyy")
                                        .Replace("datetime", "M/d/yyyy h:mm:ss tt")
-                                       .Replace("date", "M/d/yyyy")
-                                       .Replace("dateRest", "M/d/yyyy");
+                                       .Replace("dateRest", "M/d/yyyy")
+                                       .Replace("date", "M/d/yyyy");
 
 
                     jsFormat = NormalizeDateFormat(jsFormat);
@@ -546,7 +546,7 @@ namespace MelsaLor.Exporting
         /// </summary>
         public static bool IsSmartTagInvisible(string smartTagFieldAlias, HtmlNode htmlNode)
         {
-            return (htmlNode.Descendants("table").Where(t => t.GetDataAttribute("field").Value == smartTagFieldAlias)
+            return (htmlNode.Descendants("table").Where(t => t.GetDataAttribute("field") != null && t.GetDataAttribute("field").Value == smartTagFieldAlias)
                 .SelectMany(FindChildNodesByName)
                 .Any(c => c.GetDataAttribute("visible") != null && c.GetDataAttribute("visible").Value == "false"));
         }
