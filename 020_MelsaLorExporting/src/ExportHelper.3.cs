@@ -52,12 +52,12 @@ namespace MelsaLor.Exporting
                     comparisionValue = comparisionValue.Replace(Constant.Placeholder.MyTenantId,
                         MelsaLor.Framework.Models.Contexts.UserContext.Current?.CurrentTenant?.TenantID ?? string.Empty);
 
-                // Inside the comparison value, only the text between a pair of double quotes is
-                // HTML-encoded, and only where the opening quote follows the start, an opening
+                // Inside the comparison value, only the text between a pair of double quotes (by now
+                // &quot;) is HTML-encoded, and only where the opening quote follows the start, an opening
                 // parenthesis, a comma, whitespace, > or an arithmetic sign, and the closing quote
                 // is followed by an end, operator, bracket, dot or word character. Quotes
                 // elsewhere stay as they are.
-                comparisionValue = Regex.Replace(comparisionValue, @"(?<!\S)(?<=(^|[(,\s>+\-*/])"")((?<f>.*?)(?=""(?=\s*($|[),<>+\-*/\s\w.\[\]\(]))))(?=""(\s*($|[),<>+\-*/\s\w.\[\]\(]))?)", match => HttpUtility.HtmlEncode(match.Value));
+                comparisionValue = Regex.Replace(comparisionValue, @"(?<=(^|[(,\s>+\-*/])&quot;)((?<f>.*?)(?=&quot;(?=\s*($|[),<>+\-*/\s\w.\[\]\(]))))(?=&quot;(\s*($|[),<>+\-*/\s\w.\[\]\(]))?)", match => HttpUtility.HtmlEncode(match.Value));
             }
                 
             var param = string.Format(@"{0} {1}", filter.Alias, comparisionValue);
@@ -79,11 +79,11 @@ namespace MelsaLor.Exporting
                 case 1:
                     return new Tuple<string, StyleAttributes>(string.Format(operatorSymbol, filter.Alias, comparisionValue), style);
                 case 2:
-                    // Two-placeholder operators split the raw ComparisionValue, not the escaped
+                    // Two-placeholder operators split the raw ComparisionValue (or Value when it is null), not the escaped
                     // and placeholder-replaced copy, so values[1] and values[2] are unescaped.
                     // Anything other than exactly three parts falls back to the plain "alias
                     // value" caption.
-                    var values = Regex.Split(filter.ComparisionValue, Constant.CharacterCommon.TextBracket);
+                    var values = Regex.Split(filter.ComparisionValue ?? filter.Value, Constant.CharacterCommon.TextBracket);
                     return values.Length != 3 ? Tuple.Create(param, style) : new Tuple<string, StyleAttributes>(string.Format(operatorSymbol, filter.Alias, values[1], values[2]), style);
                 default:
                     return new Tuple<string, StyleAttributes>(operatorSymbol, style);
@@ -243,10 +243,9 @@ namespace MelsaLor.Exporting
                 var targetUrl = setting.WebUrlResolver.ResolveUrl(setting.WebUrl.TrimEnd('/'), WebUrlActionLink.ViewReport, data.Definition.ReportPartId);
                 // The fragment is a JSON-like object whose braces are doubled for string.Format;
                 // with width 800 and height 600 and no separator it ends in
-                // #{"height":800,"width":600}. The first value is width and the second height even
-                // though the keys read the other way round. The separator parameter is placed
+                // #{"height":600,"width":800}. Each key carries its own value. The separator parameter is placed
                 // inside the braces before the closing one.
-                var url = string.Format("{0}#{{\"height\":{1},\"width\":{2}{3}}}", targetUrl, width, height, separatorValueParam);
+                var url = string.Format("{0}#{{\"height\":{1},\"width\":{2}{3}}}", targetUrl, height, width, separatorValueParam);
 
                 //check is Draft or not
                 if (setting.DraftId.HasValue)
@@ -294,13 +293,13 @@ namespace MelsaLor.Exporting
                 // emitted filters only, so numbering stays 0, 1, 2 with gaps skipped.
                 if (filter.PositionId != positionContainer) return;
 
-                // Filter values are inserted without URL encoding. An example entry reads
+                // Filter values are URL-encoded before insertion. An example entry reads
                 // "0=v&inheritFilter0=true&inheritOverridePosition0=false&overrideFilter0=false&fieldType0=T",
                 // with "&" before every entry after the first.
                 filterString += string.Format(@"{0}{1}={2}&inheritFilter{1}={3}&inheritOverridePosition{1}={4}&overrideFilter{1}={5}&fieldType{1}={6}", 
                     index == 0 ? string.Empty : @"&",
                     index, 
-                    filter.Value ?? string.Empty, 
+                    System.Web.HttpUtility.UrlEncode(filter.Value ?? string.Empty), 
                     filter.InheritFilter.ToLower(),
                     filter.InheritOverridePosition.ToLower(), 
                     overridingFilter.ToString().ToLower(),
