@@ -137,13 +137,13 @@ namespace MelsaLor.Exporting
                 var customUrlSplit = reportUrlMatch.Groups[0].Value.Split('-');
                 System.Guid? reportId;
 
-                // Two parts pass only the second, three parts pass the first and third, and any
-                // other count passes the first three; a single part would fail on index 1 in the
-                // default branch.
+                // One or two parts pass only the last, three parts pass the first and third, and any
+                // other count passes the first three.
                 switch (customUrlSplit.Length)
                 {
+                    case 1:
                     case 2:
-                        reportId = setting.GetReportIdFunction(string.Empty, string.Empty, customUrlSplit[1], setting.CurrentTenant);
+                        reportId = setting.GetReportIdFunction(string.Empty, string.Empty, customUrlSplit[customUrlSplit.Length - 1], setting.CurrentTenant);
                         break;
                     case 3:
                         reportId = setting.GetReportIdFunction(customUrlSplit[0], string.Empty, customUrlSplit[2], setting.CurrentTenant);
