@@ -72,9 +72,9 @@ namespace MelsaLor.Exporting
                 return new PdfPageSize(pageWidth, (float)height);
             }
 
-            // The loop runs for i = 0 and i = 2 only, mapping to "A1" and "A2"; a loop that finds
+            // The loop runs for i = 0 through 6, mapping to "A1" through "A6"; a loop that finds
             // no fit ends in "A7".
-            for (var i = 0; i <= 3; i += 2)
+            for (var i = 0; i <= 6; i++)
             {
                 // Once past the checks above, pageHeight is already at least pdfSize, so this
                 // branch only matters after the swap below.
