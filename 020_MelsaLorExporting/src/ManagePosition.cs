@@ -95,6 +95,10 @@ namespace MelsaLor.Exporting
         {
             foreach (var completed in CompletedPart)
             {
+                if (ReferenceEquals(completed, part))
+                {
+                    continue;
+                }
                 if (completed.OverlapWith(part))
                 {
                     if (part.PosX == completed.PosX)
@@ -238,6 +242,11 @@ namespace MelsaLor.Exporting
                     // the caller's list in place.
                     var minTop = completedPart.Min(i => i.Top);
                     var overEdge = completedPart.FindAll(i => i.Top > minTop);
+                    if (overEdge.Count == 0)
+                    {
+                        BuildMergeTable(tbl, completedPart, top, bottom, left, right);
+                        return tbl;
+                    }
                     completedPart.RemoveAll(i => i.Top > minTop);
                     ((dynamic)this).AppendRow(tbl,
                         BuildContent(overEdge, top, overEdge.Max(i => i.Bottom), left, right));
