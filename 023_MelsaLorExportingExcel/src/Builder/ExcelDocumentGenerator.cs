@@ -341,7 +341,7 @@ namespace MelsaLor.Exporting.Excel.Builder {
                     // string, so the raw value is kept rather than dropped.
                     if (DateTime.TryParse(data.Value, out DateTime value)) {
                         cell.DataType = (CellValues)EmbeddedResourceCache.ht(940);
-                        cell.CellValue = new CellValue {Text = value.ToOADate().ToString()};
+                        cell.CellValue = new CellValue {Text = value.ToOADate().ToString(System.Globalization.CultureInfo.InvariantCulture)};
                     } else {
                         cell.DataType = (CellValues)EmbeddedResourceCache.ht(944);
                         // Shared-string cells hold the string's index as text, not the string
