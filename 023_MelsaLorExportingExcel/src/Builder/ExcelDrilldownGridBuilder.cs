@@ -16,7 +16,7 @@ namespace MelsaLor.Exporting.Excel.Builder
         private List<ReportField> groupingFields;
         private List<ReportField> calculatedFields;
         private List<ReportField> separatedFields;
-        protected int columnIndex;
+        protected int columnIndex = 1;
         protected int rowIndex;
         public ExcelDrilldownGridBuilder()
         {
