@@ -276,16 +276,15 @@ namespace MelsaLor.Exporting.Excel.Builder
         protected ExportElement BuildGrandRightTable(List<KeyValuePair<string, string>> grandTotalValues, List<Element> elements)
         {
             var result = new TableElement { RowIndex = 1 };
-            // Steps by two, so only the entries at even positions are written; with five totals,
-            // positions 0, 2 and 4 are used.
-            for (int i = 0; i < grandTotalValues.Count; i += 2)
+            // Writes one row per grand total entry, using the entry's position as its row.
+            for (int i = 0; i < grandTotalValues.Count; i++)
             {
                 var grandTotalValue = grandTotalValues[i];
                 var columnIndex = TotalGrandColumn;
                 // Fills the first TotalGrandColumn positions with empty cells so the label and
                 // value sit in the columns after them.
                 var totalcells = Enumerable.Range(0, TotalGrandColumn).Select<int, ExportElement>(j =>
-                        BuildCell(null, TotalGrandColumn, this._rowIndex)).ToList();
+                        BuildCell(null, j, i)).ToList();
                 var headeGrandrTotalLabel = ExportHelper.GetGrandTotalLabel(elements, grandTotalValue);
                 // Falls back to the raw key when no label is found for the total.
                 headeGrandrTotalLabel = string.IsNullOrEmpty(headeGrandrTotalLabel) ? grandTotalValue.Key : headeGrandrTotalLabel;
@@ -423,9 +422,12 @@ namespace MelsaLor.Exporting.Excel.Builder
 
                 if (columnIndex < 0)
                 {
-                    // No subtotals for this group: the reserved row is released and the remaining
-                    // subtotal steps are skipped for this value.
-                    this._rowIndex--;
+                    // No subtotals for this group: the reserved row is released when no cell was
+                    // placed on it, and the remaining subtotal steps are skipped for this value.
+                    if (fieldsMappingItemIndex < 0 && columnIndexKey < 0)
+                    {
+                        this._rowIndex--;
+                    }
                     return;
                 }
 
