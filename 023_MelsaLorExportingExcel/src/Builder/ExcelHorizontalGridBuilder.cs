@@ -57,7 +57,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 if (rowCount > MaxRowOfExcel) break;
             }
 
-            if (this.SubTotalMapping.Count > 0)
+            if (this.SubTotalMapping.Count > 0 && records.Count > 0)
             {
                 rowCount += 1;
                 result.AddChilds(this.BuildSubTotals(records, rowCount, this.RowElements, this.SubTotalMapping));
