@@ -149,9 +149,8 @@ namespace MelsaLor.Exporting.Excel.Builder
 
         private void AddRowsToTable(TableElement table, List<object> rows)
         {
-            // Only every second entry of a row is emitted (steps of 2), so a row list of length n
-            // yields ceil(n/2) cells; the odd-index entries are never read here.
-            for (int i = 0; i < rows.Count; i = i + 2)
+            // Every entry of a row is emitted in order, so a row list of length n yields n cells.
+            for (int i = 0; i < rows.Count; i++)
             {
                 dynamic cell = rows[i];
                 // Format settings are looked up with keys of the form "<cell type>.<setting>", so
