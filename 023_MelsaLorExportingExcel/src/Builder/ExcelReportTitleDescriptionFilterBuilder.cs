@@ -113,8 +113,8 @@ namespace MelsaLor.Exporting.Excel.Builder
             var resourceManager = Resource.Messages.ResourceManager;
 
             var filterTitle = string.Format("{0}:", resourceManager.GetString(title));
-            // The title shares row 1 with the first filter, as both use RowIndex 1.
-            filterTableElement.AddChild(new CellElement() { Value = filterTitle, RowIndex = 1});
+            // The title takes row 0, above the first filter at row 1.
+            filterTableElement.AddChild(new CellElement() { Value = filterTitle, RowIndex = 0});
             // Counts visible fields only, so with fields A (hidden), B and C the output is "1 B"
             // and "2 C".
             int index = 1;
