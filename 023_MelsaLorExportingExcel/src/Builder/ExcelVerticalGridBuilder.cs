@@ -52,10 +52,10 @@ namespace MelsaLor.Exporting.Excel.Builder
                 rowIndex += 1;
                 tableElement.AddChilds(BuildRow(rowIndex, record, ColumnElements, Fields, PercentageFields));
             }
-            if (SubTotalMapping.Count > 0)
+            if (SubTotalMapping.Count > 0 && records.Count > 0)
             {
-                // The subtotal row goes directly below the last record, or below the header when
-                // there are no records.
+                // The subtotal row goes directly below the last record; with no records it is left
+                // out.
                 rowIndex += 1;
                 tableElement.AddChilds(BuildSubTotals(records, rowIndex, ColumnElements, SubTotalMapping));
             }
