@@ -158,9 +158,8 @@ namespace MelsaLor.Exporting.Excel.Model
         protected Dictionary<int, int> rowHeight;
 
         /// <summary>
-        /// Must run after all children are added. SetBorders reads the cached rowNumber and
-        /// columnNumber directly, which are set only once RowNumber and ColumnNumber have been
-        /// read.
+        /// Must run after all children are added. SetBorders reads RowNumber and ColumnNumber,
+        /// which fill the cached rowNumber and columnNumber before they are compared.
         /// </summary>
         public virtual void RunPosition()
         {
@@ -207,7 +206,7 @@ namespace MelsaLor.Exporting.Excel.Model
         /// </summary>
         private void SetBorders(ExportElement element)
         {
-            BorderPosition borderPosition = ExportHelper.ParseBorderPosition(element.RowIndex + EmbeddedResourceCache.ht(228), element.ColumnIndex + EmbeddedResourceCache.ht(232), rowNumber.Value, columnNumber.Value, EmbeddedResourceCache.ht(236));
+            BorderPosition borderPosition = ExportHelper.ParseBorderPosition(element.RowIndex + EmbeddedResourceCache.ht(228), element.ColumnIndex + EmbeddedResourceCache.ht(232), RowNumber, ColumnNumber, EmbeddedResourceCache.ht(236));
             var rowEnd = element.RowIndex + element.RowSpan == rowNumber;
             var columnEnd = element.ColumnIndex + element.ColumnSpan == columnNumber;
             var border = ExportHelper.GetBorderInString(borderPosition, Properties, rowEnd, columnEnd);
