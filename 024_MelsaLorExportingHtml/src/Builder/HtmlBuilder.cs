@@ -362,7 +362,7 @@ namespace MelsaLor.Exporting.Html.Builder
                 return defaultWidth;
             }
             decimal maxWidth = new decimal();
-            foreach (var itemTag in content.Where(x => string.Equals(x.TagName(), HtmlTagConstants.Div)))
+            foreach (var itemTag in content.Where(x => x != null && string.Equals(x.TagName(), HtmlTagConstants.Div)))
             {
                 var valueWidth = itemTag.Attr(StyleConstants.PdfSize);
                 if (string.IsNullOrEmpty(valueWidth))
