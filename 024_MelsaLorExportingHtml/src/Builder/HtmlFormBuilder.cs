@@ -188,6 +188,7 @@ namespace MelsaLor.Exporting.Html.Builder
 				// With no columns to group on, the whole record set feeds the repeaters once.
 				// Smart tags then use only the first record of the full data set.
 				localHtmlContent = InsertHtmlForRepeaters(records, repeaters, localHtmlContent, htmlDocument);
+				localHtmlContent = HtmlBuilderHelper.BuildEmbeddedReport(ReportPartForm, Data.EmbeddedReportContents, Context, htmlDocument, SubReportLevel, localHtmlContent);
 				if (htmlElements.Any())
 				{
 					localHtmlContent = HtmlBuilderHelper.BuildSmartTag(Data, Data.Data.Records.First(), localHtmlContent,htmlElements, FieldsStyles);
@@ -206,9 +207,13 @@ namespace MelsaLor.Exporting.Html.Builder
 				var groupingRecords = grouping.ToList();
 				for (var i = 0; i < columns.Count; i++)
 				{
-					// FirstOrDefault returns null when no element has this alias. The next line
-					// then dereferences it, so each grouped column needs a matching form element.
+					// FirstOrDefault returns null when no element has this alias, and such a
+					// column has no markup to fill here.
 					var htmlElement = allFormElements.FirstOrDefault(e => e.FieldAlias == columns[i]);
+					if (htmlElement == null)
+					{
+						continue;
+					}
 					// Every record in a group shares the grouped column values, so the first
 					// record fills those fields. Only the grouped field's markup is rebuilt and
 					// then swapped back into the group copy.
@@ -299,19 +304,17 @@ namespace MelsaLor.Exporting.Html.Builder
 
 			FieldsMappings.ForEach(x =>
 			{
-                dynamic fieldMap = x;
-
-                var fieldName = fieldMap.FieldName.PrepareForDataset();
+                var fieldName = x.GetColumnName();
                 
 				// The first mapping wins for a field name, and later duplicates are ignored.
 				if (!FieldNames.ContainsKey(fieldName))
 				{
-					FieldNames.Add(fieldName, fieldMap.Alias.PrepareForDataset());
+					FieldNames.Add(fieldName, x.GetAlias());
 				}
 
 				if (!_fieldToAliasNames.ContainsKey(fieldName))
 				{
-					_fieldToAliasNames.Add(fieldName, string.Format(FormatString.AliasNameFormat, fieldMap.Alias));
+					_fieldToAliasNames.Add(fieldName, x.GetAlias());
 				}
 			});
 
