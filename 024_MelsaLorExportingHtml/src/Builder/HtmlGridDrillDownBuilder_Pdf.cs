@@ -344,7 +344,7 @@ namespace MelsaLor.Exporting.Html.Builder
                 while (column < GroupingFields.Count)
                 {
                     var columnName = rowValues.ElementAtOrDefault(column)?.Value ?? string.Empty;
-                    var columnValue = rowValues.ElementAtOrDefault(column)?.Record ?? DBNull.Value;
+                    IDictionary<string, object> columnValue = rowValues.ElementAtOrDefault(column)?.Record;
                     var td = CreateTableCell(column, columnName, isBold, columnValue);
 
                     newRow.Append(td);
@@ -373,7 +373,7 @@ namespace MelsaLor.Exporting.Html.Builder
                 {
                     //display all values of all fields in this row
                     var columnName = trRecord.ElementAtOrDefault(column)?.Value ?? string.Empty;
-                    var columnValue = trRecord.ElementAtOrDefault(column)?.Record ?? DBNull.Value;
+                    IDictionary<string, object> columnValue = trRecord.ElementAtOrDefault(column)?.Record;
                     var tdRecordData = CreateTableCell(column, columnName, isBold, columnValue);
                     tr.Append(tdRecordData);
                 }
