@@ -192,14 +192,14 @@ namespace MelsaLor.Exporting.Html.Builder
                 }
             }
 
-            if (this.SubTotalMapping.Count > 0)
+            if (this.SubTotalMapping.Count > 0 && records.Count > 0)
             {
                 // Footer
                 for (var col = 0; col < columns.Count; col++)
                 {
                     var fieldStyle = this.StyleDefinitions[col].FieldStyle;
-                    // The subtotal is looked up from the first record, so this throws when records
-                    // is empty while SubTotalMapping has entries. It is added on every page, not
+                    // The subtotal is looked up from the first record, so no footer is drawn when
+                    // records is empty. It is added on every page, not
                     // only the last one.
                     var fieldValue = ExportHelper.GetSubTotalValue(fieldStyle.Name, records[0], this.SubTotalMapping);
                     var cell = new HtmlTag("td");
