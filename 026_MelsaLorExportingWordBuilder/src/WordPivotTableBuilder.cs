@@ -60,10 +60,10 @@ namespace MelsaLor.Exporting.Word.Builder
         {
             BuildPivotTableStructure(records);
             var results = new List<OpenXmlElement>();
-            // A table limited to MaxColumnPerPage yields no elements at all.
+            // A table limited to MaxColumnPerPage is treated as no page width, so it is drawn whole.
             if (_totalColumnLimit == MaxColumnPerPage)
             {
-                return results;
+                _totalColumnLimit = 0;
             }
 
             var totalRowCount = _rightBodyItems.First().Count;

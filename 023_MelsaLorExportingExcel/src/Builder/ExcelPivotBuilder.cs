@@ -34,13 +34,6 @@ namespace MelsaLor.Exporting.Excel.Builder
 
         protected override ExportElement BuildTable(List<IDictionary<string, object>> records, bool isRemoveHeaderForExport = false)
         {
-            // A column limit of zero yields an empty table instead of building any headers or
-            // cells.
-            if (ExportSetting.PivotColumnLimit == 0)
-            {
-                return new TableElement();
-            }
-
             var rowHeaders = BuildRowHeaders(ColumnElements, RowElements);
             var columnHeaders = BuildColumnHeaders(records, ColumnElements, ValueElements, FieldsMapping);
             var rowCells = BuildRowCells(records, RowElements, ValueElements, FieldsMapping, SubTotalMapping, RowExpanders);

@@ -41,9 +41,9 @@ namespace MelsaLor.Exporting.Html.Builder
             List<HtmlTag> tables = new List<HtmlTag>();
 
             // MAX_COLUMN_DEFAULT is the value lengthPerPage takes when PivotColumnLimit is zero,
-            // and in that case no tables are returned at all, not even the unsplit one.
+            // and in that case it is treated as no page width, so the unsplit table is built.
             if (this.lengthPerPage == MAX_COLUMN_DEFAULT)
-                return tables;
+                this.lengthPerPage = 0;
             int columnLength = rightBodyRows.First().Count;
             // A single table is built when not exporting to PDF, when there is no page width, or
             // when everything fits on one page. Only in this case can the side total be placed
