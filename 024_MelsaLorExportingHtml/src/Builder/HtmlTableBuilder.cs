@@ -72,10 +72,10 @@ namespace MelsaLor.Exporting.Html.Builder
             cell.Attr("align", "center");
 
             // Update state
-            var removeCellCount = isReferenceCell ? w : w - 1;
+            var removeCellCount = isReferenceCell ? w - 1 : w;
             // The first row keeps its cell and removes the w-1 cells after it; the lower rows
             // remove w cells starting at the position, because rowspan already fills that spot.
-            var startPosition = isReferenceCell ? position : position + 1;
+            var startPosition = isReferenceCell ? position + 1 : position;
             for (var i = 0; i < w; i += 1)
             {
                 _rowManager.UpdateRowState(y, x + i, isReferenceCell, position);
