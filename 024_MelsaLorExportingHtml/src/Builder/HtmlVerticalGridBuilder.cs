@@ -119,12 +119,12 @@ namespace MelsaLor.Exporting.Html.Builder
                 var trTag = tbodyTag.Append(new HtmlTag("tr").Name("tag-content-table").AppendHtml(string.Join(string.Empty, tdList)));
             }
 
-            // The subtotal row always covers every column and reads records[0], so it does not
-            // follow the page window and needs at least one record.
-            if (SubTotalMapping.Count > 0)
+            // The subtotal row follows the same page window and reads records[0], so it is only
+            // drawn when there is at least one record.
+            if (SubTotalMapping.Count > 0 && records.Count > 0)
             {
                 var htmlTexts = new List<string>();
-                for (var column = 0; column < ColumnElements.Count; column += 1)
+                for (var column = startIndex; column < ColumnElements.Count && (!_isDuplicateHeaderColumn || column - startIndex <= (_columnPerPage - 1)); column += 1)
                 {
                     var subTotalValue = ExportHelper.GetSubTotalValue(ColumnElements[column].Name, records[0], SubTotalMapping);
                     var tdTag = new HtmlTag("td");
