@@ -45,9 +45,9 @@ namespace MelsaLor.Exporting.Html
                 dynamic tr = GetRow();
                 for (int j = left; j < right; j++)
                 {
-                    // Only a part that starts exactly at this cell matches, so cells covered by an
-                    // earlier part's span still get filler cells.
-                    ReportPartContentElement contentElem = completedPart.FirstOrDefault(item => item.Top == i && item.Left == j);
+                    // A part that covers this cell matches, so cells inside an earlier part's
+                    // span get no filler cells.
+                    ReportPartContentElement contentElem = completedPart.FirstOrDefault(item => item.Top <= i && i < item.Top + item.Height && item.Left <= j && j < item.Left + item.Width);
                     if (contentElem != null)
                     {
                         if (contentElem.Top == i && contentElem.Left == j)
