@@ -31,7 +31,14 @@ namespace MelsaLor.Exporting.Json
             return "json";
         }
 
-        private List<Tuple<string, string, FieldStyle, string>> FieldsData { get; set; }
+        [ThreadStatic]
+        private static List<Tuple<string, string, FieldStyle, string>> threadFieldsData;
+
+        private List<Tuple<string, string, FieldStyle, string>> FieldsData
+        {
+            get { return threadFieldsData; }
+            set { threadFieldsData = value; }
+        }
 
         public override Stream Export(ExportContext context)
         {
@@ -92,7 +99,7 @@ namespace MelsaLor.Exporting.Json
                 isFirstRecord = false;
             }
 
-            return string.Format("{{{0}}}", result);
+            return string.Format("[{0}]", result);
         }
 
         private string ExportRecord(IDictionary<string, object> record, Dictionary<string, string> gridEnumLookupBuffer)
