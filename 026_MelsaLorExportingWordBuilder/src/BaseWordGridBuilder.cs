@@ -166,6 +166,7 @@ namespace MelsaLor.Exporting.Word.Builder
             });
             result.ForEach(group => {
                 var row = WordBuilderHelper.CreateTableRow();
+                row.Append(group.Value.Select(v => CreateTableCell(v.Key, v.Value)));
                 grandTotalRows.Add(row);
             });
 
@@ -277,7 +278,7 @@ namespace MelsaLor.Exporting.Word.Builder
                     }
                     else
                     {
-                        result.AddRange(BuildGroupData(row.SubGroups, separatorTexts, pIsSubGroup, fieldStyles, false));
+                        result.AddRange(BuildGroupData(row.SubGroups, separatorTexts, pIsSubGroup, fieldStyles, isRemoveHeaderForExport));
                     }
                 }
                 else
