@@ -122,9 +122,9 @@ namespace MelsaLor.Exporting.Word
                 Val = Convert.ToUInt32(WordBuilderHelper.PixelsToDxas(size * 2))
             };
 
-            // The height element is appended to the row itself, not to these new properties.
+            // The height element is appended to these new row properties.
             row.TableRowProperties = new TableRowProperties();
-            row.AppendChild(tableRowHeight);
+            row.TableRowProperties.AppendChild(tableRowHeight);
             return row;
         }
     }
