@@ -133,7 +133,7 @@ namespace MelsaLor.Exporting.Word.Builder
                     TableWidth = new TableWidth() { Width = WordBuilderHelper.PixelsToDxas(Math.Min(int.MaxValue, manageWordPosition.Width).ToString()), Type = TableWidthUnitValues.Dxa }
                 };
 
-                if (exportContext.Setting.CenterOnPageVertically)
+                if (exportContext.Setting.CenterOnPageHorizontally)
                 {
                     tableProperties.TableJustification = new TableJustification() { Val = TableRowAlignmentValues.Center };
                 }
