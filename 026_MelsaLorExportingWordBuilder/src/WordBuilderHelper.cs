@@ -160,7 +160,8 @@ namespace MelsaLor.Exporting.Word.Builder
 
         public static void ApplyTableRowHeader(OpenXmlElement tableRow)
         {
-            tableRow.Append(new TableHeader());
+            var rowProperties = tableRow.GetFirstChild<TableRowProperties>() ?? tableRow.PrependChild(new TableRowProperties());
+            rowProperties.Append(new TableHeader());
         }
 
         /// <summary>
@@ -223,14 +224,12 @@ namespace MelsaLor.Exporting.Word.Builder
                     var runPropTag = runTag.FirstOrDefault(x => x.LocalName.Equals("r", StringComparison.OrdinalIgnoreCase));
                     if (runPropTag != null)
                     {
-                        var runProp = new RunProperties();
+                        var runProp = runPropTag.GetFirstChild<RunProperties>() ?? runPropTag.PrependChild(new RunProperties());
                         runProp.RunFonts = new RunFonts() { Ascii = ModelConstants.FontCalibri };
                         runProp.FontSize = new FontSize()
                         {
                             Val = ModelConstants.FontSize11
                         };
-
-                        runPropTag.AppendChild(runProp);
                     }
                 }
             }
@@ -421,7 +420,7 @@ namespace MelsaLor.Exporting.Word.Builder
             {
                 result.Val = GetBorderValue(border.Value<string>("BorderStyle"));
                 // For example, a 2 px border gives size "3".
-                result.Size = Convert.ToUInt32(PixelsToWordPoints(border.Value<string>("Width"), 1));
+                result.Size = Convert.ToUInt32(Convert.ToDouble(PixelsToWordPoints(border.Value<string>("Width"), 1)));
                 result.Color = border.Value<string>("Color");
                 result.Space = 1U;                
             }
@@ -775,7 +774,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 return null;
 
             result.Val = GetBorderValue(borderValue.Value<string>("BorderStyle"));
-            result.Size = Convert.ToUInt32(PixelsToWordPoints(borderValue.Value<string>("Width"), 0.50));
+            result.Size = Convert.ToUInt32(Convert.ToDouble(PixelsToWordPoints(borderValue.Value<string>("Width"), 0.50)));
             result.Color = borderValue.Value<string>("Color");
             result.Space = 0;
 
@@ -874,14 +873,14 @@ namespace MelsaLor.Exporting.Word.Builder
                 };
             }
 
-            // The default check uses the plain half-point value, but the written size is scaled by
-            // 0.568. The two values differ for the same pixel size.
+            // The default check and the written size both use the half-point value; the written
+            // size is rounded to a whole number of half-points.
             if (!PixelsToWordPoints(x.Size).In(HtmlExportConstants.FontSizeDefaultWord))
             {
                 runProperties = runProperties ?? new RunProperties();
                 runProperties.FontSize = new FontSize()
                 {
-                    Val = PixelsToWordPoints(x.Size, 0.568)
+                    Val = Convert.ToString(Convert.ToInt32(Convert.ToDouble(PixelsToWordPoints(x.Size))))
                 };
             }
 
