@@ -224,12 +224,11 @@ namespace MelsaLor.Exporting.Word.Builder
                 endColumn = AllTableFieldNameAlias.Count;
             }
 
-            // The page cutoff is compared against an absolute column index, grouping columns
-            // included, so later passes can be clamped to an end below their start and then
-            // produce no value columns.
-            if (endColumn > PageConstant.MaxColumnPerPageCutOff)
+            // The page cutoff limits the number of value columns in this pass, counted from
+            // startColumn.
+            if (endColumn - startColumn > PageConstant.MaxColumnPerPageCutOff)
             {
-                endColumn = PageConstant.MaxColumnPerPageCutOff;
+                endColumn = startColumn + PageConstant.MaxColumnPerPageCutOff;
             }
 
             // Value headers are built first but appended after the grouping headers, so the cell
@@ -306,9 +305,9 @@ namespace MelsaLor.Exporting.Word.Builder
                 endColumn = AllTableFieldNameAlias.Count;
             }
 
-            if (endColumn > PageConstant.MaxColumnPerPageCutOff)
+            if (endColumn - startColumn > PageConstant.MaxColumnPerPageCutOff)
             {
-                endColumn = PageConstant.MaxColumnPerPageCutOff;
+                endColumn = startColumn + PageConstant.MaxColumnPerPageCutOff;
             }
 
             var bodyRowGroupings= DrawGroupingBody(rows);
