@@ -113,7 +113,7 @@ namespace MelsaLor.Exporting.Word.Builder
                     if (isEmbededRepeater)
                     {
                         var htmlDoc = new HtmlDocument();
-                        var result2 = GenerateDocument(HtmlContent, NoneRepeatedElements, RepeaterElements, Records, false, htmlDoc);
+                        var result2 = GenerateDocument(HtmlContent, NoneRepeatedElements, RepeaterElements, Records, true, htmlDoc);
                         // Groups that rendered to null or empty text are dropped so no blank page
                         // and extra page break is emitted for them.
                         result2.RemoveAll(string.IsNullOrEmpty);
@@ -222,9 +222,9 @@ namespace MelsaLor.Exporting.Word.Builder
                 if (formFields.Any())
                 {
                     // With no grouping columns, smart tags are filled from the first record only;
-                    // this line assumes Data holds at least one record, which the callers check
+                    // this line assumes records holds at least one record, which the callers check
                     // before reaching here.
-                    resultInternal = HtmlBuilderHelper.BuildSmartTag(Data, Data.Data.Records.First(), resultInternal, formFields, FieldsStyle);
+                    resultInternal = HtmlBuilderHelper.BuildSmartTag(Data, records.First(), resultInternal, formFields, FieldsStyle);
                 }
                 return new List<string>() { resultInternal };
             }
@@ -293,7 +293,7 @@ namespace MelsaLor.Exporting.Word.Builder
             foreach (var formRepeater in repeaters)
             {
                 var childrents = formRepeater.Childrent.OfType<FormRepeater>().ToList();
-                var items = formRepeater.Childrent.Where(x => string.IsNullOrEmpty(x.FieldAlias)).ToList();
+                var items = formRepeater.Childrent.Where(x => !(x is FormRepeater)).ToList();
                 if (childrents.Any())
                 {
                     // A repeater that holds nested repeaters is handled by recursing into

@@ -186,12 +186,12 @@ namespace MelsaLor.Exporting.Html.Builder
 			if (!columns.Any())
 			{
 				// With no columns to group on, the whole record set feeds the repeaters once.
-				// Smart tags then use only the first record of the full data set.
+				// Smart tags then use only the first of these records.
 				localHtmlContent = InsertHtmlForRepeaters(records, repeaters, localHtmlContent, htmlDocument);
 				localHtmlContent = HtmlBuilderHelper.BuildEmbeddedReport(ReportPartForm, Data.EmbeddedReportContents, Context, htmlDocument, SubReportLevel, localHtmlContent);
 				if (htmlElements.Any())
 				{
-					localHtmlContent = HtmlBuilderHelper.BuildSmartTag(Data, Data.Data.Records.First(), localHtmlContent,htmlElements, FieldsStyles);
+					localHtmlContent = HtmlBuilderHelper.BuildSmartTag(Data, records.First(), localHtmlContent,htmlElements, FieldsStyles);
 				}
 				return localHtmlContent;
 			}
