@@ -190,7 +190,7 @@ namespace MelsaLor.Exporting.Word.Builder
             }
             // The subtotal column is taken from the first record and added only for fewer than
             // 1000 records. Because the count is greater than zero, records[0] exists.
-            if (SubTotalMapping.Count > 0 && records.Count < 1000)
+            if (SubTotalMapping.Count > 0 && records.Count > 0 && records.Count < 1000)
             {
                 for (var i = 0; i < RowsCount; i++)
                 {
