@@ -97,19 +97,20 @@ namespace MelsaLor.Exporting.Word.Builder
         {
             var sb = new StringBuilder();
             sb.Append("<html xmlns='http://www.w3.org/1999/xhtml'><head>");
-            sb.Append(string.Format("<meta http-equiv='Content-Type' content='text/html; charset={0}'/><meta charset='{1}'>", strToReplace, strToReplace));
-            sb.Append(html);
+            sb.Append(string.Format("<meta http-equiv='Content-Type' content='text/html; charset={0}'/><meta charset='{1}'>", "utf-8", "utf-8"));
+            sb.Append(strToReplace);
+            var body = new StringBuilder(html);
 
-            const string quickTableRegex = "<div\\b[^>]*><table[^>]*data-controller=\"Teltera.QuickTable\"[^>]*>(.*?)</table>";
+            const string quickTableRegex = "<div\\b[^>]*><table[^>]*data-controller=\"Teltera.QuickTable\"[^>]*>(?<quick_table>.*?)</table>";
             var matches = Regex.Matches(html, quickTableRegex);
             foreach (Match match in matches)
             {
                 var id = Guid.NewGuid().ToString();
-                sb.Replace(match.Value, string.Format("<div id='{0}'></div>", id));
+                body.Replace(match.Value, string.Format("<div id='{0}'></div>", id));
                 sb.Append(string.Format(@"<script>{0} $(function () {{ 
                                                     $('#{1}').html($('{2}').clone().css({{'display':'block','width':'100%'}}));}});</script>", strToReplace, id, match.Groups["quick_table"].Value));
             }
-            sb.Append(string.Format(@"</head><body>{0}</body></html>", strToReplace));
+            sb.Append(string.Format(@"</head><body>{0}</body></html>", body));
             return sb.ToString();
         }
 
