@@ -92,9 +92,8 @@ namespace MelsaLor.Exporting.Word.Builder
                 // Page break before processing table
                 results.Add(WordBuilderHelper.CreateBreakPage());
 
-                // Split pages are drawn without column headers; the third argument feeds
-                // hasRemainDataAtLastColumns here.
-                results.Add(DrawPivotTable(rowIndex, remainRows, isRemoveHeaderForExport, isRemoveHeader: true));
+                // Split pages keep column headers unless the export asks to remove them.
+                results.Add(DrawPivotTable(rowIndex, remainRows, isRemoveHeader: isRemoveHeaderForExport));
             }
 
             // Remove the page break before the first page
