@@ -79,10 +79,10 @@ namespace MelsaLor.Exporting.Word.Builder
 
             cell.TableCellProperties = cellProperties;
 
-            // On rows after the first, the width - 1 cells after this one are removed, so the row
-            // keeps one cell spanning width grid columns.
-            var stoppedWidth = ignoreOverlapping ? width : width - 1;
-            var stoppedColumnIndex = ignoreOverlapping ? columnPosition : columnPosition + 1;
+            // The width - 1 cells after this one are removed, so the row keeps one cell spanning
+            // width grid columns.
+            var stoppedWidth = width - 1;
+            var stoppedColumnIndex = columnPosition + 1;
             for (var column = 0; column < width; column += 1)
             {
                 // Each covered layout column is recorded so later lookups in this row resolve to
