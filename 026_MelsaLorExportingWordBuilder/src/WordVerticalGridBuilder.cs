@@ -256,7 +256,7 @@ namespace MelsaLor.Exporting.Word.Builder
                 table = new Table();
             }
 
-            if (SubTotalMapping.Count > 0)
+            if (SubTotalMapping.Count > 0 && records.Count > 0)
             {
                 var subTotalRow = WordBuilderHelper.CreateTableRow();
                 WordBuilderHelper.ApplyTableRowProperties(subTotalRow, TableRowProperties);
@@ -265,8 +265,8 @@ namespace MelsaLor.Exporting.Word.Builder
                     // The subtotal format always comes from the style definition whose Name is
                     // empty, not from the column's own style.
                     var style = StyleDefinitions.First(x => x.Name == string.Empty).FieldStyle;
-                    // The subtotal is read from records[0], so a non-empty SubTotalMapping
-                    // requires at least one record.
+                    // The subtotal is read from records[0], so it is only drawn when there is
+                    // at least one record.
                     var subTotalValue = ExportHelper.GetSubTotalValue(ColumnElements[index].Name, records[0], SubTotalMapping, string.Empty);
                     var formatData = ExportHelper.FormatData(subTotalValue, style, null, false, false);
 
