@@ -21,6 +21,8 @@ namespace MelsaLor.Exporting.Xml
 
         private List<Tuple<string, string, FieldStyle, string>> FieldsData { get; set; }
 
+        private readonly object exportLock = new object();
+
         public override string MIMEType => "text/xml";
 
         public XmlExportProvider() { }
@@ -39,6 +41,7 @@ namespace MelsaLor.Exporting.Xml
             }
 
             MemoryStream rs = new MemoryStream();
+            lock (exportLock)
             using (XmlWriter xmlWriter = XmlWriter.Create(rs))
             {
                 // A dashboard export holds several parts, hence the plural root name.
