@@ -850,7 +850,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
         {
             if (string.IsNullOrEmpty(expression) || string.IsNullOrEmpty(oldAlias))
             {
-                return string.Empty;
+                return expression ?? string.Empty;
             }
 
             string tmp = expression;
@@ -1384,7 +1384,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
 
         public static UserDefinedFunction GetFunctionName(string expression)
         {
-            string functionPattern = @"^ *\(.*\)";
+            string functionPattern = FieldPattern + @"\(.*\)";
             Match m = Regex.Match(expression, functionPattern);
             var length = Convert.ToInt32(m.Groups[FirstMatch].Success) +
                         Convert.ToInt32(m.Groups[SecondMatch].Success) +
