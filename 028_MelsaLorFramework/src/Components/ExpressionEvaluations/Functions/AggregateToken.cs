@@ -50,7 +50,9 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
 
             var openTokenIdx = TokenString.IndexOf(Database.DatabaseKeyWords.OpenRightBracket);
             var functionContent = TokenString.Substring(openTokenIdx + 1).Trim();
-            if (functionContent.StartsWith(distinctKeyWord, StringComparison.OrdinalIgnoreCase))
+            if (functionContent.StartsWith(distinctKeyWord, StringComparison.OrdinalIgnoreCase)
+                && (functionContent.Length == distinctKeyWord.Length
+                    || !(char.IsLetterOrDigit(functionContent[distinctKeyWord.Length]) || functionContent[distinctKeyWord.Length] == '_')))
             {
                 // A "DISTINCT=" comparison surrounded by spaces is an operator expression, not the
                 // keyword, so Distinct stays false and the text is kept as a parameter.
