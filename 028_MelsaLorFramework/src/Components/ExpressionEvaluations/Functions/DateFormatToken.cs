@@ -53,7 +53,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
                 expressionString = customValue;
             }
 
-            switch (datetimeString)
+            switch (dateFormatRequiredFormulaArguments.FirstOrDefault(x => x.Equals(datetimeString, System.StringComparison.OrdinalIgnoreCase)) ?? datetimeString)
             {
                 case FunctionExpressionKeyWord.DateFormatFormat1:
                     datepartExpression = string.Format(FunctionExpressionKeyWord.DateFormatTemplate1,
