@@ -204,7 +204,13 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
         protected virtual bool ValidateFunctionName(char[] expression, int index)
         {
             var expressionString = new string(expression);
-            var functionName = expressionString.Substring(index, expressionString.IndexOf('(', index) - index).Trim();
+            var parenthesisIndex = expressionString.IndexOf('(', index);
+            if (parenthesisIndex < 0)
+            {
+                return false;
+            }
+
+            var functionName = expressionString.Substring(index, parenthesisIndex - index).Trim();
 
             // The attribute is looked up with inheritance. A type without one accepts any name.
             var tokenSignAttribute = this.GetType().GetCustomAttributes(typeof(TokenSignAttribute), true).FirstOrDefault();
