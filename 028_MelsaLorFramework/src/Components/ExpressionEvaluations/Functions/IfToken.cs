@@ -39,7 +39,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
         /// </summary>
         protected override void InitSubTrees(List<Models.UserDefinedFunction> supportedFunctions = null, bool supportUnknownFunction = false)
         {
-            var requireParameterIndexes = new List<string> { "iif(", ")", "end", "then" };
+            var requireParameterIndexes = new List<string> { "if", "then", "else", "end" };
 
             this.InitSubTrees(requireParameterIndexes, new List<string>());
         }
