@@ -65,7 +65,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
             {
                 var value = m.Value;
                 if (m.Value.Equals("[" + oldValue + "]", StringComparison.InvariantCultureIgnoreCase) || (!this.ValidateFieldValuesWithSpaces(value.ToList()) && value.Equals(oldValue, StringComparison.InvariantCultureIgnoreCase)))
-                    value = value.Replace(oldValue, newValue);
+                    value = ReplaceKeepCase(value, oldValue, newValue);
                 return value;
             }, settings, notContainSpace);
         }

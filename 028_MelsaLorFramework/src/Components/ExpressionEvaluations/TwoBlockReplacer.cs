@@ -48,12 +48,12 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
         public override string ReplaceQuerySource(string block, string oldValue, string newValue, object settings = null, bool notContainSpace = false)
         {
             // Only an exact bracketed "[old]" part, case ignored, is renamed. Bare or spaced forms
-            // pass through, and the replace itself is case-sensitive.
+            // pass through, and the whole bracketed part is replaced.
             return Replace(block, RegularExpressionConstants.TwoPartReplaceFieldTemplate, m =>
             {
                 var value = m.Value;
                 if (value.Equals("[" + oldValue + "]", StringComparison.InvariantCultureIgnoreCase))
-                    value = value.Replace(oldValue, newValue);
+                    value = "[" + newValue + "]";
                 return value;
             }, settings, notContainSpace);
         }
