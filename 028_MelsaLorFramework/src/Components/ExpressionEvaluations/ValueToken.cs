@@ -15,7 +15,8 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
         public const string DATAFIELD_NAME_FORMATER = "{0}";
 
         /// <summary>
-        /// Digits only, despite the name; outside quotes the scan stops at the first non-digit.
+        /// Digits only, despite the name; outside quotes the scan stops at the first non-digit,
+        /// except a single decimal point between digits.
         /// </summary>
         private readonly List<char> _alphaBetICharacter;
         private readonly List<string> _reservedWords;
@@ -82,8 +83,8 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
             var value = string.Empty;
             var checkQuoteChar = false;
             // Scans from index: either a run of digits, or a quoted string up to and including the
-            // closing quote. "12+3" gives "12" and "'ab'c" gives "'ab'". A decimal point stops the
-            // scan, so "1.5" gives "1".
+            // closing quote. "12+3" gives "12" and "'ab'c" gives "'ab'". A decimal point between
+            // digits is kept, so "1.5" gives "1.5".
             while (index < expressions.Length)
             {
                 var c = expressions[index];
@@ -91,8 +92,14 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
                 if (c == '\'')
                 {
                      value += c;
-                     // The second quote ends the literal. An escaped '' also ends it here, so
-                     // "'it''s'" gives "'it'".
+                     // The second quote ends the literal. An escaped '' is kept and the scan
+                     // continues, so "'it''s'" gives "'it''s'".
+                     if (checkQuoteChar && index < expressions.Length && expressions[index] == '\'')
+                     {
+                         value += expressions[index];
+                         index++;
+                         continue;
+                     }
                      if (checkQuoteChar) break;
                      checkQuoteChar = true;
                 }
@@ -100,7 +107,9 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
                 {
                     // Once inside quotes every character is kept. An unclosed quote runs to the
                     // end of the expression.
-                    if (_alphaBetICharacter.Contains(c) == false && checkQuoteChar == false) break;
+                    if (_alphaBetICharacter.Contains(c) == false && checkQuoteChar == false &&
+                        !(c == '.' && value.Length > 0 && value.IndexOf('.') < 0 &&
+                          index < expressions.Length && _alphaBetICharacter.Contains(expressions[index]))) break;
                     value += c;
                 }
             }
