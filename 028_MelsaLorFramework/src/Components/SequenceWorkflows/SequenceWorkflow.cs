@@ -45,7 +45,8 @@ namespace MelsaLor.Framework.Components.SequenceWorkflows
                     }
                 }
                 catch
-                {                    
+                {
+                    throw;
                 }
             }
 
