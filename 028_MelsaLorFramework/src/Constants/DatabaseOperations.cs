@@ -149,11 +149,11 @@ namespace MelsaLor.Framework.Constants
         public const string ConvertNullToEmptyProjection = "convertnulltoemptyprojection";
 
         /// <summary>
-        /// Returns the values of constants marked NonRDBMS; the result is built fresh on each call.
+        /// Returns the values of constants not marked NonRDBMS; the result is built fresh on each call.
         /// </summary>
         public List<string> GetAllSupportedOperations()
         {
-            return this.GetOperators<NonRDBMSAttribute>(true);
+            return this.GetOperators<NonRDBMSAttribute>(false);
         }
 
         /// <summary>
