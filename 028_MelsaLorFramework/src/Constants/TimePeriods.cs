@@ -69,7 +69,7 @@ namespace MelsaLor.Framework.Constants
             new TimePeriod { Id = new Guid("ac2382f8-1b34-48fb-9cb0-aa4ba38adec1"), Name = "Rolling 3-Day Average", Type = "Rolling day length average", Value = "3", IsCustomFilter = false },
             new TimePeriod { Id = new Guid("4fa4ffcd-68aa-427a-ac3e-7248568db35d"), Name = "Rolling 7-Day Average", Type = "Rolling day length average", Value = "7", IsCustomFilter = false },
             new TimePeriod { Id = new Guid("8b43b294-11cb-45d7-8992-3d9178648b2f"), Name = "Rolling 14-Day Average", Type = "Rolling day length average", Value = "14", IsCustomFilter = false },
-            new TimePeriod { Id = new Guid("4e0cb331-3b91-4a3f-b8f0-9943c47e717d"), Name = "1-Year Forward Forecast", Type = "1 year forecast", Value = "26", IsCustomFilter = false },
+            new TimePeriod { Id = new Guid("4e0cb331-3b91-4a3f-b8f0-9943c47e717d"), Name = "1-Year Forward Forecast", Type = "1 year forecast", Value = "52", IsCustomFilter = false },
             new TimePeriod { Id = new Guid("d59f19d9-c847-488d-a1c0-25acdcad833b"), Name = "2-Year Forward Forecast", Type = "2 year forecast", Value = "104", IsCustomFilter = false },
             new TimePeriod { Id = new Guid("35a6a167-c812-4016-bb79-a30a739f78d9"), Name = "5-Year Forward Forecast", Type = "5 year forecast", Value = "260", IsCustomFilter = false },
             new TimePeriod { Id = new Guid("bc06cc4c-3d11-437f-9081-ef8852a5dd75"), Name = "10-Year Forward Forecast", Type = "10 year forecast", Value = "520", IsCustomFilter = false }
