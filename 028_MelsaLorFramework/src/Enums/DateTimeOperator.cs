@@ -82,7 +82,7 @@ namespace MelsaLor.Framework.Enums
         EqualsDaysOld = 16,
 
         /// <summary>
-        /// All four Calendar members use the pattern "{0} &lt; {1}". Their Display names and Uids
+        /// Both Less Than Calendar members use the pattern "{0} &lt; {1}". Their Display names and Uids
         /// are what tell them apart.
         /// </summary>
         [Display(Name = "DateTimeFilterGenerator.LessThanCalendar", Description = "Less Than Calendar"), Uid("81B83D78-9C22-4A94-904A-4F85AF56CCE5"), SymbolPattern("{0} < {1}"), Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
@@ -95,10 +95,10 @@ namespace MelsaLor.Framework.Enums
         /// The identifiers for this member and the next use the spelling "Calender". Code that
         /// looks them up by name must match that spelling exactly.
         /// </summary>
-        [Display(Name = "DateTimeFilterGenerator.GreaterThanCalender", Description = "Greater Than Calendar"), Uid("8E6B86BB-5A5E-4622-A51A-B9CDEFC47131"), SymbolPattern("{0} < {1}"), Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.GreaterThanCalender", Description = "Greater Than Calendar"), Uid("8E6B86BB-5A5E-4622-A51A-B9CDEFC47131"), SymbolPattern("{0} > {1}"), Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
         GreaterThanCalender = 19,
 
-        [Display(Name = "DateTimeFilterGenerator.GreaterThanOrEqualsCalender", Description = "Greater Than Or Equals Calender"), Uid("1741FD74-E663-486B-B2DF-E82830CCACB2"), SymbolPattern("{0} < {1}"), Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
+        [Display(Name = "DateTimeFilterGenerator.GreaterThanOrEqualsCalender", Description = "Greater Than Or Equals Calender"), Uid("1741FD74-E663-486B-B2DF-E82830CCACB2"), SymbolPattern("{0} >= {1}"), Group("01076B28-8E77-4A54-95D8-060D142A77E6", Description = "Date & Time")]
         GreaterThanOrEqualsCalender = 20,
     }
 }
