@@ -224,7 +224,7 @@ namespace MelsaLor.Framework.Models.CopyManagement
                 {
                     // If SourceDataModel is null or empty, deserialisation gives null, so the
                     // getter can return null and tries again on the next read.
-                    _sourceConnections = JsonConvert.DeserializeObject<List<Connection>>(this.SourceDataModel);
+                    _sourceConnections = string.IsNullOrEmpty(this.SourceDataModel) ? null : JsonConvert.DeserializeObject<List<Connection>>(this.SourceDataModel);
                 }
                 return _sourceConnections;
             }
@@ -327,7 +327,7 @@ namespace MelsaLor.Framework.Models.CopyManagement
                 {
                     // This can return null when CopiedRolesData is empty, since unlike the report
                     // getters it has no "[]" fallback.
-                    _copiedRole = JsonConvert.DeserializeObject<List<Guid>>(this.CopiedRolesData);
+                    _copiedRole = string.IsNullOrEmpty(this.CopiedRolesData) ? null : JsonConvert.DeserializeObject<List<Guid>>(this.CopiedRolesData);
                 }
                 return _copiedRole;
             }
@@ -348,7 +348,7 @@ namespace MelsaLor.Framework.Models.CopyManagement
             {
                 if (_copiedRolePermission == null)
                 {
-                    _copiedRolePermission = JsonConvert.DeserializeObject<List<Guid>>(this.CopiedRolePermissionData);
+                    _copiedRolePermission = string.IsNullOrEmpty(this.CopiedRolePermissionData) ? null : JsonConvert.DeserializeObject<List<Guid>>(this.CopiedRolePermissionData);
                 }
                 return _copiedRolePermission;
             }
@@ -371,14 +371,14 @@ namespace MelsaLor.Framework.Models.CopyManagement
                 {
                     // TotalHashCode holds the dictionary as a JSON object. An empty or null value
                     // makes this return null.
-                    _allHashcodes = JsonConvert.DeserializeObject<Dictionary<string, string>>(TotalHashCode);
+                    _allHashcodes = string.IsNullOrEmpty(TotalHashCode) ? null : JsonConvert.DeserializeObject<Dictionary<string, string>>(TotalHashCode);
                 }
                 return _allHashcodes;
             }
             set
             {
                 if (value == null) return;
-                TotalHashCode = JsonConvert.SerializeObject(value, JsonSettingSettings);
+                TotalHashCode = JsonConvert.SerializeObject(value);
                 _allHashcodes = null;
             }
         }
