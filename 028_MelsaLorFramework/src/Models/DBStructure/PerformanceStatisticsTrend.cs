@@ -23,13 +23,14 @@ namespace MelsaLor.Framework.Models.DBStructure
         [ColumnName(ColumnName = "Unique identifier for each record")]
         public Guid RecordId
         {
-            // Carries no EntityMember attribute, and each read returns a new Guid, so two reads of
-            // the same object never match.
+            // Carries no EntityMember attribute; the Guid is created once per object, so every read
+            // of the same object returns the same value.
             get
             {
-                return Guid.NewGuid();
+                return _recordId;
             }
         }
+        private readonly Guid _recordId = Guid.NewGuid();
         /// <summary>
         /// Count the number of CPU Core in the system
         /// </summary>
