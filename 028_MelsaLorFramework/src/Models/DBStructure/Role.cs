@@ -44,6 +44,7 @@ namespace MelsaLor.Framework.Models.DBStructure
             set
             {
                 this.querySources = value;
+                this.deserializedQuerySources = null;
             }
         }
 
@@ -59,7 +60,7 @@ namespace MelsaLor.Framework.Models.DBStructure
             get
             {
                 // The parsed list is cached, but an empty result is not. A role with no sources
-                // re-parses the JSON on every read, and the cache is not cleared when QuerySources
+                // re-parses the JSON on every read, and the cache is cleared when QuerySources
                 // changes.
                 if (this.deserializedQuerySources == null || !this.deserializedQuerySources.Any())
                 {
