@@ -54,6 +54,7 @@ namespace MelsaLor.Framework.Models
             QuerySourceUniqueName = filterField.QuerySourceUniqueName;
             QuerySourceFieldName = filterField.QuerySourceFieldName;
             ComparisonFieldUniqueName = filterField.ComparisonFieldUniqueName;
+            IsNegative = filterField.IsNegative;
         }
 
         [EntityMember]
