@@ -15,7 +15,7 @@ namespace MelsaLor.Framework.Models.ImportManagement.External
         public BaseMetadataValidation() { }
         /// <summary>
         /// A static cache shared by all threads, and a plain Dictionary is not safe for concurrent
-        /// writes. Two threads validating a new type at once can race while filling it.
+        /// writes. Every read and write of it is therefore done under a lock on the dictionary.
         /// </summary>
         private static Dictionary<System.Type, List<PropertyInfo>> _props = new Dictionary<System.Type, List<PropertyInfo>>();
         /// <summary>
@@ -28,7 +28,11 @@ namespace MelsaLor.Framework.Models.ImportManagement.External
             var currentModel = this;
             var currentType = GetType();
             // Reflection runs once per type. Later calls reuse the cached PropertyInfo list.
-            var cachedpPropInfo = _props.ContainsKey(currentType) ? _props[currentType] : CachePropInfo(currentType);
+            List<PropertyInfo> cachedpPropInfo;
+            lock (_props)
+            {
+                cachedpPropInfo = _props.ContainsKey(currentType) ? _props[currentType] : CachePropInfo(currentType);
+            }
 
             foreach (var p in cachedpPropInfo)
             {
