@@ -27,8 +27,8 @@ namespace MelsaLor.Framework.Models.ImportManagement.External.Dashboard
         {
             var validations = base.ValidateValidModel();
 
-            // Dashboards is read without a null check, so a null list throws here.
-            for (var i = 0; i < Dashboards.Count; i++)
+            // A null list adds no entries here; the required-object check reports it.
+            for (var i = 0; Dashboards != null && i < Dashboards.Count; i++)
             {
                 if (Dashboards[i].ValidateValidModel().Any())
                 {

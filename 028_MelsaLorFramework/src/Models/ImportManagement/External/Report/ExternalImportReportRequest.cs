@@ -27,8 +27,8 @@ namespace MelsaLor.Framework.Models.ImportManagement.External.Report
         {
             var validations = base.ValidateValidModel();
 
-            // Reports is read without a null check, so a null list throws here.
-            for (var i = 0; i < Reports.Count; i++)
+            // A null list adds no entries here; the required-object check reports it.
+            for (var i = 0; Reports != null && i < Reports.Count; i++)
             {
                 // The report's validation runs twice when it fails, once to test and once to fill
                 // the entry.
