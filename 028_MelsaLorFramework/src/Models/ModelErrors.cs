@@ -43,8 +43,15 @@ namespace MelsaLor.Framework.Models
             if (modelError != null)
             {
                 var error = Errors.FirstOrDefault(mr => mr.Key == key);
-                // Fails when an existing entry has a null Messages list.
-                error.Messages.AddRange(messages);
+                // An existing entry with a null Messages list gets an empty one before merging.
+                if (error.Messages == null)
+                {
+                    error.Messages = new List<string>();
+                }
+                if (messages != null)
+                {
+                    error.Messages.AddRange(messages);
+                }
                 error.Messages = error.Messages.Distinct().ToList();
                 error.Detail = detail;
                 return;
