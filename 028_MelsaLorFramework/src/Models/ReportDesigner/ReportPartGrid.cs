@@ -112,9 +112,10 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                         return Separators.Elements.Last().Field;
                     else return new ReportField();
                 case Constant.GRID_DRILLDOWN:
-                    // Throws if the drilldown has no column elements; the horizontal case above
-                    // guards against an empty list, but this one does not.
-                    return Columns.Elements.Last().Field;
+                    // Like the horizontal case above, an empty list gives an empty field.
+                    if (Columns.Elements.Any())
+                        return Columns.Elements.Last().Field;
+                    else return new ReportField();
                 default: return new ReportField();
             }
         }
@@ -195,7 +196,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             // Every bracketed name in an aggregated field's subtotal expression counts as a
             // referenced field; for example "[Sales]/[Qty]" yields "Sales" and "Qty". The match
             // against aliases ignores case.
-            var matchFields = aggreatedFields.SelectMany(x => Regex.Matches(x.SubTotalExpression, @"\[(.*?)\]").OfType<Match>()).Select(x => x.Groups[1].Value).Distinct().ToList();
+            var matchFields = aggreatedFields.SelectMany(x => Regex.Matches(x.SubTotalExpression ?? string.Empty, @"\[(.*?)\]").OfType<Match>()).Select(x => x.Groups[1].Value).Distinct().ToList();
             var unsortFields =
                 fields.Where(
                     x =>
@@ -565,8 +566,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                     });
                 }
                 // Each column level's percentage is grouped by the previous showable column level,
-                // and the first has no grouping. The variable is set after every column, showable
-                // or not.
+                // and the first has no grouping. The variable is set only after a showable
+                // column.
                 ReportField lastShowableRowField = null;
 
                 foreach (var item in columnFields)
@@ -587,7 +588,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                                     allFieldsInReportForPerFormat),
                             Distinct = true
                         });
-                    lastShowableRowField = item;
+                    if (isShowable)
+                        lastShowableRowField = item;
                 }
                 return percenageOptionsResult;
             }
@@ -765,8 +767,8 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                         ExpandedLevel = -1
                     });
                     // With side totals every column level gets its own option, all at
-                    // ExpandedLevel 0; otherwise only the last column is used, which throws when
-                    // Columns is empty.
+                    // ExpandedLevel 0; otherwise only the last column is used, when there is
+                    // one.
                     if (AddColumnSideTotal)
                     {
                         defaultSubTotalOption.GroupingFields =
@@ -784,7 +786,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                             });
                         }
                     }
-                    else
+                    else if (Columns.Elements.Any())
                     {
                         var lastField = Columns.Elements.Last().Field;
                         var groupFields = Columns.Elements.Select(x => x.Field).ToList();
