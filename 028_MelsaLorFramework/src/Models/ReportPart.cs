@@ -106,13 +106,13 @@ namespace MelsaLor.Framework.Models
         #endregion
 
         /// <summary>
-        /// Unlike the other models this gives the part a new random report id instead of
+        /// Like the other models this resets the part's report id to
         /// Guid.Empty.
         /// </summary>
         public override void ResetId()
         {
             base.ResetId();
-            ReportId = Guid.NewGuid();
+            ReportId = Guid.Empty;
         }
 
     }
