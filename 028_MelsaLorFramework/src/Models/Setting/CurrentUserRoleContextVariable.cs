@@ -35,9 +35,8 @@ namespace MelsaLor.Framework.Models.Setting
             var role = VariableValue.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
             // Matches the bare token, any "<Role>:name" entry, any plain role name, or any string
-            // starting with "<Role>". A null value throws at StartsWith if no earlier check
-            // matched.
-            return value.IsNotNullAndEquals("<Role>") || innerValue.Any(x => x.IsNotNullAndEquals(value)) || role.Any(x => x.IsNotNullAndEquals(value)) || value.StartsWith("<Role>", StringComparison.Ordinal);
+            // starting with "<Role>". A null value matches nothing and returns false.
+            return value.IsNotNullAndEquals("<Role>") || innerValue.Any(x => x.IsNotNullAndEquals(value)) || role.Any(x => x.IsNotNullAndEquals(value)) || (value != null && value.StartsWith("<Role>", StringComparison.Ordinal));
         }
 
         public override string PersistentValue => "<Role>";
