@@ -58,7 +58,7 @@ namespace MelsaLor.Framework.Models.UserManagement
             var hash = 17;
             hash = hash * 23 + UserId.GetHashCode();
             hash = hash * 23 + SecurityQuestionId.GetHashCode();
-            hash = hash * 23 + Answer.GetHashCode();
+            hash = hash * 23 + (Answer?.GetHashCode() ?? 0);
 
             return hash;
         }
@@ -69,7 +69,9 @@ namespace MelsaLor.Framework.Models.UserManagement
                 return false;
             var vObj = (UserSecurityQuestion)obj;
 
-            return vObj.Answer.Equals(Answer);
+            return vObj.UserId == UserId
+                && vObj.SecurityQuestionId == SecurityQuestionId
+                && string.Equals(vObj.Answer, Answer);
         }
     }
 }
