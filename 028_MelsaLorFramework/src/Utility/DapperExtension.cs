@@ -69,6 +69,7 @@ namespace MelsaLor.Framework.Utility
                     return parentValue;
                 },
                 param, transaction, buffered, splitOn, commandTimeout, commandType);
+            foreach (var row in data) { }
 
             return result;
         }
@@ -177,6 +178,7 @@ namespace MelsaLor.Framework.Utility
                     return parentValue;
                 },
                 param, transaction, buffered, splitOn, commandTimeout, commandType);
+            foreach (var row in data) { }
 
             return result;
         }
