@@ -91,30 +91,30 @@ namespace MelsaLor.Framework.Utility
         {
             var now = DateTime.Now;
             var yearNow = now.Year;
-            // Each ToDate is midnight at the start of the last day, so a later time on that day
-            // falls outside the quarter when compared.
+            // Each ToDate is the last tick of the quarter's last day, so any time on that day
+            // falls inside the quarter when compared.
             var result = new List<DateTimePeriod>
             {
                 // 1/1-3/31, 4/1-6/30, 7/1-9/30, 10/1-12/31
                 new DateTimePeriod
                 {
                     FromDate = new DateTime(yearNow, 1, 1),
-                    ToDate = new DateTime(yearNow, 3, 31)
+                    ToDate = new DateTime(yearNow, 3, 31).AddDays(1).AddTicks(-1)
                 },
                 new DateTimePeriod
                 {
                     FromDate = new DateTime(yearNow, 4, 1),
-                    ToDate = new DateTime(yearNow, 6, 30)
+                    ToDate = new DateTime(yearNow, 6, 30).AddDays(1).AddTicks(-1)
                 },
                 new DateTimePeriod
                 {
                     FromDate = new DateTime(yearNow, 7, 1),
-                    ToDate = new DateTime(yearNow, 9, 30)
+                    ToDate = new DateTime(yearNow, 9, 30).AddDays(1).AddTicks(-1)
                 },
                 new DateTimePeriod
                 {
                     FromDate = new DateTime(yearNow, 10, 1),
-                    ToDate = new DateTime(yearNow, 12, 31)
+                    ToDate = new DateTime(yearNow, 12, 31).AddDays(1).AddTicks(-1)
                 }
             };
 
@@ -160,7 +160,7 @@ namespace MelsaLor.Framework.Utility
                 fromDate = thisQuarter.FromDate.AddMonths(fromIncrement).ToString("yyyy-MM-dd");
                 // Adds 86,399 seconds to reach the end of that day. The time part is then dropped
                 // by the format.
-                toDate = thisQuarter.ToDate.AddMonths(toIncrement).AddSeconds(60 * 60 * 24 - 1).ToString("yyyy-MM-dd");
+                toDate = thisQuarter.ToDate.Date.AddDays(1).AddMonths(toIncrement).AddDays(-1).AddSeconds(60 * 60 * 24 - 1).ToString("yyyy-MM-dd");
                 return true;
             }
             return false;
