@@ -74,7 +74,7 @@ namespace MelsaLor.Framework.Utility
         /// </summary>
         private static AlternateView GetAlternateView(string body)
         {
-            const string pattern = "<img[^>]*?src\\s*=\\s*['\\\"](data:(image.*);base64.([A-Za-z0-9+/=]+))['\\\"][^>]*>";
+            const string pattern = "<img[^>]*?src\\s*=\\s*['\\\"](data:(image.*);base64.(?<base64>[A-Za-z0-9+/=]+))['\\\"][^>]*>";
             var regex = new Regex(pattern, RegexOptions.IgnoreCase);
             var matches = regex.Matches(body);
             var resources = new List<LinkedResource>();
