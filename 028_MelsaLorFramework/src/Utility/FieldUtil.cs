@@ -305,7 +305,8 @@ namespace MelsaLor.Framework.Utility
 
             // A name longer than half the budget is cut; a 70-character name is cut to 60.
             var querySourceNameAlias = querySourceName.Length > (numberOfMaxLenght / 2) ? querySourceName.Substring(0, numberOfMaxLenght / 2) : querySourceName;
-            var querySourceIdAlias = querySourceId.ToString().Substring(0, numberOfMaxLenght / 2).Replace('-', '_');
+            var querySourceIdString = querySourceId.ToString();
+            var querySourceIdAlias = querySourceIdString.Substring(0, Math.Min(numberOfMaxLenght / 2, querySourceIdString.Length)).Replace('-', '_');
             var querySourceAlias = $"{querySourceNameAlias}_{querySourceIdAlias}_{randomCharactor}";
 
             return Regex.Replace(querySourceAlias, @"[\(\)]", "");
@@ -396,15 +397,15 @@ namespace MelsaLor.Framework.Utility
                 case "PERCENTILE10":
                     // These percentile and median cases build the value from sorted rows using
                     // Skip, Take and FirstOrDefault instead of a query-side function.
-                    expression = string.Format("d.OrderBy(s => s.{0}).Take(3).OrderByDescending(t => t).FirstOrDefault()", querySourceFieldName);
+                    expression = string.Format("d.OrderBy(s => s.{0}).Take((d.Count() * 10 / 100)).OrderByDescending(t => t).FirstOrDefault()", querySourceFieldName);
                     break;
                 case "QUARTILE1":
-                    expression = string.Format("d.Average(s => s.{0})", querySourceFieldName);
+                    expression = string.Format("d.OrderBy(s => s.{0}).Take((d.Count() * 25 / 100)).OrderByDescending(t => t).FirstOrDefault()", querySourceFieldName);
                     break;
                 case "MEDIAN":
                     // Skip uses integer division: with 6 rows it skips 2 and averages rows 3 and
                     // 4.
-                    expression = string.Format("d.OrderBy(s => s.{0}).Skip((d.Count() / 2) - 1).Take(2).Average(t => t)", querySourceFieldName);
+                    expression = string.Format("d.OrderBy(s => s.{0}).Skip((d.Count() - 1) / 2).Take(2 - (d.Count() % 2)).Average(t => t)", querySourceFieldName);
                     break;
                 case "QUARTILE3":
                     // With 20 rows, Take keeps 20 * 75 / 100 = 15 rows and returns the largest of
