@@ -36,7 +36,7 @@ namespace MelsaLor.Framework.Utility
                            PageSize = pageRequest.PageSize,
                            PageIndex = pageRequest.PageIndex,
                            SkipItems = pageRequest.SkipItems,
-                           Result = (pageRequest.SkipItems == 0 || pageRequest.PageSize == 0) 
+                           Result = (pageRequest.PageSize == 0) 
                                 ? items 
                                 : items.Skip(skip).Take(pageRequest.PageSize).ToList(),
                            Total = items.Count
