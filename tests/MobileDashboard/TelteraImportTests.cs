@@ -39,6 +39,19 @@ namespace Backend.Tests.MobileDashboard
         }
 
         [Fact]
+        public void DashboardDefinitionReplaceMainGuids_RenewsTheIdOfADashboardWithoutReports()
+        {
+            var id = Guid.NewGuid().ToString();
+            var import = new TelteraImport(new StatusRecorder(), new StatusRecorder());
+
+            var json = import.DashboardDefinitionReplaceMainGuids("{\"DashboardDefinition\":{\"Id\":\"" + id + "\",\"Name\":\"Ops\"},\"Category\":\"Sage (TimberlineConstruction)\"}");
+
+            Assert.DoesNotContain(id, json);
+            Assert.Contains("Dashboard's Report Ops", json);
+            Assert.Equal("", import.DashboardDefinitionReplaceMainGuids(""));
+        }
+
+        [Fact]
         public void ConstructDatabaseMappingDtos_RetargetsEachConnectionToTheCompanyKeepingItsFirstSchema()
         {
             var report = new ReportDefinition

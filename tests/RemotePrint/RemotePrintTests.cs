@@ -180,6 +180,17 @@ namespace Backend.Tests.RemotePrint
         }
 
         [Fact]
+        public void RetrieveReportParametersTakesTheCurrentValueOfABooleanWithoutChoices()
+        {
+            var design = WriteDesign("<Report Title='Jobs'><Parameter Name='Closed' ValueType='Boolean' Current='True' /></Report>");
+
+            var closed = client.RetrieveReportParameters(dir, design).Single();
+
+            Assert.Equal("true", closed.Value);
+            Assert.Null(closed.List);
+        }
+
+        [Fact]
         public void GenerateSQLReportAsPdfFillsInParametersAndTables()
         {
             var pdf = Path.Combine(dir, "out.pdf");
