@@ -52,10 +52,10 @@ namespace Backend.Tests.DataAdaptorMySQL
             new QuerySourceField { Id = Guid.NewGuid(), Name = name, DataType = dataType, TelteraDataType = telteraType, Position = position };
 
         /// <summary>
-        /// Regions of orders whose filter column is above 5, grouped, sorted, first
-        /// page of two.
+        /// Regions of orders whose filter column is above 5 (or meets the given filter), grouped,
+        /// sorted, first page of two.
         /// </summary>
-        private (QueryTreeNode Tree, FusionContextData Context) ReportQuery(string filterColumn)
+        private (QueryTreeNode Tree, FusionContextData Context) ReportQuery(string filterColumn, FilterOperator filterOperator = FilterOperator.IsGreaterThan, string value = "5")
         {
             var region = Field("region", "varchar", "String", 2);
             var fields = new List<QuerySourceField> { Field("id", "int", "Numeric", 1), region, Field("amount", "decimal", "Numeric", 3), Field("placed", "datetime", "Datetime", 4) };
@@ -69,7 +69,7 @@ namespace Backend.Tests.DataAdaptorMySQL
             var filter = new ReportFilterField
             {
                 QuerySourceFieldId = filtered.Id, Position = 1, DataType = "decimal",
-                OperatorId = FilterOperator.IsGreaterThan.GetUid(), Value = "5"
+                OperatorId = filterOperator.GetUid(), Value = value
             };
             var operand = new Operand { QuerySource = source, Alias = string.Empty };
             var grouping = new GroupingOperator { ChildOperand = operand, GroupingFields = { regionField }, Fields = { regionField }, FilterFields = { filter } };
@@ -85,6 +85,28 @@ namespace Backend.Tests.DataAdaptorMySQL
             var rows = new MySQLDataSourceAdaptor().Query(connectionString, tree, context);
 
             Assert.Equal(new[] { "north", "south" }, rows.Select(r => (string)r.Values.Single()));
+        }
+
+        [Fact]
+        public void RunsAReportQueryWhoseBetweenFilterHasNoBounds()
+        {
+            // Both bounds left empty: the filter drops out and all four regions remain.
+            var (tree, context) = ReportQuery("amount", FilterOperator.Between, ",");
+
+            var rows = new MySQLDataSourceAdaptor().Query(connectionString, tree, context);
+
+            Assert.Equal(new[] { "east", "north" }, rows.Select(r => (string)r.Values.Single()));
+        }
+
+        [Fact]
+        public void LimitsTheRowsOfAReportQuery()
+        {
+            var (tree, context) = ReportQuery("amount");
+            var limited = new ResultLimitOperator { ChildOperand = ((PagingOperator)tree).ChildOperand, Limit = 1 };
+
+            var rows = new MySQLDataSourceAdaptor().Query(connectionString, limited, context);
+
+            Assert.Equal(new[] { "north" }, rows.Select(r => (string)r.Values.Single()));
         }
 
         [Fact]
