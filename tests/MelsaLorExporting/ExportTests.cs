@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using MelsaLor.Core;
+using MelsaLor.Exporting;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Exporting;
@@ -129,6 +130,36 @@ namespace Backend.Tests.MelsaLorExporting
             var fields = document.Root.Element("Records").Elements("Record").Select(r => r.Element("Field")).ToList();
             Assert.Equal(new[] { "Acme & Co", "Beta" }, fields.Select(f => f.Value));
             Assert.Equal("CustomerName", (string)fields[0].Attribute("name"));
+        }
+
+        [Fact]
+        public void Grand_totals_of_numeric_aggregates_come_back_as_text()
+        {
+            dynamic mapping = new ExpandoObject();
+            mapping.Name = "Amount_sum";
+            mapping.ReportField = "Amount";
+            var result = new FusionResult();
+            result.GrandTotalMapping.Add(mapping);
+            result.Records.Add(new Dictionary<string, object> { { "Amount_sum", 12 } });
+            Assert.Equal("12", ExportHelper.GetGrandTotalValues(result)["Amount"]);
+        }
+
+        [Fact]
+        public void Filter_caption_encodes_markup_between_quotes()
+        {
+            var filter = new ReportFilterField { Alias = "Name", ComparisionValue = "\"a<b\"" };
+            Assert.Equal("Name &quot;a&lt;b&quot;", filter.GetFilterProperties().Item1);
+        }
+
+        [Fact]
+        public void Css_class_properties_stop_at_the_rule_end()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "report.css"), "/** */ .title { color: red; }\n/** */ .body { font-size: 9px; }\n");
+            var properties = new CssProvider(folder).GetClassProperties("title");
+            Directory.Delete(folder, true);
+            Assert.Equal(new Dictionary<string, string> { { "color", "red" } }, properties);
         }
     }
 }
