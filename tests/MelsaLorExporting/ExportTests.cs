@@ -12,6 +12,7 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Backend.Tests.MelsaLorExporting
@@ -65,6 +66,15 @@ namespace Backend.Tests.MelsaLorExporting
             Assert.Contains("\"Customer\":\"Acme \\\"Q\\\"\"", text);
         }
 
+        [Fact]
+        public void Json_export_is_a_list_of_parts_each_a_list_of_records()
+        {
+            var parts = JArray.Parse(Export(ExportType.Json, Context(
+                new Dictionary<string, object> { { "CustomerName", "Acme" } },
+                new Dictionary<string, object> { { "CustomerName", "Beta" } })));
+            Assert.Equal(new[] { "Acme", "Beta" }, parts.Single().Select(r => (string)r["Customer"]));
+        }
+
         // A vertical grid, with the table, font and header settings the grid builders read.
         private static ExportContext GridContext(params IDictionary<string, object>[] records)
         {
@@ -111,6 +121,37 @@ namespace Backend.Tests.MelsaLorExporting
                 var cells = document.MainDocumentPart.Document.Body.Descendants<Table>().SelectMany(t => t.Descendants<TableCell>()).Select(c => c.InnerText);
                 Assert.Equal(new[] { "CustomerName", "Acme & Co" }, cells);
             }
+        }
+
+        [Fact]
+        public void Word_export_of_a_grid_with_a_one_pixel_table_border_holds_the_field_value()
+        {
+            var context = GridContext(new Dictionary<string, object> { { "CustomerName", "Acme" } });
+            context.Data[0].Definition.PartContent = context.Data[0].Definition.PartContent.Insert(1,
+                "\"title\":{\"text\":\"Customers\",\"settings\":{}},\"description\":{\"text\":\"All customers\",\"settings\":{}},")
+                .Replace("\"div\":{}", "\"div\":{\"BackColor\":\"FFFFFF\",\"BorderAttributes\":{\"top\":{\"BorderStyle\":\"solid\",\"Width\":\"1\",\"Color\":\"000000\"},"
+                + "\"bottom\":{},\"left\":{},\"right\":{},\"horizontal\":{},\"vertical\":{}}}");
+            context.Setting.MasterReportId = Guid.NewGuid();
+            context.Data[0].Definition.ReportPartId = Guid.NewGuid();
+            using (var factory = new ExtensibilityFactory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mef")))
+            using (var stream = factory.GetExportProvider(ExportType.Word).Export(context))
+            using (var document = WordprocessingDocument.Open(stream, false))
+            {
+                var cells = document.MainDocumentPart.Document.Body.Descendants<Table>().SelectMany(t => t.Descendants<TableCell>()).Select(c => c.InnerText);
+                Assert.Equal(new[] { "CustomerName", "Acme" }, cells);
+            }
+        }
+
+        [Fact]
+        public void Html_export_of_an_empty_grid_with_a_subtotal_draws_its_table()
+        {
+            var context = GridContext();
+            dynamic subTotal = new ExpandoObject();
+            subTotal.FieldNameAlias = "CustomerName";
+            subTotal.GroupFieldLevel = "";
+            subTotal.ColumnName = "CustomerNameSubTotal";
+            context.Data[0].Data.SubTotalMapping.Add(subTotal);
+            Assert.Contains("<table", Export(ExportType.Html, context));
         }
 
         [Fact]
