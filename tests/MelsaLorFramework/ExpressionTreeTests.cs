@@ -29,5 +29,19 @@ namespace Backend.Tests.MelsaLorFramework
             Assert.IsType<AddOperatorToken>(multiply.RighToken);
             Assert.False(ExpressionUtil.HasAggregatedFunctionInCalculatedField(tree));
         }
+
+        [Fact]
+        public void DecimalsAndEscapedQuotesStayOneLiteral()
+        {
+            var sum = Assert.IsType<AddOperatorToken>(new ExpressionParser("1.5 + 2").BuildTree());
+            Assert.Equal("1.5", Assert.IsType<ValueToken>(sum.LeftToken).TokenString);
+            Assert.Equal("'it''s'", Assert.IsType<ValueToken>(new ExpressionParser("'it''s'").BuildTree()).TokenString);
+        }
+
+        [Fact]
+        public void RenamingARelationshipWithoutAnOldAliasKeepsTheExpression()
+        {
+            Assert.Equal("[r].[name] + 1", ExpressionParser.ReplaceRelationshipAlias("[r].[name] + 1", "", "x"));
+        }
     }
 }
