@@ -4,6 +4,7 @@ using System.Linq;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Exporting;
+using MelsaLor.Framework.Models.ImportManagement.External.Dashboard;
 using MelsaLor.Framework.Models.ImportManagement.External.Report;
 using MelsaLor.Framework.Models.ReportDesigner;
 using Newtonsoft.Json;
@@ -45,6 +46,21 @@ namespace Backend.Tests.MelsaLorFramework
             // The connection is marked with its parameter, which the database-mapping check matches by.
             Assert.Equal(param.Id, sources.Single().Connections.Single().ReportParamId);
             Assert.Equal("reports[0].isGlobal", error.Details.Single().Field);
+        }
+
+        [Fact]
+        public void A_request_without_its_list_is_reported_as_missing_the_list()
+        {
+            var reports = JsonConvert.DeserializeObject<ExternalImportReportRequest>("{}");
+            var dashboards = JsonConvert.DeserializeObject<ExternalImportDashboardRequest>("{}");
+            var error = new ExternalAPIError();
+
+            Assert.Empty(reports.ValidateValidModel());
+            Assert.Empty(dashboards.ValidateValidModel());
+            reports.ValidateRequireImportObject(error);
+            dashboards.ValidateRequireImportObject(error);
+
+            Assert.Equal(new[] { "reports", "dashboards" }, error.Details.Select(d => d.Field));
         }
     }
 }
