@@ -60,10 +60,10 @@ namespace MelsaLor.Exporting.Word.Builder
         {
             BuildPivotTableStructure(records);
             var results = new List<OpenXmlElement>();
-            // A table limited to MaxColumnPerPage yields no elements at all.
+            // A table limited to MaxColumnPerPage is treated as no page width, so it is drawn whole.
             if (_totalColumnLimit == MaxColumnPerPage)
             {
-                return results;
+                _totalColumnLimit = 0;
             }
 
             var totalRowCount = _rightBodyItems.First().Count;
@@ -92,9 +92,8 @@ namespace MelsaLor.Exporting.Word.Builder
                 // Page break before processing table
                 results.Add(WordBuilderHelper.CreateBreakPage());
 
-                // Split pages are drawn without column headers; the third argument feeds
-                // hasRemainDataAtLastColumns here.
-                results.Add(DrawPivotTable(rowIndex, remainRows, isRemoveHeaderForExport, isRemoveHeader: true));
+                // Split pages keep column headers unless the export asks to remove them.
+                results.Add(DrawPivotTable(rowIndex, remainRows, isRemoveHeader: isRemoveHeaderForExport));
             }
 
             // Remove the page break before the first page

@@ -786,12 +786,16 @@ namespace Sage.ALLAREL.dbo
 			WhereTerms allTerms = new WhereTerms(DyadicOperator.And);
 
 			if (whereTerms != null &&
-				whereTerms.Count > 0)
+				whereTerms.ToString().Length > 0)
 			{
 				allTerms.Add(whereTerms);
 			}
 
-			allTerms.Add(orTerms);
+			if (searchColumns.Count > 0 &&
+				tokens.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				allTerms.Add(orTerms);
+			}
 			
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, allTerms, orderBy);
 		}
@@ -821,6 +825,10 @@ namespace Sage.ALLAREL.dbo
 				whereTerms.BindParameters(command);
 	
 				string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[ABM_MASTER__CONTACT_VIEW] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				
 				return (long)command.ExecuteScalar(sql);
@@ -839,6 +847,10 @@ namespace Sage.ALLAREL.dbo
 				whereTerms.BindParameters(command);
 	
 				string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[ABM_MASTER__CONTACT_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+				}
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				
 				return (bool)command.ExecuteScalar(sql);
@@ -1661,6 +1673,7 @@ namespace Sage.ALLAREL.dbo
 				{
 					wheres.Add((IndexedSQLColumns)column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
+				Add(wheres);
 			}
 
 			/// <summary>

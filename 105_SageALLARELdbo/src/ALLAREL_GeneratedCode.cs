@@ -311,10 +311,12 @@ public static EnhancedList GridSearch(Transaction transaction, WhereTerms whereT
 		searchTermsWhereClause.Add(columnTerm);
 	}
 	var where = new WhereTerms(DyadicOperator.And);
-	if (whereTerms != null && whereTerms.Count > 0) {
+	if (whereTerms != null && whereTerms.ToString().Length > 0) {
 		where.Add(whereTerms);
 	}
-	where.Add(searchTermsWhereClause);
+	if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x))) {
+		where.Add(searchTermsWhereClause);
+	}
 	return SelectEnhancedList_WithCriteriaOrderBy(transaction, where, orderBy);
 }
 		/// <summary>
@@ -340,6 +342,9 @@ public static EnhancedList GridSearch(Transaction transaction, WhereTerms whereT
 
 				whereTerms.BindParameters(command);
 				var commandText = $"SELECT COUNT_BIG(*) FROM [dbo].[PRS_SYSTEM__JC_ENTRY_SETTINGS_VIEW] {whereTerms};";
+				if (whereTerms.NeedsDateNow()) {
+					commandText = $"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+				}
 				commandText = transaction.Connection.Database.AdjustCollation(commandText);
 				return (Int64)command.ExecuteScalar( commandText);
 			}
@@ -368,6 +373,9 @@ public static EnhancedList GridSearch(Transaction transaction, WhereTerms whereT
 
 				whereTerms.BindParameters(command);
 				var commandText = $"IF (EXISTS(SELECT * FROM [dbo].[PRS_SYSTEM__JC_ENTRY_SETTINGS_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow()) {
+					commandText = $"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+				}
 				commandText = transaction.Connection.Database.AdjustCollation(commandText);
 				return (bool)command.ExecuteScalar( commandText);
 			}

@@ -911,18 +911,21 @@ EXEC [dbo].[APM_MASTER__VENDOR_VIEW¦B¦_Ids] @_Ids;", whereTerms.ToString(), or
                 {
                     innerTerms.Add(column, ComparisonOperator.Contains, new object[] { keyword });
                 }
-                // An innerTerms is added for each column even when no keyword survives, so an
-                // empty or all-whitespace criteria adds one empty group per column.
+                // An innerTerms is added for each column even when no keyword survives; an
+                // empty or all-whitespace criteria then leaves the search out below.
                 searchTerms.Add(innerTerms);
             }
             // The caller's filter and the keyword search are ANDed, so the search can only narrow
-            // the caller's rows. The caller's filter is added only when it has at least one term.
+            // the caller's rows. The caller's filter is added only when it has a term or group.
             var terms = new Sage.ALLAREL.dbo.APM_MASTER__VENDOR_VIEW.WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 terms.Add(whereTerms);
             }
-            terms.Add(searchTerms);
+            if (searchColumns.Count > 0 && keywords.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                terms.Add(searchTerms);
+            }
             // Paging and TotalRowCount come from orderBy as handled by
             // SelectEnhancedList_WithCriteriaOrderBy.
             return APM_MASTER__VENDOR_VIEW.SelectEnhancedList_WithCriteriaOrderBy(transaction, terms, orderBy);
@@ -953,6 +956,11 @@ EXEC [dbo].[APM_MASTER__VENDOR_VIEW¦B¦_Ids] @_Ids;", whereTerms.ToString(), or
                 }
                 whereTerms.BindParameters(command);
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[APM_MASTER__VENDOR_VIEW] {0};", whereTerms.ToString());
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); " +
+                          "DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 // COUNT_BIG returns bigint, which is why the result is unboxed as long and not
                 // int.
@@ -975,6 +983,11 @@ EXEC [dbo].[APM_MASTER__VENDOR_VIEW¦B¦_Ids] @_Ids;", whereTerms.ToString(), or
                 // EXISTS stops at the first match, and the CAST to bit lets the scalar unbox
                 // directly to bool.
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[APM_MASTER__VENDOR_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms.ToString());
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); " +
+                          "DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);
             }

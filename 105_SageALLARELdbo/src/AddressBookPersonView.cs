@@ -1431,11 +1431,14 @@ namespace Sage.ALLAREL.dbo
       }
       // filter by the requested column searches then finally any provided WhereTerms
       AddressBookPersonView.WhereTerms outerWhereTerms = new AddressBookPersonView.WhereTerms(DyadicOperator.And);
-      if (whereTerms != null && whereTerms.Count > 0)
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
       {
         outerWhereTerms.Add(whereTerms);
       }
-      outerWhereTerms.Add(intraColumnWhereTerms);
+      if (searchColumns.Count > 0 && matches.Any(x => !string.IsNullOrEmpty(x)))
+      {
+        outerWhereTerms.Add(intraColumnWhereTerms);
+      }
       return AddressBookPersonView.SelectEnhancedList_WithCriteriaOrderBy(transaction, outerWhereTerms, orderBy);
     }
     #endregion // Selection Methods
@@ -1454,6 +1457,10 @@ namespace Sage.ALLAREL.dbo
         }
         whereTerms.BindParameters(command);
         string commandText = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[AddressBookPersonView] {0};", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+        }
         commandText = transaction.Connection.Database.AdjustCollation(commandText);
         return (long)command.ExecuteScalar(commandText, null);
       }
@@ -1474,6 +1481,10 @@ namespace Sage.ALLAREL.dbo
         }
         whereTerms.BindParameters(command);
         string commandText = string.Format("IF (EXISTS(SELECT * FROM [dbo].[AddressBookPersonView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          commandText = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + commandText;
+        }
         commandText = transaction.Connection.Database.AdjustCollation(commandText);
         return (bool)command.ExecuteScalar(commandText, null);
       }
@@ -2087,6 +2098,7 @@ namespace Sage.ALLAREL.dbo
         {
           orTerms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
         }
+        Add(orTerms);
       }
 
       public override string ToString()

@@ -1626,11 +1626,14 @@ EXEC [dbo].[FieldReportWithJobInfo¦B¦_Ids] @_Ids;"
             }
 
             var allTerms = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 allTerms.Add(whereTerms);
             }
-            allTerms.Add(innerTerms);
+            if (searchColumns.Count > 0 && searchArray.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                allTerms.Add(innerTerms);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, allTerms, orderBy);
         }
@@ -1657,6 +1660,10 @@ EXEC [dbo].[FieldReportWithJobInfo¦B¦_Ids] @_Ids;"
 
                 whereTerms.BindParameters(command);
                 string select = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[FieldReportWithJobInfo] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    select = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + select;
+                }
                 select = transaction.Connection.Database.AdjustCollation(select);
 
                 return (long)command.ExecuteScalar(select);
@@ -1674,6 +1681,10 @@ EXEC [dbo].[FieldReportWithJobInfo¦B¦_Ids] @_Ids;"
 
                 whereTerms.BindParameters(command);
                 string select = string.Format("IF (EXISTS(SELECT * FROM [dbo].[FieldReportWithJobInfo] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    select = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + select;
+                }
                 select = transaction.Connection.Database.AdjustCollation(select);
 
                 return (bool)command.ExecuteScalar(select);
@@ -2913,6 +2924,7 @@ EXEC [dbo].[FieldReportWithJobInfo¦B¦_Ids] @_Ids;"
                 {
                     terms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
                 }
+                Add(terms);
             }
 
             public override string ToString()

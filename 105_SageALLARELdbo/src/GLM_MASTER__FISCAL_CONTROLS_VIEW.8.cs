@@ -319,13 +319,13 @@ EXEC [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
 
             WhereTerms searchColumnsAndCriteria = new WhereTerms(dyadicOperator);
 
-            // An empty searchColumns list adds an empty OR group.
+            // An empty searchColumns list leaves the OR group empty; it is then left out below.
             foreach (var searchColumn in searchColumns)
             {
                 WhereTerms searchCriteria = new WhereTerms(DyadicOperator.And);
 
-                // Empty terms, such as those from "", are skipped. If no terms are left, each
-                // column group has no conditions.
+                // Empty terms, such as those from "", are skipped. If no terms are left, the
+                // search is left out below.
                 foreach (var searchContains in criteriaList.Where(x => !string.IsNullOrEmpty(x)))
                 {
                     searchCriteria.Add(searchColumn, ComparisonOperator.Contains, searchContains);
@@ -338,12 +338,15 @@ EXEC [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
 
             // The caller's filter is ANDed with the search, so search results never widen the
             // given filter. Null or empty filters are left out.
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 searchWhereTerms.Add(whereTerms);
             }
 
-            searchWhereTerms.Add(searchColumnsAndCriteria);
+            if (searchColumns.Count > 0 && criteriaList.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                searchWhereTerms.Add(searchColumnsAndCriteria);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, searchWhereTerms, orderBy);
         }
@@ -365,6 +368,8 @@ EXEC [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
                     whereTerms = new WhereTerms();
                 whereTerms.BindParameters(command);
                 var query = $@"SELECT COUNT_BIG(*) FROM [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW] {whereTerms};";
+                if (whereTerms.NeedsDateNow())
+                    query = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
                 query = transaction.Connection.Database.AdjustCollation(query);
                 // COUNT_BIG returns bigint, so the value is cast to long. It is 0 when nothing
                 // matches.
@@ -390,6 +395,8 @@ EXEC [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW¦B¦_Ids] @_Ids;";
                 // This always returns exactly one bit, 1 or 0. EXISTS stops at the first matching
                 // row.
                 var query = $@"IF (EXISTS(SELECT * FROM [dbo].[GLM_MASTER__FISCAL_CONTROLS_VIEW] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if (whereTerms.NeedsDateNow())
+                    query = @"DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)command.ExecuteScalar(query);
             }

@@ -1067,6 +1067,7 @@ namespace Sage.ALLAREL.dbo
 				WhereTerms terms = new WhereTerms(DyadicOperator.Or);
 				foreach (IndexedSQLColumns column in Enum.GetValues(typeof(IndexedSQLColumns)))
 					terms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
+				Add(terms);
 			}
 			public override string ToString()
 			{
@@ -2362,9 +2363,10 @@ namespace Sage.ALLAREL.dbo
 				searchTerms.Add(individualItems);
 			}
 			WhereTerms whereList = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				whereList.Add(whereTerms);
-			whereList.Add(searchTerms);
+			if (searchColumns.Count > 0 && criteriaItems.Any(x => !string.IsNullOrEmpty(x)))
+				whereList.Add(searchTerms);
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, whereList, orderBy);
 		}
 
@@ -2377,6 +2379,8 @@ namespace Sage.ALLAREL.dbo
 
 				whereTerms.BindParameters(command);
 				string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__COMMITMENT_ITEM_ListView] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
 			}
@@ -2391,6 +2395,8 @@ namespace Sage.ALLAREL.dbo
 
 				whereTerms.BindParameters(command);
 				string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__COMMITMENT_ITEM_ListView] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);
 			}

@@ -2196,11 +2196,14 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;", whe
 				gridSearchTerms.Add(searchTerms);
 			}
 			WhereTerms finalTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				finalTerms.Add(whereTerms);
 			}
-			finalTerms.Add(gridSearchTerms);
+			if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				finalTerms.Add(gridSearchTerms);
+			}
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalTerms, orderBy);
 		}
         public static System.Guid Get_Id(Sage.SQL.Transaction transaction, string rowId)
@@ -2223,6 +2226,10 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;", whe
                 whereTerms.BindParameters(command);
 
                 string sql = string.Format("SELECT COUNT_BIG(*) FROM [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW] {0};", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (long)command.ExecuteScalar(sql);
             }
@@ -2239,6 +2246,10 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;", whe
                 whereTerms.BindParameters(command);
 
                 string sql = string.Format("IF (EXISTS(SELECT * FROM [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+                if (whereTerms.NeedsDateNow())
+                {
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+                }
                 sql = transaction.Connection.Database.AdjustCollation(sql);
                 return (bool)command.ExecuteScalar(sql);
             }

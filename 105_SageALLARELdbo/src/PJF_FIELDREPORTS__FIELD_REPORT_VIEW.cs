@@ -2088,10 +2088,11 @@ namespace Sage.ALLAREL.dbo
 			}
 
 			WhereTerms finalWhereTerms = new WhereTerms(DyadicOperator.And);
-			if(whereTerms != null && whereTerms.Count > 0)
+			if(whereTerms != null && whereTerms.ToString().Length > 0)
 				finalWhereTerms.Add(whereTerms);
 
-			finalWhereTerms.Add(columnSearch);
+			if(searchColumns.Count > 0 && matches.Any(x => !string.IsNullOrEmpty(x)))
+				finalWhereTerms.Add(columnSearch);
 
 			// execute command
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalWhereTerms, orderBy);
@@ -2125,6 +2126,8 @@ namespace Sage.ALLAREL.dbo
 					@"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__FIELD_REPORT_VIEW] {0};"
 					,whereTerms
 				);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (long)command.ExecuteScalar(sql);
@@ -2147,6 +2150,8 @@ namespace Sage.ALLAREL.dbo
 					 "IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__FIELD_REPORT_VIEW] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);"
 					,whereTerms
 				);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				return (bool)command.ExecuteScalar(sql);

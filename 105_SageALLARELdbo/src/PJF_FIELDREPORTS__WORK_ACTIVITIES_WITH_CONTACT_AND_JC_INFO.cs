@@ -1828,10 +1828,11 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO¦B¦_Ids]
 
 			WhereTerms results = new WhereTerms(DyadicOperator.And);
 
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				results.Add(whereTerms);
 
-			results.Add(checkboxes);
+			if (searchColumns.Count > 0 && matches.Any(x => !String.IsNullOrEmpty(x)))
+				results.Add(checkboxes);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, results, orderBy);
 		}
@@ -1856,6 +1857,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO¦B¦_Ids]
 
 				string sql = string.Format(
 				@"SELECT COUNT_BIG(*) FROM [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 				
 				return (long)command.ExecuteScalar(sql);
@@ -1873,6 +1876,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO¦B¦_Ids]
 
 				string sql = string.Format(
 	@"IF (EXISTS(SELECT * FROM [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 
 				return (bool)command.ExecuteScalar(sql);
@@ -2488,6 +2493,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO¦B¦_Ids]
 				{
 					searchCriteria.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
+				Add(searchCriteria);
 			}
 
 			public override string ToString()

@@ -384,12 +384,15 @@ EXEC [dbo].[PJJobAdvancedSearch¦B¦_Ids] @_Ids;";
 			}
 
 			WhereTerms combinedTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				combinedTerms.Add(whereTerms);
 			}
 
-			combinedTerms.Add(terms);
+			if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x)))
+			{
+				combinedTerms.Add(terms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, combinedTerms, orderBy);
 		}
@@ -419,6 +422,10 @@ EXEC [dbo].[PJJobAdvancedSearch¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string sqlQuery = string.Format(@"SELECT COUNT_BIG(*) FROM [dbo].[PJJobAdvancedSearch] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sqlQuery = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sqlQuery;
+				}
 
 				sqlQuery = transaction.Connection.Database.AdjustCollation(sqlQuery);
 
@@ -438,6 +445,10 @@ EXEC [dbo].[PJJobAdvancedSearch¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string sqlQuery = string.Format(@"IF (EXISTS(SELECT * FROM [dbo].[PJJobAdvancedSearch] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+				{
+					sqlQuery = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sqlQuery;
+				}
 
 				sqlQuery = transaction.Connection.Database.AdjustCollation(sqlQuery);
 

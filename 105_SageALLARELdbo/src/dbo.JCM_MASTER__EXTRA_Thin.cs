@@ -464,7 +464,7 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
             {
                 var searchTerms = new WhereTerms(DyadicOperator.And);
                 // If there are no non-empty terms, each column adds an empty inner group, and
-                // CreateClause renders that group as "(())".
+                // the search is left out below.
                 foreach (string criterion in regexCriteria.Where(x => !string.IsNullOrEmpty(x)))
                 {
                     searchTerms.Add(col, ComparisonOperator.Contains, criterion);
@@ -472,13 +472,16 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
                 userSearchTerms.Add(searchTerms);
             }
             var finalSearchTerms = new WhereTerms(DyadicOperator.And);
-            // Caller terms are added only when they have direct terms. Terms that contain only
-            // inner groups have Count 0 and are dropped.
-            if (whereTerms != null && whereTerms.Count > 0) //user passed where terms, these will be first in the terms series, in dyadic clause
+            // Caller terms are added only when they render a clause, direct terms or inner
+            // groups.
+            if (whereTerms != null && whereTerms.ToString().Length > 0) //user passed where terms, these will be first in the terms series, in dyadic clause
             {
                 finalSearchTerms.Add(whereTerms);
             }
-            finalSearchTerms.Add(userSearchTerms);
+            if (searchColumns.Count > 0 && regexCriteria.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                finalSearchTerms.Add(userSearchTerms);
+            }
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalSearchTerms, orderBy);
         }
         #endregion
@@ -514,6 +517,8 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
 @"SELECT COUNT_BIG(*) FROM [dbo].[JCM_MASTER__EXTRA_Thin] {0};"
                 , whereTerms
                 );
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql); //adjust the collation of all system string parameters
                 // COUNT_BIG returns bigint, which is why the result is cast to long rather than
                 // int.
@@ -539,6 +544,8 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
 @"IF (EXISTS(SELECT * FROM [dbo].[JCM_MASTER__EXTRA_Thin] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);"
                 , whereTerms
                 );
+                if (whereTerms.NeedsDateNow())
+                    sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
                 sql = transaction.Connection.Database.AdjustCollation(sql); //adjust the collation of all system string parameters
                 bool result = (bool)command.ExecuteScalar(sql);
                 return result;

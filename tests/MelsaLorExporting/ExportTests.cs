@@ -7,10 +7,12 @@ using System.Xml.Linq;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using MelsaLor.Core;
+using MelsaLor.Exporting;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Exporting;
 using MelsaLor.Framework.Models.ReportDesigner;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Backend.Tests.MelsaLorExporting
@@ -64,6 +66,15 @@ namespace Backend.Tests.MelsaLorExporting
             Assert.Contains("\"Customer\":\"Acme \\\"Q\\\"\"", text);
         }
 
+        [Fact]
+        public void Json_export_is_a_list_of_parts_each_a_list_of_records()
+        {
+            var parts = JArray.Parse(Export(ExportType.Json, Context(
+                new Dictionary<string, object> { { "CustomerName", "Acme" } },
+                new Dictionary<string, object> { { "CustomerName", "Beta" } })));
+            Assert.Equal(new[] { "Acme", "Beta" }, parts.Single().Select(r => (string)r["Customer"]));
+        }
+
         // A vertical grid, with the table, font and header settings the grid builders read.
         private static ExportContext GridContext(params IDictionary<string, object>[] records)
         {
@@ -113,6 +124,37 @@ namespace Backend.Tests.MelsaLorExporting
         }
 
         [Fact]
+        public void Word_export_of_a_grid_with_a_one_pixel_table_border_holds_the_field_value()
+        {
+            var context = GridContext(new Dictionary<string, object> { { "CustomerName", "Acme" } });
+            context.Data[0].Definition.PartContent = context.Data[0].Definition.PartContent.Insert(1,
+                "\"title\":{\"text\":\"Customers\",\"settings\":{}},\"description\":{\"text\":\"All customers\",\"settings\":{}},")
+                .Replace("\"div\":{}", "\"div\":{\"BackColor\":\"FFFFFF\",\"BorderAttributes\":{\"top\":{\"BorderStyle\":\"solid\",\"Width\":\"1\",\"Color\":\"000000\"},"
+                + "\"bottom\":{},\"left\":{},\"right\":{},\"horizontal\":{},\"vertical\":{}}}");
+            context.Setting.MasterReportId = Guid.NewGuid();
+            context.Data[0].Definition.ReportPartId = Guid.NewGuid();
+            using (var factory = new ExtensibilityFactory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mef")))
+            using (var stream = factory.GetExportProvider(ExportType.Word).Export(context))
+            using (var document = WordprocessingDocument.Open(stream, false))
+            {
+                var cells = document.MainDocumentPart.Document.Body.Descendants<Table>().SelectMany(t => t.Descendants<TableCell>()).Select(c => c.InnerText);
+                Assert.Equal(new[] { "CustomerName", "Acme" }, cells);
+            }
+        }
+
+        [Fact]
+        public void Html_export_of_an_empty_grid_with_a_subtotal_draws_its_table()
+        {
+            var context = GridContext();
+            dynamic subTotal = new ExpandoObject();
+            subTotal.FieldNameAlias = "CustomerName";
+            subTotal.GroupFieldLevel = "";
+            subTotal.ColumnName = "CustomerNameSubTotal";
+            context.Data[0].Data.SubTotalMapping.Add(subTotal);
+            Assert.Contains("<table", Export(ExportType.Html, context));
+        }
+
+        [Fact]
         public void Csv_export_of_an_empty_result_set_holds_only_the_header()
         {
             string text = Export(ExportType.Csv, Context());
@@ -129,6 +171,36 @@ namespace Backend.Tests.MelsaLorExporting
             var fields = document.Root.Element("Records").Elements("Record").Select(r => r.Element("Field")).ToList();
             Assert.Equal(new[] { "Acme & Co", "Beta" }, fields.Select(f => f.Value));
             Assert.Equal("CustomerName", (string)fields[0].Attribute("name"));
+        }
+
+        [Fact]
+        public void Grand_totals_of_numeric_aggregates_come_back_as_text()
+        {
+            dynamic mapping = new ExpandoObject();
+            mapping.Name = "Amount_sum";
+            mapping.ReportField = "Amount";
+            var result = new FusionResult();
+            result.GrandTotalMapping.Add(mapping);
+            result.Records.Add(new Dictionary<string, object> { { "Amount_sum", 12 } });
+            Assert.Equal("12", ExportHelper.GetGrandTotalValues(result)["Amount"]);
+        }
+
+        [Fact]
+        public void Filter_caption_encodes_markup_between_quotes()
+        {
+            var filter = new ReportFilterField { Alias = "Name", ComparisionValue = "\"a<b\"" };
+            Assert.Equal("Name &quot;a&lt;b&quot;", filter.GetFilterProperties().Item1);
+        }
+
+        [Fact]
+        public void Css_class_properties_stop_at_the_rule_end()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "report.css"), "/** */ .title { color: red; }\n/** */ .body { font-size: 9px; }\n");
+            var properties = new CssProvider(folder).GetClassProperties("title");
+            Directory.Delete(folder, true);
+            Assert.Equal(new Dictionary<string, string> { { "color", "red" } }, properties);
         }
     }
 }

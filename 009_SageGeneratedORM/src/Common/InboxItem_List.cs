@@ -575,9 +575,10 @@ EXEC [Common].[InboxItem_List¦B¦_Ids] @_Ids;";
 			}
 
 			var completeTerms = new InboxItem_List.WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 				completeTerms.Add(whereTerms);
-			completeTerms.Add(searchTerms);
+			if (searchColumns.Count > 0 && criteriaTerms.Any(x => !String.IsNullOrEmpty(x)))
+				completeTerms.Add(searchTerms);
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, completeTerms, orderBy);
 		}
@@ -590,6 +591,8 @@ EXEC [Common].[InboxItem_List¦B¦_Ids] @_Ids;";
 					whereTerms = new InboxItem_List.WhereTerms();
 				whereTerms.BindParameters(command);
 				var query = string.Format(@"SELECT COUNT_BIG(*) FROM [Common].[InboxItem_List] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 
 				query = transaction.Connection.Database.AdjustCollation(query);
 
@@ -609,6 +612,8 @@ EXEC [Common].[InboxItem_List¦B¦_Ids] @_Ids;";
 					whereTerms = new InboxItem_List.WhereTerms();
 				whereTerms.BindParameters(command);
 				var query = string.Format(@"IF (EXISTS(SELECT * FROM [Common].[InboxItem_List] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
 
 				query = transaction.Connection.Database.AdjustCollation(query);
 

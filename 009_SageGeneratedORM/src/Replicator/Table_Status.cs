@@ -354,9 +354,10 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 				wt.Add(indvwt);
 			}
 			var wte = new WhereTerms(Sage.SQL.DyadicOperator.And);
-			if ((whereTerms != null) && (whereTerms.Count > 0))
+			if ((whereTerms != null) && (whereTerms.ToString().Length > 0))
 				wte.Add(whereTerms);
-			wte.Add(wt);
+			if (searchColumns.Count > 0 && picked.Any(x => !String.IsNullOrEmpty(x)))
+				wte.Add(wt);
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, wte, orderBy);
 		}
 
@@ -376,6 +377,8 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 				whereTerms.BindParameters(command);
 
 				var sql = string.Format(@"SELECT COUNT_BIG(*) FROM [Replicator].[Table_Status] {0};", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 
@@ -400,6 +403,8 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 				whereTerms.BindParameters(command);
 
 				var sql = string.Format(@"IF (EXISTS(SELECT * FROM [Replicator].[Table_Status] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+				if (whereTerms.NeedsDateNow())
+					sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
 
 				sql = transaction.Connection.Database.AdjustCollation(sql);
 
@@ -848,6 +853,7 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 			{
 				foreach (var item in _deleted)
 					Delete(transaction, item);
+				_deleted.Clear();
 				foreach (var item in Values)
 					Table_Status.Upsert(transaction, item);
 			}

@@ -34,13 +34,6 @@ namespace MelsaLor.Exporting.Excel.Builder
 
         protected override ExportElement BuildTable(List<IDictionary<string, object>> records, bool isRemoveHeaderForExport = false)
         {
-            // A column limit of zero yields an empty table instead of building any headers or
-            // cells.
-            if (ExportSetting.PivotColumnLimit == 0)
-            {
-                return new TableElement();
-            }
-
             var rowHeaders = BuildRowHeaders(ColumnElements, RowElements);
             var columnHeaders = BuildColumnHeaders(records, ColumnElements, ValueElements, FieldsMapping);
             var rowCells = BuildRowCells(records, RowElements, ValueElements, FieldsMapping, SubTotalMapping, RowExpanders);
@@ -149,9 +142,8 @@ namespace MelsaLor.Exporting.Excel.Builder
 
         private void AddRowsToTable(TableElement table, List<object> rows)
         {
-            // Only every second entry of a row is emitted (steps of 2), so a row list of length n
-            // yields ceil(n/2) cells; the odd-index entries are never read here.
-            for (int i = 0; i < rows.Count; i = i + 2)
+            // Every entry of a row is emitted in order, so a row list of length n yields n cells.
+            for (int i = 0; i < rows.Count; i++)
             {
                 dynamic cell = rows[i];
                 // Format settings are looked up with keys of the form "<cell type>.<setting>", so

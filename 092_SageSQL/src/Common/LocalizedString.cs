@@ -276,6 +276,7 @@ namespace Sage.SQL.Common
 				{
 					LocalizedString.Delete(transaction, deleted);
 				}
+				_deleted.Clear();
 				foreach (LocalizedString item in this.Values)
 				{
 					LocalizedString.Upsert(transaction, item);
@@ -910,11 +911,14 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 			}
 
 			var extraWhereTerms = new WhereTerms(DyadicOperator.And);
-			if (whereTerms != null && whereTerms.Count > 0)
+			if (whereTerms != null && whereTerms.ToString().Length > 0)
 			{
 				extraWhereTerms.Add(whereTerms);
 			}
-			extraWhereTerms.Add(columnTerms);
+			if (searchColumns.Count > 0 && words.Any((x) => !string.IsNullOrEmpty(x)))
+			{
+				extraWhereTerms.Add(columnTerms);
+			}
 
 			return SelectEnhancedList_WithCriteriaOrderBy(transaction, extraWhereTerms, orderBy);
 		}
@@ -930,6 +934,10 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string command_Text = $@"SELECT COUNT_BIG(*) FROM [Common].[LocalizedString] {whereTerms};";
+				if (whereTerms.NeedsDateNow())
+				{
+					command_Text = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + command_Text;
+				}
 
 				command_Text = transaction.Connection.Database.AdjustCollation(command_Text);
 
@@ -949,6 +957,10 @@ EXEC [Common].[LocalizedString¦B¦_Ids] @_Ids;";
 				whereTerms.BindParameters(command);
 
 				string command_Text = $@"IF (EXISTS(SELECT * FROM [Common].[LocalizedString] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+				if (whereTerms.NeedsDateNow())
+				{
+					command_Text = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + command_Text;
+				}
 
 				command_Text = transaction.Connection.Database.AdjustCollation(command_Text);
 

@@ -314,6 +314,7 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;");
                 {
                     Delete(transaction, item);
                 }
+                _deleted.Clear();
 
                 foreach (var item in this.Values)
                 {
@@ -1128,11 +1129,14 @@ EXEC [Common].[MetaData¦B¦_Ids] @_Ids;";
             }
 
             var termCriteria = new WhereTerms(DyadicOperator.And);
-            if (whereTerms != null && whereTerms.Count > 0)
+            if (whereTerms != null && whereTerms.ToString().Length > 0)
             {
                 termCriteria.Add(whereTerms);
             }
-            termCriteria.Add(orClause);
+            if (searchColumns.Count > 0 && terms.Any(x => !string.IsNullOrEmpty(x)))
+            {
+                termCriteria.Add(orClause);
+            }
 
             return SelectEnhancedList_WithCriteriaOrderBy(transaction, termCriteria, orderBy);
         }
@@ -1147,6 +1151,10 @@ EXEC [Common].[MetaData¦B¦_Ids] @_Ids;";
                 }
                 whereTerms.BindParameters(c);
                 string query = $"SELECT COUNT_BIG(*) FROM [Common].[MetaData] {whereTerms};";
+                if (whereTerms.NeedsDateNow())
+                {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (long)c.ExecuteScalar(query);
             }
@@ -1162,6 +1170,10 @@ EXEC [Common].[MetaData¦B¦_Ids] @_Ids;";
                 }
                 whereTerms.BindParameters(c);
                 string query = $"IF (EXISTS(SELECT * FROM [Common].[MetaData] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+                if (whereTerms.NeedsDateNow())
+                {
+                    query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+                }
                 query = transaction.Connection.Database.AdjustCollation(query);
                 return (bool)c.ExecuteScalar(query);
             }

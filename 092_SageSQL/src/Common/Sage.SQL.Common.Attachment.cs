@@ -663,12 +663,15 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
       
       var finalWhereTerms = new WhereTerms(DyadicOperator.And);
 
-      if (whereTerms != null && whereTerms.Count > 0)
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
       {
         finalWhereTerms.Add(whereTerms);
       }
 
-      finalWhereTerms.Add(columnGroups);
+      if (searchColumns.Count > 0 && criteriaTerms.Any(x => !string.IsNullOrEmpty(x)))
+      {
+        finalWhereTerms.Add(columnGroups);
+      }
 
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, finalWhereTerms, orderBy, deepSelect, subTables);
     }
@@ -682,6 +685,11 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
       whereTerms.BindParameters(command);
 
       var query = $"SELECT COUNT_BIG(*) FROM [Common].[Attachment] {whereTerms};";
+
+      if (whereTerms.NeedsDateNow())
+      {
+        query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+      }
 
       query = transaction.Connection.Database.AdjustCollation(query);
 
@@ -697,6 +705,11 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
       whereTerms.BindParameters(command);
 
       var query = $"IF (EXISTS(SELECT * FROM [Common].[Attachment] {whereTerms})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);";
+
+      if (whereTerms.NeedsDateNow())
+      {
+        query = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + query;
+      }
 
       query = transaction.Connection.Database.AdjustCollation(query);
 
@@ -1075,6 +1088,7 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
         {
           Attachment.Delete(transaction, item);
         }
+        _deleted.Clear();
 
         foreach (var item in Values)
         {

@@ -125,7 +125,7 @@ namespace Sage.SQL.Security
       }
       /// <summary>
       /// Removed records are deleted first and then the current values are upserted. The list of
-      /// removed records is not emptied here, so calling this again issues the same deletes again.
+      /// removed records is emptied after the deletes, so calling this again does not repeat them.
       /// </summary>
       public void Upsert(Transaction transaction, params SubTable[] subTables)
       {
@@ -133,6 +133,7 @@ namespace Sage.SQL.Security
         {
           TaskCategory.Delete(transaction, item);
         }
+        this._deleted.Clear();
         foreach (var item in this.Values)
         {
           TaskCategory.Upsert(transaction, item, subTables);
@@ -1325,13 +1326,16 @@ EXEC [Security].[TaskCategory¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateTimeDe
         searchColumnTerms.Add(columnSearch);
       }
       var customSearchTerm = new WhereTerms(DyadicOperator.And);
-      // Caller terms are added only when the list has direct terms. A WhereTerms that holds only
-      // inner groups has Count 0 and is left out.
-      if (whereTerms != null && whereTerms.Count > 0)
+      // Caller terms are added only when the list renders a clause, so a list that holds only
+      // inner groups is kept. The search is added only when it has a column and a term.
+      if (whereTerms != null && whereTerms.ToString().Length > 0)
       {
         customSearchTerm.Add(whereTerms);
       }
-      customSearchTerm.Add(searchColumnTerms);
+      if (searchColumns.Count > 0 && searchTerms.Any(x => !string.IsNullOrEmpty(x)))
+      {
+        customSearchTerm.Add(searchColumnTerms);
+      }
       return SelectEnhancedList_WithCriteriaOrderBy(transaction, customSearchTerm, orderBy, deepSelect, subTables);
     }
 
@@ -1351,6 +1355,10 @@ EXEC [Security].[TaskCategory¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateTimeDe
         }
         whereTerms.BindParameters(command);
         string sql = string.Format("SELECT COUNT_BIG(*) FROM [Security].[TaskCategory] {0};", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+        }
         sql = transaction.Connection.Database.AdjustCollation(sql);
         // COUNT_BIG returns bigint, which unboxes directly to long.
         return (long)command.ExecuteScalar(sql);
@@ -1372,6 +1380,10 @@ EXEC [Security].[TaskCategory¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateTimeDe
         }
         whereTerms.BindParameters(command);
         string sql = string.Format("IF (EXISTS(SELECT * FROM [Security].[TaskCategory] {0})) SELECT CAST(1 as bit) ELSE SELECT CAST(0 as bit);", whereTerms);
+        if (whereTerms.NeedsDateNow())
+        {
+          sql = "DECLARE @Now DATETIME2 = SYSDATETIME(); DECLARE @NowDate DATE = CAST(@Now AS DATE); " + sql;
+        }
         sql = transaction.Connection.Database.AdjustCollation(sql);
         // The query always returns one bit, 1 when a matching row exists and 0 otherwise, so the
         // cast to bool does not see null.
