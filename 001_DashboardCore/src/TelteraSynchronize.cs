@@ -751,18 +751,7 @@ namespace Dashboard.Core
                     // granted to it either way.
                     if (!user.Enabled)
                     {
-                        var telteraUser = telteraUsers.SingleOrDefault(u => u.UserName == creUserName);
-                        if (telteraUser != null)
-                        {
-                            if (!await telteraAPI.TelteraDeleteAsyncBool($"api/user/{telteraUser.Id}").ConfigureAwait(false))
-                            {
-                                _dashboardScopedLogger.LogError(nameof(TelteraSynchronize), nameof(CreateTelteraUsers), "failed to remove disabled user " + creUserName);
-                            }
-                            else
-                            {
-                                telteraUsers.Remove(telteraUser);
-                            }
-                        }
+                        await RemoveTelteraUser(telteraAPI, telteraUsers, creUserName, "failed to remove disabled user ").ConfigureAwait(false);
                         continue;
                     }
 
@@ -799,18 +788,7 @@ namespace Dashboard.Core
                     // exists and has lost every entitlement is removed from the server.
                     if (!userRoles.Any())
                     {
-                        var telteraUser = telteraUsers.SingleOrDefault(u => u.UserName == creUserName);
-                        if (telteraUser != null)
-                        {
-                            if (!await telteraAPI.TelteraDeleteAsyncBool($"api/user/{telteraUser.Id}").ConfigureAwait(false))
-                            {
-                                _dashboardScopedLogger.LogError(nameof(TelteraSynchronize), nameof(CreateTelteraUsers), "failed to remove user without roles " + creUserName);
-                            }
-                            else
-                            {
-                                telteraUsers.Remove(telteraUser);
-                            }
-                        }
+                        await RemoveTelteraUser(telteraAPI, telteraUsers, creUserName, "failed to remove user without roles ").ConfigureAwait(false);
                     }
 
                     if (userRoles.Any())
@@ -912,18 +890,7 @@ namespace Dashboard.Core
                     var creUserName = user.Name;
                     if (!user.Enabled)
                     {
-                        var telteraUser = telteraUsers.SingleOrDefault(u => u.UserName == creUserName);
-                        if (telteraUser != null)
-                        {
-                            if (!await telteraAPI.TelteraDeleteAsyncBool($"api/user/{telteraUser.Id}").ConfigureAwait(false))
-                            {
-                                _dashboardScopedLogger.LogError(nameof(TelteraSynchronize), nameof(CreateTelteraUsers), "failed to remove disabled user " + creUserName);
-                            }
-                            else
-                            {
-                                telteraUsers.Remove(telteraUser);
-                            }
-                        }
+                        await RemoveTelteraUser(telteraAPI, telteraUsers, creUserName, "failed to remove disabled user ").ConfigureAwait(false);
                         continue;
                     }
 
@@ -964,18 +931,7 @@ namespace Dashboard.Core
 
                     if (!userRoles.Any())
                     {
-                        var telteraUser = telteraUsers.SingleOrDefault(u => u.UserName == creUserName);
-                        if (telteraUser != null)
-                        {
-                            if (!await telteraAPI.TelteraDeleteAsyncBool($"api/user/{telteraUser.Id}").ConfigureAwait(false))
-                            {
-                                _dashboardScopedLogger.LogError(nameof(TelteraSynchronize), nameof(CreateTelteraUsers), "failed to remove user without roles " + creUserName);
-                            }
-                            else
-                            {
-                                telteraUsers.Remove(telteraUser);
-                            }
-                        }
+                        await RemoveTelteraUser(telteraAPI, telteraUsers, creUserName, "failed to remove user without roles ").ConfigureAwait(false);
                     }
 
                     if (userRoles.Any())
@@ -1022,6 +978,26 @@ namespace Dashboard.Core
                 using (var scopeLogger = new Dashboard.Core.Logging.MobileDashboardScopeLogger("TelteraAccessLimitHelper", "AssignUserAccessLimits"))
                 {
                     await _accessLimitHelper.AssignUserAccessLimits(http, baseUrl).ConfigureAwait(false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Removes the report user of that name, if present; it leaves the local list only when
+        /// the delete succeeds, and a failed delete is logged with the given reason.
+        /// </summary>
+        private async Task RemoveTelteraUser(Dashboard.Core.Helpers.TelteraAPI telteraAPI, List<UserDetail> telteraUsers, string creUserName, string failure)
+        {
+            var telteraUser = telteraUsers.SingleOrDefault(u => u.UserName == creUserName);
+            if (telteraUser != null)
+            {
+                if (!await telteraAPI.TelteraDeleteAsyncBool($"api/user/{telteraUser.Id}").ConfigureAwait(false))
+                {
+                    _dashboardScopedLogger.LogError(nameof(TelteraSynchronize), nameof(CreateTelteraUsers), failure + creUserName);
+                }
+                else
+                {
+                    telteraUsers.Remove(telteraUser);
                 }
             }
         }
