@@ -83,10 +83,6 @@ namespace MelsaLor.Core
             {
                 Log(string.Format("GetOrAddUserReportList enable cache key {0}.", cacheKey));
             }
-            else
-            {
-                return ObjectCloner.Clone(result);
-            }
             return ObjectCloner.Clone(result);
         }
 

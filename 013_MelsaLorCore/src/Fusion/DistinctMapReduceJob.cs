@@ -27,9 +27,9 @@ namespace MelsaLor.Core.Fusion
 
                 var groupByFieldNames = distinctOperator.DistinctByFields.Select(GenerateFieldAlias).ToList();
                 // The key joins the values' string forms, each prefixed by its length, with "|". A
-                // missing field and a null value both become "-". GroupBy keeps groups in order of
+                // missing field and a null value both become "|". GroupBy keeps groups in order of
                 // first appearance, and each group keeps its first row.
-                result = childRecords.GroupBy(fieldValueByFieldName => string.Join("|", groupByFieldNames.Select(fieldName => fieldValueByFieldName.ContainsKey(fieldName) && fieldValueByFieldName[fieldName] != null ? Convert.ToString(fieldValueByFieldName[fieldName]).Length + ":" + fieldValueByFieldName[fieldName] : "-"))).Select(g => g.First()).ToList();
+                result = childRecords.GroupBy(fieldValueByFieldName => string.Join("|", groupByFieldNames.Select(fieldName => GroupKeyPart(fieldValueByFieldName.ContainsKey(fieldName) ? fieldValueByFieldName[fieldName] : null)))).Select(g => g.First()).ToList();
 
             }
             else

@@ -121,9 +121,9 @@ namespace MelsaLor.Core.Fusion
             List<IDictionary<string, object>> results = new List<IDictionary<string, object>>();
             // Rows with equal values for the visible grouping fields, in order, share one key. For
             // fields Region and Year, the values "East" and 2020 give the key "4:East,4:2020". A null
-            // value joins as "-", and with no visible fields every row gets the key ""
+            // value joins as "|", and with no visible fields every row gets the key ""
             // and falls into one group.
-            var lstData = groupingRows.GroupBy(x => string.Join(",", visibleFields.Select(s => x[s] == null ? "-" : x[s].ToString().Length + ":" + x[s])));
+            var lstData = groupingRows.GroupBy(x => string.Join(",", visibleFields.Select(s => GroupKeyPart(x[s]))));
             foreach (var grData in lstData)
             {
                 // The first row of each group becomes the output row and receives the group's

@@ -19,6 +19,20 @@ namespace MelsaLor.Core.Fusion
 
         protected abstract void Map(Dictionary<System.Guid, List<IDictionary<string, object>>> dataStorage);
 
+        /// <summary>
+        /// One value's part of a grouping key: its text prefixed by its length, or "|" for null,
+        /// so keys built from several values can't collide.
+        /// </summary>
+        protected static string GroupKeyPart(object value)
+        {
+            if (value == null)
+            {
+                return "|";
+            }
+            var text = value.ToString() ?? string.Empty;
+            return text.Length + ":" + text;
+        }
+
         public MapReduceJobBase(FusionContextData contextData, QueryTreeNode rootNode, QueryTreeNode queryTreeNode)
         {
             this.contextData = contextData;

@@ -60,16 +60,6 @@ namespace MelsaLor.Core.Fusion
             return result;
         }
 
-        internal static string GroupKeyPart(object value)
-        {
-            if (value == null)
-            {
-                return "|";
-            }
-            var text = value.ToString() ?? string.Empty;
-            return text.Length + ":" + text;
-        }
-
         protected override void Map(Dictionary<System.Guid, List<IDictionary<string, object>>> dataStorage)
         {
             var pagingOperator = (PagingOperator)queryTreeNode;

@@ -36,7 +36,7 @@ namespace MelsaLor.Core.Fusion
 			{
                 var groupingFields = queryTreeNode.PagingFields.Select(x => FieldUtil.GenerateFieldAlias(x, this.contextData)).ToList();
                 // Groups use the same joined key as paging and keep the order of their first row.
-                var groupedRecords = records.GroupBy(x => groupingFields.Aggregate("", (current, fieldAlias) => current + PagingMapReduceJob.GroupKeyPart(x[fieldAlias])));
+                var groupedRecords = records.GroupBy(x => groupingFields.Aggregate("", (current, fieldAlias) => current + GroupKeyPart(x[fieldAlias])));
                 var takenGroupedRecords = groupedRecords.Take(limitResult);
                 var items = new List<IDictionary<string, object>>();
                 foreach (var groupedRecord in takenGroupedRecords)
