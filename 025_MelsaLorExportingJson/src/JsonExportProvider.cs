@@ -31,14 +31,9 @@ namespace MelsaLor.Exporting.Json
             return "json";
         }
 
-        [ThreadStatic]
-        private static List<Tuple<string, string, FieldStyle, string>> threadFieldsData;
+        private List<Tuple<string, string, FieldStyle, string>> FieldsData { get; set; }
 
-        private List<Tuple<string, string, FieldStyle, string>> FieldsData
-        {
-            get { return threadFieldsData; }
-            set { threadFieldsData = value; }
-        }
+        private readonly object exportLock = new object();
 
         public override Stream Export(ExportContext context)
         {
@@ -49,6 +44,7 @@ namespace MelsaLor.Exporting.Json
 
             var s = new StringBuilder();
             var separator = false;
+            lock (exportLock)
             foreach (var exportData in context.Data)
             {
                 if (exportData.Definition.PartType == ExportType.FreeFormText.ToString())
