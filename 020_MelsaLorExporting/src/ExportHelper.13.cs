@@ -29,13 +29,13 @@ namespace MelsaLor.Exporting
             }
             var format1 = ExcelFormats.String;
             var formatString = "";
+            var text = Convert.ToString(value);
             // Values with no format go out as plain text without a custom format.
-            var fVal = format == null;
-            if (fVal || string.IsNullOrEmpty(Convert.ToString(value)))
+            if (format == null || string.IsNullOrEmpty(text))
             {
                 return new ExcelFormattedValue
                 {
-                    Value = Convert.ToString(value),
+                    Value = text,
                     Type = ExcelFormats.String,
                     CustomFormat = string.Empty
                 };
@@ -51,7 +51,7 @@ namespace MelsaLor.Exporting
             }
             // The format and cell type are passed by reference, so FormatExportValue may change
             // the custom format and type that end up in the returned cell.
-            formatString = FormatExportValue(Convert.ToString(value), dataType, ref format, ref format1, false);
+            formatString = FormatExportValue(text, dataType, ref format, ref format1, false);
             return new ExcelFormattedValue
             {
                 Value = formatString,

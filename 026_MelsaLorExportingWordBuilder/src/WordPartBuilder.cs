@@ -97,7 +97,7 @@ namespace MelsaLor.Exporting.Word.Builder
         {
             var sb = new StringBuilder();
             sb.Append("<html xmlns='http://www.w3.org/1999/xhtml'><head>");
-            sb.Append(string.Format("<meta http-equiv='Content-Type' content='text/html; charset={0}'/><meta charset='{1}'>", "utf-8", "utf-8"));
+            sb.Append("<meta http-equiv='Content-Type' content='text/html; charset=utf-8'/><meta charset='utf-8'>");
             sb.Append(strToReplace);
             var body = new StringBuilder(html);
 

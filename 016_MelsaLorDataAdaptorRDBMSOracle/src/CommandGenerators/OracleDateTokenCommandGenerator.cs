@@ -116,18 +116,8 @@ namespace MelsaLor.DataAdaptor.RDBMS.Oracle.CommandGenerators
 
         private string GetDateDiffExp(string datePart)
         {
-            datePart = datePart.ToLower();
-            var sb = new StringBuilder();
-            if (datePart.Equals("gethour") || datePart.Equals("getminute") || datePart.Equals("get sec"))
-            {
-                sb.Append("(CAST({1} AS DATE) - CAST({0} AS DATE)){2}");
-            }
-            else
-            {
-                sb.Append("(CAST({1} AS DATE) - CAST({0} AS DATE)){2}");
-            }
-
-            return sb.ToString();
+            // Every part takes the difference in days; GetDateDiffValueEnd scales it to the part.
+            return "(CAST({1} AS DATE) - CAST({0} AS DATE)){2}";
         }
 
         private string GetDateDiffValueEnd(string datePart)

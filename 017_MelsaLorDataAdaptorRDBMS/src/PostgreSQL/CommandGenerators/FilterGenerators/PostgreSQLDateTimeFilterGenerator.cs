@@ -29,12 +29,14 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL.CommandGenerators.FilterGenerato
                 }
             }
 
-            if (dateStrings.Count() == 3 || string.IsNullOrWhiteSpace(dateStrings[Math.Min(2, dateStrings.Count() - 1)]))
+            // The upper bound is the third value, or the last one when there are fewer.
+            var upperBound = dateStrings[Math.Min(2, dateStrings.Count() - 1)];
+            if (dateStrings.Count() == 3 || string.IsNullOrWhiteSpace(upperBound))
             {
                 return string.Format(FunctionFormat.GreaterThanEqualToFormat(), string.Format(PostgreSQLTimestampConvert, fieldName), dateStrings[0]);
             }
 
-            return string.Format(FunctionFormat.LessThanEqualToFormat(), string.Format(PostgreSQLTimestampConvert, fieldName), dateStrings[Math.Min(2, dateStrings.Count() - 1)]);
+            return string.Format(FunctionFormat.LessThanEqualToFormat(), string.Format(PostgreSQLTimestampConvert, fieldName), upperBound);
         }
 
         public override string NotBetweenDateTime(string value, string fieldName)
@@ -89,12 +91,14 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL.CommandGenerators.FilterGenerato
                 }
             }
 
-            if (timeStrings.Count() == 3 || string.IsNullOrWhiteSpace(timeStrings[Math.Min(2, timeStrings.Count() - 1)]))
+            // The upper bound is the third value, or the last one when there are fewer.
+            var upperBound = timeStrings[Math.Min(2, timeStrings.Count() - 1)];
+            if (timeStrings.Count() == 3 || string.IsNullOrWhiteSpace(upperBound))
             {
                 return string.Format(FunctionFormat.GreaterThanEqualToFormat(), string.Format(PostgreSQLTimeConvert, string.Format(PostgreSQLTimestampConvert, fieldName)), timeStrings[0]);
             }
 
-            return string.Format(FunctionFormat.LessThanEqualToFormat(), string.Format(PostgreSQLTimeConvert, string.Format(PostgreSQLTimestampConvert, fieldName)), timeStrings[Math.Min(2, timeStrings.Count() - 1)]);
+            return string.Format(FunctionFormat.LessThanEqualToFormat(), string.Format(PostgreSQLTimeConvert, string.Format(PostgreSQLTimestampConvert, fieldName)), upperBound);
         }
 
         public override string EqualsDateTime(string value, string fieldName)
