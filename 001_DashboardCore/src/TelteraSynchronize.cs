@@ -790,8 +790,7 @@ namespace Dashboard.Core
                     {
                         await RemoveTelteraUser(telteraAPI, telteraUsers, creUserName, "failed to remove user without roles ").ConfigureAwait(false);
                     }
-
-                    if (userRoles.Any())
+                    else
                     {
                         var userDetail = new UserDetail
                         {
@@ -933,8 +932,7 @@ namespace Dashboard.Core
                     {
                         await RemoveTelteraUser(telteraAPI, telteraUsers, creUserName, "failed to remove user without roles ").ConfigureAwait(false);
                     }
-
-                    if (userRoles.Any())
+                    else
                     {
                         var userDetail = new UserDetail {
                             UserName = creUserName,
