@@ -29,24 +29,17 @@ namespace MelsaLor.Framework.Components.SequenceWorkflows
 
             foreach (var assembly in listAssemblies)
             {
-                try
+                var types = new List<Type>();
+                // IsSubclassOf needs TActivity to be a class; for an interface type argument
+                // it finds nothing, and the list stays empty.
+                types.AddRange(assembly.GetTypes().Where(x => x.IsAbstract == false
+                                                              && x.IsSubclassOf(typeof(TActivity))).ToArray());
+                foreach (var type in types)
                 {
-                    var types = new List<Type>();
-                    // IsSubclassOf needs TActivity to be a class; for an interface type argument
-                    // it finds nothing, and the list stays empty.
-                    types.AddRange(assembly.GetTypes().Where(x => x.IsAbstract == false
-                                                                  && x.IsSubclassOf(typeof(TActivity))).ToArray());
-                    foreach (var type in types)
-                    {
-                        // Each activity needs a public parameterless constructor; otherwise
-                        // CreateInstance throws.
-                        var referenceObject = (TActivity) Activator.CreateInstance(type);
-                        listActivities.Add(referenceObject);    
-                    }
-                }
-                catch
-                {
-                    throw;
+                    // Each activity needs a public parameterless constructor; otherwise
+                    // CreateInstance throws.
+                    var referenceObject = (TActivity) Activator.CreateInstance(type);
+                    listActivities.Add(referenceObject);    
                 }
             }
 
