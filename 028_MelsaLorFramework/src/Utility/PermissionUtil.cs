@@ -343,9 +343,9 @@ namespace MelsaLor.Framework.Utility
             // A child right survives only if the parent has it and the parent group's TenantAccess
             // is Write. For example child true, parent true, tenant access ReadOnly gives false.
             child.SystemConfiguration.ScheduledInstances.Value = child.SystemConfiguration.ScheduledInstances.Value && (parent.SystemConfiguration.ScheduledInstances.Value != false ? parent.SystemConfiguration.ScheduledInstances.TenantAccess == TenantAccess.Write : false);
-            // This line reads TenantAccess from the Systemwide section, not from
-            // CanSeeSystemMessages, which differs from the check in IsSubsetOf.
-            child.Systemwide.CanSeeSystemMessages.Value = child.Systemwide.CanSeeSystemMessages.Value && (parent.Systemwide.CanSeeSystemMessages.Value != false ? parent.Systemwide.TenantAccess == TenantAccess.Write : false);
+            // This line reads TenantAccess from CanSeeSystemMessages, as the check in IsSubsetOf
+            // does.
+            child.Systemwide.CanSeeSystemMessages.Value = child.Systemwide.CanSeeSystemMessages.Value && (parent.Systemwide.CanSeeSystemMessages.Value != false ? parent.Systemwide.CanSeeSystemMessages.TenantAccess == TenantAccess.Write : false);
             // These helpers write into child and then hand back the same section object.
             // Reassigning the section keeps the reference identical and changes nothing further.
             child.DataSetup = ModifyDataSetupSubsetPermission(parent: parent, child: child);
@@ -552,13 +552,13 @@ namespace MelsaLor.Framework.Utility
 
         public static Permission UpdateSavableReportingCategories(Permission permission, Category updatingCategory, bool savable = true)
         {
-            // When an update is needed, the insert is made with savable false, whatever savable
-            // was passed for the check; a global category is still forced to savable inside
+            // When an update is needed, the insert is made with the savable value that was passed
+            // for the check; a global category is still forced to savable inside
             // AddSavableReportingCategories.
             var needToReBuild = CheckNeedUpdateReportingCategories(permission, updatingCategory, savable);
             if (needToReBuild)
             {
-                permission = AddSavableReportingCategories(permission, updatingCategory, false);
+                permission = AddSavableReportingCategories(permission, updatingCategory, savable);
             }
 
             return permission;
@@ -673,9 +673,8 @@ namespace MelsaLor.Framework.Utility
                 {
                     if (userPermission.DashboardAccessRightId.HasValue)
                     {
-                        // Looking up the seed's right uses .Value without a HasValue check, so the
-                        // seed's right Id must be set whenever a later entry carries one.
-                        if (DashboardAccessRight.Priority[userPermission.DashboardAccessRightId.Value] < DashboardAccessRight.Priority[mergedPermission.DashboardAccessRightId.Value])
+                        // A seed without a right takes the first right found in a later entry.
+                        if (!mergedPermission.DashboardAccessRightId.HasValue || DashboardAccessRight.Priority[userPermission.DashboardAccessRightId.Value] < DashboardAccessRight.Priority[mergedPermission.DashboardAccessRightId.Value])
                         {
                             mergedPermission.DashboardAccessRightId = userPermission.DashboardAccessRightId;
                         }
@@ -683,7 +682,7 @@ namespace MelsaLor.Framework.Utility
 
                     if (userPermission.ReportAccessRightId.HasValue)
                     {
-                        if (ReportAccessRight.Priority[userPermission.ReportAccessRightId.Value] < ReportAccessRight.Priority[mergedPermission.ReportAccessRightId.Value])
+                        if (!mergedPermission.ReportAccessRightId.HasValue || ReportAccessRight.Priority[userPermission.ReportAccessRightId.Value] < ReportAccessRight.Priority[mergedPermission.ReportAccessRightId.Value])
                         {
                             mergedPermission.ReportAccessRightId = userPermission.ReportAccessRightId;
                         }
@@ -1584,11 +1583,11 @@ namespace MelsaLor.Framework.Utility
         /// <returns></returns>
         private static DataSetup ModifyDataSetupSubsetPermission(Permission parent, Permission child)
         {
-            // These flags are true when the tenant group is ReadOnly, and each field is kept only
-            // when the flag is true, the reverse of the Write test used for Value fields. For
-            // example a Write tenant group clears Create even when both child and parent have it.
-            bool modelCustomTenantReadOnly = (parent.DataSetup.DataModel.CustomView.TenantAccess == TenantAccess.ReadOnly);
-            bool advancedSetting = (parent.DataSetup.AdvancedSettings.TenantAccess == TenantAccess.ReadOnly);
+            // These flags are true when the tenant group is Write, and each field is kept only
+            // when the flag is true, matching the Write test used for Value fields. For
+            // example a ReadOnly tenant group clears Create even when both child and parent have it.
+            bool modelCustomTenantReadOnly = (parent.DataSetup.DataModel.CustomView.TenantAccess == TenantAccess.Write);
+            bool advancedSetting = (parent.DataSetup.AdvancedSettings.TenantAccess == TenantAccess.Write);
             // Kept only when both child and parent hold it and the parent's DataModel TenantAccess
             // is Write.
             child.DataSetup.DataModel.Value = child.DataSetup.DataModel.Value && (parent.DataSetup.DataModel.Value != false ? parent.DataSetup.DataModel.TenantAccess == TenantAccess.Write : false);
@@ -1612,9 +1611,9 @@ namespace MelsaLor.Framework.Utility
         private static UserSetup ModifyUserSetupSubsetPermission(Permission parent, Permission child)
         {
             // As in DataSetup, the actions and role association survive only when the tenant group
-            // is ReadOnly.
-            bool actionTenant = (parent.UserSetup.Actions.TenantAccess == TenantAccess.ReadOnly);
-            bool userRoleAssociationTenant = (parent.UserSetup.UserRoleAssociation.TenantAccess == TenantAccess.ReadOnly);
+            // is Write.
+            bool actionTenant = (parent.UserSetup.Actions.TenantAccess == TenantAccess.Write);
+            bool userRoleAssociationTenant = (parent.UserSetup.UserRoleAssociation.TenantAccess == TenantAccess.Write);
             child.UserSetup.Actions.Create = child.UserSetup.Actions.Create && parent.UserSetup.Actions.Create && actionTenant;
             child.UserSetup.Actions.Edit = child.UserSetup.Actions.Edit && parent.UserSetup.Actions.Edit && actionTenant;
             child.UserSetup.Actions.Del = child.UserSetup.Actions.Del && parent.UserSetup.Actions.Del && actionTenant;
@@ -1631,9 +1630,9 @@ namespace MelsaLor.Framework.Utility
         /// <returns></returns>
         private static RoleSetup ModifyRoleSetupSubsetPermission(Permission parent, Permission child)
         {
-            // Create, Edit and Del survive only when tenant Actions are ReadOnly. The Value fields
-            // below need Write.
-            bool actionTenant = (parent.RoleSetup.Actions.TenantAccess == TenantAccess.ReadOnly);
+            // Create, Edit and Del survive only when tenant Actions are Write. The Value fields
+            // below need Write as well.
+            bool actionTenant = (parent.RoleSetup.Actions.TenantAccess == TenantAccess.Write);
             child.RoleSetup.Actions.Create = child.RoleSetup.Actions.Create && parent.RoleSetup.Actions.Create && actionTenant;
             child.RoleSetup.Actions.Edit = child.RoleSetup.Actions.Edit && parent.RoleSetup.Actions.Edit && actionTenant;
             child.RoleSetup.Actions.Del = child.RoleSetup.Actions.Del && parent.RoleSetup.Actions.Del && actionTenant;
@@ -1991,12 +1990,12 @@ namespace MelsaLor.Framework.Utility
                             });
                                 }
                     );
-                // With two groups the second one, the non-global group, has its list cleared. Its
-                // items are dropped from the result, so only the placeholder root's group keeps
+                // With two groups the first one, the placeholder's global group, has its list
+                // cleared, so the placeholder is dropped and the non-global group keeps its
                 // children.
                 if (rootCategoryList.Count == 2)
                 {
-                    rootCategoryList.ElementAt(1).SubCategories.Clear();
+                    rootCategoryList.ElementAt(0).SubCategories.Clear();
                 }
                 return rootCategoryList;
             }
