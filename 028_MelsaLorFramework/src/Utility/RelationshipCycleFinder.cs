@@ -21,7 +21,7 @@ namespace MelsaLor.Framework.Utility
             {
                 for (var j = 0; j < this.graph.GetLength(1); j++)
                 {
-                    var tmpItem = new int[2];
+                    var tmpItem = new int[1];
                     tmpItem[0] = this.graph[i, j];
                     FindNewLines(tmpItem);
                 }
@@ -49,11 +49,11 @@ namespace MelsaLor.Framework.Utility
 
                     if (IsVisited(next, line))
                     {
-                        if (line.Length <= 1) continue;
+                        if (line.Length <= 2) continue;
 
-                        // A cycle is recorded when the neighbour equals the second-to-last entry
+                        // A cycle is recorded when the neighbour equals the last entry
                         // of the path.
-                        if (next == line[line.Length - 2])
+                        if (next == line[line.Length - 1])
                         {
                             // The cycle is rotated so the smallest id comes first, so [5,2,7]
                             // becomes [2,7,5]. The reversed walk is normalised the same way, so
