@@ -41,11 +41,16 @@ namespace MelsaLor.Framework.Utility
 
         /// <summary>
         /// Keys have the camel-case underline marker removed before lookup. Keys with no public
-        /// instance property are skipped. Values go through Convert.ChangeType on the unwrapped
-        /// Nullable type, so an int? property receives an int.
+        /// instance property are skipped. Values are read as JSON tokens into the unwrapped
+        /// Nullable type, so an int? property receives an int and an enum or Guid is parsed.
         /// </summary>
         private static void WrapSerialize<T>(T x, Dictionary<String, Object> y)
         {
+            if (y.IsNull())
+            {
+                return;
+            }
+
             foreach (var kvp in y)
             {
                 // A value that can be read as a dictionary is recursed into with the same target,
@@ -65,7 +70,7 @@ namespace MelsaLor.Framework.Utility
                 var value = kvp.Value;
                 var t = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
 
-                var safeValue = (value == null) ? null : Convert.ChangeType(value, t);
+                var safeValue = (value == null) ? null : JToken.FromObject(value).ToObject(t);
 
                 prop.SetValue(x, safeValue, null);
             }
@@ -102,7 +107,7 @@ namespace MelsaLor.Framework.Utility
                 var t = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
 
                 // A null value stays null, so reference and Nullable properties can be cleared.
-                var safeValue = (value == null) ? null : Convert.ChangeType(value, t);
+                var safeValue = (value == null) ? null : kvp.Value.ToObject(t);
 
                 prop.SetValue(x, safeValue, null);
             }
