@@ -42,16 +42,15 @@ namespace MelsaLor.Framework.Utility
             {
                 if (request.SkipItems > 0)
                 {
-                    int start = 0;
+                    int start = 1;
                     var skipNodes = node.ChildNodes?.Take(request.SkipItems) ?? Enumerable.Empty<RoleVirtualNode>();
 
                     foreach (var item in skipNodes)
                     {
                         // Converts a count of skipped top-level children into a count of flattened
-                        // nodes: each adds itself plus its direct children, e.g. skipping two
-                        // children with 3 and 1 children gives 6. Deeper descendants are not
-                        // counted.
-                        start = start + item.ChildNodes.Count() + 1;
+                        // nodes: the root at index 0, then each child adds itself plus all of its
+                        // descendants.
+                        start = start + item.GetNodeAndDescendants().Count();
                     }
 
                     request.SkipItems = start;
@@ -158,8 +157,8 @@ namespace MelsaLor.Framework.Utility
             if (obj == null)
             {
                 // Falls back to the node whose parent has the id, for a parent absent from the
-                // flattened list; throws if neither is found.
-                obj = nodes.FirstOrDefault(q => q.ParentNode.Id == id).ParentNode;
+                // flattened list; returns null if neither is found.
+                obj = nodes.FirstOrDefault(q => q.ParentNode != null && q.ParentNode.Id == id)?.ParentNode;
             }
 
             return obj;
