@@ -40,7 +40,7 @@ namespace MelsaLor.Framework.Utility
             //Append the generated Signature element as a child element of the XML document root
             XmlElement xmlDigitalSignature = signedXml.GetXml();
             // The signature must be appended after computing, matching the enveloped transform.
-            xmlDocument.DocumentElement.AppendChild(xmlDocument.ImportNode(xmlDigitalSignature, false));
+            xmlDocument.DocumentElement.AppendChild(xmlDocument.ImportNode(xmlDigitalSignature, true));
             return xmlDocument;
         }
     }
