@@ -116,11 +116,10 @@ namespace MelsaLor.Logic
                     var ids = new List<Guid>();
                     foreach (var userId in userPermission.Accessors)
                     {
-                        // The search includes the entry being checked, so each of its own
-                        // accessors always matches itself; ids ends up holding every accessor of
-                        // the entry, and the error below fires whenever an undeleted user entry
-                        // lists two or more users, not only when another entry repeats them.
+                        // The search skips the entry being checked, so ids holds only the
+                        // accessors that another undeleted user entry repeats.
                         var dupplicateUserPermission = usersPermission.FirstOrDefault((param) =>
+                            !ReferenceEquals(param, userPermission) &&
                             param.AssignedType == AssignedType.User &&
                             param.State != MelsaLor.Framework.Constants.EntityState.Deleted &&
                             param.Accessors.Any(acId => acId == userId));
@@ -131,7 +130,7 @@ namespace MelsaLor.Logic
                         }
                     }
 
-                    if (ids.Count > 1)
+                    if (ids.Count > 0)
                     {
                         var users = Repository.GetUsersByUserIds(ids);
                         string message = string.Format(Messages.AccessDuplicatedUser,
@@ -179,10 +178,10 @@ namespace MelsaLor.Logic
                     var names = new List<string>();
                     foreach (var name in rolePermission.AccessorNames)
                     {
-                        // As with users, the entry being checked matches itself, so any undeleted
-                        // role entry with two or more names is reported; a repeated name makes the
-                        // list longer, never shorter.
+                        // As with users, the entry being checked is skipped, so only names that
+                        // another undeleted role entry repeats are reported.
                         var dupplicateUserPermission = rolePermissions.FirstOrDefault((param) => 
+                            !ReferenceEquals(param, rolePermission) &&
                             param.AssignedType == AssignedType.Role &&
                             param.State != MelsaLor.Framework.Constants.EntityState.Deleted &&
                             param.AccessorNames.Any(acname => acname == name));
@@ -192,7 +191,7 @@ namespace MelsaLor.Logic
                         }
                     }
 
-                    if (names.Count > 1)
+                    if (names.Count > 0)
                     {
                         string message = string.Format(Messages.AccessDuplicatedRole,string.Join(", ", names.OrderBy(param => param).ToList()));
                         errors.AddError(string.Format(keyWithoutIndex, rolePermission.TempId ?? rolePermission.Id.ToString()), message);
@@ -202,10 +201,8 @@ namespace MelsaLor.Logic
 
             //shareEveryone cannot duplicateId
             var everyOnePermissions = userPermissions.Where(param => param.AssignedType == AssignedType.ShareEveryone);
-            // The count includes deleted entries, but errors are added only for undeleted ones;
-            // two deleted everyone shares trip the check yet add no error, so nothing is thrown
-            // for them.
-            if (everyOnePermissions.Count() > 1)
+            // Only undeleted entries are counted, and errors are added only for undeleted ones.
+            if (everyOnePermissions.Count(param => param.State != Framework.Constants.EntityState.Deleted) > 1)
             {
                 string message = Messages.AccessShareEveryoneCannotUsedMutipleTimes;
                 foreach(var p in everyOnePermissions.Where(param => param.State != Framework.Constants.EntityState.Deleted))
