@@ -148,6 +148,8 @@ namespace MelsaLor.Logic
                     }
                     else
                     {
+                        AuthorizationService.Authorize<Authorization.Validators.TenantAccessHandlerContext,
+                            Authorization.Validators.TenantAccessAuthorizeHandler>(new Authorization.Validators.TenantAccessHandlerContext { Repository = Repository, TenantId = currentCategory.TenantId });
                         dataSourceCategoryToUpdate.Add(category);
                     }
                     AppCache.Instance.RemoveDataSourceCategoriesCache(category.TenantId);
