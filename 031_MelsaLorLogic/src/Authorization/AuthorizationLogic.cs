@@ -47,7 +47,7 @@ namespace MelsaLor.Logic.Authorization
             switch (loweredSection)
             {
                 case SectionName.SystemConfig:
-                    return userPermission.Access;
+                    return userPermission.SystemConfiguration;
 
                 case SectionName.Report:
                 case SectionName.ReportViewer:
