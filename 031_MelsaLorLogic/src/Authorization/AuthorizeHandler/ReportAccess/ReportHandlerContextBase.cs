@@ -12,8 +12,8 @@ using MelsaLor.Utility;
 namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess
 {
     /// <summary>
-    /// Per-request state for report authorization handlers. The definition, its accesses and the
-    /// stored copy are each loaded at most once.
+    /// Per-request state for report authorization handlers. The definition and the stored copy are
+    /// each loaded at most once; accesses are loaded once per assigned definition.
     /// </summary>
     public class ReportHandlerContextBase
     {
@@ -38,7 +38,7 @@ namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess
             get
             {
                 // The stored copy stands in when no definition was set. Access rows are loaded
-                // once, keyed by the definition Id, or by ReportId if that Id is empty.
+                // once per assigned definition, keyed by the definition Id, or by ReportId if that Id is empty.
                 _reportDefinition = _reportDefinition ?? GetReportFailoverDefinition;
                 if (_reportDefinition == null)
                 {
@@ -67,7 +67,11 @@ namespace MelsaLor.Logic.Authorization.AuthorizeHandler.ReportAccess
                 return _reportDefinition;
             }
             // The clone keeps later changes made here from reaching the caller's object.
-            set => _reportDefinition = ObjectCloner.Clone(value);
+            set
+            {
+                _reportDefinition = ObjectCloner.Clone(value);
+                _accessesLoaded = false;
+            }
         }
 
         public ISystemRepository Repository => _repository ??= Extensibility.GetSystemRepository(null);
