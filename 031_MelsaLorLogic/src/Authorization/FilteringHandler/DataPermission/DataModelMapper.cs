@@ -191,6 +191,11 @@ namespace MelsaLor.Logic.Authorization.FilteringHandler.DataPermission
                 }
 
                 var workspaceDictionary = this.GetWorkspaceDictionary(workspaceParams);
+                if (x.ReportParams.Any(rp => !workspaceDictionary.ContainsKey(rp.Id)))
+                {
+                    return;
+                }
+
                 x.ReportParams.ForEach(rp =>
                 {
                     rp.Category = new ReportCategoryParam()
