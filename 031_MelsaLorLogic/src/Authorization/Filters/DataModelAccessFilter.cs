@@ -82,6 +82,7 @@ namespace MelsaLor.Logic.Authorization.Filters
                 // instead. Any entry that is not a GUID makes Guid.Parse throw a FormatException.
                 var usedFieldIds = report.UsingFieldIds != null && report.UsingFieldIds.Any()?
                     report.UsingFieldIds:
+                    string.IsNullOrEmpty(report.UsingFields) ? new List<Guid>() :
                     report.UsingFields.Split(',').Select(Guid.Parse).ToList();
                 // All() is true for an empty set, so a report that uses no fields counts as
                 // accessible.
