@@ -87,7 +87,7 @@ namespace MelsaLor.Logic.Authorization.Filters
                 x.AccessorNames = x.AccessorNames ?? new List<string>();
             });
 
-            var createdByUserPermissions = accessRights.Where(x => x.AssignedType == AssignedType.CreatedByUser).ToList();
+            var createdByUserPermissions = accessRights.Where(x => x.AssignedType == AssignedType.CreatedByUser && userId.HasValue && x.Accessors.Contains(userId.Value)).ToList();
             if (createdByUserPermissions.Count > 0)
             {
                 return createdByUserPermissions[0].AccessRightId.Value;
@@ -98,7 +98,7 @@ namespace MelsaLor.Logic.Authorization.Filters
             {
                 foreach (var rp in rolePermissions)
                 {
-                    if (ReportAccessRight.Priority[resultRight] > ReportAccessRight.Priority[rp.AccessRightId.Value])
+                    if (userRoles.Any(r => rp.Accessors.Contains(r.Id)) && ReportAccessRight.Priority[resultRight] > ReportAccessRight.Priority[rp.AccessRightId.Value])
                     {
                         resultRight = rp.AccessRightId.Value;
                     }
