@@ -38,10 +38,15 @@ namespace MelsaLor.Logic.Authorization.Validators
             }
 
             var savableCategories = UserContext.Current.Permissions?.Dashboards?.DashboardCategoriesSubcategories?.CategoryAccessibility?.Categories?.SelectMany(g => g.SubCategories).Where(g => g.Savable).ToList();
-            CheckSavableCategory(savableCategories, category);
+            CheckSavableCategory(savableCategories, category, true);
         }
 
         public static void CheckSavableCategory(List<Category> savableCategories, Category category)
+        {
+            CheckSavableCategory(savableCategories, category, false);
+        }
+
+        private static void CheckSavableCategory(List<Category> savableCategories, Category category, bool dashboard)
         {
             // A null list means some link in the permission chain was missing, which is treated as
             // no permission at all.
@@ -56,8 +61,9 @@ namespace MelsaLor.Logic.Authorization.Validators
                 // the CanCreateNewCategory permission.
                 if (category.Id == Guid.Empty)
                 {
-                    if (AuthorizationService.HasPermission(p =>
-                        p.Reports.ReportCategoriesSubcategories.CanCreateNewCategory.Value))
+                    if (AuthorizationService.HasPermission(p => dashboard
+                        ? p.Dashboards.DashboardCategoriesSubcategories.CanCreateNewCategory.Value
+                        : p.Reports.ReportCategoriesSubcategories.CanCreateNewCategory.Value))
                         return;
                 }
             }
