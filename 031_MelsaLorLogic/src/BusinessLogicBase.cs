@@ -117,10 +117,10 @@ namespace MelsaLor.Logic
         /// <returns></returns>
         public bool GetAllowDistinctForTelteraType(string telteraDataType)
         {
-            // True only for "Text"; the "Document" test never changes the result because
-            // "Document" is not "Text". Throws if the type is null.
+            // False for "Document" and "Text", true for every other type. Throws if the type is
+            // null.
             return !telteraDataType.Equals("Document")
-                   && telteraDataType.Equals("Text");
+                   && !telteraDataType.Equals("Text");
         }
 
         /// <summary>
