@@ -652,6 +652,7 @@ namespace MelsaLor.Logic.CopyManagement
                 {
                     LogMessage(exp.ToString());
                     reportStatus.Status = false;
+                    reportStatus.CopyMessage = DEFAULT_COPY_MESSAGE + destinationTenant.TenantId + COPY_FAIL_MESSAGE;
                 }
 
                 if (reportStatus.Status)
@@ -845,6 +846,7 @@ namespace MelsaLor.Logic.CopyManagement
                 {
                     LogMessage(exp.ToString());
                     dashboardStatus.Status = false;
+                    dashboardStatus.CopyMessage = DEFAULT_COPY_MESSAGE + destinationTenant.TenantId + COPY_FAIL_MESSAGE;
                 }
 
                 // Permissions are copied whenever a dashboard was saved, including the overwrite
