@@ -348,37 +348,32 @@ namespace MelsaLor.Logic.CopyManagement
             var sourceQuerySourceCategories = sourceConnection.DBSource.QuerySources;
             var sourceQuerySourceFields = sourceQuerySources.SelectMany(qs => qs.QuerySourceFields).ToList();
 
-            // If advanced settings are copied but the option for this tenant is missing or false,
-            // the category ids are left as they came from the source.
-            if (workspaceDetail.CopyAdvancedSettings)
+            // Category ids are matched against the destination only when advanced settings are
+            // copied and the option for this tenant is set.
+            if (workspaceDetail.CopyAdvancedSettings && workspaceDetail.CopyAdvancedSettingOption.ContainsKey(destinationTenant.TenantId.GetValueOrDefault())
+                && workspaceDetail.CopyAdvancedSettingOption[destinationTenant.TenantId.GetValueOrDefault()])
             {
-                if (workspaceDetail.CopyAdvancedSettingOption.ContainsKey(destinationTenant.TenantId.GetValueOrDefault()))
+                var categories = advancedSettingLogic.GetDataSourceCategories(destinationTenant.TenantId);
+                sourceQuerySources.ForEach(querySource =>
                 {
-                    if (workspaceDetail.CopyAdvancedSettingOption[destinationTenant.TenantId.GetValueOrDefault()])
+                    // A category is kept only when the destination tenant has one with the
+                    // same id. The id itself stays the same, and only views also receive
+                    // the category object.
+                    var category = categories.FirstOrDefault(c => c.Id == querySource.DataSourceCategoryId);
+                    if (category != null)
                     {
-                        var categories = advancedSettingLogic.GetDataSourceCategories(destinationTenant.TenantId);
-                        sourceQuerySources.ForEach(querySource =>
+                        querySource.DataSourceCategoryId = category.Id;
+                        if (querySource.Type == QuerySource.QuerySourceConstants.View)
                         {
-                            // A category is kept only when the destination tenant has one with the
-                            // same id. The id itself stays the same, and only views also receive
-                            // the category object.
-                            var category = categories.FirstOrDefault(c => c.Id == querySource.DataSourceCategoryId);
-                            if (category != null)
-                            {
-                                querySource.DataSourceCategoryId = category.Id;
-                                if (querySource.Type == QuerySource.QuerySourceConstants.View)
-                                {
-                                    querySource.DataSourceCategoryName = category.Name;
-                                }
-                            }
-                        });
+                            querySource.DataSourceCategoryName = category.Name;
+                        }
                     }
-                }
+                });
             }
             else
             {
-                // When advanced settings are not copied, every query source loses its data source
-                // category.
+                // When advanced settings are not copied for this tenant, every query source loses
+                // its data source category.
                 sourceQuerySources.ForEach(querySource => querySource.DataSourceCategoryId = Guid.Empty);
             }
             var inserList = sourceQuerySources.Where(qs => qs.Id != Guid.Empty && qs.Alias != "Q0").ToList();
