@@ -448,8 +448,8 @@ namespace MelsaLor.Logic.CopyManagement
                     srcQuerySources.FirstOrDefault(
                         q =>
                             //Fixed bug : if same name in the same category but difference type, error occurs
-                            q.QuerySourceCategory.ConnectionId == srcActiveConnections[0].Id &&
-                            q.QuerySourceCategory.Name == qs.QuerySourceCategory.Name &&
+                            srcCategories.Any(c => c.ConnectionId == srcActiveConnections[0].Id &&
+                                c.Name == qs.QuerySourceCategory.Name && c.QuerySources.Contains(q)) &&
                             q.Type == qs.Type && q.Name == qs.Name);
                 if (originalQuerySource != null)
                 {
