@@ -128,7 +128,7 @@ namespace MelsaLor.Logic.CopyManagement
                             // Reports and Name are read through dynamic.
                             List<Report> sourceReports = ((dynamic)sourceObject).Reports;
 
-                            if (sourceReports.Any())
+                            if (sourceReports != null && sourceReports.Any())
                             {
                                 foreach (var targetReport in sourceReports.Where(report => report.Checked || listOfDashboardPartReportIds.Contains(report.Id)))
                                 {
@@ -185,11 +185,10 @@ namespace MelsaLor.Logic.CopyManagement
                                                         var reportDefinition = reportLogic.GetReportDefinition(checkedReport.Id);
                                                         foreach (var reportPart in reportDefinition.ReportPart)
                                                         {
-                                                            // Dictionary.Add throws on a duplicate key, so a
-                                                            // source part id met twice fails the tenant's
-                                                            // transaction. A part with a null SourceId throws as
-                                                            // well.
-                                                            oldReportpartIds.Add(reportPart.SourceId.Value, reportPart.Id);
+                                                            // A source part id met again replaces the earlier
+                                                            // entry, so the mapping holds this tenant's part id.
+                                                            // A part with a null SourceId throws.
+                                                            oldReportpartIds[reportPart.SourceId.Value] = reportPart.Id;
                                                         }
                                                     }
 
