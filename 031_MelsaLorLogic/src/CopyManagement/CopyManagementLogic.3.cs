@@ -203,7 +203,7 @@ namespace MelsaLor.Logic.CopyManagement
             startindex = input.IndexOf("(C");
             endIndex = input.IndexOf(")");
 
-            result = int.Parse(input.Substring(startindex + 3, endIndex - (startindex + 3)));
+            result = int.Parse(input.Substring(startindex + 2, endIndex - (startindex + 2)));
 
             return result;
         }
@@ -212,8 +212,8 @@ namespace MelsaLor.Logic.CopyManagement
         {
             string data = "";
 
-            string referenceReportPartPrefix = "(R";
-            string referenceParamPrefix = "(C";
+            string referenceReportPartPrefix = "(R{0})";
+            string referenceParamPrefix = "(C{0})";
             int reportPartIndex = 0;
             int reportParamIndex = 0;
 
