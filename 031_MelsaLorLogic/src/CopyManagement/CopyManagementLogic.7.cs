@@ -44,14 +44,13 @@ namespace MelsaLor.Logic.CopyManagement
                                                                                 && i.ApplicationType == item.ApplicationType)
                                                                             .GroupBy(i => new { i.FromObject, i.ApplicationType, i.FromServer, i.FromCategoryName })
                                                                             .Where(g => g.Count() > 1)
-                                                                            .SelectMany(x => x.ToList())
+                                                                            .SelectMany(x => x.Skip(1))
                                                                             .ToList();
                     if (listDuplicatedAdditionalApplicationTypeFrom.Any())
                     {
-                        // Only the first item of the combined duplicate list stays unflagged;
-                        // every later item is marked Duplicated, even when it belongs to a
-                        // different From key group.
-                        listDuplicatedAdditionalApplicationTypeFrom.Skip(1).ToList().ForEach(x =>
+                        // The first item of each From key group stays unflagged;
+                        // every later item in that group is marked Duplicated.
+                        listDuplicatedAdditionalApplicationTypeFrom.ForEach(x =>
                         {
                             x.ErrorType = (int)WorkspaceMappingErrorType.Duplicate;
                         });
