@@ -129,9 +129,9 @@ namespace MelsaLor.Logic.CopyManagement
 
                 // Only the first schema that holds a copied-report source is used. A connection
                 // with several such schemas maps only that one.
-                var sourceSchema = sourceConnection.DBSource.QuerySources.FirstOrDefault(schema => CopyManagementUtil.ContainsBelongToCopiedReportQuerySource(schema));
+                var sourceSchema = sourceConnection?.DBSource.QuerySources.FirstOrDefault(schema => CopyManagementUtil.ContainsBelongToCopiedReportQuerySource(schema));
 
-                var destinationSchema = destinationConnection.DBSource.QuerySources.FirstOrDefault(schema => CopyManagementUtil.ContainsBelongToCopiedReportQuerySource(schema));
+                var destinationSchema = destinationConnection?.DBSource.QuerySources.FirstOrDefault(schema => CopyManagementUtil.ContainsBelongToCopiedReportQuerySource(schema));
 
                 if (sourceSchema != null && destinationSchema != null)
                 {
@@ -159,14 +159,13 @@ namespace MelsaLor.Logic.CopyManagement
             var destinationHierarchyVisitor = new HierarchyVisitor();
 
             // Paths are rebuilt from an empty root on both sides, so equal structure gives equal
-            // keys for the hierarchy visitors to join on. This step runs for every mapping type,
-            // so an unknown type, or an OLAP name with no match, leaves sourceConnection null and
-            // this line throws.
-            sourceConnection.InitPath(string.Empty);
-            sourceConnection.Accept(sourceHierarchyVisitor);
+            // keys for the hierarchy visitors to join on. An unknown mapping type, or a name with
+            // no matching connection, leaves that side unwalked, so the mapping adds nothing.
+            sourceConnection?.InitPath(string.Empty);
+            sourceConnection?.Accept(sourceHierarchyVisitor);
 
-            destinationConnection.InitPath(string.Empty);
-            destinationConnection.Accept(destinationHierarchyVisitor);
+            destinationConnection?.InitPath(string.Empty);
+            destinationConnection?.Accept(destinationHierarchyVisitor);
 
             // Only get single data node mapping that common path is existed in both side
             var sourceSingleDataNodePath =
