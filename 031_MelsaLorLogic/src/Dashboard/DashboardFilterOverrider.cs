@@ -49,14 +49,14 @@ namespace MelsaLor.Logic.Dashboard
                 return;
             }
 
-            var extendedPropertiesFromContext = new List<IContextVariable>();
-
             foreach (var commonFilter in commonFilterFields)
             {
                 if (commonFilter.Value == null)
                 {
                     continue;
                 }
+
+                var extendedPropertiesFromContext = new List<IContextVariable>();
 
                 // Each FilterFields entry must be Guid text; Guid.Parse throws FormatException on
                 // anything else, and a null FilterFields passes null ids to the repository.
@@ -87,9 +87,8 @@ namespace MelsaLor.Logic.Dashboard
                     }
                 }
 
-                // extendedPropertiesFromContext is declared outside the loop over filters, so
-                // context variables gathered for earlier filters are also appended to this
-                // filter's list.
+                // extendedPropertiesFromContext is declared inside the loop over filters, so
+                // only context variables gathered for this filter are appended to its list.
                 nonSubsitutationSystemVariables.AddRange(extendedPropertiesFromContext.Select(g => g.MapToContextVariable(mapToContextVariable)).Distinct());
 
                 // A Like operator keeps every entry, joined with SeparatorActual; any other
@@ -103,10 +102,9 @@ namespace MelsaLor.Logic.Dashboard
         private void OverrideSystemVariableCommonFilter(bool mapToContextVariable)
         {
             var filterFields = this.dashboardDefinition.CommonFilterFields;
-            // Only filters whose Value is null or empty are passed on, and the overload skips null
-            // values, so only fields whose Value is an empty string reach the split and rewrite
-            // step.
-            var commonFilterFields = filterFields.Where(g => string.IsNullOrEmpty(g.Value)).ToList();
+            // Only filters whose Value is neither null nor empty are passed on to the split and
+            // rewrite step.
+            var commonFilterFields = filterFields.Where(g => !string.IsNullOrEmpty(g.Value)).ToList();
 
             OverrideSystemVariableCommonFilter(commonFilterFields, mapToContextVariable);
         }
