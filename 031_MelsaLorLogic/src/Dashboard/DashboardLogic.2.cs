@@ -100,7 +100,7 @@ namespace MelsaLor.Logic.Dashboard
             {
                 var reportFilterIds = commonFilterField.FilterFields.Select(r => (Guid)r).ToList();
                 var querySourceFieldIds = reportFilterFields.Where(r => reportFilterIds.Contains(r.Id)).Select(r => r.FieldId).Distinct();
-                var querySourceFilterField = matchedQuerySources.FirstOrDefault(q => querySourceFieldIds.Contains(q.Id));
+                var querySourceFilterField = matchedQuerySources.FirstOrDefault(q => querySourceFieldIds.Contains(q.Id) && q.MatchedTenant);
                 if (querySourceFilterField != null)
                 {
                     commonFilterField.Value = tenantId;
