@@ -35,6 +35,7 @@ namespace MelsaLor.Logic.Dashboard
             // rights gets an exception even for a null key.
             if (dashboardKey == null) return false;
             var dashboard = Repository.Select<DashboardDefinition>(dashboardKey.Value);
+            if (dashboard == null) return false;
             // Global dashboards can be renamed only by a system admin or at system level; every
             // other case falls through to the per-dashboard access check below.
             if (!AuthorizationService.IsSystemAdmin(null) && dashboard.IsGlobal &&
