@@ -110,6 +110,7 @@ namespace MelsaLor.Logic.Dashboard
 
                     ApplyFilterSettings(dashboardDefinition.CommonFilterFields, dashboardReportFilters, report.ReportFilter, currentCommonFilterName);
 
+                    report.TenantId = UserContext.Current.CurrentTenant?.Id ?? null;
                     var filterFieldData = reportDesignerLogic.GetFilterFieldDataAsTree(report);
 
                     // Without an ad hoc extension, all values are nested under a single "(null)"
