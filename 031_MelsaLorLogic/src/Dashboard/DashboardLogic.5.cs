@@ -191,11 +191,16 @@ namespace MelsaLor.Logic.Dashboard
                     var usedEmbeddedReportParts = element.GetUsedEmbeddedReportParts();
                     if (embededReportId != null)
                     {
-                        // An embedded report that fails to load is skipped, so one broken
-                        // reference does not stop the listing of the others.
+                        // An embedded report that fails to load, or whose tenant the user may
+                        // not access, is skipped, so one such reference does not stop the
+                        // listing of the others.
                         try
                         {
                             var embededReport = reportDesignerLogic.GetReportDefinition(embededReportId.Value, ReportProperty.ReportPart);
+                            if (embededReport != null && !embededReport.IsGlobal)
+                            {
+                                AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext() { Repository = Repository, TenantId = embededReport.TenantId });
+                            }
                             // An element that names no specific parts embeds the whole report;
                             // otherwise only the named parts of that report are listed.
                             if (usedEmbeddedReportParts.Count == 0)
