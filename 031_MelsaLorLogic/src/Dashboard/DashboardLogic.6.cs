@@ -44,7 +44,7 @@ namespace MelsaLor.Logic.Dashboard
                                                                 && permission.Dashboards != null
                                                                 && permission.Dashboards.Actions != null
                                                                 && (permission.Dashboards.Actions.Schedule || permission.Dashboards.Actions.Subscribe));
-            var subscription = dashboard.Subscriptions.FirstOrDefault();
+            var subscription = dashboard.Subscriptions?.FirstOrDefault();
             var tenantId = subscription?.TenantId;
             // Tenant access is checked only when the first subscription carries a tenant id.
             // Otherwise no tenant check runs here.
@@ -52,9 +52,9 @@ namespace MelsaLor.Logic.Dashboard
             {
                 AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext() { Repository = Repository, TenantId = tenantId.Value });
             }
-            // Email permissions are checked before the empty-list test, so a caller without them
-            // is rejected even when there is nothing to save.
-            EmailingPermissionValidator.CheckEmailPermissions(dashboard.Subscriptions);
+            // Email permissions are checked before the empty-list test; a missing list is
+            // checked as an empty one.
+            EmailingPermissionValidator.CheckEmailPermissions(dashboard.Subscriptions ?? new List<Subscription>());
             var subscriptions = dashboard.Subscriptions;
             if (subscriptions == null || subscriptions.Count == 0)
             {
@@ -127,7 +127,7 @@ namespace MelsaLor.Logic.Dashboard
             criteria.ParentIds = criteria.ParentIds ?? new List<Guid?>();
             // Global or tenant scope is decided only by the first parent id. The global category
             // key selects the global tree.
-            bool isGlobal = criteria.ParentIds.First().Equals(TelteraKey.GlobalCategoryKey);
+            bool isGlobal = criteria.ParentIds.FirstOrDefault().Equals(TelteraKey.GlobalCategoryKey);
             var currentValue = criteria.Criteria.FirstOrDefault(x => x.Key == ReportCommon.Value)?.Value ??
                                string.Empty;
             //Show all Categories For Full Permission
