@@ -189,10 +189,10 @@ namespace MelsaLor.Logic.Dashboard
             {
                 // "(Blank)" and an empty string go in at positions 1 and 2, after the first value,
                 // and before "(All)" is put at 0. With both flags set, the list starts "(All)",
-                // first value, "(Blank)", "". An empty data list throws here, because index 1 is
-                // past the end.
-                data.Insert(1, "(Blank)");
-                data.Insert(2, "");
+                // first value, "(Blank)", "". An empty data list takes them at positions 0 and
+                // 1 instead.
+                data.Insert(Math.Min(1, data.Count), "(Blank)");
+                data.Insert(Math.Min(2, data.Count), "");
             }
 
             if (pagedRequest.IncludeAll)
