@@ -32,14 +32,14 @@ namespace MelsaLor.Logic.Dashboard
                 {
                     if (dashboardDefinition.CommonFilterFields.Count == 0)
                     {
-                        // If the stored dashboard has no common filters this can become null, and
-                        // the lookup below would then throw.
-                        dashboardDefinition.CommonFilterFields = originalDashboard.CommonFilterFields;
+                        // If the stored dashboard has no common filters an empty list is used, so
+                        // the lookup below does not throw.
+                        dashboardDefinition.CommonFilterFields = originalDashboard.CommonFilterFields ?? new List<CommonFilterField>();
                     }
 
                     if (dashboardDefinition.DashboardParts.Count == 0)
                     {
-                        dashboardDefinition.DashboardParts = originalDashboard.DashboardParts;
+                        dashboardDefinition.DashboardParts = originalDashboard.DashboardParts ?? new List<DashboardPart>();
                     }
 
                     // Filters of parts loaded here get their report filter definitions attached,
