@@ -309,7 +309,12 @@ namespace MelsaLor.Logic.Dashboard
                 return new DashboardDefinition();
             }
 
+            ValidateTenantModuleAccess();
+
             var dashboadDefinition = Repository.GetDashboard(parameter.DashboardId.Value, parameter.Section);
+
+            AuthorizeNonGlobalDashboard(dashboadDefinition);
+            ThrowIfNoAccess(dashboadDefinition);
 
             OverrideFilterFieldSystemVariables(dashboadDefinition, true);
             
