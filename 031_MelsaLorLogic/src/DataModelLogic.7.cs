@@ -44,11 +44,11 @@ namespace MelsaLor.Logic
             var duplicateCSourceById = existingCategorySources.FirstOrDefault(cs => cs.Id == me.querySource.Id);
             var duplicateCSourceByName = existingCategorySources.FirstOrDefault(cs => cs.Name.Equals(me.querySource.Name));
 
-            // A clash is raised when a view with the same Id is in the category but no view has
-            // this exact name, or when the view found by exact name has an Alias equal to the new
+            // A clash is raised when another view in the category has the new name, ignoring
+            // case, or when another view found by exact name has an Alias equal to the new
             // name, ignoring case.
-            if ((duplicateCSourceById != null && (duplicateCSourceByName == null || !duplicateCSourceByName.Name.Equals(me.querySource.Name, StringComparison.OrdinalIgnoreCase))) ||
-                (duplicateCSourceByName != null && me.querySource.Name.Equals(duplicateCSourceByName.Alias, StringComparison.OrdinalIgnoreCase)))
+            if (existingCategorySources.Any(cs => cs.Id != me.querySource.Id && me.querySource.Name.Equals(cs.Name, StringComparison.OrdinalIgnoreCase)) ||
+                (duplicateCSourceByName != null && duplicateCSourceByName.Id != me.querySource.Id && me.querySource.Name.Equals(duplicateCSourceByName.Alias, StringComparison.OrdinalIgnoreCase)))
             {
                 errors.AddError(() => duplicateCSourceById.Name, Messages.DataModelDuplicatedCustomView);
                 throw new TelteraModelException(errors);
@@ -114,24 +114,24 @@ namespace MelsaLor.Logic
             var comentTextToken = 0;
             var customSql = me.querySource.CustomDefinition;
             int i;
-            // Outside the skipped runs, each '-' is counted against the apostrophes before it. As
-            // soon as the dashes outnumber the apostrophes, the definition is rejected. For
-            // example, "a -- b" fails at the first dash, because 1 > 0.
+            // Outside the skipped runs, apostrophes are counted to know whether a position is
+            // inside a string literal. A '--' outside any literal starts a line comment, and the
+            // definition is rejected. For example, "a -- b" fails at the first dash.
             if (customSql.Contains(comentIdentifer))
             {
                 for (i = 0; i < customSql.Length; i++)
                 {
                     if (!IsWithinMatch(i, matches))
                     {
-                        if (customSql[i] == comentIdentifer)
-                        {
-                            comentTextToken = comentTextToken + 1;
-                        }
                         if (customSql[i] == textIdentifer)
                         {
                             comentToken = comentToken + 1;
                         }
-                        if (comentTextToken > comentToken)
+                        if (customSql[i] == comentIdentifer && comentToken % 2 == 0 && i + 1 < customSql.Length && customSql[i + 1] == comentIdentifer)
+                        {
+                            comentTextToken = comentTextToken + 1;
+                        }
+                        if (comentTextToken > 0)
                         {
                             errors.AddError(() => me.querySource.CustomDefinition, Messages.DataModelCustomViewInvalidSyntax);
                             throw new TelteraModelException(errors);
@@ -159,7 +159,7 @@ namespace MelsaLor.Logic
 
             var removeChar = '*';
             var patternObject = @"([\p{L}\w\s\@\#\$\%\^\&\*\-\(\)\+]*)(\.)";
-            var patternDot = "\\.";
+            var patternDot = ".";
             // Each apostrophe becomes '*' and the text is split on '*'. As a result, a literal's
             // content becomes its own segment and is still scanned. Any '*' in the SQL itself also
             // breaks the text into segments.
@@ -245,9 +245,9 @@ namespace MelsaLor.Logic
             });
 
             me.querySource.QuerySourceFields = new List<QuerySourceField>(addedFields);
-            // Saved fields without a category are added again even if a column already produced
-            // them. The duplicate-name check in ValidateQuerySource may then reject them.
-            me.querySource.QuerySourceFields.AddRange(removedFields.Where(f => f.CategoryId.Equals(Guid.Empty)));
+            // Saved fields without a category are added again unless a column already produced
+            // them.
+            me.querySource.QuerySourceFields.AddRange(removedFields.Where(f => f.CategoryId.Equals(Guid.Empty) && !addedFields.Exists(n => n.Id == f.Id || n.Name == f.Name)));
             // customFields is changed here: saved fields that did not survive the merge are
             // appended to it.
             customFields.AddRange(removedFields.Where(f => !addedFields.Exists(n => n.Id == f.Id)));
@@ -304,9 +304,8 @@ namespace MelsaLor.Logic
 
             foreach (Match m in matchComment)
             {
-                // The end test uses <=, so the position just after a match also counts as inside
-                // it.
-                if (pos >= m.Index && pos <= (m.Index + m.Length))
+                // The end test uses <, so the position just after a match is outside it.
+                if (pos >= m.Index && pos < (m.Index + m.Length))
                 {
                     return true;
                 }
