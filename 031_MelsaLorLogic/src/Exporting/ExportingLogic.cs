@@ -382,7 +382,7 @@ namespace MelsaLor.Logic.Exporting
             var siteRoot = GlobalSetting.WebUrl.TrimEnd(new[] {'/'});
             string baseUrl = string.Empty;
 
-            const string operaParam = "&Opera{0}=";
+            const string operaParam = "&Opera{0}={1}";
             var prefix = new StringBuilder();
 
             if (sub.DashboardId != null)
