@@ -118,7 +118,7 @@ namespace MelsaLor.Logic.Fusion
                 {
                     HasRecord = true,
                     Value = previewInfo[fieldAlias.ToString()],
-                    DataType = TelteraDotNetTypeMapping.GetTelteraDataType(previewInfo[fieldAlias.ToString()].GetType().FullName)
+                    DataType = previewInfo[fieldAlias.ToString()] == null ? null : TelteraDotNetTypeMapping.GetTelteraDataType(previewInfo[fieldAlias.ToString()].GetType().FullName)
                 };
             }
             catch (InvalidCalculatedFieldException ex)
