@@ -90,7 +90,7 @@ namespace MelsaLor.Logic.Fusion
         private void SetFilterItemKeys(ReportDefinition reportDefinition, List<MelsaLor.Framework.Models.FilterItem> filters)
         {
             // Add a list to hold calculated, dynamic query fields and Joined query fields
-            List<QuerySourceField> querySourceFields = reportDefinition.CalculatedFields ?? new List<QuerySourceField>();
+            List<QuerySourceField> querySourceFields = new List<QuerySourceField>(reportDefinition.CalculatedFields ?? new List<QuerySourceField>());
             if (reportDefinition.DynamicQuerySourceFields != null)
                 querySourceFields.AddRange(reportDefinition.DynamicQuerySourceFields);
 
