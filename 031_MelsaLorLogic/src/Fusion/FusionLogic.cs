@@ -92,13 +92,16 @@ namespace MelsaLor.Logic.Fusion
             var savedPreviewRecord = reportDefinition.PreviewRecord;
             reportDefinition.PreviewRecord = Constant.MachineLearningRecord;
             var result = LoadReportPartData(reportKey, reportDefinition, tenantId, reportPartTitle, expandedLevel, filters, paging, 
-                printQuery: true, loadAll: true);
+                printQuery: true, loadAll: false);
             reportDefinition.PreviewRecord = savedPreviewRecord;
-            var reportPart = result.FirstOrDefault();
-            // result and its Records are not checked for empty. An empty result makes reportPart
-            // null, and an empty record list makes firstRecord null, so the loop below throws
-            // unless expandedLevel is 0 or less.
-            var firstRecord = reportPart.Records.FirstOrDefault();
+            var reportPart = result?.FirstOrDefault();
+            // An empty result makes reportPart null, and an empty record list makes firstRecord
+            // null. When a level must be sampled, an empty result is returned in that case.
+            var firstRecord = reportPart?.Records?.FirstOrDefault();
+            if (firstRecord == null && expandedLevel > 0)
+            {
+                return new List<FusionResult>();
+            }
             var randomFilterItemsRalatedByExpandedLevel = new List<FilterItem>();
 
             // One equality filter is built for each drill-down level above the requested one,
