@@ -370,7 +370,7 @@ namespace MelsaLor.Logic.ImportManagement
             // Get current common filter of imported dashboard
             List<CommonFilterField> currentCommonFilterFields = _dashboardLogic.LoadCommonFilters(dashboardClone);
             List<CommonFilterField> normalCommonFilterFields = dashboard.CommonFilterFields;
-            List<DashboardPartFilterField> normalDashboardPartFilters = (from part in dashboard.DashboardParts select part.Filters).SelectMany(searchCondition => searchCondition).ToList();
+            List<DashboardPartFilterField> normalDashboardPartFilters = (from part in dashboard.DashboardParts select part.Filters).SelectMany(searchCondition => searchCondition ?? Enumerable.Empty<DashboardPartFilterField>()).ToList();
             foreach (var commonFilterField in currentCommonFilterFields)
             {
                 List<Guid> filterFieldIds = commonFilterField.FilterFields?.Select(x => new Guid(x.ToString())).ToList() ?? new List<Guid>();
