@@ -65,9 +65,9 @@ namespace MelsaLor.Logic.ImportManagement
                 }
             }
 
-            // A null SourceId is a key like any other here, so items that share the other fields
-            // but have no SourceId fall into one group and are flagged.
-            var dupSourceIds = reportOrDashboards.GroupBy(x => new { x.SourceId, x.Category, x.Fullpath, x.ParentId, x.Creator, x.SharingType, x.ExportDisabled }).ToList();
+            // Items without a SourceId are left out here, so they are never grouped together
+            // on a missing SourceId.
+            var dupSourceIds = reportOrDashboards.Where(x => x.SourceId != null).GroupBy(x => new { x.SourceId, x.Category, x.Fullpath, x.ParentId, x.Creator, x.SharingType, x.ExportDisabled }).ToList();
             for (int i = 0; i < dupSourceIds.Count; i++)
             {
                 var duplicationIds = dupSourceIds[i];
