@@ -151,7 +151,7 @@ namespace MelsaLor.Logic.ImportManagement
                         if (categoryQuerySource == null)
                         {
                             invalidValues.Add(string.Format(Messages.ImportQuerySourceDoesNotExist,
-                                string.Format(Constants.IMPORT_QUERY_SOURCE_ERROR_LABEL, databaseConnection.DatabaseName, categoryDefinition.Name, qs.Name)));
+                                string.Format(Constants.IMPORT_QUERY_SOURCE_ERROR_LABEL, databaseConnection?.DatabaseName, categoryDefinition.Name, qs.Name)));
                             continue;
                         }
                         // Fields are loaded from the repository only when none are attached. They
@@ -182,7 +182,7 @@ namespace MelsaLor.Logic.ImportManagement
                             if (originalField == null)
                             {
                                 invalidValues.Add(string.Format(Messages.ImportQuerySourceFieldDoesNotExist,
-                                    string.Format(Constants.IMPORT_QUERY_SOURCE_FIELD_ERROR_LABEL, databaseConnection.DatabaseName, categoryDefinition.Name, qs.Name, field.Name)));
+                                    string.Format(Constants.IMPORT_QUERY_SOURCE_FIELD_ERROR_LABEL, databaseConnection?.DatabaseName, categoryDefinition.Name, qs.Name, field.Name)));
                                 continue;
                             }
                             // Data types are compared ignoring case, so "int" and "INT" count as
@@ -190,7 +190,7 @@ namespace MelsaLor.Logic.ImportManagement
                             if (!field.DataType.Equals(originalField.DataType, StringComparison.OrdinalIgnoreCase))
                             {
                                 invalidValues.Add(string.Format(Messages.ImportQuerySourceFieldHasDifferentDataType,
-                                    string.Format(Constants.IMPORT_QUERY_SOURCE_FIELD_ERROR_LABEL, databaseConnection.DatabaseName, categoryDefinition.Name, qs.Name, field.Name)));
+                                    string.Format(Constants.IMPORT_QUERY_SOURCE_FIELD_ERROR_LABEL, databaseConnection?.DatabaseName, categoryDefinition.Name, qs.Name, field.Name)));
                                 // Every missing query source, missing field and type mismatch is
                                 // collected rather than stopping at the first, so the caller gets
                                 // the full list.
