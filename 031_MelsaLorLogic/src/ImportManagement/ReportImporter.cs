@@ -87,7 +87,7 @@ namespace MelsaLor.Logic.ImportManagement
             using (var transactionScope = new TransactionScope(TransactionScopeOption.Required, transactionOption))
             {
                 _reportLogic.InsertReportCategory(report);
-                var addId = true;
+                var addId = false;
                 var overrideReport = _systemRepository.ReportExistsBySourceId(report);
                 if (overrideReport != null)
                 {
