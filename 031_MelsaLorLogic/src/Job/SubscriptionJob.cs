@@ -196,10 +196,10 @@ namespace MelsaLor.Logic.Job
 
                 if (!scheduler.CheckExists(triggerKey).GetAwaiter().GetResult())
                 {
-                    // Moves the start date to the selected weekday within the start week. The
-                    // difference can be negative. For example, if the selected day's value is 2
-                    // less than the start day's, the date falls 2 days before StartDate.
-                    var date = subscription.StartDate.AddDays((int)selectedDay - (int)startDay);
+                    // Moves the start date forward to the first occurrence of the selected weekday
+                    // on or after StartDate. For example, if the selected day's value is 2 less
+                    // than the start day's, the date falls 5 days after StartDate.
+                    var date = subscription.StartDate.AddDays(((int)selectedDay - (int)startDay + 7) % 7);
                     // Keeps only the date and applies the subscription's local start time,
                     // dropping seconds. The result is then converted from the subscriber's zone to
                     // UTC.
@@ -429,7 +429,7 @@ namespace MelsaLor.Logic.Job
 
         /// <summary>
         /// One-off delivery. A repeat count of 0 means the trigger fires once, at the hour and
-        /// minute of the computed UTC start. No time zone is set on this schedule.
+        /// minute of the computed UTC start. The schedule is evaluated in UTC.
         /// </summary>
         private void Trigger_None_WithRecurrenceSchedule(IScheduler scheduler, Subscription subscription, IJobDetail job)
         {
@@ -442,7 +442,7 @@ namespace MelsaLor.Logic.Job
             {
                 ITrigger trigger = TriggerBuilder.Create()
                                .WithIdentity(triggerKey)
-                               .WithDailyTimeIntervalSchedule(g => g.StartingDailyAt(TimeOfDay.HourAndMinuteOfDay(startDate.Hour, startDate.Minute)).WithRepeatCount(0))
+                               .WithDailyTimeIntervalSchedule(g => g.StartingDailyAt(TimeOfDay.HourAndMinuteOfDay(startDate.Hour, startDate.Minute)).WithRepeatCount(0).InTimeZone(TimeZoneInfo.Utc))
                                .StartAt(startDateTimeVal)
                                .ForJob(job)
                                .Build();
