@@ -65,7 +65,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 // count toward the limit below.
                 if (int.TryParse(nextToken.Expression, out filterPosition))
                 {
-                    var foundFilterField = filterSyntax.FilterFields != null
+                    var foundFilterField = filterSyntax != null && filterSyntax.FilterFields != null
                         ? filterSyntax.FilterFields.FirstOrDefault(filterField => filterField.Position == filterPosition)
                         : null;
 
@@ -82,7 +82,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     int filterPos = 0;
                     if (!int.TryParse(nextToken.TokenString, out filterPos))
                         modelErrors.AddError(string.Empty, Messages.ExpressionInvalid, (int)ReportDesignerErrorType.FilterSyntax);
-                    else if (!filterSyntax.AvailableFilter.Contains(Convert.ToInt32(nextToken.TokenString)))
+                    else if (filterSyntax != null && !filterSyntax.AvailableFilter.Contains(Convert.ToInt32(nextToken.TokenString)))
                         modelErrors.AddError(string.Empty, Messages.FilterNotExist, (int)ReportDesignerErrorType.FilterSyntax);
                 }
 
@@ -136,7 +136,7 @@ namespace MelsaLor.Logic.ReportDesigner
         /// <param name="modelErrors"></param>
         private void ValidateUseOperatorWithTreeDots(ModelErrors modelErrors)
         {
-            var filterFields = filterSyntax.FilterFields;
+            var filterFields = filterSyntax != null ? filterSyntax.FilterFields : null;
             var unDefinedOperatorPositions = GetPositionOfUnDefinedOperatorFilter();
             var containFilterFields = filterFields != null && filterFields.Any();
             var containPositionUnDefined = unDefinedOperatorPositions != null && unDefinedOperatorPositions.Any();
@@ -189,7 +189,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     continue;
                 }
 
-                var foundFilterField = filterSyntax.FilterFields != null
+                var foundFilterField = filterSyntax != null && filterSyntax.FilterFields != null
                     ? filterSyntax.FilterFields.FirstOrDefault(filterField => filterField.Position == filterPosition)
                     : null;
 
