@@ -165,8 +165,8 @@ namespace MelsaLor.Logic.ReportDesigner
                             FilterId = reportFilterId,
                             FontFamily = "inherit",
                             FontSize = 12,
-                            Inserted = false,
-                            IsParameter = false,
+                            Inserted = true,
+                            IsParameter = true,
                             Modified = parameter.Modified,
                             ModifiedBy = parameter.ModifiedBy,
                             OperatorId = operatorUnknownId,
@@ -299,7 +299,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             var dataSources = reportDefinition.ReportDataSource;
 
-            if (reportDefinition.ReportDataSource.Count <= 0 || reportDefinition.ReportFilter.FilterFields.Count <= 0)
+            if (reportDefinition.ReportDataSource.Count <= 0 || reportDefinition.ReportFilter?.FilterFields == null || reportDefinition.ReportFilter.FilterFields.Count <= 0)
             {
                 return;
             }
