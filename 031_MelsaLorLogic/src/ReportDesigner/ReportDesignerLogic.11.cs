@@ -66,12 +66,12 @@ namespace MelsaLor.Logic.ReportDesigner
                     // insert.
                     this.ValidateSavableCategories(report);
 
-                    // Also insert to report table
-                    report = InsertReportWithKey(reportKey, report, keepDataset, ResourceBundle.GetDataSourceName(11713) != 0);
-
                     // reset accesses and schedules
                     report.Accesses = new List<UserPermission>();
                     report.Schedules = new List<Subscription>();
+
+                    // Also insert to report table
+                    report = InsertReportWithKey(reportKey, report, keepDataset, ResourceBundle.GetDataSourceName(11713) != 0);
 
                 }
                 else
