@@ -40,10 +40,11 @@ namespace MelsaLor.Logic.ReportDesigner
 		protected void AuthorizeForSavingReport(ReportKey reportKey, ReportDefinition report, bool insertWithAssignedId, bool isSaveAs)
 		{
 			// flag is true when the save targets an identified report, assigns its own id, or is a
-			// save-as. It decides which definition the handlers see and which permission is
-			// required below. Note that reportKey is null-checked here but dereferenced
-			// unconditionally at line 50.
+			// save-as. It decides which definition the handlers see. isNew is true when the save
+			// targets no identified report, assigns its own id, or is a save-as; it decides which
+			// permission is required below. Note that reportKey may be null here.
 			var flag = (reportKey?.Key != null && reportKey.Key != Guid.Empty) || insertWithAssignedId || isSaveAs;
+			var isNew = reportKey?.Key == null || reportKey.Key == Guid.Empty || insertWithAssignedId || isSaveAs;
 
 			// Tenant defaults go onto the category and subcategory before the context captures
 			// them, so the category handlers see the assigned tenant.
@@ -59,13 +60,13 @@ namespace MelsaLor.Logic.ReportDesigner
 			var context = new ReportHandlerContextBase(extensibility)
 			{
 				ReportDefinition = flag ? report : null,
-				ReportId = reportKey.Key ?? Guid.Empty,
+				ReportId = reportKey?.Key ?? Guid.Empty,
 				Category = report.Category,
 				SubCategory = report.SubCategory,
 				CheckingSavableCategory = true,
 				RequiredUserRolePermissions = new List<Expression<Func<Permission, bool>>>
 				{
-					p => flag
+					p => isNew
 						? p.Reports.CanCreateNewReport.Value
 						: p.Reports.Actions.OverwriteExistingReport
 				},
@@ -441,9 +442,9 @@ namespace MelsaLor.Logic.ReportDesigner
 			var savedVersion = Repository
 				.SelectByField<ReportDefinition>(d => d.Id, reportId.Value)
 				.FirstOrDefault()?.Version;
-			// History is loaded only when the requested version equals the stored version; any
-			// other version, or none, returns current information.
-			if (version.HasValue && version == savedVersion)
+			// History is loaded only when the requested version differs from the stored version;
+			// the stored version, or none, returns current information.
+			if (version.HasValue && version != savedVersion)
 			{
 				return LoadReportHistoryDefinition(reportId.Value, version.Value);
 			}
