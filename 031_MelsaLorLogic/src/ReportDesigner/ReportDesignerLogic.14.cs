@@ -351,6 +351,10 @@ namespace MelsaLor.Logic.ReportDesigner
             //The filter settings will be saved when switching between tabs, the Selected field value will be saved as true.
             //To get the filter field value, it needs to change the Selected field value to false.
             var filterFields = reportFilterSetting.FilterFields;
+            if (filterFields == null)
+            {
+                return filterFieldDataSource;
+            }
             foreach (var field in filterFields)
             {
                 // Fields with no operator and parameter fields get no entry in the result.
