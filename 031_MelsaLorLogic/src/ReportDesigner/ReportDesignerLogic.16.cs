@@ -139,9 +139,14 @@ namespace MelsaLor.Logic.ReportDesigner
             // skips this check.
             foreach (var relationship in relationships.Where(x => (x.JoinType == Framework.Constants.JoinType.Inner || x.JoinType == Framework.Constants.JoinType.Left)))
             {
-                // JoinFieldId and ForeignFieldId are read with .Value, so a Normal inner or left
-                // outer link with a null field id throws InvalidOperationException here instead of
-                // producing a model error.
+                // A Normal inner or left outer link with a null join or foreign field id is
+                // reported as incomplete, and its field types are not compared.
+                if (!relationship.JoinFieldId.HasValue || !relationship.ForeignFieldId.HasValue)
+                {
+                    AddFormattedStringErrors(modelErrors, new List<string> { relationship.TempId }, hasRelationship, Messages.RequireReportRelationship, false);
+                    continue;
+                }
+
                 var joinFieldName = LookupNameOrEmpty(dictQueryFieldNameById, relationship.JoinFieldId.Value);
                 var foreignFieldName = LookupNameOrEmpty(dictQueryFieldNameById, relationship.ForeignFieldId.Value);
                 if (joinFieldName != foreignFieldName)
