@@ -37,9 +37,13 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             var userId = UserContext.Current?.CurrentUser?.Id;
-            // Only the first subscription's ReportId is used, so access is checked against that
-            // one report for the whole list.
+            // Every subscription must target the first subscription's report; a list that names
+            // another report is refused with false, so access is checked against that one report.
             var reportGuid = reportSubscriptions.First().ReportId.Value;
+            if (reportSubscriptions.Any(s => s.ReportId != reportGuid))
+            {
+                return false;
+            }
             var report = this.Repository.GetReportById(reportGuid);
 
             // System admins skip the tenant check, and global reports skip it for everyone else.
@@ -55,11 +59,14 @@ namespace MelsaLor.Logic.ReportDesigner
                 }
             }
 
-            // An owner saves straight away with Update auditing and skips the role handlers,
-            // EnsureReportAccess, the Subscribe permission check and the e-mail permission check
-            // below.
+            // An owner skips the role handlers, EnsureReportAccess and the Subscribe permission
+            // check below, and saves with Update auditing after the e-mail permission check.
             if (IsCurrentUserReportOwner(reportGuid, userId))
             {
+                if (reportSubscriptions.Any(s => s.EmailSubscription))
+                {
+                    EmailingPermissionValidator.CheckEmailPermissions(reportSubscriptions);
+                }
                 // Owners save through the same call as the permission path below.
                 return this.subscriptionLogic.UpdateReportSubscriptions(reportSubscriptions, report);
             }
