@@ -174,7 +174,7 @@ namespace MelsaLor.Logic.ReportDesigner
 					foreach (var dynamicFieldHasDiff in report.DynamicQuerySourceFields.Where(x => x.QuerySourceId == qsId))
 					{
 						// Mark state is delete in dynamicFieldSource
-						if (intactFields.FirstOrDefault(x => x.Name == dynamicFieldHasDiff.Name && x.QuerySourceId == dynamicFieldHasDiff.QuerySourceId && x.TelteraDataType == dynamicFieldHasDiff.TelteraDataType) == null)
+						if (dynamicFieldHasDiff.TelteraDataType != "MultiValueParameter" && intactFields.FirstOrDefault(x => x.Name == dynamicFieldHasDiff.Name && x.QuerySourceId == dynamicFieldHasDiff.QuerySourceId && x.TelteraDataType == dynamicFieldHasDiff.TelteraDataType) == null)
 							dynamicFieldHasDiff.State = EntityState.Deleted;
 					}
 
@@ -224,8 +224,8 @@ namespace MelsaLor.Logic.ReportDesigner
 
 			var listTenant = new List<string>();
 
-			if (UserContext.Current.CurrentTenant?.Id != null)
-				listTenant = Repository.GetAllTenants()?.Where(x => x.Id != UserContext.Current.CurrentTenant?.Id).Select(x => x.TenantID).ToList();
+			if (UserContext.Current.CurrentTenant?.Id == null)
+				listTenant = Repository.GetAllTenants()?.Select(x => x.TenantID).ToList();
 			else
 				listTenant.Add(UserContext.Current.CurrentTenant.TenantID);
 
