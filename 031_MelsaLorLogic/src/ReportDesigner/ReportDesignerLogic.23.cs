@@ -321,7 +321,7 @@ namespace MelsaLor.Logic.ReportDesigner
 			{
 			    // The search is a case-insensitive substring match, so "ab" keeps "Cab" and "ABC".
 			    values = values.Where(row => 
-                                          row.IndexOf(textCriteria.Value, StringComparison.OrdinalIgnoreCase)>-1
+                                          row != null && row.IndexOf(textCriteria.Value, StringComparison.OrdinalIgnoreCase)>-1
         		                         ).ToList();
 			}
 		    //end filter
