@@ -44,9 +44,9 @@ namespace MelsaLor.Logic.ReportDesigner
             pagedRequest.ReportParameter.Report.TenantId = pagedRequest.ReportParameter.ReportKey.TenantId;
 
             var returnList = new List<ValueTreeNode>();
-            // Total is never updated, so the result always reports 0.
-            var total = 0;
+            // Total is the number of top-level nodes in the loaded tree.
             var lstTreeField = GetFilterFieldDataAsTree(pagedRequest.ReportParameter.Report);
+            var total = lstTreeField.Count();
             var parameters = new Dictionary<string, object>();
 
             var queryCriteria = new ReportDashboardSearchCriteria
