@@ -38,7 +38,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 foreach (var item in items)
                 {
-                    var value = item.GetValue("name", StringComparison.OrdinalIgnoreCase).ToString();
+                    var value = item.GetValue("name", StringComparison.OrdinalIgnoreCase)?.ToString();
                     // Each blank name adds one more message, so all blank items are reported
                     // together.
                     errors.AddIf(string.IsNullOrWhiteSpace(value), Messages.InvalidHeaderFooterItemName);
@@ -57,7 +57,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     foreach (dynamic item in group)
                     {
                         var value = item.GetValue("name", StringComparison.OrdinalIgnoreCase).ToString();
-                        errors.AddIf(string.IsNullOrWhiteSpace(value), Messages.DuplicateHeaderFooterItemName);
+                        errors.AddIf(!string.IsNullOrWhiteSpace(value), Messages.DuplicateHeaderFooterItemName);
                     }
                 }
 
