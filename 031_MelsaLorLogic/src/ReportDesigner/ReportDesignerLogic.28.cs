@@ -46,9 +46,8 @@ namespace MelsaLor.Logic.ReportDesigner
                 reportParts.Add(item);
             }
 
-            // Anonymous types do not implement IComparable, so this ordering throws once there are
-            // two or more parts.
-            return reportParts.OrderBy(x => x).ToList();
+            // Anonymous types do not implement IComparable, so parts are ordered by their id.
+            return reportParts.OrderBy(x => ((dynamic)x).id).ToList();
         }
 
         /// <summary>
