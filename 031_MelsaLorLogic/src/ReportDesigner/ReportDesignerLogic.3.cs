@@ -172,9 +172,9 @@ namespace MelsaLor.Logic.ReportDesigner
 
                 if (!string.IsNullOrWhiteSpace(keyword))
                 {
-                    // The category name is lowered but the keyword is not, so a keyword with
-                    // capitals never matches in this branch.
-                    result = result.Where(x => x.Name.ToLower().Contains(keyword)).ToList();
+                    // The category name and the keyword are both lowered, so matching ignores
+                    // case in this branch.
+                    result = result.Where(x => x.Name.ToLower().Contains(keyword.ToLower())).ToList();
                 }
             }
 
@@ -230,9 +230,9 @@ namespace MelsaLor.Logic.ReportDesigner
                 return new List<Category>();
             }
 
-            // Only categories whose ParentId equals parentId are kept, and their subcategories are
+            // Only categories whose Id equals parentId are kept, and their subcategories are
             // flattened into one list.
-            return result.Where(x => x.ParentId == parentId).SelectMany(x => x.SubCategories).ToList();
+            return result.Where(x => x.Id == parentId).SelectMany(x => x.SubCategories).ToList();
         }
 
         /// <summary>
@@ -261,13 +261,12 @@ namespace MelsaLor.Logic.ReportDesigner
                 var categories = ReportDashboardCategoryFilter.GetAllowedSavingCategories(Repository, AvailableCategoryType.ReportPanel, CategoryType.Report);
                 categories.AddRange(ReportDashboardCategoryFilter.GetAllowedSavingCategories(Repository, AvailableCategoryType.ReportPanel, CategoryType.Dashboard));
                 // The last parent id selects the category whose subcategories are listed; if it is
-                // not among the allowed categories, FirstOrDefault gives null and reading
-                // SubCategories throws.
-                result = categories.FirstOrDefault(x => x.Id == criteria.ParentIds.Last()).SubCategories;
+                // missing or not among the allowed categories, an empty list is used.
+                result = categories.FirstOrDefault(x => x.Id == criteria.ParentIds.LastOrDefault())?.SubCategories ?? new List<Category>();
 
                 if (!string.IsNullOrWhiteSpace(keyword))
                 {
-                    result = result.Where(x => x.Name.ToLower().Contains(keyword)).ToList();
+                    result = result.Where(x => x.Name.ToLower().Contains(keyword.ToLower())).ToList();
                 }
             }
 
