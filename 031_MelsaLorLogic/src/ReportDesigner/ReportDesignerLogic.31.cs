@@ -46,9 +46,9 @@ namespace MelsaLor.Logic.ReportDesigner
             if (!users.ContainsKey(report.ModifiedById.GetValueOrDefault()))
                 users.Add(report.ModifiedById.GetValueOrDefault(), Repository.GetFullNameByUserId(report.ModifiedById));
 
-            report.Owner = users.GetValueOrDefault(report.OwnerId, string.Empty);
-            report.CreatedBy = users.GetValueOrDefault(report.CreatedById, string.Empty);
-            report.ModifiedBy = users.GetValueOrDefault(report.ModifiedById, string.Empty);
+            report.Owner = users.GetValueOrDefault(report.OwnerId.GetValueOrDefault(), string.Empty);
+            report.CreatedBy = users.GetValueOrDefault(report.CreatedById.GetValueOrDefault(), string.Empty);
+            report.ModifiedBy = users.GetValueOrDefault(report.ModifiedById.GetValueOrDefault(), string.Empty);
         }
 
         private List<Category> GetUserCategories(Guid? tenantId, CategoryType type, bool ignoreCategorized = true, bool includeGlobalCategory = false)
