@@ -47,9 +47,9 @@ namespace MelsaLor.Logic.ReportDesigner
             report.ReportFilters.Filters = filters.Where(s => !(!String.IsNullOrWhiteSpace(s.QuerySourceType) && s.QuerySourceType.Equals(Constants.QuerySourceType.StoredProcedure, StringComparison.InvariantCultureIgnoreCase)
                 && (int)s.State == (int)EntityState.Deleted)).ToList();
             PopulateParameterValuesIfNewReport(getAllTemplateVersions, report);
-            // Stored-procedure filters left in the working list after the fill step are appended
-            // to the original list, and that list is then put back on the report.
-            filters.AddRange(report.ReportFilters.Filters.Where(s => !String.IsNullOrWhiteSpace(s.QuerySourceType) && s.QuerySourceType.Equals(Constants.QuerySourceType.StoredProcedure, StringComparison.InvariantCultureIgnoreCase)).ToList());
+            // Stored-procedure filters left in the working list after the fill step that the original
+            // list does not already hold are appended to it, and that list is then put back on the report.
+            filters.AddRange(report.ReportFilters.Filters.Where(s => !String.IsNullOrWhiteSpace(s.QuerySourceType) && s.QuerySourceType.Equals(Constants.QuerySourceType.StoredProcedure, StringComparison.InvariantCultureIgnoreCase) && !filters.Contains(s)).ToList());
             report.ReportFilters.Filters = filters;
             FillDataOtherSource(report);
             return report;
