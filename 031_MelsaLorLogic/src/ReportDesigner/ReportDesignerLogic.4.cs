@@ -171,7 +171,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // With more than one parent id the request targets a nested node, so the paged
             // children are attached under the first found node and only the root is returned,
             // keeping the full path for the caller.
-            if (criterion.ParentIds.Count > 1)
+            if (criterion.ParentIds != null && criterion.ParentIds.Count > 1)
             {
                 firstFoundObject.AddChilds(filteredResult.Cast<MelsaLor.Framework.Models.HierachyComparer.IHierarchyComparable>().ToList());
                 return new List<Category> { (Category)rootObject };
