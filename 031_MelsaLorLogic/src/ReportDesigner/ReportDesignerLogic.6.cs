@@ -96,6 +96,13 @@ namespace MelsaLor.Logic.ReportDesigner
         /// <returns>Returns a list of report available selected query source</returns>
         public List<ReportDataSourceCategory> LoadReportSelectedQuerySource(ReportSelectedPagedRequest reportPagedRequest)
         {
+            // Validate the tenant.
+            AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext
+            {
+                Repository = this.Repository,
+                TenantId = reportPagedRequest.TenantId
+            });
+
             reportPagedRequest.RemoveEmptyCriteria();
             reportPagedRequest.QuerySources = reportPagedRequest.QuerySources ?? new List<ReportSelectedQuerySource>();
             if (!reportPagedRequest.QuerySources.Any(q => q.QuerySourceId != Guid.Empty))
