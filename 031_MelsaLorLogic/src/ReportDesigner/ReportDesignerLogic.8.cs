@@ -310,7 +310,7 @@ namespace MelsaLor.Logic.ReportDesigner
                         // The parent is loaded only to put its name into the duplicate-subcategory
                         // message.
                         var parentReport = Repository.SelectByField<Category>(x => x.Id, reportCategory.ParentId.Value).FirstOrDefault();
-                        error.AddError(() => reportCategory.Name, string.Format(Messages.ExistingReportSubCategoryName, parentReport.Name));
+                        error.AddError(() => reportCategory.Name, string.Format(Messages.ExistingReportSubCategoryName, parentReport?.Name));
                     }
                 }
             }
