@@ -481,7 +481,7 @@ namespace MelsaLor.Logic.Setting
 
         public List<object> GetCategorySetting()
         {
-            var settingFromDB = Repository.GetReportSetting();
+            var settingFromDB = Repository.GetReportSetting() ?? new ReportSetting();
 
             // An empty stored name falls back to the default label; each entry also carries that
             // category's own flag.
@@ -555,11 +555,15 @@ namespace MelsaLor.Logic.Setting
                         throw new Exception(greetingLine);
                     }
 
-                    // Only the first line of the EHLO reply is read. A multi-line 250 reply leaves
-                    // its remaining lines unread in the stream.
+                    // The whole EHLO reply is read; continuation lines of a multi-line 250 reply
+                    // start with "250-" and are skipped up to the final line.
                     writer.WriteLine("EHLO  " + Dns.GetHostName());
 
                     var helloLine = reader.ReadLine();
+                    while (helloLine != null && helloLine.StartsWith("250-"))
+                    {
+                        helloLine = reader.ReadLine();
+                    }
                     if (!helloLine.StartsWith("250"))
                     {
                         throw new Exception(helloLine);
