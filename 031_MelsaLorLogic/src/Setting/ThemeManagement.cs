@@ -63,13 +63,11 @@ namespace MelsaLor.Logic.Setting
                 var defaultTheme = _advancedSettingLogic.GetDefaultTheme(MelsaLor.Framework.Models.Contexts.UserContext.Current.CurrentTenant?.Id, TelteraKey.DefaultTheme)?.Value ?? CommonConstants.Default;
                 var isDefaultTheme = themes.Any(x => x.Name == defaultTheme);
 
+                // Each request works on its own copies so the cached themes keep their flags.
+                themes = themes.Select(CopyTheme).ToList();
+
                 themes.ForEach(t =>
                 {
-                    if (t.Id == null)
-                    {
-                        t.Id = Guid.NewGuid();
-                    }
-
                     // Guid.Empty marks the "no theme" entry; every other theme is default only
                     // when its name matches the tenant's default.
                     if (t.Id != Guid.Empty)
@@ -92,6 +90,18 @@ namespace MelsaLor.Logic.Setting
 
                 return themes;
             }
+        }
+
+        private static Theme CopyTheme(Theme theme)
+        {
+            if (theme.Id == null)
+            {
+                theme.Id = Guid.NewGuid();
+            }
+
+            var copy = JsonConvert.DeserializeObject<Theme>(JsonConvert.SerializeObject(theme));
+            copy.Id = theme.Id;
+            return copy;
         }
 
         public static void Init(IExtensibilityFactory extensibility, IAdvancedSettingLogic advancedSettingLogic)
