@@ -18,8 +18,8 @@ namespace MelsaLor.Logic.SubscriptionLogic
     {
         /// <summary>
         /// Steps day by day from StartDate until the count of matching weekdays reaches
-        /// subs.Occurrence, then stores that day as EndDate. If no listed weekday ever matches, or
-        /// Occurrence is zero or less, the loop never ends.
+        /// subs.Occurrence, then stores that day as EndDate. If no listed weekday is an English day
+        /// name, or Occurrence is zero or less, EndDate is set to StartDate.
         /// </summary>
         private Subscription CalculateWeeklyEndDate(Subscription subs)
         {
@@ -37,6 +37,12 @@ namespace MelsaLor.Logic.SubscriptionLogic
             // visited.
             var addNumberOfDays = (occurrence - 1) * weekDays + 1;
             int occurrenceCount = 0;
+
+            if (subs.Occurrence <= 0 || !days.Any(d => Enum.GetNames(typeof(DayOfWeek)).Contains(d)))
+            {
+                subs.EndDate = subs.StartDate;
+                return subs;
+            }
 
             while (true)
             {
@@ -99,9 +105,9 @@ namespace MelsaLor.Logic.SubscriptionLogic
                 var i = 0;
                 while (i < subs.Occurrence)
                 {
-                    // AddMonths clamps to the month's last day, so Jan 31 plus 1 gives Feb 28 and
-                    // later steps stay on the 28th.
-                    date = date.AddMonths(monthOfMonth);
+                    // AddMonths clamps to the month's last day, so each step is taken from
+                    // StartDate and a Jan 31 start gives Feb 28 and then Mar 31.
+                    date = subs.StartDate.AddMonths(monthOfMonth * (i + 1));
                     i++;
                 }
             }
