@@ -221,14 +221,12 @@ namespace MelsaLor.Logic.SubscriptionLogic
             catch { }
             
             var hasFilteringFormula = !string.IsNullOrWhiteSpace(request.FilteringFormula);
-            var filterItemList = new List<FilterItem>();
-            if (hasFilteringFormula)
-                filterItemList = request.FilteringFormula.Split(FILTERS_SEPARATOR).Select(ConvertToFilterItem).ToList();
 
             var result = new List<Subscription>();
 
             foreach (var subscription in listSubscriptions)
             {
+                var filterItemList = hasFilteringFormula ? request.FilteringFormula.Split(FILTERS_SEPARATOR).Select(ConvertToFilterItem).ToList() : new List<FilterItem>();
                 // role filter condition
                 var roleConditionItem = new FilterItem()
                 {
@@ -429,7 +427,7 @@ namespace MelsaLor.Logic.SubscriptionLogic
                     var groupPred = new Group()
                     {
                         IsWhereGroup = true,
-                        Predicate = predicateStr.Remove(predicateStr.Length - 3)
+                        Predicate = predicateStr.Remove(predicateStr.Length - (filterItemList[filterItemList.Count - 1].JoinType ?? "").Length)
                     };
                     try
                     {
@@ -535,7 +533,7 @@ namespace MelsaLor.Logic.SubscriptionLogic
             string returnValue;
             if (filterItem.QuerySourceField.SourceFieldName.Equals("ReportDisplayType", StringComparison.InvariantCultureIgnoreCase))
             {
-                returnValue = @"%ReportDisplayType% IN @[" + String.Join("\", \"", filterItem.FieldValue) + "\"]";
+                returnValue = @"%ReportDisplayType% IN @[""" + String.Join("\", \"", filterItem.FieldValue) + "\"]";
                 return returnValue;
             }
             returnValue = "%" + filterItem.QuerySourceField.SourceFieldName;
@@ -570,7 +568,7 @@ namespace MelsaLor.Logic.SubscriptionLogic
                 return "FALSE";
             }
 
-            returnValue = isBetween ? GetBetweenSQLCondition(commonFilterFields, Guid.Parse(filterItem.QuerySourceField.SourceFieldName), (List<object>)obj) :
+            returnValue += isBetween ? GetBetweenSQLCondition(commonFilterFields, Guid.Parse(filterItem.QuerySourceField.SourceFieldName), (List<object>)obj) :
                 ReportFilterScalarFunctions.FormCalculateScalarFunction(filterItem.OperatorValue, filterItem.FieldValue, dataType);
             returnValue += filterItem.QuerySourceField.DataType == ParameterType.Level.ToString() &&
                 filterItem.OperatorValue == ReportFilterOperation.In.ToString() ? "" : "%";
