@@ -357,11 +357,10 @@ namespace MelsaLor.Logic.SubscriptionLogic
 
         private Subscription ValidateRecurrence(Subscription subscription)
         {
-            // Every subscription that is not one-time, or is marked endless, loses its end
-            // settings here: IsEndless, EndDate, EndDateUtc and Occurrence are cleared. So a Daily
-            // subscription reaches the occurrence check below with Occurrence 0 and takes none of
-            // those branches; only values set by the caller before this point survive.
-            if (subscription.RecurrenceType != (SubscriptionRecurrentType)RecurrenceType.OneTime || subscription.IsEndless)
+            // A one-time subscription, or one marked endless, loses its end settings here:
+            // IsEndless, EndDate, EndDateUtc and Occurrence are cleared. A Daily subscription with
+            // an end date or occurrence count keeps it and reaches the occurrence check below.
+            if (subscription.RecurrenceType == (SubscriptionRecurrentType)RecurrenceType.OneTime || subscription.IsEndless)
             {
                 subscription.IsEndless = false;
                 subscription.EndDate = null;
