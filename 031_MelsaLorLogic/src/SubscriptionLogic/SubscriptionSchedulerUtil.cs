@@ -184,7 +184,9 @@ namespace MelsaLor.Logic.SubscriptionLogic
                                 int interval = (int)subscription.RecurrencePatternSetting[ResourceLoader.GetSqlText(10558)];
 
                                 //we should skip interval months at least one
-                                utcNextRunResult = GetOrdinalDateOfSpecificMonth((DayOfWeek)(weekDay - 1), utcNextRunResult.Month, utcNextRunResult.Year, ordinal);
+                                TimeSpan timeOfDay = utcNextRunResult.TimeOfDay;
+                                DateTime monthCursor = utcNextRunResult;
+                                utcNextRunResult = WithTimeOfDay(GetOrdinalDateOfSpecificMonth((DayOfWeek)(weekDay - 1), monthCursor.Month, monthCursor.Year, ordinal), timeOfDay);
                                 // GetOrdinalDateOfSpecificMonth returns MaximumDate when the
                                 // ordinal weekday falls outside the month, so that result is
                                 // treated like a past date and the loop moves on by interval
@@ -193,10 +195,10 @@ namespace MelsaLor.Logic.SubscriptionLogic
                                 while (utcNextRunResult < utcNow || utcNextRunResult == MaximumDate)
                                 {
                                     // Adds the interval first and then picks the ordinal weekday
-                                    // of the new month. The time of day is lost, because
-                                    // GetOrdinalDateOfSpecificMonth builds dates at midnight.
-                                    utcNextRunResult = utcNextRunResult.AddMonths(interval);
-                                    utcNextRunResult = GetOrdinalDateOfSpecificMonth((DayOfWeek)(weekDay - 1), utcNextRunResult.Month, utcNextRunResult.Year, ordinal);
+                                    // of the new month. The original time of day is added back,
+                                    // because GetOrdinalDateOfSpecificMonth builds dates at midnight.
+                                    monthCursor = monthCursor.AddMonths(interval);
+                                    utcNextRunResult = WithTimeOfDay(GetOrdinalDateOfSpecificMonth((DayOfWeek)(weekDay - 1), monthCursor.Month, monthCursor.Year, ordinal), timeOfDay);
                                 }
                             }
                             else
@@ -227,14 +229,16 @@ namespace MelsaLor.Logic.SubscriptionLogic
                                 int yearlyMonth = (int)subscription.RecurrencePatternSetting[ResourceLoader.GetSqlText(10684)];
 
                                 // The month comes from the pattern setting, but the year comes
-                                // from the start date.
-                                utcNextRunResult = GetOrdinalDateOfSpecificMonth((DayOfWeek)(weekDay - 1), yearlyMonth, utcNextRunResult.Year, ordinalYear);
+                                // from the start date. The start's time of day is kept.
+                                TimeSpan timeOfDay = utcNextRunResult.TimeOfDay;
+                                int yearCursor = utcNextRunResult.Year;
+                                utcNextRunResult = WithTimeOfDay(GetOrdinalDateOfSpecificMonth((DayOfWeek)(weekDay - 1), yearlyMonth, yearCursor, ordinalYear), timeOfDay);
                                 while (utcNextRunResult < utcNow || utcNextRunResult == MaximumDate)
                                 {
                                     // Moves one year at a time, no matter what year interval is
                                     // configured.
-                                    utcNextRunResult = utcNextRunResult.AddYears(1);
-                                    utcNextRunResult = GetOrdinalDateOfSpecificMonth((DayOfWeek)(weekDay - 1), yearlyMonth, utcNextRunResult.Year, ordinalYear);
+                                    yearCursor++;
+                                    utcNextRunResult = WithTimeOfDay(GetOrdinalDateOfSpecificMonth((DayOfWeek)(weekDay - 1), yearlyMonth, yearCursor, ordinalYear), timeOfDay);
                                 }
                             }
                             else
@@ -255,6 +259,11 @@ namespace MelsaLor.Logic.SubscriptionLogic
                 logger.Info(string.Format("SubscriptionScheduler::DiffDays for Subscription {0} between: StartDateUtc '{1}' and UtcNextRun {2} in days.", subscription.Id, subscription.StartDateUtc, utcNextRunResult));
             }
             return utcNextRunResult;
+        }
+
+        private static DateTime WithTimeOfDay(DateTime date, TimeSpan timeOfDay)
+        {
+            return date == MaximumDate ? date : date.Add(timeOfDay);
         }
 
         public static bool CheckSubscriptionNeedRunInThePast(Subscription subscription, DateTime utcNow)
