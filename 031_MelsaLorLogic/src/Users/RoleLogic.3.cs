@@ -347,6 +347,7 @@ namespace MelsaLor.Logic.Users
         /// </summary>
         public List<DataSourceItem> LoadPartialDataModelAccess(DataModelAccessPagedRequest pagedRequest, Dictionary<string, object> treePagingInfo)
         {
+            AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = this.Repository, TenantId = pagedRequest.TenantId });
             AuthorizationService.RequirePermission(p => p.RoleSetup.HasAnyRoleSetupPermission());
 
             var result = this.GetDataModelAccessConnectionDetails(pagedRequest.TenantId, pagedRequest.RoleId, false);
