@@ -333,11 +333,9 @@ namespace MelsaLor.Logic.Users
 
             if (input.ChildNodes.Any(c => c.Checked)) return true;
 
-            // Grandchildren are only examined when at least one child has children of its own,
-            // which keeps the next Any from running on a null child list in that case.
+            // Children whose child list is null are skipped when grandchildren are examined.
             if (input.ChildNodes.Count > 0 &&
-                input.ChildNodes.Any(c => c.ChildNodes != null && c.ChildNodes.Count > 0) &&
-                input.ChildNodes.Any(c => c.ChildNodes.Any(d => d.Checked)))
+                input.ChildNodes.Any(c => c.ChildNodes != null && c.ChildNodes.Any(d => d.Checked)))
                 return true;
 
             return false;
