@@ -90,14 +90,14 @@ namespace MelsaLor.Logic.Users
         }
 
         /// <summary>
-        /// Builds the changes to the share entries that point at this role, in stored roles whose
-        /// Id matches the role. The returned roles are the stored objects themselves, so every
+        /// Builds the changes to the share entries that point at this role, in every stored role
+        /// that has a permission. The returned roles are the stored objects themselves, so every
         /// change made here travels back to the caller through them.
         /// </summary>
         private IEnumerable<RoleDetail> ComputeUserShareDiff(RoleDetail role, List<RoleDetail> rolePermissionSources, Func<Permission, List<RoleDetail>> getRolePermissionSources)
         {
             var rolePermissionsStored = rolePermissionSources
-                .Where(r => r.Id == role.Id && r.Permission != null)
+                .Where(r => r.Permission != null)
                 .ToArray();
 
             var userComparer = AnonymousComparer.Create<UserDetail>((x, y) => x.Id == y.Id, r => r.Id.GetHashCode());
@@ -118,6 +118,7 @@ namespace MelsaLor.Logic.Users
                 while (_.MoveNext())
                 {
                     var __ = _.Current;
+                    __.ShareRoleDetail.Users = __.ShareRoleDetail.Users ?? new List<UserDetail>();
 
                     // Shared users who are no longer role members are unchecked, not removed, so
                     // they stay in the list but stop being selected.
@@ -131,7 +132,7 @@ namespace MelsaLor.Logic.Users
                             : false;
 
                     if (isContainsAll)
-                        __.UsersCanBeAdded.ForEach(r => r.IsChecked = false);
+                        __.ShareRoleDetail.Users.AddRange(__.UsersCanBeAdded.Select(u => new UserDetail { Id = u.Id, IsChecked = false }));
 
                     // An entry with no users keeps its flag. Otherwise it is checked only when its
                     // count equals the role's count.
