@@ -364,7 +364,7 @@ namespace MelsaLor.Logic.Users
             }
 
             User result = null;
-            PermissionUtil.RunInAdminContext(() => { result = UpdateOrCreateUser(user, false); });
+            PermissionUtil.RunInAdminContext(() => { result = existingUser != null ? UpdateUser(user, false) : UpdateOrCreateUser(user, false); });
             return result;
         }
 
@@ -419,6 +419,8 @@ namespace MelsaLor.Logic.Users
 
         public UserDetail UpdateUserActivationStatus(UserDetail user)
         {
+            var storedUser = GetExistingUser(user);
+            user.SystemAdmin = storedUser.SystemAdmin;
             AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = this.Repository, TenantId = user.TenantId });
             RequirePermission(user, x => x.UserSetup.Actions.Edit);
 
@@ -431,7 +433,7 @@ namespace MelsaLor.Logic.Users
                     Repository.UnlockUserWhenActivating(user.Id);
                 }
 
-                if (user.SystemAdmin)
+                if (storedUser.SystemAdmin)
                 {
                     var allActiveAdmin = Repository.GetAllAdminUser();
                     if (allActiveAdmin.Count() == 0)
@@ -633,6 +635,9 @@ namespace MelsaLor.Logic.Users
         {
             AuthorizationService.RequirePermission(p => p.UserSetup.Actions.ConfigureSecurityOptions);
 
+            var storedUser = Repository.GetUserById(user.Id);
+            AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = this.Repository, TenantId = storedUser?.TenantId });
+
             return (Repository.ResetPassword(user.Id) > 0);
         }
 
@@ -787,6 +792,11 @@ namespace MelsaLor.Logic.Users
                 modeErrors.AddError(reportError, string.Empty, reportCategories);
                 throw new TelteraModelException(modeErrors);
             }
+
+            if (modeErrors.Errors.Any())
+            {
+                throw new TelteraModelException(modeErrors);
+            }
         }
 
         private void ValidateDashboardCategoriesByPermission(Guid userId, Permission permission)
@@ -827,6 +837,11 @@ namespace MelsaLor.Logic.Users
             if (dashboardCategories.Count > 0)
             {
                 modeErrors.AddError(dashboardError, string.Empty, dashboardCategories);
+                throw new TelteraModelException(modeErrors);
+            }
+
+            if (modeErrors.Errors.Any())
+            {
                 throw new TelteraModelException(modeErrors);
             }
         }
@@ -1127,7 +1142,7 @@ namespace MelsaLor.Logic.Users
             }
             if (existingUser.SystemAdmin)
             {
-                if (ValidateLastSystemAdmin())
+                if (!ValidateLastSystemAdmin())
                 {
                     if (!user.SystemAdmin)
                     {
@@ -1154,7 +1169,7 @@ namespace MelsaLor.Logic.Users
             using (var ts = new TransactionScope())
             {
                 var appliedUpdateUsers = false;
-                user.Roles = ProcessDuplicateRole(user.Roles).ToList();
+                user.Roles = user.Roles == null ? null : ProcessDuplicateRole(user.Roles).ToList();
                 if (manageUsersInViewUserMode && user.Roles != null && user.Roles.Count > 0)
                 {
                     user.UserRoles = new List<UserRole>();
