@@ -16,10 +16,11 @@ namespace MelsaLor.QueryNormalizer.Oracle
         {
             var query = context.Query;
             var trimChars = new[] {';'};
-            var result = query.TrimEnd(trimChars).Trim();
+            var trimmed = query.Trim();
+            var result = trimmed.TrimEnd(trimChars).Trim();
 
-            if (!result.StartsWith("BEGIN EXECUTE IMMEDIATE '", StringComparison.Ordinal)
-                || !result.EndsWith("' ; END;", StringComparison.Ordinal))
+            if (!trimmed.StartsWith("BEGIN EXECUTE IMMEDIATE '", StringComparison.Ordinal)
+                || !trimmed.EndsWith("' ; END;", StringComparison.Ordinal))
             {
                 context.Query = result;
             }
