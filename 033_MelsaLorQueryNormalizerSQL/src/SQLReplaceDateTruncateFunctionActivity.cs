@@ -20,8 +20,8 @@ namespace MelsaLor.QueryNormalizer.SQL
                 var truncateParams = query.Substring(startInd + "(".Length, endInd - ")".Length - startInd);
                 var newValue = string.Format("date_trunc('{0}')", truncateParams);
                 var oldValue = query.Substring(concatInd, endInd - concatInd + ")".Length);
-                query = query.Replace(oldValue, newValue);
-                concatInd = query.IndexOf(concatStr, StringComparison.OrdinalIgnoreCase);
+                query = query.Substring(0, concatInd) + newValue + query.Substring(concatInd + oldValue.Length);
+                concatInd = query.IndexOf(concatStr, concatInd + newValue.Length, StringComparison.OrdinalIgnoreCase);
             }
 
             context.Query = query;
