@@ -40,12 +40,12 @@ namespace MelsaLor.RDBMS.Constants
 
         /// <summary>
         /// Matches by suffix, so a prefixed key such as a column qualifier still resolves; the
-        /// first match in reflection order wins, so "LastSuccessfulRunFrom" cannot be told apart
-        /// from a key ending in it. Returns null when nothing matches; a null source throws.
+        /// longest matching key wins, so a specific key is not shadowed by a shorter one it ends
+        /// with. Returns null when nothing matches; a null source throws.
         /// </summary>
         public static string GetKey(string source)
         {
-            return Keys.FirstOrDefault(source.EndsWith);
+            return Keys.Where(source.EndsWith).OrderByDescending(key => key.Length).FirstOrDefault();
         }
         /// <summary>
         /// True when any key ends with the pattern; an empty sequence gives false.
