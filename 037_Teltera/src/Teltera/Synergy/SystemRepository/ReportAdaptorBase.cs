@@ -142,7 +142,7 @@ namespace Teltera.Synergy.SystemRepository
         {
             var groupBySummaryFields = report.GetAllFields().Where(x => !string.IsNullOrWhiteSpace(x.FieldFunctionExpression)).ToList();
             // This local list hides the class-level fields dictionary for the rest of the method.
-            var fields = GetDetailFieldsInExpression(report, ExpressionFieldType.GroupSummaryField);
+            var fields = GetDetailFieldsInExpression(report, ExpressionFieldType.Where);
             report.ReportPart.ForEach(rpd =>
             {
                 if (string.IsNullOrWhiteSpace(rpd.ReportPartContent?.GetHtmlContent()))
@@ -229,8 +229,10 @@ namespace Teltera.Synergy.SystemRepository
                     else
                     {
                         // Rewrites the part's data-cell-text inputs directly on its stored HTML.
+                        rpd.ReportPartContent.SetHtmlContent(content);
                         string expr = ConvertFieldInHTMLToUniqueName(rpd);
                         rpd.ReportPartContent.SetHtmlContent(expr);
+                        content = expr;
                     }
                 }
 
