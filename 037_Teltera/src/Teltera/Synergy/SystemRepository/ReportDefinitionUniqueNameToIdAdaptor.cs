@@ -193,9 +193,9 @@ namespace Teltera.Synergy.SystemRepository
                     filter.QuerySourceId = GetQuerySourceIdByUniqueName(report, connections, filter.QuerySourceUniqueName);
                     if (!string.IsNullOrEmpty(filter.QuerySourceFieldName))
                     {
-                        var qsFieldId = fields.Where(c => c.Value.FieldName == filter.QuerySourceFieldName).Select(c => c.Key).FirstOrDefault();
-                        // Keeps the existing field id when no field with this name is known,
-                        // rather than overwriting it with Guid.Empty.
+                        var qsFieldId = fields.Where(c => c.Value.FieldName == filter.QuerySourceFieldName && c.Value.QuerySourceId == filter.QuerySourceId).Select(c => c.Key).FirstOrDefault();
+                        // Keeps the existing field id when the filter's query source has no field
+                        // with this name, rather than overwriting it with Guid.Empty.
                         filter.QuerySourceFieldId = qsFieldId == Guid.Empty ? filter.QuerySourceFieldId : qsFieldId;
                     }
                 }
@@ -499,17 +499,20 @@ namespace Teltera.Synergy.SystemRepository
             // than loaded again, which stops cycles between sub-reports.
             processedSubReports = processedSubReports ?? new List<ReportDefinition>();
             processedSubReports.Add(report);
+            if (report.ReportPart == null) return;
 
             foreach (var item in report.ReportPart)
             {
                 var rpContent = item.ReportPartContent;
+                if (rpContent == null) continue;
                 var elements = rpContent.GetAllElements();
 
                 foreach (var element in elements)
                 {
                     var json = (dynamic)element.GetPropertyValueByPath("data");
 
-                    var selectedReport = ((JArray)json.selectedSubMenu).ToList<object>();
+                    var selectedMenu = (JArray)json.selectedSubMenu;
+                    var selectedReport = selectedMenu == null ? null : selectedMenu.ToList<object>();
 
                     // Skips elements with no selected items, no target report, or a link back to
                     // this same report.
@@ -531,9 +534,8 @@ namespace Teltera.Synergy.SystemRepository
                         if (selectedReportDef == null)
                         {
                             selectedReportDef = GetReport(reportId, getReportConnectionParamsByTenant, processedSubReports);
-                            // Added before the null check below, so a failed load puts a null
-                            // entry in the shared list.
-                            processedSubReports.Add(selectedReportDef);
+                            // Only a loaded report is added to the shared list.
+                            if (selectedReportDef != null) processedSubReports.Add(selectedReportDef);
                         }
 
                         if (selectedReportDef == null || selectedReportDef.Id.Equals(Guid.Empty)) continue;
