@@ -30,7 +30,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                         FROM teltera_import_history ih
                             LEFT JOIN teltera_members m
                             ON m.user_id = ih.import_user
-                        ORDER BY {0}",
+                        {0}",
                         BuildOrderByQuery()); 
             }
         }

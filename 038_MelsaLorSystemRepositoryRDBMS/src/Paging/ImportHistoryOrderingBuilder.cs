@@ -13,9 +13,9 @@ namespace MelsaLor.SystemRepository.RDBMS.Paging
     {
         public static string BuildOrder(List<SortOrder> sortOrders)
         {
-            // Used only when no sort orders are given; it carries no "order by" prefix, unlike the
+            // Used only when no sort orders are given; it carries the same "order by" prefix as the
             // built clause.
-            var defaultOrder = string.Format("{0}.{1}", ImportHistoryConstants.TABLE_NAME, ImportHistoryConstants.Column.ImportedDate);
+            var defaultOrder = string.Format("order by {0}.{1}", ImportHistoryConstants.TABLE_NAME, ImportHistoryConstants.Column.ImportedDate);
 
             if (sortOrders == null || sortOrders.Count == 0)
             {
