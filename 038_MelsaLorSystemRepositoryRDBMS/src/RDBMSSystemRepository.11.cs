@@ -34,11 +34,11 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             foreach (var categoryRows in categories)
             {
-                // Name takes the grouping key as text, so rows with a null category id give an
-                // empty name, which marks the uncategorised group below.
+                // Name takes the category name from the group's rows, while rows with a null
+                // category id give an empty name, which marks the uncategorised group below.
                 var category = new ReportDataSourceCategory
                 {
-                    Name = Convert.ToString(categoryRows.Key),
+                    Name = categoryRows.Key == null ? string.Empty : Convert.ToString(categoryRows.First().DataSourceCategoryName),
                     QuerySource = new List<ReportQuerySource>()
                 };
                 var querySources = categoryRows.GroupBy(q => q.QuerySourceId);
