@@ -73,12 +73,12 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             if (ds.Any())
             {
-                // The first row's Total only decides whether to run the count query; the number
-                // itself is replaced by that query's result.
+                // The first row's Total is the total. A Total of 0 on a non-empty page means the
+                // page query did not supply the count, so the count query is run for it.
                 var reportQuerySource = dynamicResult.First();
                 var total = Convert.ToInt32(reportQuerySource.Total);
 
-                if (((int)total) > 0)
+                if (((int)total) == 0)
                 {
                     sql = Queries.GetTotalSelectedReportDataSource(reportPagedRequest);
                     // No row back from the count query means a total of zero rather than an error.
