@@ -188,7 +188,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // Entries with the same Name and QuerySourceId, as judged by this comparer, are
             // inserted only once.
             querySourceFields = querySourceFields.Distinct(new GenericEqualityComparer<QuerySourceField>((x, y) =>
-            x.Name == y.Name && x.QuerySourceId == y.QuerySourceId, x => x.GetHashCode())).ToList();
+            x.Name == y.Name && x.QuerySourceId == y.QuerySourceId, x => new { x.Name, x.QuerySourceId }.GetHashCode())).ToList();
             if (querySourceFields.Count == 0)
             {
                 return 0;
