@@ -39,9 +39,13 @@ namespace MelsaLor.SystemRepository.RDBMS
             // once up front.
             var accessRights = this.SelectAll<AccessRight>();
             var accessorIds = accesses.Where(x => x.AssignedType == AssignedType.User).SelectMany(x => x.Accessors).ToList();
-            if (accessorIds.Count > RDBMSSystemRepositoryConstant.InClauseLimitation.DefaultLimitation)
+            if (accessorIds.Count <= RDBMSSystemRepositoryConstant.InClauseLimitation.DefaultLimitation)
             {
                 users = this.Query<User>(Queries.GetUsersByIds(accessorIds));
+            }
+            else
+            {
+                users = this.SelectAll<User>();
             }
 
             // Roles are loaded in full once and reused for every role-type permission in the loop.
@@ -72,7 +76,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                         if (userPermission.Accessors.Count > RDBMSSystemRepositoryConstant.InClauseLimitation.DefaultLimitation)
                         {
                             var roleIds = userPermission.Accessors;
-                            var removedRoleIds = roleIds.RemoveAll(x => roles.Any(y => y.Id == x));
+                            var removedRoleIds = roleIds.RemoveAll(x => !roles.Any(y => y.Id == x));
 
                             // Filter roles by current Id and sort
                             var removedRoles = roles.Where(x => roleIds.Contains(x.Id))
@@ -93,7 +97,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     if (userPermission.Accessors.Count > RDBMSSystemRepositoryConstant.InClauseLimitation.DefaultLimitation)
                     {
                         var userIds = userPermission.Accessors;
-                        var removedUserIds = userIds.RemoveAll(x => users.Any(y => y.Id == x));
+                        var removedUserIds = userIds.RemoveAll(x => !users.Any(y => y.Id == x));
 
                         // Filter users by current Id and sort
                         var removedUsers = users.Where(x => userIds.Contains(x.Id))
@@ -200,6 +204,8 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // Stored rows whose Id appears in the request are taken out of the database
                 // result.
                 queryResult.RemoveAll(r => ids.Contains(r.Id));
+                // The edited versions from the request take their place.
+                queryResult.AddRange(subscriptionPagedRequest.Subscriptions.Where(x => x.Id != Guid.Empty));
                 // Unsaved entries are added after the database rows, so they come after them in
                 // the list before paging.
                 queryResult.AddRange(unsaved);
