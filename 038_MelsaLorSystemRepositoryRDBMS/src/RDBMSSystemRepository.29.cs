@@ -152,8 +152,8 @@ namespace MelsaLor.SystemRepository.RDBMS
 			string patternSearch = "%{0}%";
 			foreach (var item in searchCriterias)
 			{
-				// Criteria with a null value are skipped here; the report and subscription
-				// builders below have no such check.
+				// Criteria with a null value are skipped here, as in the report and subscription
+				// builders below.
 				if (item.Value != null)
 				{
 					// For Contains the value is wrapped as %value% for a LIKE match, and any
@@ -202,6 +202,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 			string patternSearch = "%{0}%";
 			foreach (var item in searchCriteria)
 			{
+				if (item.Value == null) continue;
 				var value = item.Operation == SearchOperation.Contains ? String.Format(patternSearch, item.Value.Replace("%", "[%]")) : item.Value;
 				string nameKey = string.Empty;
 				DateTime date;
@@ -250,6 +251,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 			string patternSearch = "%{0}%";
 			foreach (var item in searchCriteria)
 			{
+				if (item.Value == null) continue;
 				var value = item.Operation == SearchOperation.Contains ? String.Format(patternSearch, item.Value.Replace("%", "[%]")) : item.Value;
 				string nameKey = string.Empty;
 				if (item.Key.Equals(QueryParameter.REPORT_NAME, StringComparison.CurrentCultureIgnoreCase))
