@@ -137,9 +137,9 @@ namespace MelsaLor.SystemRepository.RDBMS
             categories.ForEach(
                                 c =>
                                 {
-                                    // SubCategories is only null-checked in the loop above, so
-                                    // every category that is left must have a non-null
-                                    // SubCategories list here.
+                                    // SubCategories may be null here, as in the loop above, so
+                                    // it is checked before pruning.
+                                    if (c.SubCategories != null)
                                     c.SubCategories.RemoveAll(
                                         sub => (sub.Reports == null || sub.Reports.Count == 0) && (sub.Dashboards == null || sub.Dashboards.Count == 0));
                                 });
