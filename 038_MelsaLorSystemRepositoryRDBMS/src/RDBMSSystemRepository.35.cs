@@ -143,11 +143,11 @@ namespace MelsaLor.SystemRepository.RDBMS
         {
             var query = Queries.Scheduling_Schedule_Delete(scheduleId, partId, userId);
             var value = Execute(query, transaction: trans);
-            // The cached schedule data is cleared only when a row was actually deleted. scheduleId
-            // is cast to Guid here, so a null scheduleId throws once a delete has succeeded.
+            // The cached schedule data is cleared only when a row was actually deleted. A null
+            // scheduleId is passed on as Guid.Empty.
             if (value > 0)
             {
-                CacheRepository.RemoveReportScheduless((Guid)scheduleId, partId, userId, tenantConfiguration, headers);
+                CacheRepository.RemoveReportScheduless(scheduleId ?? Guid.Empty, partId, userId, tenantConfiguration, headers);
             }
             return value > 0;
         }
