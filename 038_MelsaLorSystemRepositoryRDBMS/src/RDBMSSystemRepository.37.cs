@@ -84,7 +84,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // sort set above.
                 pagedResult.Result = GetUserAndRolesByIds(userIdList);
                 pagedResult.Total = total;
-                pagedResult.IsLastPage = pagedResult.SkipItems == 0 ? false : pagedResult.SkipItems + pagedResult.PageSize >= pagedResult.Total ? true : false;
+                pagedResult.IsLastPage = pagedResult.SkipItems + pagedResult.PageSize >= pagedResult.Total;
             }
 
             return pagedResult;
@@ -327,7 +327,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             // Field details for all calculated fields are fetched in one query over the distinct
             // field ids. Each expression field is then matched in memory.
-            var allFieldIds = calculatedFields.SelectMany(f => f.ExpressionFields).Select(ef => ef.FieldId).Distinct().ToList();
+            var allFieldIds = calculatedFields.Where(f => f.ExpressionFields != null).SelectMany(f => f.ExpressionFields).Select(ef => ef.FieldId).Distinct().ToList();
 
             // Get all QuerySourceFields
             var querySourceFieldSuccinctDetail = GetQuerySourceFieldSuccinctDetail(allFieldIds);
