@@ -271,10 +271,9 @@ namespace MelsaLor.SystemRepository.RDBMS
                 var total = Query<dynamic>(totalSqlCommand, new { tenantId }).FirstOrDefault();
                 // The total row is dynamic, so its Total column is cast to int.
                 result.Total = total == null ? 0 : (int)total?.Total;
-                // The first page (SkipItems 0) always counts as last. Otherwise the page is last
-                // when it reaches the total; for example, skip 20 with size 10 and total 25 gives
-                // 30 >= 25, so it is last.
-                result.IsLastPage = result.SkipItems == 0 ? true : result.SkipItems + result.PageSize >= result.Total ? true : false;
+                // The page is last when it reaches the total; for example, skip 20 with size 10
+                // and total 25 gives 30 >= 25, so it is last.
+                result.IsLastPage = result.SkipItems + result.PageSize >= result.Total;
             }
             return result;
         }
@@ -358,7 +357,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                             querySourceId = querySource.Id;
                             currentQuerySource = querySource;
                             currentQuerySource.QuerySourceFields = new List<QuerySourceField>();
-                            if (currentCategory != null)
+                            if (category != null && currentCategory != null)
                             {
                                 currentCategory.QuerySources.Add(currentQuerySource);
                             }
