@@ -75,7 +75,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// </summary>
         private List<Category> ArrangeCategories(List<Category> c)
         {
-            var rootCategory = c.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{_resourceProvider.GetString("CATEGORY_ROOT")}");
+            var rootCategory = c.FirstOrDefault(x => x.Name == $"{Constants.CategoryPrefix}{_resourceProvider.GetString("CATEGORY_ROOT")}");
             var otherCategory = c.FirstOrDefault(x => x.Name == Constants.CategoryPrefix + _resourceProvider.GetString("CATEGORY_OTHER"));
             var dedicatedOther = c.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{Constants.CategoryPrefix}{_resourceProvider.GetString("CATEGORY_OTHER")}");
             var deletedOther = c.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{_resourceProvider.GetString("CATEGORY_OTHER")}");
