@@ -73,10 +73,10 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             foreach (var filterField in reportFilterFields)
             {
-                // Filter fields are matched to report parts by comparing the part's ReportId with
+                // Filter fields are matched to report parts by comparing the part's Id with
                 // the filter's FieldId. Filters with no matching part, or a part without content,
                 // keep their DataType.
-                var reportPart = reportDefinition.ReportPart.FirstOrDefault(x => x.ReportId == filterField.FieldId);
+                var reportPart = reportDefinition.ReportPart.FirstOrDefault(x => x.Id == filterField.FieldId);
                 if (reportPart == null || reportPart.ReportPartContent == null)
                     continue;
 
