@@ -37,6 +37,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             //2. Collect ReportDataSource that doesn't identify QuerySourceCategoryId and ConnectionId
             Dictionary<string, List<ReportDataSource>> queryCategoryNameAndReportDataSources = new Dictionary<string, List<ReportDataSource>>();
+            Dictionary<string, string> keyToQueryCategoryName = new Dictionary<string, string>();
 
             foreach (ReportDefinition reportDefinition in reportDefinitions)
             {
@@ -77,6 +78,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                                 // connections with the same category name are kept apart. Only the
                                 // bare name is sent to the lookup.
                                 string key = DictionaryKeysWrapper.GetWrapperQuerySourceCategoryNameAndConnectionIdKey(connectionId, queryCategoryName);
+                                keyToQueryCategoryName[key] = queryCategoryName;
                                 if (queryCategoryNameAndReportDataSources.ContainsKey(key))
                                 {
                                     queryCategoryNameAndReportDataSources[key].Add(reportDataSource);
@@ -101,14 +103,13 @@ namespace MelsaLor.SystemRepository.RDBMS
             //Update queryCategoryNameAndReportDataSources and missing data of ReportDataSource
             foreach (KeyValuePair<string, List<ReportDataSource>> kvp in queryCategoryNameAndReportDataSources)
             {
-                // The lookup result is keyed by QuerySourceCategoryName, yet it is probed here
-                // with the wrapped connection-and-name key. QuerySourceId is set only where these
-                // two keys are equal.
-                if (querySourceCategory.ContainsKey(kvp.Key))
+                // The lookup result is keyed by QuerySourceCategoryName, so it is probed with the
+                // category name behind each wrapped connection-and-name key.
+                if (querySourceCategory.ContainsKey(keyToQueryCategoryName[kvp.Key]))
                 {
                     foreach (ReportDataSource renderApplySource in kvp.Value)
                     {
-                        renderApplySource.QuerySourceId = querySourceCategory[kvp.Key].QuerySourceId;
+                        renderApplySource.QuerySourceId = querySourceCategory[keyToQueryCategoryName[kvp.Key]].QuerySourceId;
                     }
                 }
             }
@@ -221,14 +222,13 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // field reference does not count.
                 if (ExpressionParser.IsInQuote(match, listQuote)) continue;
 
-                // Counts how many of the four groups matched, which tells how qualified the
+                // Counts how many of the three qualifier groups matched, which tells how qualified the
                 // reference is. Each qualifier shifts one group to the left: with one qualifier
                 // the table sits in ConnectionName; with two, the database is in ConnectionName
                 // and the table in DatabaseName.
                 int entityType = Convert.ToInt32(match.Groups["ConnectionName"].Success) +
                                  Convert.ToInt32(match.Groups["DatabaseName"].Success) +
-                                 Convert.ToInt32(match.Groups["TableName"].Success) +
-                                 Convert.ToInt32(match.Groups["FieldName"].Success);
+                                 Convert.ToInt32(match.Groups["TableName"].Success);
                 fieldName = match.Groups["FieldName"].Value;
 
                 switch (entityType)
