@@ -149,27 +149,27 @@ namespace MelsaLor.SystemRepository.RDBMS
                             {
                                 Id = new Guid(((ViewDescriptor)x.Query.GetField(x.MainViewFieldDescriptor,
                                         BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic
-                                      | BindingFlags.Static | BindingFlags.GetField).GetRawConstantValue()).Id
+                                      | BindingFlags.Static | BindingFlags.GetField).GetValue(null)).Id
                                     .ToString()),
                                 Category = ((ViewDescriptor)x.Query.GetField(x.MainViewFieldDescriptor,
                                     BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic
-                                  | BindingFlags.Static | BindingFlags.GetField).GetRawConstantValue()).Category,
+                                  | BindingFlags.Static | BindingFlags.GetField).GetValue(null)).Category,
                                 Name = ((ViewDescriptor)x.Query.GetField(x.MainViewFieldDescriptor,
                                     BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic
-                                  | BindingFlags.Static | BindingFlags.GetField).GetRawConstantValue()).Name
+                                  | BindingFlags.Static | BindingFlags.GetField).GetValue(null)).Name
                             },
                             new ViewDescriptor
                             {
                                 Id = new Guid(((ViewDescriptor)x.Query.GetField(x.SecondViewFieldDescriptor,
                                         BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic
                                       | BindingFlags.Static | BindingFlags.GetField)
-                                    .GetRawConstantValue()).Id.ToString()),
+                                    .GetValue(null)).Id.ToString()),
                                 Category = ((ViewDescriptor)x.Query.GetField(x.SecondViewFieldDescriptor,
                                     BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic |
-                                    BindingFlags.Static | BindingFlags.GetField).GetRawConstantValue()).Category,
+                                    BindingFlags.Static | BindingFlags.GetField).GetValue(null)).Category,
                                 Name = ((ViewDescriptor)x.Query.GetField(x.SecondViewFieldDescriptor,
                                     BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic |
-                                    BindingFlags.Static | BindingFlags.GetField).GetRawConstantValue()).Name
+                                    BindingFlags.Static | BindingFlags.GetField).GetValue(null)).Name
                             })
                     }).ToList();
 
@@ -238,11 +238,10 @@ namespace MelsaLor.SystemRepository.RDBMS
                 }
                 // If the dynamic view name happen to be a duplicate (e.g. manually edited), rename it
                 var newViewName = descriptor.Name + "_dynamic";
-                // The uniqueness predicate appends "_dynamic" to each candidate before checking
-                // it. The candidate already ends in "_dynamic", so the name that is checked is not
-                // the name that is returned. The renamed descriptor keeps its Id and Fields, so
+                // The uniqueness predicate checks each candidate exactly as it will be returned.
+                // The renamed descriptor keeps its Id and Fields, so
                 // only the Name differs.
-                newViewName = newViewName.GetUniqueName(name => IsViewOrProcedureNameExisting(name + "_dynamic", null));
+                newViewName = newViewName.GetUniqueName(name => IsViewOrProcedureNameExisting(name, null));
                 return new ViewDescriptor
                 {
                     Id = descriptor.Id,
@@ -270,9 +269,9 @@ namespace MelsaLor.SystemRepository.RDBMS
                 }
                 // If the dynamic procedure name happen to be a duplicate (e.g. manually edited), rename it
                 var newProcedureName = descriptor.Name + "_dynamic";
-                // As with views, the predicate checks the candidate with "_dynamic" appended once
-                // more, while the candidate itself is what gets returned.
-                newProcedureName = newProcedureName.GetUniqueName((name) => IsViewOrProcedureNameExisting(null, name + "_dynamic"));
+                // As with views, the predicate checks the candidate exactly as it will be
+                // returned.
+                newProcedureName = newProcedureName.GetUniqueName((name) => IsViewOrProcedureNameExisting(null, name));
                 return new ProcedureDescriptor
                 {
                     Id = descriptor.Id,
