@@ -35,8 +35,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
                 // A two-way link keeps the ids in stored order, because only ForeignToPrimary
                 // swaps them. Reusing revert here just marks the result as TwoWays.
-                if (relationDirection.Equals(Constants.BothDirection))
-                    revert = true;
+                revert = relationDirection.Equals(Constants.BothDirection);
 
                 var re = new RelationshipSchema
                 {
