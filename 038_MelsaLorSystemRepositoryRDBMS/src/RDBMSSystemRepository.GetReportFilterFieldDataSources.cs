@@ -95,11 +95,11 @@ namespace MelsaLor.SystemRepository.RDBMS
                 if (dynamicQuerySourceFields.Count > 0)
                 {
                     // Once any dynamic field exists, only rows whose ReportId is among the dynamic
-                    // fields' ReportIds survive. Calling .Value assumes every remaining row has a
-                    // ReportId.
+                    // fields' ReportIds survive. Rows without a ReportId are removed unless a
+                    // dynamic field also has no ReportId.
                     var idsFilter = dynamicQuerySourceFields.Select(q => q.ReportId).Distinct().ToList();
                     // Remove all rows that not contains any from dynamicQuerySourceFields.
-                    var removeCount = queryFields.RemoveAll(q => !idsFilter.Contains(q.ReportId.Value));
+                    var removeCount = queryFields.RemoveAll(q => !idsFilter.Any(id => id == q.ReportId));
 
                     foreach (var field in dynamicQuerySourceFields)
                     {
