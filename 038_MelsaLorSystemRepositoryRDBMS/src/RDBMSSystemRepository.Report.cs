@@ -25,8 +25,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             // Binding runs before the comparison below, so relationships whose sources or fields
             // are no longer selected are dropped from the connection. Their stored rows then end
             // up in the obsolete set and are deleted.
-            BindRelationshipFields(connection);
             connection.Relationships = connection.Relationships ?? new List<Relationship>();
+            BindRelationshipFields(connection);
             var relationships = connection.Relationships;
 
             Execute(Queries.DeleteAllObsoleteRelationships);
@@ -219,7 +219,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             // When the callback supplies parameters, they replace the stored ones after the
             // refresh, so the callback's list is not re-pointed at current connections.
-            if (reportParams != null)
+            if (reportParams != null && report != null)
             {
                 report.Params = JsonConvert.SerializeObject(reportParams);
                 report.ReportParams = reportParams;
