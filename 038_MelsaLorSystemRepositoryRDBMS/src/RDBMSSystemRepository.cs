@@ -137,6 +137,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     // past that is rolled back as a whole.
                     using (var txn = new TransactionScope(TransactionScopeOption.Required, TimeSpan.FromMinutes(DefaultTimeSpanForTransaction)))
                     {
+                        (connection as System.Data.Common.DbConnection)?.EnlistTransaction(Transaction.Current);
                         ExecuteCommands(connection, provisionScripts);
                         txn.Complete();
                     }
