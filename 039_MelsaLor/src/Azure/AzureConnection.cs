@@ -21,14 +21,14 @@ namespace MelsaLor.Azure
             // every non-SqlException, propagates at once.
             var ident = new List<int> { 40197, 40501, 40613, 40540, 10054, 10053, 10060 };
 
-            var delay = 0;
+            var delay = 1;
             var increment = 1000;
             var maxWaitTime = 240000;
             var backOffFactor = Math.E;
             var lastException = default(SqlException);
-            // t counts attempts, not elapsed time. Stepping by 1000 below 240000 allows at most
-            // 240 open attempts.
-            for (var t = 0; t < maxWaitTime; t += increment)
+            // t grows by each next wait, so retrying ends before the waits pass 240000 ms: waits
+            // of 1, 3, 8, 22 and 60 seconds give at most six open attempts.
+            for (var t = 0; t < maxWaitTime; t += increment * delay)
             {
                 try
                 {
