@@ -137,7 +137,7 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
                 }
                 else if (condition.Key.Equals(WorkspaceSearchConditionKeys.OwnerId, StringComparison.InvariantCultureIgnoreCase))
                 {
-                    sb.AppendFormat("{0} t.OwnerId = '{1}'", operand, WorkspaceSearchConditionKeys.OwnerId);
+                    sb.AppendFormat("{0} t.OwnerId = @{1}", operand, WorkspaceSearchConditionKeys.OwnerId);
                 }
                 else if (condition.Key.Equals(WorkspaceSearchConditionKeys.Author, StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -145,7 +145,7 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
                 }
                 else if (condition.Key.Equals(WorkspaceSearchConditionKeys.FolderId, StringComparison.InvariantCultureIgnoreCase))
                 {
-                    sb.AppendFormat("{0} t.FolderId = '{1}'", operand, WorkspaceSearchConditionKeys.FolderId);
+                    sb.AppendFormat("{0} t.FolderId = @{1}", operand, WorkspaceSearchConditionKeys.FolderId);
                 }
                 else if (condition.Key.Equals(WorkspaceSearchConditionKeys.FolderName, StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -187,15 +187,17 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
             foreach (var condition in Criteria)
             {
                 string operand = condition.Operation == LogicalOperation.And ? LogicOperand.And : LogicOperand.Or;
-                // These four keys filter only when the value parses as a date. A value such as
-                // "abc" adds nothing, and continue skips the key checks below.
+                // The date keys filter only when the value parses as a date; OwnerId always
+                // filters. A date value such as "abc" adds nothing, and continue skips the key
+                // checks below.
                 if (condition.Key.Equals(ReportSearchConditionKeys.CreatedDate, StringComparison.InvariantCultureIgnoreCase) ||
                     condition.Key.Equals(ReportSearchConditionKeys.ModifiedDate, StringComparison.InvariantCultureIgnoreCase) ||
                     condition.Key.Equals(ReportSearchConditionKeys.ModifiedUser, StringComparison.InvariantCultureIgnoreCase) ||
                     condition.Key.Equals(ReportSearchConditionKeys.OwnerId, StringComparison.InvariantCultureIgnoreCase))
                 {
                     DateTime dtdate;
-                    if (DateTime.TryParse(condition.Value, out dtdate))
+                    if (DateTime.TryParse(condition.Value, out dtdate) ||
+                        condition.Key.Equals(ReportSearchConditionKeys.OwnerId, StringComparison.InvariantCultureIgnoreCase))
                     {
                         if (condition.Key.Equals(ReportSearchConditionKeys.CreatedDate, StringComparison.InvariantCultureIgnoreCase))
                         {
@@ -214,7 +216,7 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
                         }
                         else
                         {
-                            sb.AppendFormat("AND '{0}'  = @{0} ", condition.Key);
+                            sb.AppendFormat("AND t.`{0}` = @{0} ", condition.Key);
                         }
                     }
                     continue;
