@@ -37,7 +37,7 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
                     : "OR";
                 if (sc.Key.Equals("Keyword", System.StringComparison.OrdinalIgnoreCase))
                 {
-                    var whereQueryBuilder = whereSqlBuilder.AppendLine(" WHERE ");
+                    var whereQueryBuilder = whereSqlBuilder.AppendLine(whereSqlBuilder.Length == 0 ? " WHERE " : " " + op + " ");
                     // Keyword is a substring match over eight text columns, joined by OR. One pair
                     // of parentheses wraps the whole group, so a later AND applies to all of it.
                     StringBuilder whereQuery = whereSqlBuilder.AppendFormat(@"{0} LIKE CONCAT('%', {1}, '%') OR ", "( A.[SubscriptionTitle]", "@Keyword");
@@ -58,7 +58,7 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
                     if (!Regex.IsMatch(sc.Key, @"^[\w\.\[\]]+$"))
                         continue;
                     // Prefix match: rows whose column starts with the bound value.
-                    StringBuilder whereQuery = whereSqlBuilder.AppendFormat(@" {0} ({1} like concat(@{1}, '%'))", op, sc.Key);
+                    StringBuilder whereQuery = whereSqlBuilder.AppendFormat(@" {0} ({1} like concat(@{1}, '%'))", whereSqlBuilder.Length == 0 ? "WHERE" : op, sc.Key);
                 }
             }
             return whereSqlBuilder.ToString();
