@@ -51,40 +51,40 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
                     // The keyword parameter name comes from the ParameterAttribute of the
                     // UserQuerySourceFields constant whose value equals "KeyWord", ignoring case.
                     var fieldValue = fields.Where(fe => fe.GetRawConstantValue().ToString().Equals("KeyWord", System.StringComparison.OrdinalIgnoreCase))
-                                .Select(fieldName => fieldName.GetCustomAttributes(false).Cast<ParameterAttribute>().FirstOrDefault().ParameterName)
+                                .Select(fieldName => fieldName.GetCustomAttributes(false).OfType<ParameterAttribute>().FirstOrDefault().ParameterName)
                                 .FirstOrDefault();
                     // Only these three constants take part in the keyword filter. IsUserAdmin is
                     // compared for equality and the other two by substring.
                     var arrCheckAllUser = new List<string>() { "IsUserAdmin", "IsUserInGroupAdmin", "IsUserInGroupOther" };
-                    var whereQueryBuilder = whereSqlBuilder.AppendLine(" WHERE ");
+                    var whereQueryBuilder = whereSqlBuilder.AppendLine(whereSqlBuilder.Length == 0 ? " WHERE (" : " " + op + " (");
                     foreach (var field in fields)
                     {
                         var fieldContraintValue = field.GetRawConstantValue().ToString();
                         // Column names come from each field's ColumnNameAttribute, not from the
                         // constant's value.
-                        columnName = field.GetCustomAttributes(false).Cast<ColumnNameAttribute>().FirstOrDefault().ColumnName;
+                        columnName = field.GetCustomAttributes(false).OfType<ColumnNameAttribute>().FirstOrDefault().ColumnName;
                         if (arrCheckAllUser.Any(fCon => fCon.Equals(fieldContraintValue)))
                         {
                             if (fieldContraintValue.Equals("IsUserAdmin"))
                             {
-                                StringBuilder whereQuery = whereSqlBuilder.AppendFormat(@"({0} = '{1}')", columnName, fieldValue);
+                                StringBuilder whereQuery = whereSqlBuilder.AppendFormat(@"({0} = @{1}) OR ", columnName, fieldValue);
                             }
                             else
                             {
-                                StringBuilder whereQuery = whereSqlBuilder.AppendFormat(@"({0} LIKE concat('%', '{1}', '%'))", columnName, fieldValue);
+                                StringBuilder whereQuery = whereSqlBuilder.AppendFormat(@"({0} LIKE concat('%', @{1}, '%')) OR ", columnName, fieldValue);
                             }
 
                         }
                     }
                     whereSqlBuilder.Remove(whereSqlBuilder.Length - 4, 4);
-                    whereSqlBuilder.AppendLine(@"WHERE EXISTS
+                    whereSqlBuilder.AppendLine(@") AND (EXISTS
                             (SELECT 1
                             FROM [IZ_UserIdToRoleId] AS IUR
                             WHERE IUR.UserId = A.[UserId] AND IUR.[IsRoleAdmin] = 1)
                             OR NOT EXISTS
                             (SELECT 1
                             FROM [IZ_UserIdToRoleId] AS IUR
-                            WHERE IUR.UserId = A.[UserId] AND IUR.[IsRoleAdmin] = 1)");
+                            WHERE IUR.UserId = A.[UserId] AND IUR.[IsRoleAdmin] = 1))");
                     
                 }
                 else
@@ -92,20 +92,19 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
                     // Other keys are matched to a field constant by value, ignoring case. The
                     // column and parameter names come from that field's attributes.
                     var nameField = fields.FirstOrDefault(fa => fa.GetRawConstantValue().ToString().Equals(sc.Key, System.StringComparison.OrdinalIgnoreCase));
-                    var name = nameField.GetCustomAttributes(false).Cast<ParameterAttribute>().FirstOrDefault().ParameterName;
-                    columnName = nameField.GetCustomAttributes(false).Cast<ColumnNameAttribute>().FirstOrDefault().ColumnName;
-                    var isVisible = string.Empty;
-
-                    if (nameField != null && (sc.Value != null))
-                    {
-                        isVisible = nameField.GetRawConstantValue().ToString().Equals("IsUserInGroupAdmin")
-                            ? "IsUserInGroupAdmin"
-                            : "IsUserInGroupOther";
-                    }
+                    if (nameField == null)
+                        continue;
+                    var name = nameField.GetCustomAttributes(false).OfType<ParameterAttribute>().FirstOrDefault().ParameterName;
+                    columnName = nameField.GetCustomAttributes(false).OfType<ColumnNameAttribute>().FirstOrDefault().ColumnName;
                     
-                    // Each criterion starts with its connective. The value is bound through the @
+                    // Each criterion after the first starts with its connective. The value is bound through the @
                     // parameter named by the field.
-                    StringBuilder whereQuery = whereSqlBuilder.AppendFormat(@" {0} ({1} {2} @{3})", op, columnName, isVisible, name);
+                    if (whereSqlBuilder.Length == 0)
+                    {
+                        whereSqlBuilder.Append(" WHERE ");
+                        op = string.Empty;
+                    }
+                    StringBuilder whereQuery = whereSqlBuilder.AppendFormat(@" {0} ({1} = @{2})", op, columnName, name);
                     
                 }
             }
