@@ -2,6 +2,7 @@ using MelsaLor.Framework.Models.Paging;
 using MelsaLor.SystemRepository.RDBMS.Paging;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 namespace MelsaLor.SystemRepository.RDBMS.Oracle
@@ -21,8 +22,8 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
         }
 
         /// <summary>
-        /// Unlike the other builders, any unrecognised key falls to the added-in-date clause
-        /// instead of being skipped.
+        /// Unlike the other builders, any unrecognised key that is a plain identifier falls to the
+        /// added-in-date clause instead of being skipped.
         /// </summary>
         protected override string BuildWhereQuery()
         {
@@ -62,7 +63,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                 {
                     sql.AppendFormat(RDBMSPagingQueries.ReportHistoryCreatedByClause, condition, criteria.Key);
                 }
-                else
+                else if (criteria.Key.Length > 0 && criteria.Key.All(c => char.IsLetterOrDigit(c) || c == '_'))
                 {
                     sql.AppendFormat(RDBMSPagingQueries.ReportHistoryAddedInDateClause, condition, criteria.Key);
                 }
