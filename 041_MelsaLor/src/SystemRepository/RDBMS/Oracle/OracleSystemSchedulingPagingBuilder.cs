@@ -23,7 +23,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
         }
 
         /// <summary>
-        /// Any key that matches nothing here falls to the report-name clause. Criteria without an
+        /// Any key that matches nothing here and is a plain identifier falls to the report-name clause. Criteria without an
         /// operator always use their fixed clause.
         /// </summary>
         protected override string BuildWhereQuery()
@@ -124,7 +124,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                 {
                     sql.AppendFormat(RDBMSPagingQueries.SystemSchIntervalTypeClause, criteria.Key);
                 }
-                else
+                else if (criteria.Key.Length > 0 && criteria.Key.All(c => char.IsLetterOrDigit(c) || c == '_'))
                 {
                     sql.AppendFormat(RDBMSPagingQueries.SystemSchReportNameClause, criteria.Key);
                 }
