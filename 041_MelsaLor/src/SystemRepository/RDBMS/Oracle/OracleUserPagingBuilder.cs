@@ -53,6 +53,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                     // UserFieldNames are skipped.
                     var textType = new List<string> {UserFieldNames.UserName, UserFieldNames.FirstName, UserFieldNames.Email };
                     stringBuilder.AppendLine("AND (");
+                    var start = stringBuilder.Length;
                     foreach (var field in fields)
                     {
                         // The constant value of the field, not its member name, is what gets
@@ -74,7 +75,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                         }
                     }
 
-                    stringBuilder.Remove(stringBuilder.Length - and.Length-1, and.Length);
+                    stringBuilder.Remove(start, stringBuilder.ToString().IndexOf(" INSTR", start, StringComparison.Ordinal) - start);
                     stringBuilder.AppendLine(" )");
                     
                 }
@@ -83,21 +84,13 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                     // The key must equal a field constant exactly, including case, for a column
                     // and parameter to be found.
                     var field = fields.FirstOrDefault(p=>p.GetRawConstantValue().ToString().Equals(item.Key));
+                    if (field == null || item.Value == null) continue;
                     var valueField = ((ParameterAttribute) field.GetCustomAttributes(true).OfType<ParameterAttribute>().FirstOrDefault()).ParameterName;
                     result = ((ColumnNameAttribute)field.GetCustomAttributes(true).OfType<ColumnNameAttribute>().FirstOrDefault()).ColumnName;
 
-                    var condition = string.Empty;
-
-                    if (field != null)
-                    {
-                        if (item.Value != null)
-                        {
-                            // Email is compared with LIKE, so the bound value can carry wildcards.
-                            // Every other field uses equality. If the value is null, no operator
-                            // is written.
-                            condition = field.GetRawConstantValue().ToString().Equals(UserFieldNames.Email) ? "LIKE" : "=";
-                        }
-                    }
+                    // Email is compared with LIKE, so the bound value can carry wildcards.
+                    // Every other field uses equality.
+                    var condition = field.GetRawConstantValue().ToString().Equals(UserFieldNames.Email) ? "LIKE" : "=";
 
                     // Column and parameter names come from the attributes, never from the
                     // criterion itself, so only declared fields reach the SQL text.
