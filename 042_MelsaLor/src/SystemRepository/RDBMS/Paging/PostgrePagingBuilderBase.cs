@@ -49,9 +49,9 @@ namespace MelsaLor.SystemRepository.RDBMS.Paging
             var orderByClause = BuildOrderByQuery();
 
             var query = @"
-                SELECT {0}
-                FROM {1} item
-                {2} {3}";
+                SELECT *
+                FROM {0} item
+                {1} {2} {3}";
 
             return string.Format(query, SelectItems, whereClause, orderByClause, rowNumberClause);
         }
