@@ -73,7 +73,7 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL.Paging
                 }
                 else if (searchCriteria.Key.Equals("QuerySourceFieldName", StringComparison.OrdinalIgnoreCase))
                 {
-                    sqlBuilder.AppendFormat(@" AND (item.""{1}"" {0} @SearchKey) ", comparison, "QuerySourceFieldName");
+                    sqlBuilder.AppendFormat(@" AND (field.""{1}"" {0} @SearchKey) ", comparison, "Name");
                 }
                 else if (searchCriteria.Key.Equals("AssignedTenantIdentifier", StringComparison.OrdinalIgnoreCase))
                 {
