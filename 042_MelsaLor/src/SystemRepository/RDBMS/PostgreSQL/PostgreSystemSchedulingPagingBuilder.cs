@@ -66,7 +66,7 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
                         }
 
                         customizedSearch = customizedSearch.Trim();
-                        sqlBuilder.AppendFormat(" AND ({0})", customizedSearch.Remove(customizedSearch.Length-2));
+                        sqlBuilder.AppendFormat(" AND ({0})", customizedSearch.Remove(0, 2));
                     }
                 }
                 else if (searchCriteria.Key.Equals("Name", StringComparison.OrdinalIgnoreCase) || searchCriteria.Key.Equals("ReportName", StringComparison.OrdinalIgnoreCase))
@@ -77,7 +77,7 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
                     {
                         if (!searchCriteria.Value.Equals(Constant.KEYWORD_ALL, StringComparison.OrdinalIgnoreCase))
                         {
-                            sqlBuilder.AppendFormat(" AND item.{0} LIKE @Search_Key", searchCriteria.Key);
+                            sqlBuilder.AppendFormat(@" AND item.""{0}"" LIKE @Search_Key", searchCriteria.Key);
                         }
                     }
                 }
@@ -121,7 +121,7 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
                         }
 
                         customizedSearch = customizedSearch.Trim();
-                        sqlBuilder.AppendFormat(" AND ({0})", customizedSearch.Remove(customizedSearch.Length-2));
+                        sqlBuilder.AppendFormat(" AND ({0})", customizedSearch.Remove(0, 2));
                     }
 
                     // Whatever statuses were asked for, rows whose status is null or zero are left
@@ -130,8 +130,8 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
                 }
                 else if (searchCriteria.Key.Equals("LastExecutionStatus_Regular", StringComparison.OrdinalIgnoreCase))
                 {
-                    // Uses the key itself as the column name and matches it against zero.
-                    sqlBuilder.AppendFormat(" AND (item.{0} = 0) ", searchCriteria.Key);
+                    // Matches the LastExecutionStatus column against zero.
+                    sqlBuilder.AppendFormat(@" AND (item.""{0}"" = 0) ", "LastExecutionStatus");
                 }
                 else if (searchCriteria.Key.All(c => char.IsLetterOrDigit(c) || c == '_'))
                 {
