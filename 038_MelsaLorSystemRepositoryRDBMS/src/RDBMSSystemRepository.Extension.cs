@@ -49,7 +49,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             commandTimeout = commandTimeout ?? SystemRepoSettings.CommandTimeout;
             using (var con = OpenConnection())
             {
-                return con.QueryParentChild(sql, parentKeySelector, childSelector, filterParent, filterChildren, filterSubChildren, new { tenantId }, transaction, buffered, splitOn, commandTimeout, commandType).ToList();
+                return con.QueryParentChild(sql, parentKeySelector, childSelector, filterParent, filterChildren, filterSubChildren, param ?? new { tenantId }, transaction, buffered, splitOn, commandTimeout, commandType).ToList();
             }
         }
 

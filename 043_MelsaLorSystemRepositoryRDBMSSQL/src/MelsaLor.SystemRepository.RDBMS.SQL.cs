@@ -106,7 +106,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
             this.QueryNormalizer.Execute(queryNormalizerContext);
             sql = queryNormalizerContext.Query;
 
-            return base.QueryParentChild(sql, tenantId, parentKeySelector, childSelector, filterParent, filterChildren, filterSubChildren, new
+            return base.QueryParentChild(sql, tenantId, parentKeySelector, childSelector, filterParent, filterChildren, filterSubChildren, param ?? new
             {
                 tenantId = tenantId
             }, transaction, buffered, splitOn, commandTimeout, commandType);

@@ -40,7 +40,7 @@ namespace MelsaLor.SystemRepository.RDBMS.MySQL
             QueryNormalizer.Execute(queryNormalizerContext);
             sql = queryNormalizerContext.Query;
 
-            return base.QueryParentChild(sql, tenantId, parentKeySelector, childSelector, filterParent, filterChildren, filterSubChildren, new { TenantId = tenantId }, transaction, buffered, splitOn, commandTimeout, commandType);
+            return base.QueryParentChild(sql, tenantId, parentKeySelector, childSelector, filterParent, filterChildren, filterSubChildren, param ?? new { TenantId = tenantId }, transaction, buffered, splitOn, commandTimeout, commandType);
         }
 
         protected ISequenceWorkflow<MySQLQueryNormalizerActivity, QueryNormalizerContext> QueryNormalizer

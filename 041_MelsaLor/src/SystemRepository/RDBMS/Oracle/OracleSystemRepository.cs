@@ -130,9 +130,9 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
             sql = context.Query;
 
             AddTypeHandlers();
-            // The base call binds a new object holding only TenantId, taken from tenantId. The
-            // param argument of this method does not reach the query.
-            return base.QueryParentChild(sql, tenantId, parentKeySelector, childSelector, filterParent, filterChildren, filterSubChildren, new { TenantId = tenantId }, transaction, buffered, splitOn, commandTimeout, commandType);
+            // The param argument is bound when given; otherwise a new object holding only
+            // TenantId, taken from tenantId.
+            return base.QueryParentChild(sql, tenantId, parentKeySelector, childSelector, filterParent, filterChildren, filterSubChildren, param ?? new { TenantId = tenantId }, transaction, buffered, splitOn, commandTimeout, commandType);
         }
 
         protected override int Execute(string sql, object param = null, IDbTransaction transaction = null, int? commandTimeout = null)

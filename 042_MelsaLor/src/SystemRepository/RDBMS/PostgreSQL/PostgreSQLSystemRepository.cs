@@ -109,9 +109,9 @@ namespace MelsaLor.SystemRepository.RDBMS.PostgreSQL
             };
             QueryNormalizer.Execute(context);
             sql = context.Query;
-            // Only TenantId is bound here; the param argument is not passed on.
+            // The param argument is bound when given; otherwise only TenantId.
             return base.QueryParentChild(sql, tenantId, parentKeySelector, childSelector, filterParent, filterChildren, filterSubChildren,
-                param: new { TenantId = tenantId }, transaction: transaction, buffered: buffered, splitOn: splitOn, commandTimeout: commandTimeout, commandType: commandType);
+                param: param ?? new { TenantId = tenantId }, transaction: transaction, buffered: buffered, splitOn: splitOn, commandTimeout: commandTimeout, commandType: commandType);
         }
 
         public override string LoadProvisionScript(string connectionString)
