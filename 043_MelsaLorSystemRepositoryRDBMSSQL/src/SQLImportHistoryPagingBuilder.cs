@@ -25,7 +25,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                             ih.entity_location,
                             ih.import_id AS import_group_id,
                             ih.import_time,
-                            ih.state, m.user_name,
+                            ih.state,
                             m.*
                         FROM teltera_import_history ih
                             LEFT JOIN teltera_members m
