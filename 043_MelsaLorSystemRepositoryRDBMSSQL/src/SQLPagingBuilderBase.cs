@@ -1,3 +1,4 @@
+using System;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.SystemRepository.RDBMS.Paging;
 
@@ -50,7 +51,24 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
             // Counts the rows of the full, unpaged select, so the total ignores PageIndex.
             var totalQuery = "SELECT COUNT(1) FROM ({0}) tableslist";
 
-            return string.Format(totalQuery, SelectItems);
+            return string.Format(totalQuery, RemoveTrailingOrderBy(SelectItems));
+        }
+
+        private static string RemoveTrailingOrderBy(string query)
+        {
+            var index = query.LastIndexOf("ORDER BY", StringComparison.OrdinalIgnoreCase);
+            if (index < 0)
+            {
+                return query;
+            }
+
+            var tail = query.Substring(index);
+            if (tail.Split('(').Length != tail.Split(')').Length)
+            {
+                return query;
+            }
+
+            return query.Substring(0, index);
         }
 
         #endregion
