@@ -47,7 +47,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                     // The three text matches share one parameter and compare after LOWER, so the
                     // search ignores case on both sides.
                     query.AppendLine("AND (");
-                    query.AppendFormat("{0} LOWER(SELECT_COMMAND) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("LOWER(SELECT_COMMAND) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
                     query.AppendLine();
                     query.AppendFormat("{0} LOWER(DATA_SOURCE_NAME) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
                     query.AppendLine();
@@ -108,6 +108,10 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 // Each sort order supplies its own direction, and all columns it adds share that
                 // direction.
                 var order = sortOrder.Descending ? "DESC" : "ASC";
+                if (query.Length > 0 && query[query.Length - 1] != ',')
+                {
+                    query.Append(",");
+                }
                 // Id and every filter key sort by processor, command, then data source name.
                 // NameOrDescription leaves out the processor, and unrecognised keys add no
                 // columns.
@@ -174,13 +178,12 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 }                
             }
 
-            // The leading separator is only added when at least one recognised key produced
-            // columns.
+            // ORDER BY is only added when at least one recognised key produced columns.
             if (this.pageRequest.SortOrders.Any())
             {
                 if (query.Length > 0)
                 {
-                    query.Insert(0, @", ");
+                    query.Insert(0, @" ORDER BY ");
                 }                
             }
 
