@@ -49,9 +49,9 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                     query.AppendLine("AND (");
                     query.AppendFormat("LOWER(SELECT_COMMAND) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
                     query.AppendLine();
-                    query.AppendFormat("{0} LOWER(DATA_SOURCE_NAME) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("OR LOWER(DATA_SOURCE_NAME) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
                     query.AppendLine();
-                    query.AppendFormat("{0} LOWER(DESCRIPTION) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("OR LOWER(DESCRIPTION) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
                     query.AppendLine();
                     query.AppendLine(")");
                 }

@@ -53,11 +53,11 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 if (criteria.Key.Equals("NameOrDescription", System.StringComparison.OrdinalIgnoreCase))
                 {
                     query.AppendLine("AND (");
-                    query.AppendFormat("{0} LOWER(RelationshipComand.entity_name) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("LOWER(RelationshipComand.entity_name) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
-                    query.AppendFormat("{0} LOWER(RelationshipComand.description) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("OR LOWER(RelationshipComand.description) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
-                    query.AppendFormat("{0} LOWER(RelationshipComand.deleted_user_name) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("OR LOWER(RelationshipComand.deleted_user_name) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
                     query.AppendLine(")");
                 }
