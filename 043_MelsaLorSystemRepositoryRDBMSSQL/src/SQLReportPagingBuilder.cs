@@ -19,7 +19,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 // The id subquery comes first and every where fragment is appended after it, so
                 // filters only narrow that id set.
                 return string.Format(@"SELECT * FROM teltera_report_definitions 
-                                            WHERE report_id IN ({1}) {2} {0}",
+                                            WHERE report_id IN ({1}) AND (1=1 {2}) {0}",
                         BuildOrderByQuery(), ReportCommandBuilder.BuildSelectedQuerySourceIds(this.pageRequest), BuildWhereQuery()); 
             }
         }
