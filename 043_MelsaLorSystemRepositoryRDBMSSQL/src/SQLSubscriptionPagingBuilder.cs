@@ -26,7 +26,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 return string.Format(@" 
                     SELECT * FROM (
                     SELECT  RS.Id
-                          , SystemScheduling.Id
+                          , SystemScheduling.Id AS SystemSchedulingId
                           , RS.Name
                           , RS.Enable
                           , SystemScheduling.LastRunTime
@@ -80,16 +80,17 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 if (criteria.Key.Equals("tags", System.StringComparison.OrdinalIgnoreCase))
                 {
                     // The one {tags} placeholder is compared against eight columns, all joined by
-                    // AND. The last comparison has no AND, so nothing needs trimming.
+                    // OR. The last comparison has no OR, so nothing needs trimming.
+                    strBuilder.AppendFormat(@" {0} ", preWord);
                     strBuilder.AppendLine(ControlConstant.CurlyOpen);
 
-                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' AND ", "Subject", "tags");
-                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' AND ", "Name", "tags");
-                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' AND ", "UpdatedBy", "tags");
-                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' AND ", "LastRunTime", "tags");
-                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' AND ", "NextRunTime", "tags");
-                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' AND ", "Duration", "tags");
-                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' AND ", "Enable", "tags");
+                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' OR ", "Subject", "tags");
+                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' OR ", "Name", "tags");
+                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' OR ", "UpdatedBy", "tags");
+                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' OR ", "LastRunTime", "tags");
+                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' OR ", "NextRunTime", "tags");
+                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' OR ", "Duration", "tags");
+                    strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' OR ", "Enable", "tags");
                     strBuilder.AppendFormat(@" AS_TEMPTABLE_ALAIS.{0} =  '{{{1}}}' ", "Notification", "tags");
 
                     strBuilder.AppendLine(ControlConstant.CurlyClose);
