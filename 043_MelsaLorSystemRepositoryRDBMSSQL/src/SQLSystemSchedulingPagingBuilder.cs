@@ -62,7 +62,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 if (criteria.Key.Equals("Timezone", System.StringComparison.OrdinalIgnoreCase))
                 {
                     // Timezone only asks for a non-null column; the criteria value is not used.
-                    strBuilder.AppendFormat(@" AND AS_TEMPTABLE_ALAIS.{0} IS NOT NULL", "Timezone");
+                    strBuilder.AppendFormat(@" AND {0} IS NOT NULL", "Timezone");
                 }
                 else if (criteria.Key.Equals("Relative", System.StringComparison.OrdinalIgnoreCase))
                     {
@@ -76,7 +76,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                             string strRelative = string.Empty;
                             for (int i = 1; i < words.Count(); i++)
                             {
-                                strRelative += string.Format(@" {0} = '{' {1} '}' OR ", criteria.Key, i);
+                                strRelative += string.Format(@" {0} = '{{{1}}}' OR ", criteria.Key, i);
                             }
 
                             // Trim drops the trailing space, so Remove(Length - 2) then cuts off
@@ -95,7 +95,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                                 {
                                     // The doubled braces survive this format as the literal text
                                     // {1}.
-                                    strBuilder.AppendFormat(@" AND AS_TEMPTABLE_ALAIS.{0} = '{{1}}'", criteria.Key);
+                                    strBuilder.AppendFormat(@" AND {0} = '{{1}}'", criteria.Key);
                                 }
                             }
                         }
@@ -131,11 +131,11 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                         }
                         else if (criteria.Key.Equals("Subject", System.StringComparison.OrdinalIgnoreCase))
                             {
-                                strBuilder.AppendFormat(@" AND AS_TEMPTABLE_ALAIS.{0} IS NOT NULL", criteria.Key);
+                                strBuilder.AppendFormat(@" AND {0} IS NOT NULL", criteria.Key);
                             }
                             else if (criteria.Key.Equals("Duration", System.StringComparison.OrdinalIgnoreCase))
                                 {
-                                    strBuilder.AppendFormat(@" AND AS_TEMPTABLE_ALAIS.{0} IS NOT NULL", criteria.Key);
+                                    strBuilder.AppendFormat(@" AND {0} IS NOT NULL", criteria.Key);
 
                                     var words = criteria.Value.Split(new[] { ControlConstant.WhiteSpace }, System.StringSplitOptions.None);
 
@@ -144,7 +144,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                                         string strRelative = string.Empty;
                                         for (int i = 1; i < words.Count(); i++)
                                         {
-                                            strRelative += string.Format(@" AS_TEMPTABLE_ALAIS.{0} = '{' {1} '}' OR ", criteria.Key, i);
+                                            strRelative += string.Format(@" {0} = '{{{1}}}' OR ", criteria.Key, i);
                                         }
 
                                         strRelative = strRelative.Trim();
@@ -157,7 +157,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                                 else
                                 {
                                     // Any other key becomes a bracket-quoted column.
-                                    strBuilder.AppendFormat(@" AND AS_TEMPTABLE_ALAIS.{0} = '{{1}}'", QuoteIdentifier(criteria.Key));
+                                    strBuilder.AppendFormat(@" AND {0} = '{{1}}'", QuoteIdentifier(criteria.Key));
                                 }
                 }
 
@@ -169,7 +169,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
             var sortOrders = pageRequest.SortOrders;
 
             // Used only when there are no sort orders.
-            string orderBy = " ORDER BY SchedulingId ";
+            string orderBy = " ORDER BY Id ";
 
             if (sortOrders == null || sortOrders.Count == 0)
             {
