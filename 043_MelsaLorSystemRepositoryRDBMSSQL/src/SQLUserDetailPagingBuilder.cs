@@ -34,7 +34,9 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 // Other keys add nothing.
                 if (criteria.Key.Equals("DailyLimitEnabled", System.StringComparison.OrdinalIgnoreCase))
                 {
-                    strBuilder.AppendFormat(@" {0} DailyLimit.DailyLimitEnabled ", "DailyLimitEnabled");
+                    bool enabled;
+                    bool.TryParse(System.Convert.ToString(criteria.Value), out enabled);
+                    strBuilder.AppendFormat(@" {0} DailyLimit.DailyLimitEnabled = {1} ", strBuilder.Length == 0 ? "WHERE" : "AND", enabled ? 1 : 0);
                 }
             }
 
