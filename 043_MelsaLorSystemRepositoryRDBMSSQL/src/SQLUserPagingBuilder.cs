@@ -98,9 +98,10 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 else
                 {
                     
-                    // This is an exact, case-sensitive match on the constant value, so the key
-                    // must name a UserConstant field.
-                    var userField = userColumns.FirstOrDefault(p => p.GetRawConstantValue().Equals(criteria.Key));
+                    // This is a case-insensitive match on the constant value; a key that names
+                    // no UserConstant field adds nothing.
+                    var userField = userColumns.FirstOrDefault(p => p.GetRawConstantValue().ToString().Equals(criteria.Key, System.StringComparison.OrdinalIgnoreCase));
+                    if (userField == null) continue;
 
                     var paramUserField = userField.GetCustomAttributes(false).FirstOrDefault() as DbDataParameterPropertyAttribute;
 
