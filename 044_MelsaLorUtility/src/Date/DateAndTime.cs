@@ -45,9 +45,9 @@ namespace MelsaLor.Utility.Date
                 case DateInterval.Year:
                     var defaultDate = new DateTime(1, 1, 1);
                     // The span is added to 0001-01-01; for example 400 days gives 0002-02-05, so
-                    // the result is 1 year. A negative span throws.
-                    DateTime dt = defaultDate + ts;
-                    return dt.Year - 1;
+                    // the result is 1 year. A negative span is measured by its length and the result negated.
+                    DateTime dt = defaultDate + ts.Duration();
+                    return ts < TimeSpan.Zero ? -(dt.Year - 1) : dt.Year - 1;
                 case DateInterval.Quarter:
                     var months = (endDate.Year - startDate.Year) * 12 + endDate.Month - startDate.Month;
                     // Integer division rounds toward zero: 5 months gives 1 quarter and -5 gives
