@@ -30,9 +30,9 @@ namespace MelsaLor.Utility.Tasks
 
         public LimitedConcurrencyLevelTaskScheduler(int maxDegreeOfParallelism)
         {
-            // Values below 2 are rejected, so the scheduler always allows at least two concurrent
-            // workers.
-            if (maxDegreeOfParallelism < 2) 
+            // Values below 1 are rejected, so the scheduler always allows at least one
+            // worker.
+            if (maxDegreeOfParallelism < 1) 
             {
                 throw new ArgumentOutOfRangeException("maxDegreeOfParallelism");
             }
