@@ -10,7 +10,7 @@ namespace Sage.ApplicationTelemetry
 	/// <summary>
 	/// Datum is an atomic data message.
 	/// </summary>
-	[DataContract, KnownType(typeof(Sage.SQL.Server.Authentication)), KnownType(typeof(Sage.SQL.Server.Collation)), KnownType(typeof(Sage.SQL.Server.Language)), KnownType(typeof(Sage.SQL.Server.Protocol)), KnownType(typeof(Sage.SQL.Server.SystemDatabase)), KnownType(typeof(Exception)), KnownType(typeof(Version)), KnownType(typeof(Sage.SQL.Server.Version)), KnownType(typeof(Sage.SQL.Database.Version)), KnownType(typeof(string[]))]
+	[DataContract, KnownType(typeof(Sage.SQL.Server.Authentication)), KnownType(typeof(Sage.SQL.Server.Collation)), KnownType(typeof(Sage.SQL.Server.Language)), KnownType(typeof(Sage.SQL.Server.Protocol)), KnownType(typeof(Sage.SQL.Server.SystemDatabase)), KnownType(typeof(Exception)), KnownType(typeof(Version)), KnownType(typeof(Sage.SQL.Server.Version)), KnownType(typeof(Sage.SQL.Database.Version)), KnownType(typeof(string[])), KnownType(typeof(ushort[]))]
 	public class Datum
 	{
 		/// <summary>
