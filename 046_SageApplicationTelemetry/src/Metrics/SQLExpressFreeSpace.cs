@@ -52,6 +52,7 @@ namespace Sage.ApplicationTelemetry.Metrics
           using(var database = server.GetDatabase(DatabaseName))
           {
             long size = database.GetDatabaseDataSizeInMB();
+            AvailableBytes = (10240L - size) * 1024L * 1024L;
             // Size in MB against a 10240 MB ceiling as a percentage, e.g. 5120 MB gives 50.
             result.MeasuredValue = Convert.ToInt32((size / 10240f) * 100f);
             // With PercentFree 20, a use of up to 80 percent passes.
@@ -68,6 +69,8 @@ namespace Sage.ApplicationTelemetry.Metrics
     public int PercentFree { get; set; }
     [XmlIgnore]
     public long AvailableBytes { get; set; }
+    [XmlIgnore]
+    public long RequiredBytes { get { return 10240L * 1024L * 1024L * PercentFree / 100; } }
 
 
     public static string Serialize(SQLExpressFreeSpace value)
