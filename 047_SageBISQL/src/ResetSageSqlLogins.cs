@@ -277,9 +277,20 @@ namespace Sage.BISQL
 
       if (Directory.Exists(settings))
       {
-        // Exceptions from this delete are not caught here or by the caller.
-        Directory.Delete(settings, true);
-        Log.Information("   Successfully deleted SQL login files.");
+        // Failures from this delete are logged, so that the stopped pools and services are still restarted.
+        try
+        {
+          Directory.Delete(settings, true);
+          Log.Information("   Successfully deleted SQL login files.");
+        }
+        catch (IOException exception)
+        {
+          Log.Exception(exception, "   Failed to delete SQL login files.");
+        }
+        catch (UnauthorizedAccessException exception)
+        {
+          Log.Exception(exception, "   Failed to delete SQL login files.");
+        }
       }
       else
       {
