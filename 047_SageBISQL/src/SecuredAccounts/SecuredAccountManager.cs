@@ -122,7 +122,7 @@ namespace Sage.BISQL.SecuredAccounts
     {
       // Only callers signed with the same public key as this assembly may obtain these
       // connections.
-      if (!Assembly.GetExecutingAssembly().GetName().GetPublicKey().SequenceEqual(Assembly.GetCallingAssembly().GetName().GetPublicKey()))
+      if (!Assembly.GetExecutingAssembly().GetName().GetPublicKey().SequenceEqual(GetOutsideCallingAssembly().GetName().GetPublicKey()))
       {
         throw new InvalidOperationException("Sage Internal Use Only");
       }
@@ -139,6 +139,20 @@ namespace Sage.BISQL.SecuredAccounts
       // This throws if initialization produced no row, because nothing was stored for the login.
       string isqlLoginPassword = SecuredAccountData.RetrieveSecuredValue_LocalAppData(instanceName, isqlLoginName, dataProtectionScope);
       return Server_Extensions.GetServer(instanceName, SQL.Server.Authentication.Sql, isqlLoginName, isqlLoginPassword, SQL.Server.Language.English);
+    }
+
+    private static Assembly GetOutsideCallingAssembly()
+    {
+      Assembly executing = Assembly.GetExecutingAssembly();
+      foreach (System.Diagnostics.StackFrame frame in new System.Diagnostics.StackTrace().GetFrames())
+      {
+        MethodBase method = frame.GetMethod();
+        if (method != null && method.DeclaringType != null && method.DeclaringType.Assembly != executing)
+        {
+          return method.DeclaringType.Assembly;
+        }
+      }
+      return executing;
     }
 
     private static void InitializeSecuredAccount(string instanceName, string type, string password)
