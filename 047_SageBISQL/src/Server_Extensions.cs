@@ -383,7 +383,7 @@ namespace Sage.BISQL
 
             // The check compares against the exact Server.Collation member. Any other default
             // server collation, including a case-insensitive one, is rejected.
-            if (server.GetCollation() != Server.Collation.Latin1_General_CS_AS)
+            if (server.GetCollation() != Server.Collation.SQL_Latin1_General_CP1_CS_AS)
             {
                 throw new InvalidOperationException(string.Format("{0} requires that the SQL Server default server collation be SQL_Latin1_General_CP1_CS_AS.", productName));
             }
