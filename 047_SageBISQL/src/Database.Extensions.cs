@@ -92,13 +92,14 @@ namespace Sage.BISQL
         /// </summary>
         public static IEnumerable<FieldDefinition> GetFieldDefinitionsByTableName(this Database database, string tableName, ProgressControl progressControl = null)
         {
-            // Created outside the retry lambda, so a retried attempt adds its rows to those
-            // already added by a failed one.
+            // Created outside the retry lambda and cleared at the start of each attempt.
             List<FieldDefinition> result = new List<FieldDefinition>();
             using (Connection connection = database.CreateConnection())
             {
                 connection.WithDeadLockRetryTransaction((transaction) =>
                 {
+                    result.Clear();
+
                     using (Command command = transaction.CreateCommand())
                     {
                         command.SetParameter("TableName", tableName);
@@ -211,13 +212,14 @@ namespace Sage.BISQL
         /// </summary>
         public static ICollection<TSListItem> GetComboItemsByFilenameExtensionAndFieldName(this Database database, string filenameExtension, string fieldName, int? itemIndex = null, ProgressControl progressControl = null) 
         {
-            // Created outside the retry lambda, so rows added before a deadlock stay in the list
-            // when the attempt is repeated.
+            // Created outside the retry lambda and cleared at the start of each attempt.
             List<TSListItem> result = new List<TSListItem>();
             using (Connection connection = database.CreateConnection())
             {
                 connection.WithDeadLockRetryTransaction((transaction) =>
                 {
+                    result.Clear();
+
                     using (Command command = transaction.CreateCommand())
                     {
                         command.SetParameter("FileNameExtension", filenameExtension);
@@ -284,13 +286,14 @@ namespace Sage.BISQL
 
         public static ICollection<FieldSection> GetFieldSectionByTableInternal(this Database database, string tableName, string fieldName, ProgressControl progressControl = null) 
         {
-            // Created outside the retry lambda, so rows from a failed attempt remain when it is
-            // retried.
+            // Created outside the retry lambda and cleared at the start of each attempt.
             List<FieldSection> result = new List<FieldSection>();
             using (Connection connection = database.CreateConnection())
             {
                 connection.WithDeadLockRetryTransaction((transaction) =>
                 {
+                    result.Clear();
+
                     using (Command command = transaction.CreateCommand())
                     {
                         command.SetParameter("TableName", tableName);
@@ -328,13 +331,14 @@ namespace Sage.BISQL
 
         public static ICollection<FieldSection> GetFieldSectionInternal(this Database database, int fieldCode, string sectionNumbers, ProgressControl progressControl = null) 
         {
-            // Created outside the retry lambda, so rows from a failed attempt remain when it is
-            // retried.
+            // Created outside the retry lambda and cleared at the start of each attempt.
             List<FieldSection> result = new List<FieldSection>();
             using (Connection connection = database.CreateConnection())
             {
                 connection.WithDeadLockRetryTransaction((transaction) =>
                 {
+                    result.Clear();
+
                     using (Command command = transaction.CreateCommand())
                     {
                         command.SetParameter("FieldCode", fieldCode);

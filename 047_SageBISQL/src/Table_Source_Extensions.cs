@@ -88,12 +88,13 @@ namespace Sage.BISQL
         /// <returns></returns>
         public static IEnumerable<string> NamedFilesForExtension(PersistentStorageInterfaces.IServer server, string database, string Extension)
         {
-            // Created outside the retry lambda, so a deadlock retry after some rows were added
-            // would add those rows again.
+            // Created outside the retry lambda and cleared at the start of each attempt.
             System.Collections.Generic.ICollection<string> result = new System.Collections.Generic.List<string>();
             
             server.UsingWithDeadLockRetryTransaction(database, transaction =>
             {
+                result.Clear();
+
                 using (var command = transaction.CreateCommand()) 
                 {
                     command.AddParameter("@Extension", System.Data.SqlDbType.NVarChar);
@@ -134,12 +135,13 @@ namespace Sage.BISQL
         /// <returns></returns>
         public static IEnumerable<string> GetNamedFilesByExtension(PersistentStorageInterfaces.IServer server, string database, string extension, bool askName)
         {
-            // Like result in NamedFilesForExtension, a retry after a partial read could add
-            // duplicates here.
+            // Like result in NamedFilesForExtension, cleared at the start of each attempt.
             System.Collections.Generic.ICollection<string> result = new System.Collections.Generic.List<string>();
             
             server.UsingWithDeadLockRetryTransaction(database, transaction =>
             {
+                result.Clear();
+
                 using (var command = transaction.CreateCommand()) 
                 {
                     // Declared as NVarChar but given a bool, so the value sent is the driver's
@@ -185,12 +187,14 @@ namespace Sage.BISQL
         /// <returns></returns>
         public static IEnumerable<NamedFileWithDefault> GetNamedFilesByExtensionAndDefaultNames(PersistentStorageInterfaces.IServer server, string database, string extension, params string[] defaultNames)
         {
-            // Entries added before a deadlock retry stay in the list, so a retry can duplicate
-            // them.
+            // Cleared at the start of each attempt, so a deadlock retry does not duplicate
+            // entries.
             System.Collections.Generic.List<NamedFileWithDefault> result = new System.Collections.Generic.List<NamedFileWithDefault>();
             
             server.UsingWithDeadLockRetryTransaction(database, transaction =>
             {
+                result.Clear();
+
                 using (var command = transaction.CreateCommand()) 
                 {
                     command.SetParameter("@Extension", extension);

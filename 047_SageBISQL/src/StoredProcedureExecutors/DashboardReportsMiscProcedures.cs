@@ -13,14 +13,15 @@ namespace Sage.BISQL.StoredProcedureExecutors
         /// </summary>
         public static IEnumerable<string> GetReportArgumentList(this Database database, string querySourceSchema, string querySourceName, string parameterName, ProgressControl progressControl = null)
         {
-            // Created outside the retry lambda, so values read before a deadlock retry are added
-            // again on the retry.
+            // Created outside the retry lambda and cleared at the start of each attempt.
             List<string> result = new List<string>();
 
             using (var connection = database.CreateConnection())
             {
                 connection.WithDeadLockRetryTransaction(transaction =>
                 {
+                    result.Clear();
+
                     using (var command = transaction.CreateCommand())
                     {
                         command.SetParameter("QuerySourceSchema", querySourceSchema);

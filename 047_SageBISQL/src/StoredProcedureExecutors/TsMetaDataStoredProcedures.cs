@@ -104,13 +104,15 @@ namespace Sage.BISQL.StoredProcedureExecutors
         public static IEnumerable<TsTableMetaDataPair> GetFieldDefinitionsAllMetaDataByTableNames(this Database database, IEnumerable<string> tableNames, ProgressControl progressControl = null)
         {
             // Returns one pair per table in the order the procedure returns them, each pair
-            // holding that table's fields.
+            // holding that table's fields. The list is cleared at the start of each attempt.
             List<TsTableMetaDataPair> result = new List<TsTableMetaDataPair>();
 
             using (var connection = database.CreateConnection())
             {
                 connection.WithDeadLockRetryTransaction(transaction =>
                 {
+                    result.Clear();
+
                     using (var command = transaction.CreateCommand())
                     {
                         // Passed as a table-valued parameter. The single Name column must match
