@@ -173,6 +173,8 @@ namespace Sage.BISQL.StoredProcedureExecutors
 
                                         standardTableName = fieldDefinition.Item1.StandardTableName;
 
+                                        isWithinField = false;
+
                                         var tableMetaData = new TsTableMetaDataPair(standardTableName, sectionsCumulator);
 
                                         result.Add(tableMetaData);
