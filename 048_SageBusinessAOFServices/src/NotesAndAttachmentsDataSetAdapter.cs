@@ -209,7 +209,8 @@ namespace Sage.Business.AOF.Services
         {
           DataRow drPervasive = dtPervasive.Rows[0];
           // Only the first pervasive row is read; it holds every item in one delimited field.
-          string sValue = drPervasive[fieldName].ToString();
+          string sValue = ((drPervasive.RowState == DataRowState.Deleted) ?
+              drPervasive[fieldName, DataRowVersion.Original] : drPervasive[fieldName]).ToString();
           if (!string.IsNullOrEmpty(sValue))
           {
             // Example: "a|b" becomes two canonical rows; "a||b" produces an empty middle row.
