@@ -563,8 +563,9 @@ namespace Sage.Business.CRE
             switch (status)
             {
                 case DataFolderPathStatus.ExistsButNotForGivenCompany:
-                // For ExistsButNotForGivenCompany the private overload adds nothing, yet the
-                // company role is still created below.
+                    // The folder belongs to another company, so neither the list nor the
+                    // security roles are changed.
+                    break;
                 case DataFolderPathStatus.DoesNotExists:
                     AddCompanyAndPath(companyName, dataFolderPath, dataFolderDescription, dataFolderType, status);
                     
