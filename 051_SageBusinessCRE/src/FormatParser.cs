@@ -156,8 +156,8 @@ namespace Sage.Business.CRE
 		
 		/// <summary>
 		/// Wraps each word starting with '%' in brackets and drops the character after the first
-		/// percent. For example, "%%12 x" becomes "[%12] x". Replace acts on every occurrence of
-		/// the word, not only at i. A lone "%" is left as is.
+		/// percent. For example, "%%12 x" becomes "[%12] x". Each word is wrapped only where it
+		/// is found, at i. A lone "%" is left as is.
 		/// </summary>
 		internal static string ReplacePercentsWithDelims(string text)
 		{
@@ -167,8 +167,9 @@ namespace Sage.Business.CRE
 
 				if(percentString.Length > 1)
 				{
-					text = text.Replace(percentString, String.Format(CultureInfo.CurrentCulture, @"[{0}]", percentString));
+					text = text.Remove(i, percentString.Length).Insert(i, String.Format(CultureInfo.CurrentCulture, @"[{0}]", percentString));
 					text = text.Remove(i + 1,1);  // remove the second percent
+					i += percentString.Length;
 				}
 			}
 			return text;
