@@ -858,10 +858,12 @@ namespace Sage.Business.CRE
 		/// <param name="disposing"></param>
 		public void Dispose( bool disposing)
 		{
-			// Only the read cache, which holds the message subscription, is released. A second
-			// call finds it null and does nothing.
+			// The event handlers are detached and the read cache, which holds the message
+			// subscription, is released. A second call finds it null and does nothing.
 			if( disposing && _readCache != null)
 			{
+				_connectionManager.AccountingDataRefreshed -= new DataRefreshedHandler( _connectionManager_AccountingDataRefreshed);
+				CurrentConnectionInfo.CurrentConnectionInfoChanged -= new CurrentConnectionInfoChangedHandler( CurrentConnectionInfo_CurrentConnectionInfoChanged);
 				_readCache.Dispose();
 				_readCache = null;
 			}
