@@ -11,8 +11,8 @@ namespace Sage.Business.CRE
 	/// </summary>
 	public class FieldReplacementService
 	{
-		private static readonly Regex TokenRegex = new Regex(TokenRegexPattern, RegexOptions.Compiled | RegexOptions.ExplicitCapture);
-		private const string TokenRegexPattern = @"(?<Pre>.*)\#(?<Field>.+)\#(?<Post>.*)";
+		private static readonly Regex TokenRegex = new Regex(TokenRegexPattern, RegexOptions.Compiled | RegexOptions.ExplicitCapture | RegexOptions.Singleline);
+		private const string TokenRegexPattern = @"(?<Pre>.*)\#(?<Field>[^\n]+)\#(?<Post>.*)";
 		private Stack _replacementStrings = new Stack(5);
 
 		public FieldReplacementService()
