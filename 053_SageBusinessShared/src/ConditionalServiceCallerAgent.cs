@@ -38,13 +38,17 @@ namespace Sage.Business.Shared
 
 			base.OnActivate ();
 
-			// On success OnSuccess is always activated, even when it was never configured, so its
-			// own Service and Command checks will throw unless it has been set up.
+			// On success OnSuccess is activated only when it has a static Service or a working set
+			// service key; otherwise a met condition is silently ignored.
 			if( MeetsConditions() )
 			{
 				// The sub-agent shares this agent's working set, so it sees every value the main
 				// call just imported.
-				OnSuccess.Activate(this.workingSet);
+				if( (_successAgent != null && OnSuccess.Service.Length > 0) ||
+					OnSuccess.WorkingSetServiceKey.Length > 0)
+				{
+					OnSuccess.Activate(this.workingSet);
+				}
 			}
 			else if( (_failureAgent != null && OnFailure.Service.Length > 0) ||
 					 OnFailure.WorkingSetServiceKey.Length > 0)
