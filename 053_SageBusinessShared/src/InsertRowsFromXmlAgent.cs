@@ -46,12 +46,14 @@ namespace Sage.Business.Shared
 					try
 					{
 						// Values are assigned as strings, so the DataTable converts them to the
-						// column type; a conversion failure that is not an ArgumentException is
-						// not caught here.
+						// column type; a text that does not convert is passed on, unless it is
+						// empty, which leaves the column's default.
 						row[childNode.Name] = childNode.InnerText;
 					}
-					catch(ArgumentException)
+					catch(ArgumentException ex)
 					{
+						if(childNode.InnerText.Length > 0 && (ex.InnerException is FormatException || ex.InnerException is InvalidCastException || ex.InnerException is OverflowException))
+							throw;
 						//Readonly Column - Ignore
 					}
 				}

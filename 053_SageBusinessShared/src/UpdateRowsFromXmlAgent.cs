@@ -53,13 +53,14 @@ namespace Sage.Business.Shared
 					{
 						try
 						{
-							// As with inserts, a value that the column rejects with an
-							// ArgumentException is skipped, while other conversion errors
-							// propagate.
+							// As with inserts, a text that does not convert to the column type
+							// is passed on, unless it is empty, which leaves the value unchanged.
 							row[childNode.Name] = childNode.InnerText;
 						}
-						catch(ArgumentException)
+						catch(ArgumentException ex)
 						{
+							if(childNode.InnerText.Length > 0 && (ex.InnerException is FormatException || ex.InnerException is InvalidCastException || ex.InnerException is OverflowException))
+								throw;
 							//Readonly Column - Ignore
 						}
 					}
