@@ -184,9 +184,9 @@ namespace Sage.Business.Shared
 				//Add XmlNodesProcessed
 				if(returnParams.Contains("XmlNodesProcessed"))
 				{
-					// Each node overwrites the previous result, so only the last UpdateRows node's
-					// output is returned.
-					nodesProcessed = (string)returnParams["XmlNodesProcessed"];
+					// Each node's result is appended, so the output of every UpdateRows node
+					// is returned.
+					nodesProcessed += (string)returnParams["XmlNodesProcessed"];
 				}
 			}
 
@@ -242,8 +242,8 @@ namespace Sage.Business.Shared
 				//Add XmlNodesProcessed
 				if(returnParams.Contains("XmlNodesProcessed"))
 				{
-					// As with updates, only the last InsertRows result is kept.
-					nodesProcessed = (string)returnParams["XmlNodesProcessed"];
+					// As with updates, each InsertRows result is appended.
+					nodesProcessed += (string)returnParams["XmlNodesProcessed"];
 				}
 			}
 
