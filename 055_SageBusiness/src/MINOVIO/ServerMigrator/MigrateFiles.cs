@@ -866,9 +866,9 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 		}
 
 		/// <summary>
-		/// USER.FRM keeps an existing copy at the destination; PR.FRM is overwritten. The CopyFile
-		/// overload used swallows copy failures, so the catch reports failures of the directory and
-		/// existence checks. currentFileName names the file that was being handled.
+		/// USER.FRM keeps an existing copy at the destination; PR.FRM is overwritten. The catch
+		/// reports copy failures and failures of the directory and existence checks.
+		/// currentFileName names the file that was being handled.
 		/// </summary>
 		private void MigrateFormulaFiles()
 		{
@@ -1278,16 +1278,25 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 		}
 
         /// <summary>
-        /// cpl.xsr goes from Shared\Config to Accounting\WinInst. It is counted as copied whenever
-        /// this runs, because the overload used does not throw.
+        /// cpl.xsr goes from Shared\Config to Accounting\WinInst. It is counted as copied only when
+        /// the copy succeeds; a failed copy is journaled and counted as a failure.
         /// </summary>
         private void CopyCPLXSR(TimeSpan span)
         {
             string source = Path.Combine(_sourceDirectory, @"Shared\Config");
             string target = Path.Combine(Utility.DestinationServerLocation, @"Accounting\WinInst");
-            CopyFile(source, target, "cpl.xsr", true);
-            _globalFiles.AddLine(_indent5String + "cpl.xsr");
-            _successCount++;
+            try
+            {
+                CopyFile(source, target, "cpl.xsr", true);
+                _globalFiles.AddLine(_indent5String + "cpl.xsr");
+                _successCount++;
+            }
+            catch (Exception e)
+            {
+                _globalFiles.AddLine(string.Format(StringsCustomerFacing.Error_Extended,
+                    string.Empty, e.Message, "cpl.xsr"));
+                _failureCount++;
+            }
             UpdateProgress(_currentMigrateStep, (int)_currentGlobalFile, (int)_globalFilesCount, span);    
         }
 
@@ -2366,11 +2375,6 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 					countUpdated += (int)(mi.Invoke(obj, arList.ToArray()));
 
 				}
-				// if an exception occurs here, just ignore it
-				catch (Exception e)
-				{
-
-				}
 				finally
 				{
 					// The replaced-links line is always written, even when the core call failed;
@@ -2781,8 +2785,8 @@ namespace Sage.Business.MINOVIO.ServerMigrator
             CopyFile(source, target, file, false);
         }
 		/// <summary>
-		/// Any failure is swallowed, so callers cannot tell a copied file from one that was not
-		/// copied.
+		/// A failed copy is passed on to the caller, except that an existing target is kept
+		/// without error when overwrite is false.
 		/// </summary>
 		private void CopyFile(string source, string target, string file, bool overwrite)
 		{
@@ -2792,7 +2796,11 @@ namespace Sage.Business.MINOVIO.ServerMigrator
             }
             catch
             {
-                // a failed copy is ignored
+                // an existing target is kept when not overwriting; any other failure is passed on
+                if (overwrite || !File.Exists(Path.Combine(target, file)))
+                {
+                    throw;
+                }
             }
 		}
 
@@ -2925,15 +2933,8 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 			{
 				Application.DoEvents();
 				destpath = Path.Combine(destDirectory, from.Name);
-				try
-				{
-					// A file that fails to copy is skipped silently. It still advances the
-					// progress index.
-					from.CopyTo(destpath, overwrite);
-				}
-				catch
-				{
-				}
+				// A file that fails to copy ends the copy with its exception.
+				from.CopyTo(destpath, overwrite);
 
 				UpdateProgress(this._currentDataFolderMigrateStep, this._currentDataFolderCount,
 					this._currentDataFolderPath, this._totalNumDataFoldersSelected,
