@@ -681,7 +681,7 @@ namespace Sage.Business.STO.ServerMigrator
         {
             if (!Sage.IO.PathUtils.IsPathUNC(ServerLocation))
             {
-                String.Format(StringsCustomerFacing.DataFolderPathIsUNC_ConfirmationMessage, ServerLocation);
+                throw new InvalidFolderException(String.Format(StringsCustomerFacing.DataFolderPathIsUNC_ConfirmationMessage, ServerLocation), new Sage.Business.STO.Exceptions.ApplicationException());
             }
         }
 
