@@ -101,17 +101,27 @@ namespace PelraRo.PEPService
             // the service's install folder.
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
 
-            CRESession CRESession = CRESessionFactory.GetCRESession();
-            ConnectionProvider.EstablishSystemConnection(CRESession);
+            DataFolderList dataFolderList;
+            try
+            {
+                CRESession CRESession = CRESessionFactory.GetCRESession();
+                ConnectionProvider.EstablishSystemConnection(CRESession);
 
-            UserServices userServices = new UserServices();
-            userServices.EntityService = EntityServiceFactory.Create(CRESession);
+                UserServices userServices = new UserServices();
+                userServices.EntityService = EntityServiceFactory.Create(CRESession);
             
-            //Set AuthenticationRequired = false so security doesnt request data folder username and password from user.
-            SecurityServices.CachedPasswordPolicy().AuthenticationRequired = false;
+                //Set AuthenticationRequired = false so security doesnt request data folder username and password from user.
+                SecurityServices.CachedPasswordPolicy().AuthenticationRequired = false;
 
-            DataFolderList dataFolderList = new DataFolderList();
-            dataFolderList.LoadWithoutAccessibilityCheck();
+                dataFolderList = new DataFolderList();
+                dataFolderList.LoadWithoutAccessibilityCheck();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                SetTimerInterval(false);
+                return;
+            }
 
             for (int i = 0; i < dataFolderList.Count; i++)
             {
@@ -149,8 +159,12 @@ namespace PelraRo.PEPService
         private static void pepAsynchronousCallCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Echoes the preview file, if the client wrote one, to the console.
-            PEPResult result = (PEPResult)e.Result;
-            if (!String.IsNullOrEmpty(result.PreviewPath))
+            if (e.Error != null || e.Cancelled)
+            {
+                return;
+            }
+            PEPResult result = e.Result as PEPResult;
+            if (result != null && !String.IsNullOrEmpty(result.PreviewPath))
             {
                 using (StreamReader sr = new StreamReader(result.PreviewPath))
                 {
