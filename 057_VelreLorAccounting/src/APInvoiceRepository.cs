@@ -118,8 +118,8 @@ namespace VelreLor.Accounting
                 r.Data.Invoice = invoice;
                 r.Data.PrimaryVendor = vendor;
                 // Vendor and invoice seed the FetchGE position on key 54. The loop stops at the
-                // first record whose Invoice differs, ignoring case.
-                for (Boolean goodFetch = r.FetchGE(54); goodFetch && (string.Compare(r.Data.Invoice, invoice, true) == 0); goodFetch = r.FetchNext(54))
+                // first record whose Vendor or Invoice differs, ignoring case.
+                for (Boolean goodFetch = r.FetchGE(54); goodFetch && (string.Compare(r.Data.PrimaryVendor, vendor, true) == 0) && (string.Compare(r.Data.Invoice, invoice, true) == 0); goodFetch = r.FetchNext(54))
                 {
                     lqrList.Add(r.Data);
                     // New object so the next fetch does not overwrite the record just added.
@@ -244,11 +244,15 @@ namespace VelreLor.Accounting
                 //Get the current APIGeneral record since it contains the next report number to use
                 var h = new GenericHeader<APIGeneral>(_fileNum, _dataFolder, 1, APIGenDataMapper);
                 h.Data = new APIGeneral();
-                h.FetchCurrent(true);
+                if (!h.FetchCurrent(true))
+                {
+                    throw new DataException("Data Conflict:  Cannot retrieve last Certified Report ID.");
+                }
                 h.Data.LastInvLWQuickReceive = h.Data.LastInvLWQuickReceive + 1;
 
                 r.Data.LWQuickReceiveId = h.Data.LastInvLWQuickReceive;
                 h.Update();
+                h.ReleaseCurrent();
                 try
                 {
                     r.Insert();
