@@ -407,9 +407,9 @@ namespace VelreLor.Accounting
             var record = new GenericRecord<APVendor>(_fileNum, _dataFolder, 9, VendorDataMapper);
             record.Data = new APVendor();
             record.Data.Vendor = vendor;
-            // The vendor type is read from the first vendor at or after the given code. -1 is
+            // The vendor type is read from the vendor with exactly the given code. -1 is
             // returned when no such vendor exists.
-            if (record.FetchGE(0))
+            if (record.FetchEQ(0))
             {
                 return record.Data.Type;
             }
@@ -436,7 +436,7 @@ namespace VelreLor.Accounting
             var record = new GenericRecord<APVendor>(_fileNum, _dataFolder, 9, VendorDataMapper);
             record.Data = new APVendor();
             record.Data.Vendor = vendor;
-            if (record.FetchGE(0))
+            if (record.FetchEQ(0))
             {
                 email1 = record.Data.Contact1Email;
                 email2 = record.Data.Contact2Email;
@@ -451,7 +451,7 @@ namespace VelreLor.Accounting
             var record = new GenericRecord<APVendor>(_fileNum, _dataFolder, 9, VendorDataMapper);
             record.Data = new APVendor();
             record.Data.Vendor = vendor;
-            if (record.FetchGE(0))
+            if (record.FetchEQ(0))
             {
                 return record.Data.ABCompanyID;
             }
