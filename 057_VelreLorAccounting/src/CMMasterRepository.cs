@@ -245,6 +245,7 @@ namespace VelreLor.Accounting
                 GenericRecord<CMLastNumber> oRecord = new GenericRecord<CMLastNumber>(_fileNum, _dataFolder, LastNumberFileStructure, new CMLastNumberDataMapper());
                 oRecord.Data = new CMLastNumber();
                 oRecord.Data.Key = key;
+                oRecord.Data.Value = value;
                 // An insert failure is ignored because the key lookup below decides the result. A
                 // counter that already exists is accepted, and only a key that still cannot be
                 // found throws DataException.
