@@ -129,7 +129,7 @@ namespace VelreLor.Accounting.DAL
         /// <summary>
         /// Retained earnings
         /// </summary>
-        public const int RETAINED_EARNINGS = 0;
+        public const int RETAINED_EARNINGS = 6;
         #endregion //Other
         
         #region Other
