@@ -104,6 +104,7 @@ namespace VelreLor.Accounting.DAL
                 case (int)Constants.LienWaiverIndex.VendorCommitmentTypeLWID:
                     l.Add(Constants.LienWaiverFields.PrimaryVendor);
                     l.Add(Constants.LienWaiverFields.Job);
+                    l.Add(Constants.LienWaiverFields.LienWaiverType);
                     l.Add(Constants.LienWaiverFields.LienWaiverId);
                     break;
 
