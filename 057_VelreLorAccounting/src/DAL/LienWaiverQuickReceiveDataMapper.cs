@@ -73,8 +73,8 @@ namespace VelreLor.Accounting.DAL
         }
 
         /// <summary>
-        /// Index 0 is the ID key. The vendor/invoice index holds no ID, so its key is unique only
-        /// if the vendor and invoice pair is unique.
+        /// Index 0 is the ID key. The vendor/invoice index ends with the ID, so its key stays unique
+        /// even when a vendor and invoice pair repeats.
         /// </summary>
         public IEnumerable<string> GetKeyFields(int keyNum)
         {
@@ -87,6 +87,7 @@ namespace VelreLor.Accounting.DAL
                 case (int)Constants.LienWaiverQuickReceiveIndex.VendorInvoiceQRID:
                     l.Add(Constants.LienWaiverQuickReceiveFields.Vendor);
                     l.Add(Constants.LienWaiverQuickReceiveFields.Invoice);
+                    l.Add(Constants.LienWaiverQuickReceiveFields.QuickReceiveId);
                     break;
                 // Any other index number throws.
                 default:
