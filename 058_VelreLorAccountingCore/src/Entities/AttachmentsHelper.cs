@@ -42,8 +42,14 @@ namespace VelreLor.AccountingCore.Entities
             // The split point is the first "||", not the last. So an empty link between two
             // others, as in "a||b||n", is read as the notes separator.
             int lastPipe = attachments.IndexOf("||");
-            // When "||" is missing, IndexOf returns -1 and Substring throws
-            // ArgumentOutOfRangeException. A null input throws NullReferenceException.
+            // When "||" is missing, IndexOf returns -1 and the result is empty notes and links.
+            // A null input throws NullReferenceException.
+            if (lastPipe < 0)
+            {
+                notes = string.Empty;
+                links = new ArrayList();
+                return;
+            }
             string linksPart = attachments.Substring(0, lastPipe);
             notes = attachments.Substring(lastPipe + 2);
             // An empty links part gives an empty list rather than a list holding one empty string.

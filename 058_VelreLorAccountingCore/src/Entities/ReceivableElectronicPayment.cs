@@ -445,7 +445,7 @@ namespace VelreLor.AccountingCore.Entities
                 // the locals must be declared before the call.
                 string notes = string.Empty;
                 ArrayList links = new ArrayList();
-                // The value must contain "||". Null input, or input without "||", makes
+                // Input without "||" gives empty notes and links. Null input makes
                 // ParseAttachments throw before Notes or Links are touched.
                 AttachmentsHelper.ParseAttachments(value, out notes, out links);
                 // Notes and Links each raise their own change notice before the "Attachments"
