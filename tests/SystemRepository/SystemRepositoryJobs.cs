@@ -5,6 +5,7 @@ using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
+using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.SystemRepository.RDBMS;
@@ -115,6 +116,26 @@ namespace Backend.Tests.SystemRepository
         }
 
         [Fact]
+        public void ReadsNoReportForAnIdNotStoredEvenWhenTenantParamsAreGiven()
+        {
+            Repository.Provision(ConnectionString);
+
+            Assert.Null(Repository.GetReportBase(Guid.NewGuid(), ReportProperty.Information, id => new System.Collections.Generic.List<ReportConnectionParam>()));
+        }
+
+        [Fact]
+        public void ListsTheEditedVersionOfAScheduleTheRequestCarries()
+        {
+            Repository.Provision(ConnectionString);
+            var edited = new Subscription { Id = Guid.NewGuid(), Name = "Weekly sales" };
+            var request = new SubscriptionPagedRequest { ReportId = Guid.NewGuid(), IsReportingOwner = true, Subscriptions = new System.Collections.Generic.List<Subscription> { edited } };
+
+            var page = Repository.LoadReportSchedules(request);
+
+            Assert.Equal("Weekly sales", Assert.Single(page.Result).Name);
+        }
+
+        [Fact]
         public void SavesAndReadsBackADashboard()
         {
             Repository.Provision(ConnectionString);
@@ -140,6 +161,19 @@ namespace Backend.Tests.SystemRepository
             var read = Repository.GetUserById(user.Id);
             Assert.Equal("jdoe", read.UserName);
             Assert.Equal("Viewers", Assert.Single(read.Roles).Name);
+        }
+
+        [Fact]
+        public void NamesTheUserAPermissionIsSharedWith()
+        {
+            Repository.Provision(ConnectionString);
+            var user = new UserDetail { Id = Guid.NewGuid(), UserName = "jdoe", FirstName = "Jane", LastName = "Doe", Active = true, State = EntityState.Insert };
+            Repository.Insert<UserDetail, UserRole>(user, x => x.UserRoles);
+            var access = new UserPermission { AssignedType = AssignedType.User, Accessors = new System.Collections.Generic.List<Guid> { user.Id } };
+
+            var page = Repository.SearchAccesses(new AccessPagedRequest { Accesses = new System.Collections.Generic.List<UserPermission> { access } });
+
+            Assert.Equal("User: jdoe", Assert.Single(page.Result).ShareWith);
         }
     }
 }
