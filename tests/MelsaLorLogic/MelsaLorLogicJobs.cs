@@ -13,6 +13,7 @@ using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Logic.Authorization.Filters;
 using MelsaLor.Logic.Contracts;
 using MelsaLor.Resource;
 using MelsaLor.SystemRepository;
@@ -98,6 +99,40 @@ namespace Backend.Tests.MelsaLorLogic
                 new ReportDefinition { Id = stored.Id, Name = "Monthly sales", Published = true },
                 default(ReportSection), null, saveAsDraft: false, isSaveAs: true, ignoreCheckChange: true));
             Assert.Equal(Messages.Unauthorized, refusal.Message);
+        }
+
+        private static UserPermission Share(AssignedType type, Guid right, params Guid[] accessors) =>
+            new UserPermission { ReportId = Guid.NewGuid(), AssignedType = type, AccessRightId = right, Accessors = new List<Guid>(accessors) };
+
+        [Fact]
+        public void AReportSharedWithSeveralRolesGivesTheUserOnlyTheRightOfTheRoleHeld()
+        {
+            var analysts = new Role { Id = Guid.NewGuid(), Name = "Analysts" };
+            var user = new User { Id = Guid.NewGuid(), UserName = "analyst" };
+            Thread.CurrentPrincipal = new UserContext { CurrentUser = user, Permissions = new Permission(), Roles = new List<Role> { analysts } };
+
+            var right = ReportPermissionFilter.GetReportAccessRight(new List<UserPermission>
+            {
+                Share(AssignedType.Role, ReportAccessRight.FullAccess, Guid.NewGuid()),
+                Share(AssignedType.Role, ReportAccessRight.ViewOnly, analysts.Id)
+            }, user.Id);
+
+            Assert.Equal(ReportAccessRight.ViewOnly, right);
+        }
+
+        [Fact]
+        public void TheCreatorsShareOfAReportGivesAnotherUserNothing()
+        {
+            SignIn(new Permission());
+            var reader = UserContext.Current.CurrentUser.Id;
+
+            var right = ReportPermissionFilter.GetReportAccessRight(new List<UserPermission>
+            {
+                Share(AssignedType.CreatedByUser, ReportAccessRight.FullAccess, Guid.NewGuid()),
+                Share(AssignedType.Everyone, ReportAccessRight.ViewOnly)
+            }, reader);
+
+            Assert.Equal(ReportAccessRight.ViewOnly, right);
         }
     }
 }
