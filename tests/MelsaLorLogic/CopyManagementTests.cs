@@ -54,5 +54,51 @@ namespace Backend.Tests.MelsaLorLogic
             Assert.Equal(report.Id, copy.SourceId);
             Assert.NotEqual(report.Id, copy.Id);
         }
+
+        [Fact]
+        public void ReportCopyWithAMappingForAnAbsentDatabaseStillCopies()
+        {
+            var source = Database("Sales", "Orders of sales");
+            var report = new ReportDefinition { Id = Guid.NewGuid(), Name = "Orders", TenantId = Guid.NewGuid() };
+            report.ReportDataSource.Add(new ReportDataSource { QuerySourceId = Table(source).Id });
+            var repository = new Mock<ISystemRepository>();
+            repository.Setup(r => r.GetRelationshipsByQuerySourceTwoWay(It.IsAny<List<Guid>>())).Returns(new List<Relationship>());
+            var mapping = new WorkspaceMappingDetail { Type = (int)WorkspaceMappingType.Database, FromDatabaseName = "Archive", ToDatabaseName = "SalesCopy" };
+            var tenantId = Guid.NewGuid();
+
+            var copier = new ReportCopier(report, tenantId, new List<WorkspaceMappingDetail> { mapping },
+                new List<Connection> { Database("SalesCopy", string.Empty) }, repository.Object, Mock.Of<IExtensibilityFactory>(), Mock.Of<IConnectionLogic>());
+            var copy = copier.Copy(new DataSourceConnections
+            {
+                AllSourceConnections = new List<Connection> { source },
+                QuerySourceInfos = new List<QuerySourceInfo>(),
+                QuerySourceFieldInfos = new List<QuerySourceFieldInfo>()
+            });
+
+            Assert.Equal(tenantId, copy.TenantId);
+            Assert.Equal(report.Id, copy.SourceId);
+        }
+
+        [Fact]
+        public void MappingValidationFlagsOnlyTheRepeatsInEachGroupOfAdditionalMappings()
+        {
+            WorkspaceMappingDetail Additional(string from, string to) => new WorkspaceMappingDetail
+            {
+                IsAdditional = true, ApplicationType = 1, Type = (int)WorkspaceMappingType.Database,
+                FromServer = "source", FromObject = from, FromCategoryName = "dbo", ToServer = "destination", ToObject = to
+            };
+            var orders = Additional("Orders", "Orders1");
+            var ordersAgain = Additional("Orders", "Orders2");
+            var invoices = Additional("Invoices", "Invoices1");
+            var invoicesAgain = Additional("Invoices", "Invoices2");
+            var logic = new CopyManagementLogic(null, null, null, null, null, null, null);
+
+            logic.ValidateMapping(new List<WorkspaceMappingDetail> { orders, ordersAgain, invoices, invoicesAgain });
+
+            Assert.True(orders.IsValid);
+            Assert.True(invoices.IsValid);
+            Assert.False(ordersAgain.IsValid);
+            Assert.False(invoicesAgain.IsValid);
+        }
     }
 }
