@@ -87,6 +87,19 @@ namespace Backend.Tests.MelsaLorLogic
         }
 
         [Fact]
+        public void AUserWhoMayOnlyOverwriteReportsIsRefusedSavingANewOne()
+        {
+            var permission = new Permission();
+            permission.Reports.Actions.OverwriteExistingReport = true;
+            SignIn(permission);
+            var logic = container.Resolve<IReportDesignerLogic>();
+
+            var refusal = Assert.Throws<TelteraException>(() => logic.SaveReport(new ReportKey(), new ReportDefinition { Name = "Sales" },
+                default(ReportSection), null, saveAsDraft: false, isSaveAs: false, ignoreCheckChange: true));
+            Assert.Equal(Messages.Unauthorized, refusal.Message);
+        }
+
+        [Fact]
         public void AUserWithNoAccessRightOnAnotherUsersStoredReportIsRefusedSavingIt()
         {
             var owner = Guid.NewGuid();
