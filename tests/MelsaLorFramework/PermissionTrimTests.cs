@@ -27,5 +27,23 @@ namespace Backend.Tests.MelsaLorFramework
             Assert.True(role.Exporting.ExportingFormat.Csv);
             Assert.False(role.Exporting.ExportingFormat.Pdf);
         }
+
+        [Fact]
+        public void UserSetupActionsAreKeptOnlyWhereTheTenantMayGrantThem()
+        {
+            var tenant = new Permission();
+            tenant.UserSetup.Actions.TenantAccess = TenantAccess.Write;
+            tenant.UserSetup.Actions.Create = true;
+            tenant.UserSetup.UserRoleAssociation.TenantAccess = TenantAccess.ReadOnly;
+            tenant.UserSetup.UserRoleAssociation.Value = true;
+            var role = new Permission();
+            role.UserSetup.Actions.Create = true;
+            role.UserSetup.UserRoleAssociation.Value = true;
+
+            role = PermissionUtil.ModifySubsetPermission(tenant, role);
+
+            Assert.True(role.UserSetup.Actions.Create);
+            Assert.False(role.UserSetup.UserRoleAssociation.Value);
+        }
     }
 }
