@@ -30,5 +30,15 @@ namespace Backend.Tests.MelsaLorFramework
             Assert.Equal(Enumerable.Range(21, 5), third.Result);
             Assert.Equal(25, first.Total);
         }
+
+        [Fact]
+        public void The_cycle_finder_reports_a_triangle_once_and_a_chain_not_at_all()
+        {
+            var chain = new RelationshipCycleFinder().FindCycles(new[,] { { 0, 1 }, { 1, 2 } });
+            var triangle = new RelationshipCycleFinder().FindCycles(new[,] { { 0, 1 }, { 1, 2 }, { 2, 0 } });
+
+            Assert.Empty(chain);
+            Assert.Equal(new[] { 0, 1, 2 }, Assert.Single(triangle).OrderBy(x => x));
+        }
     }
 }
