@@ -2,6 +2,7 @@ using MelsaLor.Framework.Components.SequenceWorkflows;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.QueryNormalizer.Oracle;
 using MelsaLor.QueryNormalizer.SQL;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Backend.Tests.QueryNormalizer
@@ -31,6 +32,16 @@ namespace Backend.Tests.QueryNormalizer
             var query = Normalize<SQLQueryNormalizerActivity>(
                 "SELECT CONCAT([a], [b]), extract(year from [d]) FROM [dbo].[TABLE]");
             Assert.Equal("SELECT [a]||[b], TO_CHAR('year') FROM \"dbo\".[Table]", query);
+        }
+
+        [Fact]
+        public void SqlNormalizerQuotesEveryDateTruncArgumentOnceAndStops()
+        {
+            typeof(SQLQueryNormalizerActivity).ToString();
+            var normalize = Task.Run(() => Normalize<SQLQueryNormalizerActivity>("SELECT date_trunc(day), date_trunc(month) FROM t"));
+
+            Assert.True(normalize.Wait(10000));
+            Assert.Equal("SELECT date_trunc('day'), date_trunc('month') FROM t", normalize.Result);
         }
     }
 }
