@@ -40,6 +40,11 @@ namespace Backend.Tests.CompanyManagement
 			RoleServices roles = new RoleServices { EntityService = EntityServiceFactory.Create(CRESessionFactory.GetCRESession()) };
 			roles.GetRoleByName(CompanySecurityRole.CompanyToRoleName("Birch", @"C:\Data\Birch"));
 			Assert.NotNull(roles.CachedRole);
+			// A folder already listed for another company is left to it: no entry and no role.
+			cms.AddCompanyAndPath("Acme", @"C:\Data\Birch", "Birch books", 1);
+			Assert.Equal("Birch", cms.CompanyNameForDataFolderPath(@"C:\Data\Birch"));
+			roles.GetRoleByName(CompanySecurityRole.CompanyToRoleName("Acme", @"C:\Data\Birch"));
+			Assert.Null(roles.CachedRole);
 
 			cms.RenameCompany("Birch", "Cedar", @"C:\Data\Birch");
 			Assert.False(cms.CompanyExists("Birch"));
