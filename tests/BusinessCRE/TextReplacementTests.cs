@@ -18,6 +18,8 @@ namespace Backend.Tests.BusinessCRE
 			FieldReplacementService service = new FieldReplacementService(record);
 			Assert.Equal("Dear Acme, invoice INV-42 is due: $10.00.", service.ReplaceFields("Dear #name#, invoice #number# is due: #amount#."));
 			Assert.Equal("No tokens", new FieldReplacementService(record).ReplaceFields("No tokens"));
+			// A token on one line of several keeps the other lines; a "#" alone on a line is no token.
+			Assert.Equal("Dear Acme,\r\nInvoice #42 is due.", new FieldReplacementService(new[] { "Acme" }).ReplaceFields("Dear #name#,\r\nInvoice #42 is due."));
 		}
 
 		[Fact]
