@@ -35,6 +35,11 @@ namespace Backend.Tests.Accounting
 			Assert.Equal("call the vendor", jm.Notes);
 			Assert.Equal(new ArrayList { "a.pdf", "b.doc" }, jm.Links);
 			Assert.Equal("a.pdf|b.doc||call the vendor", jm.Attachments);
+
+			// A new record's empty field holds no notes and no links.
+			jm.Attachments = "";
+			Assert.Equal("", jm.Notes);
+			Assert.Empty(jm.Links);
 		}
 	}
 }
