@@ -25,12 +25,12 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                             ih.entity_location,
                             ih.import_id AS import_group_id,
                             ih.import_time,
-                            ih.state, m.user_name,
+                            ih.state,
                             m.*
                         FROM teltera_import_history ih
                             LEFT JOIN teltera_members m
                             ON m.user_id = ih.import_user
-                        ORDER BY {0}",
+                        {0}",
                         BuildOrderByQuery()); 
             }
         }

@@ -19,7 +19,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 // The id subquery comes first and every where fragment is appended after it, so
                 // filters only narrow that id set.
                 return string.Format(@"SELECT * FROM teltera_report_definitions 
-                                            WHERE report_id IN ({1}) {2} {0}",
+                                            WHERE report_id IN ({1}) AND (1=1 {2}) {0}",
                         BuildOrderByQuery(), ReportCommandBuilder.BuildSelectedQuerySourceIds(this.pageRequest), BuildWhereQuery()); 
             }
         }
@@ -45,9 +45,9 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 if (criteria.Key.Equals("NameOrDescription", StringComparison.CurrentCultureIgnoreCase))
                 {
                     query.AppendLine("AND (");
-                    query.AppendFormat("{0} LOWER(Name) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("LOWER(Name) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
                     query.AppendLine();
-                    query.AppendFormat("{0} LOWER(Description) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("OR LOWER(Description) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
                     query.AppendLine();
                     query.AppendLine(")");
                 }
