@@ -5,6 +5,7 @@ using MelsaLor.Framework.CustomConfiguration;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Logic.Contracts;
+using MelsaLor.Utility;
 using MelsaLor.Utility.WebConfiguration;
 using MelsaLor.Utility.Zip;
 using Newtonsoft.Json;
@@ -99,9 +100,7 @@ namespace MelsaLor.Logic.Setting
                 theme.Id = Guid.NewGuid();
             }
 
-            var copy = JsonConvert.DeserializeObject<Theme>(JsonConvert.SerializeObject(theme));
-            copy.Id = theme.Id;
-            return copy;
+            return ObjectCloner.Clone(theme);
         }
 
         public static void Init(IExtensibilityFactory extensibility, IAdvancedSettingLogic advancedSettingLogic)
