@@ -43,8 +43,9 @@ namespace MelsaLor.Logic.ReportDesigner
 			// save-as. It decides which definition the handlers see. isNew is true when the save
 			// targets no identified report, assigns its own id, or is a save-as; it decides which
 			// permission is required below. Note that reportKey may be null here.
-			var flag = (reportKey?.Key != null && reportKey.Key != Guid.Empty) || insertWithAssignedId || isSaveAs;
-			var isNew = reportKey?.Key == null || reportKey.Key == Guid.Empty || insertWithAssignedId || isSaveAs;
+			var hasKey = reportKey?.Key != null && reportKey.Key != Guid.Empty;
+			var flag = hasKey || insertWithAssignedId || isSaveAs;
+			var isNew = !hasKey || insertWithAssignedId || isSaveAs;
 
 			// Tenant defaults go onto the category and subcategory before the context captures
 			// them, so the category handlers see the assigned tenant.
