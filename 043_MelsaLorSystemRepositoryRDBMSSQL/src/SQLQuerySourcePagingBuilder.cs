@@ -47,11 +47,11 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                     // The three text matches share one parameter and compare after LOWER, so the
                     // search ignores case on both sides.
                     query.AppendLine("AND (");
-                    query.AppendFormat("LOWER(SELECT_COMMAND) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("LOWER(SELECT_COMMAND) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
-                    query.AppendFormat("OR LOWER(DATA_SOURCE_NAME) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("OR LOWER(DATA_SOURCE_NAME) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
-                    query.AppendFormat("OR LOWER(DESCRIPTION) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("OR LOWER(DESCRIPTION) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
                     query.AppendLine(")");
                 }

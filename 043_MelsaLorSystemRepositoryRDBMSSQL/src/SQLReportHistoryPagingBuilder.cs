@@ -50,11 +50,11 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 if (criteria.Key.Equals("NameOrDescription", StringComparison.CurrentCultureIgnoreCase))
                 {
                     query.AppendLine("AND (");
-                    query.AppendFormat("LOWER(ReportDefinitionName) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("LOWER(ReportDefinitionName) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
-                    query.AppendFormat("OR LOWER(ReportDefinitionDescription) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("OR LOWER(ReportDefinitionDescription) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
-                    query.AppendFormat("OR LOWER(ScheduleDescription) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("OR LOWER(ScheduleDescription) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
                     query.AppendLine(")");
                 }                

@@ -45,9 +45,9 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 if (criteria.Key.Equals("NameOrDescription", StringComparison.CurrentCultureIgnoreCase))
                 {
                     query.AppendLine("AND (");
-                    query.AppendFormat("LOWER(Name) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("LOWER(Name) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
-                    query.AppendFormat("OR LOWER(Description) LIKE '%' + LOWER(@{1}) + '%'", logicalOperator, criteria.Key);
+                    query.AppendFormat("OR LOWER(Description) LIKE '%' + LOWER(@{0}) + '%'", criteria.Key);
                     query.AppendLine();
                     query.AppendLine(")");
                 }
