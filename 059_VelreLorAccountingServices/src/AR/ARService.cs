@@ -50,8 +50,13 @@ namespace VelreLor.AccountingServices.AR
 
         public async Task<IEnumerable<ARCustomerList>> GetSubsetARCustomerListAsync()
         {
-            // Fails with NullReferenceException when AR is not installed, because the repository
-            // was never resolved.
+            // Returns an empty list when AR is not installed, because the repository was never
+            // resolved.
+            if (_arCustomerListRepository is null)
+            {
+                return new List<ARCustomerList>();
+            }
+
             return await Task.Run(() => _arCustomerListRepository.GetAllARCustomerList());
         }
     }
