@@ -83,10 +83,9 @@ namespace VelreLor.AccountingServices.CN
             {
                 cnContractItem.Job = cnContractItem.Job.ToUpper(CultureInfo.InvariantCulture);
             }
-            // Extra is still the initialized value at this point, because the input's Extra is
-            // only copied further down, so this capitalization never applies to the caller's
-            // Extra.
-            if (_customDescriptionService.GetAllCapsForField(15))
+            // The input's Extra is copied here so that the capitalization below applies to it.
+            cnContractItem.Extra = contractItem.Extra;
+            if (_customDescriptionService.GetAllCapsForField(15) && cnContractItem.Extra != null)
             {
                 cnContractItem.Extra = cnContractItem.Extra.ToUpper(CultureInfo.InvariantCulture);
             }
@@ -97,9 +96,6 @@ namespace VelreLor.AccountingServices.CN
 
             cnContractItem.Status = 3;
             cnContractItem.FinanceChargeType = 1;
-            // This assignment replaces whatever the caps step above produced, so the stored Extra
-            // keeps the caller's casing.
-            cnContractItem.Extra = contractItem.Extra;
             cnContractItem.Description = contractItem.Description;
             cnContractItem.ApprovalDate = DateTime.Now;
 
