@@ -314,8 +314,8 @@ namespace VelreLor.AccountingServices.MetaData
                 var PropertyCustomList = PropertyMetadata.CustomList;
 
                 // A null input is reported as not in the list before the list itself is examined,
-                // even when the metadata has no custom list.
-                if (input == null)
+                // when the metadata has a custom list.
+                if (input == null && PropertyCustomList != null)
                 {
                     return new[] {
                         string.Format(
@@ -327,8 +327,8 @@ namespace VelreLor.AccountingServices.MetaData
 
                 string PropertyValue;
                 // The input can be the value itself as a string (ValidateProperty passes it this
-                // way) or an entity whose property is read by reflection.
-                if (input is string)
+                // way, null for a null value) or an entity whose property is read by reflection.
+                if (input == null || input is string)
                 {
                     PropertyValue = input as string;
                 }
@@ -521,6 +521,10 @@ namespace VelreLor.AccountingServices.MetaData
                     {
                         hasBeenChanged = true;
                     }
+                }
+                else if (!Equals(dbPropertyValue, PropertyValue))
+                {
+                    hasBeenChanged = true;
                 }
                 if (hasBeenChanged)
                 {
@@ -824,7 +828,7 @@ namespace VelreLor.AccountingServices.MetaData
             errors.AddRange(this.MetadataRequiredFieldCheck(propertyInfo, propertyValue));
             errors.AddRange(this.MetadataFieldLengthCheck(propertyMetadata, propertyInfo.Name, propertyValue));
             // The value is passed on as text. A non-string value is compared by its ToString()
-            // form, and a null value is reported as not in the list.
+            // form, and a null value is reported as not in the list when the metadata has one.
             errors.AddRange(this.MetadataIsInCustomListCheck(propertyValue?.ToString(), propertyInfo));
             return errors;
         }
