@@ -265,7 +265,7 @@ namespace VelreLor.AccountingServices.PR.Model
                 // "123-45-6789" whatever text was last stored.
                 if (this.IsValidSSN)
                 {
-                    return this.SSN.ToString("###-##-####", CultureInfo.InvariantCulture);
+                    return this.SSN.ToString("000-00-0000", CultureInfo.InvariantCulture);
                 }
 
                 // For an invalid or zero SSN, the raw text the user typed is returned, so it stays
@@ -365,9 +365,9 @@ namespace VelreLor.AccountingServices.PR.Model
         /// <value><c>true</c> if this instance is valid SSN; otherwise, <c>false</c>.</value>
         private bool IsValidSSN
         {
-            // Exactly nine digits with no leading zero count as valid, from 100000000 to
-            // 999999999; 0 and 12345678 fail.
-            get { return this.SSN >= 100000000 && this.SSN <= 999999999; }
+            // Up to nine digits count as valid, leading zeros allowed, from 1 to
+            // 999999999; 0 fails.
+            get { return this.SSN > 0 && this.SSN <= 999999999; }
         }
     }
 }
