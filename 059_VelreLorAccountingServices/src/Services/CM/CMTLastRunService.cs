@@ -10,6 +10,7 @@ namespace VelreLor.AccountingServices.Services.CM
     public class CMTLastRunService : ICMTLastRunService
     {
         private readonly ICMTGeneralRepository _generalRepository;
+        private static readonly object _lastRunLock = new object();
 
         public CMTLastRunService(ICMTGeneralRepository generalRepository)
         {
@@ -22,13 +23,17 @@ namespace VelreLor.AccountingServices.Services.CM
         /// <returns>``uint` of the current last run</returns>
         public uint GetAndIncrementLastRun()
         {
-            // This is read, increment, then write. Two callers between the Get and the Update can
-            // receive the same number. An increment at uint.MaxValue wraps to 0 unless the project
+            // This is read, increment, then write, done under a lock so callers in this process
+            // receive distinct numbers. An increment at uint.MaxValue wraps to 0 unless the project
             // checks arithmetic overflow.
-            var _general = _generalRepository.Get();
-            uint lastRunToBeUpdated = _general.Last_Run;
-            _general.Last_Run++;
-            _generalRepository.Update(_general);
+            uint lastRunToBeUpdated;
+            lock (_lastRunLock)
+            {
+                var _general = _generalRepository.Get();
+                lastRunToBeUpdated = _general.Last_Run;
+                _general.Last_Run++;
+                _generalRepository.Update(_general);
+            }
 
             // The value before the increment is returned. With Last_Run at 5, the caller gets 5
             // and 6 is stored.
@@ -40,10 +45,14 @@ namespace VelreLor.AccountingServices.Services.CM
         /// </summary>
         public uint GetAndIncrementLastCashDetailRun()
         {
-            var _general = _generalRepository.Get();
-            uint lastRunToBeUpdated = _general.Last_Cash_Detail_Run;
-            _general.Last_Cash_Detail_Run++;
-            _generalRepository.Update(_general);
+            uint lastRunToBeUpdated;
+            lock (_lastRunLock)
+            {
+                var _general = _generalRepository.Get();
+                lastRunToBeUpdated = _general.Last_Cash_Detail_Run;
+                _general.Last_Cash_Detail_Run++;
+                _generalRepository.Update(_general);
+            }
 
             return lastRunToBeUpdated;
         }
