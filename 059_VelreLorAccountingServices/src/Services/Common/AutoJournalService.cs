@@ -133,13 +133,17 @@ namespace VelreLor.AccountingServices.Services.Common
                 recombination[i] = string.Join("_", recombination[i].Split(Path.GetInvalidFileNameChars()));
             }
             string joined = string.Join("\\", recombination);
+            bool networkPrefix = joined.StartsWith(@"\\", StringComparison.Ordinal);
             //clean any doubles
             while (joined.Contains(@"\\"))
             {
                 // Removes the empty segments left behind by empty tokens or by slashes inside the
-                // settings, which also collapses a leading "\\" network prefix to a single
-                // backslash.
+                // settings; a leading "\\" network prefix is restored afterwards.
                 joined = joined.Replace(@"\\", @"\");
+            }
+            if (networkPrefix)
+            {
+                joined = @"\" + joined;
             }
             return joined;
         }
