@@ -177,8 +177,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
             catch (TSMarshalDataException ex)
             {
                 // Only the entity-processing failure code is turned into a concurrency message.
-                // For any other code of this exception, the method returns errors unchanged, which
-                // can be null if validation never returned a list.
+                // Any other code of this exception is rethrown.
                 if (ex.GetErrorCode().Equals(tsErrorCodes.TS_EntityProcessingFailed))
                 {
                     if (errors == null)
@@ -191,6 +190,10 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
                     var cr_number = string.IsNullOrEmpty(_changeRequest?.Number) ? request.Change_Request_Index.ToString(CultureInfo.InvariantCulture) : _changeRequest.Number;
 
                     ReportConcurrencyError(errors, ValidationMessages.CRConcurrencyError, cr_number);
+                }
+                else
+                {
+                    throw;
                 }
             }
 
