@@ -2,6 +2,7 @@ using VelreLor.AccountingCore.Extensions;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using System;
 using System.Globalization;
+using System.Linq;
 
 namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest.ValidationRules
 {
@@ -56,7 +57,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
         /// <param name="desciptorPostfix">Descriptor postfix.</param>
         /// <param name="args">Message parameters.</param>
         /// <returns>Validation result object with validation failed status.</returns>
-        protected ValidationResult FailValidationWithDescriptorCustomized<T>(string message, T descriptor, string desciptorPostfix = "", params object[] args) => FailValidation(message, $"{FormatDescriptor(descriptor)}{desciptorPostfix.ApplyCustomDescriptions(CustomDescriptionService)}", args);
+        protected ValidationResult FailValidationWithDescriptorCustomized<T>(string message, T descriptor, string desciptorPostfix = "", params object[] args) => FailValidation(message, new object[] { $"{FormatDescriptor(descriptor)}{desciptorPostfix.ApplyCustomDescriptions(CustomDescriptionService)}" }.Concat(args ?? Array.Empty<object>()).ToArray());
 
         /// <summary>
         /// Shoot in the same manner validation with custom descriptions applied to the formatted message.
@@ -64,7 +65,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
         /// <param name="message">Message to be formated.</param>
         /// <param name="args">Message parameters.</param>
         /// <returns>Validation result object with validation failed status.</returns>
-        protected ValidationResult FailValidationCustomized(string message, params object[] args) => FailValidation(string.Format(CultureInfo.InvariantCulture, message, args).ApplyCustomDescriptions(CustomDescriptionService));
+        protected ValidationResult FailValidationCustomized(string message, params object[] args) => FailValidation("{0}", string.Format(CultureInfo.InvariantCulture, message, args).ApplyCustomDescriptions(CustomDescriptionService));
 
         /// <summary>
         /// Wraps the descriptor as "[" + descriptor + "I]", the bracket form later resolved when
