@@ -330,7 +330,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
             }
 
             if (!string.IsNullOrEmpty(request.Contract_Item)
-                && _cncContractItemRepository.GetAllContractItems(request.Contract).FirstOrDefault(ci => ci.ContractItem.Contains(request.Contract_Item)) == null)
+                && _cncContractItemRepository.GetAllContractItems(request.Contract).FirstOrDefault(ci => ci.ContractItem == request.Contract_Item) == null)
             {
                 throw new ValidationException(string.Format(CultureInfo.InvariantCulture, ValidationMessages.ContractItemNotLinkedToJob, request.Contract_Item, pjChangeRequest.Job).ApplyCustomDescriptions(_customDescriptionService));
             }
