@@ -105,6 +105,8 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
 
             if (changRequestWithNotesStatus.Contains(changeRequest.Status))
             {
+                ValidateChangeRequestIndex(changeRequest);
+
                 // Reads the stored request, not the DTO. A Change_Order_Index of 0 means no change
                 // order is linked.
                 var correspondingChangeOrder = _pjChangeRequestRepository.Get(new PJChangeRequestKey { Change_Request_Index = changeRequest.ChangeRequestIndex }).Change_Order_Index;
