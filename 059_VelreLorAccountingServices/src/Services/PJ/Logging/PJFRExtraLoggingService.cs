@@ -84,7 +84,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
 	        {
 				// The third tuple item is left null for this hand-built entry;
 				// GetFieldModificationInfo supplies its own tuples for the other slots.
-				data[counter] = new Tuple<string, string, string>("Subcontractor", entity.Subcontractor.ABContact.Contact_name, null);
+				data[counter] = new Tuple<string, string, string>("Subcontractor", entity.Subcontractor.ABContact?.Contact_name, null);
 			}
 
             // Keys 1 through 7 follow in this fixed order. Inserting a line shifts the keys of
