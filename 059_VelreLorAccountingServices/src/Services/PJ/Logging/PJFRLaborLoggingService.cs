@@ -75,7 +75,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
 			{
 				// The employee's name comes from the related contact. The third tuple item is left
 				// null.
-				data[counter] = new Tuple<string, string, string>("Employee", entity.Employee.ABContact.Contact_name, null);
+				data[counter] = new Tuple<string, string, string>("Employee", entity.Employee.ABContact?.Contact_name, null);
 			}
 			// Keys 1 through 6 follow in this fixed order. Reordering these lines changes each
 			// field's key.
