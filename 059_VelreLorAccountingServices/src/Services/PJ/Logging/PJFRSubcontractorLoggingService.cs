@@ -64,9 +64,9 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
 			// none is linked.
 			modifiedFields.Add(++index, null);
 			if (entity.SubcontractorContact != null) {
-				// Unlike the key field, this reads ABContact without a null check, so a contact
-				// lacking one throws here.
-				modifiedFields[index] = new Tuple<string, string, string>("Subcontractor", entity.SubcontractorContact.ABContact.Contact_name, null);
+				// Like the key field, this reads ABContact with a null check, so a contact
+				// lacking one logs a null name.
+				modifiedFields[index] = new Tuple<string, string, string>("Subcontractor", entity.SubcontractorContact.ABContact?.Contact_name, null);
 			}
 
 			modifiedFields.Add(++index, GetFieldModificationInfo(_metadataDictionary[typeof(PJFRSubcontractor).GetProperty(nameof(PJFRSubcontractor.Trade))], entity.Subcontractor.Trade));
