@@ -393,9 +393,12 @@ namespace VelreLor.AccountingServices.Services.PJ
                             var assignedCustomList = _customDescriptionService.GetCustomListWithDefault(
                                 fieldMetaData.CorrespondenceCode);
                             // A value missing from the custom list gives IndexOf -1, which is
-                            // stored as "-1".
+                            // rejected.
+                            var listIndex = assignedCustomList.Item2.IndexOf(item.Value);
+                            if (listIndex < 0)
+                                throw new ArgumentException(string.Format(CultureInfo.InvariantCulture, ValidationMessages.DoesNotExist, fieldMetaData.FieldDescription) + " " + item.Value);
                             customFields.Add(new KeyValuePairDTO(fieldMetaData.ColumnName,
-                                assignedCustomList.Item2.IndexOf(item.Value).ToString()));
+                                listIndex.ToString()));
                         }
                         else
                         {
@@ -788,7 +791,7 @@ namespace VelreLor.AccountingServices.Services.PJ
 
             //the contact remains the same but the job index has  changed    
             if(dbEntityContact != null && dbEntityContact.ABContact.Contact_ID == entityContact.ABContact.Contact_ID &&
-                dbEntityContact.PJDocumentContact.Job_Index != entityContact.PJDocumentContact.Job_Index)
+                dbEntityContact.PJDocumentContact.Job_Index != entityContact.PJDocumentContact?.Job_Index)
             {
                 dbEntityContact.PJDocumentContact.Job_Index = jobIndex;
                 UpdateDocumentContact(dbEntityContact, rfiIndex, jobIndex);
