@@ -81,12 +81,15 @@ namespace VelreLor.AccountingServices.Services.PJ
                 catch (ConstraintException e)
                 {
                     // Only a constraint failure whose message mentions "Duplicate" is retried.
-                    // Other constraint failures are swallowed and the loop ends with no job added
-                    // and no error raised.
+                    // Other constraint failures are passed on to the caller.
                     if (e.Message.Contains("Duplicate"))
                     {
                         // the job index is already in use, so take the next one and try again
                         dupeKeyError = true;
+                    }
+                    else
+                    {
+                        throw;
                     }
                 }
             }
