@@ -142,6 +142,11 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
                 //but in "Pending" or	 "Rejected	"
                 hasPermission = false;
             }
+            else if (!_userHasCommitmentCoPermission && !_userHasCommitmentCoReviseCommitmentPermission && !_userHasCommitmentCoReleaseToAccountingPermission)
+            {
+                //it has none of the Commitment CO roles, so it cannot update/delete any CCO
+                hasPermission = false;
+            }
 
             return hasPermission;
         }
