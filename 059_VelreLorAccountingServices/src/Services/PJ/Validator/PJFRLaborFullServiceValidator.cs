@@ -196,6 +196,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
             PJFRLabor existingEntity = this.Exists(entity.PrimaryKey);
 
             validationErrors.AddRange(this.MetadataUnformattedFieldLengthCheck(entity, nameof(PJFRLabor.Field_Report_Index)));
+            validationErrors.AddRange(this.MetadataReadonlyFieldCheck(existingEntity, entity, nameof(PJFRLabor.Field_Report_Index)));
             // Stamp, row id and row version must match the stored row; the client may not change
             // them.
             validationErrors.AddRange(this.MetadataReadonlyFieldCheck(existingEntity, entity, nameof(PJFRLabor.Operator_Stamp)));
