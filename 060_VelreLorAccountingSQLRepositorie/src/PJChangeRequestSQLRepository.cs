@@ -218,10 +218,10 @@ namespace VelreLor.AccountingSQLRepositories
             {
                 var where = new PJD_DOCUMENT__CHANGE_REQUEST_Thin.WhereTerms();
                 where.Add(PJD_DOCUMENT__CHANGE_REQUEST_Thin.IndexedSQLColumns.Job_Index, ComparisonOperator.Equals, jobIndex);
-                // No sort terms are given, so "last" is whatever row the query returns last, not
-                // guaranteed to be the newest request.
+                // No sort terms are given, so the rows are ordered by change request index here and
+                // "last" is the request with the highest index, the newest one.
                 var changeRequestList = PJD_DOCUMENT__CHANGE_REQUEST_Thin.SelectList_WithCriteriaOrderBy(transaction, where);
-                output = changeRequestList.LastOrDefault();
+                output = changeRequestList.OrderBy(x => x.Change_Request_Index).LastOrDefault();
 
             });
 
