@@ -52,7 +52,6 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.Common
                 // ToDTO can match attachments to items in memory.
                 List<Attachment> attachments = Attachment.SelectList(transaction, 0, int.MaxValue);
                 // Each helper appends its terms to the same WhereTerms instance.
-                this.ConstructSearchWhereTerms(searchDTO, whereTerms);
                 this.ConstructSearchCompanyWhereTerms(searchDTO, whereTerms, replicatedDatabases);
                 this.ConstructUserWhereTerms(whereTerms, loggedInUser);
                 this.ConstructDateWhereTerms(searchDTO, whereTerms);
@@ -360,6 +359,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.Common
             if (!string.IsNullOrWhiteSpace(dto.ContainsText))
             {
                 WhereTerms containsWhereTerms = new WhereTerms(DyadicOperator.Or);
+                this.ConstructSearchWhereTerms(dto, containsWhereTerms);
                 var searchTerms = dto.ContainsText.Split('\'')
                     .Select((element, index) => index % 2 == 0
                         ? element.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries)
@@ -378,10 +378,10 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.Common
                         {
                             containsWhereTerms.Add(IndexedSQLColumns.CompanyId, ComparisonOperator.Contains, item._Id);
                         }
-
-                        mainWhereTerms.Add(containsWhereTerms);
                     }
                 }
+
+                mainWhereTerms.Add(containsWhereTerms);
             }
 
             // A CompanyId is applied only when it names one of the user's accessible companies.
