@@ -283,9 +283,9 @@ namespace VelreLor.AccountingSQLRepositories.Repositories.Common
 
                     report.FileName = GetOriginalFileName(report.Metadata);
 
-                    // First() needs the report to have a task. Every report created by Save gets
+                    // A report without a task has no roles. Every report created by Save gets
                     // one.
-                    report.Roles = GetReportRoles(reportFound.Task.First().Value._Id);
+                    report.Roles = reportFound.Task.Any() ? GetReportRoles(reportFound.Task.First().Value._Id) : new List<RoleDTO>();
                 }
                 else
                 {
