@@ -501,6 +501,15 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                         sections.Add(GL.GL9_BASE);
                         sections.Add(GL.GL9_SUFFIX);
                         break;
+                    // Entire Base spans the whole account, as the entire field does, so it resolves
+                    // to all five sections.
+                    case GL.GL9_ENTIRE_BASE: // Entire Base
+                        sections.Add(GL.GL9_PREFIX_A);
+                        sections.Add(GL.GL9_PREFIX_B);
+                        sections.Add(GL.GL9_PREFIX_C);
+                        sections.Add(GL.GL9_BASE);
+                        sections.Add(GL.GL9_SUFFIX);
+                        break;
                     // An unknown GL section adds nothing, so an empty string is sent as the
                     // section list.
                     default:
