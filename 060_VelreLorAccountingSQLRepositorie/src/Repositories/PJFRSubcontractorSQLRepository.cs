@@ -53,9 +53,9 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // every row after the first twenty.
                 int maxTake = dto.Take == 0 ? int.MaxValue : dto.Take;
                 var orderBy = new PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST.OrderByTerms(dto.Skip, maxTake);
-                // SortField is passed through unchanged here, so it must already be a column name
-                // of the list view.
-                orderBy.Add(dto.SortField, dto.SortDirection.ToString());
+                // SortField arrives as a mobile property name and is mapped to the SQL column
+                // before it is used.
+                orderBy.Add(PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST.GetSQLColumnNameFromMobilePropertyName(dto.SortField), dto.SortDirection.ToString());
 
                 result = PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST.SelectEnhancedListAndDynamicFields_WithCriteriaOrderBy(transaction, where, orderBy);
             });
