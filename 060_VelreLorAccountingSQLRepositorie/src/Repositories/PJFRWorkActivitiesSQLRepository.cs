@@ -54,9 +54,9 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // every row from the eleventh on.
                 int maxTake = dto.Take == 0 ? int.MaxValue : dto.Take;
                 var orderBy = new PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO.OrderByTerms(dto.Skip, maxTake);
-                // SortField goes in unchanged and must be a column name of this view, unlike the
-                // pre-fill query, which maps it.
-                orderBy.Add(dto.SortField, dto.SortDirection.ToString());
+                // Translates the mobile property name into the view's SQL column before sorting,
+                // as the pre-fill query does.
+                orderBy.Add(PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO.GetSQLColumnNameFromMobilePropertyName(dto.SortField), dto.SortDirection.ToString());
 
                 result = PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO.SelectEnhancedList_WithCriteriaOrderBy(transaction, where, orderBy);
             });
