@@ -272,11 +272,11 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
       }
 
       // This is dymanically constructing the Keyword Where with contains
-      if (!string.IsNullOrEmpty(searchDTO.Keyword))
+      if (!string.IsNullOrWhiteSpace(searchDTO.Keyword))
       {
-        // Split() with no arguments splits on whitespace, so "main street" becomes two keywords;
-        // consecutive spaces yield empty entries that each add a Contains term.
-        var keywords = searchDTO.Keyword.Split();
+        // Splitting with no separator splits on whitespace, so "main street" becomes two keywords;
+        // empty entries from consecutive or trailing spaces are dropped.
+        var keywords = searchDTO.Keyword.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 
         // Every keyword is tried against every column and all of them are ORed: 2 columns and 3
         // keywords give 6 alternatives, any one of which matches.
