@@ -183,7 +183,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 				ReportGroup.WhereTerms terms = new ReportGroup.WhereTerms();
 				if (!string.IsNullOrWhiteSpace(dto.ContainsText))
 				{
-					var topLevelTerms = new ReportGroup.WhereTerms(DyadicOperator.Or);
+					var topLevelTerms = new ReportGroup.WhereTerms(DyadicOperator.And);
 					// Split on whitespace outside of quoted text
 					var andedTerms = dto.ContainsText
 						.Split(new char[] {'\''})
@@ -193,12 +193,12 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 					// This changes the caller's dto.
 					if (dto.SearchableColumns == null || !dto.SearchableColumns.Any())
 						dto.SearchableColumns = new Sage.Collections.Generic.List<String> {nameof(ReportGroup.IndexedSQLColumns.Name).ToString()};
-					foreach (var column in dto.SearchableColumns)
+					foreach (var term in andedTerms)
 					{
-						// Each column matches if it contains any term, and the columns are OR-ed
-						// together, so any term in any column matches.
+						// Each term matches if any column contains it, and the terms are AND-ed
+						// together, so every term must be found in some column.
 						var columnTerms = new ReportGroup.WhereTerms(DyadicOperator.Or);
-						foreach (var term in andedTerms)
+						foreach (var column in dto.SearchableColumns)
 						{
 							columnTerms.Add(column, ComparisonOperator.Contains, term);
 						}
