@@ -61,6 +61,7 @@ namespace VelreLor.AccountingUI.AffordableCareAct.Services
             }
             catch (Exception)
             {
+                response = false;
             }
 
             return response;
@@ -92,7 +93,8 @@ namespace VelreLor.AccountingUI.AffordableCareAct.Services
             // order.
             foreach (var d in result)
             {
-                await CreateDependentFromPriorYearAsync(d, selectedYear);
+                if (!await CreateDependentFromPriorYearAsync(d, selectedYear))
+                    operationResult = false;
             }
 
             return operationResult;
