@@ -490,7 +490,7 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
             get
             {
                 return generateHourAllocationsCommandAsync ??
-                       (generateHourAllocationsCommandAsync = new AsyncRelayCommand((obj) =>
+                       (generateHourAllocationsCommandAsync = new AsyncRelayCommand(async (obj) =>
                            {
                                OnBusy(true);
 
@@ -549,7 +549,7 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                                        }
                                    }
 
-                                   SaveDataCommandAsync.ExecuteAsync(currentYear);
+                                   await SaveDataCommandAsync.ExecuteAsync(currentYear);
                                }
                                catch (Exception ex)
                                {
@@ -559,10 +559,6 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                                {
                                    OnBusy(false);
                                }
-
-                               // The work above runs synchronously, and an already-finished task
-                               // is returned to satisfy AsyncRelayCommand.
-                               return Task.Factory.StartNew(() => { });
                            }));
             }
         }
@@ -609,7 +605,8 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
 
         /// <summary>
         /// Returns null, not a Task, when there is no selection, when the user declines to save
-        /// pending edits, or when the user declines the overwrite warning.
+        /// pending edits, or when there are no pending edits and the user declines the overwrite
+        /// warning.
         /// </summary>
         public Task GenerateHourAllocationsForSelectedYearAsync()
         {
@@ -622,7 +619,7 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                         return null; // So if they don't want to overwrite existing hours, the user can cancel out of the calculation.
                     }
 
-                    SaveDataCommandAsync.ExecuteAsync(YearList[selectedYearListIndex]);
+                    return SaveAndGenerateHourAllocationsAsync(YearList[selectedYearListIndex]);
                 }
 
                 if (OnConfirm(Properties.Resources.IDS_ACA_WARNING_OVERWRITE_ALLOCATION_DATA_MESSAGE, Properties.Resources.IDS_ACA_WARNING_CONTINUE_CAPTION))
@@ -632,6 +629,16 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
             }
 
             return null;
+        }
+
+        private async Task SaveAndGenerateHourAllocationsAsync(int year)
+        {
+            await SaveDataCommandAsync.ExecuteAsync(year);
+
+            if (OnConfirm(Properties.Resources.IDS_ACA_WARNING_OVERWRITE_ALLOCATION_DATA_MESSAGE, Properties.Resources.IDS_ACA_WARNING_CONTINUE_CAPTION))
+            {
+                await GenerateHourAllocationsCommandAsync.ExecuteAsync(year);
+            }
         }
 
         /// <summary>
