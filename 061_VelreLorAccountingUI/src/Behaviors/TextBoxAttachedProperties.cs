@@ -31,7 +31,7 @@ namespace VelreLor.AccountingUI.Behaviors
         /// </summary>
         /// <param name="obj">Property object</param>
         /// <param name="value">value</param>
-        public static void SetSelectAllOnFocusProperty(DependencyObject obj, bool value)
+        public static void SetSelectAllOnFocus(DependencyObject obj, bool value)
         {
             obj.SetValue(SelectAllOnFocusProperty, value);
         }
