@@ -108,6 +108,10 @@ namespace VelreLor.AccountingUI.CustomControls
             }
             else
             {
+                SearchTextBorder.IsEnabled = true;
+                grdFields.IsEnabled = true;
+                txtNoData.Visibility = Visibility.Collapsed;
+
                 // Columns come only from the first record's keys, so a key that appears only in
                 // later records gets no column, and a missing key binds to nothing.
                 var firstItem = list.First();
