@@ -30,7 +30,7 @@ namespace VelreLor.AccountingUI.ReceiveableElectronicPayments
 
         /// <summary>
         /// Width in pixels the option column animates to when expanded; collapsing animates from
-        /// zero to its negative.
+        /// it back to zero.
         /// </summary>
         private double _optionColumnWidth = 215;
 
@@ -101,8 +101,8 @@ namespace VelreLor.AccountingUI.ReceiveableElectronicPayments
             this.OptionContentGrid.Visibility = Visibility.Hidden;
 
             GridLengthAnimation animation = new GridLengthAnimation();
-            animation.From = new GridLength(0);
-            animation.To = new GridLength(-1 * this._optionColumnWidth);
+            animation.From = new GridLength(this._optionColumnWidth);
+            animation.To = new GridLength(0);
             animation.Duration = new TimeSpan(0, 0, 0, 0, 50);
             this.OptionColumn.BeginAnimation(ColumnDefinition.WidthProperty, animation);
             this.OptionGrid.Visibility = Visibility.Hidden;
