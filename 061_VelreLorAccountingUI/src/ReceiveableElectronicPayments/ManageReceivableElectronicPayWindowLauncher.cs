@@ -53,15 +53,15 @@ namespace VelreLor.AccountingUI.ReceiveableElectronicPayments
                 var cresession = CRESessionFactory.GetCRESession();
                 var companyDataFolder = cresession.CompanyDataFolder;
 
-                // Opened outside the using blocks, so this and the other repositories created with
-                // new stay open after the method returns, for as long as the window uses them.
+                // This and the other repositories created with new stay open after the method
+                // returns, for as long as the window uses them.
                 var receivableElectronicPaymentRepository = new VelreLor.AcctgInfrastructure.Repositories.ARElectronicPaymentRepository();
                 receivableElectronicPaymentRepository.OpenSession(companyDataFolder, araFileNum);
 
-                // The bank account master repository is disposed when this block ends, which
-                // happens right after the window is shown, not when it closes. The bank account
-                // service built from it keeps a reference to it.
-                using (var merchantaqccountRP = new VelreLor.Accounting.CMMasterRepository())
+                // The bank account master repository stays open while the window is shown and is
+                // disposed when it closes. The bank account service built from it keeps a
+                // reference to it.
+                var merchantaqccountRP = new VelreLor.Accounting.CMMasterRepository();
                 {
                     merchantaqccountRP.OpenSession(companyDataFolder, cmmFileNum);
 
@@ -89,9 +89,9 @@ namespace VelreLor.AccountingUI.ReceiveableElectronicPayments
                     var unitOfWorkCRE = new VelreLor.AcctgInfrastructure.Repositories.RepositoryUnitOfWork(companyDataFolder);
                     var spsPaymentSettingsCRE = new VelreLor.AccountingCore.Services.SagePaymentSettingsService(merchantAccountRepository, unitOfWorkCRE);
 
-                    // Disposed when this block ends, like the bank account master repository,
-                    // although the customer service built from it lives on with the window.
-                    using (var customerMasterRP = new VelreLor.Accounting.ARMasterRepository())
+                    // Disposed when the window closes, like the bank account master repository,
+                    // since the customer service built from it lives on with the window.
+                    var customerMasterRP = new VelreLor.Accounting.ARMasterRepository();
                     {
                         customerMasterRP.OpenSession(companyDataFolder, armFileNum);
 
@@ -201,8 +201,10 @@ namespace VelreLor.AccountingUI.ReceiveableElectronicPayments
                         WindowInteropHelper helper = new WindowInteropHelper(view);
                         helper.Owner = Handle;
 
-                        // Show does not block, so the method returns and the using blocks dispose
-                        // their repositories while the window is still open.
+                        view.Closed += (s, e) => { customerMasterRP.Dispose(); merchantaqccountRP.Dispose(); };
+
+                        // Show does not block, so the method returns while the window is still
+                        // open and its repositories stay open.
                         view.Show();
                     }
                 }
