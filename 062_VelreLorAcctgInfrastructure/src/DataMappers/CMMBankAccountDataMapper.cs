@@ -471,11 +471,11 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     case "BAPCABF":
                         // Writes back the enum code, 2 for base and 1 for full, which mirrors the
                         // way SetField reads it.
-                        value = entity.APUseBaseCashAccount ? CashAccountType.Base : CashAccountType.Full;
+                        value = (short)(entity.APUseBaseCashAccount ? CashAccountType.Base : CashAccountType.Full);
                         break;
                     case "BPMCABF":
                         // Uses the same mapping as BAPCABF.
-                        value = entity.PMUseBaseCashAccount ? CashAccountType.Base : CashAccountType.Full;
+                        value = (short)(entity.PMUseBaseCashAccount ? CashAccountType.Base : CashAccountType.Full);
                         break;
                     case "BRMCAB":
                         value = entity.RMUseBaseCashAccount;
