@@ -42,10 +42,11 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 				case (PJFREquipmentCountKeyNum.PJFREquipmentCountKeyByEQID):
 					keys.Add("EQID");
 					break;
-				// Only EQFRID is returned, even though the key's name also lists the two stamp
-				// fields.
+				// EQFRID is returned together with the two stamp fields named in the key.
 				case (PJFREquipmentCountKeyNum.PJFREquipmentCountKeyByEQFRIDEQDSTMPEQTSTMP):
 					keys.Add("EQFRID");
+					keys.Add("EQDSTMP");
+					keys.Add("EQTSTMP");
 					break;
 				case (PJFREquipmentCountKeyNum.PJFREquipmentCountKeyByEQFRIDEQID):
 					keys.Add("EQFRID");
