@@ -184,6 +184,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                        r.Data.DepositDate.Equals(deposit.DepositDate) &&
                        r.Data.DepositId.Equals(deposit.DepositId, StringComparison.CurrentCultureIgnoreCase))
                 {
+                    r.Data.RepositoryQualifiedName = _qualifiedName;
                     list.Add(r.Data);
                     // A new object per record keeps each list entry from being overwritten by the
                     // next fetch.
