@@ -84,7 +84,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     }
 					// Records sharing a distribution sequence are folded into one list entry, so
 					// the result holds one item per distinct sequence.
-					if (gRec.Data.DistSeq != prevSeq)
+					if (gRec.Data.DistSeq != prevSeq || distributions.Count == 0)
 					{
                         gRec.Data.Amount += amountRetainageDiff;
                         prevSeq = gRec.Data.DistSeq;
@@ -96,7 +96,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 					else
 					{
                         // Combine the retainage and misc amounts if they are in the same distribution item (applies to TRM invoice)
-						distributions[prevSeq - 1].Amount += gRec.Data.Amount + amountRetainageDiff;
+						distributions[distributions.Count - 1].Amount += gRec.Data.Amount + amountRetainageDiff;
 					}
 					isOk = gRec.FetchNext(15, false);
 				}
