@@ -137,8 +137,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         }
         #endregion
         /// <summary>
-        /// Both key and take are ignored. The scan starts at the first record on key 0 and stops at
-        /// the first unlinked record, so linked deposits after it are not returned.
+        /// Both key and take are ignored; the whole file is scanned on key 0 and only linked rows
+        /// are kept.
         /// </summary>
         public IEnumerable<ReceivableElectronicPayment> GetAllLinkedGTKey(string key, int take)
         {
@@ -150,9 +150,9 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 record.Data = new ReceivableElectronicPayment();
 
                 var found = record.FetchFirst(0);
-                while (found && record.Data.Linked)
+                while (found)
                 {
-                    linked.Add(record.Data);
+                    if (record.Data.Linked) linked.Add(record.Data);
                     // A new instance per row keeps each added entity from being overwritten by the
                     // next fetch.
                     record.Data = new ReceivableElectronicPayment();
