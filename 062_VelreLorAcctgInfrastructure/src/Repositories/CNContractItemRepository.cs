@@ -403,7 +403,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             {
                 // Keeps at most one entry, so the list always holds the latest item passed. For
                 // items A, B, C and key C, it returns B.
-                if (record.Data.Contract.Equals(key.Contract) && returnCollection.Count > 0)
+                if (record.Data.Contract.Equals(key.Contract, StringComparison.CurrentCultureIgnoreCase) && returnCollection.Count > 0)
                 {
                     returnCollection.Clear();
                 }
