@@ -29,9 +29,9 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             }
             List<CtlSections> sections = new List<CtlSections>();
             GenericRecord<CtlSections> record = new GenericRecord<CtlSections>(_fileNum, _dataFolder, RecordNum, DataMapper);
-            record.Data = new CtlSections { Field_Code = key.Field_Code };
+            record.Data = new CtlSections { Field_Code = key.Field_Code, Section = key.Section };
             // Positions at the first record whose key is greater than or equal to the requested
-            // field code; it may land on a later field code, which the loop then rejects.
+            // field code and section; it may land on a later field code, which the loop then rejects.
             bool exists = record.FetchGE(); // Don't lock
             while (exists)
             {
@@ -39,8 +39,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 // field code.
                 if (key.Section != 0)
                 {
-                    // Because the fetch was seeded only with Field_Code, the first match may be a
-                    // different section; in that case nothing is returned.
+                    // If the requested section is not stored, the first match is a different
+                    // section; in that case nothing is returned.
                     if (record.Data.Field_Code != key.Field_Code || record.Data.Section != key.Section)
                     {
                         break;
