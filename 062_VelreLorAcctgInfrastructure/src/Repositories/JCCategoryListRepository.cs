@@ -176,10 +176,10 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             {
                 Data = new JCCategoryList { PrimaryKey = key }
             };
-            // Both branches step back one record from the cursor. Paging backward therefore starts
-            // from the key's position whether or not the key exists, and rows come in descending
-            // key order.
-            var fetch = record.FetchEQ() ? record.FetchPrevious() : record.FetchPrevious();
+            // The cursor is placed on the key, or on the next greater key when it is absent, and one
+            // record is stepped back, so the key's own record is excluded; with no greater key the
+            // last record starts. Rows come in descending key order.
+            var fetch = record.FetchGE() ? record.FetchPrevious() : record.FetchLast();
             while (fetch && --take >= 0)
             {
                 yield return record.Data;
