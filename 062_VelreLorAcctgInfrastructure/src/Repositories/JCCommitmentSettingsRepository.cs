@@ -90,14 +90,15 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     {
                         r.Data = entity;
                         r.Update();
-                        // The lock taken by FetchCurrent(true) is released only on the success
-                        // path.
+                        // The lock taken by FetchCurrent(true) is released here and on the
+                        // conflict path.
                         r.ReleaseCurrent();
                     }
                     else
                     {
                         // The stored version is attached to the exception so the caller can show
                         // or merge the newer data.
+                        r.ReleaseCurrent();
                         throw new DataConflictWithObjectException(
                             String.Format("Data Conflict:  JCCommitmentSettings has changed."), r.Data);
                     }
