@@ -168,12 +168,12 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             {
                 Data = new JCStandardCostCodeList { PrimaryKey = key }
             };
-            // Both branches fetch the previous record; the FetchEQ is only there to place the
-            // cursor on the key, so the key's own record is excluded. If the key is absent, where
-            // the cursor starts depends on what the failed FetchEQ left behind.
-            bool found = jCVendTypeListRecord.FetchEQ(0, false) == true
+            // A null key starts from the last record. Otherwise the cursor is placed on the key, or
+            // on the next greater key when it is absent, and the previous record is fetched, so the
+            // key's own record is excluded; with no greater key the last record starts.
+            bool found = key != null && jCVendTypeListRecord.FetchGE(0, false)
                 ? jCVendTypeListRecord.FetchPrevious(0, false)
-                : jCVendTypeListRecord.FetchPrevious(0, false);
+                : jCVendTypeListRecord.FetchLast(0, false);
             // Records come back in descending key order, at most take of them.
             while (found && --take >= 0)
             {
