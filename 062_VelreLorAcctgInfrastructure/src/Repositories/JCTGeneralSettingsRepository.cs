@@ -76,11 +76,12 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             {
                 // Header record 1 holds the single run counter.
                 var jctg = new GenericHeader<JCTGeneralSettings>(_fileNum, _dataFolder, 1, DataMapper) { Data = new JCTGeneralSettings() };
-                // The header is fetched with a lock here, and this method never calls
-                // ReleaseCurrent.
+                // The header is fetched with a lock here, which is released once the value
+                // has been read.
                 if (jctg.FetchCurrent(true))
                 {
                     lastRun = jctg.Data.LastRun;
+                    jctg.ReleaseCurrent();
                 }
                 else throw new DataException("Data Conflict:  Cannot retrieve last run.");
             }
