@@ -25,9 +25,9 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             // No open file and no matching rows both give 0, so the caller cannot tell them apart.
             if (cco == null || cco.Count <= 0) return 0;
 
-            // Number is a string, so Max compares text, not numbers: "9" outranks "10". The winner
-            // then goes through double.Parse, which throws a FormatException if it is not numeric.
-            return double.Parse(cco.Max(n => n.Number));
+            // Number is a string, so each one is parsed and compared as a number. A number that
+            // is not numeric counts as 0.
+            return cco.Max(n => { double d; return double.TryParse(n.Number, out d) ? d : 0; });
         }
 
         private IList<PJDCommitmentChangeOrder> GetByCommitmentIndex(double commitmentIndex)
