@@ -63,9 +63,9 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         {
             // There is no file number check here, unlike GetListByFieldReport.
             GenericRecord<PJFREquipment> recordGetEQ = new GenericRecord<PJFREquipment>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJFREquipment { Field_Report_Index = fieldReportIndex } };
-            // FetchEQ with a lock, rather than FetchGE, means that if there is no exact match on
-            // key 6 nothing is deleted.
-            bool fetched = recordGetEQ.FetchEQ(6, true);
+            // FetchGE with a lock reads the first record at or after this report on key 6; if it
+            // belongs to another report nothing is deleted.
+            bool fetched = recordGetEQ.FetchGE(6, true);
             while (fetched && recordGetEQ.Data.Field_Report_Index.Equals(fieldReportIndex))
             {
                 // Each record is deleted while it is locked, and then the scan moves on by
