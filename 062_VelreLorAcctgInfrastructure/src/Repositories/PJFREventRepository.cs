@@ -31,9 +31,9 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         {
             // There is no file number check here, unlike GetListByFieldReport.
             GenericRecord<PJFREvent> recordGetEQ = new GenericRecord<PJFREvent>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJFREvent { Field_Report_Index = fieldReportIndex } };
-            // Events are read through key 7. FetchEQ means that if no record matches the report
-            // exactly, nothing is removed.
-            bool fetched = recordGetEQ.FetchEQ(7, true);
+            // Events are read through key 7. FetchGE starts at the first record at or after the
+            // report index.
+            bool fetched = recordGetEQ.FetchGE(7, true);
             while (fetched && recordGetEQ.Data.Field_Report_Index.Equals(fieldReportIndex))
             {
                 // The locked current record is deleted; FetchNext then continues along key 7 until
