@@ -82,9 +82,9 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 }
             };
 
-            // FetchEQ finds nothing when the report has no extras, and in that case nothing is
-            // deleted. No file number check is made here.
-            var stat = gRecord.FetchEQ(8, /* isUpdatable */ true);
+            // FetchGE positions on the first record at or after the requested index; when the report
+            // has no extras, nothing is deleted. No file number check is made here.
+            var stat = gRecord.FetchGE(8, /* isUpdatable */ true);
             while (stat && gRecord.Data.Field_Report_Index.Equals(fieldReportIndex))
             {
                 // Each record is deleted before moving on, and the next record is read with the
