@@ -55,7 +55,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 			};
 			// Deletes run in key-12 order until the index changes. A fresh entity replaces the
 			// deleted record's data before moving on.
-			for (var found = record.FetchEQ(12, true); found && record.Data.Field_Report_Index.Equals(fieldReportIndex); found = record.FetchNext(12, true))
+			for (var found = record.FetchGE(12, true); found && record.Data.Field_Report_Index.Equals(fieldReportIndex); found = record.FetchNext(12, true))
 			{
 				record.Delete();
 				record.Data = new PJFRSubcontractor();
