@@ -123,9 +123,10 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 return rfi;
             }
 
-            // FetchGE can stop on a later job, so the job is checked again before the record is
-            // returned.
-            return found && record.Data.Job_Index == key.Job_Index ? record.Data : default(PJRFI);
+            // FetchGE can stop on a later job or RFI, so the job and RFI number are checked again
+            // before the record is returned.
+            return found && record.Data.Job_Index == key.Job_Index
+                && Equals(record.Data.RNUM_Sort_Key, key.RNUM_Sort_Key) ? record.Data : default(PJRFI);
         }
 
         /// <summary>
