@@ -118,9 +118,9 @@ namespace VelreLor.AcctgInfrastructure.Services
 
             foreach (var abGroupMember in groupMembers)
             {
-                // A name that already includes the location never equals the bare company name, so
-                // those members are re-queued for update on every call.
-                if (abGroupMember.Contact_Name != associatedCompany.Company_Name)
+                // A member whose name already equals the company name plus location is left as it is,
+                // so only out-of-date members are queued for update.
+                if (abGroupMember.Contact_Name != associatedCompany.Company_Name + AppendixInParens(associatedCompany.Location))
                 {
                     abGroupMember.Contact_Name = associatedCompany.Company_Name + AppendixInParens(associatedCompany.Location);
                     entities.UpdateEntity(abGroupMember, _abGroupMemberRepository);
