@@ -132,9 +132,12 @@ namespace VelreLor.AcctgInfrastructure.Services
                 {
                     throw new DataException("This AB Company ID is already associated with an existing vendor.");
                 }
-                // Get can return null for an unknown ID. The property assignments further down
-                // would then throw NullReferenceException.
+                // Get can return null for an unknown ID, which is reported as a data error.
                 associatedCompany = _abCompanyRepository.Get(contactID.ToString());
+                if (associatedCompany == null)
+                {
+                    throw new DataException("ABCompanyID not found.");
+                }
             }
 
             // Validation trims and may upper-case the vendor ID, so it must run before the vendor
