@@ -42,10 +42,10 @@ namespace VelreLor.AcctgInfrastructure.Services
         private JCJobCategory _lastJobCategory;
         private JCStandardCostCode _lastStdJobCostCode;
         /// <summary>
-        /// This cache is static, so it is shared by every instance and thread. It can hand one
-        /// instance a job detail that another instance loaded.
+        /// This cache belongs to the instance, like the other _last* fields, so it only holds a
+        /// job detail that this instance loaded.
         /// </summary>
-        private static IJobDetail _lastJobDetail;
+        private IJobDetail _lastJobDetail;
         private JCJobExtra _lastJobExtra;
 
         public IList<string> WarningMessages { get; } = new List<string>();
