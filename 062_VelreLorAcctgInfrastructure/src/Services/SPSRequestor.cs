@@ -2,6 +2,7 @@ using VelreLor.AcctgInfrastructure.Services.Payments;
 using VelreLor.AcctgInfrastructure.Services.Void;
 using VelreLor.AcctgInfrastructure.Services.AccountQuery;
 using System.Collections.Generic;
+using System.Globalization;
 using VelreLor.AcctgInfrastructure.Services.TransactionStatus;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 
@@ -87,9 +88,8 @@ namespace VelreLor.AcctgInfrastructure.Services
             paymentObject.MerchantKey = MerchantKey;  
             paymentObject.TransactionType = "11";
             paymentObject.Reference1 = reference1;
-            // Uses the current culture, so 12.5m may become "12,5" where a comma is the decimal
-            // separator.
-            paymentObject.Amount = amount.ToString();
+            // Uses the invariant culture, so the decimal separator is always a period.
+            paymentObject.Amount = amount.ToString(CultureInfo.InvariantCulture);
 
             PaymentResponseReturned pResponse = c.GetPaymentResponse(paymentObject);
 
