@@ -55,8 +55,8 @@ namespace VelreLor.DatabaseConnection.Pervasive
         }
 
         /// <summary>
-        /// This serialises creating the opener and the open call that follows. The file-number map
-        /// itself is read and written outside this lock.
+        /// This serialises creating the opener, the open call that follows and caching the
+        /// resulting file number. SetFileNum writes the file-number map outside this lock.
         /// </summary>
         private readonly object _openerLock = new object();
 
@@ -306,9 +306,12 @@ namespace VelreLor.DatabaseConnection.Pervasive
             // The opener is dropped and the cache is reset together. A later GetFileNum then
             // builds a fresh opener and reopens files instead of returning numbers from the
             // released one.
-            this._fileOpener?.ReleaseFiles();
-            this._fileOpener = null;
-            this._fileNumDictionary = new Dictionary<Tuple<string, int>, int>();
+            lock (this._openerLock)
+            {
+                this._fileOpener?.ReleaseFiles();
+                this._fileOpener = null;
+                this._fileNumDictionary = new Dictionary<Tuple<string, int>, int>();
+            }
         }
 
         /// <summary>
@@ -384,13 +387,14 @@ namespace VelreLor.DatabaseConnection.Pervasive
             var key = new Tuple<string, int>(fileName, fileCode);
             string result = fileName;
 
-            // The registered name is used in full as the key here. GetFileNum instead substitutes
-            // a dot-less registered name for the prefix, so the keys agree only when the
-            // registered name contains a dot.
+            // The registered name is resolved the same way as in GetFileNum, so both use the
+            // same key.
             var registeredName = this.GetNamedFileName(key);
             if (!string.IsNullOrEmpty(registeredName))
             {
-                result = registeredName;
+                result = registeredName.IndexOf(".") >= 0
+                             ? registeredName
+                             : fileName.Replace(fileName.Substring(0, fileName.IndexOf(".")), registeredName);
             }
 
             key = new Tuple<string, int>(result, fileCode);
@@ -469,15 +473,14 @@ namespace VelreLor.DatabaseConnection.Pervasive
                 key = new Tuple<string, int>(newName, fileCode);
             }
 
-            // This cache lookup happens before the lock, so two threads can both miss it and open
-            // the same file.
-            if (this.fileNumDictionary.ContainsKey(key))
-            {
-                return this.fileNumDictionary[key];
-            }
-
             lock (this._openerLock)
             {
+                // The cache lookup happens under the lock, so only one thread opens a given file.
+                if (this.fileNumDictionary.ContainsKey(key))
+                {
+                    return this.fileNumDictionary[key];
+                }
+
                 if (this._fileOpener == null)
                 {
                     if (string.IsNullOrEmpty(this.dataFolder))
@@ -559,17 +562,15 @@ namespace VelreLor.DatabaseConnection.Pervasive
                                 typeof(PervasiveFileOpenerStatus),
                                 result.ToString()))) { Data = { { fileName, newName } } };
                 }
+
+                // The number is read under the lock, before another caller can replace the
+                // opener's current file.
+                var sharedFileNumber = this._fileOpener.GetFileNumber;
+
+                this.fileNumDictionary[key] = sharedFileNumber;
+
+                return sharedFileNumber;
             }
-
-            // The number is read after the lock is released, so another caller may already have
-            // replaced the opener's current file by this point.
-            var sharedFileNumber = this._fileOpener.GetFileNumber;
-
-            // Add throws if another thread cached the same key between the earlier check and this
-            // line.
-            this.fileNumDictionary.Add(key, sharedFileNumber);
-
-            return sharedFileNumber;
         }
 
         /// <summary>
