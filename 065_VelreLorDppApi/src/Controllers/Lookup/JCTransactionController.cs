@@ -102,6 +102,7 @@ namespace VelreLor.DppApi.Controllers.Lookup
             description: Constants.SwaggerElementConstants.Description.XJCTCurrentFileName)]
         public ApiSingleResponse<JCBatchPostResponseDTO[]> PostJCBatches(IEnumerable<JCBatchPostRequestDTO> requests)
         {
+            this.ValidateContext();
             // Both the current and new file sections must be configured before the dictionary
             // reads below. Otherwise the lookups find nothing and the names stay null.
             this.ValidateNamedFileHeaderAndConfigureNamedFiles(NamedFilesConstants.CurrentJctFileNameSection, 
