@@ -32,6 +32,10 @@ namespace VelreLor.DppApi
         private static extern bool LogonUser(string lpszUsername, string lpszDomain, string lpszPassword,
           int dwLogonType, int dwLogonProvider, ref IntPtr phToken);
 
+        [return: MarshalAs(UnmanagedType.Bool)]
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool CloseHandle(IntPtr hObject);
+
         /// <summary>
         /// Returns null when the token is not a GUID, is not cached, or no longer authenticates
         /// against the security store.
@@ -182,7 +186,16 @@ namespace VelreLor.DppApi
             if (LogonUser(user, domain, password, 2, 0, ref ph))
             {
                 // this logon type is vital - allows reading user's AD parameters (no error)
-                using (WindowsIdentity windowsIdentity = new WindowsIdentity(ph))
+                WindowsIdentity identity;
+                try
+                {
+                    identity = new WindowsIdentity(ph);
+                }
+                finally
+                {
+                    CloseHandle(ph);
+                }
+                using (WindowsIdentity windowsIdentity = identity)
                 {
                     using (WindowsImpersonationContext ctx = windowsIdentity.Impersonate())
                     {
