@@ -396,10 +396,9 @@ namespace VelreLor.DppApi.DependencyInjection
         {
             container.RegisterType<IDataFormat, DataFormatter>();
 
-            // ContainerControlledLifetimeManager makes this validator a single shared instance for
-            // the container's life, so the dependencies it captures on first resolve are reused
-            // across all later requests.
-            container.RegisterType<IJCValidator<JCMCostCode, JCMCostCodeKey>, JCValidator<JCMCostCode, JCMCostCodeKey>>(new ContainerControlledLifetimeManager(), new InjectionConstructor(new ResolvedParameter<IMetadataValidator>(), new ResolvedParameter<IJCMCostCodeRepository>(), new ResolvedParameter<ICustomDescriptionService>()));
+            // PerRequestLifetimeManager keeps one instance of this validator per HTTP request, so
+            // the dependencies it captures come from the current request's company and user.
+            container.RegisterType<IJCValidator<JCMCostCode, JCMCostCodeKey>, JCValidator<JCMCostCode, JCMCostCodeKey>>(new PerRequestLifetimeManager(), new InjectionConstructor(new ResolvedParameter<IMetadataValidator>(), new ResolvedParameter<IJCMCostCodeRepository>(), new ResolvedParameter<ICustomDescriptionService>()));
             container.RegisterType<ICustomDescriptionService, CustomDescriptionService>();
 
             // The metadata dictionary is per request, so every field report logging service within
@@ -440,7 +439,6 @@ namespace VelreLor.DppApi.DependencyInjection
             // resolving these interfaces unnamed receives those.
             container.RegisterType<IPRTTimeRepository, PRTNewTimeRepository>();
             container.RegisterType<IPRTCheckRepository, PRTNewCheckRepository>();
-            container.RegisterType<ICurrentUserProvider, CurrentUserProvider>(new HierarchicalLifetimeManager());
 
         }
 
