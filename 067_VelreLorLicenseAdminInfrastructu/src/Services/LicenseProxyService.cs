@@ -89,7 +89,7 @@ namespace VelreLor.LicenseAdmin.Infrastructure.Services
         return;
       }
 
-      if (disposing)
+      if (disposing && _proxy.IsValueCreated)
       {
         try
         {
