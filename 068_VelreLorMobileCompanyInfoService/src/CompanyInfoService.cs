@@ -30,18 +30,12 @@ namespace VelreLor.Mobile.CompanyInfoService
         /// </summary>
         public bool DoesUserHaveAccessToDatabase(string dbName)
         {
-            using (_server)
-            {
-                return ((Sage.SQL.Server)_server).GetReplicatedDatabasesForCurrentUser_ByDatabaseName(dbName) != null;
-            }
+            return ((Sage.SQL.Server)_server).GetReplicatedDatabasesForCurrentUser_ByDatabaseName(dbName) != null;
         }
 
         public Sage.BISQL.Entities.CompanyDatabaseInfoWithUserPermission GetCompanyDatabaseInfoWithUserPermission(string dbName)
         {
-            using (_server)
-            {
-                return ((Sage.SQL.Server)_server).GetCompanyDatabaseInfoWithUserPermission(dbName);
-            }
+            return ((Sage.SQL.Server)_server).GetCompanyDatabaseInfoWithUserPermission(dbName);
         }
 
         public IDictionary<string, object> GetCompanyInfo(string id)
@@ -90,10 +84,7 @@ namespace VelreLor.Mobile.CompanyInfoService
 
         public Sage.BISQL.ReplicatedDatabase GetDatabaseByDatabaseNameForCurrentUser(string dbName)
         {
-            using (_server)
-            {
-                return ((Sage.SQL.Server)_server).GetReplicatedDatabasesForCurrentUser_ByDatabaseName(dbName);
-            }
+            return ((Sage.SQL.Server)_server).GetReplicatedDatabasesForCurrentUser_ByDatabaseName(dbName);
         }
 
         public IList<IDictionary<string, object>> GetUserCompanyList(string userName = null, string password = null) // The credentials are unused stuff
