@@ -79,7 +79,7 @@ namespace VelreLor.AccountingServices.ApplicationSettings
                 new DataColumn("Integer",           typeof(Int64)),
                 new DataColumn("Number",            typeof(Decimal)),
                 new DataColumn("Date",              typeof(SqlDateTime)),
-                new DataColumn("Time",              typeof(SqlDateTime)),
+                new DataColumn("Time",              typeof(TimeSpan)),
                 new DataColumn("DateTime",          typeof(SqlDateTime)),
                 new DataColumn("Guid",              typeof(Guid)),
                 new DataColumn("Text",              typeof(String))
@@ -187,7 +187,7 @@ namespace VelreLor.AccountingServices.ApplicationSettings
                                     Name = reader.GetString(reader.GetOrdinal("Name")),
                                     Product = reader.GetString(reader.GetOrdinal("Product")),
                                     User = reader.GetString(reader.GetOrdinal("User")),
-                                    Machine = reader.GetString(reader.GetOrdinal("Machine")),
+                                    Machine = reader.IsDBNull(reader.GetOrdinal("Machine")) ? null : reader.GetString(reader.GetOrdinal("Machine")),
                                     BoolValue = reader.GetBoolean_Nullable(reader.GetOrdinal("Boolean")),
                                     IntValue = reader.GetInt64_Nullable(reader.GetOrdinal("Integer")),
                                     NumberValue = reader.GetDecimal_Nullable(reader.GetOrdinal("Number")),
@@ -195,7 +195,7 @@ namespace VelreLor.AccountingServices.ApplicationSettings
                                     TimeValue = reader.GetTimespan_Nullable(reader.GetOrdinal("Time")),
                                     DateTimeValue = reader.GetDateTime_Nullable(reader.GetOrdinal("DateTime")),
                                     GuidValue = reader.GetGuid_Nullable(reader.GetOrdinal("Guid")),
-                                    TextValue = reader.GetString(reader.GetOrdinal("Text"))
+                                    TextValue = reader.IsDBNull(reader.GetOrdinal("Text")) ? null : reader.GetString(reader.GetOrdinal("Text"))
                                 });
                             }
                         }
