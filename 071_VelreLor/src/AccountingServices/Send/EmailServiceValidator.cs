@@ -63,7 +63,7 @@ namespace VelreLor.AccountingServices.Send
         {
             List<string> errorMessages = new List<string>();
             const string invalidEmailRegEx =
-                @"^[a-zA-Z0-9.!#$%&’*+/=?^_`{|}~-]+@[a-zA-Z0-9-]+(?:\.[a-zA-Z0-9-]+)*$";
+                @"^[a-zA-Z0-9.!#$%&'*+/=?^_`{|}~-]+@[a-zA-Z0-9-]+(?:\.[a-zA-Z0-9-]+)*$";
             if (emailData == null)
             {
                 errorMessages.Add(
