@@ -90,9 +90,9 @@ namespace VelreLor.Mobile.WebAPI.Attributes
             // exception, and the base filter is then not called either.
             if (actionExecutedContext.Response != null)
             {
-                // Assumes the response has content; a response whose Content is null would throw
-                // here.
-                actionExecutedContext.Response.Content.Headers.Add("AppVersion", ApplicationVersionHelper.ApplicationVersion);
+                // The header is written only when the response has content.
+                if (actionExecutedContext.Response.Content != null)
+                    actionExecutedContext.Response.Content.Headers.Add("AppVersion", ApplicationVersionHelper.ApplicationVersion);
                 base.OnActionExecuted(actionExecutedContext);
             }
         }
