@@ -576,10 +576,10 @@ namespace VelreLor.Mobile.WebAPI.Controllers
                 var extensionFiles = helper.GetNamedFilesByExtension(extension);
                 bool isTypeRequested = fileTypesChecked.Any(x => x.Equals(key));
                 bool hasFileName = string.IsNullOrEmpty(HttpRequestContext.FileNameDictionary[key]) == false;
-                bool isNamedFile = extensionFiles.Any(x => x.Equals(fileSplit[0], StringComparison.CurrentCultureIgnoreCase));
+                bool isNamedFile = extensionFiles.Any(x => x.Equals(HttpRequestContext.FileNameDictionary[key], StringComparison.CurrentCultureIgnoreCase));
                 // A header value is copied into the named file dictionary only when its type was
-                // requested, the type is checked on the server, and the name part matches a named
-                // file for that extension, compared without case.
+                // requested, the type is checked on the server, and the supplied file name matches
+                // a named file for that extension, compared without case.
                 if (isTypeRequested && hasFileName && isNamedFile)
                 {// add file to named file provider
                     Tuple<string, int> descriptor;
