@@ -70,43 +70,57 @@ namespace VelreLor.Mobile.WebAPI.Controllers.Common
             // must delete those files.
             await Request.Content.ReadAsMultipartAsync(streamProvider);
 
-            foreach (var item in streamProvider.FileData)
+            try
             {
-                // The Content-Disposition filename is usually quoted. Quotes become spaces and are
-                // then trimmed, so an inner quote leaves a space inside the name.
-                var fileName = item.Headers.ContentDisposition.FileName.Replace('\"', ' ').Trim();
-
-                // Detection uses the file content plus the extension taken from the client's file
-                // name, falling back to the temporary file's own name.
-                var fileType = MimeTypeDetector.Detect(item.LocalFileName, Path.GetExtension(fileName ?? item.LocalFileName));
-
-                // One blocked part rejects the whole request with 400. Only this part's temporary
-                // file is deleted before the throw.
-                if (fileType.IsBlackListed)
+                foreach (var item in streamProvider.FileData)
                 {
-                    TryDeleteFile(item);
-                    throw new HttpResponseException(HttpStatusCode.BadRequest);
+                    // The Content-Disposition filename is usually quoted. Quotes become spaces and are
+                    // then trimmed, so an inner quote leaves a space inside the name.
+                    var fileName = item.Headers.ContentDisposition.FileName.Replace('\"', ' ').Trim();
+
+                    // Detection uses the file content plus the extension taken from the client's file
+                    // name, falling back to the temporary file's own name.
+                    var fileType = MimeTypeDetector.Detect(item.LocalFileName, Path.GetExtension(fileName ?? item.LocalFileName));
+
+                    // One blocked part rejects the whole request with 400. This part's temporary
+                    // file is deleted before the throw, and the rest afterwards.
+                    if (fileType.IsBlackListed)
+                    {
+                        TryDeleteFile(item);
+                        throw new HttpResponseException(HttpStatusCode.BadRequest);
+                    }
+
+                    // Each file part overwrites the model's contents, so when several files are sent
+                    // only the last non-empty one is uploaded.
+                    ProcessFileData(model, item);
                 }
 
-                // Each file part overwrites the model's contents, so when several files are sent
-                // only the last non-empty one is uploaded.
-                ProcessFileData(model, item);
-            }
+                // Parts without a filename are collected as form fields and become metadata
+                // entries keyed by their lowercased field name.
+                foreach (var key in streamProvider.FormData.AllKeys)
+                {
+                    foreach (var value in streamProvider.FormData.GetValues(key))
+                    {
+                        model.Metadata.Add(new MetaData { Name = key.ToLowerInvariant(), Text = value });
+                    }
+                }
 
-            // The service registration and upload run only when some part produced bytes.
-            if (model.Contents != null && model.Contents.Length > 0)
-            {
-                RegisterServer(_container);
-                RegisterMainService(HttpRequestContext);
-                var attachmentService = ResolveMainService();
-                result = attachmentService.UploadAttachment(model);
+                // The service registration and upload run only when some part produced bytes.
+                if (model.Contents != null && model.Contents.Length > 0)
+                {
+                    RegisterServer(_container);
+                    RegisterMainService(HttpRequestContext);
+                    var attachmentService = ResolveMainService();
+                    result = attachmentService.UploadAttachment(model);
+                }
             }
-
-            // Temporary files are removed only on this path. An exception from the upload leaves
-            // them on disk.
-            foreach (var item in streamProvider.FileData)
+            finally
             {
-                TryDeleteFile(item);
+                // Temporary files are removed on every path, including when the upload throws.
+                foreach (var item in streamProvider.FileData)
+                {
+                    TryDeleteFile(item);
+                }
             }
 
             return result;
