@@ -106,6 +106,8 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
         [APIGroup("Project Management - Field Report")]
         public IHttpActionResult GetPayrollTimeByIndex(double payrollId)
         {
+            ValidateContext(HttpRequestContext);
+
             RegisterServer(_container);
             RegisterHybridConnectAndDelegateService(HttpRequestContext, () => ServiceConfiguration.PJFRPayrollTimeFullService(_container));
             var service = ResolveMainService();
