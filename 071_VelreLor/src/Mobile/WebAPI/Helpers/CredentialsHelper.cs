@@ -282,7 +282,16 @@ namespace VelreLor.Mobile.WebAPI.Helpers
             // The handle is filled only when LogonUser succeeds.
             if (LogonUser(username, domain, password, Logon32LogonInteractive, Logon32ProviderDefault, ref token))
             {
-                using (WindowsIdentity userIdentity = new WindowsIdentity(token))
+                WindowsIdentity tokenIdentity;
+                try
+                {
+                    tokenIdentity = new WindowsIdentity(token);
+                }
+                finally
+                {
+                    CloseHandle(token);
+                }
+                using (WindowsIdentity userIdentity = tokenIdentity)
                 {
                     using (WindowsImpersonationContext impersonate = userIdentity.Impersonate())
                     {
@@ -350,6 +359,8 @@ namespace VelreLor.Mobile.WebAPI.Helpers
         }
         [DllImport("ADVAPI32.dll", EntryPoint = "LogonUserW", SetLastError = true, CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
         private static extern bool LogonUser(string lpszUsername, string lpszDomain, String lpszPassword, int dwLogonType, int dwLogonProvider, ref IntPtr phToken);
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool CloseHandle(IntPtr hObject);
         /// <summary>
         /// A named semaphore that every SecurityState call in this class waits on.
         /// </summary>
