@@ -90,9 +90,13 @@ namespace VelreLor.Mobile.WebAPI.Helpers
                         {
                             return "application/crystal-report";
                         }
-                        // PowerPoint extensions map to one type whatever the content reports,
-                        // unlike the other cases which need a matching content type.
-                        if (uFileExtension.Equals(".PPTX") || uFileExtension.Equals(".PPT"))
+                        // PowerPoint extensions, like the other cases, need a matching content type.
+                        if (uFileExtension.Equals(".PPTX") && isPackage)
+                        {
+                            return "application/vnd.openxmlformats-officedocument.presentationml.presentation";
+                        }
+
+                        if (uFileExtension.Equals(".PPT") && isOctetStream)
                         {
                             return "application/vnd.ms-powerpoint";
                         }
