@@ -40,6 +40,7 @@ namespace VelreLor.Mobile.WebAPI.Models
 
             if (!string.IsNullOrWhiteSpace(username))
             {
+                name = username;
                 int index = username.IndexOf("\\", StringComparison.OrdinalIgnoreCase);
                 if (index >= 0)  // found it
                 {
