@@ -98,7 +98,7 @@ namespace VelreLor.AccountingCore.DTO
 		}
 
 		/// <summary>
-		/// Payroll details of an hour line; Start and End are times of day ("H:mm" in, "hh:mm:ss" out).
+		/// Payroll details of an hour line; Start and End are times of day ("H:mm" in, "HH:mm:ss" out).
 		/// </summary>
 		public class HoursExt
 		{

@@ -175,8 +175,8 @@ namespace VelreLor.TimeEntryServices.Helper
                 dto.Sheet[sheetNumber].Entries[entryNumber].Hours[hourNumber].HoursExt.UnionClass = entity.UnionClass;
                 dto.Sheet[sheetNumber].Entries[entryNumber].Hours[hourNumber].HoursExt.UnionLocal = entity.UnionLocal;
                 dto.Sheet[sheetNumber].Entries[entryNumber].Hours[hourNumber].HoursExt.WCState = entity.WCState;
-                // Times go out as "hh:mm:ss", which is a 12-hour clock with no AM/PM, so 17:05 is
-                // written as "05:05:00". A null time gives an empty string, not null.
+                // Times go out as "HH:mm:ss", a 24-hour clock, so 17:05 is
+                // written as "17:05:00". A null time gives an empty string, not null.
                 dto.Sheet[sheetNumber].Entries[entryNumber].Hours[hourNumber].HoursExt.Start = SafeParseTime(entity.Start);
                 dto.Sheet[sheetNumber].Entries[entryNumber].Hours[hourNumber].HoursExt.End = SafeParseTime(entity.End);
                 dto.Sheet[sheetNumber].Entries[entryNumber].Hours[hourNumber].HoursExt.Locality = entity.Local;
@@ -210,7 +210,7 @@ namespace VelreLor.TimeEntryServices.Helper
 
             if (date.HasValue)
             {
-                result = date.Value.ToString("hh:mm:ss", CultureInfo.CurrentCulture);
+                result = date.Value.ToString("HH:mm:ss", CultureInfo.CurrentCulture);
             }
 
             return result;
