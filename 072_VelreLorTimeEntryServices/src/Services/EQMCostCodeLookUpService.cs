@@ -33,9 +33,9 @@ namespace VelreLor.TimeEntryServices.Services
 
             if (!string.IsNullOrEmpty(dto.Equipment))
             {
-                // Compares upper-cased copies, so "ab" matches "AB". A null Equipment on a row
-                // throws here, unlike the Equals(x, ...) form used by the other services.
-                response.List = response.List.Where(x => x.Equipment.ToUpperInvariant().Equals(dto.Equipment.ToUpperInvariant())).ToList();
+                // Compares upper-cased copies, so "ab" matches "AB". A row with a null Equipment
+                // does not match.
+                response.List = response.List.Where(x => x.Equipment != null && x.Equipment.ToUpperInvariant().Equals(dto.Equipment.ToUpperInvariant())).ToList();
             }
 
             // Sorting must come before paging, or each page would hold an unsorted slice. For
