@@ -25,8 +25,6 @@ namespace VelreLor.TimeEntryServices.Services
             var employeeList = _repository.GetAll();
 
             data.List = _dataMapper.MapToList(employeeList);
-            // TotalRowCount counts all employees regardless of the status filter below.
-            data.TotalRowCount = employeeList.Count();
 
             // Any other status value leaves the list unfiltered.
             switch (dto.PRMEmployeeStatus)
@@ -43,6 +41,9 @@ namespace VelreLor.TimeEntryServices.Services
                     data.List = data.List.Where(employee => (employee.Termination_Date.HasValue && !employee.Rehire_Date.HasValue) || (employee.Termination_Date.HasValue && (employee.Termination_Date > employee.Rehire_Date))).ToList();
                     break;
             }
+
+            // TotalRowCount counts the employees the status filter kept, before paging.
+            data.TotalRowCount = data.List.Count();
 
             data.List = data.List.ApplySorting(dto);
             data.List = data.List.ApplyPaging(dto);
