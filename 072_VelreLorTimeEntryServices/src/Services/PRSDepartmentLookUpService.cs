@@ -26,8 +26,8 @@ namespace VelreLor.TimeEntryServices.Services
             IEnumerable<PRSDepartment> departmentList = _repository.GetAll();
 
             data.List = _dataMapper.MapToList(departmentList).ToList();
-            // TotalRowCount counts every department before the filter and paging below, so it
-            // stays the same whatever the department filter matches.
+            // TotalRowCount counts every department before paging below; the department filter
+            // narrows it to the matches.
             data.TotalRowCount = departmentList.Count();
 
             if (!string.IsNullOrEmpty(dto.Department))
@@ -35,6 +35,7 @@ namespace VelreLor.TimeEntryServices.Services
                 // The match ignores case and culture, so an empty or null filter skips it and
                 // returns all departments.
                 data.List = data.List.Where(x => dto.Department.Equals(x.Department, System.StringComparison.InvariantCultureIgnoreCase))?.ToList();
+                data.TotalRowCount = data.List.Count();
             }
 
             // Sorting runs before paging so each page is a slice of the sorted list, not a sort of
