@@ -57,9 +57,9 @@ namespace VelreLor.TimeEntryServices.Services
                 }
             }
 
-            // The pay ID category is tried only when equipment gave none; an empty, non-null
-            // category set above skips this step.
-            if (transactionItem.Category == null && !string.IsNullOrEmpty(transactionItem.PayID))
+            // The pay ID category is tried only when equipment gave none; an empty category
+            // counts as none.
+            if (string.IsNullOrEmpty(transactionItem.Category) && !string.IsNullOrEmpty(transactionItem.PayID))
             {
                 var prsPay = _prsPayRepository.Value.Get(new PRSPayKey { Pay_ID = transactionItem.PayID });
                 // A missing pay record sets the category to null.
