@@ -40,9 +40,8 @@ namespace VelreLor.TimeEntryServices.Services
             if (!string.IsNullOrEmpty(transactionItem.UnionID))
             {
                 var prmEmployee = _prmEmployeeRepository.Get(transactionItem.Employee);
-                // The employee lookup result is used without a null check, so an unknown employee
-                // throws here.
-                var prmUnionClass = prmEmployee.Union_Class;
+                // An unknown employee yields no union class.
+                var prmUnionClass = prmEmployee?.Union_Class;
                 if (!string.IsNullOrEmpty(prmUnionClass))
                 {
                     // The class is validated against the line's union and union local, not the
