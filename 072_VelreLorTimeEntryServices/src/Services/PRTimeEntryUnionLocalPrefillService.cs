@@ -51,9 +51,8 @@ namespace VelreLor.TimeEntryServices.Services
                 if (string.IsNullOrEmpty(unionLocal))
                 {
                     var prmEmployee = _prmEmployeeRepository.Get(transactionItem.Employee);
-                    // The employee lookup result is used without a null check, so an unknown
-                    // employee throws here.
-                    unionLocal = prmEmployee.Union_Local;
+                    // An unknown employee yields no union local.
+                    unionLocal = prmEmployee?.Union_Local;
                 }
 
                 if (!string.IsNullOrEmpty(unionLocal))
