@@ -78,9 +78,9 @@ namespace VelreLor.TimeEntryServices.Transactions.Interface_Transactions.Validat
                 var biWeekly = payFrequencyForEmployee.Equals(2);
 
                 // Days counts whole days only. For example, entry on the 1st and period end on the
-                // 14th gives 13, which is allowed only when the frequency is 2. The period end
-                // date is not checked for null here.
-                var daysBetween = (periodEndDate.Value - entryDate.Value).Days;
+                // 14th gives 13, which is allowed only when the frequency is 2. A missing period
+                // end date skips this comparison.
+                var daysBetween = periodEndDate != null ? (periodEndDate.Value - entryDate.Value).Days : 0;
                 if ((biWeekly && daysBetween > 13) || (!biWeekly && daysBetween > 6))
                 {
                     throw new ValidationException(AccountingCore.Properties.ValidationMessages.DateDoesNotFallInPayPeriod);
