@@ -83,11 +83,10 @@ namespace VelreLor.WeatherService.Services
 							break;
 						case "warn_no_data":
 							// Only missing data is fatal among the warnings. The other warnings
-							// fall through to the error-code check below, which throws the
-							// unrecognized-error exception unless the code is also in
-							// ErrorCodesList.
+							// end the check without throwing.
 							throw new WeatherServiceException(string.Format(CultureInfo.CurrentCulture, Properties.Resources.NoWeatherData));
 					}
+					return;
 				}
 
 				// load testing so we see all the ones we need to account for
@@ -97,9 +96,8 @@ namespace VelreLor.WeatherService.Services
 				}
 			}
 
-			// Reached when success is false, or when success is true with a warning code whose
-			// case only breaks. error is dereferenced without a null check, so a failed response
-			// with no error object throws NullReferenceException here instead of a service
+			// Reached when success is false. error is dereferenced without a null check, so a failed
+			// response with no error object throws NullReferenceException here instead of a service
 			// exception.
 			if (AerisConstants.ResponseCodes.ErrorCodesList.Contains(aerisResult.error.code))
 			{
