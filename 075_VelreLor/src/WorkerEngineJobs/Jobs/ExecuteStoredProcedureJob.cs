@@ -32,15 +32,16 @@ namespace VelreLor.WorkerEngineJobs.Jobs
                 }
                 catch (SqlException sqlEx)
                 {
-                    // A SqlException is logged and not rethrown, so execution continues to the
-                    // commit below.
+                    // A SqlException is logged and rethrown, so the commit below is skipped and
+                    // the transaction is not committed.
                     MobileDashboardEventSource.Log.Error(
                         "ExecuteStoredProcedureJob",
                         "ExecuteStoredProcedure", 
                         "Execute Stored Procedure failed with: " + sqlEx.ToString()
                     );
+                    throw;
                 }
-                // This commit runs on both the success path and the logged failure paths.
+                // This commit runs on the success path and the logged -1 result path.
                 tx.Commit();
             }
         }
