@@ -158,18 +158,32 @@ namespace Sage.Data.CRE
         /// <summary>
         /// This is a cross-process lock based on the existence of the lock file. It polls every 10
         /// ms with no timeout, so a lock file left behind by a crashed process blocks every caller
-        /// here forever. The existence check and the file creation are two separate steps.
+        /// here forever. The lock file is created only if it does not already exist, in one step.
         /// </summary>
         public void Lock()
         {
             string lockPath = Path.Combine(Paths.ConfigFolder, _fileNameLock);
 
-            while (File.Exists(lockPath))
+            while (true)
             {
+                try
+                {
+                    using (new FileStream(lockPath, FileMode.CreateNew))
+                    {
+                    }
+                    break;
+                }
+                catch (IOException)
+                {
+                    if (!File.Exists(lockPath))
+                    {
+                        throw;
+                    }
+                }
+
                 Thread.Sleep(10);
             }
 
-            File.Create(lockPath).Close();
             myLock = true;
         }
 
