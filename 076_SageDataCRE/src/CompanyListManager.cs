@@ -128,7 +128,7 @@ namespace Sage.Data.CRE
                     throw new ArgumentException(ConnectionResources.CompanyNotFound);
                 }
 
-                if (IsMultiDataFoldered)
+                if (IsMultiDataFoldered && newCompany != sourceCompany)
                 {
                     if (newCompany == null)
                     {
@@ -143,7 +143,7 @@ namespace Sage.Data.CRE
                 }
                 else
                 {
-                    if (newCompany == null)
+                    if (newCompany == null || newCompany == sourceCompany)
                     {
                         sourceCompany.CompanyName = newCompanyName;
                     }
@@ -503,7 +503,7 @@ namespace Sage.Data.CRE
 
             if (companyNameTrimmed)
             {
-                CompanyListManager.WriteDataFolders(table);
+                CompanyListManager.WriteDataFolders(hideHidden == HiddenState.ShowHidden ? table : CompanyListManager.GetDataFolders(HiddenState.ShowHidden));
             }
 
             return table;
