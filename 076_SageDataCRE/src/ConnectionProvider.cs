@@ -59,7 +59,7 @@ namespace Sage.Data.CRE
         /// <summary>
         /// The session is normalised before lookup, so FillSession compares against a folder with
         /// one trailing backslash. Only ArgumentException and ConnectionException reach the caller.
-        /// All other exceptions are swallowed.
+        /// All other exceptions are wrapped in a ConnectionException.
         /// </summary>
         public static void GetCompanyInfo(CRESession session)
         {
@@ -79,6 +79,7 @@ namespace Sage.Data.CRE
                 {
                     throw;
                 }
+                throw new ConnectionException(String.Format(CultureInfo.CurrentCulture, ConnectionResources.CantConnectToDatabase, session.CompanyDataFolder), ex, ConnectionException.ConnectionType.CompanyDataFolderConnection);
             }
             finally
             {
