@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Sage.Data.CRE
 {
     /// <summary>
@@ -5,31 +7,36 @@ namespace Sage.Data.CRE
     /// </summary>
     internal class SingleAnyState : GenericState
     {
-        private bool _matched;
+        private readonly HashSet<MachineThread> _matched = new HashSet<MachineThread>();
 
         public void Initialize(Machine machine)
         {
             _machine = machine;
-            _matched = false;
+            _matched.Clear();
         }
 
         /// <summary>
-        /// _matched lives on the shared state, not on the thread, so it alternates across all
-        /// threads passing through.
+        /// _matched records, per thread, whether that thread has already consumed its one character.
         /// </summary>
         public override void MatchChar(sbyte c, MachineThread currentThread)
         {
-            if (!_matched)
+            if (!_matched.Contains(currentThread))
             {
-                _matched = true;
+                _matched.Add(currentThread);
             }
             else
             {
+                _matched.Remove(currentThread);
                 currentThread.SetNextState(_nextState);
                 _nextState.MatchChar(c, currentThread);
-                _matched = false;
             }
             _processed = true;
+        }
+
+        public override void Reset()
+        {
+            _matched.Clear();
+            base.Reset();
         }
     }
 }
