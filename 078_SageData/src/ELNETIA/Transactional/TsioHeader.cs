@@ -91,18 +91,27 @@ namespace Sage.Data.CRE.Transactional
 
         public bool FetchCurrent(bool doLock)
         {
-            // A rejected header returns false before the native read happens.
+            // doLock is sent as 1 or 0.
+            short status = Module1.tsio_rd_header ((short) m_fileNum, (short) m_recNum, (short) (doLock ? 1 : 0));
+            if (!HandleError(status, "FetchCurrent"))
+            {
+                return false;
+            }
+
+            // A rejected header returns false after the native read happens.
             if (m_filterManager.InUse())
             {
                 if (!m_filterManager.EvaluateRecord(this))
                 {
+                    if (doLock)
+                    {
+                        ReleaseCurrent();
+                    }
                     return false;
                 }
             }
 
-            // doLock is sent as 1 or 0.
-            short status = Module1.tsio_rd_header ((short) m_fileNum, (short) m_recNum, (short) (doLock ? 1 : 0));
-            return HandleError(status, "FetchCurrent");
+            return true;
         }
 
         public void ReleaseCurrent()
