@@ -111,18 +111,24 @@ namespace Sage.Data.CRE.Transactional
 
         public bool FetchCurrent(bool doLock)
         {
-            // The filter is checked before the native read. A rejected header returns false
-            // without calling it.
-            if (m_filterManager.InUse())
+            // The filter is checked after the native read, against the header just read. A
+            // rejected header returns false, its lock released.
+            int status = Module1.ub(DataFolder, (short) m_fileNum, (short) m_recNum, doLock);
+            bool result = HandleError(status, "FetchCurrent");
+
+            if (result && m_filterManager.InUse())
             {
                 if (!m_filterManager.EvaluateRecord(this))
                 {
+                    if (doLock)
+                    {
+                        ReleaseCurrent();
+                    }
                     return false;
                 }
             }
         
-            int status = Module1.ub(DataFolder, (short) m_fileNum, (short) m_recNum, doLock);
-            return HandleError(status, "FetchCurrent");
+            return result;
         }
 
         public void ReleaseCurrent()
