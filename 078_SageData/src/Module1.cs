@@ -2752,7 +2752,7 @@ internal partial class Module1
 							// giving up.
 							IntPtr newBlock;
 							newBlock = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), 
-								new IntPtr((int)(*__pexit_list_size * 4 + 8)));
+								new IntPtr((int)(*__pexit_list_size * 4 + 16)));
 
 							end = (delegate*<void>*)((byte*)newBlock.ToPointer() + usedBytes);
 							begin = (delegate*<void>*)newBlock.ToPointer();
