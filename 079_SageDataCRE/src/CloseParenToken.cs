@@ -20,9 +20,9 @@ namespace Sage.Data.CRE
 		{
 			string temp = expression.TrimStart( new char[] {' '} );
 
-			// An empty or all-space input throws here. Anything other than ")" is returned
+			// An empty or all-space input, or anything other than ")", is returned
 			// unchanged, which callers read as no match.
-			if (temp[0] == ')')
+			if (temp.Length > 0 && temp[0] == ')')
 			{
 				expression = temp;
 				expression = expression.Substring(1, expression.Length - 1);
