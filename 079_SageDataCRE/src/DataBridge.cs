@@ -262,6 +262,8 @@ namespace Sage.Data.CRE
 
 		public void CloseConnection()
 		{
+			this.TableChanged -= new TableChangedHandler(this.OnTableChanged);
+
 			if (this._tableCursor != null)
 			{
 				this._tableCursor.Close();
@@ -668,7 +670,11 @@ namespace Sage.Data.CRE
 				if (tables.Length >= 2)
 				{
 					foreach (string newTable in tables)
-						this.ExecuteModifiedNonQuery(newTable, filters, new ArrayList(tables), values, out recordsAffected);
+					{
+						int tableRecordsAffected;
+						this.ExecuteModifiedNonQuery(newTable, filters, new ArrayList(tables), values, out tableRecordsAffected);
+						recordsAffected += tableRecordsAffected;
+					}
 				}
 				else if (tables.Length == 1)
 				{
@@ -918,15 +924,16 @@ namespace Sage.Data.CRE
 		private IDataCursor GetCursor(string tableName)
 		{
 			IDataCursor returnCursor = null;
+			string cacheKey = ((this._action == ActionType.SELECT) ? CursorMode.READ : CursorMode.WRITE).ToString() + ":" + tableName;
 			if (this._caching)
-				returnCursor = this._cachedTableCursors[tableName] as IDataCursor;
+				returnCursor = this._cachedTableCursors[cacheKey] as IDataCursor;
 			if (returnCursor == null)
 			{
 				returnCursor = this.CreateCursor(tableName);
-				// The cursor is keyed by table name; its mode is fixed when first created, so a
-				// cached read cursor is reused for later writes.
+				// The cursor is keyed by table name and mode, so reads and writes each reuse a
+				// cursor opened in their own mode.
 				if (this._caching)
-					this._cachedTableCursors.Add(tableName, returnCursor);
+					this._cachedTableCursors.Add(cacheKey, returnCursor);
 			}
 			return returnCursor;
 		}
@@ -1570,7 +1577,7 @@ namespace Sage.Data.CRE
 							bool stringValue = otherTableResult.Columns[otherColumn].DataType == typeof(string) || otherTableResult.Columns[otherColumn].DataType == typeof(DateTime);
 							string otherValue = stringValue ? "''" : "";
 							if (otherTableResult.Rows.Count == 1)
-								otherValue = stringValue ? string.Format("'{0}'", otherTableResult.Rows[0][otherColumn]) : otherTableResult.Rows[0][otherColumn].ToString();
+								otherValue = stringValue ? (otherTableResult.Rows[0][otherColumn].ToString().Contains("'") ? "" : string.Format("'{0}'", otherTableResult.Rows[0][otherColumn])) : otherTableResult.Rows[0][otherColumn].ToString();
 							if (otherValue.Length > 0)
 							{
 								string joinFilter = string.Format("{0}.{1}={2}", table, column, otherValue);
@@ -1634,7 +1641,7 @@ namespace Sage.Data.CRE
 					string pColumn = "";
 
 					FilterBuilder.FromForeignTable(attribute, allTables, false, ref aTable, ref attribute);
-					if (value.GetType() == typeof(string) && FilterBuilder.FromForeignTable((string)value, allTables, true, ref pTable, ref pColumn))
+					if (value != null && value.GetType() == typeof(string) && FilterBuilder.FromForeignTable((string)value, allTables, true, ref pTable, ref pColumn))
 						value = pColumn;
 
 					if (aTable == tablename)
