@@ -145,6 +145,7 @@ namespace Sage.Data.CRE
 			int recordCount	= 0;
 			int tempCount	= 0;
 			int headerCount	= 0;
+			int tempHeaderCount	= 0;
 			int fileid		= 0;
 
 			// Rows arrive sorted by FILE_ID, and the record and header tables are walked with
@@ -155,9 +156,13 @@ namespace Sage.Data.CRE
 				// If we are looking for 2 tables (the same file id), reset the record counter to what it was last
 				// time.  This helps us avoid large loops.
 				if (fileid == (int)row[FILE_ID])
+				{
 					recordCount = tempCount;
+					headerCount = tempHeaderCount;
+				}
 				
 				tempCount	= recordCount;
+				tempHeaderCount	= headerCount;
 				fileid		= (int)row[FILE_ID];
 				string pre	= row[RootName].ToString();
 
@@ -737,6 +742,9 @@ namespace Sage.Data.CRE
 
 				if (type.CompareTo("Char") == 0)
 					type = "Byte";
+
+				if (type.CompareTo("Byte[]") == 0)
+					type = "Binary";
 								
 				// Appparently DbType1.Value is not actually null, though you can't figure out what its type is.
 				DbType dbType = (DbType)dbtype.GetField(type).GetValue( dbtype );
