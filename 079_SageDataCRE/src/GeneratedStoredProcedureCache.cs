@@ -51,16 +51,22 @@ namespace Sage.Data.CRE
         }
 
 		/// <summary>
-		/// Reads without taking the lock that Add and removal use.
+		/// Reads under the same lock that Add and removal use.
 		/// </summary>
 		public bool HasStoredProcedure(string storedProcedureText)
 		{
-			return _storedProcedures.ContainsKey(storedProcedureText);
+			lock(this)
+			{
+				return _storedProcedures.ContainsKey(storedProcedureText);
+			}
 		}
 
         public string GetStoredProcedureName(string storedProcedureText)
         {
-			return _storedProcedures[storedProcedureText].spName;
+			lock(this)
+			{
+				return _storedProcedures[storedProcedureText].spName;
+			}
         }
 
         public object GetStoredProcedureContainer(string storedProcedureText)
@@ -78,8 +84,8 @@ namespace Sage.Data.CRE
 
         private void RemoveLeastUsedSP()
         {
-            // Only entries accessed strictly before now are candidates for removal.
-            DateTime mostRecent = DateTime.Now;
+            // Every entry is a candidate for removal; the oldest access time is chosen.
+            DateTime mostRecent = DateTime.MaxValue;
             string key = "";
             foreach(string spName in _storedProcedures.Keys)
             {
