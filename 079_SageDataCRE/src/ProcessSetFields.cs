@@ -339,11 +339,11 @@ namespace Sage.Data.CRE
       //Process Each Character in array.
       char[] s = setFieldArray.Trim().ToCharArray();
       String currentState = "";
+      _currentState = SetFieldState.FieldName;
       
       foreach (char c in s)
       {
-        // _currentState keeps its last value between calls; FieldName is the default only the
-        // first time.
+        // _currentState is set to FieldName at the start of every call.
         _currentState = _states[_currentState].Process(storedProcedure, ref currentState, c);
         if (_currentState == SetFieldState.Error)
         {
