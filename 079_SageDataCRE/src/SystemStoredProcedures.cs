@@ -194,7 +194,7 @@ namespace Sage.Data.CRE
 			DataTable dtFieldInfo = dsFieldInfo.Tables[0];
 			DataTable sectionsTable = DataSchemaBuilder.GetSectionsTable(dbConnection);
 
-			if(dtFieldInfo.Rows[0]["DataType"].GetType() != typeof(string)){
+			if((Type) dtFieldInfo.Rows[0]["DataType"] != typeof(string)){
 				throw new Exception("Works only with string types");
 			}
 
@@ -950,17 +950,18 @@ namespace Sage.Data.CRE
 			string[] parts = storedProcedureName.Split(';');
 			if(parts.Length == 3){
 				string assemblyLocation = Sage.Configuration.PathRegistrar.ResolveUrl(parts[0]);
+				string cacheKey = string.Format("{0};{1}", assemblyLocation, parts[1]);
 				lock (_assemblyHash)
 				{
-					if (!_assemblyHash.Contains(assemblyLocation))
+					if (!_assemblyHash.Contains(cacheKey))
 					{
 						Assembly a = Assembly.LoadFrom(assemblyLocation);
 						retVal = a.CreateInstance(parts[1]);
-                        _assemblyHash.Add(assemblyLocation, retVal);
+                        _assemblyHash.Add(cacheKey, retVal);
 					}
 					else
 					{
-						retVal = _assemblyHash[assemblyLocation];
+						retVal = _assemblyHash[cacheKey];
 					}
 				}
 			}
