@@ -204,10 +204,15 @@ namespace Sage.Data.CRE.Transactional
             }
             finally
             {
-                // If cursor creation threw, these are still null and Close raises a
-                // NullReferenceException that hides the first error.
-                ctl_file_types_cursor.Close();
-                x_cursor.Close();
+                // If cursor creation threw, these are still null and are skipped.
+                if (ctl_file_types_cursor != null)
+                {
+                    ctl_file_types_cursor.Close();
+                }
+                if (x_cursor != null)
+                {
+                    x_cursor.Close();
+                }
                 cn1.Close();
             }
 
@@ -428,8 +433,8 @@ namespace Sage.Data.CRE.Transactional
         public void TestConnection()
         {
             string dbq = PathRegistrar.ResolveUrl(_dbq);
-            _df = new DataFolder(dbq, CursorMode.ReadOnly, _uid, _pwd, _upgradeControlFile);
-            _df.Close();
+            DataFolder df = new DataFolder(dbq, CursorMode.ReadOnly, _uid, _pwd, _upgradeControlFile);
+            df.Close();
         }
 
         public void Open()
