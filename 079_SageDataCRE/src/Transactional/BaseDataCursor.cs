@@ -205,6 +205,7 @@ namespace Sage.Data.CRE.Transactional
 			if(!_navSpecial && SetFileIdMode(ref fileId))
 			{
 				this["FILE_ID"] = fileId;
+				this[_indexer] = 1;
 				_navSpecial = true;
 				if(FetchEQ())
 				{
