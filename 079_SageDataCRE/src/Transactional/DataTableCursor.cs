@@ -359,12 +359,12 @@ namespace Sage.Data.CRE.Transactional
 							sb.AppendFormat("'{0}'", f.Value.ToString().Replace("'", "''"));
 							break;
 						case "System.DateTime":
-							// DateTime values are written with their current-culture ToString
+							// DateTime values are written with their invariant-culture ToString
 							// inside # delimiters.
-							sb.AppendFormat("#{0}#", f.Value);
+							sb.AppendFormat("#{0}#", ((System.DateTime) f.Value).ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						default:
-							sb.Append(f.Value);
+							sb.Append(System.Convert.ToString(f.Value, System.Globalization.CultureInfo.InvariantCulture));
 							break;
 					}
 				}
