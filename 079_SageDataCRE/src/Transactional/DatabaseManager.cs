@@ -80,6 +80,7 @@ namespace Sage.Data.CRE.Transactional
         void AddTableToSchema(DataTable table)
         {
             DataTable schemaTable = _data.Tables[Schema_Tables];
+            List<DataRow> added = new List<DataRow>();
 
             try
             {
@@ -92,16 +93,18 @@ namespace Sage.Data.CRE.Transactional
                 r[1] = Schema_Tables_TableType_DataTable;
 
                 schemaTable.Rows.Add(r);
+                added.Add(r);
             }
             finally
             {
-                schemaTable.EndLoadData();
+                EndSchemaLoad(schemaTable, added);
             }
         }
         
         void AddTableInfoToSchema(TableSchemaInfo[] tableInfo)
         {
             DataTable schemaTable = _data.Tables[Schema_Tables];
+            List<DataRow> added = new List<DataRow>();
 
             try
             {
@@ -113,11 +116,31 @@ namespace Sage.Data.CRE.Transactional
                     r[0] = ti.TableName;
                     r[1] = ti.TableType;
                     schemaTable.Rows.Add(r);
+                    added.Add(r);
                 }
             }
             finally
             {
+                EndSchemaLoad(schemaTable, added);
+            }
+        }
+
+        private void EndSchemaLoad(DataTable schemaTable, List<DataRow> added)
+        {
+            try
+            {
                 schemaTable.EndLoadData();
+            }
+            catch (ConstraintException)
+            {
+                foreach (DataRow a in added)
+                {
+                    schemaTable.Rows.Remove(a);
+                }
+                foreach (DataRow e in schemaTable.GetErrors())
+                    e.ClearErrors();
+                _data.EnforceConstraints = true;
+                throw;
             }
         }
 
@@ -277,6 +300,10 @@ namespace Sage.Data.CRE.Transactional
 		{
 			// This also drops the schema table, which is why it is recreated before Refresh.
 			_data.Tables.Clear();
+			foreach (ICursorFactory f in _factories)
+			{
+				f.Close();
+			}
 			_factories.Clear();
             CreateSchemaTables();
             Refresh();
