@@ -154,8 +154,7 @@ namespace Sage.Data.CRE.Transactional
 
               var sd = new SortedDictionary<string, string>();
               // The empty entry is stored before the listing is read. If reading throws, the entry
-              // stays empty, and later wildcard queries for this directory return nothing without
-              // touching the disk again.
+              // is removed again, so later wildcard queries for this directory read the disk anew.
               DirectoryFilenameDictionary[strDirectoryPath] = sd;
 
               var di = new DirectoryInformation(strDirectoryPath);
@@ -172,7 +171,7 @@ namespace Sage.Data.CRE.Transactional
                 strFilenameOnly = NormalizeFilename(strFilenameOnly);
 
                 // Throws on a duplicate key. If that happens, the catch below ends the loop and
-                // leaves only part of the listing cached.
+                // drops the partial listing from the cache.
                 sd.Add(strFilenameOnly, strFilenameOnly);   // Lookup table for find the file when file isn't a regular expression
 
                 // Check if this file matches the original client-requested filename pattern; save it if so.
@@ -186,6 +185,7 @@ namespace Sage.Data.CRE.Transactional
             catch
             {
               // Observed: DirectoryInformation() ctor threw for nonexistant, permissions invalid.
+              DirectoryFilenameDictionary.Remove(strDirectoryPath);
             }
           }
         }
