@@ -166,10 +166,12 @@ namespace Sage.Data.CRE.Transactional
 
                         if (_useStaticCache > 0)
                         {
-                            // Add throws if another thread added the same key between the Contains
-                            // check and this line. That exception is not an IOException, so it
-                            // escapes Scan.
-                            _fileInfoCache.Add(strCacheKeyProposal, strFilenames);
+                            // Another thread may have stored the same key since the Contains check;
+                            // the entry is simply overwritten with an equivalent result.
+                            lock (_lock)
+                            {
+                                _fileInfoCache[strCacheKeyProposal] = strFilenames;
+                            }
                         }
                     }
 
