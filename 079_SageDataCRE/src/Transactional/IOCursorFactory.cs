@@ -100,6 +100,10 @@ namespace Sage.Data.CRE.Transactional
 		/// </summary>
 		public void Close()
 		{
+			if (_tableTypes != null)
+			{
+				SetKeepDataFilesOpen(false);
+			}
 			_con = null;
 			_tableTypes = null;
 		}
