@@ -47,8 +47,8 @@ namespace Sage.Data.CRE.Transactional
 			string dictFileScanTableName = "ZZ_DICT_FILE_SCAN_" + dataType;
 			IDataCursor dictFileScanner = Connection.CreateCursor(dictFileScanTableName);
 
-			// Only the data file scanner is closed in this finally block; the dictionary file
-			// scanner is not closed here.
+			// Both the data file scanner and the dictionary file scanner are closed in this
+			// finally block.
 			try
 			{
 				// maintain a hashtable of data file caches, and open datafiles, in case more
@@ -195,6 +195,7 @@ namespace Sage.Data.CRE.Transactional
 			finally
 			{
 				dataFileScanner.Close();
+				dictFileScanner.Close();
 			} // finally
 
 		} // IODataFileManager_DictDesc
