@@ -710,10 +710,20 @@ namespace Sage.Data.CRE
             // All attribute parameters have a limit of 2048 characters so we have to break the text up into separate attributes
             while (rawText.Length > int.Parse(textLen, CultureInfo.CurrentCulture))
             {
-                string partialText = rawText.Substring(0, 2000);
+                int cut = 2000;
+                int slashes = 0;
+                while (slashes < cut && rawText[cut - 1 - slashes] == '\\')
+                {
+                    slashes++;
+                }
+                if (slashes % 2 == 1)
+                {
+                    cut--;
+                }
+                string partialText = rawText.Substring(0, cut);
                 method.CustomAttributes.Add(new CodeAttributeDeclaration("StoredProcedureOriginalQuery",
                     new CodeAttributeArgument(new CodeSnippetExpression("\"" + partialText + "\""))));
-                rawText = rawText.Substring(2000);
+                rawText = rawText.Substring(cut);
             }
             method.CustomAttributes.Add(new CodeAttributeDeclaration("StoredProcedureOriginalQuery",
                 new CodeAttributeArgument(new CodeSnippetExpression("\"" + rawText + "\""))));
