@@ -646,11 +646,13 @@ namespace Sage.Data.CRE
 					}
 					else
 					{
-						result.Add(
-							new DataColumn(m.Groups["field"].Value.Trim(),
-										   Type.GetType(
-										   	string.Format(CultureInfo.CurrentCulture, "System.{0}",
-										   				  m.Groups["type"].Value.Trim()))));
+						Type columnType = Type.GetType(
+							string.Format(CultureInfo.CurrentCulture, "System.{0}", m.Groups["type"].Value.Trim()));
+						if (columnType == null)
+							sp.ErrorList.Add(
+								@"Select back column format is incorrect.  Format is: SELECT_BACK_COLUMNS = Column1 as Type, Column2 as Type BY PrimaryKey as Type");
+						else
+							result.Add(new DataColumn(m.Groups["field"].Value.Trim(), columnType));
 					}
 				}
 			}
