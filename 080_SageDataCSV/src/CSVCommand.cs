@@ -128,7 +128,13 @@ namespace Sage.Data.CSV
 							for (int i = 0; i < columncount; i++)
 							{
 								// Copy the column into the appropriate column of our data.
-								dr[i] = columns[i];
+								string sDataCell = columns[i].Trim();
+								if (sDataCell.StartsWith("\"") && sDataCell.EndsWith("\""))
+								{
+									sDataCell = sDataCell.Substring(1, sDataCell.Length - 2);
+									sDataCell = sDataCell.Replace("\"\"", "\"");
+								}
+								dr[i] = sDataCell;
 							}
 
 							// set the current row number.
@@ -260,13 +266,13 @@ namespace Sage.Data.CSV
 			return new DataSet() { Tables = { dtResults } };
 		}
 
-		int ReadCount()
+		int ReadCount(string whereClause)
 		{
 			this.ReadAll();
 
 			// The table is looked up by the name "Data", which is the name ReadAll and the
 			// connection schema give it.
-			return this._results.Tables["Data"].Rows.Count;
+			return this._results.Tables["Data"].Select(whereClause).Length;
 		}
 
 		/// <summary>
@@ -300,13 +306,13 @@ namespace Sage.Data.CSV
 			if (sp.TableNames.Count == 1)
 			{
 				DataRow[] rowsMatching =
-					this._results.Tables[sp.TableNames[0].ToString()].Select(sp.WhereClause);
+					this._results.Tables[0].Select(sp.WhereClause);
 
 				foreach (DataRow dr in rowsMatching)
 				{
 					for (int i = 0; i < sp.FieldNames.Count; i++)
 					{
-						dr[this._results.Tables[sp.TableNames[0].ToString()].Columns[sp.FieldNames[i].ToString()].Ordinal]
+						dr[this._results.Tables[0].Columns[sp.FieldNames[i].ToString()].Ordinal]
 							= sp.FieldValues[i];
 					}
 				}
@@ -403,6 +409,10 @@ namespace Sage.Data.CSV
 					if (s.StartsWith("'") && s.EndsWith("'"))
 					{
 						s = s.Substring(1, s.Length - 2);
+					}
+					if (s.Contains(",") || s.Contains("\""))
+					{
+						s = "\"" + s.Replace("\"", "\"\"") + "\"";
 					}
 					line = line + ", " + s;
 				}
@@ -509,18 +519,21 @@ namespace Sage.Data.CSV
 					case StoredProcedure.QueryType.SELECT:
 						// A "*" in the first select field returns every column, even if more
 						// fields follow.
+						DataTable dtFiltered = this._results.Tables[0].Clone();
+						foreach (DataRow drMatch in this._results.Tables[0].Select(sp.WhereClause))
+							dtFiltered.ImportRow(drMatch);
 						if (sp.SelectFields[0] == "*")
 						{
-							returnValue = this.SelectAll();
+							returnValue = string.IsNullOrEmpty(sp.WhereClause) ? this.SelectAll() : new DataSet("Import") { Tables = { dtFiltered } };
 						}
 						else if (sp.Aggregate != StoredProcedure.AggregateFunction.NONE)
 						{
 							switch (sp.Aggregate)
 							{
 								case StoredProcedure.AggregateFunction.COUNT:
-									// COUNT returns the row count of the whole file as an int, not
+									// COUNT returns the count of the matching rows as an int, not
 									// a DataSet.
-									returnValue = this.ReadCount();
+									returnValue = this.ReadCount(sp.WhereClause);
 									break;
 								default:
 									throw new CSVCommandException("Unsupported aggregate function: " + sp.Aggregate);
@@ -528,7 +541,7 @@ namespace Sage.Data.CSV
 						}
 						else
 						{
-							returnValue = this.Select(sp.SelectFields);
+							returnValue = this.Select(sp.SelectFields, dtFiltered);
 						}
 						break;
 					case StoredProcedure.QueryType.INSERT:
@@ -716,8 +729,10 @@ namespace Sage.Data.CSV
 			if (null == this._connection) { throw new CSVCommandException("invalid connection."); }
 
 			int i = 0;
-			// A non-DataSet result, such as the COUNT int or a bool, makes this cast throw.
-			DataSet ds = (DataSet)this.Execute(out i);
+			// A non-DataSet result, such as the COUNT int or a bool, is returned as it is.
+			object loValue = this.Execute(out i);
+			DataSet ds = loValue as DataSet;
+			if (ds == null && loValue != null) { return loValue; }
 			if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
 			{
 				// Returns the first column of the first row, or null when there are no rows.
