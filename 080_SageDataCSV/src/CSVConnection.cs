@@ -47,6 +47,15 @@ namespace Sage.Data.CSV
 		{
 			this.components = new System.ComponentModel.Container();
 		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				this.Close();
+			}
+			base.Dispose(disposing);
+		}
 		#region IDbConnection Members
 
 		public IDbTransaction BeginTransaction(IsolationLevel il)
