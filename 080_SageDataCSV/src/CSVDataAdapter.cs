@@ -38,6 +38,10 @@ namespace Sage.Data.CSV
 			}
 			else
 			{
+				if (dataSet.Tables.Contains("Scalar"))
+				{
+					dataSet.Tables.Remove("Scalar");
+				}
 				DataTable dt = new DataTable("Scalar");
 				dt.Columns.Add("Scalar");
 				DataRow drScalar = dt.NewRow();
