@@ -94,11 +94,11 @@ namespace Sage.Data.DataSetXML
                        {
                            // The target table's relations are dropped before the merge, so the
                            // returned schema can replace them without conflicts.
-                           foreach (DataRelation relation in dataSet.Tables[table.TableName].ParentRelations)
+                           foreach (DataRelation relation in new System.Collections.ArrayList(dataSet.Tables[table.TableName].ParentRelations))
                            {
                                dataSet.Relations.Remove(relation);
                            }
-                           foreach (DataRelation relation in dataSet.Tables[table.TableName].ChildRelations)
+                           foreach (DataRelation relation in new System.Collections.ArrayList(dataSet.Tables[table.TableName].ChildRelations))
                            {
                                dataSet.Relations.Remove(relation);
                            }
