@@ -139,9 +139,10 @@ namespace Sage.Environment
 
           foreach (KeyValuePair<string, string> pair in allShares)
           {
-            // This is a plain prefix match, so "\\M\SHARE" also matches "\\M\SHARE2\X". The first
-            // match in dictionary order wins.
-            if (fileShare.StartsWith(pair.Key, StringComparison.OrdinalIgnoreCase))
+            // The share must match a whole path segment, so "\\M\SHARE" does not match
+            // "\\M\SHARE2\X". The first match in dictionary order wins.
+            if (fileShare.StartsWith(pair.Key, StringComparison.OrdinalIgnoreCase) &&
+                ((fileShare.Length == pair.Key.Length) || (fileShare[pair.Key.Length] == '\\')))
             {
               // Replace substitutes every occurrence of the share prefix, not only the leading
               // one.
