@@ -1,6 +1,7 @@
 using System;
 using System.DirectoryServices.AccountManagement;
 using System.Globalization;
+using System.Security.Principal;
 
 namespace Sage.Environment
 {
@@ -60,9 +61,9 @@ namespace Sage.Environment
               );
             }
 
-            // The group name is passed as the English "Administrators". FindByIdentity returns
-            // null when no such group exists, and Add would then throw.
-            using (GroupPrincipal group = GroupPrincipal.FindByIdentity(context, "Administrators"))
+            // The group is located by its well-known SID, so a localized group name still resolves.
+            // FindByIdentity returns null when no such group exists, and Add would then throw.
+            using (GroupPrincipal group = GroupPrincipal.FindByIdentity(context, IdentityType.Sid, new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null).Value))
             {
               // Adding a user who is already a member throws when the group is saved.
               group.Members.Add(user);
