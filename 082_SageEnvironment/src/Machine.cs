@@ -262,6 +262,13 @@ namespace Sage.Environment
               // This cast assumes a DWORD value. Any other type throws and falls back to
               // "Default".
               var level = (int)value;
+              if (level != 0)
+              {
+                // EnableLUA only tells whether UAC is on; the slider level comes from the prompt settings.
+                var consent = (int)subkey.GetValue("ConsentPromptBehaviorAdmin", 5);
+                var secureDesktop = (int)subkey.GetValue("PromptOnSecureDesktop", 1);
+                level = consent == 2 ? 3 : consent == 0 ? 0 : (secureDesktop != 0 ? 2 : 1);
+              }
               switch (level)
               {
                 case 0:
@@ -762,10 +769,10 @@ namespace Sage.Environment
 
         try
         {
-          // The root\SecurityCenter namespace is used, and the class name is built from
+          // The root\SecurityCenter2 namespace is used, and the class name is built from
           // productName, for example "AntiVirusProduct". Any other productName makes the query
           // fail, which is logged, and an empty string is returned.
-          using (ManagementObjectSearcher searcher = new ManagementObjectSearcher($@"\\{System.Environment.MachineName}\root\SecurityCenter", $"Select * from {productName}Product"))
+          using (ManagementObjectSearcher searcher = new ManagementObjectSearcher($@"\\{System.Environment.MachineName}\root\SecurityCenter2", $"Select * from {productName}Product"))
           {
             if (searcher != null)
             {
