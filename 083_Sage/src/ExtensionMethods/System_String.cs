@@ -224,7 +224,9 @@ namespace Sage.ExtensionMethods
                 #pragma warning disable IDE0063 // Use simple 'using' statement
                 using (var GZipStream = new GZipStream(Stream, CompressionMode.Decompress))
                 {
-                    GZipStream.Read(ClearTextBytes, 0, ClearTextBytes.Length);
+                    int Offset = 0, Count;
+                    while (Offset < ClearTextBytes.Length && (Count = GZipStream.Read(ClearTextBytes, Offset, ClearTextBytes.Length - Offset)) > 0)
+                        Offset += Count;
                 }
                 #pragma warning restore IDE0063 // Use simple 'using' statement
                 return System.Text.Encoding.UTF8.GetString(ClearTextBytes);
