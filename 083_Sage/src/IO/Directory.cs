@@ -284,22 +284,22 @@ namespace Sage.IO
 
         public static bool operator ==(Directory left, Directory right)
         {
-            return left.Equals(right);
+            return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals(right);
         }
 
         public static bool operator !=(Directory left, Directory right)
         {
-            return !left.Equals(right);
+            return ReferenceEquals(left, null) ? !ReferenceEquals(right, null) : !left.Equals(right);
         }
 
         public static bool operator == (Directory left, string right)
         {
-            return left.Equals(right);
+            return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals(right);
         }
 
         public static bool operator !=(Directory left, string right)
         {
-            return !left.Equals(right);
+            return ReferenceEquals(left, null) ? !ReferenceEquals(right, null) : !left.Equals(right);
         }
 
         public static bool operator ==(string left, Directory right)
