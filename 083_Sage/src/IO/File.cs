@@ -106,7 +106,7 @@ namespace Sage.IO
         public static Guid GetId(string filename)
         {
             #pragma warning disable IDE0063 // Use simple 'using' statement
-            using (var Stream = new System.IO.FileStream(filename, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+            using (var Stream = new System.IO.FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 BY_HANDLE_FILE_INFORMATION FileInfo;
                 GetFileInformationByHandle(Stream.SafeFileHandle.DangerousGetHandle(), out FileInfo);
