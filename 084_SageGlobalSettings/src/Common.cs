@@ -134,8 +134,8 @@ namespace Sage.GlobalSettings
             }
 
             using (NotifyIcon notify = new NotifyIcon())
-            using (notify.Icon = SystemIcons.Exclamation)
             {
+                notify.Icon = SystemIcons.Exclamation;
                 notify.Visible = true;
                 notify.BalloonTipText = message;
                 int time = Math.Max(Math.Min(message.Length * MillisecondsPerCharacter, MaximumMessageTime), MinimumMessageTime);
