@@ -229,7 +229,10 @@ namespace Sage.Logging.Audit
         private string CreateXmlImpl(bool includeReason)
         {
             if(_row != null && !_row.IsEmpty())
+            {
                 _rows.Enqueue(_row);
+                _row = RowInfo.NewRow();
+            }
 
             if(_rows.Count == 0)
                 return string.Empty;
