@@ -221,6 +221,11 @@ namespace Sage.Messaging
                 if (numMilliSecToWait <= 0)
                 {
                     // Waited long enough, and don't want to wait forever!
+                    if (_controllerMtx != null)
+                    {
+                        _controllerMtx.Close();
+                        _controllerMtx = null;
+                    }
                     throw new System.Exception(Strings.FailedToStartMessageHostProcess);
                 }
                 Thread.Sleep(50);
