@@ -69,9 +69,8 @@ namespace Sage.SQL
 							return "{0}";
 						}
 					case SQL.Datatype.Category.ApproximateNumeric:
-						// Scale is read with Value, so an approximate-numeric column without a
-						// scale throws here.
-						Decimal d = this.Scale.Value;
+						// An approximate-numeric column without a scale is read as scale zero.
+						Decimal d = this.Scale.GetValueOrDefault();
 						if (d >= 1)
 						{
 							return "{0:0000000000.00000}";
