@@ -37,9 +37,9 @@ namespace Sage.SQL
 			this.Statement = this.RawCommand.CommandText;
 			try
 			{
-				// Result blocks on the task, so a cancelled token or a failure surfaces wrapped in
-				// an AggregateException, which the SqlException handler below does not catch.
-				return this.RawCommand.ExecuteNonQueryAsync(control.CancellationTokenSource.Token).Result;
+				// GetResult blocks on the task and rethrows a failure unwrapped, so the SqlException
+				// handler below catches it.
+				return this.RawCommand.ExecuteNonQueryAsync(control.CancellationTokenSource.Token).GetAwaiter().GetResult();
 			}
 			catch (SqlException e)
 			{
@@ -185,12 +185,12 @@ namespace Sage.SQL
 				case SqlDbType.Text:
 				case SqlDbType.VarBinary:
 				case SqlDbType.VarChar:
-					return string.Format("[{0}]({1})", p.SqlDbType.ToString().ToLowerInvariant(), Math.Max(1, p.Value.ToString().Length));
+					return string.Format("[{0}]({1})", p.SqlDbType.ToString().ToLowerInvariant(), Math.Max(1, p.Value is byte[] ? ((byte[])p.Value).Length : p.Value.ToString().Length));
 				case SqlDbType.Decimal:
+					// Precision is written before scale in this text.
+					return string.Format("[{0}]({1},{2})", p.SqlDbType.ToString().ToLowerInvariant(), p.Precision, p.Scale);
 				case SqlDbType.Float:
 				case SqlDbType.Real:
-					// Scale is written before precision in this text.
-					return string.Format("[{0}]({1},{2})", p.SqlDbType.ToString().ToLowerInvariant(), p.Scale, p.Precision);
 				default:
 					return "[" + p.SqlDbType.ToString().ToLowerInvariant() + "]";
 			}
@@ -198,7 +198,7 @@ namespace Sage.SQL
 
 		/// <summary>
 		/// Text types are written as an N'...' literal with quotes escaped; every other type is
-		/// written with its default string form.
+		/// written in invariant form, or as NULL when it holds no value.
 		/// </summary>
 		public string GetParameterSQLEscapedString(string name)
 		{
@@ -217,7 +217,15 @@ namespace Sage.SQL
 				case SqlDbType.VarChar:
 					return string.Format("N'{0}'", p.Value.ToString().EscapeQuotes());
 				default:
-					return string.Format("{0}", p.Value);
+					if (p.Value == null || p.Value == DBNull.Value)
+					{
+						return "NULL";
+					}
+					if (p.Value is DateTime)
+					{
+						return string.Format(CultureInfo.InvariantCulture, "'{0:yyyy-MM-ddTHH:mm:ss.fff}'", p.Value);
+					}
+					return string.Format(CultureInfo.InvariantCulture, "{0}", p.Value);
 			}
 		}
 
@@ -257,7 +265,7 @@ namespace Sage.SQL
 							throw new OperationCanceledException(progressController.CancellationTokenSource.Token);
 						}
 						DateTime now = DateTime.UtcNow;
-						result = this.RawCommand.ExecuteNonQueryAsync(progressController.CancellationTokenSource.Token).Result;
+						result = this.RawCommand.ExecuteNonQueryAsync(progressController.CancellationTokenSource.Token).GetAwaiter().GetResult();
 						Log.SQL(statement, now);
 						// The progress count moves on only after a statement succeeds.
 						progressController++;
@@ -280,12 +288,13 @@ namespace Sage.SQL
 		}
 
 		/// <summary>
-		/// Runs on the connection only, with no transaction, no encryption markers and no logging.
+		/// Runs on the connection within the command's transaction, with no encryption markers and no logging.
 		/// </summary>
 		public System.Data.DataTable FillTable(string statement, ProgressControl progressController = null)
 		{
 			using (SqlDataAdapter adapter = new SqlDataAdapter(statement, this.RawCommand.Connection))
 			{
+				adapter.SelectCommand.Transaction = this.RawCommand.Transaction;
 				DataTable result = new DataTable();
 				adapter.Fill(result);
 				return result;
@@ -316,7 +325,7 @@ namespace Sage.SQL
 						throw new OperationCanceledException(progressController.CancellationTokenSource.Token);
 					}
 					DateTime now = DateTime.UtcNow;
-					result = this.RawCommand.ExecuteScalarAsync(progressController.CancellationTokenSource.Token).Result;
+					result = this.RawCommand.ExecuteScalarAsync(progressController.CancellationTokenSource.Token).GetAwaiter().GetResult();
 					Log.SQL(statement, now);
 				}
 				// A database NULL comes back as null, so callers can tell it apart from no row
@@ -359,7 +368,7 @@ namespace Sage.SQL
 						throw new OperationCanceledException(progressController.CancellationTokenSource.Token);
 					}
 					DateTime now = DateTime.UtcNow;
-					Reader result = new Reader(this, (this.RawCommand.ExecuteReaderAsync(CommandBehavior.SequentialAccess, progressController.CancellationTokenSource.Token).Result));
+					Reader result = new Reader(this, (this.RawCommand.ExecuteReaderAsync(CommandBehavior.SequentialAccess, progressController.CancellationTokenSource.Token).GetAwaiter().GetResult()));
 					Log.SQL(statement, now);
 					return result;
 				}
@@ -392,7 +401,7 @@ namespace Sage.SQL
 						throw new OperationCanceledException(progressController.CancellationTokenSource.Token);
 					}
 					DateTime now = DateTime.UtcNow;
-					Reader result = new Reader(this, (this.RawCommand.ExecuteReaderAsync(CommandBehavior.Default, progressController.CancellationTokenSource.Token).Result));
+					Reader result = new Reader(this, (this.RawCommand.ExecuteReaderAsync(CommandBehavior.Default, progressController.CancellationTokenSource.Token).GetAwaiter().GetResult()));
 					Log.SQL(statement, now);
 					return result;
 				}
@@ -435,7 +444,7 @@ namespace Sage.SQL
 						throw new OperationCanceledException(progressController.CancellationTokenSource.Token);
 					}
 					DateTime now = DateTime.UtcNow;
-					Reader result = new Reader(this, (this.RawCommand.ExecuteReaderAsync(CommandBehavior.SequentialAccess, progressController.CancellationTokenSource.Token).Result));
+					Reader result = new Reader(this, (this.RawCommand.ExecuteReaderAsync(CommandBehavior.SequentialAccess, progressController.CancellationTokenSource.Token).GetAwaiter().GetResult()));
 					Log.SQL(procedureName, now);
 					return result;
 				}
@@ -468,7 +477,7 @@ namespace Sage.SQL
 						throw new OperationCanceledException(progressController.CancellationTokenSource.Token);
 					}
 					DateTime now = DateTime.UtcNow;
-					Reader result = new Reader(this, (this.RawCommand.ExecuteReaderAsync(CommandBehavior.Default, progressController.CancellationTokenSource.Token).Result));
+					Reader result = new Reader(this, (this.RawCommand.ExecuteReaderAsync(CommandBehavior.Default, progressController.CancellationTokenSource.Token).GetAwaiter().GetResult()));
 					Log.SQL(procedureName, now);
 					return result;
 				}
@@ -552,7 +561,7 @@ namespace Sage.SQL
 						throw new OperationCanceledException(progressController.CancellationTokenSource.Token);
 					}
 					DateTime now = DateTime.UtcNow;
-					result = this.RawCommand.ExecuteScalarAsync(progressController.CancellationTokenSource.Token).Result;
+					result = this.RawCommand.ExecuteScalarAsync(progressController.CancellationTokenSource.Token).GetAwaiter().GetResult();
 					Log.SQL(functionName, now);
 				}
 				return result;
