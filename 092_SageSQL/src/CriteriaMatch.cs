@@ -30,27 +30,30 @@ namespace Sage.SQL
 			totalCount = 0;
 			using( var command = transaction.CreateCommand( ) )
 			{
-				// Paging arguments only decide whether a total is fetched; all matching rows are
-				// still read.
+				// Paging arguments decide whether a total is fetched and which page of rows is
+				// read.
 				var wantsTotalCountToo = ( skip != 0 || take != int.MaxValue );
 				whereTerm.BindParameters( command );
 				var totalCountScript = "";
+				var pagingScript = "";
 				if( wantsTotalCountToo )
 				{
-					// Counts all matching rows, since every row is returned together with its _Id.
+					// Counts all matching rows, not only the requested page.
 					totalCountScript = @"SELECT COUNT_BIG(*) FROM [{0}].[{1}] WHERE {2};".F( schema.EscapeBrackets( ), table.EscapeBrackets( ), whereTerm );
+					pagingScript = @" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY".F( skip, take );
 				}
 
 				// The table must have an _Id uniqueidentifier column, read first by Read.
 				var script = @"
 {0}
-SELECT [_Id], CAST([{1}] AS nvarchar(max)) FROM [{2}].[{3}] WHERE {4} ORDER BY [{1}];
+SELECT [_Id], CAST([{1}] AS nvarchar(max)) FROM [{2}].[{3}] WHERE {4} ORDER BY [{1}]{5};
 ".F(
 totalCountScript,
 column.EscapeBrackets( ),
 schema.EscapeBrackets( ),
 table.EscapeBrackets( ),
-whereTerm );
+whereTerm,
+pagingScript );
 				script = transaction.Connection.Database.AdjustCollation( script );
 				using( var reader = command.ExecuteQuery( script ) )
 				{
