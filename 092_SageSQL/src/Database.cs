@@ -1583,7 +1583,7 @@ DEALLOCATE [CR:Security.KillNonSA]
                                                             break;
 
                                                         case "DateTime":
-                                                            values.Add($@"'{reader.GetDateTime(column.Ordinal)}'");
+                                                            values.Add($@"CAST('{reader.GetDateTime(column.Ordinal).ToString("yyyy-MM-ddTHH:mm:ss.fffffff", CultureInfo.InvariantCulture)}' AS datetime2)");
                                                             break;
 
                                                         case "TimeSpan":
@@ -1613,7 +1613,7 @@ DEALLOCATE [CR:Security.KillNonSA]
                                                             break;
 
                                                         default:
-                                                            string value = reader.GetValue(column.Ordinal).ToString();
+                                                            string value = Convert.ToString(reader.GetValue(column.Ordinal), CultureInfo.InvariantCulture);
                                                             values.Add(value);
                                                             break;
                                                     }
@@ -2244,6 +2244,12 @@ ELSE
                 throw new Exception($"Upgrade script error: Version {error}.");
             }
 
+            // A cancellation seen before the marker is set leaves the database unmarked.
+            if (ProgressControl.CancelRequested(progressController))
+            {
+                throw new OperationCanceledException($"Upgrade script '{script.Filename}' was cancelled before it ran.");
+            }
+
             // The failure marker holds this script's version and is written before any statement
             // runs. It is dropped only after the loop ends, so an exception leaves it in place.
             // The check above then blocks every later ExecuteScript call on this database until
@@ -2260,12 +2266,12 @@ ELSE
                 {
                     foreach (string statement in scriptStatements)
                     {
-                        // On cancellation the remaining batches are skipped, but the loop still
-                        // exits normally, so the failure marker is dropped as though the script
-                        // had completed.
+                        // On cancellation the remaining batches are skipped and an exception is
+                        // thrown, so the failure marker stays in place as it does for a failed
+                        // batch.
                         if (ProgressControl.CancelRequested(progressController))
                         {
-                            break;
+                            throw new OperationCanceledException($"Upgrade script '{script.Filename}' was cancelled before all batches ran.");
                         }
 
                         if (!string.IsNullOrEmpty(statement.Trim()))
