@@ -16,27 +16,30 @@ namespace Sage.SQL
 			totalCount = 0;
 			using( var command = transaction.CreateCommand( ) )
 			{
-				// The count is only fetched when paging is requested; skip and take are not
-				// otherwise applied to the query in this method.
+				// The count is only fetched when paging is requested, and skip and take then pick
+				// the page of values read.
 				var wantsTotalCountToo = ( skip != 0 || take != int.MaxValue );
 				whereTerm.BindParameters( command );
 
 				var totalCountScript = "";
+				var pagingScript = "";
 				if( wantsTotalCountToo )
 				{
 					// Counts distinct values of the column, matching the rows of the second query.
 					totalCountScript = @"SELECT COUNT_BIG(DISTINCT([{0}])) FROM [{1}].[{2}] WHERE {3};".F( column.EscapeBrackets( ), schema.EscapeBrackets( ), table.EscapeBrackets( ), whereTerm );
+					pagingScript = @" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY".F( skip, take );
 				}
 
 				var script = @"
 {0}
-SELECT CAST([{1}] AS nvarchar(max)) FROM [{2}].[{3}] WHERE {4} ORDER BY [{1}];
+SELECT CAST([{1}] AS nvarchar(max)) FROM ( SELECT DISTINCT [{1}] FROM [{2}].[{3}] WHERE ( {4} ) AND [{1}] IS NOT NULL ) AS [d] ORDER BY [{1}]{5};
 ".F(
 totalCountScript,
 column.EscapeBrackets( ),
 schema.EscapeBrackets( ),
 table.EscapeBrackets( ),
-whereTerm );
+whereTerm,
+pagingScript );
 				// Applied to the whole script after formatting, so both queries are adjusted.
 				script = transaction.Connection.Database.AdjustCollation( script );
 				using( var reader = command.ExecuteQuery( script ) )
@@ -56,7 +59,7 @@ whereTerm );
 
 						while( reader.Read( ) )
 						{
-							// A NULL value in the column makes GetString throw.
+							// NULL values are excluded by the query, as in the distinct count.
 							result.Add( reader.GetString( 0 ) );
 						}//while (reader.Read())
 					}
