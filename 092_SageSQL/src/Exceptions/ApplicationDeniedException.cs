@@ -8,7 +8,7 @@ namespace Sage.SQL.Exceptions
     /// <summary>True if thrown by SQLAccountDenied.sql https://www.microsoft.com/en-us/download/details.aspx?id=57033 </summary>
     /// <example>
     /// <code>
-    /// SAGE ERROR 50004: the Client Application '{ApplicationName}' attempted to connect to the server from Host '{HostName} using User '{User}'
+    /// SAGE ERROR 50004: The application '{ApplicationName}' is not allowed to connect to this server. Host: {HostName}   User: {User}
     /// </code>
     /// </example>
     public class ApplicationDeniedException : SQLException
@@ -37,8 +37,8 @@ namespace Sage.SQL.Exceptions
                 // the three placeholders must follow what the server sends.
                 SQLExceptionFactory.ParseExceptionString(
                     "SAGE ERROR " + Number + ": The application '{ApplicationName}'" +
-                    " is not allowed to connect to this server. Host: '{HostName}'" +
-                    "   User: '{User}'",
+                    " is not allowed to connect to this server. Host: {HostName}" +
+                    "   User: {User}",
                         sqlX.Message, envelope);
                 // Results are read by position, so this order must match the order the envelope
                 // entries were added.
