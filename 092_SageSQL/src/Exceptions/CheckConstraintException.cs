@@ -43,8 +43,9 @@ namespace Sage.SQL.Exceptions
             envelope.Add(new StringParameter("DatabaseName"));
             envelope.Add(new StringParameter("TableName"));
             envelope.Add(new StringParameter("ColumnName", "%ls"));
+            // The column part is optional, as the server leaves it out for a table-level constraint.
             SQLExceptionFactory.ParseExceptionString(
-                "The %ls statement conflicted with the %ls constraint \"%.*ls\". The conflict occurred in database \"%.*ls\", table \"%.*ls\", column '%ls'",
+                "The %ls statement conflicted with the %ls constraint \"%.*ls\". The conflict occurred in database \"%.*ls\", table \"%.*ls\"(, column '%ls')?",
                     sqlX.Message, envelope);
             StatementType = envelope[0].Value;
             ConstraintType = envelope[1].Value;
@@ -53,13 +54,16 @@ namespace Sage.SQL.Exceptions
             TableName = envelope[4].Value;
             ColumnName = envelope[5].Value;
 
-            // This overwrites the parsed table and column; an unknown constraint name makes the
-            // lookup throw KeyNotFoundException.
+            // This overwrites the parsed table and column; an unknown constraint name keeps the
+            // parsed values.
             var info = GetCheckConstraintInfo(command.Connection.Database, ConstraintName);
-            SchemaName = info.SchemaName;
-            TableName = info.TableName;
-            ColumnName = info.ColumnName;
-            Definition = info.Definition;
+            if (info != null)
+            {
+                SchemaName = info.SchemaName;
+                TableName = info.TableName;
+                ColumnName = info.ColumnName;
+                Definition = info.Definition;
+            }
         }
 
 
@@ -85,12 +89,13 @@ namespace Sage.SQL.Exceptions
 
         #region Helpers
         /// <summary>
-        /// Shared by every database in the process and filled only once, so a constraint added
-        /// later, or one that exists only in another database, is never found.
+        /// Holds the constraints of the last database queried; it is reloaded when the database
+        /// changes or a name is not found.
         /// </summary>
         private static Dictionary<string, CheckConstraint> checkConstraintInfo = new Dictionary<string, CheckConstraint>();
+        private static Database cachedDatabase;
         /// <summary>
-        /// Loads every check constraint on first use, while holding the lock, and then looks the
+        /// Loads every check constraint when needed, while holding the lock, and then looks the
         /// name up.
         /// </summary>
         private static CheckConstraint GetCheckConstraintInfo(Database database, string constraintName)
@@ -99,8 +104,11 @@ namespace Sage.SQL.Exceptions
             {
                 // An empty result leaves the cache empty, so the query runs again on the next
                 // call.
-                if (checkConstraintInfo.Count == 0)
+                if (checkConstraintInfo.Count == 0 || !object.ReferenceEquals(cachedDatabase, database)
+                    || !checkConstraintInfo.ContainsKey(constraintName))
                 {
+                    checkConstraintInfo.Clear();
+                    cachedDatabase = database;
                     using (Connection c = database.CreateConnection())
                     using (Command command = c.CreateCommand())
                     using (Reader r = command.ExecuteQuery(
@@ -108,12 +116,12 @@ namespace Sage.SQL.Exceptions
 	sys.check_constraints.name [ConstraintName],
 	SCHEMA_NAME(T.schema_id) [SchemaName],
 	T.name [TableName],
-	C.name [ColumnName],
+	ISNULL(C.name, '') [ColumnName],
 	sys.check_constraints.definition [Definition]
 FROM
 	sys.check_constraints
 JOIN sys.objects T ON T.object_id = sys.check_constraints.parent_object_id
-JOIN sys.columns C ON C.object_id = T.object_id AND C.column_id = sys.check_constraints.parent_column_id"
+LEFT JOIN sys.columns C ON C.object_id = T.object_id AND C.column_id = sys.check_constraints.parent_column_id"
                         ))
                     {
                         if (r.HasRows)
@@ -126,15 +134,17 @@ JOIN sys.columns C ON C.object_id = T.object_id AND C.column_id = sys.check_cons
                                 ck.TableName = r.GetString(2);
                                 ck.ColumnName = r.GetString(3);
                                 ck.Definition = r.GetString(4);
-                                // Names are the keys, so two constraints with the same name in
-                                // different schemas make Add throw.
-                                checkConstraintInfo.Add(ck.Name, ck);
+                                // Names are the keys, so of two constraints with the same name in
+                                // different schemas the last one read is kept.
+                                checkConstraintInfo[ck.Name] = ck;
                             }
                         }
                     }
                 }
-                // Throws KeyNotFoundException when the name is not cached.
-                return checkConstraintInfo[constraintName];
+                // Returns null when the name is not cached.
+                CheckConstraint info;
+                checkConstraintInfo.TryGetValue(constraintName, out info);
+                return info;
             }
         }
 
