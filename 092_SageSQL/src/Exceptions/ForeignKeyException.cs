@@ -222,9 +222,12 @@ sql, pkSchema, pkTable, schema, table);
         {
             lock (foreignKeyCache)
             {
-                // The cache loads only while empty; after that, databases first seen later are not
-                // added until ClearCache runs.
-                if (foreignKeyCache.Count == 0)
+                // Must be built the same way as the keys in LoadCache.
+                string key = $"{command.Connection.ConnectionString}¦{keyName}";
+
+                // The cache loads whenever the key is missing, so databases or constraints first
+                // seen later are added then.
+                if (!foreignKeyCache.ContainsKey(key))
                 {
                     // Inside a transaction, the query goes through that transaction so that it can
                     // run on the same connection.
@@ -243,9 +246,6 @@ sql, pkSchema, pkTable, schema, table);
                         }
                     }
                 }
-
-                // Must be built the same way as the keys in LoadCache.
-                string key = $"{command.Connection.ConnectionString}¦{keyName}";
 
                 return foreignKeyCache[key];
             }
@@ -284,9 +284,8 @@ JOIN sys.objects S2 ON S2.object_id = P.object_id
                         info.SchemaName = reader.GetString(4);
                         info.TableName = reader.GetString(5);
                         info.ColumnName = reader.GetString(6);
-                        // Uses c.Transaction.Connection, which is null when the command has no
-                        // transaction.
-                        string key = $"{c.Transaction.Connection.ConnectionString}¦{info.FkName}";
+                        // Uses c.Connection, which is set with or without a transaction.
+                        string key = $"{c.Connection.ConnectionString}¦{info.FkName}";
                         // A key made of several columns gives several rows; only the first column
                         // is kept.
                         if (!foreignKeyCache.ContainsKey(key))
