@@ -65,8 +65,8 @@ namespace Sage.SQL.Exceptions
                             var message = "Insufficient disk space on the SQL Server to complete the SQL operation.";
 
                             // This path reads through command.Connection rather than the resolved
-                            // connection parameter, so it needs a non-null command.
-                            if (command.Connection.Database.Server.IsExpressEdition())
+                            // connection parameter, so it is skipped when no command is supplied.
+                            if (command != null && command.Connection.Database.Server.IsExpressEdition())
                             {
                                 var dbDataSize = command.Connection.Database.GetDatabaseDataSizeInMB();
                                 // The threshold is 9 * 1024 = 9216 MB, which is 90% of the 10,240
