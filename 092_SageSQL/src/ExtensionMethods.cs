@@ -230,7 +230,7 @@ namespace Sage.SQL
                 // These are the prefixes that go before the server name in a connection string's
                 // data source to pick the network transport, as in "tcp:server".
                 case Server.Protocol.TCP: return "tcp";
-                case Server.Protocol.NamedPipes: return "nm";
+                case Server.Protocol.NamedPipes: return "np";
                 case Server.Protocol.Multiprotocol: return "rpc";
                 case Server.Protocol.SharedMemory: return "lpc";
                 case Server.Protocol.NWlinkIPXSPX: return "spx";
