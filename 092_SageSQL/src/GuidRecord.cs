@@ -190,14 +190,13 @@ namespace Sage.SQL
             {
                 if (obj == null)
                 {
-                    // Passing null throws instead of returning false, so callers must check for
-                    // null before calling Equals.
-                    throw new ArgumentNullException(nameof(obj)); 
+                    // Passing null returns false, as no key equals null.
+                    return false;
                 }
                 else
                 {
                     PrimaryKey p = obj as PrimaryKey;
-                    if(p == null) { throw new ArgumentException("obj must be a GuidRecord.Primary"); }
+                    if(p == null) { return false; }
                     else { return this.Id.Equals(p.Id); }
                 }
             }
