@@ -174,13 +174,13 @@ namespace Sage.SQL
             {
                 if (obj == null)
                 {
-                    // Passing null throws instead of returning false.
-                    throw new ArgumentNullException(nameof(obj));
+                    // Passing null returns false.
+                    return false;
                 }
                 else
                 {
                     PrimaryKey p = obj as PrimaryKey;
-                    if (p == null) { throw new ArgumentException("obj must be a IdentityRecord.Primary"); }
+                    if (p == null) { return false; }
                     else { return this._Id.Equals(p._Id); }
                 }
             }
