@@ -65,7 +65,7 @@ namespace Sage.SQL
                             // The query counts sessions waiting on the same resource as the
                             // session blocked by the mutex holder's connection, and NOLOCK lets
                             // the read go ahead while the mutex row is locked.
-                            int waiterCount = (int)command.ExecuteScalar("\r\nSELECT\r\n    COUNT(*) [WaiterCount]\r\nFROM\r\n    [sys].[sysprocesses]\r\nWHERE [waitresource] = (\r\nSELECT [waitresource] FROM [sys].[sysprocesses]\r\nJOIN \r\n    [Common].[Mutex] WITH (NOLOCK) ON [Common].[Mutex].[Connection] = [sys].[sysprocesses].[blocked]\r\nWHERE [Common].[Mutex].[Name] = @mutexName\r\n)\r\n", null);
+                            int waiterCount = (int)command.ExecuteScalar("\r\nSELECT\r\n    COUNT(*) [WaiterCount]\r\nFROM\r\n    [sys].[sysprocesses]\r\nWHERE [waitresource] IN (\r\nSELECT [waitresource] FROM [sys].[sysprocesses]\r\nJOIN \r\n    [Common].[Mutex] WITH (NOLOCK) ON [Common].[Mutex].[Connection] = [sys].[sysprocesses].[blocked]\r\nWHERE [Common].[Mutex].[Name] = @mutexName\r\n)\r\n", null);
                             // Only an exact match counts as success; a count above waitForCount
                             // keeps sampling.
                             if (waiterCount == waitForCount)
@@ -324,9 +324,9 @@ namespace Sage.SQL
             _transaction = _connection.BeginTransaction();
 
             // If acquiring fails, the constructor throws, and because the object is never
-            // returned, its connection and transaction are not disposed here.
+            // returned, its connection and transaction are disposed here first.
             if(acquire && !Acquire(_transaction, this, timeoutSeconds))
-            { throw new AcquisitionFailureException(this); }
+            { Dispose(); throw new AcquisitionFailureException(this); }
         }
         /// <summary>
         /// Acquires the mutex.
