@@ -194,7 +194,14 @@ namespace Sage.SQL
 			if (ProgressControl.CancelRequested(progressController))
 				return false;
 
-			return this.reader.NextResult();
+			bool hasNextResult = this.reader.NextResult();
+			lock (this.columnInformationLock)
+			{
+				this.columnInformationCacheByOrdinal.Clear();
+				this.columnInformationCacheByName.Clear();
+				this.columnNamesCache.Clear();
+			}
+			return hasNextResult;
 		}
 
 		/// <summary>
@@ -735,8 +742,8 @@ namespace Sage.SQL
 			// keys twice and throw.
 			lock (this.columnInformationLock)
 			{
-				// The caches are filled once per Reader and never refreshed, so after NextResult
-				// they still describe the first result set that was inspected.
+				// The caches are filled once per result set; NextResult empties them so they are
+				// refilled for the new result set.
 				if (this.columnInformationCacheByOrdinal.Count == 0 || this.columnInformationCacheByName.Count == 0)
 				{
 					// GetSchemaTable can return null when there is no result set, in which case
