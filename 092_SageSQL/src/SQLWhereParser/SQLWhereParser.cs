@@ -40,7 +40,8 @@ namespace Sage.SQL.SQLWhereParser
 
             if (values != null && values.Length != 0)
             {
-                // All these operators are collapsed to a plain equality on the parsed boolean.
+                // All these operators are collapsed to a plain equality on the parsed boolean, or to
+                // an inequality for the negated ones.
                 if (term.Operator == ComparisonOperator.Equals ||
                     term.Operator == ComparisonOperator.NotEquals ||
                     term.Operator == ComparisonOperator.GreaterThan ||
@@ -63,7 +64,11 @@ namespace Sage.SQL.SQLWhereParser
                             // placed in the expression.
                             parsedResults.ParametersWithValues.Add(new Tuple<string, object>("@" + column.Name.MakeUnique(), result));
                             valuesParsedSuccessfully = true;
-                            parsedResults.Operator = ComparisonOperator.Equals;
+                            parsedResults.Operator = (term.Operator == ComparisonOperator.NotEquals ||
+                                term.Operator == ComparisonOperator.NotIn ||
+                                term.Operator == ComparisonOperator.DoesNotContain)
+                                ? ComparisonOperator.NotEquals
+                                : ComparisonOperator.Equals;
                         }
                     }
 
@@ -281,7 +286,7 @@ namespace Sage.SQL.SQLWhereParser
                 // Covers the whole day of @NowDate. The day runs from its start to 24 hours later
                 // minus one nanosecond, so the end bound is inclusive without reaching the next
                 // midnight.
-                parsedResults.Expression = "({0} >= CAST(@NowDate AS DATETIME2)) AND ({0} <= DATEADD(NS,-1,DATEADD(HOUR, 24, CAST(@NowDate AS DATETIME2))))".FormatWith(column.Name.EscapeBrackets());
+                parsedResults.Expression = "({0} >= CAST(@NowDate AS DATETIME2)) AND ({0} <= DATEADD(NS,-1,DATEADD(HOUR, 24, CAST(@NowDate AS DATETIME2))))".FormatWith(parsedResults.ColumnName);
                 return parsedResults;
             }
 
@@ -292,7 +297,7 @@ namespace Sage.SQL.SQLWhereParser
                 // and the end is exclusive at 7 days after that. For example, with DW = 3 the
                 // range is from 2 days back to 5 days ahead. Which day counts as first depends on
                 // the server's DATEFIRST setting.
-                parsedResults.Expression = "{0} >= CAST(DATEADD(DAY, -DATEPART(DW,@NowDate)+1, @NowDate) AS DATETIME2) AND {0} < CAST(DATEADD(DAY, 8-DATEPART(DW,@NowDate), @NowDate) AS DATETIME2)".FormatWith(column.Name.EscapeBrackets());
+                parsedResults.Expression = "{0} >= CAST(DATEADD(DAY, -DATEPART(DW,@NowDate)+1, @NowDate) AS DATETIME2) AND {0} < CAST(DATEADD(DAY, 8-DATEPART(DW,@NowDate), @NowDate) AS DATETIME2)".FormatWith(parsedResults.ColumnName);
                 return parsedResults;
             }
 
@@ -324,8 +329,8 @@ namespace Sage.SQL.SQLWhereParser
                     // parse, or no parameters are added.
                     if (values.Length > 1 && values[0].ToString().TryParse(out firstValue) && values[1].ToString().TryParse(out secondValue))
                     {
-                        parsedResults.ParametersWithValues.Add(new Tuple<string, object>("@" + column.Name.MakeUnique(), firstValue.ToString()));
-                        parsedResults.ParametersWithValues.Add(new Tuple<string, object>("@" + column.Name.MakeUnique(), secondValue.ToString()));
+                        parsedResults.ParametersWithValues.Add(new Tuple<string, object>("@" + column.Name.MakeUnique(), firstValue));
+                        parsedResults.ParametersWithValues.Add(new Tuple<string, object>("@" + column.Name.MakeUnique(), secondValue));
                     }
                 }
                 else
