@@ -68,18 +68,18 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
 			// when no contact is linked; the three contact slots are always 0, 1 and 2.
 			modifiedFields.Add(++index, null);
 			if (entity.ReceivedBy != null) {
-				// Only the contact itself is checked; a contact without an ABContact throws here.
-				modifiedFields[index] = new Tuple<string, string, string>("Received By", entity.ReceivedBy.ABContact.Contact_name, null);
+				// A contact without an ABContact logs a null name.
+				modifiedFields[index] = new Tuple<string, string, string>("Received By", entity.ReceivedBy.ABContact?.Contact_name, null);
 			}
 
 			modifiedFields.Add(++index, null);
 			if (entity.PurchasedFrom != null) {
-				modifiedFields[index] = new Tuple<string, string, string>("Purchased From", entity.PurchasedFrom.ABContact.Contact_name, null);
+				modifiedFields[index] = new Tuple<string, string, string>("Purchased From", entity.PurchasedFrom.ABContact?.Contact_name, null);
 			}
 
 			modifiedFields.Add(++index, null);
 			if (entity.FreightCompany != null) {
-				modifiedFields[index] = new Tuple<string, string, string>("Freight Company", entity.FreightCompany.ABContact.Contact_name, null);
+				modifiedFields[index] = new Tuple<string, string, string>("Freight Company", entity.FreightCompany.ABContact?.Contact_name, null);
 			}
 
 			// Metadata-driven fields start at position 3, after the three contact slots, and end
