@@ -107,11 +107,10 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
             var i = -1;
             // The three contact slots are added as null first and filled only when the related
             // contact exists. A missing contact leaves null in its slot, which keeps the keys of
-            // the later fields unchanged. When the contact does exist, its ABContact must also be
-            // present, because ABContact is not null-checked here.
-            modifiedFieldsDictionary.Add(++i, null); if (entity.VisitingCompany != null) { modifiedFieldsDictionary[i] = new Tuple<string, string, string>("Visiting Company", entity.VisitingCompany.ABContact.Contact_name, null); }
-            modifiedFieldsDictionary.Add(++i, null); if (entity.PersonVisited != null) { modifiedFieldsDictionary[i] = new Tuple<string, string, string>("Person Visited", entity.PersonVisited.ABContact.Contact_name, null); }
-            modifiedFieldsDictionary.Add(++i, null); if (entity.InternalFollowUpContact != null) { modifiedFieldsDictionary[i] = new Tuple<string, string, string>("Internal Follow-up Contact", entity.InternalFollowUpContact.ABContact.Contact_name, null); }
+            // the later fields unchanged. A contact without an ABContact logs a null name.
+            modifiedFieldsDictionary.Add(++i, null); if (entity.VisitingCompany != null) { modifiedFieldsDictionary[i] = new Tuple<string, string, string>("Visiting Company", entity.VisitingCompany.ABContact?.Contact_name, null); }
+            modifiedFieldsDictionary.Add(++i, null); if (entity.PersonVisited != null) { modifiedFieldsDictionary[i] = new Tuple<string, string, string>("Person Visited", entity.PersonVisited.ABContact?.Contact_name, null); }
+            modifiedFieldsDictionary.Add(++i, null); if (entity.InternalFollowUpContact != null) { modifiedFieldsDictionary[i] = new Tuple<string, string, string>("Internal Follow-up Contact", entity.InternalFollowUpContact.ABContact?.Contact_name, null); }
             // The field labels come from metadata looked up by property name through reflection,
             // so renaming a property on PJFRVisitor also changes the lookup key.
             modifiedFieldsDictionary.Add(++i, GetFieldModificationInfo(_metadataDictionary[typeof(PJFRVisitor).GetProperty(nameof(PJFRVisitor.Arrival_Time))], entity.Visitor.Arrival_Time)); // Time
