@@ -117,8 +117,8 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
             if (entity.RentingParty != null)
             {
                 // The renting party is read from the contact name; a renting party with no
-                // ABContact throws here.
-                dictionary[ordinals] = new Tuple<string, string, string>("Renting Party", entity.RentingParty.ABContact.Contact_name, null);
+                // ABContact logs a null name.
+                dictionary[ordinals] = new Tuple<string, string, string>("Renting Party", entity.RentingParty.ABContact?.Contact_name, null);
             }
 
             // The user-defined fields come after the renting party at positions 8 to 11.
