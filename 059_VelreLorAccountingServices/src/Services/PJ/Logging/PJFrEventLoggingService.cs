@@ -97,14 +97,14 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
             dictionary.Add(++ordinals, null);
             if (entity.Employee != null)
             {
-                dictionary[ordinals] = new Tuple<string, string, string>("Employee", entity.Employee.ABContact.Contact_name, null);
+                dictionary[ordinals] = new Tuple<string, string, string>("Employee", entity.Employee.ABContact?.Contact_name, null);
             }
 
             // Position 1 is the party involved, which is also null when absent.
             dictionary.Add(++ordinals, null);
             if (entity.PartyInvolved != null)
             {
-                dictionary[ordinals] = new Tuple<string, string, string>("Party Involved", entity.PartyInvolved.ABContact.Contact_name, null);
+                dictionary[ordinals] = new Tuple<string, string, string>("Party Involved", entity.PartyInvolved.ABContact?.Contact_name, null);
             }
 
             // Property names are given here as strings rather than with nameof, so renaming a
