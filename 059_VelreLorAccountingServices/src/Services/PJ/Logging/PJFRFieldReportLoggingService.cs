@@ -77,7 +77,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
 	        {
 		        // Built by hand because the preparer's name comes from a related contact rather
 		        // than a column of the report. The third item is left null.
-		        data[counter] = new Tuple<string, string, string>("Prepared By", entity.PreparedBy.ABContact.Contact_name, null);
+		        data[counter] = new Tuple<string, string, string>("Prepared By", entity.PreparedBy.ABContact?.Contact_name, null);
 	        }
             
             // The order of the following lines fixes each field's key. Reordering them changes
