@@ -231,8 +231,9 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
                 validationErrors.AddRange(this.MetadataIsInCustomListOrDatabaseEntityCheck(existingEntity, entity, nameof(PJFRMaterial.Quantity_UOM)));
             }
 
-            // Stamp, row id and row version must match the stored row; the client may not change
-            // them.
+            // Report index, stamp, row id and row version must match the stored row; the client
+            // may not change them.
+            validationErrors.AddRange(this.MetadataReadonlyFieldCheck(existingEntity, entity, nameof(PJFRMaterial.Field_Report_Index)));
             validationErrors.AddRange(this.MetadataReadonlyFieldCheck(existingEntity, entity, nameof(PJFRMaterial.Operator_Stamp)));
             validationErrors.AddRange(this.ValidateDateTimeStamp(existingEntity, entity, nameof(PJFRMaterial.DateTimeStamp)));
             validationErrors.AddRange(this.MetadataReadonlyFieldCheck(existingEntity, entity, nameof(PJFRMaterial.Row_ID)));
