@@ -307,6 +307,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
 
             ValidateCategory(entity, job, dbEntity.Category, errorMessages, costCodeValidated || extraValidated);
 
+            errorMessages.AddRange(MetadataReadonlyFieldCheck(dbEntity, entity, nameof(PJFRWorkActivities.Field_Report_Index)));
             errorMessages.AddRange(MetadataReadonlyFieldCheck(dbEntity, entity, nameof(PJFRWorkActivities.Operator_Stamp)));
             errorMessages.AddRange(ValidateDateTimeStamp(dbEntity, entity, nameof(PJFRWorkActivities.DateTimeStamp)));
             errorMessages.AddRange(MetadataReadonlyFieldCheck(dbEntity, entity, nameof(PJFRWorkActivities.Row_ID)));
