@@ -48,9 +48,9 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // everything after the fifth row.
                 int maxTake = dto.Take == 0 ? int.MaxValue : dto.Take;
                 var orderBy = new PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST.OrderByTerms(dto.Skip, maxTake);
-                // SortField must already be a SQL column name, because no mapping from mobile
-                // property names happens here.
-                orderBy.Add(dto.SortField, dto.SortDirection.ToString());
+                // SortField arrives as a mobile property name and is mapped to the SQL column
+                // before it is used.
+                orderBy.Add(PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST.GetSQLColumnNameFromMobilePropertyName(dto.SortField), dto.SortDirection.ToString());
 
                 result = PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST.SelectEnhancedList_WithCriteriaOrderBy(transaction, where, orderBy);
             });
