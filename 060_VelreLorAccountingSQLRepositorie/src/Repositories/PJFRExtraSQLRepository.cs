@@ -55,8 +55,8 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                 // matching rows.
                 int maxTake = dto.Take == 0 ? int.MaxValue : dto.Take;
                 var orderBy = new PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.OrderByTerms(dto.Skip, maxTake);
-                // The sort field is used as given and must name a column of the view.
-                orderBy.Add(dto.SortField, dto.SortDirection.ToString());
+                // The sort field is mapped from its mobile property name to a column of the view.
+                orderBy.Add(PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.GetSQLColumnNameFromMobilePropertyName(dto.SortField), dto.SortDirection.ToString());
 
                 result = PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.SelectEnhancedList_WithCriteriaOrderBy(transaction, where, orderBy);
             });
