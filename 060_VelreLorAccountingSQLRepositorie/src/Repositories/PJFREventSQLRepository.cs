@@ -49,9 +49,9 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // to 60.
                     int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__EVENT_WITH_CONTACTS.OrderByTerms(dto.Skip, take);
-                    // The sort field is passed as given, not mapped from a mobile property name,
-                    // so callers must send the SQL column name here.
-                    orderByTerms.Add(dto.SortField, dto.SortDirection.ToString());
+                    // The mobile property name in SortField is translated to the SQL column before
+                    // it reaches the ORDER BY.
+                    orderByTerms.Add(PJF_FIELDREPORTS__EVENT_WITH_CONTACTS.GetSQLColumnNameFromMobilePropertyName(dto.SortField), dto.SortDirection.ToString());
                     resultList = PJF_FIELDREPORTS__EVENT_WITH_CONTACTS.SelectEnhancedList_WithCriteriaOrderBy
                     (
                         transaction,
