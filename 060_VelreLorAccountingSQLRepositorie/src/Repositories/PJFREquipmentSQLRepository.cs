@@ -47,9 +47,9 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // 75.
                     int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT.OrderByTerms(dto.Skip, take);
-                    // The sort field is used as given, so callers must pass the SQL column name,
-                    // not a mobile property name.
-                    orderByTerms.Add(dto.SortField, dto.SortDirection.ToString());
+                    // The mobile property name in SortField is translated to the SQL column before
+                    // it reaches the ORDER BY.
+                    orderByTerms.Add(PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT.GetSQLColumnNameFromMobilePropertyName(dto.SortField), dto.SortDirection.ToString());
                     resultList = PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT.SelectEnhancedList_WithCriteriaOrderBy
                     (
                         transaction,
