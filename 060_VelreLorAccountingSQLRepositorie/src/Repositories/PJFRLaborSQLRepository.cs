@@ -46,9 +46,9 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // Zero Take means no page limit and is replaced by int.MaxValue.
                     int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__LABOR_WITH_CONTACT.OrderByTerms(dto.Skip, take);
-                    // The sort field goes in unmapped, so it must already be a SQL column name,
-                    // unlike the pre-fill query below.
-                    orderByTerms.Add(dto.SortField, dto.SortDirection.ToString());
+                    // The mobile property name in SortField is translated to the SQL column before
+                    // it reaches the ORDER BY, as in the pre-fill query below.
+                    orderByTerms.Add(PJF_FIELDREPORTS__LABOR_WITH_CONTACT.GetSQLColumnNameFromMobilePropertyName(dto.SortField), dto.SortDirection.ToString());
                     resultList = PJF_FIELDREPORTS__LABOR_WITH_CONTACT.SelectEnhancedList_WithCriteriaOrderBy
                     (
                         transaction,
