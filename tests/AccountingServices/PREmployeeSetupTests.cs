@@ -33,6 +33,15 @@ namespace Backend.Tests.AccountingServices
         }
 
         [Fact]
+        public void AnSSNStartingWithZeroIsValidAndKeepsItsLeadingZero()
+        {
+            var model = new PREmployeeModel { SSNFormatted = "012-34-5678" };
+
+            Assert.Null(model[nameof(model.SSN)]);
+            Assert.Equal("012-34-5678", model.SSNFormatted);
+        }
+
+        [Fact]
         public void TheEmployeeListAsksOnlyForTheKeyAndNameFields()
         {
             var repository = new Mock<IPRMEmployeeRepository>();
