@@ -165,9 +165,10 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             if (_fileNum == 0)
                 yield break;
             var myRecord = new GenericRecord<JCCostCodeList>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new JCCostCodeList { PrimaryKey = key } };
-            // FetchPrevious is called whichever way FetchEQ turns out. Rows are then read
-            // backward, so the results come in descending key order.
-            var found = myRecord.FetchEQ() ? myRecord.FetchPrevious() : myRecord.FetchPrevious();
+            // The cursor is placed on the key, or on the next greater key when it is absent, and
+            // one record is stepped back; with no greater key the last record starts. Rows are then
+            // read backward, so the results come in descending key order.
+            var found = myRecord.FetchGE() ? myRecord.FetchPrevious() : myRecord.FetchLast();
             while (found && --take >= 0)
             {
                 yield return myRecord.Data;

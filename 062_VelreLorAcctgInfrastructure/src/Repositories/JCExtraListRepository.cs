@@ -179,9 +179,9 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 yield break;
 
             var record = new GenericRecord<JCExtraList>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new JCExtraList { PrimaryKey = key } };
-            // Both branches call FetchPrevious; the FetchEQ is there to position the cursor on the
-            // key when it exists before stepping back.
-            bool gotData = record.FetchEQ() ? record.FetchPrevious() : record.FetchPrevious();
+            // The cursor is placed on the key, or on the next greater key when it is absent, before
+            // stepping back; with no greater key the last record starts.
+            bool gotData = record.FetchGE() ? record.FetchPrevious() : record.FetchLast();
 
             // Walks backwards, so records come out in descending key order, at most take of them.
             while (gotData && --take >= 0)
