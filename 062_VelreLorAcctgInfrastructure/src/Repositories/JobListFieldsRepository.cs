@@ -198,9 +198,10 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 GenericRecord<JobListFields> gr = new GenericRecord<JobListFields>(_fileNum, _dataFolder, (int)IndexType.XIOindex01, DataMapper);
                 gr.Data = new JobListFields() { Job = job };
 
-                // Both branches fetch the previous record: if the key exists it moves one step
-                // before it, and if not, the record before the failed lookup position is used.
-                bool moreGames = gr.FetchEQ((int)PervaiveKeyNum.Primary) ? gr.FetchPrevious((int)PervaiveKeyNum.Primary) : gr.FetchPrevious((int)PervaiveKeyNum.Primary);
+                // A null job starts at the last record. Otherwise the cursor is placed on the job, or
+                // on the next greater one when it is absent, and moves one step before it; with no
+                // greater job the last record is used.
+                bool moreGames = job != null && gr.FetchGE((int)PervaiveKeyNum.Primary) ? gr.FetchPrevious((int)PervaiveKeyNum.Primary) : gr.FetchLast((int)PervaiveKeyNum.Primary);
                 
                 // Records come back in descending key order, so a caller building a page must
                 // reverse them. For example, with jobs A, B, C, D and job D, take 2 gives C then
