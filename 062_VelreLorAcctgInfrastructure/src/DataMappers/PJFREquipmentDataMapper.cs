@@ -89,6 +89,8 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 
 				case 6:
 					lstFields.Add("EQFRID");
+					lstFields.Add("EQDSTMP");
+					lstFields.Add("EQTSTMP");
 					break;
 
 				case 20:
