@@ -74,6 +74,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 recordGetEQ.Data = new PJFREquipment();
                 fetched = recordGetEQ.FetchNext(6, true);
             }
+            // The loop can end on another report's record, fetched with a lock; that lock is released.
+            if (fetched) recordGetEQ.UnlockAllRecords();
         }
         #endregion
 

@@ -42,6 +42,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 recordGetEQ.Data = new PJFREvent();
                 fetched = recordGetEQ.FetchNext(7, true);
             }
+            // The loop can end on another report's record, fetched with a lock; that lock is released.
+            if (fetched) recordGetEQ.UnlockAllRecords();
         }
 
         /// <summary>

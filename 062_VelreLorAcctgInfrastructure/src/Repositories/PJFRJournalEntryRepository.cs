@@ -89,6 +89,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
                 stat = gRecord.FetchNext(9, /* isUpdatable */ true);
             }
+            // The loop can end on another report's record, fetched with a lock; that lock is released.
+            if (stat) gRecord.UnlockAllRecords();
         }
     }
 }

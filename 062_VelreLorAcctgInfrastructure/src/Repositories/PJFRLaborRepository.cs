@@ -57,6 +57,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
                 stat = gRecord.FetchNext(10, /* isUpdatable */ true);
             }
+            // The loop can end on another report's record, fetched with a lock; that lock is released.
+            if (stat) gRecord.UnlockAllRecords();
         }
         /// <summary>
         /// The list is ordered by key 24 and holds only records with exactly the requested field

@@ -55,11 +55,14 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 			};
 			// Deletes run in key-12 order until the index changes. A fresh entity replaces the
 			// deleted record's data before moving on.
-			for (var found = record.FetchGE(12, true); found && record.Data.Field_Report_Index.Equals(fieldReportIndex); found = record.FetchNext(12, true))
+			bool found;
+			for (found = record.FetchGE(12, true); found && record.Data.Field_Report_Index.Equals(fieldReportIndex); found = record.FetchNext(12, true))
 			{
 				record.Delete();
 				record.Data = new PJFRSubcontractor();
 			}
+			// The loop can end on another report's record, fetched with a lock; that lock is released.
+			if (found) record.UnlockAllRecords();
 		}
 
 		protected override IEnhancedDataMapper EnhancedDataMapper

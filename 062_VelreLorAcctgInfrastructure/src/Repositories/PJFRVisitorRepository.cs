@@ -55,11 +55,14 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 			};
 			// The loop deletes through key 14 while the index still matches, resetting the entity
 			// after each delete.
-			for (var found = record.FetchEQ(14, true); found && record.Data.Field_Report_Index.Equals(fieldReportIndex); found = record.FetchNext(14, true))
+			bool found;
+			for (found = record.FetchEQ(14, true); found && record.Data.Field_Report_Index.Equals(fieldReportIndex); found = record.FetchNext(14, true))
 			{
 				record.Delete();
 				record.Data = new PJFRVisitor();
 			}
+			// The loop can end on another report's record, fetched with a lock; that lock is released.
+			if (found) record.UnlockAllRecords();
 		}
 
 		protected override IEnhancedDataMapper EnhancedDataMapper

@@ -47,11 +47,14 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 			};
 			// The loop stops at the first record whose Field_Report_Index differs, so only the
 			// contiguous run is deleted.
-			for (var found = record.FetchEQ(15, true); found && record.Data.Field_Report_Index.Equals(fieldReportIndex); found = record.FetchNext(15, true))
+			bool found;
+			for (found = record.FetchEQ(15, true); found && record.Data.Field_Report_Index.Equals(fieldReportIndex); found = record.FetchNext(15, true))
 			{
 				record.Delete();
 				record.Data = new PJFRWeatherSiteConditions();
 			}
+			// The loop can end on another report's record, fetched with a lock; that lock is released.
+			if (found) record.UnlockAllRecords();
 		}
 
 		private IEnumerable<PJFRWeatherSiteConditions> GetListByFieldReport(double fieldReportIndex, int? take)

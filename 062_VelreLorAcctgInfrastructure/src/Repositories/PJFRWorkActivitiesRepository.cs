@@ -46,11 +46,14 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 			};
 			// Deletion stops once Field_Report_Index changes, so it only covers the contiguous
 			// run.
-			for (var found = record.FetchEQ(16, true); found && record.Data.Field_Report_Index.Equals(fieldReportIndex); found = record.FetchNext(16, true))
+			bool found;
+			for (found = record.FetchEQ(16, true); found && record.Data.Field_Report_Index.Equals(fieldReportIndex); found = record.FetchNext(16, true))
 			{
 				record.Delete();
 				record.Data = new PJFRWorkActivities();
 			}
+			// The loop can end on another report's record, fetched with a lock; that lock is released.
+			if (found) record.UnlockAllRecords();
 		}
 
 		private IEnumerable<PJFRWorkActivities> GetListByFieldReport(double fieldReportIndex, int? take)
