@@ -120,5 +120,19 @@ namespace Backend.Tests.AcctgInfrastructure
             Assert.Equal((short)2, Convert.ToInt16(mapper.GetField(job, "JSTATUS")));
             Assert.Contains("JRTNPCT", mapper.GetFields());
         }
+
+        [Fact]
+        public void BankAccountCashFlagsReadBackTheValueTheyWrite()
+        {
+            var mapper = new CMMBankAccountDataMapper();
+            var saved = new CMMBankAccount { APUseBaseCashAccount = true, PMUseBaseCashAccount = false };
+            var copy = new CMMBankAccount { PMUseBaseCashAccount = true };
+
+            mapper.SetField(copy, "BAPCABF", mapper.GetField(saved, "BAPCABF"));
+            mapper.SetField(copy, "BPMCABF", mapper.GetField(saved, "BPMCABF"));
+
+            Assert.True(copy.APUseBaseCashAccount);
+            Assert.False(copy.PMUseBaseCashAccount);
+        }
     }
 }
