@@ -81,6 +81,17 @@ namespace Backend.Tests.WeatherService
         }
 
         [Fact]
+        public void AWarningBesideTheDataStillGivesTheWeather()
+        {
+            var served = ServeOnce("{\"success\":true,\"error\":{\"code\":\"warn_deprecated\",\"description\":\"old\"},\"response\":[{\"place\":{\"state\":\"ca\"},\"ob\":{\"tempF\":61,\"tempC\":16}}]}", out var urlBase);
+
+            var result = NewRunner(urlBase).Get("94103", WeatherServiceConstants.UnitOfMeasurement.USCustomaryUnits);
+
+            served.Wait();
+            Assert.Equal(new[] { "94103", "CA", "F", "61" }, result);
+        }
+
+        [Fact]
         public void InvalidLocationFromTheServerIsAWeatherServiceException()
         {
             var served = ServeOnce("{\"success\":false,\"error\":{\"code\":\"invalid_location\",\"description\":\"bad\"},\"response\":[]}", out var urlBase);
