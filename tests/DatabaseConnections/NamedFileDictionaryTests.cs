@@ -1,6 +1,9 @@
 using System;
+using Moq;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.DatabaseConnection;
+using VelreLor.DatabaseConnection.Pervasive;
+using Sage.MINOVIO.DataConnectionProvider;
 using Xunit;
 
 namespace Backend.Tests.DatabaseConnections
@@ -21,6 +24,17 @@ namespace Backend.Tests.DatabaseConnections
             Assert.Equal("PAY.PRM", named.GetRegisteredNameFromAbbreviation("PRM"));
             Assert.Null(named.GetRegisteredNameFromAbbreviation("JCT", 0));
             Assert.Null(named.GetRegisteredNameFromAbbreviation("ARM"));
+        }
+
+        [Fact]
+        public void FileNumberSetForARegisteredPrefixIsTheOneGotBack()
+        {
+            var named = new NamedFileDictionary { [Tuple.Create("MASTER.JCM", 0)] = "JOB01" };
+            var connection = new PervasiveConnect(named, null, Mock.Of<IDataConnectionProvider>());
+
+            connection.SetFileNum("MASTER.JCM", 7);
+
+            Assert.Equal(7, connection.GetFileNum("MASTER.JCM"));
         }
     }
 }
