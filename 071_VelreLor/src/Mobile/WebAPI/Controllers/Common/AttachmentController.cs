@@ -98,55 +98,69 @@ namespace VelreLor.Mobile.WebAPI.Controllers.Common
             string temporaryDirectory = HttpContext.Current.Server.MapPath("~/App_Data/Temp");
             Directory.CreateDirectory(temporaryDirectory);
             var streamProvider = new MultipartFormDataStreamProvider(temporaryDirectory);
-            // After this call every file part, including plain form fields, is a file on disk
-            // listed in FileData.
+            // After this call every part with a file name is a file on disk listed in FileData;
+            // plain form fields are kept in FormData.
             await Request.Content.ReadAsMultipartAsync(streamProvider);
 
-            foreach (MultipartFileData item in streamProvider.FileData)
+            try
             {
-                // BlackList enforcement
-                string extension = null;
-                // Form fields have no file name, so the extension stays null and detection relies
-                // on the file contents alone.
-                if (item.Headers?.ContentDisposition?.FileName != null)
+                foreach (MultipartFileData item in streamProvider.FileData)
                 {
-                    // Quotes are removed first because multipart file names usually arrive quoted
-                    // and Path.GetExtension would otherwise keep the trailing quote.
-                    extension = Path.GetExtension(item.Headers.ContentDisposition.FileName.Replace("\"", string.Empty));
+                    // BlackList enforcement
+                    string extension = null;
+                    // Form fields have no file name, so the extension stays null and detection relies
+                    // on the file contents alone.
+                    if (item.Headers?.ContentDisposition?.FileName != null)
+                    {
+                        // Quotes are removed first because multipart file names usually arrive quoted
+                        // and Path.GetExtension would otherwise keep the trailing quote.
+                        extension = Path.GetExtension(item.Headers.ContentDisposition.FileName.Replace("\"", string.Empty));
+                    }
+                    var mimeType = MimeTypeDetector.Detect(item.LocalFileName, extension);
+                    // A single blacklisted part rejects the whole request with 400; that part's temp
+                    // file is deleted here and the rest afterwards.
+                    if (mimeType.IsBlackListed)
+                    {
+                        TryDeleteFile(item);
+                        throw new HttpResponseException(HttpStatusCode.BadRequest);
+                    }
+                    else
+                    {
+                        // With several file parts each one overwrites the model's contents, so only
+                        // the last non-empty file is uploaded.
+                        ProcessFileData(model, item);
+                    }
                 }
-                var mimeType = MimeTypeDetector.Detect(item.LocalFileName, extension);
-                // A single blacklisted part rejects the whole request with 400; only that part's
-                // temp file is deleted here, and parts already saved stay on disk.
-                if (mimeType.IsBlackListed)
+
+                // Plain form fields become metadata entries keyed by their lowercased field name.
+                foreach (string key in streamProvider.FormData.AllKeys)
+                {
+                    foreach (string value in streamProvider.FormData.GetValues(key))
+                    {
+                        model.Metadata.Add(new SQL.Common.MetaData() { Name = key.ToLowerInvariant(), Text = value });
+                    }
+                }
+
+                // When no part held file bytes nothing is uploaded and the action returns null even
+                // though metadata may have been read.
+                if (model.Contents != null && model.Contents.Length > 0)
+                {
+                    // The server must be registered and the SQL connection delegates set up before the
+                    // service can be resolved from the container.
+                    RegisterServer(_container);
+                    RegisterMainService(HttpRequestContext);
+                    var service = ResolveMainService();
+                    result = service.UploadAttachment(model, CredentialsHelper.GetDetails(AuthorizationToken).WindowsLogin);
+                }
+            }
+            finally
+            {
+                // Temp files are removed after the upload so the thumbnail and contents have already
+                // been read, also when the upload throws.
+                foreach (MultipartFileData item in streamProvider.FileData)
                 {
                     TryDeleteFile(item);
-                    throw new HttpResponseException(HttpStatusCode.BadRequest);
                 }
-                else
-                {
-                    // With several file parts each one overwrites the model's contents, so only
-                    // the last non-empty file is uploaded.
-                    ProcessFileData(model, item);
-                }
-            }
-
-            // When no part held file bytes nothing is uploaded and the action returns null even
-            // though metadata may have been read.
-            if (model.Contents != null && model.Contents.Length > 0)
-            {
-                // The server must be registered and the SQL connection delegates set up before the
-                // service can be resolved from the container.
-                RegisterServer(_container);
-                RegisterMainService(HttpRequestContext);
-                var service = ResolveMainService();
-                result = service.UploadAttachment(model, CredentialsHelper.GetDetails(AuthorizationToken).WindowsLogin);
-            }
-
-            // Temp files are removed after the upload so the thumbnail and contents have already
-            // been read; an exception in the upload skips this cleanup.
-            foreach (MultipartFileData item in streamProvider.FileData)
-            {
-                TryDeleteFile(item);
             }
 
             return result;
