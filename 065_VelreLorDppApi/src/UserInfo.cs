@@ -53,7 +53,7 @@ namespace VelreLor.DppApi
 
         /// <summary>
         /// "DOMAIN\bob" gives "bob", and "bob@corp" gives "bob". For "D\bob@corp", the @ rule runs
-        /// last, giving "D\bob". Input with neither character gives an empty string.
+        /// last, giving "D\bob". Input with neither character is returned as it is.
         /// </summary>
         public static string NameFromAdUserName(string username)
         {
@@ -61,6 +61,7 @@ namespace VelreLor.DppApi
 
             if (!string.IsNullOrWhiteSpace(username))
             {
+                name = username;
                 var pos = username.IndexOf(@"\", StringComparison.OrdinalIgnoreCase);
                 if (pos >= 0)
                 {
