@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using Moq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Models;
+using VelreLor.AccountingServices.ApplicationSettings;
 using VelreLor.AccountingServices.Services.Common;
 using VelreLor.AccountingServices.Services.PJ.BusinessProcess;
 using VelreLor.AccountingServices.Validator;
@@ -30,6 +32,15 @@ namespace Backend.Tests.AccountingServices
             Assert.False(tooLong.Item1);
             Assert.InRange(tooLong.Item2.Length, 1, 10);
             Assert.False(service.IsValidEntryAsync(1110, 0, "AB", 200).Result.Item1);
+        }
+
+        [Fact]
+        public void SettingWithATimeValueFillsARowOfTheSettingsTable()
+        {
+            var table = SettingsService.BuildSettingTable();
+            table.Rows.Add(SettingsService.BuildSettingDataRow(new Setting { Name = "DayStart", Product = "Mobile", User = "joe", TimeValue = new TimeSpan(7, 30, 0) }, table.NewRow()));
+
+            Assert.Equal(new TimeSpan(7, 30, 0), table.Rows[0]["Time"]);
         }
 
         [Fact]

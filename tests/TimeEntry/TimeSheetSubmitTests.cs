@@ -172,5 +172,28 @@ namespace Backend.Tests.TimeEntry
             var unknown = Assert.Throws<ValidationException>(() => lookup.GetJCMCostCode(new TimeEntryCostCodeRequestDTO { Job = "J9" }));
             Assert.Equal(ValidationMessages.JobDoesNotExist, unknown.Message);
         }
+
+        [Fact]
+        public void Afternoon_start_and_end_times_come_back_on_a_24_hour_clock()
+        {
+            var sheet = Sheet(Entry("100", new PRSTimeSheetDTO.Hour { Units = 4, HoursExt = new PRSTimeSheetDTO.HoursExt { Start = "13:00", End = "17:05" } }));
+            var mapper = new VelreLor.TimeEntryServices.Helper.PRTransactionDataMapper();
+            var transaction = mapper.Map(sheet.Sheet[0], 0, 0);
+            transaction.SheetNumber = transaction.EntryNumber = transaction.HourNumber = 1;
+
+            var hours = mapper.Map(new[] { transaction }, sheet).Sheet[0].Entries[0].Hours[0].HoursExt;
+            Assert.Equal("13:00:00", hours.Start);
+            Assert.Equal("17:05:00", hours.End);
+        }
+
+        [Fact]
+        public void An_empty_category_on_a_job_line_is_prefilled_from_the_pay_id()
+        {
+            _tables.Add(new PRSPay { Pay_ID = "REG", JC_Category = "L" });
+
+            var category = CreateContainer().Resolve<IPRCategoryPrefillService>().PrefillCategory(new PRTransaction { Job = "J1", Category = string.Empty, PayID = "REG" });
+
+            Assert.Equal("L", category);
+        }
     }
 }
