@@ -20,9 +20,8 @@ namespace Sage.Data.CRE
 		{
 			string temp = expression.TrimStart( new char[] {' '} );
 
-			// An empty or all-space expression makes this index throw. Tokenizer never passes one,
-			// because it trims the input and stops when it is empty.
-			if (temp[0] == '(')
+			// An empty or all-space expression, or anything other than "(", is returned unchanged.
+			if (temp.Length > 0 && temp[0] == '(')
 			{
 				expression = temp;
 				expression = expression.Substring(1, expression.Length - 1);
