@@ -28,6 +28,7 @@ namespace Backend.Tests.SageDataCRE
 		[InlineData("ABC%", "XABC", false)]
 		[InlineData("%BC%", "ABCD", true)]
 		[InlineData("ABC", "ABD", false)]
+		[InlineData("%A_C", "ABAC", false)]
 		public void MatchesLikePatterns(string pattern, string text, bool expected)
 		{
 			Assert.Equal(expected, Like(pattern, text));
