@@ -46,6 +46,25 @@ namespace Backend.Tests.SageDataCRE
 		}
 
 		[Fact]
+		public void RenameChangingOnlyTheCaseRenames()
+		{
+			CompanyListManager.AddNewCompanyAndPath("Acme", @"C:\Data\Acme", "Main", 1);
+			CompanyListManager.RenameCompany("Acme", "ACME", @"C:\Data\Acme");
+			Assert.Equal("ACME", Assert.Single(CompanyList.GetList().Companies).CompanyName);
+		}
+
+		[Fact]
+		public void ListingWithoutHiddenFoldersKeepsThemInTheRegister()
+		{
+			CompanyListManager.AddNewCompanyAndPath("Acme ", @"C:\Data\Acme", "Main", 1);
+			CompanyListManager.AddNewCompanyAndPath("Acme ", @"C:\Data\Old", "Old", 1);
+			CompanyListManager.HideDataFolder(@"C:\Data\Old", true);
+
+			Assert.Single(CompanyListManager.GetDataFolders(CompanyListManager.HiddenState.HideHidden).Rows);
+			Assert.Equal(2, CompanyListManager.GetDataFolders(CompanyListManager.HiddenState.ShowHidden).Rows.Count);
+		}
+
+		[Fact]
 		public void UnknownCompanyIsRejected()
 		{
 			CompanyListManager.AddNewCompanyAndPath("Acme", @"C:\Data\Acme", "Main", 1);
