@@ -120,5 +120,16 @@ namespace Backend.Tests.SageDataCRE
 
 			Assert.Equal(3, result.Tables[0].Rows[0][0]);
 		}
+
+		[Fact]
+		public void LongProcedureWithABackslashAtTheTextCutCompiles()
+		{
+			// The query text is kept in attributes of 2000 characters; the backslash is the 2000th character.
+			string head = "CREATE PROCEDURE FarCity () AS SELECT NAME FROM PEOPLE WHERE CITY = '";
+			StoredProcedure sp;
+			object procedures = Compile(new TableBridge(), head + new string('x', 1999 - head.Length) + "\\'", out sp);
+
+			Assert.NotNull(procedures.GetType().GetMethod("FarCity"));
+		}
 	}
 }
