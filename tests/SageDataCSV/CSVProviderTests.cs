@@ -72,5 +72,50 @@ namespace Backend.Tests.SageDataCSV
             var ex = Assert.Throws<CSVCommandException>(() => Run(conn, "SP_GETDATATABLENAMES"));
             Assert.Contains("Invalid Column Name", ex.Message);
         }
+
+        [Fact]
+        public void UpdateKeepsQuotedCellsAndSelectFiltersByWhere()
+        {
+            string data = Write("people.csv", "Name,City\n\"Smith, J\",Boston\nJones,Austin\n");
+            var conn = new CSVConnection();
+            conn.ConnectionString = "filename=" + data + ";selfdefined=true";
+            IDbCommand update = conn.CreateCommand();
+            update.CommandText = "UPDATE CSV_File SET City = 'Salem' WHERE Name = 'Jones'";
+            update.ExecuteNonQuery();
+
+            var rows = Run(conn, "SELECT Name FROM CSV_File WHERE City = 'Boston'");
+            Assert.True(rows.Read());
+            Assert.Equal("Smith, J", rows["Name"]);
+            Assert.False(rows.Read());
+        }
+
+        [Fact]
+        public void CountOfMatchingRowsIsAnsweredByScalarAndByRepeatedFill()
+        {
+            string data = Write("people.csv", "Name\nSmith\nJones\n");
+            var conn = new CSVConnection();
+            conn.ConnectionString = "filename=" + data + ";selfdefined=true";
+            IDbCommand cmd = conn.CreateCommand();
+            cmd.CommandText = "SELECT COUNT(Name) FROM CSV_File WHERE Name = 'Jones'";
+            Assert.Equal(1, cmd.ExecuteScalar());
+
+            var result = new DataSet();
+            var adapter = new CSVDataAdapter { SelectCommand = cmd };
+            adapter.Fill(result);
+            adapter.Fill(result);
+            Assert.Equal("1", result.Tables["Scalar"].Rows[0][0]);
+        }
+
+        [Fact]
+        public void HeaderlessFirstRowIsUnquotedLikeTheOthers()
+        {
+            string data = Write("plain.csv", "\"Smith, J\" ,Boston\n");
+            var conn = new CSVConnection();
+            conn.ConnectionString = "filename=" + data + ";selfdefined=false";
+
+            var rows = Run(conn, "SELECT * FROM CSV_File");
+            Assert.True(rows.Read());
+            Assert.Equal("Smith, J", rows["0"]);
+        }
     }
 }
