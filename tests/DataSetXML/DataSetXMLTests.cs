@@ -75,5 +75,26 @@ namespace Backend.Tests.DataSetXML
             }
             finally { File.Delete(path); }
         }
+
+        [Fact]
+        public void FillReplacesRelationsOfTheTargetTable()
+        {
+            var path = WriteSource();
+            try
+            {
+                var target = new DataSet();
+                var items = target.Tables.Add("Items");
+                items.Columns.Add("Code", typeof(string));
+                items.Columns.Add("Qty", typeof(int));
+                var lines = target.Tables.Add("Lines");
+                lines.Columns.Add("Code", typeof(string));
+                target.Relations.Add("ItemLines", items.Columns["Code"], lines.Columns["Code"]);
+
+                var cmd = new DataSetCommand("Items", new DataSetConnection("filename=" + path));
+                new DataSetDataAdapter { SelectCommand = cmd }.Fill(target);
+                Assert.Equal(2, items.Rows.Count);
+            }
+            finally { File.Delete(path); }
+        }
     }
 }
