@@ -118,6 +118,8 @@ namespace Sage.SQL.Common
 
           var cts = new System.Threading.CancellationTokenSource();
 
+          var sync = new object();
+
           _ = System.Threading.Tasks.Task.Run(() =>
            {
              using var watcher = new System.IO.FileSystemWatcher(tempDirectory);
@@ -130,8 +132,18 @@ namespace Sage.SQL.Common
              {
                if ((System.DateTime.UtcNow - lastChange).TotalMilliseconds > 100)
                {
-                 SetContents(fileName);
-                 Upsert(transaction, this);
+                 lock (sync)
+                 {
+                   try
+                   {
+                     SetContents(fileName);
+                     Upsert(transaction, this);
+                   }
+                   catch (System.IO.IOException)
+                   {
+                     // The editor still holds the file; a later change or the save after exit reads it.
+                   }
+                 }
                }
 
                lastChange = System.DateTime.UtcNow;
@@ -142,13 +154,16 @@ namespace Sage.SQL.Common
              cts.Token.WaitHandle.WaitOne();
            }, cts.Token);
 
-          process.WaitForExit();
+          process?.WaitForExit();
 
           cts.Cancel();
 
-          SetContents(fileName);
+          lock (sync)
+          {
+            SetContents(fileName);
           
-          Upsert(transaction, this);
+            Upsert(transaction, this);
+          }
         }
         finally
         {
