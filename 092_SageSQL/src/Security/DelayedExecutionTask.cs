@@ -475,8 +475,8 @@ namespace Sage.SQL.Security
             public static readonly Column Name = new Column("Name", Datatype.NVarchar, false, minLength: 1, maxLength: 322);
             public static readonly Column Description = new Column("Description", Datatype.NVarchar, true);
             public static readonly Column User = new Column("User", Datatype.NVarchar, false, minLength: 1, maxLength: 128);
-        public static readonly Column Login = new Column("Login", Datatype.VarBinary, true, maxLength: 128);
-        public static readonly Column Password = new Column("Password", Datatype.VarBinary, true, maxLength: 128);
+            public static readonly Column Login = new Column("Login", Datatype.NVarchar, true, maxLength: 128);
+            public static readonly Column Password = new Column("Password", Datatype.NVarchar, true, maxLength: 128);
             public static readonly Column Expiration = new Column("Expiration", Datatype.DateTime2, false);
             public static readonly Column UsageAllowance = new Column("UsageAllowance", Datatype.Int, true);
         }
