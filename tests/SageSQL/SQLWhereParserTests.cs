@@ -29,5 +29,15 @@ namespace Backend.Tests.SageSQL
             Assert.EndsWith(raw.Parameters[0].ParameterName.TrimStart('@'), term);
             Assert.Equal(3, raw.Parameters[0].Value);
         }
+
+        // A not-equals filter on a bit column keeps its negation, so it excludes the matching rows.
+        [Fact]
+        public void NotEqualsOnBitColumn_StaysNotEquals()
+        {
+            var whereTerms = new JCM_MASTER__COST_CODE_Thin.WhereTerms();
+            whereTerms.Add(JCM_MASTER__COST_CODE_Thin.IndexedSQLColumns.Group_Cost_Code, ComparisonOperator.NotEquals, "true");
+
+            Assert.StartsWith("[Group_Cost_Code] != @", whereTerms[0].ToString());
+        }
     }
 }
