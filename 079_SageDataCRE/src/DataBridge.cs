@@ -1577,7 +1577,11 @@ namespace Sage.Data.CRE
 							bool stringValue = otherTableResult.Columns[otherColumn].DataType == typeof(string) || otherTableResult.Columns[otherColumn].DataType == typeof(DateTime);
 							string otherValue = stringValue ? "''" : "";
 							if (otherTableResult.Rows.Count == 1)
-								otherValue = stringValue ? (otherTableResult.Rows[0][otherColumn].ToString().Contains("'") ? "" : string.Format("'{0}'", otherTableResult.Rows[0][otherColumn])) : otherTableResult.Rows[0][otherColumn].ToString();
+							{
+								// A text value holding a quote adds no filter; the join itself still applies.
+								string rowValue = otherTableResult.Rows[0][otherColumn].ToString();
+								otherValue = !stringValue ? rowValue : rowValue.Contains("'") ? "" : string.Format("'{0}'", rowValue);
+							}
 							if (otherValue.Length > 0)
 							{
 								string joinFilter = string.Format("{0}.{1}={2}", table, column, otherValue);

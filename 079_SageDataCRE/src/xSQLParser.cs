@@ -639,20 +639,19 @@ namespace Sage.Data.CRE
 				if (column.Trim().Length > 0)
 				{
 					Match m = _extractSelectBackFields.Match(column);
-					if (!m.Success)
+					// A column that doesn't match the pattern, or names no known System type, is a
+					// format error.
+					Type columnType = m.Success
+						? Type.GetType(string.Format(CultureInfo.CurrentCulture, "System.{0}", m.Groups["type"].Value.Trim()))
+						: null;
+					if (columnType == null)
 					{
 						sp.ErrorList.Add(
 							@"Select back column format is incorrect.  Format is: SELECT_BACK_COLUMNS = Column1 as Type, Column2 as Type BY PrimaryKey as Type");
 					}
 					else
 					{
-						Type columnType = Type.GetType(
-							string.Format(CultureInfo.CurrentCulture, "System.{0}", m.Groups["type"].Value.Trim()));
-						if (columnType == null)
-							sp.ErrorList.Add(
-								@"Select back column format is incorrect.  Format is: SELECT_BACK_COLUMNS = Column1 as Type, Column2 as Type BY PrimaryKey as Type");
-						else
-							result.Add(new DataColumn(m.Groups["field"].Value.Trim(), columnType));
+						result.Add(new DataColumn(m.Groups["field"].Value.Trim(), columnType));
 					}
 				}
 			}

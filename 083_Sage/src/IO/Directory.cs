@@ -289,7 +289,7 @@ namespace Sage.IO
 
         public static bool operator !=(Directory left, Directory right)
         {
-            return ReferenceEquals(left, null) ? !ReferenceEquals(right, null) : !left.Equals(right);
+            return !(left == right);
         }
 
         public static bool operator == (Directory left, string right)
@@ -299,7 +299,7 @@ namespace Sage.IO
 
         public static bool operator !=(Directory left, string right)
         {
-            return ReferenceEquals(left, null) ? !ReferenceEquals(right, null) : !left.Equals(right);
+            return !(left == right);
         }
 
         public static bool operator ==(string left, Directory right)
