@@ -236,9 +236,11 @@ namespace Sage.SQL
 
 			if (!Committed && !RolledBack)
 			{
+				bool dbCommitted = false;
 				try
 				{
 					if (transaction != null) transaction.Commit();
+					dbCommitted = true;
 					DeleteAllFileSystemEntries();
 					fileSystemEntriesToDelete.Clear();
 				}
@@ -247,7 +249,7 @@ namespace Sage.SQL
 					Log.Exception(e);
 					try
 					{
-						if (transaction != null) transaction.Rollback();
+						if (transaction != null && !dbCommitted) transaction.Rollback();
 						//we don't need to delete the filesystementries that were created during the transaction, since the db state is rolled back.
 					}
 					catch
