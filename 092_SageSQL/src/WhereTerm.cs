@@ -169,8 +169,8 @@ namespace Sage.SQL
 					}
 				}
 				// Only the first value decides whether the term is textual; a null first value
-				// throws here.
-				this.IsStringColumn = this.ParametersWithValues[0].Item2.GetType() == typeof(String);
+				// counts as not textual.
+				this.IsStringColumn = this.ParametersWithValues[0].Item2 is String;
 			}
 		}
 
