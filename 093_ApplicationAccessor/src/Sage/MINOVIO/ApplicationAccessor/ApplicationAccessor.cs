@@ -99,10 +99,9 @@ namespace Sage.MINOVIO.ApplicationAccessor
 					string[] tokens = fileLine.Trim().Split(' ','\t');
 					int parseIndex = 0;
 
-					// A line with only one token makes the name read run past the end of the array
-					// and throw, which aborts the whole load.
+					// A line with only one token gets an empty full name.
 					newApp.FieldApplicationAbbreviation = NextNonEmpty(tokens, ref parseIndex);
-					StringBuilder newName = new StringBuilder(NextNonEmpty(tokens, ref parseIndex));
+					StringBuilder newName = new StringBuilder(parseIndex < tokens.Length ? NextNonEmpty(tokens, ref parseIndex) : String.Empty);
 
 					// Trailing empty tokens cannot occur because the line is trimmed before
 					// splitting, so the token read here always finds a value.
