@@ -109,5 +109,27 @@ namespace Backend.Tests.SecurityUpgrade
                 }
             }
         }
+
+        [Fact]
+        public void TwoCompaniesOfOneNameGetAnActivityEach()
+        {
+            IEntityService es = Security();
+            using (WorkingSet ws = new WorkingSet())
+            {
+                ws.AddValue(Constants.Session, new SystemSession(), WorkingSetScope.Process);
+                try
+                {
+                    UpgradeHelper helper = new UpgradeHelper();
+                    string first = helper.CreateActivity("", "/data/Acme/AP.DAT", "Acme", null, false);
+                    string second = helper.CreateActivity("", "/backup/Acme/AP.DAT", "Acme", null, false);
+                    Assert.NotEqual(first, second);
+                    Assert.NotEqual(ActivityClass.GetIdFromName(es, first), ActivityClass.GetIdFromName(es, second));
+                }
+                finally
+                {
+                    ws.RemoveValue(Constants.Session, WorkingSetScope.Process);
+                }
+            }
+        }
     }
 }

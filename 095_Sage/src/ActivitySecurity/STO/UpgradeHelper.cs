@@ -199,10 +199,9 @@ namespace Sage.ActivitySecurity.STO
       // files and there will be no conflicts until multiple data files with the exact
       // name and access type exist. The 10000 ensures that we don't spend an inordinate
       // amount of time looping.
+      actSvcs.GetActivityByName(currentActivityName);
       while (actSvcs.CachedActivity != null && loopCounter <= 10000)
       {
-        actSvcs.GetActivityByName(currentActivityName);
-
         loopCounter++;
         string loopString = loopCounter.ToString(CultureInfo.InvariantCulture);
 
@@ -214,6 +213,8 @@ namespace Sage.ActivitySecurity.STO
           loopString.Length), loopString.Length);
         currentActivityName = currentActivityName.Insert((currentActivityName.Length - 1),
           loopString);
+
+        actSvcs.GetActivityByName(currentActivityName);
       }
 
       return currentActivityName;
