@@ -185,7 +185,7 @@ namespace Sage.MINOVIO.WebServices.BusinessLogic
 
 			List<ERPTransactionResult> results = new List<ERPTransactionResult>();
 			// Changes run one at a time in list order, and each result is added in the same order,
-			// so results[i] matches the i-th change up to the point where processing stops.
+			// so results[i] matches the i-th change.
 			foreach (DataChange change in changeList.TransactionsList)
 			{
 				try
@@ -195,12 +195,17 @@ namespace Sage.MINOVIO.WebServices.BusinessLogic
 				}
 				catch (Exception e)
 				{
-					// The first change that throws ends the whole batch. Changes already applied
-					// stay applied, and the ones after it are never tried, so the returned array
-					// can be shorter than the list. Nothing in the results marks where it stopped;
-					// only the log records the failure.
+					// A change that throws gets an Error result with the message, as the data
+					// objects give their own failures, and the changes after it are still tried.
 					Logger.Error(string.Format(Res.ProcessChangeFailed, e.Message));
-					break;
+					ERPTransactionResult failed = new ERPTransactionResult { Message = e.Message, Status = ERPTransactionStatusEnum.Error };
+					if (change != null)
+					{
+						failed.Action = change.ChangeType;
+						failed.Name = change.Entity;
+						failed.ForeignID = change.ForeignID;
+					}
+					results.Add(failed);
 				}
 			}
 
@@ -262,8 +267,7 @@ namespace Sage.MINOVIO.WebServices.BusinessLogic
 				case Sage.MINOVIO.WebServices.Framework.ERPTransactionActionEnum.Create:
 					{
 						// A create must carry the foreign id in its change list. Without it the
-						// change throws, which in ExecuteTransactions also stops every change
-						// after it.
+						// change throws, which ExecuteTransactions turns into an Error result.
 						if (!change.ChangeList.ContainsKey(SageStoDataWrapper.CHANGES_FOREIGNID))
 						{
 							throw new Exception("No foreign id was specified in the DataChange object.");

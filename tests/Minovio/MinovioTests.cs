@@ -126,15 +126,18 @@ namespace Backend.Tests.Minovio
 		}
 
 		[Fact]
-		public void ACreateWithoutForeignIdEndsTheBatch()
+		public void ACreateWithoutForeignIdFailsWithoutStoppingTheBatch()
 		{
 			var noForeignId = CreateChange("First");
 			noForeignId.ChangeList.Remove(SageStoDataWrapper.CHANGES_FOREIGNID);
 
 			var results = Execute(Account(), noForeignId, CreateChange("Second"));
 
-			Assert.Empty(results);
-			Assert.Empty(Account().GetChanges(SageStoDataWrapper.FIRSTTOKEN).DataList);
+			Assert.Equal(2, results.Length);
+			Assert.Equal(ERPTransactionStatusEnum.Error, results[0].Status);
+			Assert.Equal("No foreign id was specified in the DataChange object.", results[0].Message);
+			Assert.Equal(ERPTransactionStatusEnum.Success, results[1].Status);
+			Assert.Equal("Second", Assert.Single(Account().GetChanges(SageStoDataWrapper.FIRSTTOKEN).DataList).GetString("Name"));
 			Assert.Throws<ArgumentNullException>(() => Account().GetChanges(""));
 			Assert.Null(new EntityFactory().Create("admin", "secret", "Demo", "order"));
 		}
