@@ -474,9 +474,13 @@ namespace Sage.MINOVIO.WebServices.DataObjects
                     }
                 }
 
-                // The update response is not checked. The result is marked Success whenever no
-                // exception is thrown.
-                Framework.Messaging.SendMessage(UpdateTargetMessage, LibraryInformation, targetXml);
+                // The update response is checked for errors. The result is marked Success only
+                // when the response holds no errors and no exception is thrown.
+                MessageResponseCollection updateMrc = new MessageResponseCollection(Framework.Messaging.SendMessage(UpdateTargetMessage, LibraryInformation, targetXml));
+                if (updateMrc.ErrorCount > 0)
+                {
+                    throw new Exception(updateMrc.Errors.Item(0).Message);
+                }
 
                 erpTransactionResult.ERPID = ExtractAttributeValueFromTargetXml(targetXml, Companies.CHANGE_PRIMARYKEY);
                 erpTransactionResult.Message = "Account processed.";
