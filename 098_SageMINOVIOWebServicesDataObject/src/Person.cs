@@ -731,9 +731,13 @@ namespace Sage.MINOVIO.WebServices.DataObjects
                 }
 
                 // Create, update and all sub-entities go out in one UpdatePerson message carrying
-                // the edited person XML. The response is not checked, so the result below reports
-                // Success whatever the back end answers.
-                Framework.Messaging.SendMessage(UpdateTargetMessage, LibraryInformation, person);
+                // the edited person XML. An error in the response is raised as an error.
+                var updateResponseCollection = new MessageResponseCollection(
+                    Framework.Messaging.SendMessage(UpdateTargetMessage, LibraryInformation, person));
+                if (updateResponseCollection.ErrorCount > 0)
+                {
+                    throw new Exception(updateResponseCollection.Errors.Item(0).Message);
+                }
 
                 // The ERPID comes from the edited XML, so on a create it is the key the back end
                 // assigned in the InsertPerson response.
@@ -848,8 +852,8 @@ namespace Sage.MINOVIO.WebServices.DataObjects
                     LogTruncation(
                         string.Format(
                             Strings.ConcatNames,
-                            change.ChangeList[CHANGE_PERSON_FIRSTNAME].ToString(),
-                            change.ChangeList[CHANGE_PERSON_LASTNAME].ToString()),
+                            change.ChangeList.ContainsKey(CHANGE_PERSON_FIRSTNAME) ? change.ChangeList[CHANGE_PERSON_FIRSTNAME].ToString() : string.Empty,
+                            change.ChangeList.ContainsKey(CHANGE_PERSON_LASTNAME) ? change.ChangeList[CHANGE_PERSON_LASTNAME].ToString() : string.Empty),
                         personName,
                         targetXml,
                         PERSON_NAME);
