@@ -75,7 +75,7 @@ namespace Sage.MINOVIO.WebServices.Framework
 
         private static string ExtendedLogXMLContents(string message, string type, string severity, string task, string details)
         {
-			return String.Format("<LogMessage>{0}</LogMessage><LogType>{1}</LogType><LogSeverity>{2}</LogSeverity><LogTask>{3}</LogTask><LogDetails>{4}</LogDetails>", message, type, severity, task, details);
+			return String.Format("<LogMessage>{0}</LogMessage><LogType>{1}</LogType><LogSeverity>{2}</LogSeverity><LogTask>{3}</LogTask><LogDetails>{4}</LogDetails>", System.Security.SecurityElement.Escape(message), System.Security.SecurityElement.Escape(type), System.Security.SecurityElement.Escape(severity), System.Security.SecurityElement.Escape(task), System.Security.SecurityElement.Escape(details));
         }
 
         private static void LogMessage(string severity, string message, string details)

@@ -88,6 +88,15 @@ namespace Backend.Tests.Minovio
 		}
 
 		[Fact]
+		public void ATruncatedNameWithAnAmpersandIsLoggedAndCreated()
+		{
+			var result = Assert.Single(Execute(Account(), CreateChange("Smith & Sons Ltd")));
+
+			Assert.Equal(ERPTransactionStatusEnum.Success, result.Status);
+			Assert.Contains("\"Smith & Sons Ltd\"", File.ReadAllText(Path.ChangeExtension(_dataFile, ".log")));
+		}
+
+		[Fact]
 		public void UpdateAndDeleteReachTheStoredAccountByItsLocalId()
 		{
 			Execute(Account(), CreateChange("Old"));
