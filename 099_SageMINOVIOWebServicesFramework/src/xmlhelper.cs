@@ -120,9 +120,9 @@ namespace Sage.MINOVIO.WebServices.Framework
 						targetNode.AppendChild(importNode);
 					}
 
-					// A copied schema node is still descended into, so its schema-namespace
-					// children are appended a second time under their own parent's element.
-					if (childNode.HasChildNodes)
+					// A copied schema node is not descended into, as its children were copied
+					// with it.
+					else if (childNode.HasChildNodes)
 					{
 						MergeSchemaCustomisations(targetDocument, childNode);
 					}

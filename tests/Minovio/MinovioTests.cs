@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
+using System.Xml;
 using Backend.Tests.SageBase;
 using Sage.Messaging;
 using Sage.MINOVIO.WebServices.BusinessLogic;
@@ -149,6 +150,20 @@ namespace Backend.Tests.Minovio
 			Assert.Equal("Second", Assert.Single(Account().GetChanges(SageStoDataWrapper.FIRSTTOKEN).DataList).GetString("Name"));
 			Assert.Throws<ArgumentNullException>(() => Account().GetChanges(""));
 			Assert.Null(new EntityFactory().Create("admin", "secret", "Demo", "order"));
+		}
+
+		[Fact]
+		public void ANestedSchemaCustomisationIsMergedOnce()
+		{
+			var schema = new XmlDocument();
+			schema.LoadXml("<xsd:schema xmlns:xsd='http://www.w3.org/2001/XMLSchema'><xsd:element name='order'><xsd:complexType><xsd:sequence /></xsd:complexType></xsd:element></xsd:schema>");
+			var customisation = new XmlDocument();
+			customisation.LoadXml("<Customisations xmlns:xsd='http://www.w3.org/2001/XMLSchema'><order><xsd:element name='Lines'><xsd:complexType><xsd:sequence><xsd:element name='Sku' /></xsd:sequence></xsd:complexType></xsd:element></order></Customisations>");
+
+			XMLHelper.MergeSchemaCustomisations(schema, customisation);
+
+			Assert.Equal(1, schema.SelectNodes("//*[@name='Lines']").Count);
+			Assert.Equal(1, schema.SelectNodes("//*[@name='Sku']").Count);
 		}
 
 		[Fact]
