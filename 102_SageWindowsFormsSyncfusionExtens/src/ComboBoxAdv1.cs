@@ -23,10 +23,9 @@ namespace Sage.Windows.Forms.SyncfusionExtensions {
         
         MethodInfo ProcessKeyEncapViolator {
             get {
-                if (_refViolator != null) {
-                    // Only reached when _refViolator is already set, so this lookup can only
-                    // replace an existing value; it looks up the non-public ProcessKey two levels
-                    // above the runtime type.
+                if (_refViolator == null) {
+                    // Only reached while _refViolator is unset, so the lookup runs once; it looks
+                    // up the non-public ProcessKey two levels above the runtime type.
                     _refViolator = this.GetType().BaseType.BaseType.GetMethod("ProcessKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 }
 
