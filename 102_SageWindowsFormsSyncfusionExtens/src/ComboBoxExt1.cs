@@ -796,7 +796,7 @@ namespace Sage.Windows.Forms.SyncfusionExtensions {
         private void TextBox_TextChanged(object sender, EventArgs e) {
             // Text longer than the text box MaxLength, for example from a paste, is cut down to
             // that length.
-            if (this.Text.Length > this.TextBox.MaxLength) {
+            if (this.TextBox.MaxLength != 0 && this.Text.Length > this.TextBox.MaxLength) {
                 this.Text = this.Text.Substring(0, this.TextBox.MaxLength);
             }
         }
