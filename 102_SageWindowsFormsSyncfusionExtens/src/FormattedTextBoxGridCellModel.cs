@@ -153,7 +153,8 @@ namespace Sage.Windows.Forms.SyncfusionExtensions
 					bValid = ((i < text.Length) && ValidChar(styleFormat[iStyleFormat], text[i]));
 
 				iStyleFormat++;
-				i++;
+				if (iStyleFormat <= styleFormat.Length)
+					i++;
 				
 			}
 			
