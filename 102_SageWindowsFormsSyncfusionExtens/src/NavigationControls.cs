@@ -92,8 +92,12 @@ namespace Sage.Windows.Forms.SyncfusionExtensions
                     break;
             }
 
-            // Only the button states keep this index in range. Back is off at index 0, and Forward
-            // is off at the last index.
+            // The button states keep this index in range for listed objects. Back is off at index 0,
+            // and Forward is off at the last index. An unlisted object starts again from the first item.
+            if (nIndexCurrentObject < 0)
+            {
+                nIndexCurrentObject = 0;
+            }
             currentObject = _NavigationObjects[nIndexCurrentObject];
             UpdateUI(currentObject);
             return currentObject;
