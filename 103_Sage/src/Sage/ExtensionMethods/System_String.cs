@@ -535,7 +535,7 @@ namespace Sage.ExtensionMethods
          numBytes /= 1024;    // KiloBytes
 
          if (number > numBytes)
-            return string.Format("{0:N0.0} KB", (double)number / numBytes);
+            return string.Format("{0:0.0} KB", (double)number / numBytes);
 
          return string.Format("{0:N0} Bytes", number);
          }
