@@ -752,7 +752,15 @@ namespace Sage.ServiceTemplate
                     {
                         Log.SetCurrentThreadName("Main Service Thread");
 
-                        this.action(this);
+                        try
+                        {
+                            this.action(this);
+                        }
+                        catch (Exception ex)
+                        {
+                            Log.Exception(ex);
+                            this.Stop();
+                        }
                     }, this.cancellationTokenSource.Token);
                 }
             }
