@@ -139,6 +139,8 @@ namespace SecurityCompanyEditor
       dv = new DataView(roles);
       dv.Sort = _CompanyNameColumn;
       _dvCompanyTable = new DataTable();
+      DuplicateCompanyList.Clear();
+      _CompanyList.Clear();
       _dvCompanyTable.Columns.Add("Company Name");
       _dvCompanyTable.Columns.Add("Company Path");
       _dvCompanyTable.Columns.Add("Data Folder Description");

@@ -45,6 +45,7 @@ namespace Backend.Tests.CompanyManagement
 
 			editor.DeleteCompany(acme);
 			Assert.Equal("Birch", (string)editor._dvCompanyTable.Rows.Cast<DataRow>().Single()[CompanyEditor.CompanyNameColumn]);
+			Assert.Equal(new[] { "Birch" }, editor._CompanyList);
 			Assert.False(cms.CompanyExists("Acme"));
 		}
 	}
