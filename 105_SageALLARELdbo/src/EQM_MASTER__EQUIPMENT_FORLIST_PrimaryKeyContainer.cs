@@ -71,7 +71,12 @@ namespace Sage.ALLAREL.dbo
 
 			public new bool Remove(EQM_MASTER__EQUIPMENT_FORLIST.PrimaryKey key)
 			{
-				_deleted.Add(this[key]);
+				EQM_MASTER__EQUIPMENT_FORLIST item;
+				if (!TryGetValue(key, out item))
+				{
+					return false;
+				}
+				_deleted.Add(item);
 				_dirty = true;
 				return base.Remove(key);
 			}
