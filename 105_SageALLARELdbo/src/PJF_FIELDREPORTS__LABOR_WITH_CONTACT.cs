@@ -1884,7 +1884,10 @@ EXEC [dbo].[PJF_FIELDREPORTS__LABOR_WITH_CONTACT¦B¦_Ids] @_Ids;";
 			/// <returns>True if an item with the given Primary Key was found in the collection and removed.</returns>
 			public new bool Remove(PJF_FIELDREPORTS__LABOR_WITH_CONTACT.PrimaryKey key)
 			{
-				this._deleted.Add(this[key]);
+				PJF_FIELDREPORTS__LABOR_WITH_CONTACT item;
+				if (!this.TryGetValue(key, out item))
+					return false;
+				this._deleted.Add(item);
 				this._dirty = true;
 				return base.Remove(key);
 			}
