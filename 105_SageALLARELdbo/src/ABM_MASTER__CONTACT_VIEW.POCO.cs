@@ -1195,6 +1195,7 @@ namespace Sage.ALLAREL.dbo
 			/// <param name="key">Primary key value.</param>
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -303,6 +303,7 @@ namespace Sage.ALLAREL.dbo
 
 			public new bool Remove(PJD_DOCUMENT__DRAWING_Thin.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -1946,6 +1946,7 @@ namespace Sage.ALLAREL.dbo
 		 /// <returns>True if the item is successfully found and removed; otherwise, false.</returns>
 		 public new bool Remove(PrimaryKey key)
 		 {
+		    if (!this.ContainsKey(key)) return false;
 		    this._deleted.Add(this[key]);
 		    _dirty = true;
 		    return base.Remove(key);

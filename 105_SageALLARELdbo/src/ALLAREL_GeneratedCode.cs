@@ -600,6 +600,7 @@ public static EnhancedList GridSearch(Transaction transaction, WhereTerms whereT
 			/// Remove a POCO from the container by primary key.
 			/// </summary>
 			public new bool Remove(PrimaryKey key) {
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				this._dirty = true;
 			    return base.Remove(key);

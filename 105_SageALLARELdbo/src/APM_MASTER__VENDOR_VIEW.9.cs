@@ -572,6 +572,7 @@ namespace Sage.ALLAREL.dbo
 
 			new public bool Remove(APM_MASTER__VENDOR_VIEW.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -829,6 +829,7 @@ EXEC [dbo].[AddressBookCompanyView¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateS
 
          public new bool Remove(global::Sage.ALLAREL.dbo.AddressBookCompanyView.PrimaryKey key)
          {
+            if (!this.ContainsKey(key)) return false;
             this._deleted.Add(base[key]);
             this._dirty = true;
             return base.Remove(key);

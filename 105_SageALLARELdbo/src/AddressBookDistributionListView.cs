@@ -1078,6 +1078,7 @@ EXEC [dbo].[AddressBookDistributionListView¦B¦_Ids] @_Ids;";
 	
 			public bool Remove(PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -152,6 +152,7 @@ namespace Sage.ALLAREL.dbo
 
       public new bool Remove(AddressBookPersonView.PrimaryKey key)
       {
+        if (!ContainsKey(key)) return false;
         _deleted.Add(this[key]);
         _dirty = true;
         return base.Remove(key);

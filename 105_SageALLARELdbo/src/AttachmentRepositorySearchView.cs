@@ -1819,7 +1819,7 @@ EXEC [dbo].[AttachmentRepositorySearchView¦B¦_Ids] @_Ids;", whereTerms, orderB
             public new void Add(PrimaryKey key, AttachmentRepositorySearchView item) { base.Add(key, item); _dirty = true; }
             public void Add(AttachmentRepositorySearchView item) { base.Add(new PrimaryKey(item), item); _dirty = true; }
             public new void Clear() { _deleted.AddRange(Values); _dirty = true; base.Clear(); }
-            public new bool Remove(PrimaryKey key) { _deleted.Add(this[key]); _dirty = true; return base.Remove(key); }
+            public new bool Remove(PrimaryKey key) { if (!ContainsKey(key)) return false; _deleted.Add(this[key]); _dirty = true; return base.Remove(key); }
         }
 
         /// <summary>

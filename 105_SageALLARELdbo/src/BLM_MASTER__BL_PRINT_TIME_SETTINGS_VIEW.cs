@@ -983,6 +983,7 @@ EXEC [dbo].[BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW¦B¦_Ids] @_Ids;"
 
 			public new bool Remove(BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

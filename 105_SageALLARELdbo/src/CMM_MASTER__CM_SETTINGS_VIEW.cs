@@ -2265,6 +2265,7 @@ EXEC [dbo].[CMM_MASTER__CM_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy,
             /// <returns></returns>
             public new bool Remove(CMM_MASTER__CM_SETTINGS_VIEW.PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

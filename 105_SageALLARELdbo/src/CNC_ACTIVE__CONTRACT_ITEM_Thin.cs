@@ -204,6 +204,7 @@ namespace Sage.ALLAREL.dbo
             /// <param name="key">CNC_ACTIVE__CONTRACT_ITEM_Thin.PrimaryKey</param>
             public new bool Remove(CNC_ACTIVE__CONTRACT_ITEM_Thin.PrimaryKey key)
             {
+                if (!this.ContainsKey(key)) return false;
                 this._deleted.Add(base[key]);
                 this._dirty = true;
                 return base.Remove(key);

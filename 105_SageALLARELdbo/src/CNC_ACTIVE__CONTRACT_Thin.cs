@@ -744,6 +744,7 @@ namespace Sage.ALLAREL.dbo
       /// </summary>
       public new bool Remove(Sage.ALLAREL.dbo.CNC_ACTIVE__CONTRACT_Thin.PrimaryKey key)
       {
+        if (!ContainsKey(key)) return false;
         _deleted.Add(this[key]);
         _dirty = true;
         return base.Remove(key);

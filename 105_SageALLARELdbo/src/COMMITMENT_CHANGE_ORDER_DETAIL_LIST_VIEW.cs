@@ -3235,6 +3235,7 @@ EXEC [dbo].[COMMITMENT_CHANGE_ORDER_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;";
 
             public new bool Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -133,11 +133,11 @@ namespace Sage.ALLAREL.dbo
 				base.Clear();
 			}
 			/// <summary>
-			/// The row is looked up before removal, so a key not held throws here from the indexer
-			/// instead of returning false as SortedDictionary.Remove would.
+			/// A key not held returns false, as SortedDictionary.Remove does.
 			/// </summary>
 			public new bool Remove(COMMITMENT_CHANGE_ORDER_LIST_VIEW.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(base[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -1162,6 +1162,7 @@ EXEC [dbo].[CTL_TS__SECTIONS_VIEW¦B¦_Ids] @_Ids;";
 			/// <param name="key">The item to remove.</param>
             public new bool Remove(PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -2517,6 +2517,7 @@ EXEC [dbo].[EQM_MASTER__EQ_CONTROLS_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy,
 			}
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(base[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -2392,6 +2392,7 @@ EXEC [dbo].[FieldReportWithJobInfo¦B¦_Ids] @_Ids;"
 
             public new bool Remove(FieldReportWithJobInfo.PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -153,6 +153,7 @@ namespace Sage.ALLAREL.dbo {
             }
             
             public bool Remove(FileCodeByFilenameExtensionListView.PrimaryKey key) {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -775,6 +775,7 @@ namespace Sage.ALLAREL.dbo
 
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(base[key]);
 				_dirty = true;
 				return base.Remove(key);

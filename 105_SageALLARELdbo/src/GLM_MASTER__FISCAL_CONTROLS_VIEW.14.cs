@@ -540,10 +540,10 @@ namespace Sage.ALLAREL.dbo
 				base.Clear();
 			}
 			new public bool Remove(PrimaryKey key) {
-				// Remove looks the record up with the indexer before removing it, so an absent key
-				// throws KeyNotFoundException and nothing is marked deleted or dirty. A present
+				// An absent key returns false and nothing is marked deleted or dirty. A present
 				// key is copied into the deleted list first, then taken out of the dictionary, so
 				// the caller can still reach it for persistence.
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

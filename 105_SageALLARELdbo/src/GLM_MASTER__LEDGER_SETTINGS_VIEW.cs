@@ -1098,6 +1098,7 @@ EXEC [dbo].[GLM_MASTER__LEDGER_SETTINGS_VIEW¦B¦_Ids] @_Ids;";
 
             public bool Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -135,6 +135,7 @@ namespace Sage.ALLAREL.dbo
 
 			public bool Remove(PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				this._dirty = true;
 				return base.Remove(key);

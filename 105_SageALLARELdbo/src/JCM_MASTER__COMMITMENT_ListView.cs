@@ -1152,6 +1152,7 @@ EXEC [dbo].[JCM_MASTER__COMMITMENT_ListView¦B¦_Ids] @_Ids;", whereTerms, order
 			}
 			public new Boolean Remove(JCM_MASTER__COMMITMENT_ListView.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

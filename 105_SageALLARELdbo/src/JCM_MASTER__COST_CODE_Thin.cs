@@ -1390,6 +1390,7 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 
 			public new bool Remove(JCM_MASTER__COST_CODE_Thin.PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				this._dirty = true;
 				return base.Remove(key);

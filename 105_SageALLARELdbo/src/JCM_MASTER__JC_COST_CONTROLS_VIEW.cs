@@ -4339,6 +4339,7 @@ rowCount);
 		/// </summary>
 		public new Boolean Remove(PrimaryKey key)
 		{
+			if (!ContainsKey(key)) return false;
 			_deleted.Add(this[key]);
 			_dirty = true;
 			return base.Remove(key);

@@ -2744,6 +2744,7 @@ EXEC [dbo].[JCM_MASTER__JOB_SETTINGS¦B¦_Ids] @_Ids;", whereTerms.ToString(), o
 
             public new bool Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

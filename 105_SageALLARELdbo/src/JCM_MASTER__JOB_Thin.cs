@@ -991,6 +991,7 @@ EXEC [dbo].[JCM_MASTER__JOB_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow
             }
             
             public new bool Remove(PrimaryKey key) {
+                if (!this.ContainsKey(key)) return false;
                 this._deleted.Add(this[key]);
                 this._dirty = true;
                 return base.Remove(key);

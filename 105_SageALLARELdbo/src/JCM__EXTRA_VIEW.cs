@@ -881,6 +881,7 @@ EXEC [dbo].[JCM__EXTRA_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDecla
 
             public new bool Remove(PrimaryKey key)
             { 
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

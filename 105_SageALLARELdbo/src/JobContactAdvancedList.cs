@@ -1042,6 +1042,7 @@ namespace Sage.ALLAREL.dbo
             
             public new bool Remove(PrimaryKey key)
             {
+                if (!this.ContainsKey(key)) return false;
                 this._deleted.Add(this[key]);
                 this._dirty = true;
                 return base.Remove(key);

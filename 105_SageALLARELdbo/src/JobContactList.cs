@@ -1161,6 +1161,7 @@ EXEC [dbo].[JobContactList¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow, tota
             /// <returns><c>true</c> if the item is successfully removed; otherwise, <c>false</c>.</returns>
             public new bool Remove(PrimaryKey key)
             {
+                if (!this.ContainsKey(key)) return false;
                 this._deleted.Add(base[key]);
                 this._dirty = true;
 

@@ -1784,6 +1784,7 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_ChangeRequestListView¦B¦_Ids] @_Ids;",
 
 			public bool Remove(PJD_DOCUMENT__ADDON_ChangeRequestListView.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -639,6 +639,7 @@ EXEC [dbo].[PJD_DOCUMENT__ADDON_Thin¦B¦_Ids] @_Ids;",
 
             public new bool Remove(PJD_DOCUMENT__ADDON_Thin.PrimaryKey key)
             {
+                if (!this.ContainsKey(key)) return false;
                 this._deleted.Add(base[key]);
                 this._dirty = true;
                 return base.Remove(key);

@@ -2620,6 +2620,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW¦B¦_Ids] @_Ids;", whe
             }
             public new bool Remove(PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_LIST_VIEW.PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -306,6 +306,7 @@ namespace Sage.ALLAREL.dbo
             }
             public new bool Remove(PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 this._dirty = true;
                 return base.Remove(key);

@@ -169,6 +169,7 @@ namespace Sage.ALLAREL.dbo
 
 			public new bool Remove(PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 
 				_dirty = true;

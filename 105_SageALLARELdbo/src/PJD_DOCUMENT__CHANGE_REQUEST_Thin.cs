@@ -1165,6 +1165,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_REQUEST_Thin¦B¦_Ids] @_Ids;", whereTerms, ord
 
       public new bool Remove(PJD_DOCUMENT__CHANGE_REQUEST_Thin.PrimaryKey key)
       {
+        if (!ContainsKey(key)) return false;
         _deleted.Add(this[key]);
         _dirty = true;
         return base.Remove(key);

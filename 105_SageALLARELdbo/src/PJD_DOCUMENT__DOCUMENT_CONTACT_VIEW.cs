@@ -303,9 +303,9 @@ namespace Sage.ALLAREL.dbo
 			/// <summary> Removes the item from the collection, and adds it to the deleted list. </summary>
 			public new bool Remove(PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW.PrimaryKey key)
 			{
-				// The item is fetched by the indexer first, so a key that is not present throws
-				// KeyNotFoundException. In that case nothing is recorded as deleted and the dirty
-				// flag does not change.
+				// A key that is not present returns false. In that case nothing is recorded as
+				// deleted and the dirty flag does not change.
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

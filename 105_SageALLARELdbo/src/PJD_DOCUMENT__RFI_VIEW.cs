@@ -877,7 +877,7 @@ EXEC [dbo].[PJD_DOCUMENT__RFI_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateN
 			public new void Add(PJD_DOCUMENT__RFI_VIEW.PrimaryKey key, PJD_DOCUMENT__RFI_VIEW item) { base.Add(key, item); _dirty = true; }
 			public void Add(PJD_DOCUMENT__RFI_VIEW item) { base.Add(new PJD_DOCUMENT__RFI_VIEW.PrimaryKey(item), item); _dirty = true; }
 			public new void Clear() { _deleted.AddRange(Values); _dirty = true; base.Clear(); }
-			public new bool Remove(PJD_DOCUMENT__RFI_VIEW.PrimaryKey key) { _deleted.Add(base[key]); _dirty = true; return base.Remove(key); }
+			public new bool Remove(PJD_DOCUMENT__RFI_VIEW.PrimaryKey key) { if (!ContainsKey(key)) return false; _deleted.Add(base[key]); _dirty = true; return base.Remove(key); }
 			#endregion
 		}
 		[System.Diagnostics.DebuggerDisplay("Count = {Count}, TotalRowCount = {TotalRowCount}")]

@@ -1827,6 +1827,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT¦B¦_Ids] @_Ids;";
 
 			public new bool Remove(PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

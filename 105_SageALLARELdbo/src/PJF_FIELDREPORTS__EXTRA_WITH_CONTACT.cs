@@ -1520,7 +1520,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EXTRA_WITH_CONTACT¦B¦_Ids] @_Ids;",
 				public new void Add(PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.PrimaryKey key, PJF_FIELDREPORTS__EXTRA_WITH_CONTACT item) { base.Add(key, item); _dirty = true; }
 				public void Add(PJF_FIELDREPORTS__EXTRA_WITH_CONTACT item) { base.Add(new PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.PrimaryKey(item), item); _dirty = true; }
 				public new void Clear() { _deleted.AddRange(Values); _dirty = true; base.Clear(); }
-				public new bool Remove(PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.PrimaryKey key) { _deleted.Add(base[key]); _dirty = true; return base.Remove(key);	}
+				public new bool Remove(PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.PrimaryKey key) { if (!ContainsKey(key)) return false; _deleted.Add(base[key]); _dirty = true; return base.Remove(key);	}
 			}
 
 		#endregion

@@ -592,6 +592,7 @@ namespace Sage.ALLAREL.dbo
 			/// <inheritdoc />
 			public new bool Remove(PJF_FIELDREPORTS__FIELD_REPORT_VIEW.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

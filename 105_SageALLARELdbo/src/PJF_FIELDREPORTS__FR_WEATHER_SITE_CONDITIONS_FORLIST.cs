@@ -118,6 +118,7 @@ namespace Sage.ALLAREL.dbo
 			#region Containers.Remove Implementation
 			public new bool Remove(PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

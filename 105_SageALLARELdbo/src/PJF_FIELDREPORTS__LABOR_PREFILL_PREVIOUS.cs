@@ -624,6 +624,7 @@ namespace Sage.ALLAREL.dbo
 			
 			public new bool Remove(PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -1187,7 +1187,7 @@ namespace Sage.ALLAREL.dbo
 				base.Clear();
 			}
 
-			public new bool Remove(PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.PrimaryKey key) { _deleted.Add(base[key]); _dirty = true; return base.Remove(key); }
+			public new bool Remove(PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.PrimaryKey key) { if (!ContainsKey(key)) return false; _deleted.Add(base[key]); _dirty = true; return base.Remove(key); }
 		}
 
 		/// <summary>

@@ -2252,6 +2252,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE¦B¦_Ids] @_Ids;", wher
 			}
 			public new bool Remove(PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(base[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -1546,11 +1546,11 @@ EXEC [dbo].[PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST¦B¦_Ids] @_Ids;
       }
 
       /// <summary>
-      /// The this[key] lookup throws KeyNotFoundException for an absent key before anything is
-      /// removed. Use ContainsKey first when the key may be missing.
+      /// An absent key returns false before anything is removed.
       /// </summary>
       public new bool Remove(PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST.PrimaryKey key)
       {
+        if (!ContainsKey(key)) return false;
         _deleted.Add(this[key]);
         _dirty = true;
         return base.Remove(key);

@@ -127,6 +127,7 @@ namespace Sage.ALLAREL.dbo
 			public new bool Remove(
 			PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				this._dirty = true;
 				return base.Remove(key);

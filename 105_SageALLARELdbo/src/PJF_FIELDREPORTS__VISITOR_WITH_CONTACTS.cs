@@ -217,6 +217,7 @@ namespace Sage.ALLAREL.dbo
             /// </summary>
             public new bool Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -381,6 +381,7 @@ namespace Sage.ALLAREL.dbo
 
 			public new bool Remove(PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS.PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				this._dirty = true;
 

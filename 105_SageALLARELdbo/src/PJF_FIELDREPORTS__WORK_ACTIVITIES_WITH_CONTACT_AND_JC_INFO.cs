@@ -174,6 +174,7 @@ namespace Sage.ALLAREL.dbo
 
 			public new bool Remove(PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 

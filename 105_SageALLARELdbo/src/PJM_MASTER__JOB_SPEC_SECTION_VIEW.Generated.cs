@@ -900,6 +900,7 @@ EXEC [dbo].[PJM_MASTER__JOB_SPEC_SECTION_VIEW¦B¦_Ids] @_Ids;", whereTerms, ord
             }
             public new Boolean Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

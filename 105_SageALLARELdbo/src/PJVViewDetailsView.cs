@@ -362,6 +362,7 @@ namespace Sage.ALLAREL.dbo
 			/// <param name="key">An instance of the PJVViewDetailsView.PrimaryKey  value object.</param>
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -212,13 +212,12 @@ namespace Sage.ALLAREL.dbo
 			}
 
 			/// <summary>
-			/// The indexer runs before anything changes, so a missing key throws
-			/// KeyNotFoundException and leaves the deleted list and the flag as they were. This
-			/// Remove therefore never returns false for an absent key the way the base method
-			/// would.
+			/// A missing key returns false, as the base method does, and leaves the deleted list
+			/// and the flag as they were.
 			/// </summary>
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

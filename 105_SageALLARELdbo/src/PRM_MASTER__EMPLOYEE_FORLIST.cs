@@ -524,6 +524,7 @@ EXEC [dbo].[PRM_MASTER__EMPLOYEE_FORLIST¦B¦_Ids] @_Ids;",
 			}
 			public new bool Remove(PRM_MASTER__EMPLOYEE_FORLIST.PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				this._dirty = true;
 				return base.Remove(key);

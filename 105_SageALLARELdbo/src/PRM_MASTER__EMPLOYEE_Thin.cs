@@ -1306,6 +1306,7 @@ namespace Sage.ALLAREL.dbo
 
             new public bool Remove(PRM_MASTER__EMPLOYEE_Thin.PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(base[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -242,6 +242,7 @@ namespace Sage.ALLAREL.dbo
 
 			new public Boolean Remove(PRM_MASTER__PAYROLL_CONTROLS_VIEW.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

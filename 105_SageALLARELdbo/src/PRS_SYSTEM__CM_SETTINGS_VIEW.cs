@@ -688,6 +688,7 @@ EXEC [dbo].[PRS_SYSTEM__CM_SETTINGS_VIEW¦B¦_Ids] @_Ids;",
 
       public bool Remove(PrimaryKey key)
       {
+        if (!this.ContainsKey(key)) return false;
         this._deleted.Add(this[key]);
         this._dirty = true;
         return base.Remove(key);

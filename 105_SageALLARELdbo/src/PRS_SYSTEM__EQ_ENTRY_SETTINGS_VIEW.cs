@@ -793,6 +793,7 @@ EXEC [dbo].[PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW¦B¦_Ids] @_Ids;", whereTerms,
 			/// <returns>true if remove was successful; otherwise, false.</returns>
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				this._dirty = true;
 				return base.Remove(key);

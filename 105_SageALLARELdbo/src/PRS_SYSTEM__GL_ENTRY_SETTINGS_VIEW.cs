@@ -772,6 +772,7 @@ EXEC [dbo].[PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW¦B¦_Ids] @_Ids;",
 
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -2069,6 +2069,7 @@ EXEC [dbo].[RFI_List¦B¦_Ids] @_Ids;";
             /// <param name="key">PrimaryKey of Sage.ALLAREL.dbo.RFI_List to remove.</param>
             public new bool Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

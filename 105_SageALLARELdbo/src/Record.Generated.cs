@@ -183,6 +183,7 @@ namespace Sage.ALLAREL.dbo
 
             public new bool Remove(PJM_MASTER__JOB_SETTINGS.PrimaryKey key)
             {
+                if (!this.ContainsKey(key)) return false;
                 this._deleted.Add(this[key]);
                 this._dirty = true;
                 return base.Remove(key);

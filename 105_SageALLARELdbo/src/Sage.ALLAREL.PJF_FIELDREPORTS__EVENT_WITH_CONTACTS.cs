@@ -1493,6 +1493,7 @@ EXEC [dbo].[PJF_FIELDREPORTS__EVENT_WITH_CONTACTS¦B¦_Ids] @_Ids;";
                 base.Clear();
             }
             public new bool Remove(PrimaryKey key) {
+                if (!this.ContainsKey(key)) return false;
                 this._deleted.Add(this[key]);
                 this._dirty = true;
                 return base.Remove(key);

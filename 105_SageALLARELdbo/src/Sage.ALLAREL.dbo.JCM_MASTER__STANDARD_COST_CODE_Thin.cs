@@ -893,6 +893,7 @@ namespace Sage.ALLAREL.dbo
             /// <summary>Remove an item.</summary>
             public new bool Remove(JCM_MASTER__STANDARD_COST_CODE_Thin.PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
             
                 _dirty = true;

@@ -1435,6 +1435,7 @@ EXEC [dbo].[PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW¦B¦_Ids] @_Ids;";
 
 			public bool Remove(PJD_DOCUMENT__CHANGE_ORDER_LIST_VIEW.PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				this._dirty = true;
 				return base.Remove(key);

@@ -1027,6 +1027,7 @@ EXEC [dbo].[Source¦B¦_Ids] @_Ids;";
 			}
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

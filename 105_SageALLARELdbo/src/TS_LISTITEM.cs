@@ -594,6 +594,7 @@ EXEC [dbo].[TS_LISTITEM¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNowDeclare, 
 
             public new bool Remove(TS_LISTITEM.PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

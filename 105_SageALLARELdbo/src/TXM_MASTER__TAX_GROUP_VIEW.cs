@@ -1039,6 +1039,7 @@ EXEC [dbo].[TXM_MASTER__TAX_GROUP_VIEW¦B¦_Ids] @_Ids;", whereTerms, orderBy, D
             /// </summary>
             public new bool Remove( val.TXM_MASTER__TAX_GROUP_VIEW.PrimaryKey key )
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

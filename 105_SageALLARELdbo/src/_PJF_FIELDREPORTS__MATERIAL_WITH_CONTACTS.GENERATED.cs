@@ -1788,8 +1788,8 @@ EXEC [dbo].[PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS¦B¦_Ids] @_Ids;", whereTer
             }
             public bool Remove(PrimaryKey key)
             {
-                // The indexer throws when the key is absent, so removing an unknown key throws
-                // rather than returning false.
+                // Removing an unknown key returns false.
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -893,6 +893,7 @@ EXEC [dbo].[CNC_ACTIVE__CONTRACT_BY_JOB_VIEW¦B¦_Ids] @_Ids;",
 
             public new bool Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -800,11 +800,11 @@ EXEC [dbo].[JCM_MASTER__EXTRA_Thin¦B¦_Ids] @_Ids;"
             }
 
             /// <summary>
-            /// this[key] throws for a missing key, so removing an absent key throws instead of
-            /// returning false.
+            /// Removing an absent key returns false.
             /// </summary>
             public new bool Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);
