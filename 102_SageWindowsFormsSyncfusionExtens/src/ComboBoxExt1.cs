@@ -202,7 +202,7 @@ namespace Sage.Windows.Forms.SyncfusionExtensions {
 
         MethodInfo ProcessKeyEncapViolator {
             get {
-                if (_refViolator != null) {
+                if (_refViolator == null) {
                     _refViolator = this.GetType().BaseType.BaseType.GetMethod("ProcessKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 }
 
