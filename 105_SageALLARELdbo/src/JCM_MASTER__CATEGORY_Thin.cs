@@ -1740,7 +1740,7 @@ namespace Sage.ALLAREL.dbo
 		}
 
 		/// <summary>
-		/// Searches all columns for each term ANDed tother. Each term is ORed against all columns.
+		/// Searches each column for all terms ANDed together. The columns are ORed.
 		/// </summary>
 		/// <param name="transaction"></param>
 		/// <param name="whereTerms"></param>

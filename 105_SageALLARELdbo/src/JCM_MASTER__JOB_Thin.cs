@@ -584,11 +584,9 @@ EXEC [dbo].[JCM_MASTER__JOB_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow
         /// <summary>
         /// This method treats the given search string as a list of space separated terms to search for.
         /// 
-        /// Each term must exist somewhere in at least one of the specific columns given,
-        /// but not necessarily the same column.
+        /// All terms must exist in the same column, in at least one of the specific columns given.
         /// 
-        /// Each row in the result must contain all terms, however each individual term's occurence
-        /// is OR'ed into the result.
+        /// The terms are AND'ed within each column, and each column's match is OR'ed into the result.
         /// </summary>
         /// <param name="transaction">The Sage.SQL.Transaction that is being used for this operation.</param>
         /// <param name="whereTerms">A group of WHERE filter terms to filter the result set by, or null to ignore.</param>
