@@ -150,7 +150,7 @@ namespace Sage.Windows.Forms.SyncfusionExtensions {
 
             // At MaxLength with nothing selected the key is swallowed, because a typed character
             // would have no selection to replace.
-            if (this.Text.Length >= this.MaxLength && this.TextBox.SelectionLength <= 0) {
+            if (this.MaxLength != 0 && this.Text.Length >= this.MaxLength && this.TextBox.SelectionLength <= 0) {
                 return true;
             } else if (ProcessKeyEncapViolator != null) {
                 object[] args = { key };

@@ -379,7 +379,7 @@ namespace Sage.Windows.Forms.SyncfusionExtensions {
             if (this.AutoCompleteEnabled) {
                 bool bResetTextMaxLength = false;
                 // NOTE : Increased the max length by one since the pasting of text consumes an allowed "one more" character.
-                if (this.Text.Length == this.MaxLength) {
+                if (this.MaxLength != 0 && this.Text.Length == this.MaxLength) {
                     this.MaxLength++;
                     bResetTextMaxLength = true;
                 }

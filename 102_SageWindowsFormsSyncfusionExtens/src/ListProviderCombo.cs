@@ -150,9 +150,11 @@ namespace Sage.Windows.Forms.SyncfusionExtensions
                 // do the auto-complete, let the base class set our SelectedIndex which is 
                 // what we really want, the underlying Text value might need fixing later.
                 //
-                MaxLength += 1;
+                // MaxLength 0 means no limit, so it gets no extra character.
+                int nExtraLength = (MaxLength != 0) ? 1 : 0;
+                MaxLength += nExtraLength;
                 base.PerformTextAutoComplete(e);
-                MaxLength -= 1;
+                MaxLength -= nExtraLength;
 
                 // A non-empty selection means FindItem replaced the prefix during the base call;
                 // the text then becomes the found item, with the typed prefix left unselected and
