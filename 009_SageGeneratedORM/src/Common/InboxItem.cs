@@ -135,6 +135,7 @@ namespace Sage.GeneratedORM.Common
       /// </summary>
       public new bool Remove(PrimaryKey key)
       {
+        if (!ContainsKey(key)) return false;
         _deleted.Add(this[key]);
         _dirty = true;
         return base.Remove(key);

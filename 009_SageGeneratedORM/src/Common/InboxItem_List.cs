@@ -732,6 +732,7 @@ EXEC [Common].[InboxItem_List¦B¦_Ids] @_Ids;";
 			}
 			public new bool Remove(InboxItem_List.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

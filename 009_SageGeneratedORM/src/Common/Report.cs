@@ -130,6 +130,7 @@ namespace Sage.GeneratedORM.Common
 
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

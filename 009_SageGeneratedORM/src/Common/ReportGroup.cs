@@ -66,7 +66,7 @@ namespace Sage.GeneratedORM.Common
 			public void Add(PrimaryKey key, Sage.GeneratedORM.Common.ReportGroup item) { base.Add(key,item); _dirty = true; }
 			public void Add(Sage.GeneratedORM.Common.ReportGroup item) { base.Add(new PrimaryKey(item),item); _dirty = true; }
 			public void Clear() { _deleted.AddRange(this.Values); _dirty = true; base.Clear(); }
-			public bool Remove(PrimaryKey key) { _deleted.Add(this[key]); _dirty = true; return base.Remove(key); }
+			public bool Remove(PrimaryKey key) { if (!ContainsKey(key)) return false; _deleted.Add(this[key]); _dirty = true; return base.Remove(key); }
 			public void Upsert(Sage.SQL.Transaction transaction)
 			{
 				foreach( var v in _deleted ) {

@@ -127,6 +127,7 @@ namespace Sage.GeneratedORM.Common
 			
 			public new bool Remove(Report_List.PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				this._dirty = true;
 				return base.Remove(key);

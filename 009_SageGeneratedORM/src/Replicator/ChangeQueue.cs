@@ -630,6 +630,7 @@ EXEC [Replicator].[ChangeQueue¦B¦_Ids] @_Ids;";
                 base.Clear();
             }
             new public bool Remove(PrimaryKey key) {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -1093,6 +1093,7 @@ EXEC [Replicator].[Column_Setting¦B¦_Ids] @_Ids;";
 
             public new bool Remove( PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove( key);

@@ -613,6 +613,7 @@ namespace Sage.GeneratedORM.Replicator {
                 base.Clear();
             }
             public new bool Remove(PrimaryKey key) {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -473,6 +473,7 @@ EXEC [Replicator].[LogEntry¦B¦_Ids] @_Ids;";
 
 			public bool Remove(PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(base[key]);
 				this._dirty = true;
 				return base.Remove(key);

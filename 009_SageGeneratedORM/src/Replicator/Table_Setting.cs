@@ -101,6 +101,7 @@ namespace Sage.GeneratedORM.Replicator
 
             public new bool Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 this._dirty = true;
                 return base.Remove(key);

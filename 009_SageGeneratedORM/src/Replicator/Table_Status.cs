@@ -841,6 +841,7 @@ EXEC [Replicator].[Table_Status¦B¦_Ids] @_Ids;", whereTerms, orderBy, dateNow,
 			/// <param name="key">The primary key of the item to remove.</param>
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

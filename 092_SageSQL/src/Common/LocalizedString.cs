@@ -265,6 +265,7 @@ namespace Sage.SQL.Common
 
 			public new bool Remove(LocalizedString.PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				_dirty = true;
 				return base.Remove(key);

@@ -303,6 +303,7 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;");
 
             public new bool Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -1092,6 +1092,7 @@ EXEC [Common].[Attachment¦B¦_Ids] @_Ids;";
 
       public new bool Remove(Attachment.PrimaryKey key)
       {
+        if (!ContainsKey(key)) return false;
         _deleted.Add(this[key]);
         _dirty = true;
         return base.Remove(key);

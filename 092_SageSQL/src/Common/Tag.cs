@@ -75,7 +75,7 @@ namespace Sage.SQL.Common {
             public void Add(Tag item) { base.Add(new PrimaryKey(item), item); _dirty = true; }
             private System.Collections.Generic.List<Tag> _deleted = new System.Collections.Generic.List<Tag>();
             public new void Clear() { _deleted.AddRange(this.Values); _dirty = true; base.Clear(); }
-            public new bool Remove(PrimaryKey key) { _deleted.Add(this[key]); _dirty = true; return base.Remove(key); }
+            public new bool Remove(PrimaryKey key) { if (!ContainsKey(key)) return false; _deleted.Add(this[key]); _dirty = true; return base.Remove(key); }
     
             public void Upsert(Transaction transaction) {
                 foreach (Tag item in _deleted) { Tag.Delete(transaction, item); }

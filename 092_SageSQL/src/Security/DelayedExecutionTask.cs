@@ -256,6 +256,7 @@ namespace Sage.SQL.Security
 
             public new bool Remove(PrimaryKey key)
             {
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -910,8 +910,9 @@ namespace Sage.SQL.Security
             /// </summary>
             public new bool Remove(PrimaryKey key)
             {
-                // The indexer throws KeyNotFoundException for a missing key before anything is
-                // recorded. A key that is found is recorded for deletion before it is removed.
+                // A missing key returns false before anything is recorded. A key that is found is
+                // recorded for deletion before it is removed.
+                if (!this.ContainsKey(key)) return false;
                 this._deleted.Add(this[key]);
                 this._dirty = true;
                 return base.Remove(key);

@@ -1022,8 +1022,8 @@ namespace Sage.SQL.Security
             }
             public new bool Remove(PrimaryKey key)
             {
-                // The role is looked up before removal. A missing key therefore throws
-                // KeyNotFoundException instead of returning false.
+                // The role is looked up before removal; a missing key returns false.
+                if (!ContainsKey(key)) return false;
                 _deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);

@@ -1305,6 +1305,7 @@ namespace Sage.SQL.Security
 			/// </returns>
 			public new bool Remove(PrimaryKey key)
 			{
+				if (!ContainsKey(key)) return false;
 				_deleted.Add(this[key]);
 				
 				_dirty = true;

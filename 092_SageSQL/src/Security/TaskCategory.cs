@@ -114,11 +114,11 @@ namespace Sage.SQL.Security
         base.Clear();
       }
       /// <summary>
-      /// this[key] is read before the base removal, so a missing key throws KeyNotFoundException
-      /// instead of returning false.
+      /// this[key] is read before the base removal; a missing key returns false.
       /// </summary>
       public new bool Remove(TaskCategory.PrimaryKey key)
       {
+        if (!this.ContainsKey(key)) return false;
         this._deleted.Add(this[key]);
         this._dirty = true;
         return base.Remove(key);

@@ -138,6 +138,7 @@ namespace Sage.SQL.Security
             
             public new bool Remove(User.PrimaryKey key)
             {
+                if (!this.ContainsKey(key)) return false;
                 this._deleted.Add(this[key]);
                 _dirty = true;
                 return base.Remove(key);
