@@ -35,5 +35,15 @@ namespace Backend.Tests.SageSQL
             Assert.Contains(raw.Parameters[0].ParameterName.TrimStart('@'), where);
             Assert.Equal("J-100'; DROP TABLE x", raw.Parameters[0].Value);
         }
+
+        // Removing a key the container does not hold answers false, as SortedDictionary.Remove does.
+        [Fact]
+        public void PrimaryKeyContainer_RemoveOfAbsentKeyIsFalse()
+        {
+            var container = new PJF_FIELDREPORTS__LABOR_WITH_CONTACT.PrimaryKeyContainer();
+
+            Assert.False(container.Remove(new PJF_FIELDREPORTS__LABOR_WITH_CONTACT.PrimaryKey(System.Guid.NewGuid())));
+            Assert.False(container._Dirty);
+        }
     }
 }
