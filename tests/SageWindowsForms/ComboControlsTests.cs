@@ -53,6 +53,32 @@ namespace Backend.Tests.SageWindowsForms
         }
 
         [DisplayFact]
+        public void CombosWithMaxLengthZeroTakeTextOfAnyLength()
+        {
+            // MaxLength 0 means no limit.
+            using (ComboBoxExt1 combo = new ComboBoxExt1 { MaxLength = 0 })
+            {
+                combo.Text = "Bolt Electric";
+                Assert.Equal("Bolt Electric", combo.Text);
+            }
+
+            using (KeyedComboBoxAdv1 combo = new KeyedComboBoxAdv1 { MaxLength = 0 })
+            {
+                Assert.False(combo.PressKey(Keys.A));
+            }
+        }
+
+        private class KeyedComboBoxAdv1 : ComboBoxAdv1
+        {
+            // True when the combo swallows the key.
+            public bool PressKey(Keys key)
+            {
+                Message msg = new Message();
+                return ProcessCmdKey(ref msg, key);
+            }
+        }
+
+        [DisplayFact]
         public void ListProviderComboHandsTypeAheadToHandleFindItemAndElseSearchesItself()
         {
             using (ListProviderCombo combo = new ListProviderCombo { DisplayMember = "Name", ValueMember = "Id" })

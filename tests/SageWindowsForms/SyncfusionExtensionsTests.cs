@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Sage.Windows.Forms.SyncfusionExtensions;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
@@ -34,6 +35,30 @@ namespace Backend.Tests.SageWindowsForms
             GridStyleInfo cell = MaskedCell(model, ClipModes.ExcludeLiterals);
             Assert.False(cell.CellModel.ApplyText(cell, "12-AB"));
             Assert.Throws<FormatException>(() => cell.CellModel.ApplyFormattedText(cell, "12-AB", 1));
+        }
+
+        [Fact]
+        public void MaskedCellTakesRawValueOfMaskEndingInLiteral()
+        {
+            GridStyleInfo cell = MaskedCell(new GridModel(), ClipModes.ExcludeLiterals);
+            cell.MaskEdit.Mask = "(###)";
+            Assert.True(cell.CellModel.ApplyText(cell, "555"));
+            Assert.Equal("(555)", cell.Text);
+        }
+
+        [DisplayFact]
+        public void NavigationBackFromAnUnlistedObjectGoesToTheFirstItem()
+        {
+            using (NavigationControls navigation = new NavigationControls())
+            {
+                navigation.SetNavigationObject(1);
+                navigation.SetNavigationObject(2);
+                navigation.UpdateUI(99);
+                object reached = null;
+                navigation.NavigationObjectChanged += (s, e) => reached = e.NavigatedToObject;
+                ((Button)navigation.Controls["navBack"]).PerformClick();
+                Assert.Equal(1, reached);
+            }
         }
     }
 }
