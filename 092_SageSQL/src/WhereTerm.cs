@@ -206,7 +206,7 @@ namespace Sage.SQL
 						this.ParametersWithValues.Add(new Tuple<string, object>("@" + columnName.MakeUnique(), v));
 					}
 				}
-				this.IsStringColumn = this.ParametersWithValues[0].Item2.GetType() == typeof(String);
+				this.IsStringColumn = this.ParametersWithValues[0].Item2 is String;
 			}
 		}
 
@@ -321,7 +321,7 @@ namespace Sage.SQL
 					}
 					else if (castColumnToNVarchar)
 					{
-						this.ParametersWithValues.Add(new Tuple<string, object>("@" + column.Name.MakeUnique(), v.ToString()));
+						this.ParametersWithValues.Add(new Tuple<string, object>("@" + column.Name.MakeUnique(), v?.ToString()));
 					}
 					else
 					{
