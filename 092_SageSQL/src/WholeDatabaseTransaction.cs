@@ -53,14 +53,13 @@ namespace Sage.SQL
 				// The original is overwritten by the temp copy; if this fails, Committed stays
 				// false and Dispose rolls back.
 				this.Server.RestoreDatabase(backupFile, this.Name, dataFilepath, logFilepath, true, true, true);
+				this.Committed = true;
 
 				// Delete the TempDatabase
 				this.Server.DropDatabase(this.TempDatabaseName, true, true, false);
 
 				// Delete the backup file
 				this.DeleteBackupFiles(backupFile);
-
-				this.Committed = true;
 			}
 		}
 
