@@ -49,5 +49,26 @@ namespace Backend.Tests.ObteTix
                 Directory.Delete(dir, true);
             }
         }
+
+        // A directory without its longevity makes the service body throw: the service stops
+        // instead of staying up with nothing running.
+        [Fact]
+        public void ServiceStopsWhenItsBodyThrows()
+        {
+            var previous = Service.WindowsServiceForInteractiveControl;
+            global::ObteTix.Program.ForceUserInteractive = true;
+            var main = new Thread(() => global::ObteTix.Program.Main(new[] { Path.GetTempPath() })) { IsBackground = true };
+            main.Start();
+
+            var deadline = DateTime.UtcNow.AddSeconds(30);
+            Service.WindowsService service;
+            while (((service = Service.WindowsServiceForInteractiveControl) == previous || !service.IsCancellationRequested) && DateTime.UtcNow < deadline)
+            {
+                Thread.Sleep(100);
+            }
+
+            Assert.NotSame(previous, service);
+            Assert.True(service.IsCancellationRequested);
+        }
     }
 }
