@@ -105,7 +105,7 @@ namespace Sage.Data.CRE.Transactional
                   row[APPL_ABBR] = abbrev;
                   // Worst case - an application name with one or more embedded blanks can be split into
                   // multiple monikers... and we need to rebuild. Best case - this is the only moniker.
-                  System.Text.StringBuilder name = new System.Text.StringBuilder(NextNonEmpty(fields, ref index));
+                  System.Text.StringBuilder name = new System.Text.StringBuilder(index < fields.Length ? NextNonEmpty(fields, ref index) : String.Empty);
                   // Each token after the name is either a known keyword or another word of the
                   // name, e.g. "JC Job Cost UPDATES" gives the name "Job Cost" with UPDATES set.
                   while (index < fields.Length)
