@@ -202,7 +202,7 @@ namespace Sage.Windows.Forms.SyncfusionExtensions {
 
         MethodInfo ProcessKeyEncapViolator {
             get {
-                if (_refViolator != null) {
+                if (_refViolator == null) {
                     _refViolator = this.GetType().BaseType.BaseType.GetMethod("ProcessKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 }
 
@@ -379,7 +379,7 @@ namespace Sage.Windows.Forms.SyncfusionExtensions {
             if (this.AutoCompleteEnabled) {
                 bool bResetTextMaxLength = false;
                 // NOTE : Increased the max length by one since the pasting of text consumes an allowed "one more" character.
-                if (this.Text.Length == this.MaxLength) {
+                if (this.MaxLength != 0 && this.Text.Length == this.MaxLength) {
                     this.MaxLength++;
                     bResetTextMaxLength = true;
                 }
@@ -796,7 +796,7 @@ namespace Sage.Windows.Forms.SyncfusionExtensions {
         private void TextBox_TextChanged(object sender, EventArgs e) {
             // Text longer than the text box MaxLength, for example from a paste, is cut down to
             // that length.
-            if (this.Text.Length > this.TextBox.MaxLength) {
+            if (this.TextBox.MaxLength != 0 && this.Text.Length > this.TextBox.MaxLength) {
                 this.Text = this.Text.Substring(0, this.TextBox.MaxLength);
             }
         }

@@ -135,6 +135,7 @@ namespace Sage.ALLAREL.dbo
 
 			public bool Remove(PrimaryKey key)
 			{
+				if (!this.ContainsKey(key)) return false;
 				this._deleted.Add(this[key]);
 				this._dirty = true;
 				return base.Remove(key);
@@ -1739,7 +1740,7 @@ namespace Sage.ALLAREL.dbo
 		}
 
 		/// <summary>
-		/// Searches all columns for each term ANDed tother. Each term is ORed against all columns.
+		/// Searches each column for all terms ANDed together. The columns are ORed.
 		/// </summary>
 		/// <param name="transaction"></param>
 		/// <param name="whereTerms"></param>

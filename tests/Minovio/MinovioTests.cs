@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
+using System.Xml;
 using Backend.Tests.SageBase;
 using Sage.Messaging;
 using Sage.MINOVIO.WebServices.BusinessLogic;
@@ -88,6 +89,15 @@ namespace Backend.Tests.Minovio
 		}
 
 		[Fact]
+		public void ATruncatedNameWithAnAmpersandIsLoggedAndCreated()
+		{
+			var result = Assert.Single(Execute(Account(), CreateChange("Smith & Sons Ltd")));
+
+			Assert.Equal(ERPTransactionStatusEnum.Success, result.Status);
+			Assert.Contains("\"Smith & Sons Ltd\"", File.ReadAllText(Path.ChangeExtension(_dataFile, ".log")));
+		}
+
+		[Fact]
 		public void UpdateAndDeleteReachTheStoredAccountByItsLocalId()
 		{
 			Execute(Account(), CreateChange("Old"));
@@ -126,17 +136,34 @@ namespace Backend.Tests.Minovio
 		}
 
 		[Fact]
-		public void ACreateWithoutForeignIdEndsTheBatch()
+		public void ACreateWithoutForeignIdFailsWithoutStoppingTheBatch()
 		{
 			var noForeignId = CreateChange("First");
 			noForeignId.ChangeList.Remove(SageStoDataWrapper.CHANGES_FOREIGNID);
 
 			var results = Execute(Account(), noForeignId, CreateChange("Second"));
 
-			Assert.Empty(results);
-			Assert.Empty(Account().GetChanges(SageStoDataWrapper.FIRSTTOKEN).DataList);
+			Assert.Equal(2, results.Length);
+			Assert.Equal(ERPTransactionStatusEnum.Error, results[0].Status);
+			Assert.Equal("No foreign id was specified in the DataChange object.", results[0].Message);
+			Assert.Equal(ERPTransactionStatusEnum.Success, results[1].Status);
+			Assert.Equal("Second", Assert.Single(Account().GetChanges(SageStoDataWrapper.FIRSTTOKEN).DataList).GetString("Name"));
 			Assert.Throws<ArgumentNullException>(() => Account().GetChanges(""));
 			Assert.Null(new EntityFactory().Create("admin", "secret", "Demo", "order"));
+		}
+
+		[Fact]
+		public void ANestedSchemaCustomisationIsMergedOnce()
+		{
+			var schema = new XmlDocument();
+			schema.LoadXml("<xsd:schema xmlns:xsd='http://www.w3.org/2001/XMLSchema'><xsd:element name='order'><xsd:complexType><xsd:sequence /></xsd:complexType></xsd:element></xsd:schema>");
+			var customisation = new XmlDocument();
+			customisation.LoadXml("<Customisations xmlns:xsd='http://www.w3.org/2001/XMLSchema'><order><xsd:element name='Lines'><xsd:complexType><xsd:sequence><xsd:element name='Sku' /></xsd:sequence></xsd:complexType></xsd:element></order></Customisations>");
+
+			XMLHelper.MergeSchemaCustomisations(schema, customisation);
+
+			Assert.Equal(1, schema.SelectNodes("//*[@name='Lines']").Count);
+			Assert.Equal(1, schema.SelectNodes("//*[@name='Sku']").Count);
 		}
 
 		[Fact]
