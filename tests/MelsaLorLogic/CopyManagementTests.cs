@@ -30,25 +30,32 @@ namespace Backend.Tests.MelsaLorLogic
         private static WorkspaceMappingDetail DatabaseMapping() =>
             new WorkspaceMappingDetail { Type = (int)WorkspaceMappingType.Database, FromDatabaseName = "Sales", ToDatabaseName = "SalesCopy" };
 
-        [Fact]
-        public void ReportCopyIntoAnotherTenantTakesTheMappedDatabase()
+        // The report, on the "Orders" table of database "Sales", copied through ReportCopier with the
+        // mapping into the tenant and onto database "SalesCopy".
+        private static ReportDefinition CopyReport(ReportDefinition report, WorkspaceMappingDetail mapping, Guid tenantId)
         {
             var source = Database("Sales", "Orders of sales");
-            var destination = Database("SalesCopy", string.Empty);
-            var report = new ReportDefinition { Id = Guid.NewGuid(), Name = "Orders", TenantId = Guid.NewGuid() };
             report.ReportDataSource.Add(new ReportDataSource { QuerySourceId = Table(source).Id });
             var repository = new Mock<ISystemRepository>();
             repository.Setup(r => r.GetRelationshipsByQuerySourceTwoWay(It.IsAny<List<Guid>>())).Returns(new List<Relationship>());
-            var tenantId = Guid.NewGuid();
 
-            var copier = new ReportCopier(report, tenantId, new List<WorkspaceMappingDetail> { DatabaseMapping() },
-                new List<Connection> { destination }, repository.Object, Mock.Of<IExtensibilityFactory>(), Mock.Of<IConnectionLogic>());
-            var copy = copier.Copy(new DataSourceConnections
+            var copier = new ReportCopier(report, tenantId, new List<WorkspaceMappingDetail> { mapping },
+                new List<Connection> { Database("SalesCopy", string.Empty) }, repository.Object, Mock.Of<IExtensibilityFactory>(), Mock.Of<IConnectionLogic>());
+            return copier.Copy(new DataSourceConnections
             {
                 AllSourceConnections = new List<Connection> { source },
                 QuerySourceInfos = new List<QuerySourceInfo>(),
                 QuerySourceFieldInfos = new List<QuerySourceFieldInfo>()
             });
+        }
+
+        [Fact]
+        public void ReportCopyIntoAnotherTenantTakesTheMappedDatabase()
+        {
+            var report = new ReportDefinition { Id = Guid.NewGuid(), Name = "Orders", TenantId = Guid.NewGuid() };
+            var tenantId = Guid.NewGuid();
+
+            var copy = CopyReport(report, DatabaseMapping(), tenantId);
 
             Assert.Equal(tenantId, copy.TenantId);
             Assert.Equal(report.Id, copy.SourceId);
@@ -58,22 +65,11 @@ namespace Backend.Tests.MelsaLorLogic
         [Fact]
         public void ReportCopyWithAMappingForAnAbsentDatabaseStillCopies()
         {
-            var source = Database("Sales", "Orders of sales");
             var report = new ReportDefinition { Id = Guid.NewGuid(), Name = "Orders", TenantId = Guid.NewGuid() };
-            report.ReportDataSource.Add(new ReportDataSource { QuerySourceId = Table(source).Id });
-            var repository = new Mock<ISystemRepository>();
-            repository.Setup(r => r.GetRelationshipsByQuerySourceTwoWay(It.IsAny<List<Guid>>())).Returns(new List<Relationship>());
             var mapping = new WorkspaceMappingDetail { Type = (int)WorkspaceMappingType.Database, FromDatabaseName = "Archive", ToDatabaseName = "SalesCopy" };
             var tenantId = Guid.NewGuid();
 
-            var copier = new ReportCopier(report, tenantId, new List<WorkspaceMappingDetail> { mapping },
-                new List<Connection> { Database("SalesCopy", string.Empty) }, repository.Object, Mock.Of<IExtensibilityFactory>(), Mock.Of<IConnectionLogic>());
-            var copy = copier.Copy(new DataSourceConnections
-            {
-                AllSourceConnections = new List<Connection> { source },
-                QuerySourceInfos = new List<QuerySourceInfo>(),
-                QuerySourceFieldInfos = new List<QuerySourceFieldInfo>()
-            });
+            var copy = CopyReport(report, mapping, tenantId);
 
             Assert.Equal(tenantId, copy.TenantId);
             Assert.Equal(report.Id, copy.SourceId);
