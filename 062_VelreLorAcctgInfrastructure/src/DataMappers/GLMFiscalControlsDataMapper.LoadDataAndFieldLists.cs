@@ -16,13 +16,13 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
             // Only objects that implement INotifyLoadData take part. Any other object, and null,
             // passes through the "as" cast as null and is left alone, so the mapper never requires
             // the notification.
-            INotifyLoadData pLoadData = dataObject as INotifyLoadData;
+            INotifyLoadData notifyLoadData = dataObject as INotifyLoadData;
 
             // A null here means the object does not listen for load events, and that is not an
             // error.
-            if (pLoadData != null)
+            if (notifyLoadData != null)
             {
-                pLoadData.BeginLoadData();
+                notifyLoadData.BeginLoadData();
             }
         }
 
@@ -34,11 +34,11 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
         {
             // This uses the same cast rule as BeginLoadData, so an object that got no begin call
             // gets no end call either, and calls on null do nothing.
-            INotifyLoadData pLoadData = dataObject as INotifyLoadData;
+            INotifyLoadData notifyLoadData = dataObject as INotifyLoadData;
 
-            if (pLoadData != null)
+            if (notifyLoadData != null)
             {
-                pLoadData.EndLoadData();
+                notifyLoadData.EndLoadData();
             }
         }
 
