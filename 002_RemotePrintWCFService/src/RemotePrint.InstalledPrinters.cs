@@ -76,9 +76,9 @@ namespace RemotePrintWCFService
                     string filePath = Path.Combine(directoryPath, _persistedFileName);
 
                     XmlSerializer serializer = new XmlSerializer(typeof(RPInstalledPrinters));
-                    TextWriter SW = new StreamWriter(filePath);
-                    serializer.Serialize(SW, printers);
-                    SW.Close();
+                    TextWriter writer = new StreamWriter(filePath);
+                    serializer.Serialize(writer, printers);
+                    writer.Close();
                 }
 			}
 			catch (Exception ex)
