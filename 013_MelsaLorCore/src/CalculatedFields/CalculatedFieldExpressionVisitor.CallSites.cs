@@ -1,4 +1,4 @@
-// Call-site holders of CalculatedFieldExpressionVisitor.12.cs's dynamic binders: plain static fields the hidden code fills on first use.
+// Call-site holders of CalculatedFieldExpressionVisitor.DynamicComparisons.cs's dynamic binders: plain static fields the hidden code fills on first use.
 using System;
 using System.Runtime.CompilerServices;
 
