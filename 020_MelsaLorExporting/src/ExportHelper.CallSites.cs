@@ -1,4 +1,4 @@
-// Call-site holders of ExportHelper.21.cs's dynamic binders: plain static fields the hidden code fills on first use.
+// Call-site holders of ExportHelper.DynamicClosures.cs's dynamic binders: plain static fields the hidden code fills on first use.
 namespace MelsaLor.Exporting
 {
     public static partial class ExportHelper

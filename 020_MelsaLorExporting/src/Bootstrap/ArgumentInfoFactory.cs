@@ -3,7 +3,7 @@ using Microsoft.CSharp.RuntimeBinder;
 namespace Bootstrap
 {
     /// <summary>
-    /// Makes the argument-info arrays of ExportHelper.21.cs's dynamic binders.
+    /// Makes the argument-info arrays of ExportHelper.DynamicClosures.cs's dynamic binders.
     /// </summary>
     internal static class ArgumentInfoFactory
     {

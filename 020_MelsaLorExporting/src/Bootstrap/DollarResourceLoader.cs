@@ -3,7 +3,7 @@ using System.Resources;
 namespace Bootstrap
 {
     /// <summary>
-    /// Reader of the strings ExportHelper.21.cs keeps hidden. Their resource is not shipped, so
+    /// Reader of the strings ExportHelper.DynamicClosures.cs keeps hidden. Their resource is not shipped, so
     /// every read fails.
     /// </summary>
     internal static class DollarResourceLoader

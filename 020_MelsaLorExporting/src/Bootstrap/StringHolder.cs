@@ -1,7 +1,7 @@
 namespace Bootstrap
 {
     /// <summary>
-    /// The argument name ExportHelper.21.cs's dynamic binders give their arguments: none.
+    /// The argument name ExportHelper.DynamicClosures.cs's dynamic binders give their arguments: none.
     /// </summary>
     internal static class StringHolder
     {
