@@ -63,10 +63,10 @@ namespace MelsaLor.Exporting.Word.Builder
             return imageElement;
         }
 
-        private Tuple<long, long> GetImageSizeInches(byte[] x, long width, long height)
+        private Tuple<long, long> GetImageSizeInches(byte[] imageBytes, long width, long height)
         {
             // size of image in EMU
-            var memoryStream = new MemoryStream(x);
+            var memoryStream = new MemoryStream(imageBytes);
             // Only the decoded pixel dimensions are used; bytes that are not a readable image make
             // the Bitmap constructor throw.
             var img = new Bitmap(memoryStream);

@@ -8,10 +8,10 @@ namespace MelsaLor.Exporting.Word.Builder
 {
     public partial class WordBuilder
     {
-        private int MeasureElements(List<OpenXmlElement> x, double currentGap)
+        private int MeasureElements(List<OpenXmlElement> elements, double currentGap)
         {
             var height = ResourceLoader.ka(6040);
-            foreach (var el in x)
+            foreach (var el in elements)
             {
                 if (el is Paragraph) height += MeasureParagraph((Paragraph)el, currentGap);
                 else if (el is Table) height += MeasureTable((Table)el, currentGap);
@@ -21,13 +21,13 @@ namespace MelsaLor.Exporting.Word.Builder
             // currentGap only here, once for the whole list.
             return System.Convert.ToInt32(height * currentGap);
         }
-        private int MeasureParagraph(Paragraph x, double currentGap)
+        private int MeasureParagraph(Paragraph paragraph, double currentGap)
         {
             // A paragraph with no children still takes a fixed height, so empty paragraphs are
             // counted too.
-            if (x.ChildElements.Count == 0) return ResourceLoader.ka(6044);
+            if (paragraph.ChildElements.Count == 0) return ResourceLoader.ka(6044);
             var height = ResourceLoader.ka(6048);
-            foreach (var el in x.ChildElements)
+            foreach (var el in paragraph.ChildElements)
             {
                 // Only Run children count; other paragraph content such as properties adds no
                 // height.
@@ -35,10 +35,10 @@ namespace MelsaLor.Exporting.Word.Builder
             }
             return height;
         }
-        private int MeasureRun(Run x, double currentGap)
+        private int MeasureRun(Run run, double currentGap)
         {
             var height = ResourceLoader.ka(6052);
-            foreach (var el in x.ChildElements)
+            foreach (var el in run.ChildElements)
             {
                 if (el is Break) height += ResourceLoader.ka(6056);
                 else if (el is Paragraph) height += MeasureParagraph((Paragraph)el, currentGap);
@@ -47,11 +47,11 @@ namespace MelsaLor.Exporting.Word.Builder
             }
             return height;
         }
-        private int MeasurePicture(DocumentFormat.OpenXml.Drawing.Pictures.Picture x, double currentGap)
+        private int MeasurePicture(DocumentFormat.OpenXml.Drawing.Pictures.Picture picture, double currentGap)
         {
             // Assumes ShapeProperties, Transform2D and Extents are all set; a picture without any
             // of them throws here.
-            var imageHeight = (double)x.ShapeProperties.Transform2D.Extents.Cy.Value;
+            var imageHeight = (double)picture.ShapeProperties.Transform2D.Extents.Cy.Value;
             // One line's height in the picture's extent units is scaled by currentGap, so wider
             // spacing makes a picture count as fewer lines.
             var heightLine = currentGap * ResourceLoader.kd(6060);
@@ -59,19 +59,19 @@ namespace MelsaLor.Exporting.Word.Builder
             // instead of truncating it.
             return System.Convert.ToInt32((imageHeight + heightLine - ResourceLoader.kd(6068)) / heightLine);
         }
-        private int MeasureTable(Table x, double currentGap)
+        private int MeasureTable(Table table, double currentGap)
         {
             var height = ResourceLoader.ka(6076);
-            foreach (var el in x.ChildElements)
+            foreach (var el in table.ChildElements)
             {
                 if (el is TableRow) height += MeasureTableRow((TableRow)el, currentGap);
             }
             return height;
         }
-        private int MeasureTableRow(TableRow x, double currentGap)
+        private int MeasureTableRow(TableRow row, double currentGap)
         {
             var height = ResourceLoader.ka(6080);
-            foreach (var el in x.ChildElements)
+            foreach (var el in row.ChildElements)
             {
                 // A row is as tall as its tallest cell, so cell heights are combined with Max, not
                 // summed.
@@ -79,10 +79,10 @@ namespace MelsaLor.Exporting.Word.Builder
             }
             return height;
         }
-        private int MeasureTableCell(TableCell x, double currentGap)
+        private int MeasureTableCell(TableCell cell, double currentGap)
         {
             var height = ResourceLoader.ka(6084);
-            foreach (var el in x.ChildElements)
+            foreach (var el in cell.ChildElements)
             {
                 if (el is Paragraph) height += MeasureParagraph((Paragraph)el, currentGap);
                 else if (el is Table) height += MeasureTable((Table)el, currentGap);
@@ -91,7 +91,7 @@ namespace MelsaLor.Exporting.Word.Builder
             return height;
         }
 
-        private Table CreateTable(int n)
+        private Table CreateTable(int columnCount)
         {
             var wordTable = new Table();
             var props = new TableProperties();
@@ -108,7 +108,7 @@ namespace MelsaLor.Exporting.Word.Builder
             var tblGrid = new TableGrid();
             // Every column gets the same integer share of the table width, so the remainder of the
             // division is dropped and the grid can fall slightly short of full width.
-            for (var i = ResourceLoader.ka(6140); i < n; i += ResourceLoader.ka(6152)) tblGrid.Append(new GridColumn() { Width = ((System.Convert.ToInt32(EmbeddedResourceLoader.lr(749))) / n).ToString() });
+            for (var i = ResourceLoader.ka(6140); i < columnCount; i += ResourceLoader.ka(6152)) tblGrid.Append(new GridColumn() { Width = ((System.Convert.ToInt32(EmbeddedResourceLoader.lr(749))) / columnCount).ToString() });
             wordTable.AppendChild<TableGrid>(tblGrid);
             return wordTable;
         }
