@@ -6,18 +6,18 @@ using MelsaLor.Framework.Components.ExpressionEvaluations.Functions;
 namespace MelsaLor.Core.CalculatedFields {
     public partial class CalculatedFieldExpressionVisitor : ExpressionVisitor {
         public override void Visit(LenToken lengthToken) {
-            Token length = lengthToken.SubTrees[Param.STR].ToSingleResultToken();
-            object member = ExecuteSubTreOnDataSourceForSingleResult(length);
+            Token strToken = lengthToken.SubTrees[Param.STR].ToSingleResultToken();
+            object str = ExecuteSubTreOnDataSourceForSingleResult(strToken);
             // A missing value counts as length zero rather than failing.
-            Context[lengthToken.TokenId] = (member != null) ? member.ToString().Length : 0;
+            Context[lengthToken.TokenId] = (str != null) ? str.ToString().Length : 0;
         }
         public override void Visit(LpadToken lpadToken) {
-            Token stringLength = lpadToken.SubTrees[Param.STR].ToSingleResultToken();
-            object str = Convert.ToString(ExecuteSubTreOnDataSourceForSingleResult(stringLength));
-            Token lengthLength = lpadToken.SubTrees[Param.LENGTH].ToSingleResultToken();
-            object length = Convert.ToInt32(ExecuteSubTreOnDataSourceForSingleResult(lengthLength));
-            Token padStringLength = lpadToken.SubTrees[Param.PAD_STRING].ToSingleResultToken();
-            object padString = Convert.ToString(ExecuteSubTreOnDataSourceForSingleResult(padStringLength));
+            Token strToken = lpadToken.SubTrees[Param.STR].ToSingleResultToken();
+            object str = Convert.ToString(ExecuteSubTreOnDataSourceForSingleResult(strToken));
+            Token lengthToken = lpadToken.SubTrees[Param.LENGTH].ToSingleResultToken();
+            object length = Convert.ToInt32(ExecuteSubTreOnDataSourceForSingleResult(lengthToken));
+            Token padStringToken = lpadToken.SubTrees[Param.PAD_STRING].ToSingleResultToken();
+            object padString = Convert.ToString(ExecuteSubTreOnDataSourceForSingleResult(padStringToken));
             // Only the first character of the pad text is repeated, length times, before the input
             // text.
             var result = string.Concat(new string(padString.ToString()[0], Convert.ToInt32(length)), str);
