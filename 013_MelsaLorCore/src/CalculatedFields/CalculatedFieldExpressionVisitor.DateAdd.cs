@@ -32,37 +32,37 @@ namespace MelsaLor.Core.CalculatedFields
             switch (normalString)
             {
                 case IntervalTypeConstants.DateAddDay:
-                    result = DateUtility.DateAdd(DateInterval.Day, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.Day, number, date);
                     break;
                 case IntervalTypeConstants.DateAddDayOfYear:
-                    result = DateUtility.DateAdd(DateInterval.DayOfYear, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.DayOfYear, number, date);
                     break;
                 case IntervalTypeConstants.DateAddHour:
-                    result = DateUtility.DateAdd(DateInterval.Hour, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.Hour, number, date);
                     break;
                 case IntervalTypeConstants.DateAddMillisecond:
-                    result = DateUtility.DateAdd(DateInterval.Millisecond, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.Millisecond, number, date);
                     break;
                 case IntervalTypeConstants.DateAddMinute:
-                    result = DateUtility.DateAdd(DateInterval.Minute, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.Minute, number, date);
                     break;
                 case IntervalTypeConstants.DateAddMonth:
-                    result = DateUtility.DateAdd(DateInterval.Month, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.Month, number, date);
                     break;
                 case IntervalTypeConstants.DateAddQuarter:
-                    result = DateUtility.DateAdd(DateInterval.Quarter, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.Quarter, number, date);
                     break;
                 case IntervalTypeConstants.DateAddSecond:
-                    result = DateUtility.DateAdd(DateInterval.Second, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.Second, number, date);
                     break;
                 case IntervalTypeConstants.DateAddWeekday:
-                    result = DateUtility.DateAdd(DateInterval.Weekday, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.Weekday, number, date);
                     break;
                 case IntervalTypeConstants.DateAddWeekofyear:
-                    result = DateUtility.DateAdd(DateInterval.WeekOfYear, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.WeekOfYear, number, date);
                     break;
                 case IntervalTypeConstants.DateAddYear:
-                    result = DateUtility.DateAdd(DateInterval.Year, (double)number, date);
+                    result = DateUtility.DateAdd(DateInterval.Year, number, date);
                     break;
             }
 
