@@ -13,18 +13,18 @@ namespace MelsaLor.Core.CalculatedFields {
         }
         public override void Visit(LpadToken lpadToken) {
             Token strToken = lpadToken.SubTrees[Param.STR].ToSingleResultToken();
-            object str = Convert.ToString(ExecuteSubTreOnDataSourceForSingleResult(strToken));
+            string str = Convert.ToString(ExecuteSubTreOnDataSourceForSingleResult(strToken));
             Token lengthToken = lpadToken.SubTrees[Param.LENGTH].ToSingleResultToken();
-            object length = Convert.ToInt32(ExecuteSubTreOnDataSourceForSingleResult(lengthToken));
+            int length = Convert.ToInt32(ExecuteSubTreOnDataSourceForSingleResult(lengthToken));
             Token padStringToken = lpadToken.SubTrees[Param.PAD_STRING].ToSingleResultToken();
-            object padString = Convert.ToString(ExecuteSubTreOnDataSourceForSingleResult(padStringToken));
+            string padString = Convert.ToString(ExecuteSubTreOnDataSourceForSingleResult(padStringToken));
             // Only the first character of the pad text is repeated, length times, before the input
             // text.
-            var result = string.Concat(new string(padString.ToString()[0], Convert.ToInt32(length)), str);
+            var result = string.Concat(new string(padString[0], length), str);
             // Keeps the rightmost length characters, so longer input is truncated from the left.
             // With str "42", length 5 and pad "0", "0000042" becomes "00042"; with str "abcdefg"
             // and length 3 it becomes "efg".
-            Context[lpadToken.TokenId] = result.Substring(result.Length > Convert.ToInt32(length) ? result.Length - Convert.ToInt32(length) : 0);
+            Context[lpadToken.TokenId] = result.Substring(result.Length > length ? result.Length - length : 0);
         }
     }
 }
