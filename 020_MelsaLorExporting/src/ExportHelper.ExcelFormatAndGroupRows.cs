@@ -27,7 +27,7 @@ namespace MelsaLor.Exporting
                     CustomFormat = string.Empty
                 };
             }
-            var format1 = ExcelFormats.String;
+            var cellType = ExcelFormats.String;
             var formatString = "";
             var text = Convert.ToString(value);
             // Values with no format go out as plain text without a custom format.
@@ -43,19 +43,19 @@ namespace MelsaLor.Exporting
 
             if (dataType == CommonHelper.DataType.Numeric || dataType == CommonHelper.DataType.Decimal)
             {
-                format1 = ExcelFormats.Numeric;
+                cellType = ExcelFormats.Numeric;
             }
             else if (dataType == CommonHelper.DataType.Boolean)
             {
-                format1 = ExcelFormats.Boolean;
+                cellType = ExcelFormats.Boolean;
             }
             // The format and cell type are passed by reference, so FormatExportValue may change
             // the custom format and type that end up in the returned cell.
-            formatString = FormatExportValue(text, dataType, ref format, ref format1, false);
+            formatString = FormatExportValue(text, dataType, ref format, ref cellType, false);
             return new ExcelFormattedValue
             {
                 Value = formatString,
-                Type = format1,
+                Type = cellType,
                 CustomFormat = format
             };
         }

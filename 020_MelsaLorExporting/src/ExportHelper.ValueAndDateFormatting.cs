@@ -126,17 +126,17 @@ namespace MelsaLor.Exporting
         /// Only a decimal is formatted. Anything else is returned as text with the generic decimal
         /// cell format and an empty pattern.
         /// </summary>
-        private static string FormatDecimalValue(object ds, ref string format, ref ExcelFormats excelFormat, bool excelExport = false)
+        private static string FormatDecimalValue(object value, ref string format, ref ExcelFormats excelFormat, bool excelExport = false)
         {
-            var strNumber = ds as decimal?;
-            if (strNumber == null)
+            var decimalValue = value as decimal?;
+            if (decimalValue == null)
             {
                 excelFormat = ExcelFormats.DecimalExcelFormat;
                 format = string.Empty;
-                return ds.ToString();
+                return value.ToString();
             }
 
-            decimal number = (decimal)ds;
+            decimal number = (decimal)value;
             excelFormat = ExcelFormats.Decimal;
             // Maps the front end's format names onto short keys. For example "currency2" becomes
             // "n2" and "percentage1" becomes "p1", which are then matched below.
@@ -335,14 +335,14 @@ namespace MelsaLor.Exporting
                     }
                     else
                     {
-                        int num;
-                        if (int.TryParse(value, out num))
+                        int wholeNumber;
+                        if (int.TryParse(value, out wholeNumber))
                         {
                             // A whole number that is not a date gets group separators only when
                             // the pattern is "n0". Any other number is returned as it came in.
                             if (jsFormat.Equals("n0"))
                             {
-                                valueFormat.Value = num.ToString("n0");
+                                valueFormat.Value = wholeNumber.ToString("n0");
                                 break;
                             }
                         }
