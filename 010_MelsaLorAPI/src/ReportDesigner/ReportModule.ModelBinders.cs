@@ -35,12 +35,11 @@ namespace MelsaLor.API.ReportDesigner
                 string body = reader.ReadToEnd();
                 // NullValueHandling.Ignore skips JSON nulls, so properties keep their constructor
                 // or default values instead of being set to null.
-                var model = JsonConvert.DeserializeObject<ReportSavingParameter>(body, new JsonSerializerSettings
+                return JsonConvert.DeserializeObject<ReportSavingParameter>(body, new JsonSerializerSettings
                 {
                     NullValueHandling = NullValueHandling.Ignore,
                     Converters = new List<JsonConverter> { new ReportPartContentConverter() }
                 });
-                return model;
             }
         }
 
@@ -61,10 +60,9 @@ namespace MelsaLor.API.ReportDesigner
             using (var reader = new StreamReader(context.Request.Body))
             {
                 string body = reader.ReadToEnd();
-                var model = JsonConvert.DeserializeObject<ReportFilterFieldPagedRequest>(body, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore,
+                return JsonConvert.DeserializeObject<ReportFilterFieldPagedRequest>(body, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore,
                     Converters = new List<JsonConverter> { new ReportPartContentConverter() }
                 });
-                return model;
             }
         }
 
