@@ -61,13 +61,13 @@ namespace MelsaLor.API.ReportDesigner
                     // The filter is added to the definition loaded for this report id and version,
                     // using the same context values.
                     var filtered = currentReportService.GetReportDefinition(contextValues, id, version);
-                    var result2 = currentReportService.AddFilter(
+                    var result = currentReportService.AddFilter(
                         contextValues,
                         filtered,
                         request.Body
                     );
 
-                    return result2;
+                    return result;
                 }
             );
         }
