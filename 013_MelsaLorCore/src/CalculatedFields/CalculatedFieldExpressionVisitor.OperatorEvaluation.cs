@@ -59,9 +59,9 @@ namespace MelsaLor.Core.CalculatedFields
 
             if (otherValue is bool)
             {
-                bool flag;
-                if (!bool.TryParse(text, out flag)) return false;
-                value = flag;
+                bool boolValue;
+                if (!bool.TryParse(text, out boolValue)) return false;
+                value = boolValue;
                 return true;
             }
 
