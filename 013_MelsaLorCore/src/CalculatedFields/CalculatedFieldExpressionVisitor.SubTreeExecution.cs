@@ -57,8 +57,7 @@ namespace MelsaLor.Core.CalculatedFields
             innerVisitor.RawFields = RawFields;
             subTree.Accept(innerVisitor);
 
-            var result = innerVisitor.Context[subTree.TokenId];
-            return result;
+            return innerVisitor.Context[subTree.TokenId];
         }
 
         /// <summary>
