@@ -157,8 +157,7 @@ namespace MelsaLor.Exporting
                 var customReportUrl = setting.WebUrlResolver.ResolveUrl(setting.WebUrl.TrimEnd('/'), WebUrlActionLink.ReportViewer, reportId, null);
                 // The query string keeps its leading '?', so the filters are appended directly
                 // after the resolved address.
-                var customUrlResult = string.Format("{0}{1}", customReportUrl, filterString);
-                return customUrlResult;
+                return string.Format("{0}{1}", customReportUrl, filterString);
             }
             else
             {

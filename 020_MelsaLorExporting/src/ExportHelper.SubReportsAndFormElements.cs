@@ -48,8 +48,7 @@ namespace MelsaLor.Exporting
             if (element != null)
             {
                 dynamic value = element.Properties;
-                var report = value["Report"]["Id"];
-                return report;
+                return value["Report"]["Id"];
             }
             else return null;
         }
