@@ -59,8 +59,7 @@ namespace MelsaLor.Exporting.Word.Builder
             }
             // size of image in EMU
             var size = GetImageSizeInches(imageContent, width, height);
-            var imageElement = WordBuilderHelper.CreateImage(imageRelationId, size.Item1, size.Item2);
-            return imageElement;
+            return WordBuilderHelper.CreateImage(imageRelationId, size.Item1, size.Item2);
         }
 
         private Tuple<long, long> GetImageSizeInches(byte[] imageBytes, long width, long height)
