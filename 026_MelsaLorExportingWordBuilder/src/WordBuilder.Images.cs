@@ -59,14 +59,13 @@ namespace MelsaLor.Exporting.Word.Builder
             }
             // size of image in EMU
             var size = GetImageSizeInches(imageContent, width, height);
-            var imageElement = WordBuilderHelper.CreateImage(imageRelationId, size.Item1, size.Item2);
-            return imageElement;
+            return WordBuilderHelper.CreateImage(imageRelationId, size.Item1, size.Item2);
         }
 
-        private Tuple<long, long> GetImageSizeInches(byte[] x, long width, long height)
+        private Tuple<long, long> GetImageSizeInches(byte[] imageBytes, long width, long height)
         {
             // size of image in EMU
-            var memoryStream = new MemoryStream(x);
+            var memoryStream = new MemoryStream(imageBytes);
             // Only the decoded pixel dimensions are used; bytes that are not a readable image make
             // the Bitmap constructor throw.
             var img = new Bitmap(memoryStream);
