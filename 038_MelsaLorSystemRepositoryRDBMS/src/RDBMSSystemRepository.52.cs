@@ -1,6 +1,0 @@
-namespace MelsaLor.SystemRepository.RDBMS
-{
-    public abstract partial class RDBMSSystemRepository : ISystemRepository
-    {
-    }
-}
