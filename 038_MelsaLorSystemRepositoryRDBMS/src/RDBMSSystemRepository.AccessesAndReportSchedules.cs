@@ -76,7 +76,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                         if (userPermission.Accessors.Count > RDBMSSystemRepositoryConstant.InClauseLimitation.DefaultLimitation)
                         {
                             var roleIds = userPermission.Accessors;
-                            var removedRoleIds = roleIds.RemoveAll(x => !roles.Any(y => y.Id == x));
+                            roleIds.RemoveAll(x => !roles.Any(y => y.Id == x));
 
                             // Filter roles by current Id and sort
                             var removedRoles = roles.Where(x => roleIds.Contains(x.Id))
@@ -97,7 +97,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     if (userPermission.Accessors.Count > RDBMSSystemRepositoryConstant.InClauseLimitation.DefaultLimitation)
                     {
                         var userIds = userPermission.Accessors;
-                        var removedUserIds = userIds.RemoveAll(x => !users.Any(y => y.Id == x));
+                        userIds.RemoveAll(x => !users.Any(y => y.Id == x));
 
                         // Filter users by current Id and sort
                         var removedUsers = users.Where(x => userIds.Contains(x.Id))

@@ -25,7 +25,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             {
                 // The returned value is never read; the method reports true whenever no exception
                 // is thrown.
-                var id = Execute(Queries.AddCategory, category);
+                Execute(Queries.AddCategory, category);
 
                 // Update permission for roles
                 if (roles != null && roles.Count > 0)
@@ -54,8 +54,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             var reportCategories = Query<object>(Queries.GetAllReportCategories, new { tenantId }).ToList();
             // MoveReportToSpecificCategory is given an empty search criteria, so every category
             // from the query goes through it with no extra filtering.
-            var result = MoveReportToSpecificCategory(reportCategories, new MelsaLor.Framework.Models.SearchCriterias.ReportDashboardSearchCriteria());
-            return result;
+            return MoveReportToSpecificCategory(reportCategories, new MelsaLor.Framework.Models.SearchCriterias.ReportDashboardSearchCriteria());
         }
 
         public List<Report> GetReportByIds(Guid? tenantId, List<Guid> ids, bool isSourceId = false)
@@ -79,8 +78,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public ReportDefinition GetReportById(Guid id)
         {
-            var list = Queries.GetReportInfoById(new List<Guid>() { id });
-            var sql = string.Format(list, DatabaseUtils.GetMaxStringLength());
+            var sql = string.Format(Queries.GetReportInfoById(new List<Guid>() { id }), DatabaseUtils.GetMaxStringLength());
             var result = Query<ReportDefinition>(sql).FirstOrDefault();
             // FirstOrDefault gives null when no report has this id, and that null is passed on to
             // RefreshReportParam.

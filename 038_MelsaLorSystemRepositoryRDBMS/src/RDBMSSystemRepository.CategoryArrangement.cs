@@ -81,7 +81,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             var deletedOther = c.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{_resourceProvider.GetString("CATEGORY_OTHER")}");
             if (rootCategory != null)
             {
-                var result = c.Remove(rootCategory);
+                c.Remove(rootCategory);
                 if (otherCategory == null)
                 {
                     c.Add(rootCategory);
@@ -96,7 +96,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             }
             if (otherCategory != null)
             {
-                var result = c.Remove(otherCategory);
+                c.Remove(otherCategory);
                 c.Add(otherCategory);
             }
             if (dedicatedOther != null)
@@ -116,7 +116,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             }
             if (deletedOther != null)
             {
-                var result = c.Remove(deletedOther);
+                c.Remove(deletedOther);
                 c.Add(deletedOther);
             }
             foreach (var category in c)
@@ -126,7 +126,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 var deleteChildRoot = category.SubCategories.FirstOrDefault(sub => sub.Name == $"{Constants.DeletedCategoryPrefix}{Constants.CategoryPrefix}{_resourceProvider.GetString("CATEGORY_ROOT")}");
                 if (deleteChildRoot != null)
                 {
-                    var r = category.SubCategories.Remove(deleteChildRoot);
+                    category.SubCategories.Remove(deleteChildRoot);
                     category.SubCategories.Insert(0, deleteChildRoot);
                 }
             }

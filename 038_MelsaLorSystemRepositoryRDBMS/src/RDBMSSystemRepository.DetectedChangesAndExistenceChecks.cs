@@ -120,7 +120,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     var categoryChange = dbSource.QuerySources.FirstOrDefault(d => d.QuerySources.Contains(querySourceRemoved));
                     if (categoryChange != null)
                     {
-                        var isRemoved = categoryChange.QuerySources.Remove(querySourceRemoved);
+                        categoryChange.QuerySources.Remove(querySourceRemoved);
 
                         // The category keeps PhysicalChange set while any of its remaining sources
                         // is still marked Deleted.
@@ -165,14 +165,13 @@ namespace MelsaLor.SystemRepository.RDBMS
                     CategoryId = report.Category.Id,
                     Id = report.Id
                 }).Count > 0;
-            Guid? tenanId = report.TenantId;
 
             return Query<dynamic>(Queries.CheckReportExistsWithoutCategorization, new
             {
                 Name = report.Name,
                 ReportId = report.Id,
                 Type = report.Type,
-                TenantId = tenanId,
+                TenantId = report.TenantId,
                 IsGlobal = report.IsGlobal
             }).Count > 0;
         }

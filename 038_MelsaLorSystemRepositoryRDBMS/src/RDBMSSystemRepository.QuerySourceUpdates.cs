@@ -27,7 +27,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         #region DataSourceCategory
         public List<Item> CountChangedQuerySourceType(string tenantId, List<int> approval)
         {
-            var isParsed = Guid.TryParse(tenantId, out var tenantGuid);
+            Guid.TryParse(tenantId, out var tenantGuid);
             return Query<object>(Queries.CountChangedQuerySourceType(approval)
                , new { TenantId = tenantGuid }).Select(k => new Item()
                {
@@ -156,7 +156,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 }
             }
             Execute(Queries.UpdateDeletedQuerySourceField, basicQuerySourceFields);
-            var count = DeleteQuerySourceField(deletedQuerySourceFields);
+            DeleteQuerySourceField(deletedQuerySourceFields);
         }
 
         public int UpdateQuerySource(List<QuerySource> querySources)
@@ -194,8 +194,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 return 0;
             }
 
-            var result = AddBatchQuerySourceFields(querySourceFields, SystemRepoSettings.CommandTimeout, SystemRepoSettings.BatchInsertSize);
-            return result;
+            return AddBatchQuerySourceFields(querySourceFields, SystemRepoSettings.CommandTimeout, SystemRepoSettings.BatchInsertSize);
         }
 
         public int AddRelationships(List<Relationship> relationships)
@@ -230,7 +229,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     var calculatedField = batches.Where(t => t.CalculatedField != null).ToList();
                     // Calculated fields are taken out of the plain update and written through
                     // UpdateCalculatedFieldInfo. Both counts add to the result.
-                    var notCalculatedField = batches.RemoveAll(t => t.CalculatedField != null);
+                    batches.RemoveAll(t => t.CalculatedField != null);
                     result += Execute(Queries.UpdateQuerySourceField(systemUpdate), batches);
                     result += UpdateCalculatedFieldInfo(calculatedField, true, false);
                     batches = new List<QuerySourceField>();

@@ -142,8 +142,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 return 0;
             }
 
-            var result = Execute(Queries.DeleteRelationshipByIds(relationshipIds));
-            return result;
+            return Execute(Queries.DeleteRelationshipByIds(relationshipIds));
         }
 
         public Relationship GetRelationshipById(Guid relationshipId)
@@ -189,7 +188,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public virtual bool UpdateTenant(Tenants tenant, List<RoleDetail> roles)
         {
-            int result = 0;
             using (var scope = new TransactionScope())
             {
                 // The tenant update and the role permission updates share one transaction. Roles
@@ -197,7 +195,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 Update(tenant);
                 if (roles != null && roles.Count > 0)
                 {
-                    result = Execute(Queries.UpdateRolePermission, roles);
+                    Execute(Queries.UpdateRolePermission, roles);
                 }
 
                 scope.Complete();
@@ -208,8 +206,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public int UpdateTenantActivationStatus(Tenants tenant)
         {
-            var result = Execute(Queries.UpdateTenantActivationStatus, tenant);
-            return result;
+            return Execute(Queries.UpdateTenantActivationStatus, tenant);
         }
 
         public virtual bool DeleteTenant(Guid tenantId)
@@ -240,8 +237,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // The global setting is expanded into individual setting rows. The statement then runs
             // once per row.
             var settings = setting.ToUpdatedSystemSettings();
-            var result = Execute(Queries.UpdateSystemSetting, settings);
-            return result;
+            return Execute(Queries.UpdateSystemSetting, settings);
         }
         #endregion System Setting
 

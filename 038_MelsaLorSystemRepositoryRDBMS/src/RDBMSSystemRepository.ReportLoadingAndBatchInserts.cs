@@ -161,7 +161,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // If several entries share the lowest Version, only the first one found is
                 // deleted.
                 var versionId = histories.Where(x => x.Version == oldestVersion).Select(x => x.Id).FirstOrDefault();
-                var result = DeleteReportVersionByIds(new List<Guid>() { versionId });
+                DeleteReportVersionByIds(new List<Guid>() { versionId });
 
                 InsertReportHistory(reportDefinition);
             }

@@ -265,7 +265,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 TenantId = tenantId,
                 UserId = userId
             };
-            var returnValue = Execute(Queries.UpdateReportTemporaryData, temporaryData);
+            Execute(Queries.UpdateReportTemporaryData, temporaryData);
         }
 
         public virtual void InsertOrUpdateReportAsDraft(ReportKey draftKey, ReportDefinition report, Guid tenantId, Guid userId, bool ignoreConcurrent = false)
@@ -410,9 +410,9 @@ namespace MelsaLor.SystemRepository.RDBMS
                 return;
             }
 
-            var returnValue = this.Insert(entity);
-            var returnValue1 = this.Insert(func1(entity));
-            var returnValue2 = this.Insert(func2(entity));
+            this.Insert(entity);
+            this.Insert(func1(entity));
+            this.Insert(func2(entity));
         }
 
         public void Insert<T, K>(IList<T> listEntity, Func<T, IList<K>> func)
@@ -548,8 +548,8 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             // The parent is updated before its children; a concurrency failure on the parent stops
             // the child updates.
-            var returnValue = this.Update(entity, ignoreConcurrent, increaseVersion);
-            var returnValue1 = this.Update(func(entity), ignoreConcurrent, increaseVersion);
+            this.Update(entity, ignoreConcurrent, increaseVersion);
+            this.Update(func(entity), ignoreConcurrent, increaseVersion);
         }
 
         public void Update<T, K>(IList<T> listEntity, Func<T, IList<K>> func, bool ignoreConcurrent = false, bool increaseVersion = true)
@@ -581,10 +581,10 @@ namespace MelsaLor.SystemRepository.RDBMS
             // Order is insert, then hard delete, then update. Each step checks its own count, so a
             // conflict in a later step throws after the earlier SQL has already run, unless a
             // surrounding transaction rolls it back.
-            var insertedCount = this.Insert(insertedData);
-            var deletedCount = this.Delete(deletedData, ignoreConcurrent, true);
+            this.Insert(insertedData);
+            this.Delete(deletedData, ignoreConcurrent, true);
             // The version is always increased on merge updates.
-            var updatedCount = this.Update(modifiedData, ignoreConcurrent, true);
+            this.Update(modifiedData, ignoreConcurrent, true);
         }
         #endregion
         #endregion

@@ -129,8 +129,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
 			});
 			// Each untyped row is turned into a QuerySourceInfo through Load, in query order.
-			var rs = parameters.Select(x => new QuerySourceInfo().Load(x)).ToList();
-			return rs;
+			return parameters.Select(x => new QuerySourceInfo().Load(x)).ToList();
 		}
 
 		public List<Tenants> GetTenantsByTenantDisplayIds(List<string> tenantDisplayIds)
@@ -204,7 +203,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 			{
 				if (item.Value == null) continue;
 				var value = item.Operation == SearchOperation.Contains ? String.Format(patternSearch, item.Value.Replace("%", "[%]")) : item.Value;
-				string nameKey = string.Empty;
 				DateTime date;
 				if (item.Key.Equals(QueryParameter.MODIFIED) || item.Key.Equals(QueryParameter.TO_MODIFIED) || item.Key.Equals(QueryParameter.CREATED) || item.Key.Equals(QueryParameter.TO_CREATED))
 				{
@@ -253,7 +251,6 @@ namespace MelsaLor.SystemRepository.RDBMS
 			{
 				if (item.Value == null) continue;
 				var value = item.Operation == SearchOperation.Contains ? String.Format(patternSearch, item.Value.Replace("%", "[%]")) : item.Value;
-				string nameKey = string.Empty;
 				if (item.Key.Equals(QueryParameter.REPORT_NAME, StringComparison.CurrentCultureIgnoreCase))
 				{
 					// The report-name criterion is always sent as the "Name" parameter, matched
@@ -349,7 +346,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 		/// <param name="reportPartDefinitions">The report part definitions.</param>
 		protected virtual void InsertReportPartDefinitions(List<ReportPartDefinition> reportPartDefinitions)
 		{
-			var rowAffected = Insert(reportPartDefinitions);
+			Insert(reportPartDefinitions);
 		}
 
 		/// <summary>

@@ -265,7 +265,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // Skips the database call when no report is over its limit.
             if (toBeDelete.Count > 0)
             {
-                var result = DeleteReportVersionByIds(toBeDelete);
+                DeleteReportVersionByIds(toBeDelete);
             }
         }
 
@@ -306,7 +306,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// </summary>
         public virtual bool CleanDeletedData(DateTime modified)
         {
-            var returnValue = Execute(Queries.CleanDeletedDataQuery, new
+            Execute(Queries.CleanDeletedDataQuery, new
             {
                 modified = modified
             });
@@ -320,7 +320,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// </summary>
         public virtual void InsertDashboardAsDraft(Guid draftId, DashboardDefinition dashboard, Guid? tenantId = null, Guid? userId = null)
         {
-            var res = Insert(new TemporaryData
+            Insert(new TemporaryData
             {
                 Id = draftId,
                 ObjectId = dashboard.Id,

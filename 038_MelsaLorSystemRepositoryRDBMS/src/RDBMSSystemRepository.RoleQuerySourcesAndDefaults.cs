@@ -139,12 +139,12 @@ namespace MelsaLor.SystemRepository.RDBMS
         #region Protected methods
         protected virtual void UpdateRoleDetail(RoleDetail roleDetail)
         {
-            var updated = Update(roleDetail);
+            Update(roleDetail);
         }
 
         protected virtual void InsertRoleDetail(RoleDetail roleDetail)
         {
-            var inserted = Insert(roleDetail);
+            Insert(roleDetail);
         }
 
         protected void SetInsertDefaultValue<T>(T entity)
@@ -253,13 +253,13 @@ namespace MelsaLor.SystemRepository.RDBMS
             // overwritten.
             querySource.Id = Guid.NewGuid();
             querySource.Modified = DateTime.UtcNow;
-            var r = Execute(Queries.AddQuerySource, querySource);
+            Execute(Queries.AddQuerySource, querySource);
         }
 
         protected virtual void UpdateQuerySource(QuerySource querySource)
         {
             querySource.Modified = DateTime.UtcNow;
-            var result = Execute(Queries.UpdateCustomQuerySource, querySource);
+            Execute(Queries.UpdateCustomQuerySource, querySource);
         }
 
         protected int DeleteQuerySourceById(List<Guid> querySourceIds)

@@ -89,7 +89,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     }
                     foreach (var userId in addNewUserIds)
                     {
-                        var rowCount = this.Execute(Queries.InsertRoleForUser, new { Id = Guid.NewGuid(), UserId = userId, RoleId = roleDetail.Id, IsNew = true });
+                        this.Execute(Queries.InsertRoleForUser, new { Id = Guid.NewGuid(), UserId = userId, RoleId = roleDetail.Id, IsNew = true });
                     }
                 }
 

@@ -71,9 +71,9 @@ namespace MelsaLor.SystemRepository.RDBMS
             {
                 foreach (var report in reports)
                 {
-                    var updatedReport = UpdateReport(report, ReportSection.Column);
+                    UpdateReport(report, ReportSection.Column);
                 }
-                var deleteCalculatedField = this.Delete<QuerySourceField>(calculatedFieldId, hardDelete: true);
+                this.Delete<QuerySourceField>(calculatedFieldId, hardDelete: true);
                 scpoe.Complete();
             }
         }

@@ -220,7 +220,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // A source without a field list is skipped rather than treated as an error.
             if (querySource.QuerySourceFields != null)
             {
-                var totalRows = AddQuerySourceFields(querySource.QuerySourceFields);
+                AddQuerySourceFields(querySource.QuerySourceFields);
             }
         }
 
@@ -266,7 +266,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // Sources are inserted in batches of BatchInsertSize, each command limited by
             // CommandTimeout.
             AddBatchQuerySources(querySources, SystemRepoSettings.CommandTimeout, SystemRepoSettings.BatchInsertSize);
-            var totalRows = AddQuerySourceFields(querySourceFields);
+            AddQuerySourceFields(querySourceFields);
         }
 
         /// <summary>

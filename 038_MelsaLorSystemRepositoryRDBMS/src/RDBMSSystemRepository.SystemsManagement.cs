@@ -223,12 +223,11 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public List<Item> GetBasicQuerySourceCategoryInfo(Guid connectionId)
         {
-            var result = Query<QuerySourceCategory>(Queries.GetBasicQuerySourceCategoryInfo, new
+            return Query<QuerySourceCategory>(Queries.GetBasicQuerySourceCategoryInfo, new
             {
                 ConnectionId = connectionId
             })
             .Select(x => new Item(x.Name) { Note = $"Hidden Category: {x.IsHidden.ToString()}", Tag = x.IsHidden }).ToList();
-            return result;
         }
 
         /// <summary>
@@ -236,13 +235,12 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// </summary>
         public List<Item> GetBasicQuerySourceInfo(Guid connectionId, string type = "")
         {
-            var result = Query<object>(Queries.GetBasicQuerySourceInfo, new
+            return Query<object>(Queries.GetBasicQuerySourceInfo, new
             {
                 ConnectionId = connectionId,
                 Type = type
             })
             .Select(x => new Item(x)).ToList();
-            return result;
         }
 
         public List<Item> GetBasicQuerySourceFieldInfo(Guid querySourceId)
@@ -290,7 +288,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // Clearing the tenant flags first and then marking the chosen fields in one
                 // TransactionScope means a failure in either step rolls back both, so the tenant
                 // never sees a half-reset state. The reset's row count is not checked.
-                var rows = Execute(Queries.ResetTenantFields, new { TenantId = tenantId, ShowTenantField = showTenantField ? 1 : 0 });
+                Execute(Queries.ResetTenantFields, new { TenantId = tenantId, ShowTenantField = showTenantField ? 1 : 0 });
 
                 result = Execute(Queries.UpdateQuerySourceFieldAsTenant(showTenantField), querySourceFieldIds);
                 // Without Complete the scope rolls back on Dispose, discarding both the reset and

@@ -267,8 +267,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             }
             var publishedReportPermissions = SelectByField<UserPermission>(e => e.ReportId, reportId);
             permissions = permissions.Merge(publishedReportPermissions);
-            var result = new ReportDefinition { Id = reportId, Accesses = permissions };
-            return result;
+            return new ReportDefinition { Id = reportId, Accesses = permissions };
         }
 
         public DashboardDefinition GetDashboardWithOnlyAccesses(Guid dashboardId)

@@ -89,8 +89,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             if (querySources.Count > 0)
             {
                 // Get QueryString
-                var customQuerySources = new List<QuerySource>();
-                customQuerySources = this.Query<QuerySource>(Queries.GetCustomQuerySources(dataSourceQuerySourceIds)).ToList();
+                var customQuerySources = this.Query<QuerySource>(Queries.GetCustomQuerySources(dataSourceQuerySourceIds)).ToList();
 
                 if (customQuerySources.Count > 0)
                 {

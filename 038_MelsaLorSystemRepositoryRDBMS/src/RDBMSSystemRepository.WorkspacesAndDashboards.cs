@@ -142,12 +142,12 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // workspace keep its original dates.
                 workspace.Modified = workspace.Modified ?? DateTime.UtcNow;
                 workspace.Created = workspace.Created ?? DateTime.UtcNow;
-                var wsAffectedRows = InsertWorkspace(workspace);
-                var tenantAffectedRows = InsertWorkspaceTenant(workspace.WorkspaceTenants);
-                var affectedRows = Execute(Queries.AddWorkspaceMapping, workspace.WorkspaceMappings);
+                InsertWorkspace(workspace);
+                InsertWorkspaceTenant(workspace.WorkspaceTenants);
+                Execute(Queries.AddWorkspaceMapping, workspace.WorkspaceMappings);
                 // The tenants of every mapping are flattened into one list so a single Execute
                 // inserts them all; each mapping's Tenants must be non-null or SelectMany throws.
-                var affectedRowsWorkspaceMappingTenant = Execute(Queries.AddWorkspaceMappingTenant, workspace.WorkspaceMappings.SelectMany(p => p.WorkspaceMappingTenants).ToList());
+                Execute(Queries.AddWorkspaceMappingTenant, workspace.WorkspaceMappings.SelectMany(p => p.WorkspaceMappingTenants).ToList());
                 tran.Complete();
                 return workspace;
             }
@@ -172,15 +172,15 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // Children are deleted in reverse order of insertion: mapping tenants, then
                 // mappings, then workspace tenants, so no row is removed while rows that point to
                 // it still exist.
-                var delAffectedRowsWorkspaceMappingTenant = Execute(Queries.DeleteWorkspaceMappingTenantsByWorkspaceId, new { workspaceId = workspace.Id });
-                var delAffectedRowsWorkspaceMapping = Execute(Queries.DeleteWorkspaceMappingsByWorkspaceId, new { workspaceId = workspace.Id });
-                var delAffectedRowsWorkspaceTenant = Execute(Queries.DeleteWorkspaceTenantsByWorkspaceId, new { workspaceId = workspace.Id });
+                Execute(Queries.DeleteWorkspaceMappingTenantsByWorkspaceId, new { workspaceId = workspace.Id });
+                Execute(Queries.DeleteWorkspaceMappingsByWorkspaceId, new { workspaceId = workspace.Id });
+                Execute(Queries.DeleteWorkspaceTenantsByWorkspaceId, new { workspaceId = workspace.Id });
 
                 // Tenants and mappings are rewritten in full from the passed lists, so any tenant
                 // or mapping missing from the workspace object is gone after this call.
-                var insertAffectedRowsWorkspaceTenant = InsertWorkspaceTenant(workspace.WorkspaceTenants);
-                var affectedRows = Execute(Queries.AddWorkspaceMapping, workspace.WorkspaceMappings);
-                var affectedRowsWorkspaceMappingTenant = Execute(Queries.AddWorkspaceMappingTenant, workspace.WorkspaceMappings.SelectMany(p => p.WorkspaceMappingTenants).ToList());
+                InsertWorkspaceTenant(workspace.WorkspaceTenants);
+                Execute(Queries.AddWorkspaceMapping, workspace.WorkspaceMappings);
+                Execute(Queries.AddWorkspaceMappingTenant, workspace.WorkspaceMappings.SelectMany(p => p.WorkspaceMappingTenants).ToList());
                 tran.Complete();
                 // Modified is set only on the returned object after Complete, so the value stored
                 // by the update statement may differ from the one the caller sees.
@@ -191,8 +191,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public bool DeleteWorkspace(Guid workspaceId)
         {
-            int affectedRows;
-            affectedRows = Execute(Queries.DeleteWorkspace, new { id = workspaceId });
+            var affectedRows = Execute(Queries.DeleteWorkspace, new { id = workspaceId });
             // Returns false when no row matched the id, such as a workspace already deleted.
             return affectedRows > 0;  // Workspace is deleted successfully
         }
@@ -249,8 +248,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// <param name="dashboardAffectedRows"></param>
         private void UpdateDashboardDetails(DashboardDefinition dashboardDefinition, out int dashboardAffectedRows)
         {
-            var sql = Queries.UpdateDashboard;
-            dashboardAffectedRows = Execute(sql, dashboardDefinition);
+            dashboardAffectedRows = Execute(Queries.UpdateDashboard, dashboardDefinition);
         }
 
 
@@ -292,7 +290,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // Deletes run after the move statement inside the same scope, so a failure in
                 // either leaves the category change uncommitted too.
                 Delete(permissions);
-                var result = DeleteSchedulesByIds(scheduleIds);
+                DeleteSchedulesByIds(scheduleIds);
                 tran.Complete();
                 return true;
             }
