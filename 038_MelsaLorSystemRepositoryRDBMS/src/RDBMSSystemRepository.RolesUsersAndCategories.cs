@@ -146,7 +146,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         {
             List<Category> categoryList = new List<Category>();
             // Any type other than Report is looked up against the dashboard definition table.
-            var categoryDefinitionTable = ((int)type == (int)CategoryType.Report) ? "ReportDefinition" : "DashboardDefinition";
+            var categoryDefinitionTable = (type == CategoryType.Report) ? "ReportDefinition" : "DashboardDefinition";
             if (isGlobal)
             {
                 // The table name is formatted into the SQL text; it can only be one of the two

@@ -64,7 +64,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             var criteriaParams = GenerateUserDetailSearchParameters(pagedRequest.Criteria);
             // The tenant id goes to the query as a string, or as null when the request has no
             // tenant.
-            criteriaParams.Add("TenantId", tenantId == null ? (string)null : tenantId.ToString());
+            criteriaParams.Add("TenantId", tenantId == null ? null : tenantId.ToString());
 
             var sqlLoadUserDetails = Queries.GetUserDetails(pagedRequest);
             var userIds = this.Query<dynamic>(sqlLoadUserDetails, WithPage(criteriaParams, pagedRequest)).ToList();

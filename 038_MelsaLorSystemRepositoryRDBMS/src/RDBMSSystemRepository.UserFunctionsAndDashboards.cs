@@ -232,7 +232,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// <returns>Dashboard</returns>
         public DashboardDefinition GetDashboard(Guid dashboardId, DashboardSection dashboardSection = 0, bool loadDraft = false)
         {
-            var dashboard = (DashboardDefinition)null;
+            DashboardDefinition dashboard = null;
             // A stored draft replaces the database load completely. In that case the
             // dashboardSection argument is ignored and no filters, parts, accesses or
             // subscriptions are reloaded, so the draft JSON must carry them itself.
