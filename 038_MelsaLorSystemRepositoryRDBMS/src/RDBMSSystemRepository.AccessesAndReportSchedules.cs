@@ -79,12 +79,12 @@ namespace MelsaLor.SystemRepository.RDBMS
                             roleIds.RemoveAll(x => !roles.Any(y => y.Id == x));
 
                             // Filter roles by current Id and sort
-                            var removedRoles = roles.Where(x => roleIds.Contains(x.Id))
+                            var remainingRoles = roles.Where(x => roleIds.Contains(x.Id))
                                                 .OrderBy(x => x.Name)
                                                 .ToList();
 
-                            userPermission.Accessors = removedRoles.Select(x => x.Id).ToList();
-                            userPermission.AccessorNames = removedRoles.Select(x => x.Name).ToList();
+                            userPermission.Accessors = remainingRoles.Select(x => x.Id).ToList();
+                            userPermission.AccessorNames = remainingRoles.Select(x => x.Name).ToList();
                         }
                     }
 
@@ -100,19 +100,19 @@ namespace MelsaLor.SystemRepository.RDBMS
                         userIds.RemoveAll(x => !users.Any(y => y.Id == x));
 
                         // Filter users by current Id and sort
-                        var removedUsers = users.Where(x => userIds.Contains(x.Id))
+                        var remainingUsers = users.Where(x => userIds.Contains(x.Id))
                                             .OrderBy(x => x.UserName)
                                             .ToList();
 
-                        userPermission.Accessors = removedUsers.Select(x => x.Id).ToList();
-                        userPermission.AccessorNames = removedUsers.Select(x => x.UserName).ToList();
+                        userPermission.Accessors = remainingUsers.Select(x => x.Id).ToList();
+                        userPermission.AccessorNames = remainingUsers.Select(x => x.UserName).ToList();
                     }
 
-                    var removedUserNames = string.Join(", ", users.Where(x => userPermission.Accessors.Contains(x.Id))
+                    var userNames = string.Join(", ", users.Where(x => userPermission.Accessors.Contains(x.Id))
                                                  .Select(x => x.UserName)
                                                  .OrderBy(x => x));
 
-                    userPermission.ShareWith = string.Format(RDBMSSystemRepositoryConstant.AccessResult.Result, AssignedType.User.ToString(), removedUserNames);
+                    userPermission.ShareWith = string.Format(RDBMSSystemRepositoryConstant.AccessResult.Result, AssignedType.User.ToString(), userNames);
                 }
                 else
                 {

@@ -73,53 +73,53 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// pair, pushed to the end in that order. The same list instance is returned, and any
         /// category absent from the list is simply skipped.
         /// </summary>
-        private List<Category> ArrangeCategories(List<Category> c)
+        private List<Category> ArrangeCategories(List<Category> categories)
         {
-            var rootCategory = c.FirstOrDefault(x => x.Name == $"{Constants.CategoryPrefix}{_resourceProvider.GetString("CATEGORY_ROOT")}");
-            var otherCategory = c.FirstOrDefault(x => x.Name == Constants.CategoryPrefix + _resourceProvider.GetString("CATEGORY_OTHER"));
-            var dedicatedOther = c.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{Constants.CategoryPrefix}{_resourceProvider.GetString("CATEGORY_OTHER")}");
-            var deletedOther = c.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{_resourceProvider.GetString("CATEGORY_OTHER")}");
+            var rootCategory = categories.FirstOrDefault(x => x.Name == $"{Constants.CategoryPrefix}{_resourceProvider.GetString("CATEGORY_ROOT")}");
+            var otherCategory = categories.FirstOrDefault(x => x.Name == Constants.CategoryPrefix + _resourceProvider.GetString("CATEGORY_OTHER"));
+            var dedicatedOther = categories.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{Constants.CategoryPrefix}{_resourceProvider.GetString("CATEGORY_OTHER")}");
+            var deletedOther = categories.FirstOrDefault(x => x.Name == $"{Constants.DeletedCategoryPrefix}{_resourceProvider.GetString("CATEGORY_OTHER")}");
             if (rootCategory != null)
             {
-                c.Remove(rootCategory);
+                categories.Remove(rootCategory);
                 if (otherCategory == null)
                 {
-                    c.Add(rootCategory);
+                    categories.Add(rootCategory);
                 }
                 else
                 {
                     // The root category goes directly before the "other" category; since that
                     // category is then moved to the end, the root ends up second to last among the
                     // non-deleted entries.
-                    c.Insert(c.IndexOf(otherCategory), rootCategory);
+                    categories.Insert(categories.IndexOf(otherCategory), rootCategory);
                 }
             }
             if (otherCategory != null)
             {
-                c.Remove(otherCategory);
-                c.Add(otherCategory);
+                categories.Remove(otherCategory);
+                categories.Add(otherCategory);
             }
             if (dedicatedOther != null)
             {
-                c.Remove(dedicatedOther);
+                categories.Remove(dedicatedOther);
                 if (deletedOther == null)
                 {
-                    c.Add(dedicatedOther);
+                    categories.Add(dedicatedOther);
                 }
                 else
                 {
                     // Inserting before deletedOther's current index places the prefixed-other
                     // entry directly ahead of it; the next step then moves deletedOther to the
                     // very end.
-                    c.Insert(c.IndexOf(deletedOther), dedicatedOther);
+                    categories.Insert(categories.IndexOf(deletedOther), dedicatedOther);
                 }
             }
             if (deletedOther != null)
             {
-                c.Remove(deletedOther);
-                c.Add(deletedOther);
+                categories.Remove(deletedOther);
+                categories.Add(deletedOther);
             }
-            foreach (var category in c)
+            foreach (var category in categories)
             {
                 // Within each category, the prefixed root subcategory is moved to index 0 so it is
                 // listed first. Other subcategories keep their relative order.
@@ -130,7 +130,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     category.SubCategories.Insert(0, deleteChildRoot);
                 }
             }
-            return c;
+            return categories;
         }
 
         /// <summary>

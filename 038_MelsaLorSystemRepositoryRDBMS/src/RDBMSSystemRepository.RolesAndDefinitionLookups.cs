@@ -31,14 +31,14 @@ namespace MelsaLor.SystemRepository.RDBMS
         {
             // TenantId may be null, for example for global roles. How null is matched depends on
             // the query text for isGlobal.
-            var booksResult = Query<RoleDetail>(Queries.GetAllRolesWithoutPermission(isGlobal), new
+            var roles = Query<RoleDetail>(Queries.GetAllRolesWithoutPermission(isGlobal), new
             {
                 TenantId = tenantId
             }, null, true, null);
 
             // Rows for the same role can repeat, so grouping by Id keeps only the first row of
             // each role. The order of the returned roles follows the first time each Id appears.
-            return booksResult.GroupBy(c => c.Id).Select(c => c.FirstOrDefault())
+            return roles.GroupBy(c => c.Id).Select(c => c.FirstOrDefault())
                               .ToList();
         }
 

@@ -138,8 +138,8 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public List<Category> GetCategoryAsTreeSturcture(Guid? tenantId, CategoryType type, bool isGlobal = false, string name = "")
         {
-            List<Category> Categories = GetReportDashboardCategory(tenantId, type, isGlobal, name);
-            return AppendRootCategoryToTree(Categories, type, tenantId);
+            List<Category> categories = GetReportDashboardCategory(tenantId, type, isGlobal, name);
+            return AppendRootCategoryToTree(categories, type, tenantId);
         }
 
         public List<Category> GetReportDashboardCategories(Guid? tenantId, CategoryType type, bool isGlobal = true)
@@ -228,8 +228,8 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // duplicates, so a category used by users in several batches can appear more than
                 // once.
                 var userIdsLimit = userIds.Skip(count).Take(take).ToList();
-                var coatedCategoryList = this.Query<Category>(Queries.GetCategoriesAndSubCategoriesUsedByUserIds(userIdsLimit), unbuffered: true);
-                categoryList.AddRange(coatedCategoryList);
+                var batchCategories = this.Query<Category>(Queries.GetCategoriesAndSubCategoriesUsedByUserIds(userIdsLimit), unbuffered: true);
+                categoryList.AddRange(batchCategories);
                 // Advancing by the full batch size is fine even for the last short batch, because
                 // Skip and Take stop at the end of the list and the loop ends once count passes
                 // the total.

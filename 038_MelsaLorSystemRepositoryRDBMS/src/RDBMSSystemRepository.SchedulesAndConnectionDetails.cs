@@ -586,19 +586,19 @@ namespace MelsaLor.SystemRepository.RDBMS
                     {
                         if (s != null)
                         {
-                            var connection1 = connections.FirstOrDefault(i => i.Id == m.Id);
-                            var cateogry = connection1.QuerySourceCategories.FirstOrDefault(i => i.Id == c.Id);
-                            if (cateogry != null)
+                            var knownConnection = connections.FirstOrDefault(i => i.Id == m.Id);
+                            var category = knownConnection.QuerySourceCategories.FirstOrDefault(i => i.Id == c.Id);
+                            if (category != null)
                             {
-                                var querySource = cateogry.QuerySources.FirstOrDefault(i => i.Id == s.Id);
+                                var querySource = category.QuerySources.FirstOrDefault(i => i.Id == s.Id);
                                 if (querySource == null)
                                 {
-                                    cateogry.QuerySources.Add(s);
+                                    category.QuerySources.Add(s);
                                 }
                             }
                             else
                             {
-                                connection1.QuerySourceCategories.Add(c);
+                                knownConnection.QuerySourceCategories.Add(c);
                             }
                         }
                         return m;
@@ -640,19 +640,19 @@ namespace MelsaLor.SystemRepository.RDBMS
                     {
                         if (s != null)
                         {
-                            var connection1 = connections.FirstOrDefault(i => i.Id == m.Id);
-                            var cateogry = connection1.QuerySourceCategories.FirstOrDefault(i => i.Id == c.Id);
-                            if (cateogry != null)
+                            var knownConnection = connections.FirstOrDefault(i => i.Id == m.Id);
+                            var category = knownConnection.QuerySourceCategories.FirstOrDefault(i => i.Id == c.Id);
+                            if (category != null)
                             {
-                                var querySource = cateogry.QuerySources.FirstOrDefault(i => i.Id == s.Id);
+                                var querySource = category.QuerySources.FirstOrDefault(i => i.Id == s.Id);
                                 if (querySource == null)
                                 {
-                                    cateogry.QuerySources.Add(s);
+                                    category.QuerySources.Add(s);
                                 }
                             }
                             else
                             {
-                                connection1.QuerySourceCategories.Add(c);
+                                knownConnection.QuerySourceCategories.Add(c);
                             }
                         }
                         return m;

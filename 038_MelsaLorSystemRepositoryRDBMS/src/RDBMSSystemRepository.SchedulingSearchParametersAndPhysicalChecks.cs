@@ -14,12 +14,12 @@ namespace MelsaLor.SystemRepository.RDBMS
     {
         protected DynamicParameters GenerateSystemSchedulingSearchParameters(List<SearchCriteria> searchCriteria)
         {
-            var p = new DynamicParameters();
-            var _fields = typeof(SearchCriteria).GetFields();
+            var parameters = new DynamicParameters();
+            var criteriaFields = typeof(SearchCriteria).GetFields();
             // With no criteria the result is an empty parameter set, which means no filtering.
             if (searchCriteria == null)
             {
-                return p;
+                return parameters;
             }
 
             var likeFormat = DatabaseField.QUOTE_CHAR + ParameterAdapter.ADAPTER_PARAMETER_CHAR + "{0}" + DatabaseField.QUOTE_CHAR;
@@ -28,7 +28,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 var value = item.Operation == SearchOperation.Like ? string.Format(likeFormat, item.Value.Replace("[", "[ [ ]" + ParameterAdapter.ADAPTER_PARAMETER_CHAR)) : item.Value;
                 if (item.Key.Equals(DBConstant.CS_SEARCHVALUE, StringComparison.OrdinalIgnoreCase))
                 {
-                    p.Add(DBConstant.CS_SEARCHVALUE, item.Value);
+                    parameters.Add(DBConstant.CS_SEARCHVALUE, item.Value);
                 }
                 else if ((item.Key.Equals(DBConstant.searchStatus, StringComparison.OrdinalIgnoreCase) || item.Key.Equals(DBConstant.CS_GROUPID, StringComparison.OrdinalIgnoreCase)))
                 {
@@ -36,32 +36,32 @@ namespace MelsaLor.SystemRepository.RDBMS
                     // out altogether.
                     if (!string.IsNullOrWhiteSpace(item.Value) && !item.Value.Equals(DBConstant.All, StringComparison.OrdinalIgnoreCase))
                     {
-                        p.Add(item.Key, value);
+                        parameters.Add(item.Key, value);
                     }
                 }
                 else if (item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_BEGIN, StringComparison.OrdinalIgnoreCase) || item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_END, StringComparison.OrdinalIgnoreCase)
                     || item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_ENDTIME_BEGIN, StringComparison.OrdinalIgnoreCase) || item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_ENDTIME_END, StringComparison.OrdinalIgnoreCase))
                 {
-                    DateTime val;
+                    DateTime date;
                     // A value that does not parse as a date is skipped silently rather than
                     // rejected.
-                    if (DateTime.TryParse(item.Value, out val))
+                    if (DateTime.TryParse(item.Value, out date))
                     {
                         if (item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_END, StringComparison.OrdinalIgnoreCase) || item.Key.Equals(DBConstant.CS_SEARCHVALUEDATETIME_ENDTIME_END, StringComparison.OrdinalIgnoreCase))
                         {
                             // A parsed end date at midnight becomes 23:59:59 of the same day, so
                             // rows stamped any time on that day still fall inside the range.
-                            val = val.Add(new TimeSpan(23, 59, 59));
+                            date = date.Add(new TimeSpan(23, 59, 59));
                         }
 
-                        p.Add(item.Key, val);
+                        parameters.Add(item.Key, date);
                     }
                 }
                 else
                 {
                     // Keys that do not match a public field of SearchCriteria (ignoring case) are
                     // ignored.
-                    var searchField = _fields.FirstOrDefault(i => i.Name.Equals(item.Key, StringComparison.OrdinalIgnoreCase));
+                    var searchField = criteriaFields.FirstOrDefault(i => i.Name.Equals(item.Key, StringComparison.OrdinalIgnoreCase));
                     if (searchField != null)
                     {
                         // Values may be separated by commas or CRLF line breaks. Empty pieces are
@@ -73,7 +73,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                             {
                                 // Every group id key must parse as an integer; a non-numeric entry
                                 // makes Convert.ToInt32 throw.
-                                p.Add(searchField.Name, keys.Select(g => Convert.ToInt32(g)).ToList().ToList());
+                                parameters.Add(searchField.Name, keys.Select(g => Convert.ToInt32(g)).ToList().ToList());
                             }
                             else if (item.Key.Equals(DBConstant.filterByReportName, StringComparison.OrdinalIgnoreCase))
                             {
@@ -84,7 +84,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                                 for (var index = 0; index < keys.Count(); index += 1)
                                 {
                                     value = string.Format(likeFormat, keys[index].ToLower());
-                                    p.Add(string.Format(DBConstant.reportName, searchField.Name, index), value);
+                                    parameters.Add(string.Format(DBConstant.reportName, searchField.Name, index), value);
                                 }
                             }
                             else if (item.Key.Equals(DBConstant.reportSearchValue, StringComparison.OrdinalIgnoreCase))
@@ -93,78 +93,78 @@ namespace MelsaLor.SystemRepository.RDBMS
                                 while (index < keys.Count())
                                 {
                                     value = string.Format(DBConstant.wildCard, keys[index].ToLower());
-                                    p.Add(string.Format(DBConstant.reportName, searchField.Name, index), value);
+                                    parameters.Add(string.Format(DBConstant.reportName, searchField.Name, index), value);
                                     index += 1;
                                 }
                                 // Besides the indexed wildcard parameters, the whole lower-cased
                                 // key list is also bound under the plain field name.
-                                p.Add(searchField.Name, keys.Select(g => g.ToLower()).ToList().ToList());
+                                parameters.Add(searchField.Name, keys.Select(g => g.ToLower()).ToList().ToList());
                             }
                             else
                             {
-                                p.Add(searchField.Name, keys.Select(g => g.ToLower()).ToList().ToList());
+                                parameters.Add(searchField.Name, keys.Select(g => g.ToLower()).ToList().ToList());
                             }
 
                         }
                     }
                 }
             }
-            return p;
+            return parameters;
         }
 
         protected DynamicParameters GenerateUserSearchParameters(List<SearchCriteria> searchCriterias)
         {
-            var p = new DynamicParameters();
+            var parameters = new DynamicParameters();
             var fields = typeof(SearchField).GetFields();
             if (searchCriterias == null)
             {
-                return p;
+                return parameters;
             }
             String LIKE_FORMAT = DatabaseField.QUOTE_CHAR + ParameterAdapter.ADAPTER_PARAMETER_CHAR + "{0}" + DatabaseField.QUOTE_CHAR;
 
-            foreach (var scrite in searchCriterias)
+            foreach (var criterion in searchCriterias)
             {
                 // Criteria without a value are skipped, so they add no parameter.
-                if (scrite.Value == null) continue;
-                var value = scrite.Operation == SearchOperation.Like ? string.Format(LIKE_FORMAT, scrite.Value.Replace("[", "[ [ ]" + ParameterAdapter.ADAPTER_PARAMETER_CHAR)) : scrite.Value;
+                if (criterion.Value == null) continue;
+                var value = criterion.Operation == SearchOperation.Like ? string.Format(LIKE_FORMAT, criterion.Value.Replace("[", "[ [ ]" + ParameterAdapter.ADAPTER_PARAMETER_CHAR)) : criterion.Value;
 
-                if (scrite.Key.Equals(DBConstant.searchRoleId, StringComparison.OrdinalIgnoreCase))
+                if (criterion.Key.Equals(DBConstant.searchRoleId, StringComparison.OrdinalIgnoreCase))
                 {
                     // The role id is bound under the first SearchField field whose name contains
                     // the role id key.
                     var searchFieldName = fields.Where(f => f.Name.Contains(DBConstant.searchRoleId)).Select(r => r.Name).FirstOrDefault();
-                    p.Add(searchFieldName, value);
+                    parameters.Add(searchFieldName, value);
                 }
                 else
                 {
-                    var searchField = fields.FirstOrDefault(f => f.Name.Equals(scrite.Key, StringComparison.OrdinalIgnoreCase));
+                    var searchField = fields.FirstOrDefault(f => f.Name.Equals(criterion.Key, StringComparison.OrdinalIgnoreCase));
                     if (searchField != null)
                     {
                         // The bound name comes from the field's first custom attribute read as a
                         // ParameterAttribute, not from the field name itself.
                         string fieldName = searchField.GetCustomAttributes(false).FirstOrDefault().GetAttribute<ParameterAttribute>().ParameterName;
-                        p.Add(fieldName, value);
+                        parameters.Add(fieldName, value);
                     }
                 }
             }
-            return p;
+            return parameters;
         }
 
         public bool CheckReportDataSourceAvailableInPhysical(List<Guid> reportDataSourceIds)
         {
             var command = Queries.CheckReportDataSourceAvailableInPhysical(reportDataSourceIds);
-            var r = ExecuteScalar(command, null, null);
+            var count = ExecuteScalar(command, null, null);
             // True only when the count returned by the query equals the number of ids passed in.
-            return reportDataSourceIds.Count == Convert.ToInt32(r);
+            return reportDataSourceIds.Count == Convert.ToInt32(count);
 
         }
 
         public bool CheckReportDatasourcePhysical(List<Guid> reportDataSourceIds)
         {
             var command = Queries.CheckReportDatasourcePhysical(reportDataSourceIds);
-            var r = ExecuteScalar(command, null, null);
+            var count = ExecuteScalar(command, null, null);
             // True only when the scalar count matches the number of ids supplied.
-            return reportDataSourceIds.Count == Convert.ToInt32(r);
+            return reportDataSourceIds.Count == Convert.ToInt32(count);
         }
 
         public List<Guid> CheckReportFieldsAvailableInPhysical(List<Guid> reportFieldsIds, bool includeCalculatedFields = true)

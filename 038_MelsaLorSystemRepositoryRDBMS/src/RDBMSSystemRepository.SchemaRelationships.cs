@@ -67,14 +67,14 @@ namespace MelsaLor.SystemRepository.RDBMS
             // The report updates and the delete commit together only when Complete is reached. An
             // exception before that rolls everything back. With an empty reports list, only the
             // field is deleted.
-            using (var scpoe = new TransactionScope())
+            using (var scope = new TransactionScope())
             {
                 foreach (var report in reports)
                 {
                     UpdateReport(report, ReportSection.Column);
                 }
                 this.Delete<QuerySourceField>(calculatedFieldId, hardDelete: true);
-                scpoe.Complete();
+                scope.Complete();
             }
         }
     }

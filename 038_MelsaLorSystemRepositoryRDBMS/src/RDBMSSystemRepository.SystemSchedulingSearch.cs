@@ -38,16 +38,16 @@ namespace MelsaLor.SystemRepository.RDBMS
                 IsLastPage = DEFAULT_BOOL_VALUE
             };
 
-            var params_ = GenerateSystemSchedulingSearchParameters(systemSchedulingPagedRequest.Criteria);
+            var parameters = GenerateSystemSchedulingSearchParameters(systemSchedulingPagedRequest.Criteria);
        
-            params_.Add(TenantIdParam, systemSchedulingPagedRequest.TenantId?.ToString());
+            parameters.Add(TenantIdParam, systemSchedulingPagedRequest.TenantId?.ToString());
 
             var query = Queries.GetSystemScheduling(systemSchedulingPagedRequest);
 
 
-            // Runs as a stored procedure when UsingStoreProc says so; the same params_ are reused
+            // Runs as a stored procedure when UsingStoreProc says so; the same parameters are reused
             // below for the total query, so both must accept the same parameter set.
-            var queryObjectResult = Query<dynamic>(query, WithPage(params_, systemSchedulingPagedRequest), commandType: UsingStoreProc);
+            var queryObjectResult = Query<dynamic>(query, WithPage(parameters, systemSchedulingPagedRequest), commandType: UsingStoreProc);
 
             // With no rows, the page keeps Total and IsLastPage at their defaults and the tenant
             // name that was already resolved.
@@ -62,7 +62,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             if (total == DEFAULT_INT_VALUE)
             {
                 query = Queries.GetTotalSystemScheduling(systemSchedulingPagedRequest);
-                var totalQueryResult = Query<dynamic>(query, params_, commandType: UsingStoreProc).FirstOrDefault();
+                var totalQueryResult = Query<dynamic>(query, parameters, commandType: UsingStoreProc).FirstOrDefault();
                 total = totalQueryResult?.Total;
             }
 

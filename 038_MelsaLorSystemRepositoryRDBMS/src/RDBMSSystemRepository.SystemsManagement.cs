@@ -255,7 +255,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         public int UpdateTenantFieldForSecurity(
             List<QuerySourceField> querySourceFields, Guid? tenantId, bool showTenantField)
         {
-            var querySourceFieldIds = new List<object>();
+            var tenantFields = new List<object>();
             var result = 0;
 
             foreach (var field in querySourceFields)
@@ -269,7 +269,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // returned count can be smaller than the input list.
                 if (!string.IsNullOrEmpty(tableName))
                 {
-                    querySourceFieldIds.Add(new
+                    tenantFields.Add(new
                     {
                         Database = querySourceName.Database,
                         FieldName = querySourceName.FieldName,
@@ -290,7 +290,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // never sees a half-reset state. The reset's row count is not checked.
                 Execute(Queries.ResetTenantFields, new { TenantId = tenantId, ShowTenantField = showTenantField ? 1 : 0 });
 
-                result = Execute(Queries.UpdateQuerySourceFieldAsTenant(showTenantField), querySourceFieldIds);
+                result = Execute(Queries.UpdateQuerySourceFieldAsTenant(showTenantField), tenantFields);
                 // Without Complete the scope rolls back on Dispose, discarding both the reset and
                 // the update.
                 scope.Complete();

@@ -202,11 +202,11 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public bool UpdateDashboardRenderingTime(DashboardDefinition dashboard)
         {
-            var reportInDb = Select<DashboardDefinition>(dashboard.Id);
-            dashboard.NumberOfView = reportInDb.NumberOfView + 1;
+            var dashboardInDb = Select<DashboardDefinition>(dashboard.Id);
+            dashboard.NumberOfView = dashboardInDb.NumberOfView + 1;
             // Same running mean as for reports, weighted by the old view count and divided by the
             // new one, which is why NumberOfView is set on the line above.
-            dashboard.RenderingTime = Math.Round(((reportInDb.RenderingTime * reportInDb.NumberOfView) + dashboard.RenderingTime) / dashboard.NumberOfView, 5);
+            dashboard.RenderingTime = Math.Round(((dashboardInDb.RenderingTime * dashboardInDb.NumberOfView) + dashboard.RenderingTime) / dashboard.NumberOfView, 5);
             dashboard.LastViewed = DateTime.UtcNow;
             Execute(Queries.UpdateDasboardRenderTimeAndNumberOfView, dashboard);
             return true;

@@ -81,8 +81,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             if (total == 0)
             {
                 var totalQuerySourceStr = Queries.GetTotalQuerySourcesQuery(pageRequest);
-                var total_QuerySources = this.Query<dynamic>(totalQuerySourceStr, parameters).FirstOrDefault();
-                total = total_QuerySources != null ? total_QuerySources.TotalQuerySources : 0;
+                var totalRecord = this.Query<dynamic>(totalQuerySourceStr, parameters).FirstOrDefault();
+                total = totalRecord != null ? totalRecord.TotalQuerySources : 0;
             }
 
             // Skipped on an empty page, so the custom query lookup never gets an empty id list.
