@@ -96,19 +96,19 @@ namespace MelsaLor.SystemRepository.RDBMS
             }
         }
 
-        public List<Role> GetRoleByRoleIds(List<Guid?> reportIds)
+        public List<Role> GetRoleByRoleIds(List<Guid?> roleIds)
         {
             using (var conn = OpenConnection())
             {
                 // Same Guid.Empty rule as the tenant lookups, here applied to the role id list.
-                if (!reportIds.Contains(Guid.Empty))
+                if (!roleIds.Contains(Guid.Empty))
                 {
-                    return conn.Query<Role>(string.Format(Queries.GetRoleByRoleIds(reportIds), string.Empty)
+                    return conn.Query<Role>(string.Format(Queries.GetRoleByRoleIds(roleIds), string.Empty)
                         ).ToList();
                 }
                 else
                 {
-                    return conn.Query<Role>(string.Format(Queries.GetRoleByRoleIds(reportIds), Constants.AsTenantId)
+                    return conn.Query<Role>(string.Format(Queries.GetRoleByRoleIds(roleIds), Constants.AsTenantId)
                         ).ToList();
                 }
             }

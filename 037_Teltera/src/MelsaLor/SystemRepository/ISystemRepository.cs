@@ -588,7 +588,7 @@ namespace MelsaLor.SystemRepository
         List<Role> GetRoleByTenants(List<Guid?> tenantIds);
         List<Role> GetRoleByTenantsAndNames(List<Guid?> tenantIds, List<string> roleNames);
 
-        List<Role> GetRoleByRoleIds(List<Guid?> reportIds);
+        List<Role> GetRoleByRoleIds(List<Guid?> roleIds);
 
         void DeleteEmptyReportCategory(CategoryType type);
 
