@@ -89,7 +89,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     }
                     foreach (var userId in addNewUserIds)
                     {
-                        var rowCount = this.Execute(Queries.InsertRoleForUser, new { Id = Guid.NewGuid(), UserId = userId, RoleId = roleDetail.Id, IsNew = true });
+                        this.Execute(Queries.InsertRoleForUser, new { Id = Guid.NewGuid(), UserId = userId, RoleId = roleDetail.Id, IsNew = true });
                     }
                 }
 
@@ -138,15 +138,15 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         public List<Category> GetCategoryAsTreeSturcture(Guid? tenantId, CategoryType type, bool isGlobal = false, string name = "")
         {
-            List<Category> Categories = GetReportDashboardCategory(tenantId, type, isGlobal, name);
-            return AppendRootCategoryToTree(Categories, type, tenantId);
+            List<Category> categories = GetReportDashboardCategory(tenantId, type, isGlobal, name);
+            return AppendRootCategoryToTree(categories, type, tenantId);
         }
 
         public List<Category> GetReportDashboardCategories(Guid? tenantId, CategoryType type, bool isGlobal = true)
         {
             List<Category> categoryList = new List<Category>();
             // Any type other than Report is looked up against the dashboard definition table.
-            var categoryDefinitionTable = ((int)type == (int)CategoryType.Report) ? "ReportDefinition" : "DashboardDefinition";
+            var categoryDefinitionTable = (type == CategoryType.Report) ? "ReportDefinition" : "DashboardDefinition";
             if (isGlobal)
             {
                 // The table name is formatted into the SQL text; it can only be one of the two
@@ -228,8 +228,8 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // duplicates, so a category used by users in several batches can appear more than
                 // once.
                 var userIdsLimit = userIds.Skip(count).Take(take).ToList();
-                var coatedCategoryList = this.Query<Category>(Queries.GetCategoriesAndSubCategoriesUsedByUserIds(userIdsLimit), unbuffered: true);
-                categoryList.AddRange(coatedCategoryList);
+                var batchCategories = this.Query<Category>(Queries.GetCategoriesAndSubCategoriesUsedByUserIds(userIdsLimit), unbuffered: true);
+                categoryList.AddRange(batchCategories);
                 // Advancing by the full batch size is fine even for the last short batch, because
                 // Skip and Take stop at the end of the list and the loop ends once count passes
                 // the total.

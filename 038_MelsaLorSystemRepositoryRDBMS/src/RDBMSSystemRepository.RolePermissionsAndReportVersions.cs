@@ -96,19 +96,19 @@ namespace MelsaLor.SystemRepository.RDBMS
             }
         }
 
-        public List<Role> GetRoleByRoleIds(List<Guid?> reportIds)
+        public List<Role> GetRoleByRoleIds(List<Guid?> roleIds)
         {
             using (var conn = OpenConnection())
             {
                 // Same Guid.Empty rule as the tenant lookups, here applied to the role id list.
-                if (!reportIds.Contains(Guid.Empty))
+                if (!roleIds.Contains(Guid.Empty))
                 {
-                    return conn.Query<Role>(string.Format(Queries.GetRoleByRoleIds(reportIds), string.Empty)
+                    return conn.Query<Role>(string.Format(Queries.GetRoleByRoleIds(roleIds), string.Empty)
                         ).ToList();
                 }
                 else
                 {
-                    return conn.Query<Role>(string.Format(Queries.GetRoleByRoleIds(reportIds), Constants.AsTenantId)
+                    return conn.Query<Role>(string.Format(Queries.GetRoleByRoleIds(roleIds), Constants.AsTenantId)
                         ).ToList();
                 }
             }
@@ -265,7 +265,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             // Skips the database call when no report is over its limit.
             if (toBeDelete.Count > 0)
             {
-                var result = DeleteReportVersionByIds(toBeDelete);
+                DeleteReportVersionByIds(toBeDelete);
             }
         }
 
@@ -306,7 +306,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// </summary>
         public virtual bool CleanDeletedData(DateTime modified)
         {
-            var returnValue = Execute(Queries.CleanDeletedDataQuery, new
+            Execute(Queries.CleanDeletedDataQuery, new
             {
                 modified = modified
             });
@@ -320,7 +320,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         /// </summary>
         public virtual void InsertDashboardAsDraft(Guid draftId, DashboardDefinition dashboard, Guid? tenantId = null, Guid? userId = null)
         {
-            var res = Insert(new TemporaryData
+            Insert(new TemporaryData
             {
                 Id = draftId,
                 ObjectId = dashboard.Id,

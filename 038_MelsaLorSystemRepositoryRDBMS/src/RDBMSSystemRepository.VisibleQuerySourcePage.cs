@@ -81,16 +81,15 @@ namespace MelsaLor.SystemRepository.RDBMS
             if (total == 0)
             {
                 var totalQuerySourceStr = Queries.GetTotalQuerySourcesQuery(pageRequest);
-                var total_QuerySources = this.Query<dynamic>(totalQuerySourceStr, parameters).FirstOrDefault();
-                total = total_QuerySources != null ? total_QuerySources.TotalQuerySources : 0;
+                var totalRecord = this.Query<dynamic>(totalQuerySourceStr, parameters).FirstOrDefault();
+                total = totalRecord != null ? totalRecord.TotalQuerySources : 0;
             }
 
             // Skipped on an empty page, so the custom query lookup never gets an empty id list.
             if (querySources.Count > 0)
             {
                 // Get QueryString
-                var customQuerySources = new List<QuerySource>();
-                customQuerySources = this.Query<QuerySource>(Queries.GetCustomQuerySources(dataSourceQuerySourceIds)).ToList();
+                var customQuerySources = this.Query<QuerySource>(Queries.GetCustomQuerySources(dataSourceQuerySourceIds)).ToList();
 
                 if (customQuerySources.Count > 0)
                 {
