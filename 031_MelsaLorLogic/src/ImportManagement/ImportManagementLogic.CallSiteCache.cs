@@ -1,4 +1,4 @@
-// Stand-in for the call-site cache of the hidden dynamic member accesses of ImportManagementLogic.7/.8: one field per site, filled on first use; the member names stay hidden (see README).
+// Stand-in for the call-site cache of the hidden dynamic member accesses of ImportManagementLogic.DelegateBodies/.DelegateCategoryKeyChain: one field per site, filled on first use; the member names stay hidden (see README).
 using System;
 using System.Runtime.CompilerServices;
 
