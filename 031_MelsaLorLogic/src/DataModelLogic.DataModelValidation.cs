@@ -123,18 +123,18 @@ namespace MelsaLor.Logic
             return DBNull.Value;
         }
 
-        private List<QuerySourceField> GetFieldsOfSource(QuerySource q)
+        private List<QuerySourceField> GetFieldsOfSource(QuerySource querySource)
         {
-            if (q.QuerySourceFields != null)
+            if (querySource.QuerySourceFields != null)
             {
-                q.QuerySourceFields.ForEach(x =>
+                querySource.QuerySourceFields.ForEach(x =>
                 {
                     // ModelColumnDuplicateKeyName is reset to 0 on each field of the source's own
                     // list, so the caller receives the same, changed objects.
                     x.ModelColumnDuplicateKeyName = 0;
                 });
 
-                return q.QuerySourceFields;
+                return querySource.QuerySourceFields;
             }
             // A source without a field list yields a new empty list, which is not attached to the
             // source.

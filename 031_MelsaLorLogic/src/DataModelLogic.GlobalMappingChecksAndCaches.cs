@@ -60,10 +60,10 @@ namespace MelsaLor.Logic
             // null, those checks are skipped and only the format and duplicate checks apply.
             if (connections != null && tenants != null)
             {
-                foreach (var validIDs in globalDatabaseMapping)
+                foreach (var mapping in globalDatabaseMapping)
                 {
-                    ValidateDatabaseMapping(validIDs, connections);
-                    ValidateMappingTenants(validIDs, tenants);
+                    ValidateDatabaseMapping(mapping, connections);
+                    ValidateMappingTenants(mapping, tenants);
                 }
             }
 

@@ -10,38 +10,38 @@ namespace MelsaLor.Logic
 {
     public partial class DataModelLogic : BusinessLogicBase, IDataModelLogic
     {
-        private List<QuerySourceField> CollectQuerySourceFields(DataModel g)
+        private List<QuerySourceField> CollectQuerySourceFields(DataModel dataModel)
         {
-            var dec = new List<QuerySourceField>();
+            var fields = new List<QuerySourceField>();
 
-            foreach (var qs in g.QuerySources)
+            foreach (var qs in dataModel.QuerySources)
             {
                 // Fields are collected before the category is resolved. Collecting them does not
                 // depend on the category id.
-                dec.AddRange(GetFieldsOfSource(qs));
+                fields.AddRange(GetFieldsOfSource(qs));
 
                 if (qs.DataSourceCategoryId == null && !string.IsNullOrEmpty(qs.DataSourceCategoryName))
                 {
                     // A missing category id is filled in from the category name before the sources
                     // are saved below.
-                    qs.DataSourceCategoryId = (GetOrCreateCategory(g.TenantId, qs.DataSourceCategoryName)).Id;
+                    qs.DataSourceCategoryId = (GetOrCreateCategory(dataModel.TenantId, qs.DataSourceCategoryName)).Id;
                 }
             }
 
-            var resultCount = Repository.UpdateQuerySources(g.QuerySources, true);
+            var resultCount = Repository.UpdateQuerySources(dataModel.QuerySources, true);
 
-            return dec;
+            return fields;
         }
 
-        private List<QuerySourceField> SyncQuerySources(List<QuerySource> g)
+        private List<QuerySourceField> SyncQuerySources(List<QuerySource> querySources)
         {
-            List<QuerySource> qsce = new List<QuerySource>();
-            g = g ?? new List<QuerySource>();
-            var allFields = g.SelectMany(qs => qs.QuerySourceFields).ToList();
+            List<QuerySource> statusUpdates = new List<QuerySource>();
+            querySources = querySources ?? new List<QuerySource>();
+            var allFields = querySources.SelectMany(qs => qs.QuerySourceFields).ToList();
             // This cuts the links both ways between fields and their sources. From here on the
             // caller's sources have null QuerySourceFields, and each field has a null QuerySource.
             allFields.ForEach(f => f.QuerySource = null);
-            g.ForEach(qs => qs.QuerySourceFields = null);
+            querySources.ForEach(qs => qs.QuerySourceFields = null);
 
             var fieldsPhysicallyUpdate = allFields.Where(f => f.HasPhysicalChange).ToList();
             var fieldsNewlyAdded = allFields.Where(f => f.IsNewAdded).ToList();
@@ -53,7 +53,7 @@ namespace MelsaLor.Logic
             {
                 // Every status entry takes its Id from the first field in the list. Each entry
                 // assumes all fields share one QuerySourceId.
-                var qsf = new QuerySource()
+                var statusUpdate = new QuerySource()
                 {
                     Id = fieldsPhysicallyUpdate.First().QuerySourceId
                 };
@@ -66,11 +66,11 @@ namespace MelsaLor.Logic
                 // are changed fields.
                 var qsIsApproved = ((!fieldsPhysicallyUpdate.Any()) || fieldsPhysicallyUpdate.All(f => f.Approved)) ? 1 : 0;
 
-                qsf.PhysicalChange = qsIsChanged;
-                qsf.Approval = qsIsApproved;
-                // Several entries with the same Id can be added to qsce. The order they are added
+                statusUpdate.PhysicalChange = qsIsChanged;
+                statusUpdate.Approval = qsIsApproved;
+                // Several entries with the same Id can be added to statusUpdates. The order they are added
                 // in is the order they are passed to UpdateChangeStatusOfQuerySource.
-                qsce.Add(qsf);
+                statusUpdates.Add(statusUpdate);
             }
 
             // This repeats the filter used for fieldsNotPhysicallyChanged. It is the same set:
@@ -80,25 +80,25 @@ namespace MelsaLor.Logic
             {
                 if (fieldsExceptPhysicallyUpdate.All(f => f.Approved))
                 {
-                    var qsf = new QuerySource()
+                    var statusUpdate = new QuerySource()
                     {
                         Id = fieldsExceptPhysicallyUpdate.First().QuerySourceId,
                         PhysicalChange = 0,
                         Approval = 1
                     };
 
-                    qsce.Add(qsf);
+                    statusUpdates.Add(statusUpdate);
                 }
                 else
                 {
-                    var qsf = new QuerySource()
+                    var statusUpdate = new QuerySource()
                     {
                         Id = fieldsExceptPhysicallyUpdate.First().QuerySourceId,
                         PhysicalChange = 1,
                         Approval = 0
                     };
 
-                    qsce.Add(qsf);
+                    statusUpdates.Add(statusUpdate);
                 }
             }
 
@@ -107,25 +107,25 @@ namespace MelsaLor.Logic
             {
                 if (newlyAddedFieldsQuery.Any())
                 {
-                    var qsf = new QuerySource()
+                    var statusUpdate = new QuerySource()
                     {
                         Id = fieldsPhysicallyUpdate.First().QuerySourceId,
                         PhysicalChange = 1,
                         Approval = 0
                     };
 
-                    qsce.Add(qsf);
+                    statusUpdates.Add(statusUpdate);
                 }
                 else
                 {
-                    var qsf = new QuerySource()
+                    var statusUpdate = new QuerySource()
                     {
                         Id = fieldsPhysicallyUpdate.First().QuerySourceId,
                         PhysicalChange = 0,
                         Approval = 1
                     };
 
-                    qsce.Add(qsf);
+                    statusUpdates.Add(statusUpdate);
                 }
             }
 
@@ -136,13 +136,13 @@ namespace MelsaLor.Logic
             // approved, it is skipped.
             if (fieldsInDb.Count > 0 && fieldsInDb.All(f => f.Deleted))
             {
-                QuerySource qs1 = new QuerySource()
+                QuerySource statusUpdate = new QuerySource()
                 {
                     Id = fieldsInDb.First().QuerySourceId,
                     PhysicalChange = 1,
                     Approval = 0
                 };
-                qsce.Add(qs1);
+                statusUpdates.Add(statusUpdate);
             }
 
             var fieldsInAdded = fieldsPhysicallyUpdate.Where(f => f.IsNewAdded).ToList();
@@ -155,115 +155,115 @@ namespace MelsaLor.Logic
             var resultApprovedCountFieldsInDb = Repository.UpdateQuerySourceField(fieldsInDbUpdate, false);
             var resultApprovedCountFieldsNotPhysicallyChanged = Repository.UpdateQuerySourceField(fieldsNotPhysicallyChanged, false);
 
-            var resultChangeStatusCount = Repository.UpdateChangeStatusOfQuerySource(qsce);
+            var resultChangeStatusCount = Repository.UpdateChangeStatusOfQuerySource(statusUpdates);
 
             return fieldsPhysicallyUpdate;
         }
 
-        private void ValidateQuerySourceNames(DataModel g)
+        private void ValidateQuerySourceNames(DataModel dataModel)
         {
             // ToDictionary keys on the name, so two sources with the same name throw
             // ArgumentException before any character check runs. The index string records the
             // position, e.g. "QuerySourceName[2]" for the third source.
-            ValidateFieldContainsInvalidCharacter(g.QuerySources.Select((s, i) => new { Name = s.Name, Index = "QuerySourceName[" + i + "]" }).ToDictionary(x => x.Name, x => x.Index), Messages.QuerySourceContainsSpecialCharacter);
+            ValidateFieldContainsInvalidCharacter(dataModel.QuerySources.Select((s, i) => new { Name = s.Name, Index = "QuerySourceName[" + i + "]" }).ToDictionary(x => x.Name, x => x.Index), Messages.QuerySourceContainsSpecialCharacter);
 
             // Field display names are pooled across all sources, so the same display name in two
             // different sources also throws a duplicate-key exception. Keys look like
             // "[0]QuerySourceField[3]".
-            ValidateFieldContainsInvalidCharacter(g.QuerySources.SelectMany((qs, qsIndex) => qs.QuerySourceFields.Select((f, fIndex) => new { Name = f.Alias, Index = "[" + qsIndex + "]QuerySourceField[" + fIndex + "]" })).ToDictionary(x => x.Name, x => x.Index), "");
+            ValidateFieldContainsInvalidCharacter(dataModel.QuerySources.SelectMany((qs, qsIndex) => qs.QuerySourceFields.Select((f, fIndex) => new { Name = f.Alias, Index = "[" + qsIndex + "]QuerySourceField[" + fIndex + "]" })).ToDictionary(x => x.Name, x => x.Index), "");
 
-            ValidateFieldContainsInvalidCharacter(g.QuerySources.SelectMany((qs, qsIndex) => qs.TransformFields.Select((f, fIndex) => new { Name = f.Alias, Index = "[" + qsIndex + "]TransformField[" + fIndex + "]" })).ToDictionary(x => x.Name, x => x.Index), "");
+            ValidateFieldContainsInvalidCharacter(dataModel.QuerySources.SelectMany((qs, qsIndex) => qs.TransformFields.Select((f, fIndex) => new { Name = f.Alias, Index = "[" + qsIndex + "]TransformField[" + fIndex + "]" })).ToDictionary(x => x.Name, x => x.Index), "");
         }
 
-        private void ValidateDatabaseMapping(GlobalDatabaseMapping g, List<Connection> r)
+        private void ValidateDatabaseMapping(GlobalDatabaseMapping mapping, List<Connection> connections)
         {
             // A null list records only the connection error and returns. MappingFieldErrorType is
             // not reset in that case.
-            if (r == null)
+            if (connections == null)
             {
-                g.ErrorType = DatabaseMappingErrorType.DaleteConnection;
+                mapping.ErrorType = DatabaseMappingErrorType.DaleteConnection;
                 return;
             }
 
             // A null config mode counts as Share, and a null tenant selection counts as
             // AllTenants. Dedicated connections are not defaulted the same way.
-            var sharedConnections = r.Where(c => (c.ConnectionConfigMode == null || c.ConnectionConfigMode == ConfigMode.Share) && (c.TenantSelectionType == null || c.TenantSelectionType == TenantSelectionType.AllTenants)).ToList();
-            var dedicatedConnections = r.Where(c => c.ConnectionConfigMode == ConfigMode.Dedicated).ToList();
+            var sharedConnections = connections.Where(c => (c.ConnectionConfigMode == null || c.ConnectionConfigMode == ConfigMode.Share) && (c.TenantSelectionType == null || c.TenantSelectionType == TenantSelectionType.AllTenants)).ToList();
+            var dedicatedConnections = connections.Where(c => c.ConnectionConfigMode == ConfigMode.Dedicated).ToList();
 
             // Each call replaces any earlier field errors. For that reason, ValidateMappingTenants
             // must run after this method, or its tenant error is lost.
-            g.MappingFieldErrorType = new List<DatabaseMappingErrorType>();
+            mapping.MappingFieldErrorType = new List<DatabaseMappingErrorType>();
             // This matches the name case-insensitively. The lookup below uses the same rule, so a
             // connection found here is the one validated below.
-            if (!sharedConnections.Any(c => String.Compare(g.DatabaseName, c.Name, StringComparison.OrdinalIgnoreCase) == 0))
+            if (!sharedConnections.Any(c => String.Compare(mapping.DatabaseName, c.Name, StringComparison.OrdinalIgnoreCase) == 0))
             {
-                g.MappingFieldErrorType.Add(DatabaseMappingErrorType.DatabaseNotFoundInCommonPool);
+                mapping.MappingFieldErrorType.Add(DatabaseMappingErrorType.DatabaseNotFoundInCommonPool);
             }
             // Guid.Parse throws if ServerTypeId is null or not a Guid. The same parse runs again
             // for the dedicated connections below.
-            if (!sharedConnections.Any(c => Guid.Parse(g.ServerTypeId) == c.ServerTypeId))
+            if (!sharedConnections.Any(c => Guid.Parse(mapping.ServerTypeId) == c.ServerTypeId))
             {
-                g.MappingFieldErrorType.Add(DatabaseMappingErrorType.ServerTypeDoesNotMatchDatabaseType);
+                mapping.MappingFieldErrorType.Add(DatabaseMappingErrorType.ServerTypeDoesNotMatchDatabaseType);
             }
 
-            var sharedConnection = sharedConnections.FirstOrDefault(c => c.Name.Equals(g.DatabaseName, StringComparison.OrdinalIgnoreCase));
+            var sharedConnection = sharedConnections.FirstOrDefault(c => c.Name.Equals(mapping.DatabaseName, StringComparison.OrdinalIgnoreCase));
 
             if (sharedConnection != null)
             {
-                if (g.Type == (int)DatabaseMappingType.CustomerCloud)
+                if (mapping.Type == (int)DatabaseMappingType.CustomerCloud)
                 {
                     var remoteSchema = connectionLogic.GetRemoteSchema(sharedConnection.ServerTypeId, sharedConnection.ConnectionString);
 
                     // The schema's source name is matched with an ordinal, case-sensitive
                     // comparison, unlike the database-name match above.
-                    var otherQuerySource = remoteSchema.QuerySources.FirstOrDefault(q => String.CompareOrdinal(q.Name, g.OtherQSName) == 0);
+                    var otherQuerySource = remoteSchema.QuerySources.FirstOrDefault(q => String.CompareOrdinal(q.Name, mapping.OtherQSName) == 0);
 
                     if (otherQuerySource == null)
                     {
-                        g.MappingFieldErrorType.Add(DatabaseMappingErrorType.OtherQSDoesNotExist);
+                        mapping.MappingFieldErrorType.Add(DatabaseMappingErrorType.OtherQSDoesNotExist);
                     }
                 }
 
-                if (g.Type == (int)DatabaseMappingType.PublicCloud)
+                if (mapping.Type == (int)DatabaseMappingType.PublicCloud)
                 {
                     // This comparison is case-sensitive, while the connection itself was matched
                     // without regard to case. It throws if FromObject is null.
-                    if (!g.FromObject.Equals(sharedConnection.Name))
+                    if (!mapping.FromObject.Equals(sharedConnection.Name))
                     {
-                        g.MappingFieldErrorType.Add(DatabaseMappingErrorType.InvalidFromObject);
+                        mapping.MappingFieldErrorType.Add(DatabaseMappingErrorType.InvalidFromObject);
                     }
                 }
             }
-            if (!dedicatedConnections.Any(c => String.Compare(g.DatabaseName, c.Name, StringComparison.OrdinalIgnoreCase) == 0))
+            if (!dedicatedConnections.Any(c => String.Compare(mapping.DatabaseName, c.Name, StringComparison.OrdinalIgnoreCase) == 0))
             {
-                g.MappingFieldErrorType.Add(DatabaseMappingErrorType.CustomerDatabaseNotFound);
+                mapping.MappingFieldErrorType.Add(DatabaseMappingErrorType.CustomerDatabaseNotFound);
             }
 
-            if (!dedicatedConnections.Any(c => Guid.Parse(g.ServerTypeId) == c.ServerTypeId))
+            if (!dedicatedConnections.Any(c => Guid.Parse(mapping.ServerTypeId) == c.ServerTypeId))
             {
-                g.MappingFieldErrorType.Add(DatabaseMappingErrorType.CustomerServerTypeDoesNotMatchDatabaseType);
+                mapping.MappingFieldErrorType.Add(DatabaseMappingErrorType.CustomerServerTypeDoesNotMatchDatabaseType);
             }
         }
 
-        private void ValidateMappingTenants(GlobalDatabaseMapping g, List<Tenants> r)
+        private void ValidateMappingTenants(GlobalDatabaseMapping mapping, List<Tenants> tenants)
         {
-            if (g.Tenants != null)
+            if (mapping.Tenants != null)
             {
                 // The error is raised only when none of the known tenants is named in the mapping.
                 // One match is enough to pass.
-                if (!r.Any(gTenant => g.Tenants.Contains(gTenant.Id)))
+                if (!tenants.Any(tenant => mapping.Tenants.Contains(tenant.Id)))
                 {
-                    if (g.MappingFieldErrorType == null)
+                    if (mapping.MappingFieldErrorType == null)
                     {
-                        g.MappingFieldErrorType = new List<DatabaseMappingErrorType>();
+                        mapping.MappingFieldErrorType = new List<DatabaseMappingErrorType>();
                     }
-                    g.MappingFieldErrorType.Add(DatabaseMappingErrorType.NoTenantFound);
+                    mapping.MappingFieldErrorType.Add(DatabaseMappingErrorType.NoTenantFound);
                 }
             }
-            if (g.SelectAllTenants)
+            if (mapping.SelectAllTenants)
             {
                 // When all tenants are selected, any explicit tenant ids are cleared.
-                g.Tenants = new List<Guid>();
+                mapping.Tenants = new List<Guid>();
             }
         }
     }
