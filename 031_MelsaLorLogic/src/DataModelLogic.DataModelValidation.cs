@@ -323,8 +323,8 @@ namespace MelsaLor.Logic
 
             var querySourceIds = new List<Guid?>();
 
-            querySourceIds.AddRange(relationships.Where(r => r.JoinFieldId != null).Select(r => (Guid?)r.JoinFieldId));
-            querySourceIds.AddRange(relationships.Where(r => r.ForeignFieldId != null).Select(r => (Guid?)r.ForeignFieldId));
+            querySourceIds.AddRange(relationships.Where(r => r.JoinFieldId != null).Select(r => r.JoinFieldId));
+            querySourceIds.AddRange(relationships.Where(r => r.ForeignFieldId != null).Select(r => r.ForeignFieldId));
             querySourceIds = querySourceIds.Distinct().ToList();
 
             // With no join or foreign field ids there is nothing to load, so the repository call

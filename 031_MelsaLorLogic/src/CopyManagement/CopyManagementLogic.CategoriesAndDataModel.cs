@@ -218,7 +218,7 @@ namespace MelsaLor.Logic.CopyManagement
                                 Name = srcCatetoryTenant.Name,
                                 Type = srcCatetoryTenant.Type,
                                 TenantId = x.TenantId,
-                                ParentId = (Guid?)null
+                                ParentId = null
                             };
 
                             catToInsert.Add(cat);

@@ -118,7 +118,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // Each query source gets a new id and is marked as a new insert, so it is stored
                 // as a new row. The caller's objects are changed in place.
                 querySource.Id = Guid.NewGuid();
-                querySource.PhysicalChange = (short)PhysicalChange.NewInsert;
+                querySource.PhysicalChange = PhysicalChange.NewInsert;
                 querySource.Selected = true;
                 querySource.Deleted = false;
                 var relationedFields = new List<QuerySourceField>();

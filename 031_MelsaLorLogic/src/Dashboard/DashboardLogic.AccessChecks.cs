@@ -70,7 +70,7 @@ namespace MelsaLor.Logic.Dashboard
                 {
                     // Each reference must hold a parseable Guid under DashboardPartFilterFieldId,
                     // or Guid.Parse throws and the whole build fails.
-                    var filterIds = new List<Guid>(common.FilterFields.Select(cmn => (Guid)Guid.Parse(((Newtonsoft.Json.Linq.JToken)cmn)[FilterFieldReference.DashboardPartFilterFieldId].ToString())));
+                    var filterIds = new List<Guid>(common.FilterFields.Select(cmn => Guid.Parse(((Newtonsoft.Json.Linq.JToken)cmn)[FilterFieldReference.DashboardPartFilterFieldId].ToString())));
 
                     // Only the first result filter whose Id is in the common group is renamed.
                     // Later matches keep the report alias.

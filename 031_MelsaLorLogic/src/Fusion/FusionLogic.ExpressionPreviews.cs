@@ -103,14 +103,14 @@ namespace MelsaLor.Logic.Fusion
                 // The local tenantId is always null here, so the tenant that applies is the one on
                 // the report definition.
                 var result = Query(reportDefinition, previewRecordCount, reportDefinition.TenantId, 1);
-                if (((List<IDictionary<string, object>>)result.Records).Count == 0)
+                if (result.Records.Count == 0)
                     return new FusionPreviewResult
                     {
                         Value = Resource.Messages.PreviewResultNoData
                     };
 
-                var fieldAlias = ((List<object>)result.FieldsMapping).First();
-                var previewInfo = ((List<IDictionary<string, object>>)result.Records).FirstOrDefault(f => f.ContainsKey(fieldAlias.ToString()));
+                var fieldAlias = result.FieldsMapping.First();
+                var previewInfo = result.Records.FirstOrDefault(f => f.ContainsKey(fieldAlias.ToString()));
                 // Rows were returned but none holds the alias, which yields an empty value with
                 // HasRecord false rather than the no-data message.
                 if (previewInfo == null) return new FusionPreviewResult { Value = string.Empty, HasRecord = false };
@@ -217,7 +217,7 @@ namespace MelsaLor.Logic.Fusion
             // tenant of its own.
             Guid? tenantId = reportDefinition.TenantId ?? UserContext.Current?.CurrentTenant?.Id;
             var result = Query(reportDefinition, index, tenantId, 1);
-            if (((List<IDictionary<string, object>>)result.Records).Count == 0)
+            if (result.Records.Count == 0)
                 return new FusionPreviewResult
                 {
                     Value = Resource.Messages.PreviewResultNoData
@@ -226,8 +226,8 @@ namespace MelsaLor.Logic.Fusion
             dynamic subTotalMapping;
             // A totalType of 0 selects the subtotal mapping; every other value selects the grand
             // total mapping.
-            if (totalType == 0) subTotalMapping = ((List<object>)result.SubTotalMapping);
-            else subTotalMapping = ((List<object>)result.GrandTotalMapping);
+            if (totalType == 0) subTotalMapping = result.SubTotalMapping;
+            else subTotalMapping = result.GrandTotalMapping;
             
             // The lookup first runs with the flag set to false; only when that finds nothing is it
             // repeated with the default value for that flag.
@@ -236,7 +236,7 @@ namespace MelsaLor.Logic.Fusion
             {
                 total = GetColumnMappingName(subTotalMapping, reportField);
             }
-            var previewInfo = ((List<IDictionary<string, object>>)result.Records).FirstOrDefault(f => f.ContainsKey(total));
+            var previewInfo = result.Records.FirstOrDefault(f => f.ContainsKey(total));
             // Unlike the empty-records case, a missing total column returns null, which the
             // callers turn into the no-data message.
             if (previewInfo == null) return null;

@@ -44,7 +44,7 @@ namespace MelsaLor.Logic.Fusion
             bool printQuery = false, List<SortParam> sortOrders = null)
         {
             var reqId = UserContext.Current?.RequestId;
-            LogMessage(string.Format("[INFO] Query function: \r\n +\t RequestId: {0}\r\n +\t ReportId: {1}\r\n +\t ReportPartIndex: {2}\r\n +\t RequestSource: {3}", reqId, ((Entity)reportDefinition).Id, reportPartIndex,
+            LogMessage(string.Format("[INFO] Query function: \r\n +\t RequestId: {0}\r\n +\t ReportId: {1}\r\n +\t ReportPartIndex: {2}\r\n +\t RequestSource: {3}", reqId, reportDefinition.Id, reportPartIndex,
                 UserContext.Current?.RequestSource));
 
             IQueryTreeBuilder queryTreeBuilder = QueryTreeBuilder ?? new QueryTreeBuilder();
@@ -123,17 +123,17 @@ namespace MelsaLor.Logic.Fusion
             {
                 // Only a non-owner needs the stored per-report permissions. A lightweight
                 // definition carrying only the access-relevant fields is passed for the check.
-                var reportAccesses = Repository.SelectByField<UserPermission>(p => p.ReportId, ((Entity)reportDefinition).Id);
+                var reportAccesses = Repository.SelectByField<UserPermission>(p => p.ReportId, reportDefinition.Id);
                 ReportPermissionFilter.ValidateViewingReportAccessRight(
                     new ReportDefinition
                     {
-                        Id = ((Entity)reportDefinition).Id,
-                        OwnerId = ((Report)reportDefinition).OwnerId,
-                        CreatedById = ((Report)reportDefinition).CreatedById,
-                        CategoryId = ((Report)reportDefinition).CategoryId,
-                        SubCategoryId = ((Report)reportDefinition).SubCategoryId,
+                        Id = reportDefinition.Id,
+                        OwnerId = reportDefinition.OwnerId,
+                        CreatedById = reportDefinition.CreatedById,
+                        CategoryId = reportDefinition.CategoryId,
+                        SubCategoryId = reportDefinition.SubCategoryId,
                         Accesses = reportAccesses,
-                        IsGlobal = ((Report)reportDefinition).IsGlobal,
+                        IsGlobal = reportDefinition.IsGlobal,
                     }, Repository);
             }
 
@@ -182,15 +182,15 @@ namespace MelsaLor.Logic.Fusion
             var result = new FusionResult
             {
                 Records = records,
-                FieldsMapping = (List<object>)queryTree.ContextData.FieldsMapping,
-                GrandTotalMapping = (List<object>)queryTree.ContextData.GrandTotalMapping,
-                SubTotalMapping = (List<object>)queryTree.ContextData.SubTotalMapping,
-                SideTotalMapping = (List<object>)queryTree.ContextData.SideTotalMapping,
+                FieldsMapping = queryTree.ContextData.FieldsMapping,
+                GrandTotalMapping = queryTree.ContextData.GrandTotalMapping,
+                SubTotalMapping = queryTree.ContextData.SubTotalMapping,
+                SideTotalMapping = queryTree.ContextData.SideTotalMapping,
                 Paging = queryTree.ContextData.Paging,
                 ExecutionTrace = queryTree.ContextData.QueryTrace,
-                PivotHeaderValues = (List<IDictionary<string, object>>)queryTree.ContextData.PivotHeaderValues,
-                Cities = GetCitiesInfo(reportDefinition, reportPartIndex, records, (List<object>)queryTree.ContextData.FieldsMapping),
-                PostalCodes = GetPostCodeInfo(reportDefinition, reportPartIndex, records, (List<object>)queryTree.ContextData.FieldsMapping)
+                PivotHeaderValues = queryTree.ContextData.PivotHeaderValues,
+                Cities = GetCitiesInfo(reportDefinition, reportPartIndex, records, queryTree.ContextData.FieldsMapping),
+                PostalCodes = GetPostCodeInfo(reportDefinition, reportPartIndex, records, queryTree.ContextData.FieldsMapping)
             };
 
             // no more record available
@@ -237,13 +237,13 @@ namespace MelsaLor.Logic.Fusion
             // All temporary grand totals are removed, but temporary subtotals above are removed
             // only when a branch label matches their reference header value. The count is not used
             // later.
-            int tempHeaderCount = ((List<object>)contextData.GrandTotalMapping).RemoveAll(
+            int tempHeaderCount = contextData.GrandTotalMapping.RemoveAll(
                 headerStatement => headerStatement != null && (bool)((dynamic)headerStatement).IsTemp);
 
             // Temp Side Total
             if (contextData.PreBuildQueryTreeInfo.TempBuildSideTotal)
             {
-                ((List<object>)contextData.SideTotalMapping).Clear();
+                contextData.SideTotalMapping.Clear();
             }
         }
 
@@ -339,7 +339,7 @@ namespace MelsaLor.Logic.Fusion
             var geographyTypes = new List<string>() { ReportConstants.GEOGRAPHY_POINTCODE, ReportConstants.GEOGRAPHY_SHAPECODE };
             var reportContent = (ReportPartMap)reportPart.ReportPartContent;
             var element = reportContent.PointOptions.Elements.FirstOrDefault(e => e.Field != null);
-            var reportContentProperties = (Dictionary<string, object>)((ReportPartContent)reportContent).Properties;
+            var reportContentProperties = (Dictionary<string, object>)reportContent.Properties;
             // The indexer throws if the properties lack a geographic type key; only a null value
             // takes the first branch.
             var pointGeoType = reportContentProperties[ReportConstants.GEOGRAPHIC_TYPE];

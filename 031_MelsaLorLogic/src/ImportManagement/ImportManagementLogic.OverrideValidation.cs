@@ -93,7 +93,7 @@ namespace MelsaLor.Logic.ImportManagement
                             var overridedObject = new OverrideObject
                                                   {
                                                       Name = importObject.Content.Name,
-                                                      DestinationId = ((dynamic)currentObject).Id,
+                                                      DestinationId = currentObject.Id,
                                                       IsGlobal = importObject.Content.IsGlobal,
                                                       FileKey = importObject.Id
                                                   };

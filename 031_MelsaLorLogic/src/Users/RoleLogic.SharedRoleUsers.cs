@@ -63,7 +63,7 @@ namespace MelsaLor.Logic.Users
             var tenant = UserContext.Current.CurrentTenant;
 
             var rolePermissions =
-                Repository.GetRoleAndUserByTenant(tenant == null ? null : (Guid?)tenant.Id) ?? new List<RoleDetail>();
+                Repository.GetRoleAndUserByTenant(tenant == null ? null : tenant.Id) ?? new List<RoleDetail>();
 
             var rolesShared = GetAccessLimitRoles(role, rolePermissions).ToList();
             var schedulesShared = GetSchedulingLimitRoles(role, rolePermissions).ToList();
