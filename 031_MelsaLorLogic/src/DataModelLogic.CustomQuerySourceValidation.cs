@@ -205,7 +205,6 @@ namespace MelsaLor.Logic
             var columns = GetCustomQuerySourceColumns(querySource);
             var addedFields = new List<QuerySourceField>();
             var removedFields = new List<QuerySourceField>();
-            var removedColmunIds = new List<Guid>();
             //calculated field had been removed from client-side and not selected in column, then we just drop this customized field.
             if (!querySource.Id.Equals(Guid.Empty))
             {

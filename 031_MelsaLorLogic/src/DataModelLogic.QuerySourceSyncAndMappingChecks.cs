@@ -28,7 +28,7 @@ namespace MelsaLor.Logic
                 }
             }
 
-            var resultCount = Repository.UpdateQuerySources(dataModel.QuerySources, true);
+            Repository.UpdateQuerySources(dataModel.QuerySources, true);
 
             return fields;
         }
@@ -44,7 +44,6 @@ namespace MelsaLor.Logic
             querySources.ForEach(qs => qs.QuerySourceFields = null);
 
             var fieldsPhysicallyUpdate = allFields.Where(f => f.HasPhysicalChange).ToList();
-            var fieldsNewlyAdded = allFields.Where(f => f.IsNewAdded).ToList();
             var fieldsNotPhysicallyChanged = fieldsPhysicallyUpdate.Where(f => f.Status != QuerySourceStatus.PhysicalChanged).ToList();
 
             #region QuerySourceChanged
@@ -146,16 +145,16 @@ namespace MelsaLor.Logic
             }
 
             var fieldsInAdded = fieldsPhysicallyUpdate.Where(f => f.IsNewAdded).ToList();
-            var resultCount = Repository.AddQuerySourceFields(fieldsInAdded);
+            Repository.AddQuerySourceFields(fieldsInAdded);
 
 
             var fieldsInDbUpdate = fieldsPhysicallyUpdate.Where(f => !f.IsNewAdded).ToList();
             // Non-conflicted changed fields appear in both of these updates, so they are written
             // twice.
-            var resultApprovedCountFieldsInDb = Repository.UpdateQuerySourceField(fieldsInDbUpdate, false);
-            var resultApprovedCountFieldsNotPhysicallyChanged = Repository.UpdateQuerySourceField(fieldsNotPhysicallyChanged, false);
+            Repository.UpdateQuerySourceField(fieldsInDbUpdate, false);
+            Repository.UpdateQuerySourceField(fieldsNotPhysicallyChanged, false);
 
-            var resultChangeStatusCount = Repository.UpdateChangeStatusOfQuerySource(statusUpdates);
+            Repository.UpdateChangeStatusOfQuerySource(statusUpdates);
 
             return fieldsPhysicallyUpdate;
         }

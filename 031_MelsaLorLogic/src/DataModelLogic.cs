@@ -420,7 +420,7 @@ namespace MelsaLor.Logic
             var deletedFields = newFields.Where(m => m.Deleted).ToList();
             deletedFields.ForEach(m => m.State = EntityState.Deleted);
 
-            var deletedCount = Repository.AddQuerySourceFields(deletedFields);
+            Repository.AddQuerySourceFields(deletedFields);
 
             // The name suggests removed fields, but the value is true whenever the list has any
             // fields at all.
@@ -452,12 +452,12 @@ namespace MelsaLor.Logic
                 // Insert calculated fields if it not existed
                 this.Repository.InsertCalculatedFields(calculatedFields);
 
-                var updatedCount = this.Repository.UpdateCalculatedFieldInfo(notDeletedFields);
-                var updatedCount1 = this.Repository.UpdateCalculatedFieldInfo(notDeletedCalculatedFields);
+                this.Repository.UpdateCalculatedFieldInfo(notDeletedFields);
+                this.Repository.UpdateCalculatedFieldInfo(notDeletedCalculatedFields);
 
                 // Deleted calculated fields are removed only after the calculated field inserts
                 // and updates have run.
-                var deletedCount1 = this.Repository.Delete<QuerySourceField>(deletedCalculatedFields);
+                this.Repository.Delete<QuerySourceField>(deletedCalculatedFields);
             }
         }
 

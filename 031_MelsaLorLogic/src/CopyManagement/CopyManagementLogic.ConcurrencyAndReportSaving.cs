@@ -98,8 +98,8 @@ namespace MelsaLor.Logic.CopyManagement
                 if (workspace.SourceId.HasValue)
                 {
                     var connectionName = string.Empty;
-                    var selectedBusinessSchema = connectionLogic.GetConnectionDetails(workspace.SourceId.GetValueOrDefault().ToString(), out connectionName, true, true, true, true, true, true, true);
-                    var validationResult = ValidateConnectionsByHashCode(connectionName, workspace.SourceHashCode, true, "", errorMessage);
+                    connectionLogic.GetConnectionDetails(workspace.SourceId.GetValueOrDefault().ToString(), out connectionName, true, true, true, true, true, true, true);
+                    ValidateConnectionsByHashCode(connectionName, workspace.SourceHashCode, true, "", errorMessage);
                 }
 
                 foreach (var tenant in workspace.WorkspaceTenants)
@@ -108,8 +108,8 @@ namespace MelsaLor.Logic.CopyManagement
                     if (!string.IsNullOrEmpty(tenant.DestinationHashCode))
                     {
                         var connectionName = string.Empty;
-                        var selectedBusinessSchema = connectionLogic.GetConnectionDetails(tenant.TenantId.GetValueOrDefault().ToString(), out connectionName, true, true, true, true, true, true, true);
-                        var validationResult = ValidateConnectionsByHashCode(connectionName, tenant.DestinationHashCode, false, tenant.TenantId.ToString(), errorMessage);
+                        connectionLogic.GetConnectionDetails(tenant.TenantId.GetValueOrDefault().ToString(), out connectionName, true, true, true, true, true, true, true);
+                        ValidateConnectionsByHashCode(connectionName, tenant.DestinationHashCode, false, tenant.TenantId.ToString(), errorMessage);
                     }
                 }
             }

@@ -147,7 +147,7 @@ namespace MelsaLor.Logic.CopyManagement
                                 // value for it. Otherwise it is taken back out of the category.
                                 if (getCategoryId(subcategory) == 0)
                                 {
-                                    var rm = category.SubCategories.Remove(subcategory);
+                                    category.SubCategories.Remove(subcategory);
                                 }
                             }
                         }
@@ -286,7 +286,7 @@ namespace MelsaLor.Logic.CopyManagement
             var newSourcePermission = sourcePermission.Clone();
             var newTargetPermission = targetPermission.Clone();
             ResetPermissionLimits(newSourcePermission);
-            var normalizedTargetPermission = ResetPermissionLimits(newTargetPermission);
+            ResetPermissionLimits(newTargetPermission);
             return JsonConvert.SerializeObject(newSourcePermission).IsNotNullAndEquals(JsonConvert.SerializeObject(newTargetPermission));
         }
 
@@ -345,7 +345,6 @@ namespace MelsaLor.Logic.CopyManagement
                                             WorkspaceTenantDetail destinationTenant, Connection sourceConnection)
         {
             var sourceQuerySources = sourceConnection.DBSource.QuerySources.SelectMany(qsc => qsc.QuerySources).ToList();
-            var sourceQuerySourceCategories = sourceConnection.DBSource.QuerySources;
             var sourceQuerySourceFields = sourceQuerySources.SelectMany(qs => qs.QuerySourceFields).ToList();
 
             // Category ids are matched against the destination only when advanced settings are
@@ -388,7 +387,7 @@ namespace MelsaLor.Logic.CopyManagement
             });
             Repository.InsertCalculatedFields(crelist);
 
-            var ci = Repository.UpdateCalculatedFieldInfo(sourceQuerySourceFields, true, true);
+            Repository.UpdateCalculatedFieldInfo(sourceQuerySourceFields, true, true);
 
             // Query sources are updated before their fields are copied.
             CopyQuerySourceFields(sourceConnection, inserList);

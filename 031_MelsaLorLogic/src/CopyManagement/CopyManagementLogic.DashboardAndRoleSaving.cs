@@ -87,13 +87,13 @@ namespace MelsaLor.Logic.CopyManagement
 
         private void SaveTenantRecord(Tenants sourceTenant)
         {
-            var savedTenant = tenantLogic.SaveTenant(sourceTenant, true);
+            tenantLogic.SaveTenant(sourceTenant, true);
         }
 
         private void SaveRoleDetail(RoleDetail sourceRole)
         {
 
-            var saveRole = roleLogic.SaveRole(sourceRole, true, true);
+            roleLogic.SaveRole(sourceRole, true, true);
         }
 
         private void SaveRoleDetailNoResult(RoleDetail sourceRole)

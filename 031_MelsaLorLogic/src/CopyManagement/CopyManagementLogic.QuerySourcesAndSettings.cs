@@ -44,7 +44,7 @@ namespace MelsaLor.Logic.CopyManagement
                                .Select(y => y.Id).ToList();
 
                 //Remove old calculated fields
-                var removeResult = Repository.DeleteObsoleteQuerySourceField(
+                Repository.DeleteObsoleteQuerySourceField(
                     targetQuerySourceFieldIds, querySourceItem.Id);
 
                 //Reload extended property values
@@ -150,7 +150,7 @@ namespace MelsaLor.Logic.CopyManagement
             // source produced fields.
             if (inserts.Count > 0)
             {
-                var i = Repository.AddQuerySourceFields(inserts);
+                Repository.AddQuerySourceFields(inserts);
                 bool saveRet = advancedSettingLogic.SaveSecuritySettings(securitySetting);
 
             }

@@ -72,7 +72,6 @@ namespace MelsaLor.Logic.CopyManagement
                 // performance setting, falling back to 60 seconds when no setting is returned.
                 using (var scope = new TransactionScope(TransactionScopeOption.Required, TimeSpan.FromSeconds(performanceSetting?.QueryTimeoutValue ?? 60)))
                 {
-                    List<Category> allCategory = new List<Category>();
                     #region Prepare Data Inside Tenant
 
                     var connectionMapping = connectionMappings.Where(c => c.TenantId == tenantWorkspace.TenantId).ToList();
@@ -196,8 +195,8 @@ namespace MelsaLor.Logic.CopyManagement
                                                     // removed before the copy is made. The old id is
                                                     // passed on to CopyReportToTenant so the new copy
                                                     // can take its place.
-                                                    var isDelReport = reportLogic.DeleteReport(new ReportKey { Key = checkedReport.Id });
-                                                    var result = Repository.DeleteTemporaryData(checkedReport.Id, checkedReport.TenantId.GetValueOrDefault(), UserContext.Current.CurrentUser.Id);
+                                                    reportLogic.DeleteReport(new ReportKey { Key = checkedReport.Id });
+                                                    Repository.DeleteTemporaryData(checkedReport.Id, checkedReport.TenantId.GetValueOrDefault(), UserContext.Current.CurrentUser.Id);
                                                     CopyReportToTenant(listOldSubReportReferencesDefault, tenantWorkspace, connectionMapping, connectionsReport, tenantConnections, listOfReportHasSubReport,
                                                         tenantCopiedReportMappings, targetReport, checkedReport.Id, oldReportpartIds);
                                                 }

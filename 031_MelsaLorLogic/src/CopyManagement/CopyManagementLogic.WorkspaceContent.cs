@@ -43,7 +43,7 @@ namespace MelsaLor.Logic.CopyManagement
                             reportDefinition = reportLogic.GetReportDefinition(subreportId, ReportProperty.Design);
                             // The recursion adds to the same list it was given, so every nested
                             // level collects into one result.
-                            var list = GetListOfSubReport(reportDefinition, lstReport);
+                            GetListOfSubReport(reportDefinition, lstReport);
                         }
                     }
                 }

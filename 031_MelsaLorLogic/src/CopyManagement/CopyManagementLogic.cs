@@ -130,12 +130,12 @@ namespace MelsaLor.Logic.CopyManagement
             // cases the caller's object is returned, not the repository result.
             if (workspace.Id.Equals(Guid.Empty))
             {
-                var newWorkspace = Repository.AddWorkspace(workspace);
+                Repository.AddWorkspace(workspace);
 
             }
             else
             {
-                var savedWorkspace = Repository.UpdateWorkspace(workspace);
+                Repository.UpdateWorkspace(workspace);
 
 
             }

@@ -131,7 +131,7 @@ namespace MelsaLor.Logic.Dashboard
             if (dashboardCategoryDefault != null)
             {
                 dashboardCategoryDefault.Name = Messages.DefaultDashboardCategory;
-                var _ = rep.RemoveAll(x => x.Id == Guid.Empty);
+                rep.RemoveAll(x => x.Id == Guid.Empty);
                 rep.Add(dashboardCategoryDefault);
             }
            

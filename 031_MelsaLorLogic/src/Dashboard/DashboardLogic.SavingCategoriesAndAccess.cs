@@ -153,9 +153,8 @@ namespace MelsaLor.Logic.Dashboard
             }
             //remove all child of invisbile category 
             visiableCategories.RemoveAll(category => category.ParentId != null);
-            // Drops categories whose Id is already in the requested parent path. RemoveAll returns
-            // the number of items removed, not the number kept.
-            var totalCount = visiableCategories.RemoveAll(item => criteria.ParentIds.Contains(item.Id));
+            // Drops categories whose Id is already in the requested parent path.
+            visiableCategories.RemoveAll(item => criteria.ParentIds.Contains(item.Id));
             return ReportCommon.PagingListBaseHandler(criteria, visiableCategories, treePagingInfo);
 
         }

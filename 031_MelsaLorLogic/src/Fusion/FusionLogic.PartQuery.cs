@@ -235,9 +235,8 @@ namespace MelsaLor.Logic.Fusion
                 && contextData.Branches.Count(b => b.ValueField.Label == ((dynamic)subtotalStatement).TempReferenceHeaderValue) > 0);
 
             // All temporary grand totals are removed, but temporary subtotals above are removed
-            // only when a branch label matches their reference header value. The count is not used
-            // later.
-            int tempHeaderCount = contextData.GrandTotalMapping.RemoveAll(
+            // only when a branch label matches their reference header value.
+            contextData.GrandTotalMapping.RemoveAll(
                 headerStatement => headerStatement != null && (bool)((dynamic)headerStatement).IsTemp);
 
             // Temp Side Total

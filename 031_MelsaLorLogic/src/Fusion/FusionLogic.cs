@@ -60,13 +60,13 @@ namespace MelsaLor.Logic.Fusion
             // Calculated fields with an expression and expression-based query source fields are
             // dropped from the copies taken from the stored report. Only fields without an
             // expression are passed on to the query.
-            var indexRemove = reportDefinition.CalculatedFields.RemoveAll(p => !String.IsNullOrEmpty(p.Expression));
-            var indexRemove2 = reportDefinition.DynamicQuerySourceFields.RemoveAll(p => !String.IsNullOrEmpty(p.Expression));
+            reportDefinition.CalculatedFields.RemoveAll(p => !String.IsNullOrEmpty(p.Expression));
+            reportDefinition.DynamicQuerySourceFields.RemoveAll(p => !String.IsNullOrEmpty(p.Expression));
             if (reportDefinition.ReportFilter.FilterFields != null)
             {
                 // Report filter fields whose TotalType is above 1 are removed before querying.
                 // FilterFields may be null, so it is checked first.
-                var indexRemove3 = reportDefinition.ReportFilter.FilterFields.RemoveAll(f => f.TotalType > 1);
+                reportDefinition.ReportFilter.FilterFields.RemoveAll(f => f.TotalType > 1);
             }
 
 

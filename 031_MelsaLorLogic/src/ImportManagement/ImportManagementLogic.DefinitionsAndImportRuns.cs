@@ -307,7 +307,7 @@ namespace MelsaLor.Logic.ImportManagement
                 StatusName = status.GetDisplayName(),
                 ErrorMessage = errorMessage
             };
-            var effect = Repository.UpdateImportStatus(importModel);
+            Repository.UpdateImportStatus(importModel);
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace MelsaLor.Logic.ImportManagement
                 Id = import.Id,
                 DestinationObjectId = id
             };
-            var effect =Repository.UpdateImportDestinationId(importModel);
+            Repository.UpdateImportDestinationId(importModel);
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace MelsaLor.Logic.ImportManagement
                 importList.Add(import);
             }
 
-            var affected = this.Repository.InsertImport(importList);
+            this.Repository.InsertImport(importList);
 
             return importList;
         }

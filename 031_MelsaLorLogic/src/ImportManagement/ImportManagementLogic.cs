@@ -173,8 +173,8 @@ namespace MelsaLor.Logic.ImportManagement
             var inProgressImports = Repository.GetInProgressImport(importIds);
 
             // Only imports currently in progress are moved to canceled, which leaves it to the
-            // running import to notice the new status and stop. The result is not used afterwards.
-            var success = Repository.UpdateImportStatusByIds(importIds, (int)Framework.Constants.ImportStatus.InProgress,
+            // running import to notice the new status and stop.
+            Repository.UpdateImportStatusByIds(importIds, (int)Framework.Constants.ImportStatus.InProgress,
                 (int)Framework.Constants.ImportStatus.Canceled);
 
             var timeout = 0;

@@ -48,7 +48,7 @@ namespace MelsaLor.Logic.Users
                 rs = rs.OrderBy(p => p.Name).ToList();
                 // Sorting by name first, then removing the uncategorized entry and appending it,
                 // always places it last; if none came back, one is still added.
-                var removed = rs.RemoveAll(p => p.Name == CategortyNames.Uncategorized);
+                rs.RemoveAll(p => p.Name == CategortyNames.Uncategorized);
                 // The added entry has an empty Guid as its Id, so callers cannot tell it apart
                 // from a stored category by Id alone.
                 rs.Add(new Category
