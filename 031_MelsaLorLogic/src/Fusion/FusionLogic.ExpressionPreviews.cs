@@ -31,7 +31,7 @@ namespace MelsaLor.Logic.Fusion
         {
             try
             {
-                ValidateExpression2(expression);
+                ValidateForbiddenTokens(expression);
 
                 var reportDefinition = reportDesignerLogic.GetReportDefinition(reportKey);
                 // Zero falls back to one record; any other value, including a negative one, is
@@ -153,7 +153,7 @@ namespace MelsaLor.Logic.Fusion
         {
             try
             {
-                ValidateExpression2(expression);
+                ValidateForbiddenTokens(expression);
 
                 // The stored definition is reloaded by id with permission checks applied, so a
                 // caller without access to the report fails here.
@@ -188,7 +188,7 @@ namespace MelsaLor.Logic.Fusion
         /// Check expression contain not allow word
         /// </summary>
         /// <param name="expression"></param>
-        private void ValidateExpression2(string expression)
+        private void ValidateForbiddenTokens(string expression)
         {
             // Null or empty expressions are accepted without a check; the total preview may pass
             // no expression at all.
@@ -259,7 +259,7 @@ namespace MelsaLor.Logic.Fusion
         {
             try
             {
-                ValidateExpression2(expression);
+                ValidateForbiddenTokens(expression);
 
                 // A minimal definition with only the query source is built, so there are no report
                 // fields, filters or parts from a saved report, and the tenant comes only from the

@@ -126,13 +126,13 @@ namespace MelsaLor.Logic.Fusion
             }
         }
 
-        private bool HasGroupingField(dynamic x)
+        private bool HasGroupingField(dynamic record)
         {
-            var dict = x as IDictionary<string, object>;
+            var dict = record as IDictionary<string, object>;
             // The ParentId member is read only after ContainsKey confirms the key exists, because
             // a dynamic lookup of a missing key would throw. A record with a ParentId that is null
             // counts as having no grouping field.
-            if (dict.ContainsKey("ParentId") && x.ParentId != null)
+            if (dict.ContainsKey("ParentId") && record.ParentId != null)
                 return true;
             return false;
         }

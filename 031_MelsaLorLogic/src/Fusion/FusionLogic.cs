@@ -335,8 +335,8 @@ namespace MelsaLor.Logic.Fusion
                 {
                     return string.Empty;
                 }
-                // The expression is checked by ValidateExpression2 before any repository access.
-                ValidateExpression2(expression);
+                // The expression is checked by ValidateForbiddenTokens before any repository access.
+                ValidateForbiddenTokens(expression);
 
                 // The current user's draft takes precedence over the stored report as the source
                 // of calculated fields. This assumes reportKey.Key has a value, since .Value
