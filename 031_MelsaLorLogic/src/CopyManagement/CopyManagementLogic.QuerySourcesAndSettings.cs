@@ -44,7 +44,7 @@ namespace MelsaLor.Logic.CopyManagement
                                .Select(y => y.Id).ToList();
 
                 //Remove old calculated fields
-                var removeResult = Repository.DeleteObsoleteQuerySourceField(
+                Repository.DeleteObsoleteQuerySourceField(
                     targetQuerySourceFieldIds, querySourceItem.Id);
 
                 //Reload extended property values
@@ -118,7 +118,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // Each query source gets a new id and is marked as a new insert, so it is stored
                 // as a new row. The caller's objects are changed in place.
                 querySource.Id = Guid.NewGuid();
-                querySource.PhysicalChange = (short)PhysicalChange.NewInsert;
+                querySource.PhysicalChange = PhysicalChange.NewInsert;
                 querySource.Selected = true;
                 querySource.Deleted = false;
                 var relationedFields = new List<QuerySourceField>();
@@ -150,7 +150,7 @@ namespace MelsaLor.Logic.CopyManagement
             // source produced fields.
             if (inserts.Count > 0)
             {
-                var i = Repository.AddQuerySourceFields(inserts);
+                Repository.AddQuerySourceFields(inserts);
                 bool saveRet = advancedSettingLogic.SaveSecuritySettings(securitySetting);
 
             }

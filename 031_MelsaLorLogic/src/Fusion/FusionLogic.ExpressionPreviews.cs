@@ -31,7 +31,7 @@ namespace MelsaLor.Logic.Fusion
         {
             try
             {
-                ValidateExpression2(expression);
+                ValidateForbiddenTokens(expression);
 
                 var reportDefinition = reportDesignerLogic.GetReportDefinition(reportKey);
                 // Zero falls back to one record; any other value, including a negative one, is
@@ -103,14 +103,14 @@ namespace MelsaLor.Logic.Fusion
                 // The local tenantId is always null here, so the tenant that applies is the one on
                 // the report definition.
                 var result = Query(reportDefinition, previewRecordCount, reportDefinition.TenantId, 1);
-                if (((List<IDictionary<string, object>>)result.Records).Count == 0)
+                if (result.Records.Count == 0)
                     return new FusionPreviewResult
                     {
                         Value = Resource.Messages.PreviewResultNoData
                     };
 
-                var fieldAlias = ((List<object>)result.FieldsMapping).First();
-                var previewInfo = ((List<IDictionary<string, object>>)result.Records).FirstOrDefault(f => f.ContainsKey(fieldAlias.ToString()));
+                var fieldAlias = result.FieldsMapping.First();
+                var previewInfo = result.Records.FirstOrDefault(f => f.ContainsKey(fieldAlias.ToString()));
                 // Rows were returned but none holds the alias, which yields an empty value with
                 // HasRecord false rather than the no-data message.
                 if (previewInfo == null) return new FusionPreviewResult { Value = string.Empty, HasRecord = false };
@@ -153,7 +153,7 @@ namespace MelsaLor.Logic.Fusion
         {
             try
             {
-                ValidateExpression2(expression);
+                ValidateForbiddenTokens(expression);
 
                 // The stored definition is reloaded by id with permission checks applied, so a
                 // caller without access to the report fails here.
@@ -188,7 +188,7 @@ namespace MelsaLor.Logic.Fusion
         /// Check expression contain not allow word
         /// </summary>
         /// <param name="expression"></param>
-        private void ValidateExpression2(string expression)
+        private void ValidateForbiddenTokens(string expression)
         {
             // Null or empty expressions are accepted without a check; the total preview may pass
             // no expression at all.
@@ -217,7 +217,7 @@ namespace MelsaLor.Logic.Fusion
             // tenant of its own.
             Guid? tenantId = reportDefinition.TenantId ?? UserContext.Current?.CurrentTenant?.Id;
             var result = Query(reportDefinition, index, tenantId, 1);
-            if (((List<IDictionary<string, object>>)result.Records).Count == 0)
+            if (result.Records.Count == 0)
                 return new FusionPreviewResult
                 {
                     Value = Resource.Messages.PreviewResultNoData
@@ -226,8 +226,8 @@ namespace MelsaLor.Logic.Fusion
             dynamic subTotalMapping;
             // A totalType of 0 selects the subtotal mapping; every other value selects the grand
             // total mapping.
-            if (totalType == 0) subTotalMapping = ((List<object>)result.SubTotalMapping);
-            else subTotalMapping = ((List<object>)result.GrandTotalMapping);
+            if (totalType == 0) subTotalMapping = result.SubTotalMapping;
+            else subTotalMapping = result.GrandTotalMapping;
             
             // The lookup first runs with the flag set to false; only when that finds nothing is it
             // repeated with the default value for that flag.
@@ -236,7 +236,7 @@ namespace MelsaLor.Logic.Fusion
             {
                 total = GetColumnMappingName(subTotalMapping, reportField);
             }
-            var previewInfo = ((List<IDictionary<string, object>>)result.Records).FirstOrDefault(f => f.ContainsKey(total));
+            var previewInfo = result.Records.FirstOrDefault(f => f.ContainsKey(total));
             // Unlike the empty-records case, a missing total column returns null, which the
             // callers turn into the no-data message.
             if (previewInfo == null) return null;
@@ -259,7 +259,7 @@ namespace MelsaLor.Logic.Fusion
         {
             try
             {
-                ValidateExpression2(expression);
+                ValidateForbiddenTokens(expression);
 
                 // A minimal definition with only the query source is built, so there are no report
                 // fields, filters or parts from a saved report, and the tenant comes only from the
