@@ -1,4 +1,4 @@
-// Stand-in for the predicate of the hidden layer's compiler-generated closure in Teltera.Custom.cs: a plain call proxy; it reads and decodes no hidden resource.
+// Stand-in for the predicate of the hidden layer's compiler-generated closure in MelsaLor/Utility/UserCustomFunctionUtil.cs: a plain call proxy; it reads and decodes no hidden resource.
 namespace MelsaLor.Utility
 {
     public static partial class UserCustomFunctionUtil
