@@ -335,8 +335,8 @@ namespace MelsaLor.Logic.ReportDesigner
                     foreach (var po in perOp.PercentageFields)
                     {
                         // The first matching mapped field decides the alias, and later matches are
-                        // ignored. FieldsMapping must be a List<object>, or the cast throws.
-                        foreach (dynamic mappingField in (List<object>)tree.ContextData.FieldsMapping)
+                        // ignored.
+                        foreach (dynamic mappingField in tree.ContextData.FieldsMapping)
                         {
                             if (po.Field.FieldId == mappingField)
                             {

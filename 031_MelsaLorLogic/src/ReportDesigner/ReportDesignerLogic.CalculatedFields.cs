@@ -79,12 +79,10 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 foreach (var relationship in usedRelationships)
                 {
-                    var joinRelationship = relationship;
-
                     usedReportField
-                        .Where(c => c.QuerySourceId == joinRelationship.JoinQuerySourceId)
+                        .Where(c => c.QuerySourceId == relationship.JoinQuerySourceId)
                         .ToList()
-                        .ForEach(c => c.RelationshipId = joinRelationship.Id);
+                        .ForEach(c => c.RelationshipId = relationship.Id);
                 }
             }
 
@@ -273,10 +271,8 @@ namespace MelsaLor.Logic.ReportDesigner
             var calculatedFields =
                 reportDefinition.CalculatedFields.Where(item => item.State != EntityState.Deleted).ToList();
 
-            foreach (var userCalculatedField in calculatedFields)
+            foreach (var calculatedField in calculatedFields)
             {
-                var calculatedField = userCalculatedField;
-
                 // Fields checked earlier in this loop may already be marked deleted, yet the full
                 // list is passed on, so the order of the fields can matter.
                 if (!IsExpressionFieldUnchanged(reportFields, calculatedFields, calculatedField))

@@ -35,12 +35,11 @@ namespace MelsaLor.Logic.ReportDesigner
                     currentReportFilter.Logic = string.Empty;
                 }
 
-                var modifiedReportFilter = currentReportFilter;
                 if (!AuthorizationService.HasPermission(p => p.Reports.FilterProperties.FilterLogic))
                 {
                     // The stored logic overwrites whatever was posted; the rest of the posted
                     // filter is kept as sent.
-                    postedReport.ReportFilter.Logic = modifiedReportFilter.Logic;
+                    postedReport.ReportFilter.Logic = currentReportFilter.Logic;
                 }
             }
 

@@ -83,8 +83,8 @@ namespace MelsaLor.Logic.ReportDesigner
             } 
 
             // Each entry is an anonymous type, so the sort key is read through the dynamic binder
-            // from its "name" property and boxed to object for OrderBy.
-            return result.OrderBy(o => (object)((dynamic)o).name).ToList();
+            // from its "name" property.
+            return result.OrderBy(o => ((dynamic)o).name).ToList();
         }
 
 		/// <summary>

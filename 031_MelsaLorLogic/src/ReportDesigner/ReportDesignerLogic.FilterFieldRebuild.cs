@@ -76,15 +76,14 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 var querySourceFields = Repository.GetAndSortQuerySourceFieldByQuerySourceIds(new List<Guid> { querySource.Id });
 
-                var validParams = querySourceFields;
-                errorQuerrySourceFields.AddRange(validParams);
+                errorQuerrySourceFields.AddRange(querySourceFields);
 
                 var connectionName = querySource.ConnectionName;
                 var querySourceCategoryName = Repository.GetQuerySourceCategoryById(querySource.CategoryId.Value).Name;
                 var querySourceFieldName = querySource.Name;
                 var querySourceFullPath = querySource.FullPath;
 
-                foreach (var parameter in validParams)
+                foreach (var parameter in querySourceFields)
                 {
                     if (!IsFilterableParameterField(parameter))
                     {

@@ -103,15 +103,14 @@ namespace MelsaLor.Logic.ReportDesigner
             // here 12.
             var regex = new Regex(@"field(?<fieldId>\d+)", RegexOptions.Compiled);
 
-            foreach (var fieldWithFieldId in reportFieldIdAndNewOperatorDictionary.Keys)
+            foreach (var fieldKey in reportFieldIdAndNewOperatorDictionary.Keys)
             {
-                var matchedFieldId = fieldWithFieldId;
                 // Keys that do not match the pattern, or that name a position with no filter, are
                 // skipped silently. The out field id is not used here.
-                var matchedFilter = this.FindFilterFieldByPattern(report, regex, matchedFieldId, out int fieldId);
+                var matchedFilter = this.FindFilterFieldByPattern(report, regex, fieldKey, out int fieldId);
                 if (matchedFilter != null)
                 {
-                    matchedFilter.OperatorId = reportFieldIdAndNewOperatorDictionary[matchedFieldId];
+                    matchedFilter.OperatorId = reportFieldIdAndNewOperatorDictionary[fieldKey];
                 }
             }
         }

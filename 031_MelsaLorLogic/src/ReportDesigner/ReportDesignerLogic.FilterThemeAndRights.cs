@@ -78,8 +78,7 @@ namespace MelsaLor.Logic.ReportDesigner
         {
             if (ReportCommon.IsReportCalculatedFilter(calculatedFilter))
             {
-                var charts = context.AllQuerySourceFields.Values.Any(c => c.Id == calculatedFilter.QuerySourceFieldId);
-                return charts;
+                return context.AllQuerySourceFields.Values.Any(c => c.Id == calculatedFilter.QuerySourceFieldId);
             }
 
             return false;

@@ -338,14 +338,13 @@ namespace MelsaLor.Logic.ReportDesigner
 
             var reportDefinition = GetReportDefinition(new ReportKey { Key = reportFilterSetting.ReportId }, false, true);
 
-            var currentReport = reportDefinition;
             // An empty or null field list from the caller is filled from the saved report; the
             // saved list is shared, not copied, so the Selected changes below apply to it.
             if (reportFilterSetting.FilterFields == null || reportFilterSetting.FilterFields.Count == 0)
             {
-                if (currentReport.ReportFilter.FilterFields != null)
+                if (reportDefinition.ReportFilter.FilterFields != null)
                 {
-                    reportFilterSetting.FilterFields = currentReport.ReportFilter.FilterFields;
+                    reportFilterSetting.FilterFields = reportDefinition.ReportFilter.FilterFields;
                 }
             }
             //The filter settings will be saved when switching between tabs, the Selected field value will be saved as true.
@@ -369,17 +368,17 @@ namespace MelsaLor.Logic.ReportDesigner
 
                 // The loaders read filters from the report, not from the setting, so the edited
                 // list is put back on the report for each field.
-                currentReport.ReportFilter.FilterFields = filterFields;
+                reportDefinition.ReportFilter.FilterFields = filterFields;
 
                 // Operators in none of the three lists add nothing, so the result can hold fewer
                 // entries than there are filter fields.
                 if (comparisonOperatorsWithMultipleSelect.Contains(field.OperatorId.Value))
                 {
-                    filterFieldDataSource.Add(new { Id = field.Id, Value = GetFilterFieldData(currentReport) });
+                    filterFieldDataSource.Add(new { Id = field.Id, Value = GetFilterFieldData(reportDefinition) });
                 }
                 else if (comparisonOperatorsWithTreeResults.Contains(field.OperatorId.Value))
                 {
-                    filterFieldDataSource.Add(new { Id = field.Id, Value = GetFilterFieldDataAsTree(currentReport) });
+                    filterFieldDataSource.Add(new { Id = field.Id, Value = GetFilterFieldDataAsTree(reportDefinition) });
                 }
                 else if (comparisonOperatorsWithMultipleCalendarFields.Contains(field.OperatorId.Value))
                 {

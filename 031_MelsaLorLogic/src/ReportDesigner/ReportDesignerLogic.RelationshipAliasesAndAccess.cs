@@ -171,13 +171,10 @@ namespace MelsaLor.Logic.ReportDesigner
 
         private QueryTreeBuilderContext GetRelatedDataByReportId(ReportDefinition savedReportDef, int maxRow, Guid? reportId, Dictionary<string, string> reportVariables = null, Dictionary<string, Guid> aliasToRelationshipId = null)
         {
-            var queryTreeBuilderContext = new QueryTreeBuilderContext();
-
             // A null or empty report id means there is no preview definition, and the call below
             // then returns null instead of a context.
             var previewReportDefinition = reportId != null && !reportId.Equals(Guid.Empty) ? GetReportDefinition(new ReportKey { Key = reportId }, true, false, "") : null;
-            queryTreeBuilderContext = GetRelatedDataForReport(savedReportDef, maxRow, previewReportDefinition, reportVariables, aliasToRelationshipId);
-            return queryTreeBuilderContext;
+            return GetRelatedDataForReport(savedReportDef, maxRow, previewReportDefinition, reportVariables, aliasToRelationshipId);
         }
 
         private QueryTreeBuilderContext GetRelatedDataForReport(ReportDefinition savedReportDef, int maxRow, ReportDefinition previewReportDefinition = null, Dictionary<string, string> reportVariables = null, Dictionary<string, Guid> aliasToRelationshipId = null)

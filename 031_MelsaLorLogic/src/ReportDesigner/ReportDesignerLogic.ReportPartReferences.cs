@@ -227,15 +227,14 @@ namespace MelsaLor.Logic.ReportDesigner
             #region get querySource alias dictionary
 
             var querySourceAliasDictionary = new Dictionary<string, string>();
-            foreach (var rel in reportDefinition.ReportRelationship)
+            foreach (var relationship in reportDefinition.ReportRelationship)
             {
-                var querySourceAndJoinAlias = rel;
-                if (!String.IsNullOrEmpty(querySourceAndJoinAlias.Alias))
+                if (!String.IsNullOrEmpty(relationship.Alias))
                 {
                     // A later relationship with the same alias overwrites an earlier one, so the
                     // last one wins.
-                    querySourceAliasDictionary[querySourceAndJoinAlias.Alias] =
-                    querySourceAndJoinAlias.JoinQuerySourceName;
+                    querySourceAliasDictionary[relationship.Alias] =
+                    relationship.JoinQuerySourceName;
                 }
             }
 

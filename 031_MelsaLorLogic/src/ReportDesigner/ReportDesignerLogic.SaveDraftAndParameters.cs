@@ -317,8 +317,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             foreach (var categoryWithQuerySource in categoryWithQuerySources)
             {
-                var list = Repository.GetAndSortQuerySourceFieldByQuerySourceIds(new List<Guid>() { categoryWithQuerySource.Id }, setting);
-                var orderbyList = list;
+                var orderbyList = Repository.GetAndSortQuerySourceFieldByQuerySourceIds(new List<Guid>() { categoryWithQuerySource.Id }, setting);
 
                 // When column-name sorting is off, fields are ordered by PrettyName. Otherwise the
                 // repository's order is kept.
@@ -336,10 +335,9 @@ namespace MelsaLor.Logic.ReportDesigner
             var nextPos = 100;
             foreach (var queryField in queryFieldsList)
             {
-                var key = queryField;
                 // Only the first parameter with a given field name is taken. If a field name
                 // appears again across sources, the same parameter is added again and renumbered.
-                var removedFromParameterList = paramaterList.Where(reportFilterField => reportFilterField.SourceFieldName == key.Name).FirstOrDefault();
+                var removedFromParameterList = paramaterList.Where(reportFilterField => reportFilterField.SourceFieldName == queryField.Name).FirstOrDefault();
 
                 if (removedFromParameterList != null)
                 {

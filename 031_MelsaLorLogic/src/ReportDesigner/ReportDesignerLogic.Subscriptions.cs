@@ -137,9 +137,7 @@ namespace MelsaLor.Logic.ReportDesigner
             // validation of this single subscription.
             var reportDefinition = this.GetReportDefinition(new ReportKey { Key = reportSubscription.ReportId }, false, false, "");
 
-            var reportDefinition1 = reportDefinition;
-
-            return this.subscriptionLogic.ValidateReportSubscription(reportSubscription, reportDefinition1);
+            return this.subscriptionLogic.ValidateReportSubscription(reportSubscription, reportDefinition);
         }
 
         private ReportDefinition ApplyPreExecute(ReportDefinition report)
