@@ -169,9 +169,9 @@ namespace MelsaLor.Logic.ReportDesigner {
                                 // splitting. With one part, or an empty value, the filter is
                                 // reported as missing even if its rule allows null.
                                 if (rule.IsPairedValues) {
-                                    var value2 =
+                                    var pairedValue =
                                         String.IsNullOrEmpty(filter.Value) ? String.Empty : filter.Value;
-                                    if (value2.Split(new[] { Constant.SPLIT_VALUE_SEPARATOR }, StringSplitOptions.RemoveEmptyEntries).Length != 2) {
+                                    if (pairedValue.Split(new[] { Constant.SPLIT_VALUE_SEPARATOR }, StringSplitOptions.RemoveEmptyEntries).Length != 2) {
                                         missingValues.Add(filter);
                                     }
                                 }

@@ -24,7 +24,7 @@ namespace MelsaLor.Logic.ReportDesigner
     public partial class ReportDesignerLogic : BusinessLogicBase, Contracts.IReportDesignerLogic
     {
         private List<string> BuildFieldValues(ReportDefinition report, int partId = -1, string fieldId = "",
-            bool flag = false,
+            bool findFieldById = false,
             int overwriteTopNumber = 0)
         {
             var result = new List<string>();
@@ -48,9 +48,9 @@ namespace MelsaLor.Logic.ReportDesigner
             var queryTree = currentTreeBuilder.BuildTree();
 
             var dataSet = treeExecutor.Execute(queryTree, extensibility, TreeExecutionMode.Normal);
-            var type = "";
+            var alias = "";
 
-            if (flag)
+            if (findFieldById)
             {
                 foreach (var field in queryTree.ContextData.FieldsMapping)
                 {
@@ -58,38 +58,38 @@ namespace MelsaLor.Logic.ReportDesigner
                     // and Alias at runtime or a binder exception is thrown.
                     if (((dynamic)field).FieldId == fieldId)
                     {
-                        type = (string)((dynamic)field).Alias;
+                        alias = (string)((dynamic)field).Alias;
                         break;
                     }
                 }
             }
             else
             {
-                // Without the flag the first mapped field's alias is used, and First throws when
-                // the mapping is empty.
-                type = (string)((dynamic)queryTree.ContextData.FieldsMapping.First()).Alias;
+                // Without findFieldById the first mapped field's alias is used, and First throws
+                // when the mapping is empty.
+                alias = (string)((dynamic)queryTree.ContextData.FieldsMapping.First()).Alias;
             }
             // The alias may be adjusted for percentage fields, so the lookup key below can differ
             // from the mapped alias.
-            type = AppendPercentageFieldAlias(queryTree, type);
+            alias = AppendPercentageFieldAlias(queryTree, alias);
 
             foreach (var item in dataSet)
             {
                 // Null and whitespace-only values are left out, so an empty field yields an empty
                 // list rather than blank entries.
-                if (item[type] != null)
+                if (item[alias] != null)
                 {
-                    if (!String.IsNullOrWhiteSpace(item[type].ToString()))
+                    if (!String.IsNullOrWhiteSpace(item[alias].ToString()))
                     {
                         // Dates are formatted with the current culture's short date pattern, so
                         // the same value can read differently for users with different cultures.
-                        if (item[type].GetType().Name.Equals("DateTime",StringComparison.InvariantCultureIgnoreCase))
+                        if (item[alias].GetType().Name.Equals("DateTime",StringComparison.InvariantCultureIgnoreCase))
                         {
-                            result.Add(((DateTime)item[type]).ToString("d"));
+                            result.Add(((DateTime)item[alias]).ToString("d"));
                         }
                         else
                         {
-                            result.Add(item[type].ToString());
+                            result.Add(item[alias].ToString());
                         }
                     }
                     

@@ -152,11 +152,11 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             var reportPartTitles = reportPart.Select(rp => rp.Title);
-            // chartII starts at 1, so a value above 1 means at least one part has cross-filtering
-            // on.
-            var chartII = 1;
-            // mapII counts the chart and gauge parts a cross-filter could target.
-            var mapII = 0;
+            // crossFilteringTally starts at 1, so a value above 1 means at least one part has
+            // cross-filtering on.
+            var crossFilteringTally = 1;
+            // crossFilterTargetCount counts the chart and gauge parts a cross-filter could target.
+            var crossFilterTargetCount = 0;
             for (int i = 0; i < reportPart.Count; ++i)
             {
                 // The index i counts only the non-grid parts, not positions in the full ReportPart
@@ -179,25 +179,25 @@ namespace MelsaLor.Logic.ReportDesigner
                 var content = reportPart[i].ReportPartContent;
                 if (content == null) { continue; }
                 content.ValidateReportFieldsUsingInvalidDataTypes();
-                if (content.IsCrossFiltering) chartII += 1;
+                if (content.IsCrossFiltering) crossFilteringTally += 1;
                 switch (content.Type)
                 {
                     case ReportPartType.Chart:
                         ValidateChartFieldAliases(error, content.GetChartReportContent(), positionString, reportPartName);
-                        mapII = mapII + 1;
+                        crossFilterTargetCount = crossFilterTargetCount + 1;
                         break;
                     case ReportPartType.Map:
                         // Only a map laid out as a grid has cells whose aliases can clash.
                         if (content is ReportPartGrid mapGrid) ValidateGridFieldAliases(error, mapGrid, positionString, reportPartName);
                         break;
-                    case ReportPartType.Gauge: mapII += 1; break;
-                    case ReportPartType.ParameterControl: mapII += 0; break;
+                    case ReportPartType.Gauge: crossFilterTargetCount += 1; break;
+                    case ReportPartType.ParameterControl: crossFilterTargetCount += 0; break;
                 }
             }
 
-            // With chartII at 2 and mapII at 0, one part cross-filters while no chart or gauge
-            // exists, so this error is added.
-            if (chartII > 1 && mapII == 0)
+            // With crossFilteringTally at 2 and crossFilterTargetCount at 0, one part cross-filters
+            // while no chart or gauge exists, so this error is added.
+            if (crossFilteringTally > 1 && crossFilterTargetCount == 0)
             {
                 error.AddError(DesignerModelMessageKey.ReportpartRoot, Messages.CrossFilteringMissingChartGaugeMap, ExceptionType.Forbidden);
             }

@@ -142,14 +142,14 @@ namespace MelsaLor.Logic.ReportDesigner
             var values = val.Split(new[] { LogicConstants.SemiColon, LogicConstants.EmptyChar }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var value in values)
             {
-                var guid = Guid.Empty;
+                var id = Guid.Empty;
                 // One bad token rejects the whole property. The message quotes the full raw
                 // property, not only the failing token.
-                if (!Guid.TryParse(value, out guid))
+                if (!Guid.TryParse(value, out id))
                 {
                     throw new TelteraException(string.Format("{0}: {1}", errorMsg, prop));
                 }
-                ids.Add(guid);
+                ids.Add(id);
             }
 
             return ids;
@@ -351,10 +351,10 @@ namespace MelsaLor.Logic.ReportDesigner
 
         private bool IsMatchingPattern(string guidValue)
         {
-            Regex guid = new Regex(LogicConstants.GuidMatchRegex);
+            Regex guidPattern = new Regex(LogicConstants.GuidMatchRegex);
 
             // A null or empty value never matches.
-            return string.IsNullOrEmpty(guidValue) ? false : guid.IsMatch(guidValue);
+            return string.IsNullOrEmpty(guidValue) ? false : guidPattern.IsMatch(guidValue);
         }
     }
 }

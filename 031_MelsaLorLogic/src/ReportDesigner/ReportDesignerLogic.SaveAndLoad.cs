@@ -39,12 +39,12 @@ namespace MelsaLor.Logic.ReportDesigner
 
 		protected void AuthorizeForSavingReport(ReportKey reportKey, ReportDefinition report, bool insertWithAssignedId, bool isSaveAs)
 		{
-			// flag is true when the save targets an identified report, assigns its own id, or is a
+			// checkPostedReport is true when the save targets an identified report, assigns its own id, or is a
 			// save-as. It decides which definition the handlers see. isNew is true when the save
 			// targets no identified report, assigns its own id, or is a save-as; it decides which
 			// permission is required below. Note that reportKey may be null here.
 			var hasKey = reportKey?.Key != null && reportKey.Key != Guid.Empty;
-			var flag = hasKey || insertWithAssignedId || isSaveAs;
+			var checkPostedReport = hasKey || insertWithAssignedId || isSaveAs;
 			var isNew = !hasKey || insertWithAssignedId || isSaveAs;
 
 			// Tenant defaults go onto the category and subcategory before the context captures
@@ -60,7 +60,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
 			var context = new ReportHandlerContextBase(extensibility)
 			{
-				ReportDefinition = flag ? report : null,
+				ReportDefinition = checkPostedReport ? report : null,
 				ReportId = reportKey?.Key ?? Guid.Empty,
 				Category = report.Category,
 				SubCategory = report.SubCategory,
@@ -74,7 +74,7 @@ namespace MelsaLor.Logic.ReportDesigner
 				OptionalPermission = new List<Func<ReportDefinition, bool>>
 				{
 					r => r.Published.HasValue && r.Published.Value,
-					r => flag
+					r => checkPostedReport
 						&& r.Category != null
 						&& r.Category.Disabled == 0
 						&& r.SubCategory != null
