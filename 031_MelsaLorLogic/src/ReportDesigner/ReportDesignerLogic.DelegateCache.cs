@@ -25,9 +25,9 @@ namespace MelsaLor.Logic.ReportDesigner
             /// <summary>
             /// A source's field loses its back reference to the source, as ClearSourceFieldQuerySource does.
             /// </summary>
-            internal void InitializeField(QuerySourceField g)
+            internal void InitializeField(QuerySourceField field)
             {
-                g.QuerySource = QuerySourceHolder.CurrentQuerySource;
+                field.QuerySource = QuerySourceHolder.CurrentQuerySource;
             }
         }
     }

@@ -37,99 +37,99 @@ namespace MelsaLor.Logic.ReportDesigner
             /// The right is ranked through ReportAccessRight.Priority, so the check holds for any
             /// right ranked above QuickEdit, not only for one named right.
             /// </summary>
-            internal bool IsAboveQuickEditRight(ReportDefinition g)
+            internal bool IsAboveQuickEditRight(ReportDefinition report)
             {
                 // GetReportAccessRight is called with a null repository here, so it must work out
                 // the right from the definition alone.
-                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(g, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31276) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31280);
+                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31276) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31280);
             }
 
-            internal bool HasActiveFilterState(ReportFilterField g)
+            internal bool HasActiveFilterState(ReportFilterField filterField)
             {
-                return ((int)g.State == ResourceBundle.GetDataSourceName(31284) ? 1 : 0) == ResourceBundle.GetDataSourceName(31288);
+                return ((int)filterField.State == ResourceBundle.GetDataSourceName(31284) ? 1 : 0) == ResourceBundle.GetDataSourceName(31288);
             }
 
             /// <summary>
             /// Two separate State values are tested; any other state takes the first branch and is
             /// decided by the second comparison.
             /// </summary>
-            internal bool IsPermissionStateAllowed(UserPermission g)
+            internal bool IsPermissionStateAllowed(UserPermission permission)
             {
-                if ((int)g.State != ResourceBundle.GetDataSourceName(31292))
+                if ((int)permission.State != ResourceBundle.GetDataSourceName(31292))
                 {
-                    return (int)g.State == ResourceBundle.GetDataSourceName(31296);
+                    return (int)permission.State == ResourceBundle.GetDataSourceName(31296);
                 }
                 return ResourceBundle.GetDataSourceName(31300) != 0;
             }
 
-            internal Guid GetPermissionId(UserPermission g)
+            internal Guid GetPermissionId(UserPermission permission)
             {
-                return g.Id;
+                return permission.Id;
             }
 
             /// <summary>
             /// A record whose Id is still Guid.Empty is judged by its State in the inner branch,
             /// like any other record that reaches it.
             /// </summary>
-            internal bool IsPermissionNewOrUnassigned(UserPermission g)
+            internal bool IsPermissionNewOrUnassigned(UserPermission permission)
             {
-                if ((int)g.State != ResourceBundle.GetDataSourceName(31304))
+                if ((int)permission.State != ResourceBundle.GetDataSourceName(31304))
                 {
-                    if (!GuidComparer.mpv(g.Id, Guid.Empty) || (int)g.State == ResourceBundle.GetDataSourceName(31308))
+                    if (!GuidComparer.mpv(permission.Id, Guid.Empty) || (int)permission.State == ResourceBundle.GetDataSourceName(31308))
                     {
-                        return (int)g.State == ResourceBundle.GetDataSourceName(31312);
+                        return (int)permission.State == ResourceBundle.GetDataSourceName(31312);
                     }
                 }
                 return ResourceBundle.GetDataSourceName(31316) != 0;
             }
 
-            internal bool IsSourceFieldStateMatch(QuerySourceField g)
+            internal bool IsSourceFieldStateMatch(QuerySourceField field)
             {
-                return ((int)g.State == ResourceBundle.GetDataSourceName(31320) ? 1 : 0) == ResourceBundle.GetDataSourceName(31324);
+                return ((int)field.State == ResourceBundle.GetDataSourceName(31320) ? 1 : 0) == ResourceBundle.GetDataSourceName(31324);
             }
 
-            internal Guid GetSourceFieldQuerySourceId(QuerySourceField g)
+            internal Guid GetSourceFieldQuerySourceId(QuerySourceField field)
             {
-                return g.QuerySourceId;
+                return field.QuerySourceId;
             }
 
-            internal bool HasQuerySources(ReportDataSourceCategory g)
+            internal bool HasQuerySources(ReportDataSourceCategory category)
             {
-                return (g.QuerySource.Any() ? 1 : 0) == ResourceBundle.GetDataSourceName(31328);
+                return (category.QuerySource.Any() ? 1 : 0) == ResourceBundle.GetDataSourceName(31328);
             }
 
-            internal bool IsSourceFieldInaccessible(QuerySourceField g)
+            internal bool IsSourceFieldInaccessible(QuerySourceField field)
             {
-                return (g.Inaccessible ? 1 : 0) == ResourceBundle.GetDataSourceName(31332);
+                return (field.Inaccessible ? 1 : 0) == ResourceBundle.GetDataSourceName(31332);
             }
 
             /// <summary>
             /// GetValueOrDefault returns Guid.Empty when QuerySourceId is null, so data sources
             /// without a source map to the empty Guid instead of throwing.
             /// </summary>
-            internal Guid GetDataSourceQuerySourceIdOrEmpty(ReportDataSource g)
+            internal Guid GetDataSourceQuerySourceIdOrEmpty(ReportDataSource dataSource)
             {
-                return g.QuerySourceId.GetValueOrDefault();
+                return dataSource.QuerySourceId.GetValueOrDefault();
             }
 
-            internal bool IsSourceFieldStateOther(QuerySourceField g)
+            internal bool IsSourceFieldStateOther(QuerySourceField field)
             {
-                return ((int)g.State == ResourceBundle.GetDataSourceName(31336) ? 1 : 0) == ResourceBundle.GetDataSourceName(31340);
+                return ((int)field.State == ResourceBundle.GetDataSourceName(31336) ? 1 : 0) == ResourceBundle.GetDataSourceName(31340);
             }
 
-            internal IEnumerable<ReportQuerySource> GetCategoryQuerySources(ReportDataSourceCategory g)
+            internal IEnumerable<ReportQuerySource> GetCategoryQuerySources(ReportDataSourceCategory category)
             {
-                return g.QuerySource;
+                return category.QuerySource;
             }
 
-            internal Guid GetSourceFieldSourceId(QuerySourceField g)
+            internal Guid GetSourceFieldSourceId(QuerySourceField field)
             {
-                return g.QuerySourceId;
+                return field.QuerySourceId;
             }
 
-            internal bool IsSourceFieldParameter(QuerySourceField g)
+            internal bool IsSourceFieldParameter(QuerySourceField field)
             {
-                return (g.IsParameter ? 1 : 0) == ResourceBundle.GetDataSourceName(31344);
+                return (field.IsParameter ? 1 : 0) == ResourceBundle.GetDataSourceName(31344);
             }
 
             /// <summary>
@@ -137,72 +137,72 @@ namespace MelsaLor.Logic.ReportDesigner
             /// orders a null Name before any non-null Name, so sorting never throws on missing
             /// names.
             /// </summary>
-            internal int CompareSourceFieldNames(QuerySourceField g, QuerySourceField r)
+            internal int CompareSourceFieldNames(QuerySourceField first, QuerySourceField second)
             {
-                return string.Compare(g.Name, r.Name);
+                return string.Compare(first.Name, second.Name);
             }
 
-            internal bool HasCategoryId(Category g)
+            internal bool HasCategoryId(Category category)
             {
-                return GuidComparer.mpv(g.Id, Guid.Empty);
+                return GuidComparer.mpv(category.Id, Guid.Empty);
             }
 
             /// <summary>
             /// The same key is compared here and in MatchesSearchKeyTwo; they differ only in the
             /// StringComparison value read from the bundle.
             /// </summary>
-            internal bool MatchesSearchKeyOne(SearchCriteria g)
+            internal bool MatchesSearchKeyOne(SearchCriteria criteria)
             {
-                return g.Key.Equals(ResourceLoader.GetSqlText(26405), (StringComparison)ResourceBundle.GetDataSourceName(31348));
+                return criteria.Key.Equals(ResourceLoader.GetSqlText(26405), (StringComparison)ResourceBundle.GetDataSourceName(31348));
             }
 
-            internal bool HasParentCategory(Category g)
+            internal bool HasParentCategory(Category category)
             {
-                return g.ParentId.HasValue;
+                return category.ParentId.HasValue;
             }
 
-            internal IEnumerable<Category> GetSubCategories(Category g)
+            internal IEnumerable<Category> GetSubCategories(Category category)
             {
-                return g.SubCategories;
+                return category.SubCategories;
             }
 
-            internal bool MatchesSearchKeyTwo(SearchCriteria g)
+            internal bool MatchesSearchKeyTwo(SearchCriteria criteria)
             {
-                return g.Key.Equals(ResourceLoader.GetSqlText(26405), (StringComparison)ResourceBundle.GetDataSourceName(31352));
+                return criteria.Key.Equals(ResourceLoader.GetSqlText(26405), (StringComparison)ResourceBundle.GetDataSourceName(31352));
             }
 
-            internal IEnumerable<Category> GetChildCategories(Category g)
+            internal IEnumerable<Category> GetChildCategories(Category category)
             {
-                return g.SubCategories;
+                return category.SubCategories;
             }
 
             /// <summary>
             /// Counts only children for which IsCategoryIdAssigned holds; the predicate delegate is
             /// created on first use and reused afterwards.
             /// </summary>
-            internal int CountNonEmptySubCategories(Category g)
+            internal int CountNonEmptySubCategories(Category category)
             {
                 // Throws if SubCategories is null, because Count is called on it directly.
-                return g.SubCategories.Count(CategoryIdSetPredicate ?? (CategoryIdSetPredicate = new Func<Category, bool>(Instance.IsCategoryIdAssigned)));
+                return category.SubCategories.Count(CategoryIdSetPredicate ?? (CategoryIdSetPredicate = new Func<Category, bool>(Instance.IsCategoryIdAssigned)));
             }
 
-            internal bool IsCategoryIdAssigned(Category g)
+            internal bool IsCategoryIdAssigned(Category category)
             {
-                return GuidComparer.mpv(g.Id, Guid.Empty);
+                return GuidComparer.mpv(category.Id, Guid.Empty);
             }
 
-            internal bool HasEditRightBeyondQuickEdit(ReportDefinition g)
+            internal bool HasEditRightBeyondQuickEdit(ReportDefinition report)
             {
-                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(g, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31356) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31360);
+                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31356) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31360);
             }
 
             /// <summary>
             /// A global report needs a system-level administrator; a report that is not global gets
             /// the fixed bundle result without calling AuthorizationService.
             /// </summary>
-            internal bool IsGlobalReportAdmin(ReportDefinition g)
+            internal bool IsGlobalReportAdmin(ReportDefinition report)
             {
-                if (g.IsGlobal)
+                if (report.IsGlobal)
                 {
                     return AuthorizationService.IsSystemAdminAtSystemLevel();
                 }
@@ -213,11 +213,11 @@ namespace MelsaLor.Logic.ReportDesigner
             /// Mirror of IsGlobalReportAdmin: only reports that are not global are checked against
             /// FullAccess, and global ones get the fixed bundle result.
             /// </summary>
-            internal bool HasFullAccessToLocalReport(ReportDefinition g)
+            internal bool HasFullAccessToLocalReport(ReportDefinition report)
             {
-                if (!g.IsGlobal)
+                if (!report.IsGlobal)
                 {
-                    return GuidComparer.mpv(ReportPermissionFilter.GetReportAccessRight(g, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31368) != 0), ReportAccessRight.FullAccess);
+                    return GuidComparer.mpv(ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31368) != 0), ReportAccessRight.FullAccess);
                 }
                 return ResourceBundle.GetDataSourceName(31372) != 0;
             }
@@ -226,262 +226,262 @@ namespace MelsaLor.Logic.ReportDesigner
             /// Replaces the field's QuerySource with whatever QuerySourceHolder holds at call time,
             /// so the result depends on that holder being set beforehand.
             /// </summary>
-            internal void ClearSourceFieldQuerySource(QuerySourceField g)
+            internal void ClearSourceFieldQuerySource(QuerySourceField field)
             {
-                g.QuerySource = QuerySourceHolder.CurrentQuerySource;
+                field.QuerySource = QuerySourceHolder.CurrentQuerySource;
             }
 
-            internal bool IsRelationshipStateMatch(Relationship g)
+            internal bool IsRelationshipStateMatch(Relationship relationship)
             {
-                return ((int)g.State == ResourceBundle.GetDataSourceName(31376) ? 1 : 0) == ResourceBundle.GetDataSourceName(31380);
+                return ((int)relationship.State == ResourceBundle.GetDataSourceName(31376) ? 1 : 0) == ResourceBundle.GetDataSourceName(31380);
             }
 
-            internal bool HasDataSourceQuerySourceId(ReportDataSource g)
+            internal bool HasDataSourceQuerySourceId(ReportDataSource dataSource)
             {
-                return (g.QuerySourceId.HasValue ? 1 : 0) == ResourceBundle.GetDataSourceName(31384);
+                return (dataSource.QuerySourceId.HasValue ? 1 : 0) == ResourceBundle.GetDataSourceName(31384);
             }
 
             /// <summary>
             /// Throws InvalidOperationException when QuerySourceId is null; call only after
             /// HasDataSourceQuerySourceId has passed.
             /// </summary>
-            internal Guid GetDataSourceQuerySourceId(ReportDataSource g)
+            internal Guid GetDataSourceQuerySourceId(ReportDataSource dataSource)
             {
-                return g.QuerySourceId.Value;
+                return dataSource.QuerySourceId.Value;
             }
 
-            internal bool IsTenantActive(Tenants g)
+            internal bool IsTenantActive(Tenants tenant)
             {
-                return g.Active;
+                return tenant.Active;
             }
 
-            internal string GetTenantId(Tenants g)
+            internal string GetTenantId(Tenants tenant)
             {
-                return g.TenantID;
+                return tenant.TenantID;
             }
 
-            internal IEnumerable<QuerySourceField> ListQuerySourceFields(ReportQuerySource g)
+            internal IEnumerable<QuerySourceField> ListQuerySourceFields(ReportQuerySource querySource)
             {
-                return g.Fields;
+                return querySource.Fields;
             }
 
-            internal bool IsFilterFieldVisibleAndFilterable(ReportFilterField g)
+            internal bool IsFilterFieldVisibleAndFilterable(ReportFilterField filterField)
             {
-                if (g.Visible)
+                if (filterField.Visible)
                 {
-                    return g.SourceFieldFilterable;
+                    return filterField.SourceFieldFilterable;
                 }
                 return ResourceBundle.GetDataSourceName(31388) != 0;
             }
 
-            internal Guid GetFilterSourceFieldId(ReportFilterField g)
+            internal Guid GetFilterSourceFieldId(ReportFilterField filterField)
             {
-                return g.QuerySourceFieldId;
+                return filterField.QuerySourceFieldId;
             }
 
-            internal IEnumerable<QuerySourceField> EnumerateQuerySourceFields(ReportQuerySource g)
+            internal IEnumerable<QuerySourceField> EnumerateQuerySourceFields(ReportQuerySource querySource)
             {
-                return g.Fields;
+                return querySource.Fields;
             }
 
-            internal bool CanAdministerGlobalReport(ReportDefinition g)
+            internal bool CanAdministerGlobalReport(ReportDefinition report)
             {
-                if (g.IsGlobal)
+                if (report.IsGlobal)
                 {
                     return AuthorizationService.IsSystemAdminAtSystemLevel();
                 }
                 return ResourceBundle.GetDataSourceName(31392) != 0;
             }
 
-            internal bool IsQuerySourceSelected(ReportSelectedQuerySource g)
+            internal bool IsQuerySourceSelected(ReportSelectedQuerySource selectedQuerySource)
             {
-                return g.Selected;
+                return selectedQuerySource.Selected;
             }
 
-            internal bool IsSelectedSourceChecked(ReportSelectedQuerySource g)
+            internal bool IsSelectedSourceChecked(ReportSelectedQuerySource selectedQuerySource)
             {
-                return g.Selected;
+                return selectedQuerySource.Selected;
             }
 
-            internal Guid GetSelectedSourceId(ReportSelectedQuerySource g)
+            internal Guid GetSelectedSourceId(ReportSelectedQuerySource selectedQuerySource)
             {
-                return g.QuerySourceId;
+                return selectedQuerySource.QuerySourceId;
             }
 
-            internal ReportSelectedQuerySource CreateSelectedSource(Guid g)
+            internal ReportSelectedQuerySource CreateSelectedSource(Guid id)
             {
-                return new ReportSelectedQuerySource { QuerySourceId = g };
+                return new ReportSelectedQuerySource { QuerySourceId = id };
             }
 
-            internal bool IsSourceSelectionOn(ReportSelectedQuerySource g)
+            internal bool IsSourceSelectionOn(ReportSelectedQuerySource selectedQuerySource)
             {
-                return g.Selected;
+                return selectedQuerySource.Selected;
             }
 
-            internal bool IsSourceSelectionActive(ReportSelectedQuerySource g)
+            internal bool IsSourceSelectionActive(ReportSelectedQuerySource selectedQuerySource)
             {
-                return g.Selected;
+                return selectedQuerySource.Selected;
             }
 
-            internal Guid GetSelectedSourceKey(ReportSelectedQuerySource g)
+            internal Guid GetSelectedSourceKey(ReportSelectedQuerySource selectedQuerySource)
             {
-                return g.QuerySourceId;
+                return selectedQuerySource.QuerySourceId;
             }
 
-            internal bool CategoryHasQuerySources(ReportDataSourceCategory g)
+            internal bool CategoryHasQuerySources(ReportDataSourceCategory category)
             {
-                return (g.QuerySource.Any() ? 1 : 0) == ResourceBundle.GetDataSourceName(31396);
+                return (category.QuerySource.Any() ? 1 : 0) == ResourceBundle.GetDataSourceName(31396);
             }
 
-            internal Guid GetSelectedDetailId(ReportSelectedQuerySourceDetail g)
+            internal Guid GetSelectedDetailId(ReportSelectedQuerySourceDetail detail)
             {
-                return g.Id;
+                return detail.Id;
             }
 
             /// <summary>
             /// Sets NumOfChilds on every query source from its field count, so this must run after
             /// fields have been filtered or the counts go stale.
             /// </summary>
-            internal void UpdateQuerySourceChildCounts(ReportDataSourceCategory g)
+            internal void UpdateQuerySourceChildCounts(ReportDataSourceCategory category)
             {
                 // Throws if QuerySource is null, since List.ForEach is called on it directly.
-                g.QuerySource.ForEach(QuerySourceAction47 ?? (QuerySourceAction47 = new Action<ReportQuerySource>(Instance.SetChildCountFromFields)));
+                category.QuerySource.ForEach(QuerySourceAction47 ?? (QuerySourceAction47 = new Action<ReportQuerySource>(Instance.SetChildCountFromFields)));
             }
 
-            internal void SetChildCountFromFields(ReportQuerySource g)
+            internal void SetChildCountFromFields(ReportQuerySource querySource)
             {
-                g.NumOfChilds = g.Fields.Count;
+                querySource.NumOfChilds = querySource.Fields.Count;
             }
 
-            internal IEnumerable<ReportQuerySource> EnumerateCategoryQuerySources(ReportDataSourceCategory g)
+            internal IEnumerable<ReportQuerySource> EnumerateCategoryQuerySources(ReportDataSourceCategory category)
             {
-                return g.QuerySource;
+                return category.QuerySource;
             }
 
             /// <summary>
             /// Removes in place every field tied to a report through ReportId, leaving only the
             /// fields shared by the source; the list itself is changed, not copied.
             /// </summary>
-            internal void RemoveReportBoundFields(ReportQuerySource g)
+            internal void RemoveReportBoundFields(ReportQuerySource querySource)
             {
-                g.Fields.RemoveAll(QuerySourceFieldTest51 ?? (QuerySourceFieldTest51 = new Predicate<QuerySourceField>(Instance.IsReportBoundField)));
+                querySource.Fields.RemoveAll(QuerySourceFieldTest51 ?? (QuerySourceFieldTest51 = new Predicate<QuerySourceField>(Instance.IsReportBoundField)));
             }
 
-            internal bool IsReportBoundField(QuerySourceField g)
+            internal bool IsReportBoundField(QuerySourceField field)
             {
-                return g.ReportId.HasValue;
+                return field.ReportId.HasValue;
             }
 
             /// <summary>
             /// A source with a null or empty field list qualifies only when it is dynamic; a source
             /// that has fields gets the fixed bundle result.
             /// </summary>
-            internal bool IsDynamicOrFieldless(ReportQuerySource g)
+            internal bool IsDynamicOrFieldless(ReportQuerySource querySource)
             {
-                if (g.Fields == null || !g.Fields.Any())
+                if (querySource.Fields == null || !querySource.Fields.Any())
                 {
-                    return g.IsDynamic;
+                    return querySource.IsDynamic;
                 }
                 return ResourceBundle.GetDataSourceName(31400) != 0;
             }
 
-            internal int CompareFieldsByName(QuerySourceField g, QuerySourceField r)
+            internal int CompareFieldsByName(QuerySourceField first, QuerySourceField second)
             {
-                return string.Compare(g.Name, r.Name);
+                return string.Compare(first.Name, second.Name);
             }
 
             /// <summary>
             /// Same ranking test as HasRightAboveQuickEdit but with SaveAs as the threshold.
             /// </summary>
-            internal bool HasRightAboveSaveAs(ReportDefinition g)
+            internal bool HasRightAboveSaveAs(ReportDefinition report)
             {
-                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(g, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31416) != 0)] > ReportAccessRight.Priority[ReportAccessRight.SaveAs] ? 1 : 0) == ResourceBundle.GetDataSourceName(31420);
+                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31416) != 0)] > ReportAccessRight.Priority[ReportAccessRight.SaveAs] ? 1 : 0) == ResourceBundle.GetDataSourceName(31420);
             }
 
-            internal Guid GetSelectedSourceIdentifier(ReportSelectedQuerySource g)
+            internal Guid GetSelectedSourceIdentifier(ReportSelectedQuerySource selectedQuerySource)
             {
-                return g.QuerySourceId;
+                return selectedQuerySource.QuerySourceId;
             }
 
-            internal IEnumerable<string> GetErrorMessages(ModelError g)
+            internal IEnumerable<string> GetErrorMessages(ModelError error)
             {
-                return g.Messages;
+                return error.Messages;
             }
 
             /// <summary>
             /// Exact, culture-insensitive and case-sensitive match against
-            /// Messages.ExpressionInvalid; g must not be null, since Equals is called on it.
+            /// Messages.ExpressionInvalid; text must not be null, since Equals is called on it.
             /// </summary>
-            internal bool IsExpressionInvalidMessage(string g)
+            internal bool IsExpressionInvalidMessage(string text)
             {
-                return (g.Equals(Messages.ExpressionInvalid) ? 1 : 0) == ResourceBundle.GetDataSourceName(31424);
+                return (text.Equals(Messages.ExpressionInvalid) ? 1 : 0) == ResourceBundle.GetDataSourceName(31424);
             }
 
             /// <summary>
             /// Lowest threshold of the ranking checks: any right ranked above ViewOnly passes.
             /// </summary>
-            internal bool HasRightAboveViewOnly(ReportDefinition g)
+            internal bool HasRightAboveViewOnly(ReportDefinition report)
             {
-                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(g, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31428) != 0)] > ReportAccessRight.Priority[ReportAccessRight.ViewOnly] ? 1 : 0) == ResourceBundle.GetDataSourceName(31432);
+                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31428) != 0)] > ReportAccessRight.Priority[ReportAccessRight.ViewOnly] ? 1 : 0) == ResourceBundle.GetDataSourceName(31432);
             }
 
-            internal bool IsRelationshipStateExact(Relationship g)
+            internal bool IsRelationshipStateExact(Relationship relationship)
             {
-                return (int)g.State == ResourceBundle.GetDataSourceName(31436);
+                return (int)relationship.State == ResourceBundle.GetDataSourceName(31436);
             }
 
             /// <summary>
             /// Throws when QuerySourceId is null, like GetDataSourceQuerySourceId.
             /// </summary>
-            internal Guid GetDataSourceRequiredQuerySourceId(ReportDataSource g)
+            internal Guid GetDataSourceRequiredQuerySourceId(ReportDataSource dataSource)
             {
-                return g.QuerySourceId.Value;
+                return dataSource.QuerySourceId.Value;
             }
 
-            internal bool IsSourceFieldStateSecondary(QuerySourceField g)
+            internal bool IsSourceFieldStateSecondary(QuerySourceField field)
             {
-                return ((int)g.State == ResourceBundle.GetDataSourceName(31440) ? 1 : 0) == ResourceBundle.GetDataSourceName(31444);
+                return ((int)field.State == ResourceBundle.GetDataSourceName(31440) ? 1 : 0) == ResourceBundle.GetDataSourceName(31444);
             }
 
-            internal Guid GetSourceFieldIdentifier(QuerySourceField g)
+            internal Guid GetSourceFieldIdentifier(QuerySourceField field)
             {
-                return g.QuerySourceId;
+                return field.QuerySourceId;
             }
 
-            internal bool IsSourceFieldParameterFlag(QuerySourceField g)
+            internal bool IsSourceFieldParameterFlag(QuerySourceField field)
             {
-                return (g.IsParameter ? 1 : 0) == ResourceBundle.GetDataSourceName(31448);
+                return (field.IsParameter ? 1 : 0) == ResourceBundle.GetDataSourceName(31448);
             }
 
-            internal int CompareFieldNamesInvariant(QuerySourceField g, QuerySourceField r)
+            internal int CompareFieldNamesInvariant(QuerySourceField first, QuerySourceField second)
             {
-                return string.Compare(g.Name, r.Name);
+                return string.Compare(first.Name, second.Name);
             }
 
-            internal bool IsFieldReportBound(QuerySourceField g)
+            internal bool IsFieldReportBound(QuerySourceField field)
             {
-                return g.ReportId.HasValue;
+                return field.ReportId.HasValue;
             }
 
-            internal bool IsSourceFieldStateTertiary(QuerySourceField g)
+            internal bool IsSourceFieldStateTertiary(QuerySourceField field)
             {
-                return ((int)g.State == ResourceBundle.GetDataSourceName(31452) ? 1 : 0) == ResourceBundle.GetDataSourceName(31456);
+                return ((int)field.State == ResourceBundle.GetDataSourceName(31452) ? 1 : 0) == ResourceBundle.GetDataSourceName(31456);
             }
 
-            internal string GetSourceFieldName(QuerySourceField g)
+            internal string GetSourceFieldName(QuerySourceField field)
             {
-                return g.Name;
+                return field.Name;
             }
 
             /// <summary>
             /// A relationship with a null or empty Alias never reaches the State test and gets the
             /// fixed bundle result.
             /// </summary>
-            internal bool HasAliasAndStateMatch(Relationship g)
+            internal bool HasAliasAndStateMatch(Relationship relationship)
             {
-                if (!string.IsNullOrEmpty(g.Alias))
+                if (!string.IsNullOrEmpty(relationship.Alias))
                 {
-                    return ((int)g.State == ResourceBundle.GetDataSourceName(31460) ? 1 : 0) == ResourceBundle.GetDataSourceName(31464);
+                    return ((int)relationship.State == ResourceBundle.GetDataSourceName(31460) ? 1 : 0) == ResourceBundle.GetDataSourceName(31464);
                 }
                 return ResourceBundle.GetDataSourceName(31468) != 0;
             }
@@ -490,293 +490,293 @@ namespace MelsaLor.Logic.ReportDesigner
             /// Whitespace-only aliases count as blank here, whereas HasAliasAndStateMatch treats
             /// them as present.
             /// </summary>
-            internal bool IsRelationshipAliasBlank(Relationship g)
+            internal bool IsRelationshipAliasBlank(Relationship relationship)
             {
-                return string.IsNullOrWhiteSpace(g.Alias);
+                return string.IsNullOrWhiteSpace(relationship.Alias);
             }
 
-            internal Guid GetRelationshipJoinSourceId(Relationship g)
+            internal Guid GetRelationshipJoinSourceId(Relationship relationship)
             {
-                return g.JoinQuerySourceId;
+                return relationship.JoinQuerySourceId;
             }
 
-            internal bool IsRelationshipForeignAliasBlank(Relationship g)
+            internal bool IsRelationshipForeignAliasBlank(Relationship relationship)
             {
-                return string.IsNullOrWhiteSpace(g.ForeignAlias);
+                return string.IsNullOrWhiteSpace(relationship.ForeignAlias);
             }
 
-            internal Guid GetRelationshipForeignSourceId(Relationship g)
+            internal Guid GetRelationshipForeignSourceId(Relationship relationship)
             {
-                return g.ForeignQuerySourceId;
+                return relationship.ForeignQuerySourceId;
             }
 
-            internal Guid GetRelationshipJoinId(Relationship g)
+            internal Guid GetRelationshipJoinId(Relationship relationship)
             {
-                return g.JoinQuerySourceId;
+                return relationship.JoinQuerySourceId;
             }
 
-            internal Guid GetRelationshipForeignId(Relationship g)
+            internal Guid GetRelationshipForeignId(Relationship relationship)
             {
-                return g.ForeignQuerySourceId;
+                return relationship.ForeignQuerySourceId;
             }
 
             /// <summary>
             /// Fields is replaced by an empty list when null, so later code can enumerate it; the
             /// assignment must come before ForEach or a null list would throw.
             /// </summary>
-            internal void InitializeSourceFields(ReportQuerySource g)
+            internal void InitializeSourceFields(ReportQuerySource querySource)
             {
-                g.Fields = g.Fields ?? new List<QuerySourceField>();
-                g.Fields.ForEach(InitializeFieldAction ?? (InitializeFieldAction = new Action<QuerySourceField>(Instance.InitializeField)));
+                querySource.Fields = querySource.Fields ?? new List<QuerySourceField>();
+                querySource.Fields.ForEach(InitializeFieldAction ?? (InitializeFieldAction = new Action<QuerySourceField>(Instance.InitializeField)));
             }
 
-            internal int CompareQuerySourceNames(ReportQuerySource g, ReportQuerySource r)
+            internal int CompareQuerySourceNames(ReportQuerySource first, ReportQuerySource second)
             {
-                return string.Compare(g.Name, r.Name);
+                return string.Compare(first.Name, second.Name);
             }
 
-            internal Guid GetRelationshipJoinKey(Relationship g)
+            internal Guid GetRelationshipJoinKey(Relationship relationship)
             {
-                return g.JoinQuerySourceId;
+                return relationship.JoinQuerySourceId;
             }
 
             /// <summary>
             /// Equals on Guid is a plain value comparison, so a category whose Id was never
             /// assigned gives true.
             /// </summary>
-            internal bool IsCategoryRootEmpty(Category g)
+            internal bool IsCategoryRootEmpty(Category category)
             {
-                return g.Id.Equals(Guid.Empty);
+                return category.Id.Equals(Guid.Empty);
             }
 
-            internal bool IsCategoryNodeEmpty(Category g)
+            internal bool IsCategoryNodeEmpty(Category category)
             {
-                return g.Id.Equals(Guid.Empty);
+                return category.Id.Equals(Guid.Empty);
             }
 
-            internal bool IsCategoryLeafEmpty(Category g)
+            internal bool IsCategoryLeafEmpty(Category category)
             {
-                return g.Id.Equals(Guid.Empty);
+                return category.Id.Equals(Guid.Empty);
             }
 
-            internal bool IsCategoryGroupEmpty(Category g)
+            internal bool IsCategoryGroupEmpty(Category category)
             {
-                return g.Id.Equals(Guid.Empty);
+                return category.Id.Equals(Guid.Empty);
             }
 
-            internal bool IsCategoryItemEmpty(Category g)
+            internal bool IsCategoryItemEmpty(Category category)
             {
-                return g.Id.Equals(Guid.Empty);
+                return category.Id.Equals(Guid.Empty);
             }
 
-            internal bool IsCategoryEntryEmpty(Category g)
+            internal bool IsCategoryEntryEmpty(Category category)
             {
-                return g.Id.Equals(Guid.Empty);
+                return category.Id.Equals(Guid.Empty);
             }
 
             /// <summary>
             /// Only parameter fields are tested for a value; for them a null Value and an empty
             /// Value are treated alike.
             /// </summary>
-            internal bool IsParameterValueEmpty(ReportFilterField g)
+            internal bool IsParameterValueEmpty(ReportFilterField filterField)
             {
-                if (g.IsParameter)
+                if (filterField.IsParameter)
                 {
-                    return (string.IsNullOrEmpty(g.Value) ? 1 : 0) == ResourceBundle.GetDataSourceName(31484);
+                    return (string.IsNullOrEmpty(filterField.Value) ? 1 : 0) == ResourceBundle.GetDataSourceName(31484);
                 }
                 return ResourceBundle.GetDataSourceName(31488) != 0;
             }
 
-            internal bool IsBlankText(string g)
+            internal bool IsBlankText(string text)
             {
-                return string.IsNullOrWhiteSpace(g);
+                return string.IsNullOrWhiteSpace(text);
             }
 
             /// <summary>
-            /// The operands are reversed, with the resource text as the receiver, so a null g gives
+            /// The operands are reversed, with the resource text as the receiver, so a null text gives
             /// false instead of throwing.
             /// </summary>
-            internal bool EqualsTextIgnoreCase(string g)
+            internal bool EqualsTextIgnoreCase(string text)
             {
-                return ResourceLoader.GetSqlText(13185).Equals(g, (StringComparison)ResourceBundle.GetDataSourceName(31492));
+                return ResourceLoader.GetSqlText(13185).Equals(text, (StringComparison)ResourceBundle.GetDataSourceName(31492));
             }
 
             /// <summary>
             /// A null input becomes the empty string before lowering, so callers can compare
             /// without null checks; ToLower() uses the current culture.
             /// </summary>
-            internal string ToLowerOrEmpty(string g)
+            internal string ToLowerOrEmpty(string text)
             {
-                return (g ?? string.Empty).ToLower();
+                return (text ?? string.Empty).ToLower();
             }
 
-            internal string ToLowerSafe(string g)
+            internal string ToLowerSafe(string text)
             {
-                return (g ?? string.Empty).ToLower();
+                return (text ?? string.Empty).ToLower();
             }
 
-            internal void ResetFilterFieldType(ReportFilterField g)
+            internal void ResetFilterFieldType(ReportFilterField filterField)
             {
-                g.Type = (FilterFieldType)ResourceBundle.GetDataSourceName(31496);
+                filterField.Type = (FilterFieldType)ResourceBundle.GetDataSourceName(31496);
             }
 
-            internal bool IsPermissionAssignedTo(UserPermission g)
+            internal bool IsPermissionAssignedTo(UserPermission permission)
             {
-                return (int)g.AssignedType == ResourceBundle.GetDataSourceName(31500);
+                return (int)permission.AssignedType == ResourceBundle.GetDataSourceName(31500);
             }
 
             /// <summary>
             /// The alias takes precedence when it is non-empty; otherwise Name is returned, which
             /// may itself be null.
             /// </summary>
-            internal string GetSourceFieldDisplayName(QuerySourceField g)
+            internal string GetSourceFieldDisplayName(QuerySourceField field)
             {
-                if (!string.IsNullOrEmpty(g.Alias))
+                if (!string.IsNullOrEmpty(field.Alias))
                 {
-                    return g.Alias;
+                    return field.Alias;
                 }
-                return g.Name;
+                return field.Name;
             }
 
-            internal Guid? GetNullableDataSourceId(ReportDataSource g)
+            internal Guid? GetNullableDataSourceId(ReportDataSource dataSource)
             {
-                return g.QuerySourceId;
+                return dataSource.QuerySourceId;
             }
 
-            internal int GetFilterPosition(ReportFilterField g)
+            internal int GetFilterPosition(ReportFilterField filterField)
             {
-                return g.Position;
+                return filterField.Position;
             }
 
-            internal bool HasFilterSourceId(ReportFilterField g)
+            internal bool HasFilterSourceId(ReportFilterField filterField)
             {
-                return g.QuerySourceId.HasValue;
+                return filterField.QuerySourceId.HasValue;
             }
 
-            internal Guid? GetFilterSourceId(ReportFilterField g)
+            internal Guid? GetFilterSourceId(ReportFilterField filterField)
             {
-                return g.QuerySourceId;
+                return filterField.QuerySourceId;
             }
 
-            internal IList<RelationshipKeyJoin> GetRelationshipKeyJoins(Relationship g)
+            internal IList<RelationshipKeyJoin> GetRelationshipKeyJoins(Relationship relationship)
             {
-                return g.RelationshipKeyJoins;
+                return relationship.RelationshipKeyJoins;
             }
 
-            internal IList<SubscriptionFilterField> GetSubscriptionFilterFields(Subscription g)
+            internal IList<SubscriptionFilterField> GetSubscriptionFilterFields(Subscription subscription)
             {
-                return g.SubscriptionFilterFields;
+                return subscription.SubscriptionFilterFields;
             }
 
             /// <summary>
             /// The assignments below copy the parent Id onto children before saving; they must run
             /// after the parent Id is final, or children keep the old value.
             /// </summary>
-            internal void AssignReportIdToDataSource(ReportDefinition g, ReportDataSource r)
+            internal void AssignReportIdToDataSource(ReportDefinition report, ReportDataSource dataSource)
             {
-                r.ReportId = g.Id;
+                dataSource.ReportId = report.Id;
             }
 
-            internal bool IsNewRelationshipState(Relationship g)
+            internal bool IsNewRelationshipState(Relationship relationship)
             {
-                if (GuidComparer.mpv(g.Id, Guid.Empty))
+                if (GuidComparer.mpv(relationship.Id, Guid.Empty))
                 {
-                    return ((int)g.State == ResourceBundle.GetDataSourceName(31504) ? 1 : 0) == ResourceBundle.GetDataSourceName(31508);
+                    return ((int)relationship.State == ResourceBundle.GetDataSourceName(31504) ? 1 : 0) == ResourceBundle.GetDataSourceName(31508);
                 }
                 return ResourceBundle.GetDataSourceName(31512) != 0;
             }
 
-            internal void AssignReportIdToRelationship(ReportDefinition g, Relationship r)
+            internal void AssignReportIdToRelationship(ReportDefinition report, Relationship relationship)
             {
-                r.ReportId = g.Id;
+                relationship.ReportId = report.Id;
             }
 
             /// <summary>
             /// EntityUtil.EnsureId receives the relationship and its key joins, with
             /// AssignRelationshipIdToJoin as the step that links each join to this relationship.
             /// </summary>
-            internal void EnsureRelationshipKeyJoinIds(Relationship g)
+            internal void EnsureRelationshipKeyJoinIds(Relationship relationship)
             {
-                EntityUtil.EnsureId<Relationship, RelationshipKeyJoin>(g, g.RelationshipKeyJoins, AssignRelationshipKeyJoinAction ?? (AssignRelationshipKeyJoinAction = new Action<Relationship, RelationshipKeyJoin>(Instance.AssignRelationshipIdToJoin)));
+                EntityUtil.EnsureId<Relationship, RelationshipKeyJoin>(relationship, relationship.RelationshipKeyJoins, AssignRelationshipKeyJoinAction ?? (AssignRelationshipKeyJoinAction = new Action<Relationship, RelationshipKeyJoin>(Instance.AssignRelationshipIdToJoin)));
             }
 
-            internal void AssignRelationshipIdToJoin(Relationship g, RelationshipKeyJoin r)
+            internal void AssignRelationshipIdToJoin(Relationship relationship, RelationshipKeyJoin keyJoin)
             {
-                r.RelationshipId = g.Id;
+                keyJoin.RelationshipId = relationship.Id;
             }
 
-            internal void AssignReportIdToPart(ReportDefinition g, ReportPartDefinition r)
+            internal void AssignReportIdToPart(ReportDefinition report, ReportPartDefinition part)
             {
-                r.ReportId = g.Id;
+                part.ReportId = report.Id;
             }
 
-            internal void AssignFilterIdToField(ReportFilterSetting g, ReportFilterField r)
+            internal void AssignFilterIdToField(ReportFilterSetting filterSetting, ReportFilterField filterField)
             {
-                r.FilterId = g.Id;
+                filterField.FilterId = filterSetting.Id;
             }
 
-            internal void AssignReportIdToSourceField(ReportDefinition g, QuerySourceField r)
+            internal void AssignReportIdToSourceField(ReportDefinition report, QuerySourceField field)
             {
-                r.ReportId = g.Id;
+                field.ReportId = report.Id;
             }
 
-            internal void AssignReportIdToFieldEntry(ReportDefinition g, QuerySourceField r)
+            internal void AssignReportIdToFieldEntry(ReportDefinition report, QuerySourceField field)
             {
-                r.ReportId = g.Id;
+                field.ReportId = report.Id;
             }
 
-            internal void AssignReportIdToPermission(ReportDefinition g, UserPermission r)
+            internal void AssignReportIdToPermission(ReportDefinition report, UserPermission permission)
             {
-                r.ReportId = g.Id;
+                permission.ReportId = report.Id;
             }
 
-            internal void AssignReportIdToSubscription(ReportDefinition g, Subscription r)
+            internal void AssignReportIdToSubscription(ReportDefinition report, Subscription subscription)
             {
-                r.ReportId = g.Id;
+                subscription.ReportId = report.Id;
             }
 
             /// <summary>
             /// Same pattern as EnsureRelationshipKeyJoinIds, applied to subscription filter fields.
             /// </summary>
-            internal void EnsureSubscriptionFilterIds(Subscription g)
+            internal void EnsureSubscriptionFilterIds(Subscription subscription)
             {
-                EntityUtil.EnsureId<Subscription, SubscriptionFilterField>(g, g.SubscriptionFilterFields, AssignSubscriptionFilterAction ?? (AssignSubscriptionFilterAction = new Action<Subscription, SubscriptionFilterField>(Instance.AssignSubscriptionIdToFilter)));
+                EntityUtil.EnsureId<Subscription, SubscriptionFilterField>(subscription, subscription.SubscriptionFilterFields, AssignSubscriptionFilterAction ?? (AssignSubscriptionFilterAction = new Action<Subscription, SubscriptionFilterField>(Instance.AssignSubscriptionIdToFilter)));
             }
 
-            internal void AssignSubscriptionIdToFilter(Subscription g, SubscriptionFilterField r)
+            internal void AssignSubscriptionIdToFilter(Subscription subscription, SubscriptionFilterField filterField)
             {
-                r.SubscriptionId = g.Id;
+                filterField.SubscriptionId = subscription.Id;
             }
 
-            internal Guid? GetNullableDataSourceSourceId(ReportDataSource g)
+            internal Guid? GetNullableDataSourceSourceId(ReportDataSource dataSource)
             {
-                return g.QuerySourceId;
+                return dataSource.QuerySourceId;
             }
 
             /// <summary>
             /// State is overwritten only for one AssignedType value; other permissions keep their
             /// current State.
             /// </summary>
-            internal void ResetPermissionStateIfAssigned(UserPermission g)
+            internal void ResetPermissionStateIfAssigned(UserPermission permission)
             {
-                if ((int)g.AssignedType == ResourceBundle.GetDataSourceName(31516))
+                if ((int)permission.AssignedType == ResourceBundle.GetDataSourceName(31516))
                 {
-                    g.State = (EntityState)ResourceBundle.GetDataSourceName(31520);
+                    permission.State = (EntityState)ResourceBundle.GetDataSourceName(31520);
                 }
             }
 
-            internal bool IsGlobalReportManageable(ReportDefinition g)
+            internal bool IsGlobalReportManageable(ReportDefinition report)
             {
-                if (g.IsGlobal)
+                if (report.IsGlobal)
                 {
                     return AuthorizationService.IsSystemAdminAtSystemLevel();
                 }
                 return ResourceBundle.GetDataSourceName(31524) != 0;
             }
 
-            internal bool IsRelationshipStateOther(Relationship g)
+            internal bool IsRelationshipStateOther(Relationship relationship)
             {
-                return (int)g.State == ResourceBundle.GetDataSourceName(31528);
+                return (int)relationship.State == ResourceBundle.GetDataSourceName(31528);
             }
 
             /// <summary>
@@ -784,14 +784,14 @@ namespace MelsaLor.Logic.ReportDesigner
             /// takes precedence over Id, so unsaved relationships are matched by their temporary
             /// key, for example TempId given as a Guid string yields that Guid instead of Id.
             /// </summary>
-            internal IEnumerable<Guid> CollectRelationshipIds(Relationship g)
+            internal IEnumerable<Guid> CollectRelationshipIds(Relationship relationship)
             {
                 var ids = new List<Guid>();
                 // Guid.Parse throws FormatException if TempId is non-empty but not a valid Guid.
-                ids.Add(string.IsNullOrEmpty(g.TempId) ? g.Id : Guid.Parse(g.TempId));
-                if (g.ParentRelationshipId.HasValue)
+                ids.Add(string.IsNullOrEmpty(relationship.TempId) ? relationship.Id : Guid.Parse(relationship.TempId));
+                if (relationship.ParentRelationshipId.HasValue)
                 {
-                    ids.Add(g.ParentRelationshipId.Value);
+                    ids.Add(relationship.ParentRelationshipId.Value);
                 }
                 return ids;
             }
@@ -800,47 +800,47 @@ namespace MelsaLor.Logic.ReportDesigner
             /// The bool passed to GetAllFields comes from the bundle; ReportPartContent must not be
             /// null.
             /// </summary>
-            internal IEnumerable<ReportField> GetPartReportFields(ReportPartDefinition g)
+            internal IEnumerable<ReportField> GetPartReportFields(ReportPartDefinition part)
             {
-                return g.ReportPartContent.GetAllFields(ResourceBundle.GetDataSourceName(31532) != 0);
+                return part.ReportPartContent.GetAllFields(ResourceBundle.GetDataSourceName(31532) != 0);
             }
 
-            internal bool HasReportFieldSourceId(ReportField g)
+            internal bool HasReportFieldSourceId(ReportField field)
             {
-                return g.QuerySourceId.HasValue;
+                return field.QuerySourceId.HasValue;
             }
 
-            internal Guid GetReportFieldId(ReportField g)
+            internal Guid GetReportFieldId(ReportField field)
             {
-                return g.FieldId;
+                return field.FieldId;
             }
 
-            internal bool IsGlobalReportEditable(ReportDefinition g)
+            internal bool IsGlobalReportEditable(ReportDefinition report)
             {
-                if (g.IsGlobal)
+                if (report.IsGlobal)
                 {
                     return AuthorizationService.IsSystemAdminAtSystemLevel();
                 }
                 return ResourceBundle.GetDataSourceName(31536) != 0;
             }
 
-            internal bool IsSourceFieldFilterable(ReportFilterField g)
+            internal bool IsSourceFieldFilterable(ReportFilterField filterField)
             {
-                return g.SourceFieldFilterable;
+                return filterField.SourceFieldFilterable;
             }
 
             /// <summary>
             /// Same check as IsAboveQuickEditRight and HasEditRightBeyondQuickEdit, each reading
             /// its own bundle entries.
             /// </summary>
-            internal bool HasRightAboveQuickEdit(ReportDefinition g)
+            internal bool HasRightAboveQuickEdit(ReportDefinition report)
             {
-                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(g, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31540) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31544);
+                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31540) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31544);
             }
 
-            internal bool IsFilterFieldParameter(ReportFilterField g)
+            internal bool IsFilterFieldParameter(ReportFilterField filterField)
             {
-                return (g.IsParameter ? 1 : 0) == ResourceBundle.GetDataSourceName(31548);
+                return (filterField.IsParameter ? 1 : 0) == ResourceBundle.GetDataSourceName(31548);
             }
         }
     }
