@@ -210,9 +210,9 @@ namespace MelsaLor.Logic.ReportDesigner
             report.TenantId = reportSavingParameter.ReportKey.TenantId;
             return report;
         }
-        private void LogReportMessage(string level, long mm, bool isNewLine = false)
+        private void LogReportMessage(string level, long elapsedMilliseconds, bool isNewLine = false)
         {
-            string logHeader = string.Format(Extensions.PreparationData_DEBUGSTEP, level, mm) + Environment.NewLine;
+            string logHeader = string.Format(Extensions.PreparationData_DEBUGSTEP, level, elapsedMilliseconds) + Environment.NewLine;
             if (isNewLine)
             {
                 logHeader = logHeader + Environment.NewLine;
