@@ -210,9 +210,9 @@ namespace MelsaLor.Logic.ReportDesigner
             report.TenantId = reportSavingParameter.ReportKey.TenantId;
             return report;
         }
-        private void LogReportMessage(string level, long mm, bool isNewLine = false)
+        private void LogReportMessage(string level, long elapsedMilliseconds, bool isNewLine = false)
         {
-            string logHeader = string.Format(Extensions.PreparationData_DEBUGSTEP, level, mm) + Environment.NewLine;
+            string logHeader = string.Format(Extensions.PreparationData_DEBUGSTEP, level, elapsedMilliseconds) + Environment.NewLine;
             if (isNewLine)
             {
                 logHeader = logHeader + Environment.NewLine;
@@ -335,8 +335,8 @@ namespace MelsaLor.Logic.ReportDesigner
                     foreach (var po in perOp.PercentageFields)
                     {
                         // The first matching mapped field decides the alias, and later matches are
-                        // ignored. FieldsMapping must be a List<object>, or the cast throws.
-                        foreach (dynamic mappingField in (List<object>)tree.ContextData.FieldsMapping)
+                        // ignored.
+                        foreach (dynamic mappingField in tree.ContextData.FieldsMapping)
                         {
                             if (po.Field.FieldId == mappingField)
                             {
