@@ -1,4 +1,0 @@
-namespace Sage.ALLAREL.dbo
-{
-    using Sage.SQL;
-}
