@@ -27,7 +27,7 @@ namespace Sage.SQL {
 					using (var command = connection.CreateCommand()) {
 						try {
 							// See http://support.microsoft.com/kb/2629311
-							string blarg = (string)command.ExecuteScalar(String.Format("USE [{0}]; SELECT @@VERSION;", databaseName.EscapeBrackets()), null);
+							command.ExecuteScalar(String.Format("USE [{0}]; SELECT @@VERSION;", databaseName.EscapeBrackets()), null);
 							return true;
 						} catch {
 							return false;
