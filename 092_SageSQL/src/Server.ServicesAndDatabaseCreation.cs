@@ -456,7 +456,7 @@ namespace Sage.SQL {
 			if (!DoesDatabaseExist(databaseName)) {
 				Console.WriteLine("Create ApplicationTelemetry database");
 				Sage.Diagnostics.Log.Information("Create ApplicationTelemetry database");
-				database = CreateUpgradableDatabase(databaseName, (string)null, progressController);
+				database = CreateUpgradableDatabase(databaseName, null, progressController);
 			} else {
 				database = GetDatabase(databaseName);
 			}
