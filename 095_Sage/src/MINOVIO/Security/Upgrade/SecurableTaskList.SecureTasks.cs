@@ -354,15 +354,15 @@ namespace Sage.MINOVIO.Security.Upgrade
                 {
                     // When no name matches, FirstOrDefault yields a default pair with a null Key.
                     // The check below then skips the link instead of inserting it.
-                    KeyValuePair<string, string> id1 = taskNames.FirstOrDefault(x => string.Compare(x.Value, relation.task, CultureInfo.InvariantCulture, CompareOptions.OrdinalIgnoreCase) == 0);
-                    KeyValuePair<string, string> id2 = categoryNames.FirstOrDefault(x => string.Compare(x.Value, relation.category, CultureInfo.InvariantCulture, CompareOptions.OrdinalIgnoreCase) == 0);
+                    KeyValuePair<string, string> taskIdAndName = taskNames.FirstOrDefault(x => string.Compare(x.Value, relation.task, CultureInfo.InvariantCulture, CompareOptions.OrdinalIgnoreCase) == 0);
+                    KeyValuePair<string, string> categoryIdAndName = categoryNames.FirstOrDefault(x => string.Compare(x.Value, relation.category, CultureInfo.InvariantCulture, CompareOptions.OrdinalIgnoreCase) == 0);
                     // An insert happens only when both the task and the category resolve to known
                     // ids.
-                    if (!string.IsNullOrEmpty(id1.Key) && !string.IsNullOrEmpty(id2.Key))
+                    if (!string.IsNullOrEmpty(taskIdAndName.Key) && !string.IsNullOrEmpty(categoryIdAndName.Key))
                     {
                         using (OdbcCommand command = conn.CreateCommand())
                         {
-                            command.CommandText = "INSERT INTO QXM_MASTER__ACTIVITYTOCATEGORY (SecurityActivityId, SecurityActCategoryId) VALUES ('" + id1.Key + "', '" + id2.Key + "')";
+                            command.CommandText = "INSERT INTO QXM_MASTER__ACTIVITYTOCATEGORY (SecurityActivityId, SecurityActCategoryId) VALUES ('" + taskIdAndName.Key + "', '" + categoryIdAndName.Key + "')";
                             if (command.ExecuteNonQuery() != 1)
                                 Log.CreateEntry("Command failed: " + command.CommandText, LogType.FileOnly, LogSeverity.Error);
                         }
