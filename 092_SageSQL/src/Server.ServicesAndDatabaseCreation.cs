@@ -27,7 +27,7 @@ namespace Sage.SQL {
 					using (var command = connection.CreateCommand()) {
 						try {
 							// See http://support.microsoft.com/kb/2629311
-							string blarg = (string)command.ExecuteScalar(String.Format("USE [{0}]; SELECT @@VERSION;", databaseName.EscapeBrackets()), null);
+							command.ExecuteScalar(String.Format("USE [{0}]; SELECT @@VERSION;", databaseName.EscapeBrackets()), null);
 							return true;
 						} catch {
 							return false;
@@ -456,7 +456,7 @@ namespace Sage.SQL {
 			if (!DoesDatabaseExist(databaseName)) {
 				Console.WriteLine("Create ApplicationTelemetry database");
 				Sage.Diagnostics.Log.Information("Create ApplicationTelemetry database");
-				database = CreateUpgradableDatabase(databaseName, (string)null, progressController);
+				database = CreateUpgradableDatabase(databaseName, null, progressController);
 			} else {
 				database = GetDatabase(databaseName);
 			}
