@@ -1355,7 +1355,7 @@ namespace Sage.BISQL
             errors.AddRange(Server.ValidateUpgradeScripts(typeof(Server).Assembly, "Sage.SQL.Scripts"));
             errors.AddRange(Server.ValidateUpgradeScripts(typeof(Server_Extensions).Assembly, "Sage.BISQL.Company"));
             errors.AddRange(Server.ValidateUpgradeScripts(typeof(Server_Extensions).Assembly, "Sage.BISQL.Shared"));
-            errors.AddRange(Server.ValidateUpgradeScripts(typeof(Class1).Assembly, "Sage.Reporting.Scripts"));
+            errors.AddRange(Server.ValidateUpgradeScripts(typeof(ReportingScriptsMarker).Assembly, "Sage.Reporting.Scripts"));
 
             if (errors.Count == 0)
             {
@@ -1401,7 +1401,7 @@ namespace Sage.BISQL
                     }
                 });
 
-                Server.ReadUpgradeScripts(typeof(Class1).Assembly, "Sage.Reporting.Scripts").ToList().ForEach(x =>
+                Server.ReadUpgradeScripts(typeof(ReportingScriptsMarker).Assembly, "Sage.Reporting.Scripts").ToList().ForEach(x =>
                 {
                     // Sage.SQL.Server and Sage.BISQL.Server should not have common scripts
                     if (!scripts.ContainsKey(x.Key))
@@ -1543,7 +1543,7 @@ namespace Sage.BISQL
             Server.ReadUpgradeScripts(typeof(Server).Assembly, "Sage.SQL.Scripts").ToList().ForEach(x => { if (x.Key < maxVersion) { scripts.Add(x.Key, x.Value); } });
             Server.ReadUpgradeScripts(typeof(Server_Extensions).Assembly, "Sage.BISQL.Company").ToList().ForEach(x => { if (x.Key < maxVersion) { scripts.Add(x.Key, x.Value); } });
             Server.ReadUpgradeScripts(typeof(Server_Extensions).Assembly, "Sage.BISQL.Shared").ToList().ForEach(x => { if (x.Key < maxVersion) { scripts.Add(x.Key, x.Value); } });
-            Server.ReadUpgradeScripts(typeof(Class1).Assembly, "Sage.Reporting.Scripts").ToList().ForEach(x => { if (x.Key < maxVersion) { scripts.Add(x.Key, x.Value); } });
+            Server.ReadUpgradeScripts(typeof(ReportingScriptsMarker).Assembly, "Sage.Reporting.Scripts").ToList().ForEach(x => { if (x.Key < maxVersion) { scripts.Add(x.Key, x.Value); } });
             return scripts;
         }
     }

@@ -4,7 +4,7 @@ namespace Sage.Reporting
 	/// Marks the assembly whose embedded resources under "Sage.Reporting.Scripts" are the reporting
 	/// database's upgrade scripts (see Server_Extensions).
 	/// </summary>
-	public class Class1
+	public class ReportingScriptsMarker
 	{
 	}
 }
