@@ -36,19 +36,19 @@ namespace MelsaLor.Core.Fusion
 			List<IDictionary<string, object>> parentData = dataStorage[pivotColumnLimitOperator.ChildOperand.Id];
 			List<ReportField> groupFields = pivotColumnLimitOperator.GroupFields;
 			List<string> groupFieldAliases = groupFields.Select(x => x.FieldNameAlias).ToList();
-			int num = pivotColumnLimitOperator.NumOfColumns;
+			int numOfColumns = pivotColumnLimitOperator.NumOfColumns;
 
-			// Always return result while the record count less than num pivot columns
-			if (parentData.Count < num)
+			// Always return result while the record count less than numOfColumns
+			if (parentData.Count < numOfColumns)
 			{
 				dataStorage[pivotColumnLimitOperator.Id] = parentData;
 				return;
 			}
 
-			List<string> keepColumnValues = this.CalculateKeepRecords(parentData, groupFieldAliases, num);
+			List<string> keepColumnValues = this.CalculateKeepRecords(parentData, groupFieldAliases, numOfColumns);
 
-			// Always return result while the record count less than num pivot columns
-			if (keepColumnValues.Count < num)
+			// Always return result while the record count less than numOfColumns
+			if (keepColumnValues.Count < numOfColumns)
 			{
 				dataStorage[pivotColumnLimitOperator.Id] = parentData;
 				return;
