@@ -433,13 +433,13 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL
                 return parameterName;
             }
 
-            var num = 0;
-            while (usedNames.Contains(string.Format("{0}{1}", dataType, num)))
+            var suffix = 0;
+            while (usedNames.Contains(string.Format("{0}{1}", dataType, suffix)))
             {
-                num += 1;//to avoid duplicated param name
+                suffix += 1;//to avoid duplicated param name
             }
 
-            var result = string.Format("{0}{1}", dataType, num);
+            var result = string.Format("{0}{1}", dataType, suffix);
             usedNames.Add(result);
             return result;
         }
