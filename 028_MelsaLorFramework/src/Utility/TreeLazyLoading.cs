@@ -152,16 +152,16 @@ namespace MelsaLor.Framework.Utility
 
         private static RoleVirtualNode GetParrentNode(Guid id, IEnumerable<RoleVirtualNode> nodes)
         {
-            var obj = nodes.FirstOrDefault(q => q.Id == id);
+            var node = nodes.FirstOrDefault(q => q.Id == id);
 
-            if (obj == null)
+            if (node == null)
             {
                 // Falls back to the node whose parent has the id, for a parent absent from the
                 // flattened list; returns null if neither is found.
-                obj = nodes.FirstOrDefault(q => q.ParentNode != null && q.ParentNode.Id == id)?.ParentNode;
+                node = nodes.FirstOrDefault(q => q.ParentNode != null && q.ParentNode.Id == id)?.ParentNode;
             }
 
-            return obj;
+            return node;
         }
     }
 }

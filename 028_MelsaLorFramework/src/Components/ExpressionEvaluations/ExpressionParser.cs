@@ -241,12 +241,12 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
                         // Unwinds operators down to the matching open bracket. With no open
                         // bracket on the stack, Peek eventually throws on the empty stack, and the
                         // catch below turns that into ExpressionInvalidException.
-                        var tmp = stackOperator.Peek();
-                        while (tmp as OpenToken == null)
+                        var topOperator = stackOperator.Peek();
+                        while (topOperator as OpenToken == null)
                         {
                             PushOperator(stackOperator, stackValue);
 
-                            tmp = stackOperator.Peek();
+                            topOperator = stackOperator.Peek();
                         }
 
                         // Discards the open bracket so it never reaches the value stack.
@@ -382,8 +382,8 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
 
                     // Each candidate token sees the rest of the expression from the current
                     // position onward.
-                    var str = expressionString.Substring(index);
-                    var type = FindToken(TokenTypes, str);
+                    var remainingExpression = expressionString.Substring(index);
+                    var type = FindToken(TokenTypes, remainingExpression);
                     // ValueToken accepts any text, so a type is found whenever ValueToken is among
                     // the loaded token types.
                     if (type != null)
@@ -853,15 +853,15 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
                 return expression ?? string.Empty;
             }
 
-            string tmp = expression;
+            string result = expression;
             // oldAlias is inserted into the pattern as is. The segment after it must consist only
             // of lowercase letters, digits, underscores and spaces, and the match is
             // case-sensitive, so for example "[r].[Name]" is not rewritten. The dot matches any
             // one character.
             string pattern = string.Format(@"(\[{0}\].(\[[a-z0-9_ ]+\]))", oldAlias);
-            MatchCollection listOfQuotes = GetListOfQuotes(tmp);
+            MatchCollection listOfQuotes = GetListOfQuotes(result);
 
-            tmp = Regex.Replace(tmp, pattern, match =>
+            result = Regex.Replace(result, pattern, match =>
             {
                 if (IsInQuote(match, listOfQuotes))
                 {
@@ -876,7 +876,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
 
             }, RegexOptions.None);
 
-            return tmp;
+            return result;
         }
 
         /// <summary>

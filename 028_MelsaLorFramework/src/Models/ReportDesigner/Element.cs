@@ -73,13 +73,13 @@ namespace MelsaLor.Framework.Models.ReportDesigner
                         _field.FieldFunctionExpression = expression;
 
                         string isCreateNewHiddenPercenOfGroupField = GetDynamicPropertyValue(dataFormattings, "CreateNewHiddenPercenOfGroupField");
-                        // A missing or unparsable flag leaves tmp false.
-                        bool.TryParse(isCreateNewHiddenPercenOfGroupField, out bool tmp);
+                        // A missing or unparsable flag leaves createNewHiddenPercenOfGroupField false.
+                        bool.TryParse(isCreateNewHiddenPercenOfGroupField, out bool createNewHiddenPercenOfGroupField);
 
                         string dataFormat = GetDynamicPropertyValue(dataFormattings, "DataFormat");
                         _field.Formating = new DataFormating()
                         {
-                            CreateNewHiddenPercenOfGroupField = tmp,
+                            CreateNewHiddenPercenOfGroupField = createNewHiddenPercenOfGroupField,
                             Format = dataFormat
                         }; // CreateNewHiddenPercenOfGroupField
 

@@ -106,8 +106,8 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
                     datepartExpression = string.Format("{0}({1} {2})", datePartFunction, datetimeString, expressionString);
                     break;
             }
-            var flag = new ExpressionParser(datepartExpression, false);
-            var token = flag.BuildTree();
+            var parser = new ExpressionParser(datepartExpression, false);
+            var token = parser.BuildTree();
             return token;
         }
 
