@@ -29,12 +29,12 @@ namespace Sage.Data.CRE.Transactional
                 {
                     do
                     {
-                        object obj = filters[i];
-                        if (obj.GetType() == typeof(ValueFilter))
+                        object filter = filters[i];
+                        if (filter.GetType() == typeof(ValueFilter))
                         {
                             SimpleFieldDefinition fieldDefinition;
-                            fieldDefinition = this.GetFieldDefinition(((ValueFilter)obj)._fieldNumber);
-                            ValueFilterInternal valueFilterInternal = new ValueFilterInternal((ValueFilter)obj);
+                            fieldDefinition = this.GetFieldDefinition(((ValueFilter)filter)._fieldNumber);
+                            ValueFilterInternal valueFilterInternal = new ValueFilterInternal((ValueFilter)filter);
                             valueFilterInternal.SetFieldDefinition(fieldDefinition);
                             x_value_def* valueDef;
                             // A constant value is converted into the filter's native buffer; a
@@ -42,12 +42,12 @@ namespace Sage.Data.CRE.Transactional
                             if (!valueFilterInternal._valueIsFieldNumber)
                             {
                                 valueDef = valueFilterInternal.GetValueDef();
-                                Converter.ObjectToValue(fieldDefinition, ((ValueFilter)obj)._value, valueDef);
+                                Converter.ObjectToValue(fieldDefinition, ((ValueFilter)filter)._value, valueDef);
                             }
                             this.m_filterManager.AddFilter(valueFilterInternal);
                             if (pushDown)
                             {
-                                this.SetInnerFilter(valueFilterInternal, (ValueFilter)obj, fieldDefinition);
+                                this.SetInnerFilter(valueFilterInternal, (ValueFilter)filter, fieldDefinition);
                             }
                         }
                         i++;
@@ -89,22 +89,22 @@ namespace Sage.Data.CRE.Transactional
         /// </summary>
         protected unsafe short FormatField(void* DataFolder, SimpleFieldDefinition fieldDef, sbyte* value)
         {
-            var num = 0;
+            var status = 0;
             if (fieldDef.formatted != 0)
             {
-                num = Module1.si(DataFolder, (short)fieldDef.fieldcode, (short)fieldDef.sectionnum, value);
+                status = Module1.si(DataFolder, (short)fieldDef.fieldcode, (short)fieldDef.sectionnum, value);
             }
-            return (short)num;
+            return (short)status;
         }
 
         protected unsafe short UnformatField(void* DataFolder, SimpleFieldDefinition fieldDef, sbyte* value)
         {
-            var num = 0;
+            var status = 0;
             if (fieldDef.formatted != 0)
             {
-                num = Module1.sh(DataFolder, (short)fieldDef.fieldcode, (short)fieldDef.sectionnum, value);
+                status = Module1.sh(DataFolder, (short)fieldDef.fieldcode, (short)fieldDef.sectionnum, value);
             }
-            return (short)num;
+            return (short)status;
         }
 
         protected virtual void SetInnerFilter(ValueFilter valueFilterC, ValueFilter valueFilter, SimpleFieldDefinition fieldDef)

@@ -31,9 +31,9 @@ namespace Sage.Data.CRE.Transactional
 
 		public unsafe short GetNumSections(IVirtualDataFolder folder, int fieldcode)
 		{
-			short num = 0;
-			Module1.CheckStatus(Module1.tb(folder.Handle.ToPointer(), (short)fieldcode, &num), "GetNumSections");
-			return num;
+			short sectionCount = 0;
+			Module1.CheckStatus(Module1.tb(folder.Handle.ToPointer(), (short)fieldcode, &sectionCount), "GetNumSections");
+			return sectionCount;
 		}
 
 		private unsafe delegate int Formatter(void* folder, sbyte* value);

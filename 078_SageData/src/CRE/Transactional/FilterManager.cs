@@ -69,7 +69,7 @@ namespace Sage.Data.CRE.Transactional
                     ValueFilterInternal valueFilterInternal = (ValueFilterInternal)_filters[i];
                     if (valueFilterInternal._connector == FilterConnector.AndConn)
                     {
-                        bool flag = valueFilterInternal.EvaluateFilter(record);
+                        bool groupMatched = valueFilterInternal.EvaluateFilter(record);
                         if (valueFilterInternal._connector == FilterConnector.AndConn)
                         {
                             do
@@ -78,11 +78,11 @@ namespace Sage.Data.CRE.Transactional
                                 if (_filters.Count <= i)
                                     break;
                                 valueFilterInternal = (ValueFilterInternal)_filters[i];
-                                flag = valueFilterInternal.EvaluateFilter(record) && flag;
+                                groupMatched = valueFilterInternal.EvaluateFilter(record) && groupMatched;
                             }
                             while (valueFilterInternal._connector == FilterConnector.AndConn);
                         }
-                        matched = (flag || matched);
+                        matched = (groupMatched || matched);
                         if (matched == stopValue)
                             break;
                     }

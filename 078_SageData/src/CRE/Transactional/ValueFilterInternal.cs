@@ -119,29 +119,29 @@ namespace Sage.Data.CRE.Transactional
         [return: MarshalAs(UnmanagedType.U1)]
         private bool InterpretResult(long result)
         {
-            bool b = false;
+            bool matches = false;
             switch (_compareOperator)
             {
                 case FilterCompareOperator.EqOp:
-                    b = result == 0L ? true : false;
+                    matches = result == 0L ? true : false;
                     break;
                 case FilterCompareOperator.NotEqOp:
-                    b = result != 0L ? true : false;
+                    matches = result != 0L ? true : false;
                     break;
                 case FilterCompareOperator.GreaterOp:
-                    b = result > 0L ? true : false;
+                    matches = result > 0L ? true : false;
                     break;
                 case FilterCompareOperator.GreaterEqOp:
-                    b = result >= 0L ? true : false;
+                    matches = result >= 0L ? true : false;
                     break;
                 case FilterCompareOperator.LessOp:
-                    b = result < 0L ? true : false;
+                    matches = result < 0L ? true : false;
                     break;
                 case FilterCompareOperator.LessEqOp:
-                    b = result <= 0L ? true : false;
+                    matches = result <= 0L ? true : false;
                     break;
             }
-            return b;
+            return matches;
         }
 
         private x_value_def _c_value;

@@ -63,18 +63,18 @@ namespace Sage.Data.CRE.Transactional
 		/// </summary>
 		public unsafe void PutXioFieldDescription(string fieldName, string description)
 		{
-			int num = FindFieldNum(fieldName);
-			if (num < 0)
+			int fieldNum = FindFieldNum(fieldName);
+			if (fieldNum < 0)
 				throw new ArgumentException("No such field: " + fieldName, nameof(fieldName));
 			xio_fld_def def = default(xio_fld_def);
-			Module1.CheckStatus(Module1.te(DataFolder, (short)m_fileNum, (short)num, &def), "GetFieldDef");
+			Module1.CheckStatus(Module1.te(DataFolder, (short)m_fileNum, (short)fieldNum, &def), "GetFieldDef");
 			string text = description ?? string.Empty;
 			int length = Math.Min(text.Length, 39);
 			for (int i = 0; i < length; i++)
 				def.field_desc[i] = (sbyte)text[i];
 			def.field_desc[length] = 0;
-			Module1.CheckStatus(Module1.sl(DataFolder, (short)m_fileNum, (short)num, &def, false), "PutFieldDef");
-			GetFieldDef(num).FieldDescription = text.Substring(0, length);
+			Module1.CheckStatus(Module1.sl(DataFolder, (short)m_fileNum, (short)fieldNum, &def, false), "PutFieldDef");
+			GetFieldDef(fieldNum).FieldDescription = text.Substring(0, length);
 		}
 
 		protected override unsafe xio_rls_secure_def* GetXioSecureDef(xio_rls_secure_def* p0, int num)
