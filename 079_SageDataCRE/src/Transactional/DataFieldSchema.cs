@@ -22,18 +22,18 @@ namespace Sage.Data.CRE.Transactional
 
 		public bool IsValidFieldName(string name)
 		{
-			bool b = false;
+			bool found = false;
 
 			for (int i=0; i < _schema.Length; i++)
 			{
 				if (string.Compare(name, _schema[i].FieldName, true) == 0)
 				{
-					b = true;
+					found = true;
 					break;
 				}
 			}
 
-			return b;
+			return found;
 		}
         
 		public int GetFieldNum(string name)

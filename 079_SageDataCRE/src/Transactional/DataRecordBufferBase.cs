@@ -53,8 +53,8 @@ namespace Sage.Data.CRE.Transactional
 			{
                 // Ordinals are mapped to field numbers through the schema, so this works whether a
                 // schema numbers fields from 0 or from 1.
-                int num = schema.GetFieldNumByOrdinal(i);
-                values[i] = this[num];
+                int fieldNum = schema.GetFieldNumByOrdinal(i);
+                values[i] = this[fieldNum];
 			}
 
 			return count;
@@ -78,8 +78,8 @@ namespace Sage.Data.CRE.Transactional
 
 			for (int i=0; i < count; i++)
 			{
-                int num = schema.GetFieldNumByOrdinal(i);
-                this[num] = values[i];
+                int fieldNum = schema.GetFieldNumByOrdinal(i);
+                this[fieldNum] = values[i];
 			}
 
 			return count;

@@ -115,13 +115,13 @@ namespace Sage.Data.CRE.Transactional
 		{
 			get
 			{
-				int num = _fieldSchema.GetFieldNum(name);
-				return _vhead.GetField(num);
+				int fieldNum = _fieldSchema.GetFieldNum(name);
+				return _vhead.GetField(fieldNum);
 			}
 			set
 			{
-				int num = _fieldSchema.GetFieldNum(name);
-				_vhead.PutField(num, value);
+				int fieldNum = _fieldSchema.GetFieldNum(name);
+				_vhead.PutField(fieldNum, value);
 			}
 
 		} // this[string]

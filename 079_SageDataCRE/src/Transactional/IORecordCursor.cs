@@ -121,13 +121,13 @@ namespace Sage.Data.CRE.Transactional
 		{
 			get
 			{
-				int num = _fieldSchema.GetFieldNum(name);
-				return _vrec.GetField(num);
+				int fieldNum = _fieldSchema.GetFieldNum(name);
+				return _vrec.GetField(fieldNum);
 			}
 			set
 			{
-				int num = _fieldSchema.GetFieldNum(name);
-				_vrec.PutField(num, value);
+				int fieldNum = _fieldSchema.GetFieldNum(name);
+				_vrec.PutField(fieldNum, value);
 			}
 		} // this[string]
 
