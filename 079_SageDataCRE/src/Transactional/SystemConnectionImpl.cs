@@ -416,12 +416,8 @@ namespace Sage.Data.CRE.Transactional
       public void CreateFile(String fileName, String dictionaryname, Int32 fileCode)
       {
          Validations.OpenConnectState(_state);
-         // The flag is always true, so this method always throws once the connection is open.
-         bool b = true;
-         if (b)
-         {
-            throw new NotImplementedException("Creating a new file is not supported on system connection.");
-         }
+         // This method always throws once the connection is open.
+         throw new NotImplementedException("Creating a new file is not supported on system connection.");
       }
 
       /// <summary>
