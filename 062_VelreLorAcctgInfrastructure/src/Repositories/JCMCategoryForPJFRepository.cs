@@ -154,8 +154,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 {
                     var genRec = new GenericRecord<JCMCategoryForPJF>(_fileNum, _dataFolder, RecordNum, DataMapper);
                     var fieldName = DataMapper.GetFieldMapping(propertyName);
-                    var num = (int)genRec.Dictionary.GetFieldNum(fieldName);
-                    fieldLength = (ushort)genRec.Dictionary.GetFieldDef(num).FieldLength;
+                    var fieldNum = (int)genRec.Dictionary.GetFieldNum(fieldName);
+                    fieldLength = (ushort)genRec.Dictionary.GetFieldDef(fieldNum).FieldLength;
                 }
                 catch (Exception)
                 {

@@ -146,20 +146,20 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     /// </summary>
     public ushort GetFieldLength<PJFREquipmentCount>(string propertyName)
     {
-      ushort num = 0;
+      ushort fieldLength = 0;
       if (this._fileNum != 0)
       {
         try
         {
           GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
           int fieldNum = genericRecord.Dictionary.GetFieldNum(this.DataMapper.GetFieldMapping(propertyName));
-          num = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
+          fieldLength = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
         }
         catch (Exception ex)
         {
         }
       }
-      return num;
+      return fieldLength;
     }
 
     public override void Initialize(PJFREquipmentCount entity)

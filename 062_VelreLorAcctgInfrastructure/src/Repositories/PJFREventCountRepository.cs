@@ -169,20 +169,20 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     /// </summary>
     public ushort GetFieldLength<PJFREventCount>(string propertyName)
     {
-      ushort num = 0;
+      ushort fieldLength = 0;
       if (this._fileNum != 0)
       {
         try
         {
           GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
           int fieldNum = genericRecord.Dictionary.GetFieldNum(this.DataMapper.GetFieldMapping(propertyName));
-          num = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
+          fieldLength = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
         }
         catch (Exception ex)
         {
         }
       }
-      return num;
+      return fieldLength;
     }
 
     public override void Initialize(PJFREventCount entity)

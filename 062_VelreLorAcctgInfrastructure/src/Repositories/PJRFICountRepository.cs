@@ -63,16 +63,16 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 			var entities = new List<PJRFICount>();
 
 			var genericRecord = new GenericRecord<PJRFICount>(_fileNum, _dataFolder, RecordNum, DataMapper, null) { Data = new PJRFICount() };
-			var flag = genericRecord.FetchFirst();
+			var found = genericRecord.FetchFirst();
 
-			while (flag)
+			while (found)
 			{
 				genericRecord.Data.RepositoryQualifiedName = QName;
 				entities.Add(genericRecord.Data);
 				// A fresh instance is used for each fetch so entries already in the list are not
 				// overwritten.
 				genericRecord.Data = new PJRFICount();
-				flag = genericRecord.FetchNext();
+				found = genericRecord.FetchNext();
 			}
 			return entities;
 		}

@@ -191,8 +191,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 {
                     var record = new GenericRecord<PRTNewBatch>(_fileNum, _dataFolder, RecordNum, DataMapper);
                     string fieldName = DataMapper.GetFieldMapping(propertyName);
-                    int num = record.Dictionary.GetFieldNum(fieldName);
-                    fieldDef = record.Dictionary.GetFieldDef(num);
+                    int fieldNum = record.Dictionary.GetFieldNum(fieldName);
+                    fieldDef = record.Dictionary.GetFieldDef(fieldNum);
 
                     _fieldDefs.Add(propertyName, fieldDef);
                 }

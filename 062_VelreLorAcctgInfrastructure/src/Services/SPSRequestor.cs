@@ -56,11 +56,11 @@ namespace VelreLor.AcctgInfrastructure.Services
             AccountQueryResponseObject aqr = c.GetAccountQueryResponse(aq_obj);
 
             ResponseErrorHandler eh = new ResponseErrorHandler();
-            bool b;
+            bool isValidMerchant;
             // Throws on any service error before IsValidMerchant is set, so a failed query leaves
             // it false.
-            eh.ProcessForError(aqr, out b, ref merchantServices);
-            IsValidMerchant = b;           
+            eh.ProcessForError(aqr, out isValidMerchant, ref merchantServices);
+            IsValidMerchant = isValidMerchant;           
         }
 
         private bool IsSageExchangeInstalled()
