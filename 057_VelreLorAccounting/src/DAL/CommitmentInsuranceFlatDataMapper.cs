@@ -57,12 +57,12 @@ namespace VelreLor.Accounting.DAL
         /// </summary>
         public IEnumerable<string> GetKeyFields(int keyNum)
         {
-            List<string> list1 = new List<string> { "SUB" };
+            List<string> keyFields = new List<string> { "SUB" };
             if (keyNum != 0)
             {
                 throw new NotImplementedException();
             }
-            return list1;
+            return keyFields;
         }
 
         /// <summary>
@@ -527,7 +527,7 @@ namespace VelreLor.Accounting.DAL
         public object GetField(object dataObject, string fieldName)
         {
             ICommitmentInsuranceFlat flat = dataObject as ICommitmentInsuranceFlat;
-            object obj2 = null;
+            object value = null;
             if (flat != null)
             {
                 // The copy keeps the null check and the equality chain working on one local.
@@ -537,275 +537,275 @@ namespace VelreLor.Accounting.DAL
                 {
                     if (str == "SUB")
                     {
-                        obj2 = flat.Commitment;
+                        value = flat.Commitment;
                     }
                     else if (str == "SDESC")
                     {
-                        obj2 = flat.Description;
+                        value = flat.Description;
                     }
                     else if (str == "SVENDOR")
                     {
-                        obj2 = flat.Vendor;
+                        value = flat.Vendor;
                     }
                     else if (str == "SJOB")
                     {
-                        obj2 = flat.Job;
+                        value = flat.Job;
                     }
                     else if (str == "SWCCO")
                     {
-                        obj2 = flat.WorkersCompCompany;
+                        value = flat.WorkersCompCompany;
                     }
                     else if (str == "SWCPCY")
                     {
-                        obj2 = flat.WorkersCompPolicy;
+                        value = flat.WorkersCompPolicy;
                     }
                     else if (str == "SWCEFFD")
                     {
-                        obj2 = flat.WorkersCompEffDate;
+                        value = flat.WorkersCompEffDate;
                     }
                     else if (str == "SWCEXPD")
                     {
-                        obj2 = flat.WorkersCompExpDate;
+                        value = flat.WorkersCompExpDate;
                     }
                     else if (str == "SWCLIM")
                     {
-                        obj2 = flat.WorkersCompLimit;
+                        value = flat.WorkersCompLimit;
                     }
                     else if (str == "SWCPR")
                     {
-                        obj2 = flat.WorkersCompRequired;
+                        value = flat.WorkersCompRequired;
                     }
                     else if (str == "SWCRCVD")
                     {
-                        obj2 = flat.WorkersCompReceived;
+                        value = flat.WorkersCompReceived;
                     }
                     else if (str == "SWCRECD")
                     {
-                        obj2 = flat.WorkCompReceivedDate;
+                        value = flat.WorkCompReceivedDate;
                     }
                     else if (str == "SWCRECB")
                     {
-                        obj2 = flat.WorkersCompReceivedBy;
+                        value = flat.WorkersCompReceivedBy;
                     }
                     else if (str == "SWCOVRD")
                     {
-                        obj2 = flat.WorkersCompOverride;
+                        value = flat.WorkersCompOverride;
                     }
                     else if (str == "SATCO")
                     {
-                        obj2 = flat.AutomobileCompany;
+                        value = flat.AutomobileCompany;
                     }
                     else if (str == "SATPCY")
                     {
-                        obj2 = flat.AutomobilePolicy;
+                        value = flat.AutomobilePolicy;
                     }
                     else if (str == "SATEFFD")
                     {
-                        obj2 = flat.AutomobileEffectiveDate;
+                        value = flat.AutomobileEffectiveDate;
                     }
                     else if (str == "SATEXPD")
                     {
-                        obj2 = flat.AutomobileExpDate;
+                        value = flat.AutomobileExpDate;
                     }
                     else if (str == "SATLIM")
                     {
-                        obj2 = flat.AutomobileLimit;
+                        value = flat.AutomobileLimit;
                     }
                     else if (str == "SATPR")
                     {
-                        obj2 = flat.AutomobileRequired;
+                        value = flat.AutomobileRequired;
                     }
                     else if (str == "SATRCVD")
                     {
-                        obj2 = flat.AutomobileReceived;
+                        value = flat.AutomobileReceived;
                     }
                     else if (str == "SATRECD")
                     {
-                        obj2 = flat.AutomobileReceivedDate;
+                        value = flat.AutomobileReceivedDate;
                     }
                     else if (str == "SATRECB")
                     {
-                        obj2 = flat.AutomobileReceivedBy;
+                        value = flat.AutomobileReceivedBy;
                     }
                     else if (str == "SATOVRD")
                     {
-                        obj2 = flat.AutomobileOverride;
+                        value = flat.AutomobileOverride;
                     }
                     else if (str == "SGLCO")
                     {
-                        obj2 = flat.GeneralLiabilityCompany;
+                        value = flat.GeneralLiabilityCompany;
                     }
                     else if (str == "SGLPCY")
                     {
-                        obj2 = flat.GeneralLiabilityPolicy;
+                        value = flat.GeneralLiabilityPolicy;
                     }
                     else if (str == "SGLEFFD")
                     {
-                        obj2 = flat.GenLiabilityEffDate;
+                        value = flat.GenLiabilityEffDate;
                     }
                     else if (str == "SGLEXPD")
                     {
-                        obj2 = flat.GenLiabilityExpDate;
+                        value = flat.GenLiabilityExpDate;
                     }
                     else if (str == "SGLLIM")
                     {
-                        obj2 = flat.GeneralLiabilityLimit;
+                        value = flat.GeneralLiabilityLimit;
                     }
                     else if (str == "SGLPR")
                     {
-                        obj2 = flat.GenLiabilityRequired;
+                        value = flat.GenLiabilityRequired;
                     }
                     else if (str == "SGLRCVD")
                     {
-                        obj2 = flat.GenLiabilityReceived;
+                        value = flat.GenLiabilityReceived;
                     }
                     else if (str == "SGLRECD")
                     {
-                        obj2 = flat.GenLiabReceivedDate;
+                        value = flat.GenLiabReceivedDate;
                     }
                     else if (str == "SGLRECB")
                     {
-                        obj2 = flat.GenLiabReceivedBy;
+                        value = flat.GenLiabReceivedBy;
                     }
                     else if (str == "SGLOVRD")
                     {
-                        obj2 = flat.GenLiabilityOverride;
+                        value = flat.GenLiabilityOverride;
                     }
                     else if (str == "SUMCO")
                     {
-                        obj2 = flat.UmbrellaCompany;
+                        value = flat.UmbrellaCompany;
                     }
                     else if (str == "SUMPCY")
                     {
-                        obj2 = flat.UmbrellaPolicy;
+                        value = flat.UmbrellaPolicy;
                     }
                     else if (str == "SUMEFFD")
                     {
-                        obj2 = flat.UmbrellaEffectiveDate;
+                        value = flat.UmbrellaEffectiveDate;
                     }
                     else if (str == "SUMEXPD")
                     {
-                        obj2 = flat.UmbrellaExpirationDate;
+                        value = flat.UmbrellaExpirationDate;
                     }
                     else if (str == "SUMLIM")
                     {
-                        obj2 = flat.UmbrellaLimit;
+                        value = flat.UmbrellaLimit;
                     }
                     else if (str == "SUMPR")
                     {
-                        obj2 = flat.UmbrellaRequired;
+                        value = flat.UmbrellaRequired;
                     }
                     else if (str == "SUMRCVD")
                     {
-                        obj2 = flat.UmbrellaReceived;
+                        value = flat.UmbrellaReceived;
                     }
                     else if (str == "SUMRECD")
                     {
-                        obj2 = flat.UmbrellaReceivedDate;
+                        value = flat.UmbrellaReceivedDate;
                     }
                     else if (str == "SUMRECB")
                     {
-                        obj2 = flat.UmbrellaReceivedBy;
+                        value = flat.UmbrellaReceivedBy;
                     }
                     else if (str == "SUMOVRD")
                     {
-                        obj2 = flat.UmbrellaOverride;
+                        value = flat.UmbrellaOverride;
                     }
                     else if (str == "SM1CO")
                     {
-                        obj2 = flat.Miscellaneous1Company;
+                        value = flat.Miscellaneous1Company;
                     }
                     else if (str == "SM1PCY")
                     {
-                        obj2 = flat.Miscellaneous1Policy;
+                        value = flat.Miscellaneous1Policy;
                     }
                     else if (str == "SM1EFFD")
                     {
-                        obj2 = flat.Miscellanes1EffectvDat;
+                        value = flat.Miscellanes1EffectvDat;
                     }
                     else if (str == "SM1EXPD")
                     {
-                        obj2 = flat.Miscellanes1ExpirtnDat;
+                        value = flat.Miscellanes1ExpirtnDat;
                     }
                     else if (str == "SM1LIM")
                     {
-                        obj2 = flat.Miscellaneous1Limit;
+                        value = flat.Miscellaneous1Limit;
                     }
                     else if (str == "SM1PR")
                     {
-                        obj2 = flat.Miscellaneous1Required;
+                        value = flat.Miscellaneous1Required;
                     }
                     else if (str == "SM1RCVD")
                     {
-                        obj2 = flat.Miscellaneous1Received;
+                        value = flat.Miscellaneous1Received;
                     }
                     else if (str == "SM1RECD")
                     {
-                        obj2 = flat.Miscellaneous1RecvdDat;
+                        value = flat.Miscellaneous1RecvdDat;
                     }
                     else if (str == "SM1RECB")
                     {
-                        obj2 = flat.Miscellaneous1RecvedBy;
+                        value = flat.Miscellaneous1RecvedBy;
                     }
                     else if (str == "SM1OVRD")
                     {
-                        obj2 = flat.Miscellaneous1Override;
+                        value = flat.Miscellaneous1Override;
                     }
                     else if (str == "SM2CO")
                     {
-                        obj2 = flat.Miscellaneous2Company;
+                        value = flat.Miscellaneous2Company;
                     }
                     else if (str == "SM2PCY")
                     {
-                        obj2 = flat.Miscellaneous2Policy;
+                        value = flat.Miscellaneous2Policy;
                     }
                     else if (str == "SM2EFFD")
                     {
-                        obj2 = flat.Miscellanes2EffectvDat;
+                        value = flat.Miscellanes2EffectvDat;
                     }
                     else if (str == "SM2EXPD")
                     {
-                        obj2 = flat.Miscellanes2ExpirtnDat;
+                        value = flat.Miscellanes2ExpirtnDat;
                     }
                     else if (str == "SM2LIM")
                     {
-                        obj2 = flat.Miscellaneous2Limit;
+                        value = flat.Miscellaneous2Limit;
                     }
                     else if (str == "SM2PR")
                     {
-                        obj2 = flat.Miscellaneous2Required;
+                        value = flat.Miscellaneous2Required;
                     }
                     else if (str == "SM2RCVD")
                     {
-                        obj2 = flat.Miscellaneous2Received;
+                        value = flat.Miscellaneous2Received;
                     }
                     else if (str == "SM2RECD")
                     {
-                        obj2 = flat.Miscellaneous2RecvdDat;
+                        value = flat.Miscellaneous2RecvdDat;
                     }
                     else if (str == "SM2RECB")
                     {
-                        obj2 = flat.Miscellaneous2RecvedBy;
+                        value = flat.Miscellaneous2RecvedBy;
                     }
                     else if (str == "SM2OVRD")
                     {
-                        obj2 = flat.Miscellaneous2Override;
+                        value = flat.Miscellaneous2Override;
                     }
                     else if (str == "SDSTAMP")
                     {
                         // SDSTAMP and STSTAMP both return the full DateTimeStamp. Whoever stores
                         // them must take the date part and the time part themselves.
-                        obj2 = flat.DateTimeStamp;
+                        value = flat.DateTimeStamp;
                     }
                     else if (str == "STSTAMP")
                     {
                         // This returns the same value as SDSTAMP. Only the storing side separates
                         // date from time.
-                        obj2 = flat.DateTimeStamp;
+                        value = flat.DateTimeStamp;
                     }
                 }
             }
-            return obj2;
+            return value;
         }
 
         /// <summary>
