@@ -530,274 +530,272 @@ namespace VelreLor.Accounting.DAL
             object value = null;
             if (flat != null)
             {
-                // The copy keeps the null check and the equality chain working on one local.
                 // Matching uses ordinal, case-sensitive string equality.
-                string str = fieldName;
-                if (str != null)
+                if (fieldName != null)
                 {
-                    if (str == "SUB")
+                    if (fieldName == "SUB")
                     {
                         value = flat.Commitment;
                     }
-                    else if (str == "SDESC")
+                    else if (fieldName == "SDESC")
                     {
                         value = flat.Description;
                     }
-                    else if (str == "SVENDOR")
+                    else if (fieldName == "SVENDOR")
                     {
                         value = flat.Vendor;
                     }
-                    else if (str == "SJOB")
+                    else if (fieldName == "SJOB")
                     {
                         value = flat.Job;
                     }
-                    else if (str == "SWCCO")
+                    else if (fieldName == "SWCCO")
                     {
                         value = flat.WorkersCompCompany;
                     }
-                    else if (str == "SWCPCY")
+                    else if (fieldName == "SWCPCY")
                     {
                         value = flat.WorkersCompPolicy;
                     }
-                    else if (str == "SWCEFFD")
+                    else if (fieldName == "SWCEFFD")
                     {
                         value = flat.WorkersCompEffDate;
                     }
-                    else if (str == "SWCEXPD")
+                    else if (fieldName == "SWCEXPD")
                     {
                         value = flat.WorkersCompExpDate;
                     }
-                    else if (str == "SWCLIM")
+                    else if (fieldName == "SWCLIM")
                     {
                         value = flat.WorkersCompLimit;
                     }
-                    else if (str == "SWCPR")
+                    else if (fieldName == "SWCPR")
                     {
                         value = flat.WorkersCompRequired;
                     }
-                    else if (str == "SWCRCVD")
+                    else if (fieldName == "SWCRCVD")
                     {
                         value = flat.WorkersCompReceived;
                     }
-                    else if (str == "SWCRECD")
+                    else if (fieldName == "SWCRECD")
                     {
                         value = flat.WorkCompReceivedDate;
                     }
-                    else if (str == "SWCRECB")
+                    else if (fieldName == "SWCRECB")
                     {
                         value = flat.WorkersCompReceivedBy;
                     }
-                    else if (str == "SWCOVRD")
+                    else if (fieldName == "SWCOVRD")
                     {
                         value = flat.WorkersCompOverride;
                     }
-                    else if (str == "SATCO")
+                    else if (fieldName == "SATCO")
                     {
                         value = flat.AutomobileCompany;
                     }
-                    else if (str == "SATPCY")
+                    else if (fieldName == "SATPCY")
                     {
                         value = flat.AutomobilePolicy;
                     }
-                    else if (str == "SATEFFD")
+                    else if (fieldName == "SATEFFD")
                     {
                         value = flat.AutomobileEffectiveDate;
                     }
-                    else if (str == "SATEXPD")
+                    else if (fieldName == "SATEXPD")
                     {
                         value = flat.AutomobileExpDate;
                     }
-                    else if (str == "SATLIM")
+                    else if (fieldName == "SATLIM")
                     {
                         value = flat.AutomobileLimit;
                     }
-                    else if (str == "SATPR")
+                    else if (fieldName == "SATPR")
                     {
                         value = flat.AutomobileRequired;
                     }
-                    else if (str == "SATRCVD")
+                    else if (fieldName == "SATRCVD")
                     {
                         value = flat.AutomobileReceived;
                     }
-                    else if (str == "SATRECD")
+                    else if (fieldName == "SATRECD")
                     {
                         value = flat.AutomobileReceivedDate;
                     }
-                    else if (str == "SATRECB")
+                    else if (fieldName == "SATRECB")
                     {
                         value = flat.AutomobileReceivedBy;
                     }
-                    else if (str == "SATOVRD")
+                    else if (fieldName == "SATOVRD")
                     {
                         value = flat.AutomobileOverride;
                     }
-                    else if (str == "SGLCO")
+                    else if (fieldName == "SGLCO")
                     {
                         value = flat.GeneralLiabilityCompany;
                     }
-                    else if (str == "SGLPCY")
+                    else if (fieldName == "SGLPCY")
                     {
                         value = flat.GeneralLiabilityPolicy;
                     }
-                    else if (str == "SGLEFFD")
+                    else if (fieldName == "SGLEFFD")
                     {
                         value = flat.GenLiabilityEffDate;
                     }
-                    else if (str == "SGLEXPD")
+                    else if (fieldName == "SGLEXPD")
                     {
                         value = flat.GenLiabilityExpDate;
                     }
-                    else if (str == "SGLLIM")
+                    else if (fieldName == "SGLLIM")
                     {
                         value = flat.GeneralLiabilityLimit;
                     }
-                    else if (str == "SGLPR")
+                    else if (fieldName == "SGLPR")
                     {
                         value = flat.GenLiabilityRequired;
                     }
-                    else if (str == "SGLRCVD")
+                    else if (fieldName == "SGLRCVD")
                     {
                         value = flat.GenLiabilityReceived;
                     }
-                    else if (str == "SGLRECD")
+                    else if (fieldName == "SGLRECD")
                     {
                         value = flat.GenLiabReceivedDate;
                     }
-                    else if (str == "SGLRECB")
+                    else if (fieldName == "SGLRECB")
                     {
                         value = flat.GenLiabReceivedBy;
                     }
-                    else if (str == "SGLOVRD")
+                    else if (fieldName == "SGLOVRD")
                     {
                         value = flat.GenLiabilityOverride;
                     }
-                    else if (str == "SUMCO")
+                    else if (fieldName == "SUMCO")
                     {
                         value = flat.UmbrellaCompany;
                     }
-                    else if (str == "SUMPCY")
+                    else if (fieldName == "SUMPCY")
                     {
                         value = flat.UmbrellaPolicy;
                     }
-                    else if (str == "SUMEFFD")
+                    else if (fieldName == "SUMEFFD")
                     {
                         value = flat.UmbrellaEffectiveDate;
                     }
-                    else if (str == "SUMEXPD")
+                    else if (fieldName == "SUMEXPD")
                     {
                         value = flat.UmbrellaExpirationDate;
                     }
-                    else if (str == "SUMLIM")
+                    else if (fieldName == "SUMLIM")
                     {
                         value = flat.UmbrellaLimit;
                     }
-                    else if (str == "SUMPR")
+                    else if (fieldName == "SUMPR")
                     {
                         value = flat.UmbrellaRequired;
                     }
-                    else if (str == "SUMRCVD")
+                    else if (fieldName == "SUMRCVD")
                     {
                         value = flat.UmbrellaReceived;
                     }
-                    else if (str == "SUMRECD")
+                    else if (fieldName == "SUMRECD")
                     {
                         value = flat.UmbrellaReceivedDate;
                     }
-                    else if (str == "SUMRECB")
+                    else if (fieldName == "SUMRECB")
                     {
                         value = flat.UmbrellaReceivedBy;
                     }
-                    else if (str == "SUMOVRD")
+                    else if (fieldName == "SUMOVRD")
                     {
                         value = flat.UmbrellaOverride;
                     }
-                    else if (str == "SM1CO")
+                    else if (fieldName == "SM1CO")
                     {
                         value = flat.Miscellaneous1Company;
                     }
-                    else if (str == "SM1PCY")
+                    else if (fieldName == "SM1PCY")
                     {
                         value = flat.Miscellaneous1Policy;
                     }
-                    else if (str == "SM1EFFD")
+                    else if (fieldName == "SM1EFFD")
                     {
                         value = flat.Miscellanes1EffectvDat;
                     }
-                    else if (str == "SM1EXPD")
+                    else if (fieldName == "SM1EXPD")
                     {
                         value = flat.Miscellanes1ExpirtnDat;
                     }
-                    else if (str == "SM1LIM")
+                    else if (fieldName == "SM1LIM")
                     {
                         value = flat.Miscellaneous1Limit;
                     }
-                    else if (str == "SM1PR")
+                    else if (fieldName == "SM1PR")
                     {
                         value = flat.Miscellaneous1Required;
                     }
-                    else if (str == "SM1RCVD")
+                    else if (fieldName == "SM1RCVD")
                     {
                         value = flat.Miscellaneous1Received;
                     }
-                    else if (str == "SM1RECD")
+                    else if (fieldName == "SM1RECD")
                     {
                         value = flat.Miscellaneous1RecvdDat;
                     }
-                    else if (str == "SM1RECB")
+                    else if (fieldName == "SM1RECB")
                     {
                         value = flat.Miscellaneous1RecvedBy;
                     }
-                    else if (str == "SM1OVRD")
+                    else if (fieldName == "SM1OVRD")
                     {
                         value = flat.Miscellaneous1Override;
                     }
-                    else if (str == "SM2CO")
+                    else if (fieldName == "SM2CO")
                     {
                         value = flat.Miscellaneous2Company;
                     }
-                    else if (str == "SM2PCY")
+                    else if (fieldName == "SM2PCY")
                     {
                         value = flat.Miscellaneous2Policy;
                     }
-                    else if (str == "SM2EFFD")
+                    else if (fieldName == "SM2EFFD")
                     {
                         value = flat.Miscellanes2EffectvDat;
                     }
-                    else if (str == "SM2EXPD")
+                    else if (fieldName == "SM2EXPD")
                     {
                         value = flat.Miscellanes2ExpirtnDat;
                     }
-                    else if (str == "SM2LIM")
+                    else if (fieldName == "SM2LIM")
                     {
                         value = flat.Miscellaneous2Limit;
                     }
-                    else if (str == "SM2PR")
+                    else if (fieldName == "SM2PR")
                     {
                         value = flat.Miscellaneous2Required;
                     }
-                    else if (str == "SM2RCVD")
+                    else if (fieldName == "SM2RCVD")
                     {
                         value = flat.Miscellaneous2Received;
                     }
-                    else if (str == "SM2RECD")
+                    else if (fieldName == "SM2RECD")
                     {
                         value = flat.Miscellaneous2RecvdDat;
                     }
-                    else if (str == "SM2RECB")
+                    else if (fieldName == "SM2RECB")
                     {
                         value = flat.Miscellaneous2RecvedBy;
                     }
-                    else if (str == "SM2OVRD")
+                    else if (fieldName == "SM2OVRD")
                     {
                         value = flat.Miscellaneous2Override;
                     }
-                    else if (str == "SDSTAMP")
+                    else if (fieldName == "SDSTAMP")
                     {
                         // SDSTAMP and STSTAMP both return the full DateTimeStamp. Whoever stores
                         // them must take the date part and the time part themselves.
                         value = flat.DateTimeStamp;
                     }
-                    else if (str == "STSTAMP")
+                    else if (fieldName == "STSTAMP")
                     {
                         // This returns the same value as SDSTAMP. Only the storing side separates
                         // date from time.
