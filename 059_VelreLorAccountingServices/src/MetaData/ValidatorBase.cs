@@ -44,10 +44,10 @@ namespace VelreLor.AccountingServices.MetaData
 		/// </summary>
 		protected void EntityHasPropertyCaseInsensitive(string propertyName)
 		{
-			Type typeFromHandle = typeof(TEntity);
-			bool flag = string.IsNullOrEmpty(propertyName);
-			bool flag2 = false;
-			if (!flag)
+			Type entityType = typeof(TEntity);
+			bool isNameMissing = string.IsNullOrEmpty(propertyName);
+			bool isUnknownProperty = false;
+			if (!isNameMissing)
 			{
 				string key = propertyName.ToUpperInvariant();
 				// ToDictionary throws if two properties differ only by case; that exception
@@ -59,17 +59,17 @@ namespace VelreLor.AccountingServices.MetaData
 					// turns into the same invalid-property result.
 					if (dictionary[key] == null)
 					{
-						flag2 = true;
+						isUnknownProperty = true;
 					}
 				}
 				catch
 				{
-					flag2 = true;
+					isUnknownProperty = true;
 				}
 			}
-			if (flag || flag2)
+			if (isNameMissing || isUnknownProperty)
 			{
-				throw new ValidationException(string.Empty, string.Empty, string.Format(CultureInfo.InvariantCulture, VelreLor.AccountingServices.Properties.ValidationMessages.InvalidProperty, typeFromHandle.Name, propertyName));
+				throw new ValidationException(string.Empty, string.Empty, string.Format(CultureInfo.InvariantCulture, VelreLor.AccountingServices.Properties.ValidationMessages.InvalidProperty, entityType.Name, propertyName));
 			}
 		}
 
