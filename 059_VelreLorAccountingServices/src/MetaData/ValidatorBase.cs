@@ -381,10 +381,9 @@ namespace VelreLor.AccountingServices.MetaData
 					};
 				}
 				bool? allCaps = metadata.AllCaps;
-				bool flag = true;
 				// The capitals rule applies only when AllCaps is explicitly true; null or false
 				// skips it. It also runs only inside this max-length path.
-				if (((allCaps.GetValueOrDefault() == flag) & allCaps.HasValue) && validateableString != validateableString.ToUpper(CultureInfo.CurrentCulture))
+				if (allCaps == true && validateableString != validateableString.ToUpper(CultureInfo.CurrentCulture))
 				{
 					if (list == null)
 					{
