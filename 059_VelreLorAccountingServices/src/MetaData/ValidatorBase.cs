@@ -117,13 +117,13 @@ namespace VelreLor.AccountingServices.MetaData
 			PropertyInfo[] properties = dbEntity.GetType().GetProperties();
 			foreach (PropertyInfo propertyInfo in properties)
 			{
-				object value = propertyInfo.GetValue(dbEntity, null);
-				object value2 = propertyInfo.GetValue(entity, null);
+				object dbValue = propertyInfo.GetValue(dbEntity, null);
+				object entityValue = propertyInfo.GetValue(entity, null);
 				// Equals is used rather than ==, so boxed values compare by value; null against
 				// null counts as a match.
-				if ((value == null && value2 != null) || (value != null && !value.Equals(value2)))
+				if ((dbValue == null && entityValue != null) || (dbValue != null && !dbValue.Equals(entityValue)))
 				{
-					list.Add(string.Format(CultureInfo.InvariantCulture, VelreLor.AccountingServices.Properties.ValidationMessages.PropertyMatchFailure, propertyInfo.Name, (value != null) ? value.ToString() : null, (value2 != null) ? value2.ToString() : null));
+					list.Add(string.Format(CultureInfo.InvariantCulture, VelreLor.AccountingServices.Properties.ValidationMessages.PropertyMatchFailure, propertyInfo.Name, (dbValue != null) ? dbValue.ToString() : null, (entityValue != null) ? entityValue.ToString() : null));
 				}
 			}
 			return list;
@@ -425,17 +425,17 @@ namespace VelreLor.AccountingServices.MetaData
 				// Skip names are matched exactly, including case.
 				if (!propertiesToSkip.Contains(propertyInfo.Name))
 				{
-					foreach (string item in MetadataRequiredFieldCheck(entity, propertyInfo))
+					foreach (string message in MetadataRequiredFieldCheck(entity, propertyInfo))
 					{
-						ReportValidationError(ErrorCode.AN_INVALID_DATA_FIELD, item);
+						ReportValidationError(ErrorCode.AN_INVALID_DATA_FIELD, message);
 					}
-					foreach (string item2 in MetadataFieldLengthCheck(entity, propertyInfo))
+					foreach (string message in MetadataFieldLengthCheck(entity, propertyInfo))
 					{
-						ReportValidationError(ErrorCode.AN_INVALID_DATA_FIELD, item2);
+						ReportValidationError(ErrorCode.AN_INVALID_DATA_FIELD, message);
 					}
-					foreach (string item3 in MetadataIsInCustomListCheck(entity, propertyInfo))
+					foreach (string message in MetadataIsInCustomListCheck(entity, propertyInfo))
 					{
-						ReportValidationError(ErrorCode.AN_INVALID_DATA_FIELD, item3);
+						ReportValidationError(ErrorCode.AN_INVALID_DATA_FIELD, message);
 					}
 				}
 			}
