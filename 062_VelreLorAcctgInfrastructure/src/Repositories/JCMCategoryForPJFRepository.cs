@@ -154,7 +154,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 {
                     var genRec = new GenericRecord<JCMCategoryForPJF>(_fileNum, _dataFolder, RecordNum, DataMapper);
                     var fieldName = DataMapper.GetFieldMapping(propertyName);
-                    var fieldNum = (int)genRec.Dictionary.GetFieldNum(fieldName);
+                    var fieldNum = genRec.Dictionary.GetFieldNum(fieldName);
                     fieldLength = (ushort)genRec.Dictionary.GetFieldDef(fieldNum).FieldLength;
                 }
                 catch (Exception)

@@ -47,7 +47,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
+        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
         GenericRecord<PJFREquipmentCount> rec = genericRecord;
         PJFREquipmentCount pjfrEquipmentCount1 = new PJFREquipmentCount();
         pjfrEquipmentCount1.PrimaryKey = key;
@@ -61,7 +61,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
           return rec.Data;
         }
       }
-      return (PJFREquipmentCount) null;
+      return null;
     }
 
     /// <summary>
@@ -72,7 +72,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
+        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
         genericRecord.Data = entity;
         GenericRecord<PJFREquipmentCount> rec = genericRecord;
         rec.Insert();
@@ -89,7 +89,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
+        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
         GenericRecord<PJFREquipmentCount> rec = genericRecord;
         PJFREquipmentCount pjfrEquipmentCount1 = new PJFREquipmentCount();
         pjfrEquipmentCount1.PrimaryKey = key;
@@ -111,7 +111,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum == 0)
         return;
-      GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
+      GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
       GenericRecord<PJFREquipmentCount> rec = genericRecord;
       PJFREquipmentCount pjfrEquipmentCount1 = new PJFREquipmentCount();
       pjfrEquipmentCount1.PrimaryKey = entity.PrimaryKey;
@@ -133,11 +133,11 @@ namespace VelreLor.AcctgInfrastructure.Repositories
           // Releases the lock taken by the fetch before throwing, so the row is not left locked.
           // The conflict carries the current stored row for the caller.
           rec.UnlockAllRecords();
-          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREquipmentCount has changed.", Array.Empty<object>()), (object) rec.Data);
+          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREquipmentCount has changed.", Array.Empty<object>()), rec.Data);
         }
       }
       else
-        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREquipmentCount has changed.", Array.Empty<object>()), (object) null);
+        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREquipmentCount has changed.", Array.Empty<object>()), null);
     }
 
     /// <summary>
@@ -151,7 +151,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
       {
         try
         {
-          GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
+          GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
           int fieldNum = genericRecord.Dictionary.GetFieldNum(this.DataMapper.GetFieldMapping(propertyName));
           fieldLength = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
         }
@@ -202,7 +202,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
       if (this._fileNum == 0)
         throw new NotImplementedException();
       List<PJFREquipmentCount> pjfrEquipmentCountList = new List<PJFREquipmentCount>();
-      GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
+      GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
       genericRecord.Data = new PJFREquipmentCount()
       {
         Field_Report_Index = fieldReportIndex

@@ -35,7 +35,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
       if (this._fileNum == 0)
         throw new NotImplementedException();
       List<PJFREventCount> pjfrEventCountList = new List<PJFREventCount>();
-      GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
+      GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
       genericRecord.Data = new PJFREventCount()
       {
         Field_Report_Index = fieldReportIndex
@@ -76,7 +76,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
+        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
         GenericRecord<PJFREventCount> rec = genericRecord;
         PJFREventCount pjfrEventCount1 = new PJFREventCount();
         pjfrEventCount1.PrimaryKey = key;
@@ -89,7 +89,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
           return rec.Data;
         }
       }
-      return (PJFREventCount) null;
+      return null;
     }
 
     /// <summary>
@@ -100,7 +100,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
+        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
         genericRecord.Data = entity;
         GenericRecord<PJFREventCount> rec = genericRecord;
         rec.Insert();
@@ -117,7 +117,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
+        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
         GenericRecord<PJFREventCount> rec = genericRecord;
         PJFREventCount pjfrEventCount1 = new PJFREventCount();
         pjfrEventCount1.PrimaryKey = key;
@@ -138,7 +138,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum == 0)
         return;
-      GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
+      GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
       GenericRecord<PJFREventCount> rec = genericRecord;
       PJFREventCount pjfrEventCount1 = new PJFREventCount();
       pjfrEventCount1.PrimaryKey = entity.PrimaryKey;
@@ -157,11 +157,11 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         {
           // Releases the fetch lock before throwing, so the row stays editable by others.
           rec.UnlockAllRecords();
-          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREventCount has changed.", Array.Empty<object>()), (object) rec.Data);
+          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREventCount has changed.", Array.Empty<object>()), rec.Data);
         }
       }
       else
-        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREventCount has changed.", Array.Empty<object>()), (object) null);
+        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREventCount has changed.", Array.Empty<object>()), null);
     }
 
     /// <summary>
@@ -174,7 +174,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
       {
         try
         {
-          GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
+          GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
           int fieldNum = genericRecord.Dictionary.GetFieldNum(this.DataMapper.GetFieldMapping(propertyName));
           fieldLength = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
         }

@@ -35,7 +35,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
       if (this._fileNum == 0)
         throw new NotImplementedException();
       List<PJFRExtraCount> pjfrExtraCountList = new List<PJFRExtraCount>();
-      GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
+      GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
       genericRecord.Data = new PJFRExtraCount()
       {
         Field_Report_Index = fieldReportIndex
@@ -75,7 +75,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
+        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
         GenericRecord<PJFRExtraCount> rec = genericRecord;
         PJFRExtraCount pjfrExtraCount1 = new PJFRExtraCount();
         pjfrExtraCount1.PrimaryKey = key;
@@ -88,7 +88,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
           return rec.Data;
         }
       }
-      return (PJFRExtraCount) null;
+      return null;
     }
 
     /// <summary>
@@ -99,7 +99,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
+        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
         genericRecord.Data = entity;
         GenericRecord<PJFRExtraCount> rec = genericRecord;
         rec.Insert();
@@ -116,7 +116,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
+        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
         GenericRecord<PJFRExtraCount> rec = genericRecord;
         PJFRExtraCount pjfrExtraCount1 = new PJFRExtraCount();
         pjfrExtraCount1.PrimaryKey = key;
@@ -137,7 +137,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum == 0)
         return;
-      GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
+      GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
       GenericRecord<PJFRExtraCount> rec = genericRecord;
       PJFRExtraCount pjfrExtraCount1 = new PJFRExtraCount();
       pjfrExtraCount1.PrimaryKey = entity.PrimaryKey;
@@ -157,11 +157,11 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         {
           // Unlocks the row fetched with a lock before the conflict is thrown.
           rec.UnlockAllRecords();
-          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFRExtraCount has changed.", Array.Empty<object>()), (object) rec.Data);
+          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFRExtraCount has changed.", Array.Empty<object>()), rec.Data);
         }
       }
       else
-        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFRExtraCount has changed.", Array.Empty<object>()), (object) null);
+        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFRExtraCount has changed.", Array.Empty<object>()), null);
     }
 
     /// <summary>
@@ -174,7 +174,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
       {
         try
         {
-          GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
+          GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
           int fieldNum = genericRecord.Dictionary.GetFieldNum(this.DataMapper.GetFieldMapping(propertyName));
           fieldLength = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
         }
