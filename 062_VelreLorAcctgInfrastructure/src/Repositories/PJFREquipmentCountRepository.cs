@@ -47,13 +47,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
-        GenericRecord<PJFREquipmentCount> rec = genericRecord;
-        PJFREquipmentCount pjfrEquipmentCount1 = new PJFREquipmentCount();
-        pjfrEquipmentCount1.PrimaryKey = key;
-        PJFREquipmentCount pjfrEquipmentCount2 = pjfrEquipmentCount1;
-        rec.Data = pjfrEquipmentCount2;
-        rec = genericRecord;
+        GenericRecord<PJFREquipmentCount> rec = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
+        rec.Data = new PJFREquipmentCount { PrimaryKey = key };
         // Key 0 is the primary key; false fetches without locking because the row is only read.
         if (rec.FetchEQ(0, false))
         {
@@ -72,9 +67,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
-        genericRecord.Data = entity;
-        GenericRecord<PJFREquipmentCount> rec = genericRecord;
+        GenericRecord<PJFREquipmentCount> rec = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
+        rec.Data = entity;
         rec.Insert();
         if (rec.FetchEQ(0, false))
           return;
@@ -89,13 +83,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
-        GenericRecord<PJFREquipmentCount> rec = genericRecord;
-        PJFREquipmentCount pjfrEquipmentCount1 = new PJFREquipmentCount();
-        pjfrEquipmentCount1.PrimaryKey = key;
-        PJFREquipmentCount pjfrEquipmentCount2 = pjfrEquipmentCount1;
-        rec.Data = pjfrEquipmentCount2;
-        rec = genericRecord;
+        GenericRecord<PJFREquipmentCount> rec = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
+        rec.Data = new PJFREquipmentCount { PrimaryKey = key };
         // Fetches with a lock (true) so the row cannot change between the read and the delete.
         if (!rec.FetchEQ(0, true))
           return;
@@ -111,13 +100,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum == 0)
         return;
-      GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
-      GenericRecord<PJFREquipmentCount> rec = genericRecord;
-      PJFREquipmentCount pjfrEquipmentCount1 = new PJFREquipmentCount();
-      pjfrEquipmentCount1.PrimaryKey = entity.PrimaryKey;
-      PJFREquipmentCount pjfrEquipmentCount2 = pjfrEquipmentCount1;
-      rec.Data = pjfrEquipmentCount2;
-      rec = genericRecord;
+      GenericRecord<PJFREquipmentCount> rec = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
+      rec.Data = new PJFREquipmentCount { PrimaryKey = entity.PrimaryKey };
       if (rec.FetchEQ(0, true))
       {
         // A differing stamp means another user saved the row after this entity was read.

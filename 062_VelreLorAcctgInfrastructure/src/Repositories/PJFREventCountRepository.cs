@@ -76,13 +76,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
-        GenericRecord<PJFREventCount> rec = genericRecord;
-        PJFREventCount pjfrEventCount1 = new PJFREventCount();
-        pjfrEventCount1.PrimaryKey = key;
-        PJFREventCount pjfrEventCount2 = pjfrEventCount1;
-        rec.Data = pjfrEventCount2;
-        rec = genericRecord;
+        GenericRecord<PJFREventCount> rec = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
+        rec.Data = new PJFREventCount { PrimaryKey = key };
         if (rec.FetchEQ(0, false))
         {
           rec.Data.RepositoryQualifiedName = "VelreLor.AcctgInfrastructure.Repositories.PJFREventCountRepository";
@@ -100,9 +95,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
-        genericRecord.Data = entity;
-        GenericRecord<PJFREventCount> rec = genericRecord;
+        GenericRecord<PJFREventCount> rec = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
+        rec.Data = entity;
         rec.Insert();
         if (rec.FetchEQ(0, false))
           return;
@@ -117,13 +111,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
-        GenericRecord<PJFREventCount> rec = genericRecord;
-        PJFREventCount pjfrEventCount1 = new PJFREventCount();
-        pjfrEventCount1.PrimaryKey = key;
-        PJFREventCount pjfrEventCount2 = pjfrEventCount1;
-        rec.Data = pjfrEventCount2;
-        rec = genericRecord;
+        GenericRecord<PJFREventCount> rec = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
+        rec.Data = new PJFREventCount { PrimaryKey = key };
         if (!rec.FetchEQ(0, true))
           return;
         rec.Delete();
@@ -138,13 +127,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum == 0)
         return;
-      GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
-      GenericRecord<PJFREventCount> rec = genericRecord;
-      PJFREventCount pjfrEventCount1 = new PJFREventCount();
-      pjfrEventCount1.PrimaryKey = entity.PrimaryKey;
-      PJFREventCount pjfrEventCount2 = pjfrEventCount1;
-      rec.Data = pjfrEventCount2;
-      rec = genericRecord;
+      GenericRecord<PJFREventCount> rec = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
+      rec.Data = new PJFREventCount { PrimaryKey = entity.PrimaryKey };
       if (rec.FetchEQ(0, true))
       {
         if (rec.Data.DateTimeStamp.Equals(entity.DateTimeStamp))

@@ -75,13 +75,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
-        GenericRecord<PJFRExtraCount> rec = genericRecord;
-        PJFRExtraCount pjfrExtraCount1 = new PJFRExtraCount();
-        pjfrExtraCount1.PrimaryKey = key;
-        PJFRExtraCount pjfrExtraCount2 = pjfrExtraCount1;
-        rec.Data = pjfrExtraCount2;
-        rec = genericRecord;
+        GenericRecord<PJFRExtraCount> rec = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
+        rec.Data = new PJFRExtraCount { PrimaryKey = key };
         if (rec.FetchEQ(0, false))
         {
           rec.Data.RepositoryQualifiedName = "VelreLor.AcctgInfrastructure.Repositories.PJFRExtraCountRepository";
@@ -99,9 +94,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
-        genericRecord.Data = entity;
-        GenericRecord<PJFRExtraCount> rec = genericRecord;
+        GenericRecord<PJFRExtraCount> rec = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
+        rec.Data = entity;
         rec.Insert();
         if (rec.FetchEQ(0, false))
           return;
@@ -116,13 +110,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
-        GenericRecord<PJFRExtraCount> rec = genericRecord;
-        PJFRExtraCount pjfrExtraCount1 = new PJFRExtraCount();
-        pjfrExtraCount1.PrimaryKey = key;
-        PJFRExtraCount pjfrExtraCount2 = pjfrExtraCount1;
-        rec.Data = pjfrExtraCount2;
-        rec = genericRecord;
+        GenericRecord<PJFRExtraCount> rec = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
+        rec.Data = new PJFRExtraCount { PrimaryKey = key };
         if (!rec.FetchEQ(0, true))
           return;
         rec.Delete();
@@ -137,13 +126,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum == 0)
         return;
-      GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
-      GenericRecord<PJFRExtraCount> rec = genericRecord;
-      PJFRExtraCount pjfrExtraCount1 = new PJFRExtraCount();
-      pjfrExtraCount1.PrimaryKey = entity.PrimaryKey;
-      PJFRExtraCount pjfrExtraCount2 = pjfrExtraCount1;
-      rec.Data = pjfrExtraCount2;
-      rec = genericRecord;
+      GenericRecord<PJFRExtraCount> rec = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
+      rec.Data = new PJFRExtraCount { PrimaryKey = entity.PrimaryKey };
       if (rec.FetchEQ(0, true))
       {
         if (rec.Data.DateTimeStamp.Equals(entity.DateTimeStamp))
