@@ -46,12 +46,12 @@ namespace MelsaLor.Exporting.Html.Builder
 
         public static void ApplyTableCellStyle(HtmlTag cell, string className)
         {
-            var tmp = cell.AddClass(className);
+            cell.AddClass(className);
         }
 
         public static void ApplySubTotalStyle(HtmlTag cell)
         {
-            var tmp = cell.Style(Constant.HtmlExporting.CssAttribute.FontWeight, Constant.HtmlExporting.CssValue.Bold);
+            cell.Style(Constant.HtmlExporting.CssAttribute.FontWeight, Constant.HtmlExporting.CssValue.Bold);
         }
 
         public static string CreateTableProperties(KeyValue properties)
@@ -120,7 +120,7 @@ namespace MelsaLor.Exporting.Html.Builder
                 return;
             }
 
-            HtmlTag tmp = tableCell.Style(Constant.HtmlExporting.CssAttribute.BackgroundColor, backgroundColor);
+            tableCell.Style(Constant.HtmlExporting.CssAttribute.BackgroundColor, backgroundColor);
         }
 
         public static void ApplyTextColorFormat(HtmlTag tableCell, string data, string dataType, List<FormatRule> textColorFormats, object sum = null, string format = "")
@@ -132,7 +132,7 @@ namespace MelsaLor.Exporting.Html.Builder
                 return;
             }
 
-            HtmlTag tmp = tableCell.Style(Constant.HtmlExporting.CssAttribute.Color, color);
+            tableCell.Style(Constant.HtmlExporting.CssAttribute.Color, color);
         }
 
         public static string CreateTableAlternativeBackground(bool isAlternatingColumn, bool isAlternatingRow, string tableClassName, bool isHorizontalGrid, bool hasColumnGroup, string alternativeBackgroundColor)
@@ -220,7 +220,7 @@ namespace MelsaLor.Exporting.Html.Builder
         public static HtmlTag BuildImage(string imageBinary)
         {
             var imageTag = new HtmlTag(HtmlExportingBase.HtmlTag.Image);
-            var tmp = imageTag.Attr("src", imageBinary);
+            imageTag.Attr("src", imageBinary);
             imageTag.Name(ImageName);
             return imageTag;
         }
@@ -412,33 +412,33 @@ namespace MelsaLor.Exporting.Html.Builder
 
             if (ExportHelper.IsTrue(styleAttr.Bold))
             {
-                HtmlTag tmp = result.Style(Constant.HtmlExporting.CssAttribute.FontWeight, Constant.HtmlExporting.CssValue.Bold);
+                result.Style(Constant.HtmlExporting.CssAttribute.FontWeight, Constant.HtmlExporting.CssValue.Bold);
             }
             if (ExportHelper.IsTrue(styleAttr.Italic))
             {
-                HtmlTag tmp = result.Style(Constant.HtmlExporting.CssAttribute.FontStyle, Constant.HtmlExporting.CssValue.Italic);
+                result.Style(Constant.HtmlExporting.CssAttribute.FontStyle, Constant.HtmlExporting.CssValue.Italic);
             }
             if (ExportHelper.IsTrue(styleAttr.Underline))
             {
-                HtmlTag tmp = result.Style(Constant.HtmlExporting.CssAttribute.TextDecoration, Constant.HtmlExporting.CssValue.Underline);
+                result.Style(Constant.HtmlExporting.CssAttribute.TextDecoration, Constant.HtmlExporting.CssValue.Underline);
             }
             if (!String.IsNullOrEmpty(styleAttr.BackgroundColor))
             {
-                HtmlTag tmp = result.Style(Constant.HtmlExporting.CssAttribute.BackgroundColor, styleAttr.BackgroundColor);
+                result.Style(Constant.HtmlExporting.CssAttribute.BackgroundColor, styleAttr.BackgroundColor);
             }
             if (!String.IsNullOrEmpty(styleAttr.HighlightColor))
             {
-                HtmlTag tmp = result.Style(Constant.HtmlExporting.CssAttribute.BackgroundColor, styleAttr.HighlightColor);
+                result.Style(Constant.HtmlExporting.CssAttribute.BackgroundColor, styleAttr.HighlightColor);
             }
             if (!String.IsNullOrEmpty(styleAttr.Color))
             {
-                HtmlTag tmp = result.Style(Constant.HtmlExporting.CssAttribute.Color, styleAttr.Color);
+                result.Style(Constant.HtmlExporting.CssAttribute.Color, styleAttr.Color);
             }
-            HtmlTag tmp1 = result.Style(Constant.HtmlExporting.CssAttribute.FontFamily, styleAttr.Family);
-            HtmlTag tmp2 = result.Style(Constant.HtmlExporting.CssAttribute.FontSize, string.Format("{0}px", styleAttr.Size));
-            HtmlTag tmp3 = result.AppendHtml(text);
+            result.Style(Constant.HtmlExporting.CssAttribute.FontFamily, styleAttr.Family);
+            result.Style(Constant.HtmlExporting.CssAttribute.FontSize, string.Format("{0}px", styleAttr.Size));
+            result.AppendHtml(text);
 
-            HtmlTag tmp4 = resultContainer.Style(Constant.HtmlExporting.CssAttribute.TextAlign, styleAttr.Alignment);
+            resultContainer.Style(Constant.HtmlExporting.CssAttribute.TextAlign, styleAttr.Alignment);
             return resultContainer.Append(result);
         }
 
