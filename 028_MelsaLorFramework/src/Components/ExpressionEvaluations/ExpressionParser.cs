@@ -325,7 +325,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
         /// </summary>
         public virtual void Validate()
         {
-            Token tmp = this.BuildTree();
+            this.BuildTree();
         }
 
         /// <summary>

@@ -107,8 +107,7 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations.Functions
                     break;
             }
             var parser = new ExpressionParser(datepartExpression, false);
-            var token = parser.BuildTree();
-            return token;
+            return parser.BuildTree();
         }
 
         /// <summary>
