@@ -149,7 +149,7 @@ namespace MelsaLor.Framework.Utility
             var token = reportFilterField.CalculatedTree;
 
             // Use default compare group
-            // Fix Bug #910: Query Error: An expression of non-boolean type specified in a context where a condition is expected, near 'ELSE'.
+            // Avoids the query error: An expression of non-boolean type specified in a context where a condition is expected, near 'ELSE'.
             // The special values About Today, month, last x days is always comparison group, just check this for filter from report design
             if (token != null && !reportFilterField.IsCalculated && !reportFilterField.IsDrillDown && context.OriginalReportDefinition != null)
             {

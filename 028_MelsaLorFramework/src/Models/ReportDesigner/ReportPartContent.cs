@@ -111,7 +111,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
         {
             var results = new List<ReportField>();
 
-            //se the sorting based on data structure (bug#140557)
+            //se the sorting based on data structure
             var seperatorFields = GetSeperatorFields();
             // Separator fields still set to the default sort order are changed to ascending and
             // marked AutoSort. This changes the fields in place before they are added to the
@@ -121,7 +121,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             results.AddRange(seperatorFields);
 
             var sortingOrder = GetGroupingFields(true);
-            // Exclude invisible fields from sorting order (bug#166030)
+            // Exclude invisible fields from sorting order
             sortingOrder = sortingOrder.Where(x => x.Visible).ToList();
             //Remove aggregated fields
             sortingOrder = sortingOrder.Where(x => !x.HasAggregatedFunction).ToList();
