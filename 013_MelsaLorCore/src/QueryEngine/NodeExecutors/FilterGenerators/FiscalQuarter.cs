@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators.DateTimeGenerators;
 using MelsaLor.Framework.Models.Common;
-using Iz = MelsaLor.Framework.Utility.DateTimeGeneratorUtil;
+using DateTimeGeneratorUtil = MelsaLor.Framework.Utility.DateTimeGeneratorUtil;
 
 namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
 {
@@ -55,7 +55,7 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
         {
             // The quarter periods are computed once, when the filter is created. Rows are then
             // checked against that fixed list rather than the live date.
-            List<DateTimePeriod> quarters = Iz.GetFiscalQuarter(fiscalYear);
+            List<DateTimePeriod> quarters = DateTimeGeneratorUtil.GetFiscalQuarter(fiscalYear);
             return QuarterCommon(fromYear, toYear, fieldName, quarters);
         }
     }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Iz = MelsaLor.Framework.Utility.DateTimeGeneratorUtil;
+using DateTimeGeneratorUtil = MelsaLor.Framework.Utility.DateTimeGeneratorUtil;
 
 namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
 {
@@ -40,8 +40,8 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
         {
             // Both bounds come from the fiscal year as it stands when the filter is built.
             // GetCurrentFiscalYear is called once for each bound.
-            DateTime fromDate = Iz.GetCurrentFiscalYear(fiscalYear).FromDate.AddYears(addFromDate);
-            DateTime toDate = Iz.GetCurrentFiscalYear(fiscalYear).ToDate.AddYears(addToDate);
+            DateTime fromDate = DateTimeGeneratorUtil.GetCurrentFiscalYear(fiscalYear).FromDate.AddYears(addFromDate);
+            DateTime toDate = DateTimeGeneratorUtil.GetCurrentFiscalYear(fiscalYear).ToDate.AddYears(addToDate);
             Func<IDictionary<string, object>, bool> result;
             // Both ends are inclusive. A row value that cannot be compared with DateTime makes the
             // dynamic comparison throw.
