@@ -5,7 +5,7 @@ using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using VelreLor.AccountingCore.Metadata;
 using VelreLor.AccountingServices.MetaData.Interfaces;
 using System;
-using CrePropertyals = VelreLor.AccountingServices.Properties;
+using ValidationMessages = VelreLor.AccountingServices.Properties.ValidationMessages;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -30,7 +30,7 @@ namespace VelreLor.AccountingServices.MetaData
             {
                 if (!Enum.TryParse(metadataAliasName, out MetaDataMappings.MetaDataAlias metadataAlias))
                 {
-                    throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, CrePropertyals.ValidationMessages.InvalidMetadataAlias, metadataAliasName));
+                    throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, ValidationMessages.InvalidMetadataAlias, metadataAliasName));
                 }
 
                 metadataAliases.Add(metadataAlias);
@@ -49,7 +49,7 @@ namespace VelreLor.AccountingServices.MetaData
             {
                 if (!MetaDataMappings.MetaDataTableMappings.TryGetValue(metadataAlias, out IEnumerable<string> listOfTablesForMetadataAlias))
                 {
-                    throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, CrePropertyals.ValidationMessages.InvalidMetadataAlias, metadataAlias));
+                    throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, ValidationMessages.InvalidMetadataAlias, metadataAlias));
                 }
 
                 foreach (var tableName in listOfTablesForMetadataAlias)

@@ -1,7 +1,7 @@
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Send.Interfaces;
 using System;
-using CrePropertyals = VelreLor.AccountingServices.Properties;
+using ValidationMessages = VelreLor.AccountingServices.Properties.ValidationMessages;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -27,7 +27,7 @@ namespace VelreLor.AccountingServices.Send
                 errorMessages.Add(
                     string.Format(
                     CultureInfo.CurrentCulture,
-                    CrePropertyals.ValidationMessages.NullInvalid,
+                    ValidationMessages.NullInvalid,
                     "PrefillEmailDTO"));
             }
             else
@@ -37,7 +37,7 @@ namespace VelreLor.AccountingServices.Send
                     errorMessages.Add(
                         string.Format(
                         CultureInfo.CurrentCulture,
-                        CrePropertyals.ValidationMessages.NullInvalid,
+                        ValidationMessages.NullInvalid,
                         "Entity Id"));
                 }
 
@@ -46,7 +46,7 @@ namespace VelreLor.AccountingServices.Send
                     errorMessages.Add(
                         string.Format(
                         CultureInfo.CurrentCulture,
-                        CrePropertyals.ValidationMessages.NullInvalid,
+                        ValidationMessages.NullInvalid,
                         "Entity Type"));
                 }
             }
@@ -69,7 +69,7 @@ namespace VelreLor.AccountingServices.Send
                 errorMessages.Add(
                     string.Format(
                     CultureInfo.CurrentCulture,
-                    CrePropertyals.ValidationMessages.NullInvalid,
+                    ValidationMessages.NullInvalid,
                     "EmailDTO"));
             }
             else
@@ -79,7 +79,7 @@ namespace VelreLor.AccountingServices.Send
                     errorMessages.Add(
                         string.Format(
                         CultureInfo.CurrentCulture,
-                        CrePropertyals.ValidationMessages.NullInvalid,
+                        ValidationMessages.NullInvalid,
                         "Subject"));
                 }
 
@@ -88,7 +88,7 @@ namespace VelreLor.AccountingServices.Send
                     errorMessages.Add(
                         string.Format(
                         CultureInfo.CurrentCulture,
-                        CrePropertyals.ValidationMessages.Invalid,
+                        ValidationMessages.Invalid,
                         "From Email Address"));
                 }
 
@@ -97,7 +97,7 @@ namespace VelreLor.AccountingServices.Send
                     errorMessages.Add(
                         string.Format(
                         CultureInfo.CurrentCulture,
-                        CrePropertyals.ValidationMessages.NullInvalid,
+                        ValidationMessages.NullInvalid,
                         "At least one adress between To Address and Cc Address"));
                 }
 
@@ -110,7 +110,7 @@ namespace VelreLor.AccountingServices.Send
                             errorMessages.Add(
                                 string.Format(
                                 CultureInfo.CurrentCulture,
-                                CrePropertyals.ValidationMessages.Invalid,
+                                ValidationMessages.Invalid,
                                 "To Email Address"));
                         }
                     }
@@ -125,7 +125,7 @@ namespace VelreLor.AccountingServices.Send
                             errorMessages.Add(
                                 string.Format(
                                 CultureInfo.CurrentCulture,
-                                CrePropertyals.ValidationMessages.Invalid,
+                                ValidationMessages.Invalid,
                                 "Cc Email Address"));
                         }
                     }
