@@ -517,7 +517,7 @@ namespace MobileDashboard.Controllers
         {
             MobileDashboardEventSource.Log.Error(nameof(HomeController), nameof(LogException), message);
             _log.Error(message, ex);
-            Response.StatusCode = 417;
+            Response.StatusCode = (int)HttpStatusCode.ExpectationFailed;
             Response.StatusDescription = message;
         }
     }
