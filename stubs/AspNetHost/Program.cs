@@ -44,7 +44,7 @@ namespace AspNetHost
                     catch (Exception ex)
                     {
                         Console.Error.WriteLine(ex);
-                        context.Response.StatusCode = 500;
+                        context.Response.StatusCode = (int)HttpStatusCode.InternalServerError;
                         context.Response.Close();
                     }
                 });
