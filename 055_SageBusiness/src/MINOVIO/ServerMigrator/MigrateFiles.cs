@@ -556,17 +556,17 @@ namespace Sage.Business.MINOVIO.ServerMigrator
         {
             try
             {
-                object obj = Assembly.
+                object tsxCore = Assembly.
                     LoadFrom(PathRegistrar.ResolveUrl("tspath://shared/tsxCoreManaged.dll")).
                     CreateInstance("Sage.GoldInterop.tsxCore");
 
-                MethodInfo mi = obj.GetType().GetMethod("ReadAllLinksForDataFolder");
+                MethodInfo mi = tsxCore.GetType().GetMethod("ReadAllLinksForDataFolder");
                 ArrayList arList = new ArrayList();
                 arList.Add(dataFolder);
                 arList.Add(string.Empty);
                 arList.Add(string.Empty);
                 arList.Add(dataFiles); // string delimited by pipe character "|"
-                string dataFilesFullNames = (string)(mi.Invoke(obj, arList.ToArray()));
+                string dataFilesFullNames = (string)(mi.Invoke(tsxCore, arList.ToArray()));
 
                 // append SM attachments
                 foreach (string strAttachmentFilename in GetSMAttachmentLinkFilenames(dataFolder))
@@ -2352,11 +2352,11 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 				{
 					countUpdated = UpdateSMAttachmentLinks(destDirectory, _oldAttachmentPathsCopied.Split('|'), _newAttachmentPathsCopied.Split('|'));
 
-					object obj = Assembly.
+					object tsxCore = Assembly.
 						LoadFrom(PathRegistrar.ResolveUrl("tspath://shared/tsxCoreManaged.dll")).
 						CreateInstance("Sage.GoldInterop.tsxCore");
 
-					MethodInfo mi = obj.GetType().GetMethod("ReplaceAllLinksForDataFolder");
+					MethodInfo mi = tsxCore.GetType().GetMethod("ReplaceAllLinksForDataFolder");
 					ArrayList arList = new ArrayList();
 					arList.Add(destDirectory);
 					arList.Add(string.Empty);
@@ -2372,7 +2372,7 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 					// The core call receives the folder, two empty strings, the data file list and
 					// the parallel old and new pipe lists, and returns its own count. The total is
 					// the SM count plus that count.
-					countUpdated += (int)(mi.Invoke(obj, arList.ToArray()));
+					countUpdated += (int)(mi.Invoke(tsxCore, arList.ToArray()));
 
 				}
 				finally
