@@ -74,21 +74,21 @@ namespace Sage.Data.DataSetXML
             }
 
             int commandResult;
-            object obj = this._selectCommand.Execute(out commandResult);
+            object result = this._selectCommand.Execute(out commandResult);
             
             // Only an exact DataSet type counts here. A subclass of DataSet falls through to the
             // scalar branch.
-            if(obj.GetType() == typeof(DataSet))
+            if(result.GetType() == typeof(DataSet))
             {
                if(dataSet.Tables.Count == 0)
                {
                    // An empty target takes the schema and rows directly from a plain merge.
-                   dataSet.Merge((DataSet)obj);
+                   dataSet.Merge((DataSet)result);
                }
                else
                {
                    DataSet ds;
-                   foreach(DataTable table in ((DataSet)obj).Tables)
+                   foreach(DataTable table in ((DataSet)result).Tables)
                    {
                        if(dataSet.Tables.Contains(table.TableName))
                        {
@@ -108,7 +108,7 @@ namespace Sage.Data.DataSetXML
                        }
                    }
 
-                   ds = ((DataSet)obj).Clone();
+                   ds = ((DataSet)result).Clone();
                    foreach(DataTable table in ds.Tables)
                    {
                        // Merging an empty clone adds the schema of each returned table without its
@@ -117,7 +117,7 @@ namespace Sage.Data.DataSetXML
                    }
 
                    
-                   foreach(DataTable table in ((DataSet)obj).Tables)
+                   foreach(DataTable table in ((DataSet)result).Tables)
                    {
                        // Select() with no filter returns every current row.
                        DataRow []rows = table.Select();
@@ -143,7 +143,7 @@ namespace Sage.Data.DataSetXML
                table.Columns.Add("Scalar");
                DataRow row = table.NewRow();
                // The column is untyped, so the value is stored as an object.
-               row[0] = obj;
+               row[0] = result;
                table.Rows.Add(row);
                dataSet.Tables.Add(table);
             }
