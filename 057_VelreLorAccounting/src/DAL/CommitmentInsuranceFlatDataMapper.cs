@@ -57,12 +57,12 @@ namespace VelreLor.Accounting.DAL
         /// </summary>
         public IEnumerable<string> GetKeyFields(int keyNum)
         {
-            List<string> list1 = new List<string> { "SUB" };
+            List<string> keyFields = new List<string> { "SUB" };
             if (keyNum != 0)
             {
                 throw new NotImplementedException();
             }
-            return list1;
+            return keyFields;
         }
 
         /// <summary>
@@ -527,285 +527,283 @@ namespace VelreLor.Accounting.DAL
         public object GetField(object dataObject, string fieldName)
         {
             ICommitmentInsuranceFlat flat = dataObject as ICommitmentInsuranceFlat;
-            object obj2 = null;
+            object value = null;
             if (flat != null)
             {
-                // The copy keeps the null check and the equality chain working on one local.
                 // Matching uses ordinal, case-sensitive string equality.
-                string str = fieldName;
-                if (str != null)
+                if (fieldName != null)
                 {
-                    if (str == "SUB")
+                    if (fieldName == "SUB")
                     {
-                        obj2 = flat.Commitment;
+                        value = flat.Commitment;
                     }
-                    else if (str == "SDESC")
+                    else if (fieldName == "SDESC")
                     {
-                        obj2 = flat.Description;
+                        value = flat.Description;
                     }
-                    else if (str == "SVENDOR")
+                    else if (fieldName == "SVENDOR")
                     {
-                        obj2 = flat.Vendor;
+                        value = flat.Vendor;
                     }
-                    else if (str == "SJOB")
+                    else if (fieldName == "SJOB")
                     {
-                        obj2 = flat.Job;
+                        value = flat.Job;
                     }
-                    else if (str == "SWCCO")
+                    else if (fieldName == "SWCCO")
                     {
-                        obj2 = flat.WorkersCompCompany;
+                        value = flat.WorkersCompCompany;
                     }
-                    else if (str == "SWCPCY")
+                    else if (fieldName == "SWCPCY")
                     {
-                        obj2 = flat.WorkersCompPolicy;
+                        value = flat.WorkersCompPolicy;
                     }
-                    else if (str == "SWCEFFD")
+                    else if (fieldName == "SWCEFFD")
                     {
-                        obj2 = flat.WorkersCompEffDate;
+                        value = flat.WorkersCompEffDate;
                     }
-                    else if (str == "SWCEXPD")
+                    else if (fieldName == "SWCEXPD")
                     {
-                        obj2 = flat.WorkersCompExpDate;
+                        value = flat.WorkersCompExpDate;
                     }
-                    else if (str == "SWCLIM")
+                    else if (fieldName == "SWCLIM")
                     {
-                        obj2 = flat.WorkersCompLimit;
+                        value = flat.WorkersCompLimit;
                     }
-                    else if (str == "SWCPR")
+                    else if (fieldName == "SWCPR")
                     {
-                        obj2 = flat.WorkersCompRequired;
+                        value = flat.WorkersCompRequired;
                     }
-                    else if (str == "SWCRCVD")
+                    else if (fieldName == "SWCRCVD")
                     {
-                        obj2 = flat.WorkersCompReceived;
+                        value = flat.WorkersCompReceived;
                     }
-                    else if (str == "SWCRECD")
+                    else if (fieldName == "SWCRECD")
                     {
-                        obj2 = flat.WorkCompReceivedDate;
+                        value = flat.WorkCompReceivedDate;
                     }
-                    else if (str == "SWCRECB")
+                    else if (fieldName == "SWCRECB")
                     {
-                        obj2 = flat.WorkersCompReceivedBy;
+                        value = flat.WorkersCompReceivedBy;
                     }
-                    else if (str == "SWCOVRD")
+                    else if (fieldName == "SWCOVRD")
                     {
-                        obj2 = flat.WorkersCompOverride;
+                        value = flat.WorkersCompOverride;
                     }
-                    else if (str == "SATCO")
+                    else if (fieldName == "SATCO")
                     {
-                        obj2 = flat.AutomobileCompany;
+                        value = flat.AutomobileCompany;
                     }
-                    else if (str == "SATPCY")
+                    else if (fieldName == "SATPCY")
                     {
-                        obj2 = flat.AutomobilePolicy;
+                        value = flat.AutomobilePolicy;
                     }
-                    else if (str == "SATEFFD")
+                    else if (fieldName == "SATEFFD")
                     {
-                        obj2 = flat.AutomobileEffectiveDate;
+                        value = flat.AutomobileEffectiveDate;
                     }
-                    else if (str == "SATEXPD")
+                    else if (fieldName == "SATEXPD")
                     {
-                        obj2 = flat.AutomobileExpDate;
+                        value = flat.AutomobileExpDate;
                     }
-                    else if (str == "SATLIM")
+                    else if (fieldName == "SATLIM")
                     {
-                        obj2 = flat.AutomobileLimit;
+                        value = flat.AutomobileLimit;
                     }
-                    else if (str == "SATPR")
+                    else if (fieldName == "SATPR")
                     {
-                        obj2 = flat.AutomobileRequired;
+                        value = flat.AutomobileRequired;
                     }
-                    else if (str == "SATRCVD")
+                    else if (fieldName == "SATRCVD")
                     {
-                        obj2 = flat.AutomobileReceived;
+                        value = flat.AutomobileReceived;
                     }
-                    else if (str == "SATRECD")
+                    else if (fieldName == "SATRECD")
                     {
-                        obj2 = flat.AutomobileReceivedDate;
+                        value = flat.AutomobileReceivedDate;
                     }
-                    else if (str == "SATRECB")
+                    else if (fieldName == "SATRECB")
                     {
-                        obj2 = flat.AutomobileReceivedBy;
+                        value = flat.AutomobileReceivedBy;
                     }
-                    else if (str == "SATOVRD")
+                    else if (fieldName == "SATOVRD")
                     {
-                        obj2 = flat.AutomobileOverride;
+                        value = flat.AutomobileOverride;
                     }
-                    else if (str == "SGLCO")
+                    else if (fieldName == "SGLCO")
                     {
-                        obj2 = flat.GeneralLiabilityCompany;
+                        value = flat.GeneralLiabilityCompany;
                     }
-                    else if (str == "SGLPCY")
+                    else if (fieldName == "SGLPCY")
                     {
-                        obj2 = flat.GeneralLiabilityPolicy;
+                        value = flat.GeneralLiabilityPolicy;
                     }
-                    else if (str == "SGLEFFD")
+                    else if (fieldName == "SGLEFFD")
                     {
-                        obj2 = flat.GenLiabilityEffDate;
+                        value = flat.GenLiabilityEffDate;
                     }
-                    else if (str == "SGLEXPD")
+                    else if (fieldName == "SGLEXPD")
                     {
-                        obj2 = flat.GenLiabilityExpDate;
+                        value = flat.GenLiabilityExpDate;
                     }
-                    else if (str == "SGLLIM")
+                    else if (fieldName == "SGLLIM")
                     {
-                        obj2 = flat.GeneralLiabilityLimit;
+                        value = flat.GeneralLiabilityLimit;
                     }
-                    else if (str == "SGLPR")
+                    else if (fieldName == "SGLPR")
                     {
-                        obj2 = flat.GenLiabilityRequired;
+                        value = flat.GenLiabilityRequired;
                     }
-                    else if (str == "SGLRCVD")
+                    else if (fieldName == "SGLRCVD")
                     {
-                        obj2 = flat.GenLiabilityReceived;
+                        value = flat.GenLiabilityReceived;
                     }
-                    else if (str == "SGLRECD")
+                    else if (fieldName == "SGLRECD")
                     {
-                        obj2 = flat.GenLiabReceivedDate;
+                        value = flat.GenLiabReceivedDate;
                     }
-                    else if (str == "SGLRECB")
+                    else if (fieldName == "SGLRECB")
                     {
-                        obj2 = flat.GenLiabReceivedBy;
+                        value = flat.GenLiabReceivedBy;
                     }
-                    else if (str == "SGLOVRD")
+                    else if (fieldName == "SGLOVRD")
                     {
-                        obj2 = flat.GenLiabilityOverride;
+                        value = flat.GenLiabilityOverride;
                     }
-                    else if (str == "SUMCO")
+                    else if (fieldName == "SUMCO")
                     {
-                        obj2 = flat.UmbrellaCompany;
+                        value = flat.UmbrellaCompany;
                     }
-                    else if (str == "SUMPCY")
+                    else if (fieldName == "SUMPCY")
                     {
-                        obj2 = flat.UmbrellaPolicy;
+                        value = flat.UmbrellaPolicy;
                     }
-                    else if (str == "SUMEFFD")
+                    else if (fieldName == "SUMEFFD")
                     {
-                        obj2 = flat.UmbrellaEffectiveDate;
+                        value = flat.UmbrellaEffectiveDate;
                     }
-                    else if (str == "SUMEXPD")
+                    else if (fieldName == "SUMEXPD")
                     {
-                        obj2 = flat.UmbrellaExpirationDate;
+                        value = flat.UmbrellaExpirationDate;
                     }
-                    else if (str == "SUMLIM")
+                    else if (fieldName == "SUMLIM")
                     {
-                        obj2 = flat.UmbrellaLimit;
+                        value = flat.UmbrellaLimit;
                     }
-                    else if (str == "SUMPR")
+                    else if (fieldName == "SUMPR")
                     {
-                        obj2 = flat.UmbrellaRequired;
+                        value = flat.UmbrellaRequired;
                     }
-                    else if (str == "SUMRCVD")
+                    else if (fieldName == "SUMRCVD")
                     {
-                        obj2 = flat.UmbrellaReceived;
+                        value = flat.UmbrellaReceived;
                     }
-                    else if (str == "SUMRECD")
+                    else if (fieldName == "SUMRECD")
                     {
-                        obj2 = flat.UmbrellaReceivedDate;
+                        value = flat.UmbrellaReceivedDate;
                     }
-                    else if (str == "SUMRECB")
+                    else if (fieldName == "SUMRECB")
                     {
-                        obj2 = flat.UmbrellaReceivedBy;
+                        value = flat.UmbrellaReceivedBy;
                     }
-                    else if (str == "SUMOVRD")
+                    else if (fieldName == "SUMOVRD")
                     {
-                        obj2 = flat.UmbrellaOverride;
+                        value = flat.UmbrellaOverride;
                     }
-                    else if (str == "SM1CO")
+                    else if (fieldName == "SM1CO")
                     {
-                        obj2 = flat.Miscellaneous1Company;
+                        value = flat.Miscellaneous1Company;
                     }
-                    else if (str == "SM1PCY")
+                    else if (fieldName == "SM1PCY")
                     {
-                        obj2 = flat.Miscellaneous1Policy;
+                        value = flat.Miscellaneous1Policy;
                     }
-                    else if (str == "SM1EFFD")
+                    else if (fieldName == "SM1EFFD")
                     {
-                        obj2 = flat.Miscellanes1EffectvDat;
+                        value = flat.Miscellanes1EffectvDat;
                     }
-                    else if (str == "SM1EXPD")
+                    else if (fieldName == "SM1EXPD")
                     {
-                        obj2 = flat.Miscellanes1ExpirtnDat;
+                        value = flat.Miscellanes1ExpirtnDat;
                     }
-                    else if (str == "SM1LIM")
+                    else if (fieldName == "SM1LIM")
                     {
-                        obj2 = flat.Miscellaneous1Limit;
+                        value = flat.Miscellaneous1Limit;
                     }
-                    else if (str == "SM1PR")
+                    else if (fieldName == "SM1PR")
                     {
-                        obj2 = flat.Miscellaneous1Required;
+                        value = flat.Miscellaneous1Required;
                     }
-                    else if (str == "SM1RCVD")
+                    else if (fieldName == "SM1RCVD")
                     {
-                        obj2 = flat.Miscellaneous1Received;
+                        value = flat.Miscellaneous1Received;
                     }
-                    else if (str == "SM1RECD")
+                    else if (fieldName == "SM1RECD")
                     {
-                        obj2 = flat.Miscellaneous1RecvdDat;
+                        value = flat.Miscellaneous1RecvdDat;
                     }
-                    else if (str == "SM1RECB")
+                    else if (fieldName == "SM1RECB")
                     {
-                        obj2 = flat.Miscellaneous1RecvedBy;
+                        value = flat.Miscellaneous1RecvedBy;
                     }
-                    else if (str == "SM1OVRD")
+                    else if (fieldName == "SM1OVRD")
                     {
-                        obj2 = flat.Miscellaneous1Override;
+                        value = flat.Miscellaneous1Override;
                     }
-                    else if (str == "SM2CO")
+                    else if (fieldName == "SM2CO")
                     {
-                        obj2 = flat.Miscellaneous2Company;
+                        value = flat.Miscellaneous2Company;
                     }
-                    else if (str == "SM2PCY")
+                    else if (fieldName == "SM2PCY")
                     {
-                        obj2 = flat.Miscellaneous2Policy;
+                        value = flat.Miscellaneous2Policy;
                     }
-                    else if (str == "SM2EFFD")
+                    else if (fieldName == "SM2EFFD")
                     {
-                        obj2 = flat.Miscellanes2EffectvDat;
+                        value = flat.Miscellanes2EffectvDat;
                     }
-                    else if (str == "SM2EXPD")
+                    else if (fieldName == "SM2EXPD")
                     {
-                        obj2 = flat.Miscellanes2ExpirtnDat;
+                        value = flat.Miscellanes2ExpirtnDat;
                     }
-                    else if (str == "SM2LIM")
+                    else if (fieldName == "SM2LIM")
                     {
-                        obj2 = flat.Miscellaneous2Limit;
+                        value = flat.Miscellaneous2Limit;
                     }
-                    else if (str == "SM2PR")
+                    else if (fieldName == "SM2PR")
                     {
-                        obj2 = flat.Miscellaneous2Required;
+                        value = flat.Miscellaneous2Required;
                     }
-                    else if (str == "SM2RCVD")
+                    else if (fieldName == "SM2RCVD")
                     {
-                        obj2 = flat.Miscellaneous2Received;
+                        value = flat.Miscellaneous2Received;
                     }
-                    else if (str == "SM2RECD")
+                    else if (fieldName == "SM2RECD")
                     {
-                        obj2 = flat.Miscellaneous2RecvdDat;
+                        value = flat.Miscellaneous2RecvdDat;
                     }
-                    else if (str == "SM2RECB")
+                    else if (fieldName == "SM2RECB")
                     {
-                        obj2 = flat.Miscellaneous2RecvedBy;
+                        value = flat.Miscellaneous2RecvedBy;
                     }
-                    else if (str == "SM2OVRD")
+                    else if (fieldName == "SM2OVRD")
                     {
-                        obj2 = flat.Miscellaneous2Override;
+                        value = flat.Miscellaneous2Override;
                     }
-                    else if (str == "SDSTAMP")
+                    else if (fieldName == "SDSTAMP")
                     {
                         // SDSTAMP and STSTAMP both return the full DateTimeStamp. Whoever stores
                         // them must take the date part and the time part themselves.
-                        obj2 = flat.DateTimeStamp;
+                        value = flat.DateTimeStamp;
                     }
-                    else if (str == "STSTAMP")
+                    else if (fieldName == "STSTAMP")
                     {
                         // This returns the same value as SDSTAMP. Only the storing side separates
                         // date from time.
-                        obj2 = flat.DateTimeStamp;
+                        value = flat.DateTimeStamp;
                     }
                 }
             }
-            return obj2;
+            return value;
         }
 
         /// <summary>

@@ -47,13 +47,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
-        GenericRecord<PJFREquipmentCount> rec = genericRecord;
-        PJFREquipmentCount pjfrEquipmentCount1 = new PJFREquipmentCount();
-        pjfrEquipmentCount1.PrimaryKey = key;
-        PJFREquipmentCount pjfrEquipmentCount2 = pjfrEquipmentCount1;
-        rec.Data = pjfrEquipmentCount2;
-        rec = genericRecord;
+        GenericRecord<PJFREquipmentCount> rec = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
+        rec.Data = new PJFREquipmentCount { PrimaryKey = key };
         // Key 0 is the primary key; false fetches without locking because the row is only read.
         if (rec.FetchEQ(0, false))
         {
@@ -61,7 +56,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
           return rec.Data;
         }
       }
-      return (PJFREquipmentCount) null;
+      return null;
     }
 
     /// <summary>
@@ -72,9 +67,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
-        genericRecord.Data = entity;
-        GenericRecord<PJFREquipmentCount> rec = genericRecord;
+        GenericRecord<PJFREquipmentCount> rec = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
+        rec.Data = entity;
         rec.Insert();
         if (rec.FetchEQ(0, false))
           return;
@@ -89,13 +83,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
-        GenericRecord<PJFREquipmentCount> rec = genericRecord;
-        PJFREquipmentCount pjfrEquipmentCount1 = new PJFREquipmentCount();
-        pjfrEquipmentCount1.PrimaryKey = key;
-        PJFREquipmentCount pjfrEquipmentCount2 = pjfrEquipmentCount1;
-        rec.Data = pjfrEquipmentCount2;
-        rec = genericRecord;
+        GenericRecord<PJFREquipmentCount> rec = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
+        rec.Data = new PJFREquipmentCount { PrimaryKey = key };
         // Fetches with a lock (true) so the row cannot change between the read and the delete.
         if (!rec.FetchEQ(0, true))
           return;
@@ -111,13 +100,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum == 0)
         return;
-      GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
-      GenericRecord<PJFREquipmentCount> rec = genericRecord;
-      PJFREquipmentCount pjfrEquipmentCount1 = new PJFREquipmentCount();
-      pjfrEquipmentCount1.PrimaryKey = entity.PrimaryKey;
-      PJFREquipmentCount pjfrEquipmentCount2 = pjfrEquipmentCount1;
-      rec.Data = pjfrEquipmentCount2;
-      rec = genericRecord;
+      GenericRecord<PJFREquipmentCount> rec = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
+      rec.Data = new PJFREquipmentCount { PrimaryKey = entity.PrimaryKey };
       if (rec.FetchEQ(0, true))
       {
         // A differing stamp means another user saved the row after this entity was read.
@@ -133,11 +117,11 @@ namespace VelreLor.AcctgInfrastructure.Repositories
           // Releases the lock taken by the fetch before throwing, so the row is not left locked.
           // The conflict carries the current stored row for the caller.
           rec.UnlockAllRecords();
-          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREquipmentCount has changed.", Array.Empty<object>()), (object) rec.Data);
+          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREquipmentCount has changed.", Array.Empty<object>()), rec.Data);
         }
       }
       else
-        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREquipmentCount has changed.", Array.Empty<object>()), (object) null);
+        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREquipmentCount has changed.", Array.Empty<object>()), null);
     }
 
     /// <summary>
@@ -146,20 +130,20 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     /// </summary>
     public ushort GetFieldLength<PJFREquipmentCount>(string propertyName)
     {
-      ushort num = 0;
+      ushort fieldLength = 0;
       if (this._fileNum != 0)
       {
         try
         {
-          GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
+          GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
           int fieldNum = genericRecord.Dictionary.GetFieldNum(this.DataMapper.GetFieldMapping(propertyName));
-          num = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
+          fieldLength = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
         }
         catch (Exception ex)
         {
         }
       }
-      return num;
+      return fieldLength;
     }
 
     public override void Initialize(PJFREquipmentCount entity)
@@ -202,7 +186,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
       if (this._fileNum == 0)
         throw new NotImplementedException();
       List<PJFREquipmentCount> pjfrEquipmentCountList = new List<PJFREquipmentCount>();
-      GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, (IDataMapper) this.DataMapper, (List<string>) null);
+      GenericRecord<PJFREquipmentCount> genericRecord = new GenericRecord<PJFREquipmentCount>(this._fileNum, this._dataFolder, 2, this.DataMapper, null);
       genericRecord.Data = new PJFREquipmentCount()
       {
         Field_Report_Index = fieldReportIndex

@@ -35,7 +35,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
       if (this._fileNum == 0)
         throw new NotImplementedException();
       List<PJFREventCount> pjfrEventCountList = new List<PJFREventCount>();
-      GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
+      GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
       genericRecord.Data = new PJFREventCount()
       {
         Field_Report_Index = fieldReportIndex
@@ -76,20 +76,15 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
-        GenericRecord<PJFREventCount> rec = genericRecord;
-        PJFREventCount pjfrEventCount1 = new PJFREventCount();
-        pjfrEventCount1.PrimaryKey = key;
-        PJFREventCount pjfrEventCount2 = pjfrEventCount1;
-        rec.Data = pjfrEventCount2;
-        rec = genericRecord;
+        GenericRecord<PJFREventCount> rec = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
+        rec.Data = new PJFREventCount { PrimaryKey = key };
         if (rec.FetchEQ(0, false))
         {
           rec.Data.RepositoryQualifiedName = "VelreLor.AcctgInfrastructure.Repositories.PJFREventCountRepository";
           return rec.Data;
         }
       }
-      return (PJFREventCount) null;
+      return null;
     }
 
     /// <summary>
@@ -100,9 +95,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
-        genericRecord.Data = entity;
-        GenericRecord<PJFREventCount> rec = genericRecord;
+        GenericRecord<PJFREventCount> rec = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
+        rec.Data = entity;
         rec.Insert();
         if (rec.FetchEQ(0, false))
           return;
@@ -117,13 +111,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
-        GenericRecord<PJFREventCount> rec = genericRecord;
-        PJFREventCount pjfrEventCount1 = new PJFREventCount();
-        pjfrEventCount1.PrimaryKey = key;
-        PJFREventCount pjfrEventCount2 = pjfrEventCount1;
-        rec.Data = pjfrEventCount2;
-        rec = genericRecord;
+        GenericRecord<PJFREventCount> rec = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
+        rec.Data = new PJFREventCount { PrimaryKey = key };
         if (!rec.FetchEQ(0, true))
           return;
         rec.Delete();
@@ -138,13 +127,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum == 0)
         return;
-      GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
-      GenericRecord<PJFREventCount> rec = genericRecord;
-      PJFREventCount pjfrEventCount1 = new PJFREventCount();
-      pjfrEventCount1.PrimaryKey = entity.PrimaryKey;
-      PJFREventCount pjfrEventCount2 = pjfrEventCount1;
-      rec.Data = pjfrEventCount2;
-      rec = genericRecord;
+      GenericRecord<PJFREventCount> rec = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
+      rec.Data = new PJFREventCount { PrimaryKey = entity.PrimaryKey };
       if (rec.FetchEQ(0, true))
       {
         if (rec.Data.DateTimeStamp.Equals(entity.DateTimeStamp))
@@ -157,11 +141,11 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         {
           // Releases the fetch lock before throwing, so the row stays editable by others.
           rec.UnlockAllRecords();
-          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREventCount has changed.", Array.Empty<object>()), (object) rec.Data);
+          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREventCount has changed.", Array.Empty<object>()), rec.Data);
         }
       }
       else
-        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREventCount has changed.", Array.Empty<object>()), (object) null);
+        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFREventCount has changed.", Array.Empty<object>()), null);
     }
 
     /// <summary>
@@ -169,20 +153,20 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     /// </summary>
     public ushort GetFieldLength<PJFREventCount>(string propertyName)
     {
-      ushort num = 0;
+      ushort fieldLength = 0;
       if (this._fileNum != 0)
       {
         try
         {
-          GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, (IDataMapper) this.DataMapper, (List<string>) null);
+          GenericRecord<PJFREventCount> genericRecord = new GenericRecord<PJFREventCount>(this._fileNum, this._dataFolder, 3, this.DataMapper, null);
           int fieldNum = genericRecord.Dictionary.GetFieldNum(this.DataMapper.GetFieldMapping(propertyName));
-          num = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
+          fieldLength = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
         }
         catch (Exception ex)
         {
         }
       }
-      return num;
+      return fieldLength;
     }
 
     public override void Initialize(PJFREventCount entity)

@@ -35,7 +35,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
       if (this._fileNum == 0)
         throw new NotImplementedException();
       List<PJFRExtraCount> pjfrExtraCountList = new List<PJFRExtraCount>();
-      GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
+      GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
       genericRecord.Data = new PJFRExtraCount()
       {
         Field_Report_Index = fieldReportIndex
@@ -75,20 +75,15 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
-        GenericRecord<PJFRExtraCount> rec = genericRecord;
-        PJFRExtraCount pjfrExtraCount1 = new PJFRExtraCount();
-        pjfrExtraCount1.PrimaryKey = key;
-        PJFRExtraCount pjfrExtraCount2 = pjfrExtraCount1;
-        rec.Data = pjfrExtraCount2;
-        rec = genericRecord;
+        GenericRecord<PJFRExtraCount> rec = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
+        rec.Data = new PJFRExtraCount { PrimaryKey = key };
         if (rec.FetchEQ(0, false))
         {
           rec.Data.RepositoryQualifiedName = "VelreLor.AcctgInfrastructure.Repositories.PJFRExtraCountRepository";
           return rec.Data;
         }
       }
-      return (PJFRExtraCount) null;
+      return null;
     }
 
     /// <summary>
@@ -99,9 +94,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
-        genericRecord.Data = entity;
-        GenericRecord<PJFRExtraCount> rec = genericRecord;
+        GenericRecord<PJFRExtraCount> rec = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
+        rec.Data = entity;
         rec.Insert();
         if (rec.FetchEQ(0, false))
           return;
@@ -116,13 +110,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum != 0)
       {
-        GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
-        GenericRecord<PJFRExtraCount> rec = genericRecord;
-        PJFRExtraCount pjfrExtraCount1 = new PJFRExtraCount();
-        pjfrExtraCount1.PrimaryKey = key;
-        PJFRExtraCount pjfrExtraCount2 = pjfrExtraCount1;
-        rec.Data = pjfrExtraCount2;
-        rec = genericRecord;
+        GenericRecord<PJFRExtraCount> rec = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
+        rec.Data = new PJFRExtraCount { PrimaryKey = key };
         if (!rec.FetchEQ(0, true))
           return;
         rec.Delete();
@@ -137,13 +126,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     {
       if (this._fileNum == 0)
         return;
-      GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
-      GenericRecord<PJFRExtraCount> rec = genericRecord;
-      PJFRExtraCount pjfrExtraCount1 = new PJFRExtraCount();
-      pjfrExtraCount1.PrimaryKey = entity.PrimaryKey;
-      PJFRExtraCount pjfrExtraCount2 = pjfrExtraCount1;
-      rec.Data = pjfrExtraCount2;
-      rec = genericRecord;
+      GenericRecord<PJFRExtraCount> rec = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
+      rec.Data = new PJFRExtraCount { PrimaryKey = entity.PrimaryKey };
       if (rec.FetchEQ(0, true))
       {
         if (rec.Data.DateTimeStamp.Equals(entity.DateTimeStamp))
@@ -157,11 +141,11 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         {
           // Unlocks the row fetched with a lock before the conflict is thrown.
           rec.UnlockAllRecords();
-          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFRExtraCount has changed.", Array.Empty<object>()), (object) rec.Data);
+          throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFRExtraCount has changed.", Array.Empty<object>()), rec.Data);
         }
       }
       else
-        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFRExtraCount has changed.", Array.Empty<object>()), (object) null);
+        throw new DataConflictWithObjectException(string.Format("Data Conflict:  PJFRExtraCount has changed.", Array.Empty<object>()), null);
     }
 
     /// <summary>
@@ -169,20 +153,20 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     /// </summary>
     public ushort GetFieldLength<PJFRExtraCount>(string propertyName)
     {
-      ushort num = 0;
+      ushort fieldLength = 0;
       if (this._fileNum != 0)
       {
         try
         {
-          GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, (IDataMapper) this.DataMapper, (List<string>) null);
+          GenericRecord<PJFRExtraCount> genericRecord = new GenericRecord<PJFRExtraCount>(this._fileNum, this._dataFolder, 4, this.DataMapper, null);
           int fieldNum = genericRecord.Dictionary.GetFieldNum(this.DataMapper.GetFieldMapping(propertyName));
-          num = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
+          fieldLength = (ushort) genericRecord.Dictionary.GetFieldDef(fieldNum).FieldLength;
         }
         catch (Exception ex)
         {
         }
       }
-      return num;
+      return fieldLength;
     }
 
     public override void Initialize(PJFRExtraCount entity)
