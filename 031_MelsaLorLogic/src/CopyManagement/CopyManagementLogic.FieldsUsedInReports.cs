@@ -259,28 +259,28 @@ namespace MelsaLor.Logic.CopyManagement
                         // Builds a connection-and-category key from the names behind the two
                         // indexes, such as "(rsales).(corders)" for connection "Sales" and
                         // category "Orders".
-                        var str = string.Concat("(", "R" + reportParams[reportPartIndex].Name
+                        var key = string.Concat("(", "R" + reportParams[reportPartIndex].Name
                             , ")", ".", "(", "C" + reportParams[reportPartIndex].Categories[reportParamIndex].Name
                             , ")");
                         // Keys are lowercased so names that differ only in case collapse into one
                         // entry.
-                        str = str.ToLower();
+                        key = key.ToLower();
 
-                        result = AddKeyIfMissing(result, str);
+                        result = AddKeyIfMissing(result, key);
 
                         // Swaps the index tokens, such as "(R0)" and "(C1)", in the query source
                         // name for the real connection and category names, so the key holds names
                         // rather than positions.
-                        str = element.Field.QuerySourceUniqueName.Replace(string.Format(referenceReportPartPrefix, reportPartIndex),
+                        key = element.Field.QuerySourceUniqueName.Replace(string.Format(referenceReportPartPrefix, reportPartIndex),
                             reportParams[reportPartIndex].Name);
-                        str = str.Replace(string.Format(referenceParamPrefix, reportParamIndex), reportParams[reportPartIndex].Categories[reportParamIndex].Name);
-                        str = str.ToLower();
+                        key = key.Replace(string.Format(referenceParamPrefix, reportParamIndex), reportParams[reportPartIndex].Categories[reportParamIndex].Name);
+                        key = key.ToLower();
 
-                        result = AddKeyIfMissing(result, str);
+                        result = AddKeyIfMissing(result, key);
 
                         // The field key comes from ResolveFieldName and is lowercased there.
-                        str = ResolveFieldName(element.Field.FieldUniqueName, reportParams);
-                        result = AddKeyIfMissing(result, str);
+                        key = ResolveFieldName(element.Field.FieldUniqueName, reportParams);
+                        result = AddKeyIfMissing(result, key);
                     }
                 }
             }
@@ -289,8 +289,8 @@ namespace MelsaLor.Logic.CopyManagement
             var reportRelationships = report.ReportRelationship;
             foreach (Relationship reportRelationship in reportRelationships)
             {
-                var str = ResolveFieldName(reportRelationship.ForgeinFieldUniqueName, reportParams);
-                result = AddKeyIfMissing(result, str);
+                var key = ResolveFieldName(reportRelationship.ForgeinFieldUniqueName, reportParams);
+                result = AddKeyIfMissing(result, key);
             }
 
             var reportFilterFields = report.ReportFilter.FilterFields;
@@ -304,13 +304,13 @@ namespace MelsaLor.Logic.CopyManagement
                     {
                         // string.Concat treats a null QuerySourceFieldName as empty, so the key
                         // then ends in "(f)".
-                        var str = string.Concat("(", "R" + reportFilterField.ConnectionName
+                        var key = string.Concat("(", "R" + reportFilterField.ConnectionName
                             , ")", ".", "(", "C" + reportFilterField.QuerySourceCategoryName
                             , ")", ".", "(", "D" + reportFilterField.SourceDataObjectName
                             , ")", ".", "(", "F" + reportFilterField.QuerySourceFieldName
                             , ")");
-                        str = str.ToLower();
-                        result = AddKeyIfMissing(result, str);
+                        key = key.ToLower();
+                        result = AddKeyIfMissing(result, key);
                     }
                 }
             }
