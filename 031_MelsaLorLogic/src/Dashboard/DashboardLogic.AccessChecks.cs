@@ -89,12 +89,12 @@ namespace MelsaLor.Logic.Dashboard
         {
             if (!MelsaLor.Logic.Authorization.AuthorizationService.HasPermission(P => P.Dashboards.Actions.Schedule))
             {
-                var tmp = dashboard.Subscriptions?.RemoveAll(x => true);
+                dashboard.Subscriptions?.RemoveAll(x => true);
             }
 
             if (!MelsaLor.Logic.Authorization.AuthorizationService.HasPermission(P => P.Dashboards.Actions.Subscribe))
             {
-                var tmp = dashboard.Subscriptions?.RemoveAll(x => true);
+                dashboard.Subscriptions?.RemoveAll(x => true);
             }
 
             if (!MelsaLor.Logic.Authorization.AuthorizationService.HasPermission(P => P.Dashboards.Actions.ConfigureAccessRights))
@@ -141,7 +141,7 @@ namespace MelsaLor.Logic.Dashboard
             // always ends with no subscriptions, whatever those checks allowed.
             if (!HasFullOrOwnedAccess(dashboard.Id, userId))
             {
-                var tmp = dashboard.Subscriptions?.RemoveAll(_ => true);
+                dashboard.Subscriptions?.RemoveAll(_ => true);
             }
         }
 
