@@ -6,7 +6,6 @@ using System.Linq;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Enums;
 using MelsaLor.Core;
-using S = System.String;
 using MelsaLor.Framework.Models;
 using Newtonsoft.Json;
 using MelsaLor.Framework.Models.Paging;
@@ -14,7 +13,7 @@ using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Logging;
 using MelsaLor.Framework.Models.Dashboard;
 
-using C = MelsaLor.SystemRepository.RDBMS.Constants.Tables;
+using Tables = MelsaLor.SystemRepository.RDBMS.Constants.Tables;
 using System.Transactions;
 
 namespace MelsaLor.SystemRepository.RDBMS
@@ -46,7 +45,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
             // The tenant id goes in as a string, and as null when the request has no tenant; which
             // rows that null matches is up to the SQL built below.
-            parameters.Add(C.ReportQuerySource.TenantId, reportPagedRequest.TenantId?.ToString());
+            parameters.Add(Tables.ReportQuerySource.TenantId, reportPagedRequest.TenantId?.ToString());
 
             // The same parameter set is reused for the count query, so both queries must use the
             // same parameter names.

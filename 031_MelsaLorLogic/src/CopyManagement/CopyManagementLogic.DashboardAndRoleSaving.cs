@@ -16,7 +16,7 @@ namespace MelsaLor.Logic.CopyManagement
     using Framework.Models.CopyManagement;
     using Framework.Models.Common;
     using Framework.Models.HierachyComparer;
-    using Dbe = MelsaLor.Framework.Models.DBStructure;
+    using DBStructure = MelsaLor.Framework.Models.DBStructure;
 
     #endregion using
 
@@ -26,8 +26,8 @@ namespace MelsaLor.Logic.CopyManagement
         /// Copies the source dashboard into the workspace tenant, saves it under a free name and
         /// records the source-to-target mapping in lookup.
         /// </summary>
-        private DashboardDefinition CopyDashboardForTenant(Dictionary<Guid?, List<Dbe.Dashboard>> lookup,
-            WorkspaceTenantDetail wspTenant, Dbe.Dashboard sourceDashboard)
+        private DashboardDefinition CopyDashboardForTenant(Dictionary<Guid?, List<DBStructure.Dashboard>> lookup,
+            WorkspaceTenantDetail wspTenant, DBStructure.Dashboard sourceDashboard)
         {
             DashboardDefinition targetDashboard = null;
             DashboardDefinition rootNeedToCopy = dashboardLogic.GetDashboard(sourceDashboard.Id);
