@@ -533,7 +533,7 @@ namespace Sage.MINOVIO.Security.Upgrade
                     FireProgressUpdateEvent(4);
                 }
 
-                // remove orphaned records #21550
+                // remove orphaned records
                 List<string> userIDS = new List<string>();
                 // The role id list is loaded once and reused for the role-user, role-category and
                 // role-activity cleanups below.
