@@ -372,7 +372,7 @@ namespace MelsaLor.Framework.Utility
                 // Group data returns the raw values keyed by the group field, and only in
                 // group-level subqueries.
                 case "GROUP DATA":
-                    // CHART-10779: Show in subtotal, grand total ans side total
+                    // Show in subtotal, grand total ans side total
                     // If groupBy is empty, it means that it is a grand total subquery, the subtotal will be null
                     if (string.IsNullOrWhiteSpace(groupBy))
                     {

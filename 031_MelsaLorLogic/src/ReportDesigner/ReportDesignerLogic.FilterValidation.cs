@@ -145,7 +145,7 @@ namespace MelsaLor.Logic.ReportDesigner {
                 // Filters typed as a guid or an array of guids skip every check below, including
                 // the required-value, duplicate-alias and operator checks.
                 if (filter.DataType == null || !filter.DataType.Equals(GenericType.Guid, System.StringComparison.OrdinalIgnoreCase) && !filter.DataType.Equals(GenericType.ArrayGuid, System.StringComparison.OrdinalIgnoreCase)) {
-                    //validate filter value match filter field datatype. If DataType is guid or array guid we ignore the validation (IM-2847)
+                    //validate filter value match filter field datatype. If DataType is guid or array guid we ignore the validation
                     if (!FilterFieldOperator.ValidateFilterDataType(filter.OperatorId, filter.DataType, filter.Value)) {
                         invalidFilterDatatypeFields.Add(filter);
                     }

@@ -5,7 +5,7 @@ using VelreLor.AccountingCore.Entities;
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// (CRE-1156) IJCMExtraRepository extends IEnhancedRepository for use with JCMExtra object
+    /// IJCMExtraRepository extends IEnhancedRepository for use with JCMExtra object
     /// </summary>
     public interface IJCMExtraRepository : IEnhancedRepository<JCMExtra, JCMExtraKey>
     {

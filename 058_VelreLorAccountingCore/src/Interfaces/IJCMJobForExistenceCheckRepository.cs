@@ -3,7 +3,7 @@ using VelreLor.AccountingCore.Entities;
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// (CRE-613) This object is for ESC use only, and is meant to quickly check if a Job exists and return
+    /// This object is for ESC use only, and is meant to quickly check if a Job exists and return
     /// <remarks>
     /// You should not need to remove, create, or modify this interface in any way, unless you want to add
     /// new methods specific to an underlying table

@@ -39,10 +39,10 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             if (_fileNum != 0)
             {
                 var rec = new GenericRecord<PJChangeRequest>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJChangeRequest { RFI_Index = rfiIndex, Job_Index = jobIndex } };
-                //based on DI-31258 - we are doing a GE fetch because in DevDB.E35 there are duplicate records if GetEQ is used
+                //we are doing a GE fetch because in DevDB.E35 there are duplicate records if GetEQ is used
                 if (rec.FetchGE(64))
                 {
-                    //DI-12391 - On debug, it would skip the code lines below, because (found after DI-12411 and should be part of this), the FetchGE will return whether it returned exactly what was requested.
+                    //On debug, it would skip the code lines below, because the FetchGE will return whether it returned exactly what was requested.
                     //If it's not exactly equal, it will return false. The data this call is retrieving has two Change Requests in it, so the fetch works,
                     //but evaluates to false. Changing to FetchGE, also added the same comparison back, so if the change requests are wrong, it still will not return.
                     if (rec.Data.Job_Index.Equals(jobIndex) && rec.Data.RFI_Index.Equals(rfiIndex))
@@ -85,10 +85,10 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             if (_fileNum != 0)
             {
                 var rec = new GenericRecord<PJChangeRequest>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJChangeRequest { Job_Index = jobindex, Sequence = sequence } };
-                //based on DI-31258 - we are doing a GE fetch because in DevDB.E35 there are duplicate records if GetEQ is used
+                //we are doing a GE fetch because in DevDB.E35 there are duplicate records if GetEQ is used
                 if (rec.FetchGE(54))
                 {
-                    //DI-12391 - On debug, it would skip the code lines below, because (found after DI-12411 and should be part of this), the FetchGE will return whether it returned exactly what was requested.
+                    //On debug, it would skip the code lines below, because the FetchGE will return whether it returned exactly what was requested.
                     //If it's not exactly equal, it will return false. The data this call is retrieving has two Change Requests in it, so the fetch works,
                     //but evaluates to false. Changing to FetchGE, also added the same comparison back, so if the change requests are wrong, it still will not return.
                     if (rec.Data.Job_Index.Equals(jobindex) && rec.Data.Sequence.Equals(sequence))

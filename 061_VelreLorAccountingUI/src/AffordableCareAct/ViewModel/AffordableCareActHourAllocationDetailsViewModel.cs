@@ -658,7 +658,7 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
         /// </summary>
         public EmployeeDependentViewModel CreateNewDependentForInsert()
         {
-            // Defect 185224 - need to account for the field length limit.
+            // Need to account for the field length limit.
             EmployeeDependentViewModel item = new EmployeeDependentViewModel() { NameLength = mainViewModel.DependentNameLength };
             this.dependentsList.Add(item);
 

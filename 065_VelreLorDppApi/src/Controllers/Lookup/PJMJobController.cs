@@ -123,8 +123,7 @@ namespace VelreLor.DppApi.Controllers.Lookup
         ///     An <see cref="ApiSingleResponse{T}" /> of the <see cref="JobLookupDTO" /> with an empty result set for no-matching
         ///     results.
         /// </returns>
-        /// <remarks>This is specifically used for backward compatibility for requesting JC query information on remote sites.
-        /// See CTP-2528 for more information as to why this is necessary.</remarks>
+        /// <remarks>This is specifically used for backward compatibility for requesting JC query information on remote sites.</remarks>
         [HttpGet]
         [Route("jobindex")]
         [ResponseType(typeof(ApiSingleResponse<JobLookupDTO>))]

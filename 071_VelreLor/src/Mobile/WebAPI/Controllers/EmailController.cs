@@ -20,7 +20,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers
     public class EmailController : BaseApiController
     {
 
-        #region @CRE-5450 SuiteEmailSetup GetEmailPrefill
+        #region SuiteEmailSetup GetEmailPrefill
 
         /// <summary>
         /// Get Email prefill data from related Email Send Src, such as "PM_Letters", "PM_Submittals", "EN_Decision_Items"
@@ -48,7 +48,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers
         }
         #endregion
 
-        #region @CRE-5501 SuiteEmailSetup SendEmail
+        #region SuiteEmailSetup SendEmail
         /// <summary>
         /// Send an email.
         /// </summary>
@@ -71,7 +71,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers
         }
         #endregion
 
-        #region @CRE-5549 SuiteEmailSetup DEV IMPL - DEFAULT SENDER EMAIL FOR E&M CONFIGURATION
+        #region SuiteEmailSetup DEV IMPL - DEFAULT SENDER EMAIL FOR E&M CONFIGURATION
         /// <summary>
         /// Gets default sender email.
         /// </summary>
@@ -95,7 +95,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers
 
         #endregion
 
-        #region @CRE-5550 SuiteEmailSetup DEV IMPL - USE SMTP SETTING FOR E&M CONFIGUTATION
+        #region SuiteEmailSetup DEV IMPL - USE SMTP SETTING FOR E&M CONFIGUTATION
         /// <summary>
         /// Gets SMTP settings.
         /// </summary>
