@@ -463,7 +463,7 @@ namespace Sage.Business.STO.ServerMigrator
 
         #endregion
 
-        #region Flags - New for MCO Phase 2 Data Files Optimization
+        #region Flags
 
         public bool IsDataFolderValidation
         {
