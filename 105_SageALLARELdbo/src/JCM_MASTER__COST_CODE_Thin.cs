@@ -2,28 +2,20 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Sage.SQL;
-using SST = Sage.SQL.Transaction;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Linq;
-using Ary = System.Array;
 using ComparisonOperator = Sage.SQL.ComparisonOperator;
-using Con = System.Convert;
 using Database = Sage.SQL.Database;
-using DbCmd = Sage.SQL.Command;
-using DbReader = Sage.SQL.Reader;
 using DyadicOperator = Sage.SQL.DyadicOperator;
 using Exception = System.Exception;
 using Guid = System.Guid;
 using IComparer = System.Collections.IComparer;
-using InvalidOpEx = System.InvalidOperationException;
 using JsonIgnoreAttribute = Newtonsoft.Json.JsonIgnoreAttribute;
 using Math = System.Math;
 using OrderByDirection = Sage.SQL.OrderByDirection;
 using ProgressControl = Sage.Threading.Tasks.ProgressControl;
 using Regex = System.Text.RegularExpressions.Regex;
-using Sql = System.Data.SqlClient;
-using Tbl = Sage.SQL.Table;
 using Type = System.Type;
 
 namespace Sage.ALLAREL.dbo
@@ -996,7 +988,7 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 				case JCM_MASTER__COST_CODE_Thin.SQLColumns.Row_Version:
 					return Row_Version;
 				default:
-					throw new InvalidOpEx("Unknown SQL column Name");
+					throw new InvalidOperationException("Unknown SQL column Name");
 				}
 			}
 
@@ -1017,7 +1009,7 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 				case JCM_MASTER__COST_CODE_Thin.IndexedSQLColumns.Row_ID:
 					return Row_ID;
 				default:
-					throw new InvalidOpEx("Unknown indexed SQL column Name");
+					throw new InvalidOperationException("Unknown indexed SQL column Name");
 				}
 			}
 
@@ -1041,7 +1033,7 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 
 		#region Read Methods
 
-		public static void Read(DbReader reader, JCM_MASTER__COST_CODE_Thin item, ref int columnIndex)
+		public static void Read(Reader reader, JCM_MASTER__COST_CODE_Thin item, ref int columnIndex)
 		{
 			item._Id = reader.GetGuid(columnIndex++);
 			item._RowVersion = reader.GetByteArray(columnIndex++, 8);
@@ -1159,13 +1151,13 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 			reader.Command.Transaction.EnrollRecord(item);
 		}
 
-		public static void Read(DbReader reader, JCM_MASTER__COST_CODE_Thin item)
+		public static void Read(Reader reader, JCM_MASTER__COST_CODE_Thin item)
 		{
 			int columnIndex = 0;
 			Read(reader, item, ref columnIndex);
 		}
 
-		public static void Read(DbReader reader, PrimaryKeyContainer result)
+		public static void Read(Reader reader, PrimaryKeyContainer result)
 		{
 			while (reader.Read())
 			{
@@ -1179,7 +1171,7 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 			result._Dirty = false;
 		}
 
-		public static void Read(DbReader reader, List<JCM_MASTER__COST_CODE_Thin> orderedResult)
+		public static void Read(Reader reader, List<JCM_MASTER__COST_CODE_Thin> orderedResult)
 		{
 			while (reader.Read())
 			{
@@ -1203,19 +1195,19 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 				switch (column)
 				{
 				case IndexedSQLColumns.Job:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case IndexedSQLColumns.Extra:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case IndexedSQLColumns.Cost_Code:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case IndexedSQLColumns.Group_Cost_Code:
-					columnValues.Add(Con.ToBoolean(value));
+					columnValues.Add(Convert.ToBoolean(value));
 					break;
 				case IndexedSQLColumns.Row_ID:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				default:
 					columnValues.Add(value);
@@ -1236,34 +1228,34 @@ EXEC [dbo].[JCM_MASTER__COST_CODE_Thin¦B¦_Ids] @_Ids;", whereTerms, orderBy, p
 					columnValues.Add(Guid.Parse(value.ToString()));
 					break;
 				case SQLColumns.Job:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case SQLColumns.Extra:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case SQLColumns.Cost_Code:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case SQLColumns.Description:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case SQLColumns.Production_Unit_Desc:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case SQLColumns.Group_Cost_Code:
-					columnValues.Add(Con.ToBoolean(value));
+					columnValues.Add(Convert.ToBoolean(value));
 					break;
 				case SQLColumns.Accumulate_As:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case SQLColumns.Cost_Unit_Description:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case SQLColumns.Row_ID:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				case SQLColumns.Row_Version:
-					columnValues.Add(Con.ToString(value));
+					columnValues.Add(Convert.ToString(value));
 					break;
 				default:
 					columnValues.Add(value);
