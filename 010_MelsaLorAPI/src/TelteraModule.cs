@@ -108,7 +108,7 @@ namespace MelsaLor.API
 
         private static Guid? ParseTenant(string tenant)
         {
-            return string.IsNullOrEmpty(tenant) ? (Guid?)null : Guid.Parse(tenant);
+            return string.IsNullOrEmpty(tenant) ? null : Guid.Parse(tenant);
         }
     }
 }

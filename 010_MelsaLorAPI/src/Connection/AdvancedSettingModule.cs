@@ -34,7 +34,7 @@ namespace MelsaLor.API.Connection
                     // A non-empty id that is not a valid Guid makes the constructor throw
                     // FormatException, unlike the defaultTheme route, which uses NullOrGuid. An
                     // empty or absent id passes null, meaning no specific tenant.
-                    Guid? tenantGuid = (!string.IsNullOrEmpty(id)) ? new Guid(id) : (Guid?)null;
+                    Guid? tenantGuid = (!string.IsNullOrEmpty(id)) ? new Guid(id) : null;
                     var setting = advancedSettingLogic.GetPerformanceSettings(tenantGuid);
                     return JsonUtcResult.CreateResponse(setting);
                 });
@@ -46,7 +46,7 @@ namespace MelsaLor.API.Connection
 
                 return ExecuteInMornitoringContext(false, id, () =>
                 {
-                    Guid? tenantGuid = (!string.IsNullOrEmpty(id)) ? new Guid(id) : (Guid?)null;
+                    Guid? tenantGuid = (!string.IsNullOrEmpty(id)) ? new Guid(id) : null;
                     var setting = advancedSettingLogic.GetOtherSettings(tenantGuid);
                     return JsonUtcResult.CreateResponse(setting);
                 });
@@ -70,7 +70,7 @@ namespace MelsaLor.API.Connection
                     var tenantIdStr = (string)parameters.tenantId;
                     // Same rule as the other GET routes: an empty id means null, and a malformed
                     // id throws.
-                    Guid? tenantId = (string.IsNullOrEmpty(tenantIdStr)) ? null : (Guid?)new Guid(tenantIdStr);
+                    Guid? tenantId = (string.IsNullOrEmpty(tenantIdStr)) ? null : new Guid(tenantIdStr);
                     var categories = advancedSettingLogic.GetDataSourceCategories(tenantId);
                     return JsonUtcResult.CreateResponse(categories);
                 });
@@ -102,7 +102,7 @@ namespace MelsaLor.API.Connection
                 return ExecuteInMornitoringContext(false, (object)parameters, () =>
                 {
                     var tenantIdStr = (string)parameters.tenantId;
-                    Guid? tenantId = (string.IsNullOrEmpty(tenantIdStr)) ? null : (Guid?)new Guid(tenantIdStr);
+                    Guid? tenantId = (string.IsNullOrEmpty(tenantIdStr)) ? null : new Guid(tenantIdStr);
                     var settings = advancedSettingLogic.GetSecuritySettings(tenantId);
                     return JsonUtcResult.CreateResponse(settings);
                 });
@@ -124,7 +124,7 @@ namespace MelsaLor.API.Connection
                 string tenantStr = this.Request.Query.tenantId;
                 // The tenant comes from the query string, not the route. Guid.Parse throws on a
                 // malformed value before the monitoring context is entered.
-                Guid? tenant = string.IsNullOrEmpty(tenantStr) ? null : (Guid?)Guid.Parse(tenantStr);
+                Guid? tenant = string.IsNullOrEmpty(tenantStr) ? null : Guid.Parse(tenantStr);
                 return ExecuteInMornitoringContext(false, dataValue, () =>
                 {
                     // The setting name is passed as a literal string here, while defaultTheme uses

@@ -367,7 +367,7 @@ namespace MelsaLor.API.Connection
                 {
                     // The explicit cast throws InvalidCastException if the logic returns anything
                     // other than PagedResult<List<object>>.
-                    PagedResult<List<object>> databaseNames = (PagedResult<List<object>>)dataModelLogic.LoadDatabaseMappingDatabaseNames(param);
+                    PagedResult<List<object>> databaseNames = dataModelLogic.LoadDatabaseMappingDatabaseNames(param);
                     return JsonUtcResult.CreateResponse(databaseNames);
                 });
             };

@@ -233,7 +233,7 @@ namespace MelsaLor.API.Connection
                 var result = ExecuteInMornitoringContext(true, null, () =>
                 {
                     // A null SecurityPolicy is passed explicitly. The cast picks this overload.
-                    var validated = userLogic.ValidateSecurityQuestion(user, (SecurityPolicy)null);
+                    var validated = userLogic.ValidateSecurityQuestion(user, null);
                     // Unlike the neighbouring handlers, Success here carries the validation
                     // outcome itself and no Data is returned.
                     return JsonUtcResult.CreateResponse(new OperationResult() { Success = validated }, HttpStatusCode.OK);

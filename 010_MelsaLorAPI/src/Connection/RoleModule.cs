@@ -294,7 +294,7 @@ namespace MelsaLor.API.Connection
                     {
                         Id = Guid.Parse(roleId),
                         Active = active,
-                        TenantId = !string.IsNullOrEmpty(tenantId) ? Guid.Parse(tenantId) : (Guid?)null
+                        TenantId = !string.IsNullOrEmpty(tenantId) ? Guid.Parse(tenantId) : null
                     };
 
                 result.Success = roleLogic.UpdateRoleActivationStatus(changes);

@@ -76,7 +76,7 @@ namespace MelsaLor.API.CopyManagement
                 // The client may send the literal text "null" (in any case) as the tenant segment;
                 // it becomes a null tenant rather than a Guid.Parse failure. Any other value that
                 // is not a Guid throws.
-                Guid? tenantId = parameters.tenantId != null && !parameters.tenantId.Value.Equals("null", StringComparison.OrdinalIgnoreCase) ? Guid.Parse(parameters.tenantId.Value) : (Guid?)null;
+                Guid? tenantId = parameters.tenantId != null && !parameters.tenantId.Value.Equals("null", StringComparison.OrdinalIgnoreCase) ? Guid.Parse(parameters.tenantId.Value) : null;
                 // bool.Parse accepts only "true" or "false" in any case. Any other value makes the
                 // request fail with an exception.
                 bool onlyMyWorkspace = bool.Parse(parameters.onlyMyWorkspace);
@@ -114,7 +114,7 @@ namespace MelsaLor.API.CopyManagement
                 {
                     // Cast to object so the dynamic-free overload of CreateResponse receives the
                     // result whatever type DeleteWorkspace returns.
-                    return JsonUtcResult.CreateResponse((object)this.copyManagementLogic.DeleteWorkspace(workspaceId), HttpStatusCode.OK);
+                    return JsonUtcResult.CreateResponse(this.copyManagementLogic.DeleteWorkspace(workspaceId), HttpStatusCode.OK);
                 });
             };
             Post["/copy"] = parameters =>

@@ -214,7 +214,7 @@ namespace MelsaLor.API.Fusion
                     // An empty query source id becomes Guid.Empty and an empty tenant id becomes
                     // null. Non-empty malformed values throw from Guid.Parse.
                     Guid querySourceId = string.IsNullOrEmpty(param.QuerySourceId) ? Guid.Empty : Guid.Parse(param.QuerySourceId);
-                    Guid? tenantId = !string.IsNullOrEmpty(param.TenantId) ? Guid.Parse(param.TenantId) : (Guid?)null;
+                    Guid? tenantId = !string.IsNullOrEmpty(param.TenantId) ? Guid.Parse(param.TenantId) : null;
                     var isRunningField = false;
                     var isCompositeField = false;
                     var result = fusionLogic.ValidateDataModelExpression(querySourceId, param.Expression, param.TelteraDataType, ref isRunningField, ref isCompositeField, param.QuerySourceFieldId, tenantId);

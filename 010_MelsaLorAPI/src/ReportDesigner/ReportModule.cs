@@ -486,7 +486,7 @@ namespace MelsaLor.API.ReportDesigner
 
             Get["/validateEmbeddedReport/{tenantId?}"] = parameters =>
                 this.ExecuteInMornitoringContext(false,
-                    Guid.TryParse((string)parameters.tenantId, out Guid x) ? (object)x : null, () =>
+                    Guid.TryParse((string)parameters.tenantId, out Guid x) ? x : null, () =>
                         reportDesignerLogic.ValidateEmbeddedReport((string)Request.Query.reportId, (string)Request.Query.reportName, (string)Request.Query.reportPartName, ParseGuid((string)parameters.tenantId)));
 
             Post["/updateRenderingTime"] = parameters =>
@@ -572,12 +572,12 @@ namespace MelsaLor.API.ReportDesigner
 
         internal static Guid? ParseGuid(string value)
         {
-            return Guid.TryParse(value, out Guid id) ? id : (Guid?)null;
+            return Guid.TryParse(value, out Guid id) ? id : null;
         }
 
         private static int? ParseInt(string value)
         {
-            return int.TryParse(value, out int number) ? number : (int?)null;
+            return int.TryParse(value, out int number) ? number : null;
         }
 
         private static T ParseEnum<T>(string value) where T : struct

@@ -233,7 +233,7 @@ namespace MelsaLor.API.SystemSetting
             {
                 // The cast needs GetCategorySetting to return a List<object> at runtime. Any other
                 // type throws InvalidCastException.
-                var result = (List<object>)systemSettingLogic.GetCategorySetting();
+                var result = systemSettingLogic.GetCategorySetting();
 
                 return Response.AsJson(result, HttpStatusCode.OK);
             }, false, "", "", "");

@@ -35,7 +35,7 @@ namespace MelsaLor.API.Tenant
                 // An empty or missing id becomes a null tenant, which is passed on as is; any
                 // other text that is not a Guid makes Guid.Parse throw before the monitoring
                 // context starts.
-                Guid? tenant = !string.IsNullOrEmpty(tenantId) ? Guid.Parse(tenantId) : (Guid?)null;
+                Guid? tenant = !string.IsNullOrEmpty(tenantId) ? Guid.Parse(tenantId) : null;
                 // Sending the header "Prefer: return=minimal" empties the access and scheduling
                 // role lists in the reply, which keeps large role sets out of the payload.
                 bool minimal = Request.Headers["Prefer"].Contains("return=minimal");
