@@ -14,10 +14,10 @@ namespace MelsaLor.Core.CalculatedFields
         /// </summary>
         private void PerformOperator(OperatorToken operatorToken, Func<object, object, object> evaluate)
         {
-            ((BinaryToken)operatorToken).LeftToken.Accept(this);
-            dynamic leftValue = Context[((BinaryToken)operatorToken).LeftToken.TokenId];
-            ((BinaryToken)operatorToken).RighToken.Accept(this);
-            dynamic righValue = Context[((BinaryToken)operatorToken).RighToken.TokenId];
+            operatorToken.LeftToken.Accept(this);
+            dynamic leftValue = Context[operatorToken.LeftToken.TokenId];
+            operatorToken.RighToken.Accept(this);
+            dynamic righValue = Context[operatorToken.RighToken.TokenId];
 
             // A missing operand makes the whole result null, and evaluate is never called.
             if (leftValue == null || righValue == null)
@@ -29,10 +29,10 @@ namespace MelsaLor.Core.CalculatedFields
             // Short-circuit order matters: conversion stops at the first attempt that succeeds,
             // trying the left value first. If none succeeds, evaluate still runs on the
             // unconverted values.
-            var converted = TryConvertValue(((BinaryToken)operatorToken).LeftToken, ((BinaryToken)operatorToken).RighToken, ref leftValue, righValue)
-                || TryConvertValue(((BinaryToken)operatorToken).RighToken, ((BinaryToken)operatorToken).LeftToken, ref righValue, leftValue)
-                || TryConvertOtherValue(((BinaryToken)operatorToken).LeftToken, ((BinaryToken)operatorToken).RighToken, leftValue, ref righValue)
-                || TryConvertOtherValue(((BinaryToken)operatorToken).RighToken, ((BinaryToken)operatorToken).LeftToken, righValue, ref leftValue);
+            var converted = TryConvertValue(operatorToken.LeftToken, operatorToken.RighToken, ref leftValue, righValue)
+                || TryConvertValue(operatorToken.RighToken, operatorToken.LeftToken, ref righValue, leftValue)
+                || TryConvertOtherValue(operatorToken.LeftToken, operatorToken.RighToken, leftValue, ref righValue)
+                || TryConvertOtherValue(operatorToken.RighToken, operatorToken.LeftToken, righValue, ref leftValue);
 
             Context[operatorToken.TokenId] = evaluate(leftValue, righValue);
         }

@@ -22,7 +22,7 @@ namespace MelsaLor.Core.CalculatedFields
             if (leftValue != null && leftValue.GetType().Name == "DateTimeOffset")
                 leftValue = leftValue.ToString();
 
-            return compareFunction((object)leftValue, (object)rightValue);
+            return compareFunction(leftValue, rightValue);
         }
 
         private List<object> ExecuteSubTreForRecords(Token subTree)

@@ -36,13 +36,13 @@ namespace MelsaLor.Core.Fusion
         protected object CalculateExpression(List<IDictionary<string, object>> records, object currentRecord,
             string expression, bool replaceExpressionField = true)
         {
-            var visitor = new CalculatedFieldExpressionVisitor(records, (dynamic)currentRecord, contextData) as CalculatedFieldExpressionVisitor;
+            var visitor = new CalculatedFieldExpressionVisitor(records, (dynamic)currentRecord, contextData);
 
             var grandExpression = new GrandTotalFieldExpressionEvaluation(
                 contextData, contextData.AllSelectedFields, expression, contextData.AllSupportedFunctions, replaceExpressionField);
 
             var expressions = grandExpression.BuildTree();
-            expressions.Accept(visitor as ExpressionVisitor);
+            expressions.Accept(visitor);
             // The value of the whole expression is read from the visitor's context, keyed by the
             // root token.
             return visitor.Context[expressions.TokenId];

@@ -592,8 +592,8 @@ namespace MelsaLor.Core.Fusion
             }
             // A null side is treated as empty, which lets default rows or missing rows combine
             // without failing.
-            var firstDictionary = firstObject ?? (IDictionary<string, object>)new Dictionary<string, object>();
-            var secondDictionary = secondObject ?? (IDictionary<string, object>)new Dictionary<string, object>();
+            var firstDictionary = firstObject ?? new Dictionary<string, object>();
+            var secondDictionary = secondObject ?? new Dictionary<string, object>();
             var combinedDictionary = new Dictionary<string, object>();
 
             // Keys are copied in order, so on a name clash the second row's value wins.

@@ -38,7 +38,7 @@ namespace MelsaLor.Core.Fusion
             var queryTreeNodeRunning = (RunningOperator)queryTreeNode;
             // The child must already be stored under its id, or the lookup throws
             // KeyNotFoundException.
-            var childOperatorData = dataStorage[((UnaryOperator)queryTreeNodeRunning).ChildOperand.Id];
+            var childOperatorData = dataStorage[queryTreeNodeRunning.ChildOperand.Id];
 
             // These are the fields to compute, not sort keys; nothing here sorts, so cumulative
             // values follow the incoming row order.

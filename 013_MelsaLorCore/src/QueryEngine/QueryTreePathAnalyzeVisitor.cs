@@ -123,24 +123,24 @@ namespace MelsaLor.Core.QueryEngine
                 // Unlike the unary operators, a join does not overwrite an existing priority. If a
                 // node is shared with another parent, the first parent to reach it keeps its
                 // value.
-                if (!this.queryTreeExecutionInfoPriority.ContainsKey(((BinaryOperator)joinOperator).RightOperation.Id))
+                if (!this.queryTreeExecutionInfoPriority.ContainsKey(joinOperator.RightOperation.Id))
                 {
-                    this.queryTreeExecutionInfoPriority[((BinaryOperator)joinOperator).RightOperation.Id] = executionPriority + ExecutionPriority.JoinBottom;
+                    this.queryTreeExecutionInfoPriority[joinOperator.RightOperation.Id] = executionPriority + ExecutionPriority.JoinBottom;
                 }
 
                 if (databaseQueryable != DatabaseQueryable.None)
                 {
-                    this.VisitNotUsedReUsedNode(((BinaryOperator)joinOperator).RightOperation);
+                    this.VisitNotUsedReUsedNode(joinOperator.RightOperation);
                 }
 
-                if (!this.queryTreeExecutionInfoPriority.ContainsKey(((BinaryOperator)joinOperator).LeftOperation.Id))
+                if (!this.queryTreeExecutionInfoPriority.ContainsKey(joinOperator.LeftOperation.Id))
                 {
-                    this.queryTreeExecutionInfoPriority[((BinaryOperator)joinOperator).LeftOperation.Id] = executionPriority + ExecutionPriority.JoinTop;
+                    this.queryTreeExecutionInfoPriority[joinOperator.LeftOperation.Id] = executionPriority + ExecutionPriority.JoinTop;
                 }
 
                 if (databaseQueryable != DatabaseQueryable.None)
                 {
-                    this.VisitNotUsedReUsedNode(((BinaryOperator)joinOperator).LeftOperation);
+                    this.VisitNotUsedReUsedNode(joinOperator.LeftOperation);
                 }
             }
         }

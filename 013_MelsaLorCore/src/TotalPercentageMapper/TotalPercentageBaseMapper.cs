@@ -46,7 +46,7 @@ namespace MelsaLor.Core.TotalPercentageMapper
         {
             // Mappings are matched by field name alias; every mapping must hold that key or the
             // cast lookup throws.
-            var filteredMappings = ((List<dynamic>)contextData.SubTotalMapping).Where(x =>
+            var filteredMappings = contextData.SubTotalMapping.Where(x =>
             {
                 // Unless side total subtotals are asked for, rows that carry the group level key
                 // with an empty value are dropped; rows without the key at all are kept.

@@ -314,7 +314,7 @@ namespace MelsaLor.Core.Utility
 
                     // The cast to dynamic makes the null test run at runtime against whatever type
                     // the property path returned.
-                    if ((dynamic)propValue != null)
+                    if (propValue != null)
                     {
                         return true;
                     }
@@ -344,7 +344,7 @@ namespace MelsaLor.Core.Utility
                 {
                     var propValue = element.GetPropertyValueByPath(ElementProperty.SubReportIdPath);
 
-                    if ((dynamic)propValue != null)
+                    if (propValue != null)
                     {
                         // The dynamic value is converted to Guid at runtime, so a value that is
                         // not a Guid throws here.

@@ -15,7 +15,7 @@ namespace MelsaLor.Core
             if (value is DateTime date)
                 return date;
             DateTime parsed;
-            return DateTime.TryParse(Convert.ToString(value), out parsed) ? parsed : (DateTime?)null;
+            return DateTime.TryParse(Convert.ToString(value), out parsed) ? parsed : null;
         }
     }
 }

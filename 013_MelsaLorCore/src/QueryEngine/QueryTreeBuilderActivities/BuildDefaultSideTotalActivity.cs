@@ -45,7 +45,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                             grabbingFieldsMapping.Add(newFieldAlias, fieldAlias);
                         });
 
-                    ((List<dynamic>)totalQueryTree.ContextData.SubTotalMapping).ForEach(
+                    totalQueryTree.ContextData.SubTotalMapping.ForEach(
                         x =>
                         {
                             // Pivot-row fields and entries of a group level get an empty
@@ -69,7 +69,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                                 grabbingFieldsMapping.Add(newFieldAlias, newFieldAlias);
                             }
 
-                            ((List<dynamic>)this.Context.QueryTree.ContextData.SubTotalMapping).Add(x);
+                            Context.QueryTree.ContextData.SubTotalMapping.Add(x);
                         });
 
                     // The part definition is read from the total tree's original report, indexed

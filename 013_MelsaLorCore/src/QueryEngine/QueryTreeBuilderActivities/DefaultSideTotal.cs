@@ -123,7 +123,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             }
 
             var part = this.reportDefinition.ReportPart[this.reportPartIndex];
-            if ((object)part == null)
+            if (part == null)
             {
                 return false;
             }

@@ -276,7 +276,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
             EnsureFilterLogic(reportDefinition);
             ReportCommon.EnsureFilterLogic(reportDefinition);
 
-            var filterDefinition = filterSetting as ReportFilterSetting;
+            var filterDefinition = filterSetting;
             var parameterFilterFields = filterDefinition.FilterFields.Where(i => i.IsParameter).ToList();
             // A selection node is produced only for parameter filter fields. Non-parameter filters
             // give null here.
@@ -665,7 +665,7 @@ namespace MelsaLor.Core.QueryEngine.QueryTreeBuilderActivities
                         SourceAlias = wrappedField.RelationshipId.Equals(Guid.Empty) ? string.Empty : reportDefinition.ReportRelationship.First(m => m.Id == wrappedField.RelationshipId).Alias,
                         CalculatedTree = calculatedTree ?? wrappedField.CalculatedTree,
                         IsCrossFilter = filterItem.IsCrossFilter,
-                        Formating = useDateTimeFormatFunction ? (DataFormating)null : new DataFormating() { Format = filterItem.DataFormat },
+                        Formating = useDateTimeFormatFunction ? null : new DataFormating() { Format = filterItem.DataFormat },
                         Function = GetFunction(filterItem, wrappedField, useDateTimeFormatFunction),
                     };
 

@@ -32,8 +32,8 @@ namespace MelsaLor.Core.QueryEngine.NodeExecutors.FilterGenerators
         /// </summary>
         public Func<object, bool> NextAndLast30Days(string fieldName)
         {
-            var previous29days = (Func<IDictionary<string, object>,bool>)CreateFilterGenerators(-29, fieldName);
-            var next30days = (Func<IDictionary<string,object>,bool>) CreateFilterGenerators(30, fieldName);
+            var previous29days = CreateFilterGenerators(-29, fieldName);
+            var next30days = CreateFilterGenerators(30, fieldName);
             return t => previous29days((dynamic)t) || next30days((dynamic)t);
         }
 
