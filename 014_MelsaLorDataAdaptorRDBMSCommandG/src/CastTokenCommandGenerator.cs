@@ -42,7 +42,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         public override string GenerateSelfCommand(Token token)
         {
             var tok = token as DatabaseFunctionToken;
-            OrderedDictionary subTrees = ((DatabaseFunctionToken)tok).SubTrees;
+            OrderedDictionary subTrees = tok.SubTrees;
             var expression = this.visitor.NodeData[((Token)subTrees[DatabaseConstants.ExpressionKey]).TokenId];
             var dataSqlType = this.visitor.NodeData[((Token)subTrees[DatabaseConstants.DataTypeKey]).TokenId];
             return GenerateSelfCommand(expression, dataSqlType);

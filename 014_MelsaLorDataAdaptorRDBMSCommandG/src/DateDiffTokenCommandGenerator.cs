@@ -23,7 +23,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         public override string GenerateSelfCommand(Token token)
         {
             var intervalType = (DatabaseFunctionToken)token;
-            OrderedDictionary subTrees = ((DatabaseFunctionToken)intervalType).SubTrees;
+            OrderedDictionary subTrees = intervalType.SubTrees;
             string datePart = visitor.NodeData[((Token)subTrees[DatabaseConstants.DatePartKey]).TokenId];
             // The date part is expanded first; "dd" is then replaced with the dayofmonth entry.
             string fullDataPart = GetFullDatePart(datePart);

@@ -21,8 +21,8 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             var parameters = string.Empty;
             // Inner date-part arguments are used only when the date subtree is itself a database
             // function token.
-            var datePartFunction = ((DatabaseFunctionToken)dateFormatFunction).SubTrees[DatabaseConstants.DateKey] as DatabaseFunctionToken;
-            if (datePartFunction as DatabaseFunctionToken != null)
+            var datePartFunction = dateFormatFunction.SubTrees[DatabaseConstants.DateKey] as DatabaseFunctionToken;
+            if (datePartFunction != null)
             {
                 // Raw TokenString values are passed, not generated SQL, in the form ",part,date".
                 parameters = string.Format(",{0},{1}", GetParameter(datePartFunction, DatabaseConstants.DatePartKey), GetParameter(datePartFunction, DatabaseConstants.DateKey));

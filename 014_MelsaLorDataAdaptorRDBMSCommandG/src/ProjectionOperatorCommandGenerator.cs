@@ -21,7 +21,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             // not a Dictionary<string, object>.
             if (projectionOperator.IsTopProjection)
             {
-                ((Dictionary<string, object>)this.visitor.ContextData.TempData)["head"] = command;
+                visitor.ContextData.TempData["head"] = command;
             }
 
             return command;

@@ -80,7 +80,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
 
         protected virtual void RunPreExecution(string connectionString, FusionContextData context, IDataSourceAdaptor adaptor)
         {
-            var preExecution = (Dictionary<string, object>)context.PreExecution;
+            var preExecution = context.PreExecution;
             if (preExecution != null && preExecution.Count > 0)
             {
                 // Each entry maps a target table to a select. All rows returned by the select are
