@@ -315,18 +315,18 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL
                     var result = conn.Query(sqlQuery, parameters)
                                      .Select(r => new QuerySourceParameter
                                      {
-                                         Name = "@" + (r as dynamic).PARAMETER_NAME,
-                                         QuerySourceName = (r as dynamic).SPECIFIC_NAME,
-                                         Category = (r as dynamic).SPECIFIC_SCHEMA,
-                                         DataType = (r as dynamic).DATA_TYPE,
-                                         TelteraDataType = supportDataType.GetTelteraDataType((r as dynamic).DATA_TYPE),
-                                         InputMode = ((r as dynamic).PARAMETER_MODE + "")
+                                         Name = "@" + r.PARAMETER_NAME,
+                                         QuerySourceName = r.SPECIFIC_NAME,
+                                         Category = r.SPECIFIC_SCHEMA,
+                                         DataType = r.DATA_TYPE,
+                                         TelteraDataType = supportDataType.GetTelteraDataType(r.DATA_TYPE),
+                                         InputMode = (r.PARAMETER_MODE + "")
                                                            .Equals("IN", StringComparison.OrdinalIgnoreCase),
-                                         Result = (r as dynamic).ROUTINE_TYPE.Equals("FUNCTION", StringComparison.OrdinalIgnoreCase) &&
-                                                  string.IsNullOrEmpty((r as dynamic).PARAMETER_MODE + ""),
-                                         Position = (r as dynamic).ORDINAL_POSITION,
+                                         Result = r.ROUTINE_TYPE.Equals("FUNCTION", StringComparison.OrdinalIgnoreCase) &&
+                                                  string.IsNullOrEmpty(r.PARAMETER_MODE + ""),
+                                         Position = r.ORDINAL_POSITION,
                                          Value = DBNull.Value,
-                                         AllowDistinct = supportDataType.GetAllowDistinct((r as dynamic).DATA_TYPE)
+                                         AllowDistinct = supportDataType.GetAllowDistinct(r.DATA_TYPE)
                                      }).ToList();
                     return result;
                 }
@@ -369,11 +369,11 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL
                 var parameter = new { schema = specificSchema, name = specificName };
                 foreach (var item in conn.Query(sqlQuery, parameter))
                 {
-                    if (item != null && (item as dynamic).CREATE_PROCEDURE != null)
+                    if (item != null && item.CREATE_PROCEDURE != null)
                     {
                         // The routine definition arrives as bytes and is decoded as UTF-8 before
                         // it is split.
-                        string fullText = Encoding.UTF8.GetString((item as dynamic).CREATE_PROCEDURE);
+                        string fullText = Encoding.UTF8.GetString(item.CREATE_PROCEDURE);
                         // The definition is split on commas, and only the pieces that contain
                         // backtick-quoted text produce a parameter.
                         var sqlParameters = fullText.Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries)
@@ -381,16 +381,16 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL
                             .Where(s => s.Success)
                             .Select(s => new QuerySourceParameter
                             {
-                                Name = string.Format("{0}", (item as dynamic).Name ?? "").TrimStart('@'),
-                                QuerySourceName = (item as dynamic).Name,
-                                Category = (item as dynamic).db,
-                                TelteraDataType = supportDataType.GetTelteraDataType((item as dynamic).Type),
-                                InputMode = string.Format("{0}", (item as dynamic).Name ?? "")
+                                Name = string.Format("{0}", item.Name ?? "").TrimStart('@'),
+                                QuerySourceName = item.Name,
+                                Category = item.db,
+                                TelteraDataType = supportDataType.GetTelteraDataType(item.Type),
+                                InputMode = string.Format("{0}", item.Name ?? "")
                                                   .Trim()
                                                   .IndexOf("OUT", 0, StringComparison.OrdinalIgnoreCase) < 0,
-                                Result = (item as dynamic).Type != null,
+                                Result = item.Type != null,
                                 Value = "",
-                                AllowDistinct = supportDataType.GetAllowDistinct((item as dynamic).Type)
+                                AllowDistinct = supportDataType.GetAllowDistinct(item.Type)
                             }).ToList();
 
                         parameters.AddRange(sqlParameters);
@@ -434,7 +434,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL
             // Complete is never called on this scope, so work enlisted in it is rolled back when
             // the scope is disposed after the probe. The timeout uses integer division, so the
             // default 500 seconds gives 500 / 60 = 8 whole minutes.
-            using (new TransactionScope(TransactionScopeOption.Required, TimeSpan.FromMinutes((double)(commandTimeout / 60))))
+            using (new TransactionScope(TransactionScopeOption.Required, TimeSpan.FromMinutes(commandTimeout / 60)))
             using (var conn = new MySqlConnection(connectionString))
             {
                 conn.Open();
@@ -571,10 +571,10 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL
                 var parameter = new { TableNames = schemas };
                 var relationships = conn.Query(sqlQuery, parameter).Select(r => new Relationship
                 {
-                    JoinQuerySourceName = (r as dynamic).JoinCategoryName + '.' + (r as dynamic).JoinQuerySourceName,
-                    ForeignQuerySourceName = (r as dynamic).ForeignCategoryName + '.' + (r as dynamic).ForeignQuerySourceName,
-                    JoinFieldName = (r as dynamic).JoinFieldName,
-                    ForeignFieldName = (r as dynamic).ForeignFieldName
+                    JoinQuerySourceName = r.JoinCategoryName + '.' + r.JoinQuerySourceName,
+                    ForeignQuerySourceName = r.ForeignCategoryName + '.' + r.ForeignQuerySourceName,
+                    JoinFieldName = r.JoinFieldName,
+                    ForeignFieldName = r.ForeignFieldName
                 })
                 .ToList();
 

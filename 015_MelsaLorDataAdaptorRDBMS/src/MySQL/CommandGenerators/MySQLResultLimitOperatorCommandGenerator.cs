@@ -21,7 +21,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.MySQL.CommandGenerators
             var resultLimitOperator = treeNode as ResultLimitOperator;
             string resultLimitExpression = "{0} LIMIT {1}";
             var limit = string.Format(resultLimitExpression, childCommand, resultLimitOperator.Limit);
-            ((Dictionary<string, object>)visitor.ContextData.TempData)["Limit"] = limit;
+            visitor.ContextData.TempData["Limit"] = limit;
             return limit;
         }
     }
