@@ -82,7 +82,7 @@ namespace MelsaLor.Exporting
                 string.Equals(dataType, FieldDataTypes.DATA_TYPE_MONEY))
             {
                 decimal result;
-                if (decimal.TryParse((string) value, NumberStyles.Any, new CultureInfo("en-US"), out result))
+                if (decimal.TryParse(value, NumberStyles.Any, new CultureInfo("en-US"), out result))
                 {
                     return result;
                 }
@@ -90,7 +90,7 @@ namespace MelsaLor.Exporting
             else if (string.Equals(dataType, FieldDataTypes.DATA_TYPE_BIT))
             {
                 Boolean result;
-                if (Boolean.TryParse((string)value, out result))
+                if (Boolean.TryParse(value, out result))
                 {
                     return result;
                 }

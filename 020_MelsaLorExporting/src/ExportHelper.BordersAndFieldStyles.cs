@@ -173,7 +173,7 @@ namespace MelsaLor.Exporting
                 CellColor = BuildFormatRules(element, ElementConstants.CellColor),
                 TextColor = BuildFormatRules(element, ElementConstants.TextColor),
                 DataType = GetDataType(element),
-                CustomURL = ((dynamic)element.Properties[ElementConstants.Properties]).navigation.Value<string>("customUrl"),
+                CustomURL = element.Properties[ElementConstants.Properties].navigation.Value<string>("customUrl"),
                 ContainerName = containerName,
                 Position = position,
                 Visible = element.IsVisible()

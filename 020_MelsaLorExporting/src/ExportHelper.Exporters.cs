@@ -59,7 +59,7 @@ namespace MelsaLor.Exporting
         {
             var value = GetValue(key, record, columnMap, throwIfMissing);
             return decimal.TryParse(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture),
-                System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var number) ? number : (decimal?)null;
+                System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var number) ? number : null;
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace MelsaLor.Exporting
                     rows.Add(key, new List<object>());
                 }
                 rows[key].AddRange(valueElements.Select(x => GenerateData(x.Name, x.Name, "Total", AggregateConstants.Sum,
-                    (int)ExportConstants.HeaderText, 0, null, (int)ExportConstants.Value, ExportConstants.StaticValueMapping)));
+                    ExportConstants.HeaderText, 0, null, ExportConstants.Value, ExportConstants.StaticValueMapping)));
                 // A leaf group spans exactly one column per value element, e.g. three value
                 // elements give a span of 3.
                 return valueElements.Count;
@@ -45,7 +45,7 @@ namespace MelsaLor.Exporting
                 }
                 var mapping = column.Items.Cast<IDictionary<string, object>>().ToList().FirstOrDefault();
                 dynamic col = GenerateData(GetValueAsString(column.Key), column.FieldNameAlias, AggregateConstants.Sum,
-                        AggregateConstants.Count, (int)ExportConstants.HeaderText, 0, null, (int)ExportConstants.Value, mapping);
+                        AggregateConstants.Count, ExportConstants.HeaderText, 0, null, ExportConstants.Value, mapping);
                 rows[column.FieldNameAlias].Add(col);
                 // The span is the sum of the child spans, so two leaf children with three value
                 // elements give 6.
@@ -89,7 +89,7 @@ namespace MelsaLor.Exporting
                     dynamic mapping = fields != null ? GetMapping(valueElement.Name, fields.First(),
                         subTotalMapping, fieldNameAlias) : string.Empty;
                     dynamic col = GenerateData(mapping, valueElement.Name, "Total", AggregateConstants.Count,
-                        (int)ExportConstants.HeaderText, 1, "SubTotal");
+                        ExportConstants.HeaderText, 1, "SubTotal");
                     row.Add(col);
                 }
             }
