@@ -31,7 +31,7 @@ namespace MelsaLor.Exporting.Csv
             valueFields = reportPartGrid.Values.GetDisplayableElements();
             fields = exportData.Data.FieldsMapping;
             data = exportData.Data.Records;
-            isTabular = ((dynamic)((ReportPartContent)reportPartGrid).Properties[VisualizationProperty.GridDisplayType]).Tabular;
+            isTabular = reportPartGrid.Properties[VisualizationProperty.GridDisplayType].Tabular;
             dictColDT = new Dictionary<string, string>();
             // Add throws if the same name appears twice across column, row and value fields.
             colFields.ForEach(x => dictColDT.Add(x.Name, ExportHelper.GetDataType(x)));
