@@ -170,10 +170,10 @@ namespace MelsaLor.Exporting.Excel.Builder
         void _setSomeFields()
         {
             //Get list of all grouping fields.
-            groupingFields = ((ReportPartContent)ReportPartGrid).GetGroupingFields(true);
+            groupingFields = ReportPartGrid.GetGroupingFields(true);
 
             //Get list of all Calculated fields.
-            calculatedFields = ((ReportPartContent)ReportPartGrid).GetCalculatedFields();
+            calculatedFields = ReportPartGrid.GetCalculatedFields();
 
             // Get all separatedFields.
             separatedFields = Separators.Select(x => x.Field).ToList();

@@ -103,7 +103,7 @@ namespace MelsaLor.Exporting.Excel.Builder
         {
             // An empty record list returns the "no data" cell before any state is set, so none of
             // the mappings or styles are touched in that case.
-            if (((List<IDictionary<string, object>>)exportData.Data.Records).Count == 0)
+            if (exportData.Data.Records.Count == 0)
             {
                 return EmptyElement();
             }
@@ -159,8 +159,8 @@ namespace MelsaLor.Exporting.Excel.Builder
             var tableElement = new TableElement();
             // With separators the records are split into groups with separator and subtotal rows;
             // without them the whole record set becomes a single styled table.
-            ExportElement dataTable = Separators.Count > 0 ? BuildGrid((List<IDictionary<string, object>>)exportData.Data.Records, isRemoveHeaderForExport) :
-                BuildStyledTable((List<IDictionary<string, object>>)exportData.Data.Records, isRemoveHeaderForExport);
+            ExportElement dataTable = Separators.Count > 0 ? BuildGrid(exportData.Data.Records, isRemoveHeaderForExport) :
+                BuildStyledTable(exportData.Data.Records, isRemoveHeaderForExport);
             tableElement.AddChild(dataTable);
             if (GrandTotalValues.Count > 0)
             {
@@ -458,9 +458,9 @@ namespace MelsaLor.Exporting.Excel.Builder
                         // "_0", so Fields must contain that key in this case.
                         if (!SideTotalMapping.Any())
                         {
-                            key = new Tuple<string, FormatType, string>(Fields["_0"], FormatType.Undefined, ((dynamic)item).Key);
+                            key = new Tuple<string, FormatType, string>(Fields["_0"], FormatType.Undefined, item.Key);
                         }
-                        else if (!((IEnumerable<dynamic>)SideTotalMapping[j]).Any(x => ((dynamic)x).Key.Equals(((dynamic)item).Key)))
+                        else if (!((IEnumerable<dynamic>)SideTotalMapping[j]).Any(x => x.Key.Equals(item.Key)))
                         {
                             return;
                         }
@@ -468,7 +468,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                         {
                             key = new Tuple<string, FormatType, string>(alias, FormatType.Undefined,
                                 ((IEnumerable<dynamic>)SideTotalMapping[j])
-                                    .FirstOrDefault(x => ((dynamic)x).Key.Equals(((dynamic)item).Key)).Value);
+                                    .FirstOrDefault(x => x.Key.Equals(item.Key)).Value);
                             j++;
                         }
 

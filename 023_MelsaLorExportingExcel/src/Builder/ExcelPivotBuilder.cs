@@ -171,7 +171,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 // value-cell style for the current role and export mode.
                 if (!PivotObjectHead.PivotGrandTotal.Equals(cell.Type))
                 {
-                    ((dynamic)cell).TextStyle = ExcelHelper.GetTextStyleForValueCell(cell, RoleAssigned, IsExportData);
+                    cell.TextStyle = ExcelHelper.GetTextStyleForValueCell(cell, RoleAssigned, IsExportData);
                 }
                 var decimals = cell.Decimals;
                 var percentages = cell.Percent;
@@ -189,7 +189,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                 {
                     // Appends one '0' per decimal place after the ratio format, e.g. Decimals 2
                     // adds "00"; with no decimals the value is left unchanged.
-                    cellValue += decimals is null ? "" : BitLitteral.RATIO_FORMAT + new string('0', int.Parse(((dynamic)cell).Decimals.ToString(CultureInfo.InvariantCulture)));
+                    cellValue += decimals is null ? "" : BitLitteral.RATIO_FORMAT + new string('0', int.Parse(cell.Decimals.ToString(CultureInfo.InvariantCulture)));
                 }
 
                 table.InsertCell(new CellElement
@@ -199,7 +199,7 @@ namespace MelsaLor.Exporting.Excel.Builder
                     Value = cellValue,
                     ColspanCell = int.Parse(colSpan.ToString()),
                     RowspanCell = int.Parse(rowSpan.ToString()),
-                    TextStyle = ((dynamic)cell).TextStyle,
+                    TextStyle = cell.TextStyle,
                     BackgroundColor = (string)cellColorValue,
                     VerticalAlignment = (string)cellVerticalAlignmentValue,
                     TextAlignment = (string)cellHorizontalAlignmentValue,
