@@ -377,7 +377,7 @@ namespace MelsaLor.Exporting.Html.Builder
                     maxWidth = value;
                 }
             }
-            return (int)Math.Ceiling(maxWidth / (decimal)ValueConstantSet.DPI);
+            return (int)Math.Ceiling(maxWidth / ValueConstantSet.DPI);
         }
 
         private string RemoveCommonStringReplace(string content)

@@ -261,8 +261,8 @@ namespace MelsaLor.Exporting.Html.Builder
 
         public static string BuildSmartTag(ExportData data, IDictionary<string, object> record, string input, List<FormElement> formElements, List<FieldStyle> fieldsStyle)
         {
-            input = BuildTotalTag(false, input, record, formElements, fieldsStyle, (List<object>)data.Data.GrandTotalMapping);
-            input = BuildTotalTag(true, input, record, formElements, fieldsStyle, (List<object>)data.Data.SubTotalMapping);
+            input = BuildTotalTag(false, input, record, formElements, fieldsStyle, data.Data.GrandTotalMapping);
+            input = BuildTotalTag(true, input, record, formElements, fieldsStyle, data.Data.SubTotalMapping);
             input = BuildDateTimeTag(input);
 
             return input;

@@ -197,7 +197,7 @@ namespace MelsaLor.Exporting.Html.Builder
 			}
 
 			var groupByStatement = ExportHelper.BuildGroupByStatement(columns);
-			var groups = ((IEnumerable<IDictionary<string, object>>)records).AsQueryable().GroupBy(groupByStatement, "it");
+			var groups = records.AsQueryable().GroupBy(groupByStatement, "it");
 			// Dynamic LINQ groups the records by every non-repeating mapped column, so each
 			// distinct value combination renders one copy of the whole template. Example: 5
 			// records over 2 distinct column value sets give 2 copies.

@@ -65,9 +65,9 @@ namespace MelsaLor.Exporting.Html.Builder
                 //calculate the pdf width of other fields in the style definitions.
                 double pdfWidthOfOtherFieldsSubTable = pdfWidthOfOtherFields + StyleDefinitions.Sum(x =>
                 {
-                    if (!subCalculatedFields.Any(y => y.FieldNameAlias == ((StyleDefinition) x).Name))
+                    if (!subCalculatedFields.Any(y => y.FieldNameAlias == x.Name))
                         return 0d;
-                    double? width = ((StyleDefinition) x).FieldStyle.HeaderStyle.ColumnWidth;
+                    double? width = x.FieldStyle.HeaderStyle.ColumnWidth;
                     // A style with no column width set is counted at the default PDF column width.
                     return !width.HasValue ? ExportConstants.DefaultPdfColumnWidth : width.GetValueOrDefault();
                 });
@@ -95,9 +95,9 @@ namespace MelsaLor.Exporting.Html.Builder
         /// </summary>
         private double GetGroupFieldPdfWidth(HtmlStyleDefinition x)
         {
-            if (!GroupingFields.Any(y => y.FieldNameAlias == ((StyleDefinition)x).Name))
+            if (!GroupingFields.Any(y => y.FieldNameAlias == x.Name))
                 return 0;
-            double? width = ((StyleDefinition) x).FieldStyle.HeaderStyle.ColumnWidth;
+            double? width = x.FieldStyle.HeaderStyle.ColumnWidth;
             return !width.HasValue ? ExportConstants.DefaultPdfColumnWidth : width.GetValueOrDefault();
         }
 
@@ -106,9 +106,9 @@ namespace MelsaLor.Exporting.Html.Builder
         /// </summary>
         private double GetCalculatedFieldPdfWidth(HtmlStyleDefinition x)
         {
-            if (!CalculatedFields.Any(y => y.FieldNameAlias == ((StyleDefinition) x).Name))
+            if (!CalculatedFields.Any(y => y.FieldNameAlias == x.Name))
                 return 0;
-            double? width = ((StyleDefinition) x).FieldStyle.HeaderStyle.ColumnWidth;
+            double? width = x.FieldStyle.HeaderStyle.ColumnWidth;
             return !width.HasValue ? ExportConstants.DefaultPdfColumnWidth : width.GetValueOrDefault();
         }
         #endregion

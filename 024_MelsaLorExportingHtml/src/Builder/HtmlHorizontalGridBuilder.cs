@@ -61,7 +61,7 @@ namespace MelsaLor.Exporting.Html.Builder
             bool isRemoveHeaderForExport = false)
         {
             var htmlTables = new List<HtmlTag>();
-            this._maxCols = ExportHelper.GetExportColumnPerPage(((ReportPartContent)ReportPartGrid).Properties);
+            this._maxCols = ExportHelper.GetExportColumnPerPage(ReportPartGrid.Properties);
             this._hasColumnGroups = ExportHelper.HasColumnGroup(this.RowElements);
             this._columnGroupRow = ExportHelper.GetColumnGroupRow(this.RowElements);
             // Columns are split across pages only for PDF output with a positive per-page column
