@@ -96,7 +96,7 @@ namespace MelsaLor.Exporting.Word.Builder
 
                 // A part is never laid out narrower or shorter than its defined size; content only
                 // enlarges it.
-                var partWidth = Math.Max(localExportData.Definition.Width, (int)WordBuilderHelper.DxasToPixels(numberCharactersInTr));
+                var partWidth = Math.Max(localExportData.Definition.Width, WordBuilderHelper.DxasToPixels(numberCharactersInTr));
                 // Height is measured before the filter and dashboard paragraphs are prepended, so
                 // those extra elements never count toward the part's height.
                 var partHeigth = Math.Max(localExportData.Definition.Height, MeasureElements(elements, 0) / WordConstants.PIXEL_TO_INCH_RATIO);

@@ -102,7 +102,7 @@ namespace MelsaLor.Exporting.Word.Builder
             {
                 // Count is read dynamically; any value without a Count member falls back to 200
                 // through the catch, which still turns page splitting on.
-                count = ((dynamic)pageBreak).Count;
+                count = pageBreak.Count;
             }
             catch
             {

@@ -32,7 +32,7 @@ namespace MelsaLor.Exporting.Word.Builder
             RowsCount = RowElements.Count;
             var result = new List<OpenXmlElement>();
             ExportColumnsPerPage = ExportHelper.GetExportColumnPerPage(
-                ((ReportPartContent)ReportPartGrid).Properties);
+                ReportPartGrid.Properties);
             _hasColumnGroup = ExportHelper.HasColumnGroup(RowElements);
             _columnGroupRow = ExportHelper.GetColumnGroupRow(RowElements);
             // A setting of 0 means no paging, so the per-page limit is set to the record count and

@@ -37,8 +37,8 @@ namespace MelsaLor.Exporting.Word.Builder
         /// </summary>
         public virtual List<OpenXmlElement> BuildTitleDescription(ReportPartContent reportPart)
         {
-            OpenXmlElement title = string.IsNullOrEmpty(reportPart.Title.Text) ? null : BuildTextParagraph(reportPart.Title.Text, SerializeUtil.Serialize<StyleAttributes>((Dictionary<string, object>)reportPart.Title.Settings));
-            OpenXmlElement description = string.IsNullOrEmpty(reportPart.Description.Text) ? null : BuildTextParagraph(reportPart.Description.Text, SerializeUtil.Serialize<StyleAttributes>((Dictionary<string, object>)reportPart.Description.Settings));
+            OpenXmlElement title = string.IsNullOrEmpty(reportPart.Title.Text) ? null : BuildTextParagraph(reportPart.Title.Text, SerializeUtil.Serialize<StyleAttributes>(reportPart.Title.Settings));
+            OpenXmlElement description = string.IsNullOrEmpty(reportPart.Description.Text) ? null : BuildTextParagraph(reportPart.Description.Text, SerializeUtil.Serialize<StyleAttributes>(reportPart.Description.Settings));
 
             return new List<OpenXmlElement>
             {

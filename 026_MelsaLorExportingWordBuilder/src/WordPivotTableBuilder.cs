@@ -246,7 +246,7 @@ namespace MelsaLor.Exporting.Word.Builder
         /// <param name="records"></param>
         private void BuildPivotTableStructure(List<IDictionary<string, object>> records)
         {
-            var desiredColumns = ExportHelper.GetExportColumnPerPage(((ReportPartContent)ReportPartGrid).Properties);
+            var desiredColumns = ExportHelper.GetExportColumnPerPage(ReportPartGrid.Properties);
             // The report's own limit can only narrow the configured pivot limit; with no
             // configured limit the page width falls back to MaxColumnPerPage.
             _totalColumnLimit = ExportSetting.PivotColumnLimit != 0
@@ -343,10 +343,10 @@ namespace MelsaLor.Exporting.Word.Builder
             var tableCell = new TableCell();
             // Grand total cells skip value formatting and are drawn as header-styled text with
             // subtotal styling.
-            if ((data as dynamic).colName != Constants.GrandTotalString)
+            if (data.colName != Constants.GrandTotalString)
             {
                 // Apply value with pattern (if configured)
-                dynamic result = currentStyle != null ? ExportHelper.GetExportValue(((StyleDefinition) currentStyle).Name, data.value, PercentageFields, isApplyPercentage: true) : null;
+                dynamic result = currentStyle != null ? ExportHelper.GetExportValue(currentStyle.Name, data.value, PercentageFields, isApplyPercentage: true) : null;
                 var hasNoFixedWidthColumn = !ColumnElements.Any(x => x.Value == ReportConstants.WidthfixedColumnValue);
 
                 WordBuilderHelper.DrawDataCell(tableCell,

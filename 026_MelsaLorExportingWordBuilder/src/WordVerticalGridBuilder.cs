@@ -157,7 +157,7 @@ namespace MelsaLor.Exporting.Word.Builder
             }
 
             // Append the table row to the table            
-            var tableRowProperties = (TableRow)table.AppendChild(tableRow);
+            var tableRowProperties = table.AppendChild(tableRow);
             // Header rows count toward the row limit just like data rows.
             TotalRow = TotalRow + 1;
         }
