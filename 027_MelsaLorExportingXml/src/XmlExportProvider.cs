@@ -170,12 +170,12 @@ namespace MelsaLor.Exporting.Xml
             }
             xmlWriter.WriteEndElement();
 
-            if (((List<object>)data.Data.SubTotalMapping).Count > 0)
+            if (data.Data.SubTotalMapping.Count > 0)
             {
                 xmlWriter.WriteStartElement(Constants.Tags.GroupTotal);
                 // Subtotal values are read from the first record of the group; records must not be
                 // empty here or indexing fails.
-                WriteGridSubtotal(xmlWriter, (List<object>)data.Data.SubTotalMapping, records[0]);
+                WriteGridSubtotal(xmlWriter, data.Data.SubTotalMapping, records[0]);
                 // Only visible row and column elements that have a total type take part in the
                 // subtotal breakdown.
                 var groupingFields = reportPartGrid.Rows.GetVisibleElements().Concat(reportPartGrid.Columns.GetVisibleElements()).Where(p => p.GetTotalType() != TotalType.None).ToList();
@@ -186,22 +186,22 @@ namespace MelsaLor.Exporting.Xml
                     if (reportPartGrid.GridStyle != GridStyle.DetailWithIndividualTotals.ToString())
                     {
                         WriteTotal(xmlWriter,
-                                (List<object>)data.Data.FieldsMapping,
-                                (List<object>)data.Data.SubTotalMapping, groupingFields,
+                                data.Data.FieldsMapping,
+                                data.Data.SubTotalMapping, groupingFields,
                                 new List<IDictionary<string, object>>(records), false);
                     }
                 }
                 xmlWriter.WriteEndElement();
             }
 
-            if(((List<object>)data.Data.SideTotalMapping).Count > 0)
+            if(data.Data.SideTotalMapping.Count > 0)
             {
                 // Side totals use all visible row and column elements, with no filter on total
                 // type.
                 var groupingFields = reportPartGrid.Rows.GetVisibleElements().Concat(reportPartGrid.Columns.GetVisibleElements()).ToList();
                 xmlWriter.WriteStartElement(Constants.Tags.SideContent);
-                WriteTotal(xmlWriter, (List<object>)data.Data.FieldsMapping,
-                    (List<object>)data.Data.SideTotalMapping, groupingFields, new List<IDictionary<string, object>>(records), true);
+                WriteTotal(xmlWriter, data.Data.FieldsMapping,
+                    data.Data.SideTotalMapping, groupingFields, new List<IDictionary<string, object>>(records), true);
                 xmlWriter.WriteEndElement();
             }
         }
