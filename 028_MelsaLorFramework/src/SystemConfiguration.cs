@@ -61,7 +61,7 @@ namespace MelsaLor.Framework {
 		/// </summary>
 		public static void WriteDatabaseConfiguration(MelsaLor.Framework.Models.DBSetupInfo config) {
 			config.ConnectionString = A.__n21ade3108aec22a58372b4c5.__n4d7b3ef7300acf70c892d832(config.ConnectionString, PassPhrase);
-			MelsaLor.Utility.WebConfiguration.JsonConfigurationUtil.WriteConfig(A.i.tq(385), (object)config);
+			MelsaLor.Utility.WebConfiguration.JsonConfigurationUtil.WriteConfig(A.i.tq(385), config);
 			// Dropping the cached instance forces the next read to pick up the saved values.
 			instance = null;
 		}

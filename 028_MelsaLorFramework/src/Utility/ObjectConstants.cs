@@ -17,6 +17,6 @@ namespace MelsaLor.Framework.Utility
 
         private static readonly MemoryStream MsEmpty = new MemoryStream(0);
 
-        private static readonly byte BtStreamEmpty = (byte)0;
+        private static readonly byte BtStreamEmpty = 0;
     }
 }

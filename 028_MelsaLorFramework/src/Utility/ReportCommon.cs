@@ -660,7 +660,7 @@ namespace MelsaLor.Framework.Utility
 			// An id not found among the master's calculated fields is returned as is. A matched
 			// field is mapped to the sub-report field with an identical definition, and an empty
 			// string comes back when there is no such field.
-			var compareCalcField = masterReport.CalculatedFields.FirstOrDefault(field => field.Id == fieldId) ?? (QuerySourceField)null;
+			var compareCalcField = masterReport.CalculatedFields.FirstOrDefault(field => field.Id == fieldId) ?? null;
 
 			if (compareCalcField == null)
 			{

@@ -12,7 +12,7 @@ namespace MelsaLor.Framework.Utility
         {
             var text = StringConverter.ToText(value);
             bool result;
-            return bool.TryParse(text, out result) ? result : (bool?)null;
+            return bool.TryParse(text, out result) ? result : null;
         }
 
         public static string ToText(object value)

@@ -24,7 +24,7 @@ namespace MelsaLor.Framework.Utility
             SignedXml signedXml = new SignedXml(xmlDocument);
             //Adding the key for the signing function
             signedXml.KeyInfo = new KeyInfo();
-            signedXml.KeyInfo.AddClause(new RSAKeyValue((RSA)key));
+            signedXml.KeyInfo.AddClause(new RSAKeyValue(key));
             signedXml.SigningKey = key;
 
             Reference reference = new Reference();

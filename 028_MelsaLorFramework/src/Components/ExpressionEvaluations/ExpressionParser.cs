@@ -1220,8 +1220,8 @@ namespace MelsaLor.Framework.Components.ExpressionEvaluations
                 {
                     if (IsNumeric(token))
                     {
-                        Token at = (Token)Tokens[Tokens.Count - 1];
-                        Token at1 = (Token)Tokens[Tokens.Count - 2];
+                        Token at = Tokens[Tokens.Count - 1];
+                        Token at1 = Tokens[Tokens.Count - 2];
                         if (((at as SubtractOperatorToken != null) || (at as AddOperatorToken != null))
                         && (at1 as OpenToken) != null)
                         {

@@ -33,7 +33,7 @@ namespace MelsaLor.Framework.Models.Common
         }
 
         public CustomTimePeriod(string name, Func<int> days, DateTimeOperator dateTimeOperator)
-            : this(name, (Func<DateTime>)null, null, dateTimeOperator)
+            : this(name, null, null, dateTimeOperator)
         {
             Days = days;
         }

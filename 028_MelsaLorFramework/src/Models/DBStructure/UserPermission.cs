@@ -16,7 +16,7 @@ namespace MelsaLor.Framework.Models.DBStructure
     public class UserPermission : Entity
     {
         /// <summary>The role or user the permission is assigned to (AssignedTo holds its id).</summary>
-        public Guid? PrincipalId => Guid.TryParse(AssignedTo, out var id) ? id : (Guid?)null;
+        public Guid? PrincipalId => Guid.TryParse(AssignedTo, out var id) ? id : null;
         public bool IsFolder { get; set; }
         public string ReportName { get; set; }
         public int ExecutionType { get; set; }
