@@ -700,7 +700,7 @@ namespace MelsaLor.Logic.CopyManagement
             ret.DashBoardDefinition = this.dashboardLogic.GetDashboard(data.DashboardId);
 
             // The cast runs before the null check below, so a missing dashboard fails here.
-            var listResportId = ((Dashboard)ret.DashBoardDefinition).DashboardParts.Where(t => t.ReportId != null).Select(t => t.ReportId.GetValueOrDefault()).ToList();
+            var listResportId = ret.DashBoardDefinition.DashboardParts.Where(t => t.ReportId != null).Select(t => t.ReportId.GetValueOrDefault()).ToList();
             var reportKeys = new List<ReportKey>();
             foreach (var item in listResportId)
             {
@@ -715,7 +715,7 @@ namespace MelsaLor.Logic.CopyManagement
                 // is stored on the input object.
                 ret.SourceReports = this.repository.GetReportByIds(data.TenantId, listResportId);
                 ret.ReportDefinitions = this.GetReportDefinitions(reportKeys);
-                ret.SourceRoles = Repository.GetRoleByTenants(new List<Guid?>() { ((Dashboard)ret.DashBoardDefinition).TenantId.GetValueOrDefault() });
+                ret.SourceRoles = Repository.GetRoleByTenants(new List<Guid?>() { ret.DashBoardDefinition.TenantId.GetValueOrDefault() });
                 ret.SourceUserPermissions = Repository.GetUserPermissionBydDashboardReports<Dashboard>(new List<Guid>() { ret.DashBoardDefinition.Id })
                     .Where(x => x.AssignedType == AssignedType.Role || x.AssignedType == AssignedType.Role_And_User)
                     .GroupBy(x => x.DashboardId)
@@ -777,17 +777,17 @@ namespace MelsaLor.Logic.CopyManagement
                 var categoriesWithReports = this.dashboardLogic.GetDashboardsByCategory(request);
                 var dashboards = this.FlattenListCategory(categoriesWithReports);
                 var category = dashboards
-                    .Where(x => (string)((dynamic)x).CategoryName == (((Dashboard)workspace.DashBoardDefinition).CategoryName ?? string.Empty)
-                                    && (string)((dynamic)x).SubCategoryName == (((Dashboard)workspace.DashBoardDefinition).SubCategoryName ?? string.Empty))
+                    .Where(x => (string)((dynamic)x).CategoryName == (workspace.DashBoardDefinition.CategoryName ?? string.Empty)
+                                    && (string)((dynamic)x).SubCategoryName == (workspace.DashBoardDefinition.SubCategoryName ?? string.Empty))
                     .FirstOrDefault() as dynamic;
                 var allDashboardsInCategoryAndSubCategory = (List<Dashboard>)(category?.Dashboards ?? new List<Dashboard>());
-                ((Dashboard)workspace.DashBoardDefinition).Checked = true;
+                workspace.DashBoardDefinition.Checked = true;
 
                 // This fallback mirrors the report branch. With no category, no subcategory and no
                 // match, the first group with an empty CategoryName is searched.
-                if (string.IsNullOrEmpty(((Dashboard)workspace.DashBoardDefinition).CategoryName))
+                if (string.IsNullOrEmpty(workspace.DashBoardDefinition.CategoryName))
                 {
-                    if (string.IsNullOrEmpty(((Dashboard)workspace.DashBoardDefinition).SubCategoryName))
+                    if (string.IsNullOrEmpty(workspace.DashBoardDefinition.SubCategoryName))
                     {
                         if (allDashboardsInCategoryAndSubCategory.Count == 0)
                         {
@@ -801,7 +801,7 @@ namespace MelsaLor.Logic.CopyManagement
 
                 // Dashboards already in the destination are matched by name within the same
                 // category and subcategory, not by SourceId as reports are.
-                var sourceDashboards = allDashboardsInCategoryAndSubCategory.Where(x => ((Dashboard)workspace.DashBoardDefinition).Name.Equals(x.Name)).ToList();
+                var sourceDashboards = allDashboardsInCategoryAndSubCategory.Where(x => workspace.DashBoardDefinition.Name.Equals(x.Name)).ToList();
                 DashboardDefinition copiedDashboard = null;
                 try
                 {
@@ -1088,8 +1088,8 @@ namespace MelsaLor.Logic.CopyManagement
             List<Category> allCategories = new List<Category> { };
             if (categoryType == CategoryType.Dashboard)
             {
-                sourceCategoryName = ((Dashboard)workspace.DashBoardDefinition).CategoryName;
-                sourceSubCategoryName = ((Dashboard)workspace.DashBoardDefinition).SubCategoryName;
+                sourceCategoryName = workspace.DashBoardDefinition.CategoryName;
+                sourceSubCategoryName = workspace.DashBoardDefinition.SubCategoryName;
                 allCategories = this.dashboardLogic.GetDashboardCategoryTreeSturcture(destinationTenant.Id);
             }
             else
@@ -1275,7 +1275,7 @@ namespace MelsaLor.Logic.CopyManagement
                 try
                 {
                     newReportDefinition = this.dashboardLogic.SaveDashboard(
-                        copiedDashboard, true, keepOriginalId ? workspace.DashBoardDefinition.Id : (Guid?)null
+                        copiedDashboard, true, keepOriginalId ? workspace.DashBoardDefinition.Id : null
                     );
                     trySaving = false;
                 }

@@ -37,7 +37,7 @@ namespace MelsaLor.Logic.CopyManagement
         /// </summary>
         public object BuildSourceConnections()
         {
-            var sourceConnections = repository.GetConnections(((Report)sourceReportDefinition).TenantId);
+            var sourceConnections = repository.GetConnections(sourceReportDefinition.TenantId);
             // The report params must be fully loaded before they are flattened, because the
             // flattening reads their Categories and QuerySourceNames.
             ReportDefinitionUniqueNameToIdAdaptor.LoadReportParamFullInfo(new List<ReportDefinition> { sourceReportDefinition }, repository);

@@ -59,7 +59,7 @@ namespace MelsaLor.Logic.CopyManagement
             }
 
             // An empty tenantId stores null rather than Guid.Empty on the report itself.
-            copiedReportDefinition.TenantId = (tenantId != Guid.Empty) ? tenantId : (Guid?)null;
+            copiedReportDefinition.TenantId = (tenantId != Guid.Empty) ? tenantId : null;
             copiedReportDefinition.Version = 1;
 
             // Note: Must be new owner is current user copying

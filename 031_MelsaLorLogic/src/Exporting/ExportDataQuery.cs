@@ -167,7 +167,7 @@ namespace MelsaLor.Logic.Exporting
             // Stored permissions are loaded only when the definition has none. After that, only
             // Normal user-level assignments are kept.
             definition.Accesses = definition.Accesses != null && definition.Accesses.Count > 0 ? definition.Accesses : _Repository.SelectByField<UserPermission>(model => model.DashboardId, definition.Id).ToList();
-            definition.Accesses = definition.Accesses.Where(g => (int)g.AssignedType == (int)AssignedType.User && (int)g.State == (int)Constants.Entity.ModelState.Normal).ToList();
+            definition.Accesses = definition.Accesses.Where(g => (int)g.AssignedType == (int)AssignedType.User && g.State == (int)Constants.Entity.ModelState.Normal).ToList();
 
             CleanSensitiveInfoDashboardDefinitionForExported(definition);
 
@@ -721,7 +721,7 @@ namespace MelsaLor.Logic.Exporting
 
         private static Guid? GetReportId(HtmlNode reportContent)
         {
-            return Guid.TryParse(reportContent.Attributes["reportId"]?.Value, out Guid guid) ? guid : (Guid?)null;
+            return Guid.TryParse(reportContent.Attributes["reportId"]?.Value, out Guid guid) ? guid : null;
         }
 
         private bool IsLoggedIn()

@@ -64,7 +64,7 @@ namespace MelsaLor.Logic.ImportManagement
             Guid sourceId = report.Id;
             // A clone of the untouched source definition is stored under the source id, because
             // the steps below rewrite report in place.
-            var reportClone = (report as ReportDefinition).Clone<ReportDefinition>();
+            var reportClone = report.Clone<ReportDefinition>();
             Context.ReportKeeper.AddIfNotExist(sourceId, reportClone);
             var result = new ReportDefinition();
             var workspaceImportMappings = GetImportMappings(workspace.DatabaseMappings);
@@ -426,7 +426,7 @@ namespace MelsaLor.Logic.ImportManagement
                 // Matching goes by name only. Report and ParameterReport categories are searched
                 // together, and an unmatched name gives a category with Guid.Empty as its id.
                 var matchedCategory = destinationCategories.FirstOrDefault(c => c.Name.IsNullOrWhiteSpaceEqual(report.CategoryName));
-                report.CategoryId = matchedCategory != null ? matchedCategory.Id : (Guid?)null;
+                report.CategoryId = matchedCategory != null ? matchedCategory.Id : null;
                 report.Category = new Category
                 {
                     Id = report.CategoryId ?? Guid.Empty,
@@ -439,7 +439,7 @@ namespace MelsaLor.Logic.ImportManagement
                     // Sub-category names are searched over all categories, not only children of
                     // the matched category.
                     var matchedSubCategory = destinationCategories.FirstOrDefault(c => c.Name.IsNullOrWhiteSpaceEqual(report.SubCategoryName));
-                    report.SubCategoryId = matchedSubCategory != null ? matchedSubCategory.Id : (Guid?)null;
+                    report.SubCategoryId = matchedSubCategory != null ? matchedSubCategory.Id : null;
                     report.SubCategory = new Category
                     {
                         Id = report.SubCategoryId ?? Guid.Empty,

@@ -33,7 +33,7 @@ namespace MelsaLor.Logic.Notification
             systemNotifications.Add(new Item
 			{
 				Key = "UnSyncedDatasource",
-				Value = Convert.ToString((int)((Repository.CountChangedQuerySource(tenantId, new List<int>() { (int)QuerySourceStatus.NewItem, (int)QuerySourceStatus.DeletedTable, (int)QuerySourceStatus.DeletedColumn }, new List<int>() { (int)MelsaLor.Framework.Constants.ApprovalLevel.QuerySourceField, (int)MelsaLor.Framework.Constants.ApprovalLevel.QuerySource }, false)) > 0 ? 1 : 0))
+				Value = Convert.ToString((Repository.CountChangedQuerySource(tenantId, new List<int>() { (int)QuerySourceStatus.NewItem, (int)QuerySourceStatus.DeletedTable, (int)QuerySourceStatus.DeletedColumn }, new List<int>() { (int)MelsaLor.Framework.Constants.ApprovalLevel.QuerySourceField, (int)MelsaLor.Framework.Constants.ApprovalLevel.QuerySource }, false)) > 0 ? 1 : 0)
 			});
             return systemNotifications;
         }

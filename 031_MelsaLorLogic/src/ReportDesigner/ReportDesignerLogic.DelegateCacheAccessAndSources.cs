@@ -41,7 +41,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 // GetReportAccessRight is called with a null repository here, so it must work out
                 // the right from the definition alone.
-                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31276) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31280);
+                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, null, ResourceBundle.GetDataSourceName(31276) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31280);
             }
 
             internal bool HasActiveFilterState(ReportFilterField filterField)
@@ -193,7 +193,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             internal bool HasEditRightBeyondQuickEdit(ReportDefinition report)
             {
-                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31356) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31360);
+                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, null, ResourceBundle.GetDataSourceName(31356) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31360);
             }
 
             /// <summary>
@@ -217,7 +217,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 if (!report.IsGlobal)
                 {
-                    return GuidComparer.mpv(ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31368) != 0), ReportAccessRight.FullAccess);
+                    return GuidComparer.mpv(ReportPermissionFilter.GetReportAccessRight(report, null, ResourceBundle.GetDataSourceName(31368) != 0), ReportAccessRight.FullAccess);
                 }
                 return ResourceBundle.GetDataSourceName(31372) != 0;
             }
@@ -395,7 +395,7 @@ namespace MelsaLor.Logic.ReportDesigner
             /// </summary>
             internal bool HasRightAboveSaveAs(ReportDefinition report)
             {
-                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31416) != 0)] > ReportAccessRight.Priority[ReportAccessRight.SaveAs] ? 1 : 0) == ResourceBundle.GetDataSourceName(31420);
+                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, null, ResourceBundle.GetDataSourceName(31416) != 0)] > ReportAccessRight.Priority[ReportAccessRight.SaveAs] ? 1 : 0) == ResourceBundle.GetDataSourceName(31420);
             }
 
             internal Guid GetSelectedSourceIdentifier(ReportSelectedQuerySource selectedQuerySource)
@@ -422,7 +422,7 @@ namespace MelsaLor.Logic.ReportDesigner
             /// </summary>
             internal bool HasRightAboveViewOnly(ReportDefinition report)
             {
-                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31428) != 0)] > ReportAccessRight.Priority[ReportAccessRight.ViewOnly] ? 1 : 0) == ResourceBundle.GetDataSourceName(31432);
+                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, null, ResourceBundle.GetDataSourceName(31428) != 0)] > ReportAccessRight.Priority[ReportAccessRight.ViewOnly] ? 1 : 0) == ResourceBundle.GetDataSourceName(31432);
             }
 
             internal bool IsRelationshipStateExact(Relationship relationship)
@@ -835,7 +835,7 @@ namespace MelsaLor.Logic.ReportDesigner
             /// </summary>
             internal bool HasRightAboveQuickEdit(ReportDefinition report)
             {
-                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31540) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31544);
+                return (ReportAccessRight.Priority[ReportPermissionFilter.GetReportAccessRight(report, null, ResourceBundle.GetDataSourceName(31540) != 0)] > ReportAccessRight.Priority[ReportAccessRight.QuickEdit] ? 1 : 0) == ResourceBundle.GetDataSourceName(31544);
             }
 
             internal bool IsFilterFieldParameter(ReportFilterField filterField)

@@ -283,7 +283,7 @@ namespace MelsaLor.Logic.ReportDesigner
             {
                 // No repository is passed, so GetReportAccessRight works without one. The boolean
                 // argument is true exactly when the looked-up integer is non-zero.
-                var accessRight = ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31656) != 0);
+                var accessRight = ReportPermissionFilter.GetReportAccessRight(report, null, ResourceBundle.GetDataSourceName(31656) != 0);
                 // The right is compared by its rank in ReportAccessRight.Priority rather than by
                 // identity, so any right ranked above SaveAs counts. Whether a higher rank yields
                 // true or false depends on the integer from ResourceBundle that the 0/1 comparison
@@ -809,7 +809,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             internal bool IsReportAccessAboveSaveAsB(ReportDefinition report)
             {
-                var accessRight = ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31888) != 0);
+                var accessRight = ReportPermissionFilter.GetReportAccessRight(report, null, ResourceBundle.GetDataSourceName(31888) != 0);
                 // Same rank comparison as in IsReportAccessAboveSaveAs, with its own lookup keys
                 // for the flag passed to GetReportAccessRight and for the expected 0/1 result.
                 return (ReportAccessRight.Priority[accessRight] > ReportAccessRight.Priority[ReportAccessRight.SaveAs] ? 1 : 0) == ResourceBundle.GetDataSourceName(31892);
@@ -882,7 +882,7 @@ namespace MelsaLor.Logic.ReportDesigner
 
             internal bool IsReportAccessAboveSaveAsC(ReportDefinition report)
             {
-                var accessRight = ReportPermissionFilter.GetReportAccessRight(report, (ISystemRepository)null, ResourceBundle.GetDataSourceName(31924) != 0);
+                var accessRight = ReportPermissionFilter.GetReportAccessRight(report, null, ResourceBundle.GetDataSourceName(31924) != 0);
                 // Same rank comparison again, with a third pair of lookup keys. Keep all three in
                 // step if the meaning of the SaveAs threshold changes.
                 return (ReportAccessRight.Priority[accessRight] > ReportAccessRight.Priority[ReportAccessRight.SaveAs] ? 1 : 0) == ResourceBundle.GetDataSourceName(31928);

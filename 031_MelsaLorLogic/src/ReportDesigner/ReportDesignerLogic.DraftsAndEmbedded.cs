@@ -74,7 +74,7 @@ namespace MelsaLor.Logic.ReportDesigner
                         // does not fail the whole list.
                         try
                         {
-                            report.ReportPart = this.Repository.SelectByField<ReportPartDefinition>(rp => (Guid)rp.ReportId, report.Id);
+                            report.ReportPart = this.Repository.SelectByField<ReportPartDefinition>(rp => rp.ReportId, report.Id);
                             result.Add(new {Id = report.Id, name = report.Name, reportParts = GetReportPartsBelongToReport(report)});
                         }
                         catch { }
@@ -162,7 +162,7 @@ namespace MelsaLor.Logic.ReportDesigner
                     {
                         reportResult.Add(report);
                         reportPartResult.AddRange(
-                        this.Repository.SelectByField<ReportPartDefinition>(rp => (Guid)rp.ReportId, report.Id)
+                        this.Repository.SelectByField<ReportPartDefinition>(rp => rp.ReportId, report.Id)
                         .Where(rp => string.Equals(rp.Title, reportPartName, StringComparison.OrdinalIgnoreCase)));
 
                         // Two matches are enough to prove the name is ambiguous, so the search

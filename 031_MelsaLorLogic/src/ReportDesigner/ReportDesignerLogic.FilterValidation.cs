@@ -29,7 +29,7 @@ namespace MelsaLor.Logic.ReportDesigner {
         protected void AuthorizeForValidateReport (ReportDefinition report) {
             // Saving is checked against the report's category and sub-category; the remaining two
             // slots stay null so every category level has an index in the array.
-            var reportExists = ReportExists(((Entity) report).Id);
+            var reportExists = ReportExists(report.Id);
             Category[] categories = new Category[] { null, null, null, null };
             categories[Constants.CategoryLevels.CategoryLevel1] = report.Category;
             categories[Constants.CategoryLevels.CategoryLevel2] = report.SubCategory;
@@ -246,7 +246,7 @@ namespace MelsaLor.Logic.ReportDesigner {
            // A report with no access entries in the request is not checked.
            if (report.Accesses == null || report.Accesses.Count == 0) return true;
             //Current report access rights
-            var reportAccesses = Repository.LoadReportAccess(((Entity)report).Id);
+            var reportAccesses = Repository.LoadReportAccess(report.Id);
             //To avoid invalidation when we changed access rights of the report, remove accessrights which need changing
             var userAccess = report.Accesses.Where(x => x.AssignedType != AssignedType.Role).Select(x => x.PrincipalId).ToList();
             var accesses = report.Accesses.Where(x => x.AssignedType == AssignedType.Role).ToList();

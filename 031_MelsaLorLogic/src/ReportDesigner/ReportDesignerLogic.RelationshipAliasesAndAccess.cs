@@ -356,7 +356,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 && !ReportPermissionFilter.IsReportOwner(overwritedReportPartial, null)
                 && checkAccess)
             {
-                overwritedReportPartial.Accesses = Repository.SelectByField<UserPermission>(x => x.ReportId, (Guid)overwritedReport.Id, true);
+                overwritedReportPartial.Accesses = Repository.SelectByField<UserPermission>(x => x.ReportId, overwritedReport.Id, true);
             }
 
             // The executing user's own entries are removed before the right is worked out.

@@ -139,7 +139,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 {
                     ReportKey = new ReportKey
                     {
-                        Key = temporaryData.ObjectId != default(Guid) ? temporaryData.ObjectId : (Guid?)null
+                        Key = temporaryData.ObjectId != default(Guid) ? temporaryData.ObjectId : null
                     }
                 };
             }

@@ -1330,7 +1330,7 @@ namespace MelsaLor.Logic.Users
                 NumberOfSpecialCharacter = password.Count(x => SpecialCharacter.SpecialCharacters.Contains(x)),
                 NumberOfRepeatSequential = password.GroupBy(x => x).OrderByDescending(x => x.Count()).Select(x => x.Count()).FirstOrDefault(),
                 NumberOfNumericCharacter = password.Count(x => char.IsNumber(x)),
-                NumberOfUnKnownSpecialCharacter = password.Count(x => !char.IsLetterOrDigit(x)) - (int)(password.Count(x => SpecialCharacter.SpecialCharacters.Contains(x)))
+                NumberOfUnKnownSpecialCharacter = password.Count(x => !char.IsLetterOrDigit(x)) - password.Count(x => SpecialCharacter.SpecialCharacters.Contains(x))
             };
             return ValidatePassswordComplexity(securityPolicy, securityPolicyValidation);
         }
@@ -1408,7 +1408,7 @@ namespace MelsaLor.Logic.Users
         {
             AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = this.Repository, TenantId = user.TenantId });
             var isCreated = user.Id == Guid.Empty;
-            RequirePermissionAccessTenant(user, isCreated ? (Expression<Func<Permission, bool>>)(x => x.UserSetup.Actions.Create) : x => x.UserSetup.Actions.Edit);
+            RequirePermissionAccessTenant(user, isCreated ? (x => x.UserSetup.Actions.Create) : x => x.UserSetup.Actions.Edit);
             ValidateOnSave(user, isCreated);
             if (!isCreated)
             {
