@@ -509,7 +509,7 @@ namespace Teltera.Synergy.SystemRepository
 
                 foreach (var element in elements)
                 {
-                    var json = (dynamic)element.GetPropertyValueByPath("data");
+                    var json = element.GetPropertyValueByPath("data");
 
                     var selectedMenu = (JArray)json.selectedSubMenu;
                     var selectedReport = selectedMenu == null ? null : selectedMenu.ToList<object>();
