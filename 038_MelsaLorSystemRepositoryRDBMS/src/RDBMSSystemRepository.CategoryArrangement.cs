@@ -53,7 +53,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 .ToList();
             Func<IEnumerable<Dictionary<string, object>>, List<T>> items = g => g.Where(r => r["Id"] != null)
                 .Select(r => Newtonsoft.Json.Linq.JObject.FromObject(r).ToObject<T>()).ToList();
-            Func<object, Guid?> id = v => v == null ? (Guid?)null : Guid.Parse(v.ToString());
+            Func<object, Guid?> id = v => v == null ? null : Guid.Parse(v.ToString());
             return records.GroupBy(r => id(r["CategoryId"])).Select(g =>
             {
                 var category = new Category { Id = g.Key ?? Guid.Empty, Name = g.Key.HasValue ? Convert.ToString(g.First()["CategoryName"]) : Constant.NoneCategoryName, Type = filter.Type };

@@ -84,7 +84,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // A report field matches only when "Report." plus its FieldName equals the
                 // filter's OriginalFieldName and the numeric FieldType values agree. For example,
                 // a field named "Sales" matches "Report.Sales".
-                var reportField = reportFields.FirstOrDefault(x => ("Report." + x.FieldName) == filterField.OriginalFieldName && (int)x.FieldType == (int)filterField.FieldType);
+                var reportField = reportFields.FirstOrDefault(x => ("Report." + x.FieldName) == filterField.OriginalFieldName && x.FieldType == filterField.FieldType);
                 if (reportField == null)
                     continue;
 

@@ -44,7 +44,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
                     ForeignQuerySourceId = Guid.Parse(foreignQuerySourceId.ToString()),
                     ForeignFieldId = (Guid)r.ForeignFieldId,
-                    ForeignStoredProcedureParameterId = r.ForeignStoredProcedureParameterId == null ? (Guid?)null : (Guid)r.ForeignStoredProcedureParameterId,
+                    ForeignStoredProcedureParameterId = r.ForeignStoredProcedureParameterId == null ? null : (Guid)r.ForeignStoredProcedureParameterId,
 
                     TwoWays = revert
                 };

@@ -32,7 +32,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                 PageSize = systemSchedulingPagedRequest.PageSize,
                 PageIndex = systemSchedulingPagedRequest.PageIndex,
                 Result = result,
-                TenantId = tenant.Id != Guid.Empty ? tenant.Id : (Guid?) null,
+                TenantId = tenant.Id != Guid.Empty ? tenant.Id : null,
                 TenantName = tenant.Name,
                 Total = DEFAULT_INT_VALUE,
                 IsLastPage = DEFAULT_BOOL_VALUE

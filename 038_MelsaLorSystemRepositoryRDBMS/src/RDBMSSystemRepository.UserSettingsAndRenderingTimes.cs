@@ -85,7 +85,7 @@ namespace MelsaLor.SystemRepository.RDBMS
         public Guid? GetReportIdByCategoryNameAndSubCategoryName(ReportValidation reportValidation)
         {
             var reportEntry = Query<Report>(Queries.GetReportIdByCategoryNameAndSubCategoryName, reportValidation).FirstOrDefault();
-            return reportEntry == null ? (Guid?)null : reportEntry.Id;
+            return reportEntry == null ? null : reportEntry.Id;
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     Name = record.QuerySourceName,
                     RealName = record.QuerySourceRealName,
                     Alias = record.QuerySourceAlias,
-                    DataSourceCategoryId = record.DataSourceCategoryId == null ? (Guid?) null : record.DataSourceCategoryId,
+                    DataSourceCategoryId = record.DataSourceCategoryId == null ? null : record.DataSourceCategoryId,
                     DataSourceCategoryName = record.DataSourceCategoryName,
                     ConnectionId = record.DataSourceId,
                     ConnectionName = record.DataSourceName,

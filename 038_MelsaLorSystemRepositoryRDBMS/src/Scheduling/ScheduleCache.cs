@@ -117,7 +117,7 @@ namespace MelsaLor.SystemRepository.RDBMS
 
         private static Guid? ParseGuid(string value)
         {
-            return string.IsNullOrEmpty(value) ? (Guid?)null : Guid.Parse(value);
+            return string.IsNullOrEmpty(value) ? null : Guid.Parse(value);
         }
     }
 
@@ -141,8 +141,8 @@ namespace MelsaLor.SystemRepository.RDBMS
             return items.GroupBy(s => s.ScheduleId).Select(g => g.First()).Select(s => new ScheduleItem
             {
                 Id = Guid.Parse(s.ScheduleId),
-                UserId = string.IsNullOrEmpty(s.UserId) ? (Guid?)null : Guid.Parse(s.UserId),
-                Report_ID = string.IsNullOrEmpty(s.ReportId) ? (Guid?)null : Guid.Parse(s.ReportId)
+                UserId = string.IsNullOrEmpty(s.UserId) ? null : Guid.Parse(s.UserId),
+                Report_ID = string.IsNullOrEmpty(s.ReportId) ? null : Guid.Parse(s.ReportId)
             }).ToList();
         }
     }

@@ -24,7 +24,7 @@ namespace MelsaLor.SystemRepository.RDBMS.TypeHandlers
         /// </summary>
         public void SetValue(IDbDataParameter parameter, object value)
         {
-            parameter.Value = value == null ? (object)DBNull.Value : JsonConvert.SerializeObject(value, Settings);
+            parameter.Value = value == null ? DBNull.Value : JsonConvert.SerializeObject(value, Settings);
             parameter.DbType = DbType.String;
         }
 
