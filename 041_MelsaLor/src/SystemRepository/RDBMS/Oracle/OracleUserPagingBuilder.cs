@@ -47,7 +47,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                     // For the all-fields search, every text column is compared against the single
                     // bind parameter that is declared on the field whose constant equals AllField.
                     var value = fields.Where(p => p.GetRawConstantValue().ToString().Equals(AllField, StringComparison.CurrentCultureIgnoreCase))
-                        .Select(p => ((ParameterAttribute)p.GetCustomAttributes(true).OfType<ParameterAttribute>().FirstOrDefault()).ParameterName).FirstOrDefault();
+                        .Select(p => p.GetCustomAttributes(true).OfType<ParameterAttribute>().FirstOrDefault().ParameterName).FirstOrDefault();
                         
                     // Only these three fields take part in the all-fields search. Other fields in
                     // UserFieldNames are skipped.
@@ -59,7 +59,7 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                         // The constant value of the field, not its member name, is what gets
                         // matched against the text fields and the criterion keys.
                         var polyValue = field.GetRawConstantValue().ToString();
-                        result = ((ColumnNameAttribute) field.GetCustomAttributes(true).OfType<ColumnNameAttribute>().FirstOrDefault()).ColumnName;
+                        result = field.GetCustomAttributes(true).OfType<ColumnNameAttribute>().FirstOrDefault().ColumnName;
                         if (textType.Any(p => p.Equals(polyValue)))
                         {
                             if (polyValue.Equals(UserFieldNames.Email))
@@ -85,8 +85,8 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                     // and parameter to be found.
                     var field = fields.FirstOrDefault(p=>p.GetRawConstantValue().ToString().Equals(item.Key));
                     if (field == null || item.Value == null) continue;
-                    var valueField = ((ParameterAttribute) field.GetCustomAttributes(true).OfType<ParameterAttribute>().FirstOrDefault()).ParameterName;
-                    result = ((ColumnNameAttribute)field.GetCustomAttributes(true).OfType<ColumnNameAttribute>().FirstOrDefault()).ColumnName;
+                    var valueField = field.GetCustomAttributes(true).OfType<ParameterAttribute>().FirstOrDefault().ParameterName;
+                    result = field.GetCustomAttributes(true).OfType<ColumnNameAttribute>().FirstOrDefault().ColumnName;
 
                     // Email is compared with LIKE, so the bound value can carry wildcards.
                     // Every other field uses equality.
