@@ -517,7 +517,7 @@ namespace Sage.BISQL
                 using (Command command = connection.CreateCommand())
                 {
                     object o = command.ExecuteScalarFunction($"[Company].[GetLastSuccessfulReplicationStartTime]()");
-                    result = o is DBNull ? (((DateTime?)null)) : ((DateTime?)o);
+                    result = o is DBNull ? null : ((DateTime?)o);
                 }
             }
 
@@ -535,7 +535,7 @@ namespace Sage.BISQL
                 using (Command command = connection.CreateCommand())
                 {
                     object o = command.ExecuteScalarFunction($"[Company].[GetLastSuccessfulReplicationEndTime]()");
-                    result = o is DBNull ? (((DateTime?)null)) : ((DateTime?)o);
+                    result = o is DBNull ? null : ((DateTime?)o);
                 }
             }
 
@@ -553,7 +553,7 @@ namespace Sage.BISQL
                 using (Command command = connection.CreateCommand())
                 {
                     object o = command.ExecuteScalarFunction($"[Company].[GetLastReplicationStartTime]()");
-                    result = o is DBNull ? (((DateTime?)null)) : ((DateTime?)o);
+                    result = o is DBNull ? null : ((DateTime?)o);
                 }
             }
 
@@ -571,7 +571,7 @@ namespace Sage.BISQL
                 using (Command command = connection.CreateCommand())
                 {
                     object o = command.ExecuteScalarFunction($"[Company].[GetLastReplicationEndTime]()");
-                    result = o is DBNull ? (((DateTime?)null)) : ((DateTime?)o);
+                    result = o is DBNull ? null : ((DateTime?)o);
                 }
             }
 

@@ -1069,7 +1069,7 @@ namespace Sage.BISQL
                                     // This procedure adds the identifier at column 0, so every
                                     // later column is shifted by one compared with
                                     // GetReplicatedDatabases.
-                                    replicatedDatabase._Id = (Guid)reader.GetGuid(0);
+                                    replicatedDatabase._Id = reader.GetGuid(0);
                                     replicatedDatabase.CompanyName = reader.GetString(1);
                                     replicatedDatabase.DatabaseName = reader.GetString(2);
 
@@ -1129,7 +1129,7 @@ namespace Sage.BISQL
                     while (reader.Read())
                     {
                         ReplicatedDatabase replicatedDatabase = new ReplicatedDatabase();
-                        replicatedDatabase._Id = (Guid)reader.GetGuid(0);
+                        replicatedDatabase._Id = reader.GetGuid(0);
                         replicatedDatabase.CompanyName = reader.GetString(1);
                         replicatedDatabase.DatabaseName = reader.GetString(2);
 
@@ -1176,7 +1176,7 @@ namespace Sage.BISQL
                                 if (reader.Read())
                                 {
                                     replicatedDatabase = new ReplicatedDatabase();
-                                    replicatedDatabase._Id = (Guid)reader.GetGuid(0);
+                                    replicatedDatabase._Id = reader.GetGuid(0);
                                     replicatedDatabase.CompanyName = reader.GetString(1);
                                     replicatedDatabase.DatabaseName = reader.GetString(2);
 
@@ -1225,7 +1225,7 @@ namespace Sage.BISQL
                                 if (reader.Read())
                                 {
                                     replicatedDatabase = new ReplicatedDatabase();
-                                    replicatedDatabase._Id = (Guid)reader.GetGuid(0);
+                                    replicatedDatabase._Id = reader.GetGuid(0);
                                     replicatedDatabase.CompanyName = reader.GetString(1);
                                     replicatedDatabase.DatabaseName = reader.GetString(2);
 
