@@ -711,7 +711,7 @@ namespace Sage.Business.CRE
             }
             catch (ConnectionException ce)
             {
-                EventLogger.LogException(ce as Exception);
+                EventLogger.LogException(ce);
                 throw; // re-raise
             }
         }
