@@ -496,7 +496,7 @@ namespace Sage.Business.CRE
 				return null;
 			}
 
-			return (DataRow)rows[0];
+			return rows[0];
 		}
 		//---------------------------------------------------------------
 
@@ -531,7 +531,7 @@ namespace Sage.Business.CRE
 			{
 				return null;
 			}
-			return (DataRow)rows[0];
+			return rows[0];
 		}
 		//---------------------------------------------------------------
 
