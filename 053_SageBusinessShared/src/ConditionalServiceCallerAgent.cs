@@ -82,7 +82,7 @@ namespace Sage.Business.Shared
 			{
 				// The returned value is compared as text, so a number or boolean is matched by its
 				// ToString form.
-				string sReturnValue = ( (object)this.workingSet.GetValue(this.ConditionalReturnParamName) ).ToString();
+				string sReturnValue = this.workingSet.GetValue(this.ConditionalReturnParamName).ToString();
 				string sUcaseReturn = sReturnValue.ToUpper();
 				string sUcaseSuccess = this.ConditionSuccessValue.ToUpper();
 				

@@ -55,9 +55,9 @@ namespace Sage.Business.Shared
 			{	
 				// POST_MESSAGE is the enum default, so an unset protocol posts rather than sends.
 				if(this.MessagingProtocol==MessagingProtocols.POST_MESSAGE)
-					msgBrd.PostMessage(this.Message,(object)null,(IPostMessageReturn)null);
+					msgBrd.PostMessage(this.Message, null, null);
 				else
-					msgBrd.SendMessage(this.Message,(object)null);
+					msgBrd.SendMessage(this.Message, null);
 			}
 		}
 
