@@ -1196,16 +1196,16 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 			// copied, using the gateway name of the file just copied.
 			if (gold != null)
 			{
-				((IDataConnection)gold).Connect("QXM");
-				((IDataConnection)gold).Disconnect();
+                gold.Connect("QXM");
+                gold.Disconnect();
 			}
 
 			_currentGlobalFile++;
 			CopyGlobalFile(fullSourcePath, fullDestPath, "master.QYM", "MASTER_QYM", span);
 			if (gold != null)
 			{
-				((IDataConnection)gold).Connect("QYM");
-				((IDataConnection)gold).Disconnect();
+                gold.Connect("QYM");
+                gold.Disconnect();
 			}
 
 			if (bSDM_exists)
@@ -1214,8 +1214,8 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 				CopyGlobalFile(fullSourcePath, fullDestPath, "master.SDM", "MASTER_SDM", span);
 				if (gold != null)
 				{
-					((IDataConnection)gold).Connect("SDM");
-					((IDataConnection)gold).Disconnect();
+                    gold.Connect("SDM");
+                    gold.Disconnect();
 				}
 			}
 
@@ -1225,8 +1225,8 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 				CopyGlobalFile(fullSourcePath, fullDestPath, "master.QLM", "MASTER_QLM", span);
 				if (gold != null)
 				{
-					((IDataConnection)gold).Connect("QLM");
-					((IDataConnection)gold).Disconnect();
+                    gold.Connect("QLM");
+                    gold.Disconnect();
 				}
 			}
 
@@ -1246,7 +1246,7 @@ namespace Sage.Business.MINOVIO.ServerMigrator
 
 			try
 			{
-				UpdateProgress(_currentMigrateStep, (int)_currentGlobalFile, (int)_globalFilesCount, span);
+				UpdateProgress(_currentMigrateStep, _currentGlobalFile, _globalFilesCount, span);
 				// we want to explicitly overwrite the files
 				CopyFile(sourceDirectory, destDirectory, fileGatewayName, true);
 				// For example, Global\master.QXM is copied first and then Global\PVData\MASTER_QXM
@@ -1297,7 +1297,7 @@ namespace Sage.Business.MINOVIO.ServerMigrator
                     string.Empty, e.Message, "cpl.xsr"));
                 _failureCount++;
             }
-            UpdateProgress(_currentMigrateStep, (int)_currentGlobalFile, (int)_globalFilesCount, span);    
+            UpdateProgress(_currentMigrateStep, _currentGlobalFile, _globalFilesCount, span);    
         }
 
 		/// <summary>
@@ -2633,7 +2633,7 @@ namespace Sage.Business.MINOVIO.ServerMigrator
             ((ISectionWithColumns)headingSection).AddColumn("title", 65);
             ((ISectionWithColumns)headingSection).AddColumn("date", 35);
 
-            ISection section = (ISection)headingSection;
+            ISection section = headingSection;
             section.Columns["title"].AddText(this._journal.Title, headingFont);
 
             JournalStringFormat rightJustified = new JournalStringFormat(new StringFormat(), false, false, false);
