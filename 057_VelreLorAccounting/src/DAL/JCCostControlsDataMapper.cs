@@ -65,7 +65,7 @@ namespace VelreLor.Accounting.DAL
             // Only a stored 2 is kept as 2; every other value, including 0 and negatives, becomes
             // 1. For example, 0 maps to 1 and 5 maps to 1, so a read then write does not always
             // give back the stored number.
-            cc.CategoryUsage = (JCCategoryUsage)((categoryUsage == (short)2) ? 2 : 1);
+            cc.CategoryUsage = (JCCategoryUsage)((categoryUsage == 2) ? 2 : 1);
             break;
           case "PTLUNIT":
             cc.TrackLaborUnits = (bool)value;

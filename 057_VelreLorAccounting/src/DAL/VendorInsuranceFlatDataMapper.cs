@@ -375,7 +375,7 @@ namespace VelreLor.Accounting.DAL
                         // The cast makes the column value a boxed short, which is the same type
                         // SetField expects for VTYPE. The two methods therefore round-trip without
                         // conversion.
-                        result = (short)src.Type;
+                        result = src.Type;
                         break;
                     case "VUSELW":
                         result = src.ReceivesLienWaiver;
