@@ -286,7 +286,7 @@ namespace VelreLor.AccountingServices.Services.JC
                 {
                     // The Source key is narrowed to short to match what the posting service
                     // expects.
-                    jcPost.PostOneJCBatchWithJournal(jctBatchKey.ApplicationofOrigin, jctBatchKey.Batch, (short)jctBatchKey.Source, out jcPostError, out jcPostJournalPath);
+                    jcPost.PostOneJCBatchWithJournal(jctBatchKey.ApplicationofOrigin, jctBatchKey.Batch, jctBatchKey.Source, out jcPostError, out jcPostJournalPath);
                 }
             }
             catch (Exception ex)

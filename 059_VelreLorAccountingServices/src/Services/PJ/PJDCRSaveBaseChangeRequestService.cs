@@ -282,7 +282,7 @@ namespace VelreLor.AccountingServices.Services.PJ
             {
                 Document_Index = changeRequestIndex,
                 Contact_Usage = contactUsage,
-                Display_Sequence = (seq == 0 ? (uint)1 : seq),
+                Display_Sequence = (seq == 0 ? 1 : seq),
                 Contact_ID = contactID,
                 Document_Type = (short)PJContactDocumentType.ChangeRequest,
                 Job_Index = jobIndex,

@@ -707,7 +707,7 @@ namespace VelreLor.AccountingServices.Services.PJ
                 case "X_TIME":
                     // Elapsed-time fields keep only the time of day; other time fields keep the
                     // full DateTime.
-                    return fieldMetaData.TimeElapsed ? (object)Convert.ToDateTime(item, CultureInfo.CurrentCulture).TimeOfDay : Convert.ToDateTime(item, CultureInfo.CurrentCulture);
+                    return fieldMetaData.TimeElapsed ? Convert.ToDateTime(item, CultureInfo.CurrentCulture).TimeOfDay : Convert.ToDateTime(item, CultureInfo.CurrentCulture);
                 case "X_SOCSEC":
                     // Dashes are stripped before conversion, e.g. "123-45-6789" becomes 123456789.
                     return Convert.ToUInt32(item.ToString().Replace("-", string.Empty), CultureInfo.CurrentCulture);
