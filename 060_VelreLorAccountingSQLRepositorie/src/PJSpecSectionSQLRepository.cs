@@ -16,7 +16,7 @@ namespace VelreLor.AccountingSQLRepositories
 
             // Skip and Take are passed unchanged, so unlike the RFI list, a Take of 0 is not
             // turned into no limit here.
-            return ExecuteInTransaction(transaction => PJM_MASTER__JOB_SPEC_SECTION_VIEW.SelectList_By_Job_Index(transaction, (decimal?)selectProperties.JobIndex, selectProperties.Skip, selectProperties.Take));
+            return ExecuteInTransaction(transaction => PJM_MASTER__JOB_SPEC_SECTION_VIEW.SelectList_By_Job_Index(transaction, selectProperties.JobIndex, selectProperties.Skip, selectProperties.Take));
         }
     }
 }

@@ -45,7 +45,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     }
                     // Zero Take becomes int.MaxValue; a Take of 25 with Skip 50 returns rows 51 to
                     // 75.
-                    int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
+                    int take = dto.Take == 0 ? int.MaxValue : dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT.OrderByTerms(dto.Skip, take);
                     // The mobile property name in SortField is translated to the SQL column before
                     // it reaches the ORDER BY.
@@ -78,7 +78,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
                     where.Add(PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, dto.FRID);
 
-                    int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
+                    int take = dto.Take == 0 ? int.MaxValue : dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.OrderByTerms(dto.Skip, take);
                     // The mobile property name in SortField is translated to the SQL column before
                     // ordering.

@@ -47,7 +47,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                     // A Take of zero means no page limit; int.MaxValue stands in so the paging
                     // clause still has a row count. A Take of 20 with a Skip of 40 returns rows 41
                     // to 60.
-                    int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
+                    int take = dto.Take == 0 ? int.MaxValue : dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__EVENT_WITH_CONTACTS.OrderByTerms(dto.Skip, take);
                     // The mobile property name in SortField is translated to the SQL column before
                     // it reaches the ORDER BY.

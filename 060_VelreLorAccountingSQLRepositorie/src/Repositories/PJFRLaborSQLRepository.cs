@@ -44,7 +44,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
                         where.Add(PJF_FIELDREPORTS__LABOR_WITH_CONTACT.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, false, dto.FRID);
                     }
                     // Zero Take means no page limit and is replaced by int.MaxValue.
-                    int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
+                    int take = dto.Take == 0 ? int.MaxValue : dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__LABOR_WITH_CONTACT.OrderByTerms(dto.Skip, take);
                     // The mobile property name in SortField is translated to the SQL column before
                     // it reaches the ORDER BY, as in the pre-fill query below.
@@ -77,7 +77,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
                     where.Add(PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.IndexedSQLColumns.Field_Report_Index, ComparisonOperator.Equals, dto.FRID);
 
-                    int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
+                    int take = dto.Take == 0 ? int.MaxValue : dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.OrderByTerms(dto.Skip, take);
                     // Here the sort field is a mobile property name and is mapped to its SQL
                     // column.

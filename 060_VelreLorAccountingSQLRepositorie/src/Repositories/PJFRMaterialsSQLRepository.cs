@@ -45,7 +45,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
                     // Zero Take becomes int.MaxValue, meaning every row after Skip; any other
                     // value is cast to int and used as the page size.
-                    int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
+                    int take = dto.Take == 0 ? int.MaxValue : dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS.OrderByTerms(dto.Skip, take);
                     // The caller's sort field is a mobile property name and is translated to its
                     // SQL column before it reaches the ORDER BY.

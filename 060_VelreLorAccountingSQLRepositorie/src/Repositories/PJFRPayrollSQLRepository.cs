@@ -46,7 +46,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
                     // Zero Take means no limit; with Skip 0 and Take 0 the whole result set comes
                     // back in one list.
-                    int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
+                    int take = dto.Take == 0 ? int.MaxValue : dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.OrderByTerms(dto.Skip, take);
                     orderByTerms.Add(PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.GetSQLColumnNameFromMobilePropertyName(dto.SortField), dto.SortDirection.ToString());
                     resultList = PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.SelectEnhancedList_WithCriteriaOrderBy
@@ -79,7 +79,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
                     // Paging follows the same rule as GetList: zero Take reads to the end after
                     // Skip.
-                    int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
+                    int take = dto.Take == 0 ? int.MaxValue : dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.OrderByTerms(dto.Skip, take);
                     // The sort field is mapped from its mobile property name to the SQL column
                     // name.

@@ -43,7 +43,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
                     // Take of zero becomes int.MaxValue so the paging still has a row count; Skip
                     // 10 with Take 0 returns everything from the eleventh row on.
-                    int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
+                    int take = dto.Take == 0 ? int.MaxValue : dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS.OrderByTerms(dto.Skip, take);
                     // Mobile property names are translated to SQL column names before sorting.
                     orderByTerms.Add(PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS.GetSQLColumnNameFromMobilePropertyName(dto.SortField), dto.SortDirection.ToString());

@@ -47,7 +47,7 @@ namespace VelreLor.AccountingSQLRepositories.Repositories
 
                     // A zero Take is read as no limit and replaced by int.MaxValue for the paging
                     // clause.
-                    int take = dto.Take == 0 ? int.MaxValue : (int)dto.Take;
+                    int take = dto.Take == 0 ? int.MaxValue : dto.Take;
                     var orderByTerms = new PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST.OrderByTerms(dto.Skip, take);
                     // The sort field arrives as a mobile property name and is mapped to the SQL
                     // column.
