@@ -420,7 +420,7 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                             // for this employee and year. Rows without a Source count as 0, so
                             // with saved sequences 1 and 3 plus two new rows, the new rows get 4
                             // and 5. An empty list starts at 0, so the first new dependent gets 1.
-                            int maxDependentSequence = this.DependentsList.Count > 0 ? this.DependentsList.Max(d => d.Source != null ? d.Source.Dependent_Sequence : (int)0) : 0;
+                            int maxDependentSequence = this.DependentsList.Count > 0 ? this.DependentsList.Max(d => d.Source != null ? d.Source.Dependent_Sequence : 0) : 0;
 
                             foreach (EmployeeDependentViewModel item in this.DependentsList)
                             {

@@ -577,7 +577,7 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                 // longer be read.
                 if (index >= -1 && index < yearList.Count)
                 {
-                    oldSelectedYear = (selectedYearListIndex != -1) ? YearList[selectedYearListIndex] : (int?)null;
+                    oldSelectedYear = (selectedYearListIndex != -1) ? YearList[selectedYearListIndex] : null;
                     selectedYearListIndex = index;
                 }
                 else
