@@ -915,7 +915,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // is built from parts only. A null or DBNull value fails the cast to
                         // DateTime.
                         DateTime asbsDate = (DateTime)value;
-                        ((EntityBase<string>)vendor).DateTimeStamp = new DateTime(asbsDate.Year, asbsDate.Month, asbsDate.Day, ((EntityBase<string>)vendor).DateTimeStamp.Hour, ((EntityBase<string>)vendor).DateTimeStamp.Minute, ((EntityBase<string>)vendor).DateTimeStamp.Second);
+                        vendor.DateTimeStamp = new DateTime(asbsDate.Year, asbsDate.Month, asbsDate.Day, vendor.DateTimeStamp.Hour, vendor.DateTimeStamp.Minute, vendor.DateTimeStamp.Second);
                         break;
                     case "VTSTMP":
                         // This is the counterpart of VDSTMP: the hour, minute and second come from
@@ -924,7 +924,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // time part is 14:30:05 becomes 9 Mar 2021 14:30:05, whatever date that
                         // time value carries. Milliseconds are dropped here as well.
                         DateTime asbsTime = (DateTime)value;
-                        ((EntityBase<string>)vendor).DateTimeStamp = new DateTime(((EntityBase<string>)vendor).DateTimeStamp.Year, ((EntityBase<string>)vendor).DateTimeStamp.Month, ((EntityBase<string>)vendor).DateTimeStamp.Day, asbsTime.Hour, asbsTime.Minute, asbsTime.Second);
+                        vendor.DateTimeStamp = new DateTime(vendor.DateTimeStamp.Year, vendor.DateTimeStamp.Month, vendor.DateTimeStamp.Day, asbsTime.Hour, asbsTime.Minute, asbsTime.Second);
                         break;
                     // Unknown field codes are ignored on purpose, so a record that carries extra
                     // fields still loads.
@@ -1491,10 +1491,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // VDSTMP and VTSTMP both return the whole DateTimeStamp, date and time
                         // together. A caller that writes the field to storage has to pick out the
                         // date or the time part itself, because this method does not split it.
-                        result = ((EntityBase<string>)vendor).DateTimeStamp;
+                        result = vendor.DateTimeStamp;
                         break;
                     case "VTSTMP":
-                        result = ((EntityBase<string>)vendor).DateTimeStamp;
+                        result = vendor.DateTimeStamp;
                         break;
                     default:
                         break;

@@ -284,14 +284,14 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                 // is no null check.
                 case "ADSTAMP":
                     DateTime dateTime1 = (DateTime)value;
-                    ((EntityBase<ARActivityKey>)arActivity).DateTimeStamp = new DateTime(dateTime1.Year, dateTime1.Month, dateTime1.Day, ((EntityBase<ARActivityKey>)arActivity).DateTimeStamp.Hour, ((EntityBase<ARActivityKey>)arActivity).DateTimeStamp.Minute, ((EntityBase<ARActivityKey>)arActivity).DateTimeStamp.Second);
+                    arActivity.DateTimeStamp = new DateTime(dateTime1.Year, dateTime1.Month, dateTime1.Day, arActivity.DateTimeStamp.Hour, arActivity.DateTimeStamp.Minute, arActivity.DateTimeStamp.Second);
                     break;
                 // This case replaces only hour, minute and second and keeps the current date. The
                 // date part of the incoming value is ignored. For example, a stamp of 2020-03-09
                 // 00:00:00 with ATSTAMP 1899-12-30 14:30:05 becomes 2020-03-09 14:30:05.
                 case "ATSTAMP":
                     DateTime dateTime2 = (DateTime)value;
-                    ((EntityBase<ARActivityKey>)arActivity).DateTimeStamp = new DateTime(((EntityBase<ARActivityKey>)arActivity).DateTimeStamp.Year, ((EntityBase<ARActivityKey>)arActivity).DateTimeStamp.Month, ((EntityBase<ARActivityKey>)arActivity).DateTimeStamp.Day, dateTime2.Hour, dateTime2.Minute, dateTime2.Second);
+                    arActivity.DateTimeStamp = new DateTime(arActivity.DateTimeStamp.Year, arActivity.DateTimeStamp.Month, arActivity.DateTimeStamp.Day, dateTime2.Hour, dateTime2.Minute, dateTime2.Second);
                     break;
             }
         }
@@ -430,7 +430,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     // the time part itself.
                     case "ADSTAMP":
                     case "ATSTAMP":
-                        obj = ((EntityBase<ARActivityKey>)arActivity).DateTimeStamp;
+                        obj = arActivity.DateTimeStamp;
                         break;
                 }
             }

@@ -145,13 +145,13 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                 // always dropped.
                 case "BDSTAMP":
                     DateTime dateTime1 = (DateTime)value;
-                    ((EntityBase<ARBatchKey>)arBatch).DateTimeStamp = new DateTime(dateTime1.Year, dateTime1.Month, dateTime1.Day, ((EntityBase<ARBatchKey>)arBatch).DateTimeStamp.Hour, ((EntityBase<ARBatchKey>)arBatch).DateTimeStamp.Minute, ((EntityBase<ARBatchKey>)arBatch).DateTimeStamp.Second);
+                    arBatch.DateTimeStamp = new DateTime(dateTime1.Year, dateTime1.Month, dateTime1.Day, arBatch.DateTimeStamp.Hour, arBatch.DateTimeStamp.Minute, arBatch.DateTimeStamp.Second);
                     break;
                 // BTSTAMP replaces only hour, minute and second and keeps the existing date. The
                 // date part of the incoming value is ignored.
                 case "BTSTAMP":
                     DateTime dateTime2 = (DateTime)value;
-                    ((EntityBase<ARBatchKey>)arBatch).DateTimeStamp = new DateTime(((EntityBase<ARBatchKey>)arBatch).DateTimeStamp.Year, ((EntityBase<ARBatchKey>)arBatch).DateTimeStamp.Month, ((EntityBase<ARBatchKey>)arBatch).DateTimeStamp.Day, dateTime2.Hour, dateTime2.Minute, dateTime2.Second);
+                    arBatch.DateTimeStamp = new DateTime(arBatch.DateTimeStamp.Year, arBatch.DateTimeStamp.Month, arBatch.DateTimeStamp.Day, dateTime2.Hour, dateTime2.Minute, dateTime2.Second);
                     break;
             }
         }
@@ -216,7 +216,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     // half or the time half.
                     case "BDSTAMP":
                     case "BTSTAMP":
-                        obj = ((EntityBase<ARBatchKey>)arBatch).DateTimeStamp;
+                        obj = arBatch.DateTimeStamp;
                         break;
                 }
             }

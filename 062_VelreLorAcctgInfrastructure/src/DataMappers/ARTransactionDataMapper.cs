@@ -587,10 +587,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						// Both stamp fields return the whole combined date and time, so the
 						// storage side has to take only the date part for TDSTAMP and only the
 						// time part for TTSTAMP.
-						result = ((EntityBase<ARTransactionKey>)arTransaction).DateTimeStamp;
+						result = arTransaction.DateTimeStamp;
 						break;
 					case "TTSTAMP":
-						result = ((EntityBase<ARTransactionKey>)arTransaction).DateTimeStamp;
+						result = arTransaction.DateTimeStamp;
 						break;
 				}
 			}

@@ -111,7 +111,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // The reconciled date is the only column here that maps DBNull to null.
                         // Every other case unboxes the value directly, so a DBNull reaching one of
                         // them throws InvalidCastException.
-                        entity.LastReconciledDate = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                        entity.LastReconciledDate = (value is System.DBNull) ? null : (DateTime?)value;
                         break;
                     case "BRECBAL":
                         entity.LastReconciledBalance = (double)value;

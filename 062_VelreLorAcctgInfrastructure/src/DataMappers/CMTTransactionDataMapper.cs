@@ -113,7 +113,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     // Every other cast here is an unboxing cast, so it throws InvalidCastException
                     // if the value is DBNull or a boxed type other than the exact one named. A
                     // boxed int given for a uint field also throws.
-                    case "TACTGDT":     obj.AccountingDate          = value is DBNull ? (DateTime?)null : (DateTime?)value;         break;
+                    case "TACTGDT":     obj.AccountingDate          = value is DBNull ? null : (DateTime?)value;         break;
                     // Unlike the other dates, the reference date is cast directly. A DBNull here
                     // throws rather than becoming null.
                     case "TTRANDT":     obj.ReferenceDate           = (DateTime)value;                                              break;
@@ -128,10 +128,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     case "TGLJRN":      obj.Journal                 = (byte)value;                                                  break;
                     case "TRECOND":     obj.ReconciliationStatus    = (short)value;                                                 break;
                     case "TRECAMT":     obj.ClearedAmount           = (double)value;                                                break;
-                    case "TRECDT":      obj.ClearedDate             = value is DBNull ? (DateTime?)null : (DateTime?)value;         break;
+                    case "TRECDT":      obj.ClearedDate             = value is DBNull ? null : (DateTime?)value;         break;
                     case "TCURREC":     obj.ReconcileinProgress     = (short)value;                                                 break;
                     case "TLSTREC":     obj.LastUnreconciledState   = (short)value;                                                 break;
-                    case "TSTMTDT":     obj.StatementDate           = value is DBNull ? (DateTime?)null : (DateTime?)value;         break;
+                    case "TSTMTDT":     obj.StatementDate           = value is DBNull ? null : (DateTime?)value;         break;
                     // Payment and run identifiers are stored as double here. Whole numbers beyond
                     // 2^53 lose precision.
                     case "TPMTID":      obj.APPaymentID             = (double)value;                                                break;
@@ -143,20 +143,20 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     case "TCJPYEE":     obj.JointPayee              = (string)value;                                                break;
                     case "TCTYPE":      obj.CheckType               = (short)value;                                                 break;
                     case "TCVOID":      obj.Voided                  = (bool)value;                                                  break;
-                    case "TCVOIDT":     obj.VoidDate                = value is DBNull ? (DateTime?)null : (DateTime?)value;         break;
+                    case "TCVOIDT":     obj.VoidDate                = value is DBNull ? null : (DateTime?)value;         break;
                     case "TCVDAMT":     obj.VoidedAmount            = (double)value;                                                break;
                     case "TSTOP":       obj.StopPayment             = (bool)value;                                                  break;
-                    case "TSTOPDT":     obj.StopPaymentDate         = value is DBNull ? (DateTime?)null : (DateTime?)value;         break;
+                    case "TSTOPDT":     obj.StopPaymentDate         = value is DBNull ? null : (DateTime?)value;         break;
                     case "TCREPLA":     obj.ReplacementCheck        = (uint)value;                                                  break;
                     case "TCASSOC":     obj.AssociatedCheck         = (uint)value;                                                  break;
-                    case "TDEPDTE":     obj.DepositDate             = value is DBNull ? (DateTime?)null : (DateTime?)value;         break;
+                    case "TDEPDTE":     obj.DepositDate             = value is DBNull ? null : (DateTime?)value;         break;
                     case "TDEPID":      obj.DepositID               = (string)value;                                                break;
                     case "TDTYPE":      obj.DepositType             = (string)value;                                                break;
                     case "TWDTYPE":     obj.WithdrawalType          = (string)value;                                                break;
                     case "TWDDRUN":     obj.DirectDepositRun        = (double)value;                                                break;
                     case "TWEPRUN":     obj.ElecPmtRunNumber        = (double)value;                                                break;
                     case "TATYPE":      obj.AdjustmentType          = (string)value;                                                break;
-                    case "TADPDTE":     obj.AssociatedDepositDate   = value is DBNull ? (DateTime?)null : (DateTime?)value;         break;
+                    case "TADPDTE":     obj.AssociatedDepositDate   = value is DBNull ? null : (DateTime?)value;         break;
                     case "TADEPID":     obj.AssociatedDepositID     = (string)value;                                                break;
                     case "TADJID":      obj.AdjustmentID            = (uint)value;                                                  break;
                     case "TAPPL":       obj.ApplicationofOrigin     = (string)value;                                                break; 
@@ -168,7 +168,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     case "TRTRDIR":     obj.TransferDirection       = (short)value;                                                 break;    
                     case "TTXGRP":      obj.TaxGroup                = (string)value;                                                break;
                     case "TTAXAMT":     obj.Tax                     = (double)value;                                                break;
-                    case "TCRTDT":      obj.TransactionDate         = value is DBNull ? (DateTime?)null : (DateTime?)value;         break;
+                    case "TCRTDT":      obj.TransactionDate         = value is DBNull ? null : (DateTime?)value;         break;
                     case "TOSTAMP":     obj.OperatorStamp           = (string)value;                                                break;
                     // The cast throws if this field is DBNull, because only the whole stamp is
                     // non-nullable and there is no empty case.

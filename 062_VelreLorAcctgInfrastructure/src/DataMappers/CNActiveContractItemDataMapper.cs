@@ -545,11 +545,11 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     // date. Any fraction of a second in the old stamp is dropped.
                     DateTime newdate = (DateTime)(value);
 
-                    ((EntityBase<CNActiveContractItemKey>)entityobj).DateTimeStamp =
+                        entityobj.DateTimeStamp =
                     new System.DateTime(newdate.Year, newdate.Month, newdate.Day,
-                        ((EntityBase<CNActiveContractItemKey>)entityobj).DateTimeStamp.Hour,
-                        ((EntityBase<CNActiveContractItemKey>)entityobj).DateTimeStamp.Minute,
-                        ((EntityBase<CNActiveContractItemKey>)entityobj).DateTimeStamp.Second);
+                        entityobj.DateTimeStamp.Hour,
+                        entityobj.DateTimeStamp.Minute,
+                        entityobj.DateTimeStamp.Second);
                     break;
 	case "IISTMPT":
                     // This is the mirror of the date case: it keeps the stored year, month and day
@@ -558,14 +558,14 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     // stays whatever the entity already held.
                     DateTime newtime = (DateTime)(value);
 
-                    ((EntityBase<CNActiveContractItemKey>)entityobj).DateTimeStamp =
-                    new System.DateTime(((EntityBase<CNActiveContractItemKey>)entityobj).DateTimeStamp.Year, ((EntityBase<CNActiveContractItemKey>)entityobj).DateTimeStamp.Month, ((EntityBase<CNActiveContractItemKey>)entityobj).DateTimeStamp.Day,
+                        entityobj.DateTimeStamp =
+                    new System.DateTime(entityobj.DateTimeStamp.Year, entityobj.DateTimeStamp.Month, entityobj.DateTimeStamp.Day,
                                         newtime.Hour, newtime.Minute, newtime.Second);
                     break;
 	// Row_ID is set through the EntityBase view of the entity rather than directly. Row_Version,
 	// just below, is set on the entity itself.
 	case "IIRWID":
-		((EntityBase<CNActiveContractItemKey>)entityobj).Row_ID = (string)(value);
+                        entityobj.Row_ID = (string)(value);
 		break;
 	case "IIRWVR":
 		entityobj.Row_Version = (string)(value);
@@ -804,13 +804,13 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 	// Both stamp columns return the whole DateTimeStamp, not just their own half. A caller that
 	// wants only the date or only the time must take that part itself.
 	case "IISTMPD":
-		returnValue= ((EntityBase<CNActiveContractItemKey>)entityobj).DateTimeStamp;
+		returnValue= entityobj.DateTimeStamp;
 		break;
 	case "IISTMPT":
-		returnValue= ((EntityBase<CNActiveContractItemKey>)entityobj).DateTimeStamp;
+		returnValue= entityobj.DateTimeStamp;
 		break;
 	case "IIRWID":
-		returnValue= ((EntityBase<CNActiveContractItemKey>)entityobj).Row_ID;
+		returnValue= entityobj.Row_ID;
 		break;
 	case "IIRWVR":
 		returnValue= entityobj.Row_Version;

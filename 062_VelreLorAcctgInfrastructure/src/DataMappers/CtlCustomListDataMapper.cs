@@ -168,7 +168,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 
 						break;
 					case "LRWID":
-						((VelreLor.AccountingCore.Entities.EntityBase<VelreLor.AccountingCore.Entities.CtlCustomListKey>)ctlCustomListJournal).Row_ID = (System.String)value;
+                        ctlCustomListJournal.Row_ID = (System.String)value;
 
 						break;
 					case "LRWVR":
@@ -209,7 +209,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 
 						break;
 					case "LRWID":
-						result = ((VelreLor.AccountingCore.Entities.EntityBase<VelreLor.AccountingCore.Entities.CtlCustomListKey>)ctlCustomListJournal).Row_ID;
+						result = ctlCustomListJournal.Row_ID;
 
 						break;
 					case "LRWVR":

@@ -162,7 +162,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 
 						break;
 					case "FRWID":
-						((VelreLor.AccountingCore.Entities.EntityBase<VelreLor.AccountingCore.Entities.CtlFileLocationsKey>)ctlFileLocationsJournal).Row_ID = (System.String)value;
+                        ctlFileLocationsJournal.Row_ID = (System.String)value;
 
 						break;
 					case "FRWVR":
@@ -202,7 +202,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 
 						break;
 					case "FRWID":
-						result = ((VelreLor.AccountingCore.Entities.EntityBase<VelreLor.AccountingCore.Entities.CtlFileLocationsKey>)ctlFileLocationsJournal).Row_ID;
+						result = ctlFileLocationsJournal.Row_ID;
 
 						break;
 					case "FRWVR":

@@ -179,7 +179,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 
 						break;
 					case "CRWID":
-						((VelreLor.AccountingCore.Entities.EntityBase<VelreLor.AccountingCore.Entities.CtlInterfacesKey>)ctlInterfacesJournal).Row_ID = (System.String)value;
+                        ctlInterfacesJournal.Row_ID = (System.String)value;
 
 						break;
 					case "CRWVR":
@@ -224,7 +224,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 
 						break;
 					case "CRWID":
-						result = ((VelreLor.AccountingCore.Entities.EntityBase<VelreLor.AccountingCore.Entities.CtlInterfacesKey>)ctlInterfacesJournal).Row_ID;
+						result = ctlInterfacesJournal.Row_ID;
 
 						break;
 					case "CRWVR":

@@ -226,25 +226,25 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // Each nullable date column maps DBNull to a null DateTime?. Any other
                         // value must already be a boxed DateTime, or the cast throws
                         // InvalidCastException.
-                        impl.EstimatedStartDate = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        impl.EstimatedStartDate = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "CESTCD":
-                        impl.EstimatedCompletionDate = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        impl.EstimatedCompletionDate = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "CREVSD":
-                        impl.RevisedStartDate = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        impl.RevisedStartDate = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "CREVCD":
-                        impl.RevisedCompletionDate = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        impl.RevisedCompletionDate = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "CACTSD":
-                        impl.ActualStartDate = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        impl.ActualStartDate = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "CACTCD":
-                        impl.ActualCompletionDate = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        impl.ActualCompletionDate = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "CLCUPD":
-                        impl.LastCostUpdate = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        impl.LastCostUpdate = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "CPCTCP":
                         // Numeric columns are unboxed straight to double. A DBNull or a boxed
@@ -256,7 +256,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     case "CDPCTCP":
                         // The date the percent complete was entered is nullable like the other
                         // schedule dates. The two percent values beside it are plain doubles.
-                        impl.DatePctCompleteEntered = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        impl.DatePctCompleteEntered = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "CPPCTCP":
                         impl.PreviousPercentComplete = (double)value;

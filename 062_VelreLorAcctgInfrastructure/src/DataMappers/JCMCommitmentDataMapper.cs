@@ -653,7 +653,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						// A DBNull value becomes an empty date. A C# null also gives null through
 						// the nullable cast. Any other type throws InvalidCastException. Every
 						// date field below follows this same rule.
-						entity.Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SUPRICE":
 						// Flags are unboxed directly, so DBNull or a null value throws here; flag
@@ -754,7 +754,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Last_Check = (double)value;
 						break;
                     case "SLCKDAT":
-						entity.Last_Check_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Last_Check_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "STADD1":
 						entity.To_Address_1 = (string)value;
@@ -802,31 +802,31 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Misc_Alpha_5 = (string)value;
 						break;
                     case "SMSDAT1":
-						entity.Delivery_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Delivery_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SMSDAT2":
-						entity.Misc_Date_2 = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Misc_Date_2 = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SMSDAT3":
-						entity.Misc_Date_3 = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Misc_Date_3 = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SSCOPE":
 						entity.Scope_of_Work = (string)value;
 						break;
                     case "SNOTFDT":
-						entity.Startup_Notification_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Startup_Notification_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SSCHSD":
-						entity.Scheduled_Start_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Scheduled_Start_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SACTSD":
-						entity.Actual_Start_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Actual_Start_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SSCHCD":
-						entity.Scheduled_Completion_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Scheduled_Completion_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SACTCD":
-						entity.Actual_Completion_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Actual_Completion_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SWCPR":
 						entity.Workers_Comp_Required = (bool)value;
@@ -838,10 +838,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Workers_Comp_Policy = (string)value;
 						break;
                     case "SWCEFFD":
-						entity.Workers_Comp_Eff_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Workers_Comp_Eff_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SWCEXPD":
-						entity.Workers_Comp_Exp_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Workers_Comp_Exp_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SWCLIM":
 						// Limits are stored without rounding, unlike the amount fields, and must
@@ -852,7 +852,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Workers_Comp_Received = (bool)value;
 						break;
                     case "SWCRECD":
-						entity.Workers_Comp_Rec_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Workers_Comp_Rec_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SWCRECB":
 						entity.Workers_Comp_Received_By = (string)value;
@@ -870,10 +870,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Automobile_Policy = (string)value;
 						break;
                     case "SATEFFD":
-						entity.Automobile_Effective_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Automobile_Effective_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SATEXPD":
-						entity.Automobile_Exp_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Automobile_Exp_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SATLIM":
 						entity.Automobile_Limit = (double)value;
@@ -882,7 +882,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Automobile_Received = (bool)value;
 						break;
                     case "SATRECD":
-						entity.Automobile_Received_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Automobile_Received_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SATRECB":
 						entity.Automobile_Received_By = (string)value;
@@ -900,10 +900,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.General_Liability_Policy = (string)value;
 						break;
                     case "SGLEFFD":
-						entity.Gen_Liability_Eff_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Gen_Liability_Eff_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SGLEXPD":
-						entity.Gen_Liability_Exp_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Gen_Liability_Exp_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SGLLIM":
 						entity.General_Liability_Limit = (double)value;
@@ -912,7 +912,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Gen_Liability_Received = (bool)value;
 						break;
                     case "SGLRECD":
-						entity.Gen_Liability_Rec_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Gen_Liability_Rec_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SGLRECB":
 						entity.Gen_Liability_Received_By = (string)value;
@@ -930,10 +930,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Umbrella_Policy = (string)value;
 						break;
                     case "SUMEFFD":
-						entity.Umbrella_Effective_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Umbrella_Effective_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SUMEXPD":
-						entity.Umbrella_Expiration_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Umbrella_Expiration_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SUMLIM":
 						entity.Umbrella_Limit = (double)value;
@@ -942,7 +942,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Umbrella_Received = (bool)value;
 						break;
                     case "SUMRECD":
-						entity.Umbrella_Received_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Umbrella_Received_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SUMRECB":
 						entity.Umbrella_Received_By = (string)value;
@@ -960,10 +960,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Custom_1_Policy = (string)value;
 						break;
                     case "SM1EFFD":
-						entity.Custom_1_Effective_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Custom_1_Effective_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SM1EXPD":
-						entity.Custom_1_Expiration_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Custom_1_Expiration_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SM1LIM":
 						entity.Custom_1_Limit = (double)value;
@@ -972,7 +972,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Custom_1_Received = (bool)value;
 						break;
                     case "SM1RECD":
-						entity.Custom_1_Received_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Custom_1_Received_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SM1RECB":
 						entity.Custom_1_Received_By = (string)value;
@@ -990,10 +990,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Custom_2_Policy = (string)value;
 						break;
                     case "SM2EFFD":
-						entity.Custom_2_Effective_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Custom_2_Effective_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SM2EXPD":
-						entity.Custom_2_Expiration_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Custom_2_Expiration_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SM2LIM":
 						entity.Custom_2_Limit = (double)value;
@@ -1002,7 +1002,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Custom_2_Received = (bool)value;
 						break;
                     case "SM2RECD":
-						entity.Custom_2_Received_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Custom_2_Received_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SM2RECB":
 						entity.Custom_2_Received_By = (string)value;
@@ -1020,10 +1020,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Contract_Signed_By = (string)value;
 						break;
                     case "SCSGNDT":
-						entity.Contract_Signed_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Contract_Signed_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SVVAPDT":
-						entity.Vend_Verb_Apprvl_Due_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Vend_Verb_Apprvl_Due_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SVVAPRC":
 						entity.Vendor_Verbal_Apprvl_Rec = (bool)value;
@@ -1035,22 +1035,22 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Vendor_Apprvl_Signed_By = (string)value;
 						break;
                     case "SVVAPSD":
-						entity.Vendor_Apprvl_Signed_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Vendor_Apprvl_Signed_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SCISSDT":
-						entity.Cntrct_to_be_Issued_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Cntrct_to_be_Issued_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SCISS":
 						entity.Contract_Issued = (bool)value;
 						break;
                     case "SSGNCDT":
-						entity.Signed_Contract_Due_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Signed_Contract_Due_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SSGNCR":
 						entity.Signed_Contract_Received = (bool)value;
 						break;
                     case "SINSCDT":
-						entity.Ins_Certificate_Due_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Ins_Certificate_Due_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SINSCR":
 						entity.Ins_Certificate_Received = (bool)value;
@@ -1059,31 +1059,31 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Misc_Checklst_1 = (bool)value;
 						break;
                     case "SMSCDT1":
-						entity.Misc_Checklst_1_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Misc_Checklst_1_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SMSCCL2":
 						entity.Misc_Checklst_2 = (bool)value;
 						break;
                     case "SMSCDT2":
-						entity.Misc_Checklst_2_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Misc_Checklst_2_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SMSCCL3":
 						entity.Misc_Checklst_3 = (bool)value;
 						break;
                     case "SMSCDT3":
-						entity.Misc_Checklst_3_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Misc_Checklst_3_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SMSCCL4":
 						entity.Misc_Checklst_4 = (bool)value;
 						break;
                     case "SMSCDT4":
-						entity.Misc_Checklst_4_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Misc_Checklst_4_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SPRBREQ":
 						entity.Performance_Bond_Req = (bool)value;
 						break;
                     case "SPRBDDT":
-						entity.Performance_Bond_Due_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Performance_Bond_Due_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SPRBREC":
 						entity.Performance_Bond_Rec = (bool)value;
@@ -1105,7 +1105,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Payment_Bond_Required = (bool)value;
 						break;
                     case "SPMBDDT":
-						entity.Payment_Bond_Due_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Payment_Bond_Due_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SPMBREC":
 						entity.Payment_Bond_Received = (bool)value;
@@ -1132,7 +1132,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entity.Master_Compliance_Approvl = (bool)value;
 						break;
                     case "SCRLGDT":
-						entity.Cert_Report_Last_Gen_Date = (value is System.DBNull ? (DateTime?)null : (DateTime?)value);
+						entity.Cert_Report_Last_Gen_Date = (value is System.DBNull ? null : (DateTime?)value);
 						break;
                     case "SOSTAMP":
 						entity.Operator_Stamp = (string)value;

@@ -259,14 +259,14 @@ namespace VelreLor.AcctgInfrastructure.DataMappers {
 					break;
 				case "IDSTAMP":
 					var dateValueForDSTAMP = (DateTime)value;
-					((EntityBase<JCMCommitmentItemKey>)instance).DateTimeStamp = new DateTime(dateValueForDSTAMP.Year, dateValueForDSTAMP.Month, dateValueForDSTAMP.Day, ((EntityBase<JCMCommitmentItemKey>)instance).DateTimeStamp.Hour, ((EntityBase<JCMCommitmentItemKey>)instance).DateTimeStamp.Minute, ((EntityBase<JCMCommitmentItemKey>)instance).DateTimeStamp.Second);
+                    instance.DateTimeStamp = new DateTime(dateValueForDSTAMP.Year, dateValueForDSTAMP.Month, dateValueForDSTAMP.Day, instance.DateTimeStamp.Hour, instance.DateTimeStamp.Minute, instance.DateTimeStamp.Second);
 					break;
 				case "ITSTAMP":
 					var dateValueForTSTAMP = (DateTime)value;
-					((EntityBase<JCMCommitmentItemKey>)instance).DateTimeStamp = new DateTime(((EntityBase<JCMCommitmentItemKey>)instance).DateTimeStamp.Year, ((EntityBase<JCMCommitmentItemKey>)instance).DateTimeStamp.Month, ((EntityBase<JCMCommitmentItemKey>)instance).DateTimeStamp.Day, dateValueForTSTAMP.Hour, dateValueForTSTAMP.Minute, dateValueForTSTAMP.Second);
+                    instance.DateTimeStamp = new DateTime(instance.DateTimeStamp.Year, instance.DateTimeStamp.Month, instance.DateTimeStamp.Day, dateValueForTSTAMP.Hour, dateValueForTSTAMP.Minute, dateValueForTSTAMP.Second);
 					break;
 				case "IRWID":
-					((EntityBase<JCMCommitmentItemKey>)instance).Row_ID = (string)value;
+                    instance.Row_ID = (string)value;
 					break;
 				case "IRWVR":
 					instance.Row_Version = (string)value;
@@ -398,13 +398,13 @@ namespace VelreLor.AcctgInfrastructure.DataMappers {
 				case "IDSTAMP":
 					// IDSTAMP and ITSTAMP both return the whole DateTimeStamp; the caller takes
 					// the date or time part it needs from it.
-					result = ((EntityBase<JCMCommitmentItemKey>)instance).DateTimeStamp;
+					result = instance.DateTimeStamp;
 					break;
 				case "ITSTAMP":
-					result = ((EntityBase<JCMCommitmentItemKey>)instance).DateTimeStamp;
+					result = instance.DateTimeStamp;
 					break;
 				case "IRWID":
-					result = ((EntityBase<JCMCommitmentItemKey>)instance).Row_ID;
+					result = instance.Row_ID;
 					break;
 				case "IRWVR":
 					result = instance.Row_Version;

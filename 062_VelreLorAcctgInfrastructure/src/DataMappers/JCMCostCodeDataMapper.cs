@@ -1580,7 +1580,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // The value must be a boxed DateTime; a DBNull here throws
                         // InvalidCastException.
                         var dateTimeStampDate = (DateTime)value;
-                        ((EntityBase<JCMCostCodeKey>)entity).DateTimeStamp = new DateTime(dateTimeStampDate.Year, dateTimeStampDate.Month, dateTimeStampDate.Day, ((EntityBase<JCMCostCodeKey>)entity).DateTimeStamp.Hour, ((EntityBase<JCMCostCodeKey>)entity).DateTimeStamp.Minute, ((EntityBase<JCMCostCodeKey>)entity).DateTimeStamp.Second);
+                        entity.DateTimeStamp = new DateTime(dateTimeStampDate.Year, dateTimeStampDate.Month, dateTimeStampDate.Day, entity.DateTimeStamp.Hour, entity.DateTimeStamp.Minute, entity.DateTimeStamp.Second);
                         break;
                     case "PTSTAMP":
                         // This is the counterpart of PDSTAMP. It keeps the year, month and day
@@ -1588,7 +1588,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // Sub-second parts are never carried over from either half, so the rebuilt
                         // stamp always has zero milliseconds.
                         var dateTimeStampTime = (DateTime)value;
-                        ((EntityBase<JCMCostCodeKey>)entity).DateTimeStamp = new DateTime(((EntityBase<JCMCostCodeKey>)entity).DateTimeStamp.Year, ((EntityBase<JCMCostCodeKey>)entity).DateTimeStamp.Month, ((EntityBase<JCMCostCodeKey>)entity).DateTimeStamp.Day, dateTimeStampTime.Hour, dateTimeStampTime.Minute, dateTimeStampTime.Second);
+                        entity.DateTimeStamp = new DateTime(entity.DateTimeStamp.Year, entity.DateTimeStamp.Month, entity.DateTimeStamp.Day, dateTimeStampTime.Hour, dateTimeStampTime.Minute, dateTimeStampTime.Second);
                         break;
                     case "PRWID":
                         entity.RowID = (string)value;
@@ -2225,10 +2225,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     // time-only value. The storage layer is left to take the part it needs from
                     // each.
                     case "PDSTAMP":
-                        retval = ((EntityBase<JCMCostCodeKey>)entity).DateTimeStamp;
+                        retval = entity.DateTimeStamp;
                         break;
                     case "PTSTAMP":
-                        retval = ((EntityBase<JCMCostCodeKey>)entity).DateTimeStamp;
+                        retval = entity.DateTimeStamp;
                         break;
                     case "PRWID":
                         retval = entity.RowID;

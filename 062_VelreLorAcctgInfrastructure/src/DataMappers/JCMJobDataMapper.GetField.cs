@@ -1492,17 +1492,17 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // Unlike most cases, this reads through the EntityBase<JCMJobKey> view of
                         // the record instead of the JCMJob member directly. Keep the cast if the
                         // property is moved or renamed.
-                        retVal = ((EntityBase<JCMJobKey>)dataObjectToUse).DateTimeStamp;
+                        retVal = dataObjectToUse.DateTimeStamp;
                         break;
                     case "JTSTAMP":
                         // This code reads the same DateTimeStamp property as JDSTAMP, so both
                         // codes return the identical value.
-                        retVal = ((EntityBase<JCMJobKey>)dataObjectToUse).DateTimeStamp;
+                        retVal = dataObjectToUse.DateTimeStamp;
                         break;
                     case "JRWID":
                         // Row_ID is also read through the EntityBase<JCMJobKey> view, while
                         // Row_Version on the next case is read straight from JCMJob.
-                        retVal = ((EntityBase<JCMJobKey>)dataObjectToUse).Row_ID;
+                        retVal = dataObjectToUse.Row_ID;
                         break;
                     case "JRWVR":
                         // This is read from the JCMJob member with no base-type cast.

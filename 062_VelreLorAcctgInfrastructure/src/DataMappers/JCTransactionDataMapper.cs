@@ -312,43 +312,43 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						// for the amounts.
 						switch((short)value)
 						{
-							case (short)1:
+							case 1:
 								jCTransaction.TransactionType = JCTransactionTypes.InvoiceCost;
 								break;
-							case (short)2:
+							case 2:
 								jCTransaction.TransactionType = JCTransactionTypes.AdjustmentCostCode;
 								break;
-							case (short)3:
+							case 3:
 								jCTransaction.TransactionType = JCTransactionTypes.AdjustmentCategory;
 								break;
-							case (short)4:
+							case 4:
 								jCTransaction.TransactionType = JCTransactionTypes.AdjustmentBankCode;
 								break;
-							case (short)5:
+							case 5:
 								jCTransaction.TransactionType = JCTransactionTypes.Journal;
 								break;
-							case (short)6:
+							case 6:
 								jCTransaction.TransactionType = JCTransactionTypes.AdjustmentCompensatingCategory;
 								break;
-							case (short)16:
+							case 16:
 								jCTransaction.TransactionType = JCTransactionTypes.ProductionUnits;
 								break;
-							case (short)17:
+							case 17:
 								jCTransaction.TransactionType = JCTransactionTypes.MemoChange;
 								break;
-							case (short)24:
+							case 24:
 								jCTransaction.TransactionType = JCTransactionTypes.CashReceipt;
 								break;
-							case (short)25:
+							case 25:
 								jCTransaction.TransactionType = JCTransactionTypes.TimeUnpostedAdjust;
 								break;
-							case (short)26:
+							case 26:
 								jCTransaction.TransactionType = JCTransactionTypes.WipEntry;
 								break;
-							case (short)33:
+							case 33:
 								jCTransaction.TransactionType = JCTransactionTypes.InvoiceTax;
 								break;
-							case (short)34:
+							case 34:
 								jCTransaction.TransactionType = JCTransactionTypes.InvoiceRetainage;
 								break;
 							// Codes with no case here read as NoneAssigned, so the original code
@@ -468,25 +468,25 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 					{
 						switch((short)value)
 						{
-							case (short)1:
+							case 1:
 								jCTransaction.AmountType = JCAmountTypes.Cost;
 								break;
-							case (short)2:
+							case 2:
 								jCTransaction.AmountType = JCAmountTypes.Management;
 								break;
-							case (short)3:
+							case 3:
 								jCTransaction.AmountType = JCAmountTypes.Billing;
 								break;
-							case (short)4:
+							case 4:
 								jCTransaction.AmountType = JCAmountTypes.Quantity;
 								break;
-							case (short)5:
+							case 5:
 								jCTransaction.AmountType = JCAmountTypes.Revenue;
 								break;
-							case (short)6:
+							case 6:
 								jCTransaction.AmountType = JCAmountTypes.Pricing;
 								break;
-							case (short)7:
+							case 7:
 								jCTransaction.AmountType = JCAmountTypes.Invoicing;
 								break;
 							// Codes outside 1 to 7 read as Cost, so writing such a record back

@@ -439,7 +439,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // becomes day E at 10:15:30. Milliseconds on either side are dropped
                         // because the constructor takes whole seconds only.
                         var dtStamp = (System.DateTime)value;
-                        ((EntityBase<PJCommitmentCoDetailKey>)entityObject).DateTimeStamp = new System.DateTime(dtStamp.Year, dtStamp.Month, dtStamp.Day /* ignore time component */, ((EntityBase<PJCommitmentCoDetailKey>)entityObject).DateTimeStamp.Hour, ((EntityBase<PJCommitmentCoDetailKey>)entityObject).DateTimeStamp.Minute, ((EntityBase<PJCommitmentCoDetailKey>)entityObject).DateTimeStamp.Second);
+                        entityObject.DateTimeStamp = new System.DateTime(dtStamp.Year, dtStamp.Month, dtStamp.Day /* ignore time component */, entityObject.DateTimeStamp.Hour, entityObject.DateTimeStamp.Minute, entityObject.DateTimeStamp.Second);
                         break;
                     
                     case PJCommitmentCoDetail.FieldProperty.TimeStamp:
@@ -449,11 +449,11 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // set from a value of day E at 08:05:09 becomes day D at 08:05:09.
                         // Sub-second parts are dropped here too.
                         var tmStamp = (System.DateTime)value;
-                        ((EntityBase<PJCommitmentCoDetailKey>)entityObject).DateTimeStamp = new System.DateTime(((EntityBase<PJCommitmentCoDetailKey>)entityObject).DateTimeStamp.Year, ((EntityBase<PJCommitmentCoDetailKey>)entityObject).DateTimeStamp.Month, ((EntityBase<PJCommitmentCoDetailKey>)entityObject).DateTimeStamp.Day /* ignore date component */, tmStamp.Hour, tmStamp.Minute, tmStamp.Second);
+                        entityObject.DateTimeStamp = new System.DateTime(entityObject.DateTimeStamp.Year, entityObject.DateTimeStamp.Month, entityObject.DateTimeStamp.Day /* ignore date component */, tmStamp.Hour, tmStamp.Minute, tmStamp.Second);
                         break;
                     
                     case PJCommitmentCoDetail.FieldProperty.Row_ID:
-                        ((EntityBase<PJCommitmentCoDetailKey>)entityObject).Row_ID = ((string)value);
+                        entityObject.Row_ID = ((string)value);
                         break;
                     
                     case PJCommitmentCoDetail.FieldProperty.Row_Version:
@@ -583,13 +583,13 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     // DateTimeStamp and TimeStamp both return the same combined value; a caller
                     // wanting only one half must take the date or time part itself.
                     case PJCommitmentCoDetail.FieldProperty.DateTimeStamp:
-                        return ((EntityBase<PJCommitmentCoDetailKey>)entityObject).DateTimeStamp;
+                        return entityObject.DateTimeStamp;
 
                     case PJCommitmentCoDetail.FieldProperty.TimeStamp:
-                        return ((EntityBase<PJCommitmentCoDetailKey>)entityObject).DateTimeStamp;
+                        return entityObject.DateTimeStamp;
 
                     case PJCommitmentCoDetail.FieldProperty.Row_ID:
-                        return ((EntityBase<PJCommitmentCoDetailKey>)entityObject).Row_ID;
+                        return entityObject.Row_ID;
 
                     case PJCommitmentCoDetail.FieldProperty.Row_Version:
                         return entityObject.Row_Version;

@@ -137,41 +137,41 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 		public IEnumerable<string> GetKeyFields(int keyNum){
 			var keyFields = new List<string>();
 			switch (keyNum){
-				case (int)PJDCommitmentChangeOrderDetailKey.PK:
+				case PJDCommitmentChangeOrderDetailKey.PK:
 					keyFields.Add("CCDID");
 					break;
-				case (int)PJDCommitmentChangeOrderDetailKey.CommitmentItem:
+				case PJDCommitmentChangeOrderDetailKey.CommitmentItem:
 					keyFields.Add("CCDC");
 					keyFields.Add("CCDCI");
 					break;
-				case (int)PJDCommitmentChangeOrderDetailKey.CRSKey:
+				case PJDCommitmentChangeOrderDetailKey.CRSKey:
 					keyFields.Add("CCDCRID");
 					keyFields.Add("CCDCCID");
 					keyFields.Add("CCDID");
 					break;
-				case (int)PJDCommitmentChangeOrderDetailKey.CQKey:
+				case PJDCommitmentChangeOrderDetailKey.CQKey:
 					keyFields.Add("CCDCDID");
 					keyFields.Add("CCDCCID");
 					keyFields.Add("CCDID");
 					break;
-				case (int)PJDCommitmentChangeOrderDetailKey.CCKey:
+				case PJDCommitmentChangeOrderDetailKey.CCKey:
 					keyFields.Add("CCDCCID");
 					keyFields.Add("CCDID");
 					break;
-				case (int)PJDCommitmentChangeOrderDetailKey.JCECKey:
+				case PJDCommitmentChangeOrderDetailKey.JCECKey:
 					keyFields.Add("CCDJOB");
 					keyFields.Add("CCDEXTR");
 					keyFields.Add("CCDCTCD");
 					keyFields.Add("CCDCAT");
 					break;
-				case (int)PJDCommitmentChangeOrderDetailKey.COKey:
+				case PJDCommitmentChangeOrderDetailKey.COKey:
 					keyFields.Add("CCDCOID");
 					keyFields.Add("CCDID");
 					break;
-				case (int)PJDCommitmentChangeOrderDetailKey.RowIDIndex:
+				case PJDCommitmentChangeOrderDetailKey.RowIDIndex:
 					keyFields.Add("CCDRWID");
 					break;
-				case (int)PJDCommitmentChangeOrderDetailKey.RowVersionIndex:
+				case PJDCommitmentChangeOrderDetailKey.RowVersionIndex:
 					keyFields.Add("CCDRWVR");
 					break;
 				default:

@@ -172,7 +172,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 					case "MDATE":
 						// DBNull becomes null; any other value must be a boxed DateTime or the
 						// cast throws.
-						entityObj.MeetingDate = (value is System.DBNull) ? (System.DateTime?) null: (System.DateTime?)value;
+						entityObj.MeetingDate = (value is System.DBNull) ? null : (System.DateTime?)value;
 						break;
 					case "MPURPOS":
 						entityObj.Purpose = (string)value;
@@ -181,16 +181,16 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 						entityObj.Location = (string)value;
 						break;
 					case "MSTTM":
-						entityObj.StartTime = (value is System.DBNull) ? (System.DateTime?) null: (System.DateTime?)value;
+						entityObj.StartTime = (value is System.DBNull) ? null : (System.DateTime?)value;
 						break;
 					case "MEDTM":
-						entityObj.EndTime = (value is System.DBNull) ? (System.DateTime?) null: (System.DateTime?)value;
+						entityObj.EndTime = (value is System.DBNull) ? null : (System.DateTime?)value;
 						break;
 					case "MNXTDT":
-						entityObj.NextDate = (value is System.DBNull) ? (System.DateTime?) null: (System.DateTime?)value;
+						entityObj.NextDate = (value is System.DBNull) ? null : (System.DateTime?)value;
 						break;
 					case "MNXTTM":
-						entityObj.NextTime = (value is System.DBNull) ? (System.DateTime?) null: (System.DateTime?)value;
+						entityObj.NextTime = (value is System.DBNull) ? null : (System.DateTime?)value;
 						break;
 					case "MCCFLD":
 						entityObj.CcField = (string)value;

@@ -381,20 +381,20 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // A DBNull or null stamp column throws instead of leaving the stamp
                         // unchanged.
                         DateTime stampDateValue = (DateTime)value;
-						((EntityBase<PJDrawingKey>)entityTyped).DateTimeStamp = new DateTime(stampDateValue.Year, stampDateValue.Month, stampDateValue.Day, 
-							((EntityBase<PJDrawingKey>)entityTyped).DateTimeStamp.Hour, ((EntityBase<PJDrawingKey>)entityTyped).DateTimeStamp.Minute, ((EntityBase<PJDrawingKey>)entityTyped).DateTimeStamp.Second);
+                        entityTyped.DateTimeStamp = new DateTime(stampDateValue.Year, stampDateValue.Month, stampDateValue.Day,
+                            entityTyped.DateTimeStamp.Hour, entityTyped.DateTimeStamp.Minute, entityTyped.DateTimeStamp.Second);
                         break;
                     // Keeps the current date and replaces the time, truncated to whole seconds.
                     // Applying the date and time columns in either order gives the same stamp.
                     case "DRTSTMP":
                         DateTime stampTimeValue = (DateTime)value;
-						((EntityBase<PJDrawingKey>)entityTyped).DateTimeStamp = new DateTime(((EntityBase<PJDrawingKey>)entityTyped).DateTimeStamp.Year, ((EntityBase<PJDrawingKey>)entityTyped).DateTimeStamp.Month, ((EntityBase<PJDrawingKey>)entityTyped).DateTimeStamp.Day, 
+                        entityTyped.DateTimeStamp = new DateTime(entityTyped.DateTimeStamp.Year, entityTyped.DateTimeStamp.Month, entityTyped.DateTimeStamp.Day, 
 							stampTimeValue.Hour, stampTimeValue.Minute, stampTimeValue.Second);
                         break;
                     // Written through the EntityBase<PJDrawingKey> view, while DRRWVR is set on
                     // the PJDrawing type itself.
                     case "DRRWID":
-                        ((EntityBase<PJDrawingKey>)entityTyped).Row_ID = (String)value;
+                        entityTyped.Row_ID = (String)value;
                         break;
                     case "DRRWVR":
                         entityTyped.Row_Version = (String)value;
@@ -519,10 +519,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     // date and time.
                     case "DRDSTMP":
                     case "DRTSTMP":
-                        result = ((EntityBase<PJDrawingKey>)entityTyped).DateTimeStamp;
+                        result = entityTyped.DateTimeStamp;
                         break;
                     case "DRRWID":
-                        result = ((EntityBase<PJDrawingKey>)entityTyped).Row_ID;
+                        result = entityTyped.Row_ID;
                         break;
                     case "DRRWVR":
                         result = entityTyped.Row_Version;

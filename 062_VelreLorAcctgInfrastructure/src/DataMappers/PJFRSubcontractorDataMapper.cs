@@ -135,7 +135,7 @@ public class PJFRSubcontractorDataMapper : DataMapperNotesAndAttachmentsBase<PJF
 					break;
 				case "SCUST2":
 					// Only the custom date column maps DBNull to null.
-					entity.FR_SUB_UD_Dt = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.FR_SUB_UD_Dt = value is DBNull ? null : (DateTime?)value;
 					break;
 				case "SCUST3":
 					entity.FR_SUB_UD_Chk = (bool)value;

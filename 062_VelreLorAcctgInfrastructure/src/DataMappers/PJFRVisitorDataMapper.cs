@@ -146,7 +146,7 @@ public class PJFRVisitorDataMapper : DataMapperNotesAndAttachmentsBase<PJFRVisit
 				case "VSCUST2":
 					// Only the custom date column maps DBNull to null; the other columns do not
 					// accept DBNull.
-					entity.FR_VST_UD_Dt = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.FR_VST_UD_Dt = value is DBNull ? null : (DateTime?)value;
 					break;
 				case "VSCUST3":
 					entity.FR_VST_UD_Chk = (bool)value;

@@ -284,7 +284,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     case "WTCUST2":
                         // WTCUST2 is the only column here that tests for DBNull. The others are
                         // cast directly and throw on DBNull.
-                        entity.FR_WSC_UD_Dt = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        entity.FR_WSC_UD_Dt = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "WTCUST3":
                         // Throws on DBNull, so this column needs a stored true or false.

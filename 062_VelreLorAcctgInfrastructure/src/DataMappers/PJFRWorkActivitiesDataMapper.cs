@@ -230,10 +230,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     case "WRSTDT":
                         // Only the date columns test for DBNull. Strings, doubles and the Boolean
                         // column are cast directly and throw on DBNull.
-                        entity.Start_Date = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        entity.Start_Date = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "WRENDDT":
-                        entity.End_Date = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        entity.End_Date = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "WRDESC":
                         entity.Description = (String)value;
@@ -265,7 +265,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         entity.FR_WAP_UD_Txt = (String)value;
                         break;
                     case "WRCUST2":
-                        entity.FR_WAP_UD_Dt = value is DBNull ? (DateTime?)null : (DateTime?)value;
+                        entity.FR_WAP_UD_Dt = value is DBNull ? null : (DateTime?)value;
                         break;
                     case "WRCUST3":
                         // The Boolean cast also throws on DBNull, so this column must always hold

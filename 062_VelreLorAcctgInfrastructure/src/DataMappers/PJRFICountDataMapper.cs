@@ -87,8 +87,8 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // Unboxes to DateTime, so a null or DBNull stamp column throws instead of
                         // clearing the stamp.
                         DateTime stampDateValue = (DateTime)value;
-						((EntityBase<double>)entityTyped).DateTimeStamp = new DateTime(stampDateValue.Year, stampDateValue.Month, stampDateValue.Day, 
-							((EntityBase<double>)entityTyped).DateTimeStamp.Hour, ((EntityBase<double>)entityTyped).DateTimeStamp.Minute, ((EntityBase<double>)entityTyped).DateTimeStamp.Second);
+                        entityTyped.DateTimeStamp = new DateTime(stampDateValue.Year, stampDateValue.Month, stampDateValue.Day,
+                            entityTyped.DateTimeStamp.Hour, entityTyped.DateTimeStamp.Minute, entityTyped.DateTimeStamp.Second);
                         break;
                     // Keeps the existing date and takes only hours, minutes and seconds.
                     // Milliseconds and the Kind of either value are dropped, because the
@@ -98,7 +98,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         // the half set by the other, so the final stamp is the same whichever is
                         // applied first.
                         DateTime stampTimeValue = (DateTime)value;
-						((EntityBase<double>)entityTyped).DateTimeStamp = new DateTime(((EntityBase<double>)entityTyped).DateTimeStamp.Year, ((EntityBase<double>)entityTyped).DateTimeStamp.Month, ((EntityBase<double>)entityTyped).DateTimeStamp.Day, 
+                        entityTyped.DateTimeStamp = new DateTime(entityTyped.DateTimeStamp.Year, entityTyped.DateTimeStamp.Month, entityTyped.DateTimeStamp.Day, 
 							stampTimeValue.Hour, stampTimeValue.Minute, stampTimeValue.Second);
                         break;
                     default:
@@ -130,7 +130,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     // needs a pure date or a pure time must strip the other part itself.
                     case "RDTSTMP":
                     case "RTMSTMP":
-                        result = ((EntityBase<double>)entityTyped).DateTimeStamp;
+                        result = entityTyped.DateTimeStamp;
                         break;
                     default:
                         break;

@@ -768,7 +768,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
             case "EBORN":
               // A database null arrives as DBNull and becomes a null date. Any other value must be
               // a boxed DateTime, which unboxes straight to the nullable type.
-              data.Birth_Date = (value is System.DBNull) ? (System.Nullable<DateTime>) null : (System.Nullable<DateTime>) value;
+              data.Birth_Date = (value is System.DBNull) ? null : (System.Nullable<DateTime>) value;
               break;
             case "ERACE":
               data.Ethnic = (short) value;
@@ -857,7 +857,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
               data.Personal_Tax_Credits = VelreLor.AccountingCore.AcctgMath.Round((double) value, decPlaces);
               break;
             case "EPTCDAT":
-              data.Pers_Tax_Cred_Changed = (value is System.DBNull) ? (System.Nullable<DateTime>) null : (System.Nullable<DateTime>) value;
+              data.Pers_Tax_Cred_Changed = (value is System.DBNull) ? null : (System.Nullable<DateTime>) value;
               break;
             case "EFEDCR":
               decPlaces = _getFieldDefDelegate(ReverseFieldMappings[fieldName]).NumericDecimalPlaces;
@@ -918,16 +918,16 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
               data.Exclude_From_Cert_Report = (bool) value;
               break;
             case "EHIRE":
-              data.Hire_Date = (value is System.DBNull) ? (System.Nullable<DateTime>) null : (System.Nullable<DateTime>) value;
+              data.Hire_Date = (value is System.DBNull) ? null : (System.Nullable<DateTime>) value;
               break;
             case "EHIREQL":
               data.HIRE_Act_Qualified = (bool) value;
               break;
             case "EREHIRE":
-              data.Rehire_Date = (value is System.DBNull) ? (System.Nullable<DateTime>) null : (System.Nullable<DateTime>) value;
+              data.Rehire_Date = (value is System.DBNull) ? null : (System.Nullable<DateTime>) value;
               break;
             case "ETERM":
-              data.Termination_Date = (value is System.DBNull) ? (System.Nullable<DateTime>) null : (System.Nullable<DateTime>) value;
+              data.Termination_Date = (value is System.DBNull) ? null : (System.Nullable<DateTime>) value;
               break;
             case "ETRMRES":
               data.Termination_Reason = (short) value;
@@ -936,10 +936,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
               data.Termination_Reason_127 = (short) value;
               break;
             case "ETITLED":
-              data.Entitlement_Date = (value is System.DBNull) ? (System.Nullable<DateTime>) null : (System.Nullable<DateTime>) value;
+              data.Entitlement_Date = (value is System.DBNull) ? null : (System.Nullable<DateTime>) value;
               break;
             case "ELROEDT":
-              data.Last_ROE_Date = (value is System.DBNull) ? (System.Nullable<DateTime>) null : (System.Nullable<DateTime>) value;
+              data.Last_ROE_Date = (value is System.DBNull) ? null : (System.Nullable<DateTime>) value;
               break;
             case "ECHKOR":
               data.Custom_Sort = (string) value;
@@ -952,7 +952,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
               data.Last_Check_Number = (uint) value;
               break;
             case "ELCHKD":
-              data.Last_Check_Date = (value is System.DBNull) ? (System.Nullable<DateTime>) null : (System.Nullable<DateTime>) value;
+              data.Last_Check_Date = (value is System.DBNull) ? null : (System.Nullable<DateTime>) value;
               break;
             case "ELCHKA":
               decPlaces = _getFieldDefDelegate(ReverseFieldMappings[fieldName]).NumericDecimalPlaces;
@@ -962,7 +962,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
               data.Final_Event = (bool) value;
               break;
             case "EFNEVTD":
-              data.Final_Event_Date = (value is System.DBNull) ? (System.Nullable<DateTime>) null : (System.Nullable<DateTime>) value;
+              data.Final_Event_Date = (value is System.DBNull) ? null : (System.Nullable<DateTime>) value;
               break;
             case "ELST1":
               data.Check_List_1 = (bool) value;
@@ -998,7 +998,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
               data.Standard_Occ_Code = (string) value;
               break;
             case "EPAYDT":
-              data.Payment_Date = (value is System.DBNull) ? (System.Nullable<DateTime>) null : (System.Nullable<DateTime>) value;
+              data.Payment_Date = (value is System.DBNull) ? null : (System.Nullable<DateTime>) value;
               break;
             case "ETAXBL":
               decPlaces = _getFieldDefDelegate(ReverseFieldMappings[fieldName]).NumericDecimalPlaces;
@@ -1347,7 +1347,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
               baseForETSTAMP.DateTimeStamp = new DateTime(baseForETSTAMP.DateTimeStamp.Year, baseForETSTAMP.DateTimeStamp.Month, baseForETSTAMP.DateTimeStamp.Day, forETSTAMP.Hour, forETSTAMP.Minute, forETSTAMP.Second);
               break;
             case "ERWID":
-              ((VelreLor.AccountingCore.Entities.EntityBase<string>) data).Row_ID = (string) value;
+                        data.Row_ID = (string) value;
               break;
             case "ERWVR":
               data.Row_Version = (string) value;
@@ -1913,13 +1913,13 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
             // Both the date and the time field return the whole DateTimeStamp. The caller takes
             // whichever part it needs.
             case "EDSTAMP":
-              fieldValue = ((VelreLor.AccountingCore.Entities.EntityBase<string>) data).DateTimeStamp;
+              fieldValue = data.DateTimeStamp;
               break;
             case "ETSTAMP":
-              fieldValue = ((VelreLor.AccountingCore.Entities.EntityBase<string>) data).DateTimeStamp;
+              fieldValue = data.DateTimeStamp;
               break;
             case "ERWID":
-              fieldValue = ((VelreLor.AccountingCore.Entities.EntityBase<string>) data).Row_ID;
+              fieldValue = data.Row_ID;
               break;
             case "ERWVR":
               fieldValue = data.Row_Version;

@@ -186,7 +186,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                             // Replaces only the date and keeps the existing hour, minute and
                             // second. Milliseconds are dropped.
                             var date = (DateTime)value;
-                            ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).DateTimeStamp = new DateTime(date.Year, date.Month, date.Day, ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).DateTimeStamp.Hour, ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).DateTimeStamp.Minute, ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).DateTimeStamp.Second);
+                            prsTaxAccount.DateTimeStamp = new DateTime(date.Year, date.Month, date.Day, prsTaxAccount.DateTimeStamp.Hour, prsTaxAccount.DateTimeStamp.Minute, prsTaxAccount.DateTimeStamp.Second);
                         }
                         break;
                     case "TXTSTMP":
@@ -194,11 +194,11 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                             // Replaces only the time and keeps the existing date. Applying TXDSTMP
                             // and TXTSTMP in either order gives the same combined stamp.
                             var time = (DateTime)value;
-                            ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).DateTimeStamp = new DateTime(((EntityBase<PRSTaxAccountKey>)prsTaxAccount).DateTimeStamp.Year, ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).DateTimeStamp.Month, ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).DateTimeStamp.Day, time.Hour, time.Minute, time.Second);
+                            prsTaxAccount.DateTimeStamp = new DateTime(prsTaxAccount.DateTimeStamp.Year, prsTaxAccount.DateTimeStamp.Month, prsTaxAccount.DateTimeStamp.Day, time.Hour, time.Minute, time.Second);
                             break;
                         }
                     case "TXRWID":
-                        ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).Row_ID = (string)value;
+                        prsTaxAccount.Row_ID = (string)value;
                         break;
                     case "TXRWVR":
                         prsTaxAccount.Row_Version = (string)value;
@@ -245,11 +245,11 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     case "TXDSTMP":
                         // Both stamp codes return the whole DateTimeStamp, so a caller wanting
                         // only the date or only the time must take that part itself.
-                        return ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).DateTimeStamp;
+                        return prsTaxAccount.DateTimeStamp;
                     case "TXTSTMP":
-                        return ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).DateTimeStamp;
+                        return prsTaxAccount.DateTimeStamp;
                     case "TXRWID":
-                        return ((EntityBase<PRSTaxAccountKey>)prsTaxAccount).Row_ID;
+                        return prsTaxAccount.Row_ID;
                     case "TXRWVR":
                         return prsTaxAccount.Row_Version;
                 }

@@ -331,7 +331,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 
 				case "CKPEDT":
 					// Only the date columns accept DBNull, which becomes null.
-					entity.Period_End_Date = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.Period_End_Date = value is DBNull ? null : (DateTime?)value;
 					break;
 
 				case "CKCSEQ":
@@ -339,7 +339,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 					break;
 
 				case "CKPBDT":
-					entity.Period_Begin_Date = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.Period_Begin_Date = value is DBNull ? null : (DateTime?)value;
 					break;
 
 				case "CKDAYS":
@@ -463,7 +463,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 					break;
 
 				case "CKDATE":
-					entity.Check_Date = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.Check_Date = value is DBNull ? null : (DateTime?)value;
 					break;
 
 				case "CKORDR":
@@ -489,7 +489,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 					break;
 
 				case "CKDDDAT":
-					entity.Direct_Deposit_Date = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.Direct_Deposit_Date = value is DBNull ? null : (DateTime?)value;
 					break;
 
 				case "CKBANK":
@@ -509,7 +509,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 					break;
 
 				case "CKACTDT":
-					entity.Accounting_Date = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.Accounting_Date = value is DBNull ? null : (DateTime?)value;
 					break;
 
 				case "CKPGRP":

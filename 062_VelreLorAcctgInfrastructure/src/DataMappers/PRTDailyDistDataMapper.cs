@@ -282,7 +282,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         {
                             // Nullable date columns turn DBNull into null. Non-date columns have
                             // no DBNull handling here.
-                            entity.Period_End_Date = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Period_End_Date = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDCSEQ":
@@ -304,12 +304,12 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDATE":
                         {
-                            entity.End_Date = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.End_Date = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDDATE1":
                         {
-                            entity.Date_1 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_1 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS1":
@@ -327,7 +327,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDATE2":
                         {
-                            entity.Date_2 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_2 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS2":
@@ -338,7 +338,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDATE3":
                         {
-                            entity.Date_3 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_3 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS3":
@@ -349,7 +349,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDATE4":
                         {
-                            entity.Date_4 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_4 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS4":
@@ -360,7 +360,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDATE5":
                         {
-                            entity.Date_5 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_5 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS5":
@@ -371,7 +371,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDATE6":
                         {
-                            entity.Date_6 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_6 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS6":
@@ -382,7 +382,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDATE7":
                         {
-                            entity.Date_7 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_7 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS7":
@@ -393,7 +393,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDATE8":
                         {
-                            entity.Date_8 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_8 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS8":
@@ -404,7 +404,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDATE9":
                         {
-                            entity.Date_9 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_9 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS9":
@@ -415,7 +415,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDT10":
                         {
-                            entity.Date_10 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_10 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS10":
@@ -426,7 +426,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDT11":
                         {
-                            entity.Date_11 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_11 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS11":
@@ -437,7 +437,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDT12":
                         {
-                            entity.Date_12 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_12 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS12":
@@ -448,7 +448,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDT13":
                         {
-                            entity.Date_13 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_13 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS13":
@@ -459,7 +459,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                         }
                     case "DDDT14":
                         {
-                            entity.Date_14 = (value is System.DBNull) ? (DateTime?)null : (DateTime?)value;
+                            entity.Date_14 = (value is System.DBNull) ? null : (DateTime?)value;
                             break;
                         }
                     case "DDHRS14":

@@ -318,7 +318,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 					// A nullable date is the only kind of value here that maps DBNull to null.
 					// Every other cast below unboxes directly, so DBNull, or a boxed value of a
 					// different numeric type, throws InvalidCastException.
-					entity.Period_End_Date = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.Period_End_Date = value is DBNull ? null : (DateTime?)value;
 					break;
 				case "TCSEQ":
 					// An unbox must match the exact boxed type, so an int passed for this short
@@ -389,7 +389,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 					entity.Local = (string)value;
 					break;
 				case "TDATE":
-					entity.Date = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.Date = value is DBNull ? null : (DateTime?)value;
 					break;
 				case "TPAYID":
 					entity.Pay_ID = (string)value;
@@ -398,10 +398,10 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 					entity.Description = (string)value;
 					break;
 				case "TSTIME":
-					entity.Start = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.Start = value is DBNull ? null : (DateTime?)value;
 					break;
 				case "TETIME":
-					entity.End = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.End = value is DBNull ? null : (DateTime?)value;
 					break;
 				case "TSHIFT":
 					entity.Shift = (string)value;
@@ -447,7 +447,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
 					entity.Certified_Class = (string)value;
 					break;
 				case "TACCTDT":
-					entity.Accounting_Date = value is DBNull ? (DateTime?)null : (DateTime?)value;
+					entity.Accounting_Date = value is DBNull ? null : (DateTime?)value;
 					break;
 				case "TJCUP":
 					entity.JC_Update_Flag = (bool)value;

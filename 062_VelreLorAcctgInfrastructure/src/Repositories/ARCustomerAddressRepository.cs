@@ -61,7 +61,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 gr.Data = new ARCustomerAddress { PrimaryKey = key };
                 if (gr.FetchEQ(0))
                 {
-                    ((EntityBase<string>)gr.Data).RepositoryQualifiedName = QName;
+                    gr.Data.RepositoryQualifiedName = QName;
                     return gr.Data;
                 }
             }

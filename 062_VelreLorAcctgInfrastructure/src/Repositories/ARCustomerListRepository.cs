@@ -65,7 +65,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 // is found.
                 if (gr.FetchEQ(0))
                 {
-                    ((EntityBase<string>)gr.Data).RepositoryQualifiedName = QName;
+                    gr.Data.RepositoryQualifiedName = QName;
                     return gr.Data;
                 }
             }

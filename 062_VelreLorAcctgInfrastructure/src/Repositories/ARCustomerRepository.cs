@@ -40,7 +40,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 gr.Data = new ARCustomer { PrimaryKey = key };
                 if (gr.FetchEQ(0))
                 {
-                    ((EntityBase<ARCustomerKey>)gr.Data).RepositoryQualifiedName = QName;
+                    gr.Data.RepositoryQualifiedName = QName;
                     return gr.Data;
                 }
             }

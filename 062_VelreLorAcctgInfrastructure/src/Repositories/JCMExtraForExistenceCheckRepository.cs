@@ -138,7 +138,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             if (this._fileNum != 0)
             {
                 var gRecord = new GenericRecord<JCMExtraForExistenceCheck>(this._fileNum, this._dataFolder, RecordNum, this.DataMapper);
-                gRecord.Data = entity as JCMExtraForExistenceCheck;
+                gRecord.Data = entity;
                 // Insert is followed by a fetch on the same key, so a record that cannot be read
                 // back is reported as a DataException.
                 gRecord.Insert();
@@ -200,7 +200,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     if (gRecord.Data.DateTimeStamp.Equals(entity.DateTimeStamp))
                     {
                         // Success - user is in sync, update record
-                        gRecord.Data = entity as JCMExtraForExistenceCheck;
+                        gRecord.Data = entity;
                         // Data now refers to the caller's entity, so the re-fetch that follows
                         // reads the stored record, with its new timestamp, through that same
                         // object.

@@ -106,7 +106,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             if (this._fileNum != 0)
             {
                 var gRecord = new GenericRecord<JCMExtraListForPJF>(this._fileNum, this._dataFolder, RecordNum, this.DataMapper);
-                gRecord.Data = entity as JCMExtraListForPJF;
+                gRecord.Data = entity;
                 // Insert is followed by a fetch on the same key, so a record that cannot be read
                 // back is reported as a DataException.
                 gRecord.Insert();
@@ -170,7 +170,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     if (gRecord.Data.DateTimeStamp.Equals(entity.DateTimeStamp))
                     {
                         // Success - user is in sync, update record
-                        gRecord.Data = entity as JCMExtraListForPJF;
+                        gRecord.Data = entity;
                         // Data now refers to the caller's entity, so the following re-fetch reads
                         // the stored record, including the new timestamp, through it.
                         gRecord.Update();

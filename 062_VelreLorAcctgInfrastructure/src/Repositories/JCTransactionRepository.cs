@@ -289,7 +289,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 // The qualified name is set only on a found record; a missing key returns null.
                 if (record.FetchEQ(0, false))
                 {
-                    ((EntityBase<JCTransactionKey>)record.Data).RepositoryQualifiedName = QName;
+                    record.Data.RepositoryQualifiedName = QName;
                     return record.Data;
                 }
             }
@@ -350,7 +350,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
             // Optimistic concurrency check: a stored timestamp that differs from the caller's
             // means someone else changed the record, so the lock is released before throwing.
-            if (!((EntityBase<JCTransactionKey>)record.Data).DateTimeStamp.Equals(entityBase.DateTimeStamp))
+            if (!record.Data.DateTimeStamp.Equals(entityBase.DateTimeStamp))
             {
                 record.UnlockAllRecords();
                 throw new DataConflictWithObjectException("Data Conflict:  DateTimeStamp has changed.", record.Data);
@@ -472,8 +472,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
         public override void Initialize(JCTransaction entity)
         {
-            ((EntityBase<JCTransactionKey>)entity).RepositoryQualifiedName = QualifiedName;
-            ((EntityBase<JCTransactionKey>)entity).EditedState = EditedState.New;
+            entity.RepositoryQualifiedName = QualifiedName;
+            entity.EditedState = EditedState.New;
         }
 
         public string GetFieldNameForProperty(string propertyName)
@@ -502,7 +502,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         private static JCTransaction CreateWithKey(JCTransactionKey key)
         {
             var transaction = new JCTransaction();
-            ((EntityBase<JCTransactionKey>)transaction).PrimaryKey = key;
+            transaction.PrimaryKey = key;
             return transaction;
         }
     }

@@ -275,7 +275,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
           var rec = new GenericRecord<PJCommitmentCoDetail>(this._fileNum, this._dataFolder, RecordNum,
                                                 this.DataMapper);
           string persistedFieldName = this.DataMapper.GetFieldMapping(propertyName);
-          int fieldNum = (int)rec.Dictionary.GetFieldNum(persistedFieldName);
+          int fieldNum = rec.Dictionary.GetFieldNum(persistedFieldName);
           result = rec.Dictionary.GetFieldDef(fieldNum);
 
           this._fieldDefs.Add(propertyName, result);

@@ -288,7 +288,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
                     // Pick-list items are numbered from 1 to NumItems inclusive; a field with no
                     // items yields an empty list.
-                    for (int i = 1; i <= (int)fieldDef.NumItems; i++)
+                    for (int i = 1; i <= fieldDef.NumItems; i++)
                     {
                         var itemAlpha = GenericRecord.Dictionary.GetItemAlpha(fieldNum, i);
                         itemAlpha.FieldID = fieldNum;

@@ -35,7 +35,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
     public override void OpenSession(string dataFolder, int fileNum)
     {
-      this._dataFolder = new DataFolder(dataFolder, (CursorMode) 0, "", "");
+      this._dataFolder = new DataFolder(dataFolder, 0, "", "");
       this._fileNum = fileNum;
     }
 
@@ -203,7 +203,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         genericRecord.Data = new PJFREquipmentCount();
         result = genericRecord.FetchNext(6, false);
       }
-      return (IEnumerable<PJFREquipmentCount>) pjfrEquipmentCountList;
+      return pjfrEquipmentCountList;
     }
   }
 }

@@ -51,7 +51,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         genericRecord.Data = new PJFREventCount();
         result = genericRecord.FetchNext(7, false);
       }
-      return (IEnumerable<PJFREventCount>) pjfrEventCountList;
+      return pjfrEventCountList;
     }
 
     public PJFREventCountRepository()
@@ -65,7 +65,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
     public override void OpenSession(string dataFolder, int fileNum)
     {
-      this._dataFolder = new DataFolder(dataFolder, (CursorMode) 0, "", "");
+      this._dataFolder = new DataFolder(dataFolder, 0, "", "");
       this._fileNum = fileNum;
     }
 

@@ -50,7 +50,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
         genericRecord.Data = new PJFRExtraCount();
         result = genericRecord.FetchNext(8, false);
       }
-      return (IEnumerable<PJFRExtraCount>) pjfrExtraCountList;
+      return pjfrExtraCountList;
     }
 
     public PJFRExtraCountRepository()
@@ -64,7 +64,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
     public override void OpenSession(string dataFolder, int fileNum)
     {
-      this._dataFolder = new DataFolder(dataFolder, (CursorMode) 0, "", "");
+      this._dataFolder = new DataFolder(dataFolder, 0, "", "");
       this._fileNum = fileNum;
     }
 

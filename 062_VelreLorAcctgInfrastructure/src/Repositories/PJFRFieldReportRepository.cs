@@ -20,7 +20,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
         public IEnumerable<PJFRFieldReport> GetList()
         {
-            return GetList((int?) null);
+            return GetList(null);
         }
 
         public IEnumerable<PJFRFieldReport> GetList(int take)
@@ -30,7 +30,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
 
         public IEnumerable<PJFRFieldReport> GetListByJob(string job)
         {
-            return GetListByJob(job, (int?) null);
+            return GetListByJob(job, null);
         }
 
         public IEnumerable<PJFRFieldReport> GetListByJob(string job, int take)

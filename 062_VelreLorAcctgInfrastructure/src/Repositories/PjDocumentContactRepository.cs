@@ -634,7 +634,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 throw new NotImplementedException();
 
             // A Contact_Usage of 0 means "any usage", so only Document_Index is matched.
-            if (key.Contact_Usage.Equals((Int16) 0))
+            if (key.Contact_Usage.Equals(0))
             {
                 return GetList(key.Document_Index);
             }

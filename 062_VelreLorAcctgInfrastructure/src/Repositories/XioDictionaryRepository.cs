@@ -39,10 +39,10 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             var dictionary = new Dictionary<int, Tuple<string, List<string>>>();
             var dict = new XioDictionary(_dataFolder, _fileNum);
             // Alternate key numbers are one-based, running from 1 up to NumAltKeys.
-            var numbrOfAltKeys = ((CachedDictionary)dict).GetFileDef().NumAltKeys;
+            var numbrOfAltKeys = dict.GetFileDef().NumAltKeys;
             for (int i = 1; i <= numbrOfAltKeys; i++)
             {
-                KeyDef keyDef = ((CachedDictionary)dict).GetKeyDef(i);
+                KeyDef keyDef = dict.GetKeyDef(i);
                 // A file can define keys for several record types, so only keys that belong to the
                 // requested record number are kept.
                 if (keyDef.RecordNum == recordNum)
@@ -51,7 +51,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                     // Each key lists its fields in order in slots 1 through NumFields.
                     for (int j = 1; j <= keyDef.NumFields; j++)
                     {
-                        var fieldName = ((CachedDictionary)dict).GetFieldName(GetFieldNumFromKeyDef(keyDef, j));
+                        var fieldName = dict.GetFieldName(GetFieldNumFromKeyDef(keyDef, j));
                         fieldNames.Add(fieldName);
                     }
                     // The result is keyed by alternate key number and holds the key's description

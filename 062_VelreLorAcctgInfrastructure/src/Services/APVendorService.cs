@@ -151,7 +151,7 @@ namespace VelreLor.AcctgInfrastructure.Services
             // The stored link is the upper-case GUID, which is 36 characters and matches the
             // ABCompanyID length limit.
             vendorToCreate.ABCompanyID = contactID.ToString().ToUpper();
-            entityContainer.AddEntity(vendorToCreate as AccountingCore.Interfaces.IEntityBase, _apVendorRepository);
+            entityContainer.AddEntity(vendorToCreate, _apVendorRepository);
 
             // Create an ABINT contact service to perform the following actions:
             // Update ABCompany

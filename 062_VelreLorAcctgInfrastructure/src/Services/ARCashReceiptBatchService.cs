@@ -32,7 +32,7 @@ namespace VelreLor.AcctgInfrastructure.Services
             batch.Batch = _armProcessingSettingsRepository.IncrementAndReturnLastBatch();
             batch.BatchType = (short)GeneralDefs.BatchTypeValues.Automatic;
 
-            if (TaskID == (short)ARTransactionDefs.ManageElectronicPaymentsTaskID) //AR0057
+            if (TaskID == ARTransactionDefs.ManageElectronicPaymentsTaskID) //AR0057
             {
                 batch.BatchSource = (short)ARTransactionDefs.ARBatchOrTransactionSourceValues.ManageElectronicPayments;
                 batch.SourceDescription = "Manage Electronic Payments";

@@ -20,8 +20,8 @@ namespace VelreLor.AcctgInfrastructure.Services
         public string CreateDepositForCashReceipt(ARDeposit deposit)
         {
             // Each receipt deposit holds exactly one item, already entered.
-            deposit.NumberOfItems = (ushort)1;
-            deposit.ItemsEntered = (ushort)1;
+            deposit.NumberOfItems = 1;
+            deposit.ItemsEntered = 1;
             deposit.AmountEntered = deposit.Amount;
             deposit.PostStatus = ARDeposit.PostedStatus.PendingPost;
 

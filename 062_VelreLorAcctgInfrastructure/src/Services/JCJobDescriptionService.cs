@@ -17,7 +17,7 @@ namespace VelreLor.AcctgInfrastructure.Services
         public JCJobDescriptionService(IJCJobDescriptionRepository jcJobDescriptionRepository)
         {
             _jcJobDescriptionRepository = jcJobDescriptionRepository;
-            _baseJCJobDescriptionRepository = _jcJobDescriptionRepository as IRepository<JCJobDescription, string>;
+            _baseJCJobDescriptionRepository = _jcJobDescriptionRepository;
         }
 
         public string GetJobDescriptionByJob(string job)
