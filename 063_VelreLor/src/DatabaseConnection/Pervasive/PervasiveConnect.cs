@@ -588,7 +588,7 @@ namespace VelreLor.DatabaseConnection.Pervasive
             }
             catch (NullReferenceException)
             {
-                ((WorkingSetV1)new WorkingSet()).RemoveValue(Constants.Session);
+                new WorkingSet().RemoveValue(Constants.Session);
                 throw;
             }
         }
