@@ -79,7 +79,7 @@ namespace VelreLor.DppApi.Controllers.FieldReport
             {
                 // The service is keyed by double, so the long index is converted. Values above
                 // 2^53 would lose precision in that conversion.
-                var fieldReportEntity = _fieldReportFullService.Value.Get((double)fieldReportIndex);
+                var fieldReportEntity = _fieldReportFullService.Value.Get(fieldReportIndex);
 
                 fieldReport = fieldReportEntity?.ToFieldReportGetFull();
             }
@@ -94,17 +94,17 @@ namespace VelreLor.DppApi.Controllers.FieldReport
             // Each observation type is fetched with its own service call after the header is
             // found, so one report costs eleven extra reads. Every List is dereferenced directly
             // and must not be null.
-            fieldReport.Equipment = _fieldReportMasterService.Value.GetEquipmentObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToEquipmentGet()).ToArray();
-            fieldReport.Event = _fieldReportMasterService.Value.GetEventObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToEventGet()).ToArray();
-            fieldReport.Extra = _fieldReportMasterService.Value.GetExtraObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToExtraGet()).ToArray();
-            fieldReport.JournalEntry = _fieldReportMasterService.Value.GetJournalEntryObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToJournalEntryGet()).ToArray();
-            fieldReport.Labor = _fieldReportMasterService.Value.GetLaborObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToLaborGet()).ToArray();
-            fieldReport.Material = _fieldReportMasterService.Value.GetMaterialObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToMaterialGet()).ToArray();
-            fieldReport.PayrollTime = _fieldReportMasterService.Value.GetPayrollTimeObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToPayrollTimeGet()).ToArray();
-            fieldReport.Subcontractor = _fieldReportMasterService.Value.GetSubcontractorObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToSubcontractorGet()).ToArray();
-            fieldReport.Visitor = _fieldReportMasterService.Value.GetVisitorObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToVisitorGet()).ToArray();
-            fieldReport.WeatherSiteConditions = _fieldReportMasterService.Value.GetWeatherSiteConditionsObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToWeatherSiteConditionsGet()).ToArray();
-            fieldReport.WorkActivities = _fieldReportMasterService.Value.GetWorkActivitiesObservations((double)fieldReport.FieldReportIndex).List.Select(o => o.ToWorkActivitiesGet()).ToArray();
+            fieldReport.Equipment = _fieldReportMasterService.Value.GetEquipmentObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToEquipmentGet()).ToArray();
+            fieldReport.Event = _fieldReportMasterService.Value.GetEventObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToEventGet()).ToArray();
+            fieldReport.Extra = _fieldReportMasterService.Value.GetExtraObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToExtraGet()).ToArray();
+            fieldReport.JournalEntry = _fieldReportMasterService.Value.GetJournalEntryObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToJournalEntryGet()).ToArray();
+            fieldReport.Labor = _fieldReportMasterService.Value.GetLaborObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToLaborGet()).ToArray();
+            fieldReport.Material = _fieldReportMasterService.Value.GetMaterialObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToMaterialGet()).ToArray();
+            fieldReport.PayrollTime = _fieldReportMasterService.Value.GetPayrollTimeObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToPayrollTimeGet()).ToArray();
+            fieldReport.Subcontractor = _fieldReportMasterService.Value.GetSubcontractorObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToSubcontractorGet()).ToArray();
+            fieldReport.Visitor = _fieldReportMasterService.Value.GetVisitorObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToVisitorGet()).ToArray();
+            fieldReport.WeatherSiteConditions = _fieldReportMasterService.Value.GetWeatherSiteConditionsObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToWeatherSiteConditionsGet()).ToArray();
+            fieldReport.WorkActivities = _fieldReportMasterService.Value.GetWorkActivitiesObservations(fieldReport.FieldReportIndex).List.Select(o => o.ToWorkActivitiesGet()).ToArray();
 
             return ResponseHandler.CreateApiSingleResponse(null, fieldReport);
         }
@@ -231,8 +231,8 @@ namespace VelreLor.DppApi.Controllers.FieldReport
             // lookups below then find nothing and leave the file names null.
             ValidateNamedFileHeaderAndConfigureNamedFiles(new string[] { "NEW.JCT", "CURRENT.JCT" }); // retrieve named files if requestHeader is provided
 
-            ((IDictionary<Tuple<string, int>, string>)_namedFileDictionary).TryGetValue(new Tuple<string, int>("NEW.JCT", 1), out var newJCT);
-            ((IDictionary<Tuple<string, int>, string>)_namedFileDictionary).TryGetValue(new Tuple<string, int>("CURRENT.JCT", 2), out var currentJCT);
+            _namedFileDictionary.TryGetValue(new Tuple<string, int>("NEW.JCT", 1), out var newJCT);
+            _namedFileDictionary.TryGetValue(new Tuple<string, int>("CURRENT.JCT", 2), out var currentJCT);
 
             var postingService = _postingFactory;
             // File names must be set on the posting factory before posting, because the same

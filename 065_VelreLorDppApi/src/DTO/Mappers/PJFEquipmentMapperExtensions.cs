@@ -27,7 +27,7 @@ namespace VelreLor.DppApi.DTO.Mappers
                             Equipment_Index = pjfEquipmentSaveRequestDto.Index,
                             Field_Report_Index = pjfEquipmentSaveRequestDto.FieldReportIndex,
                             FR_EQP_UD_Dt = pjfEquipmentSaveRequestDto.CustomDate == null
-                                ? (System.DateTime?) null
+                                ? null
                                 : pjfEquipmentSaveRequestDto.CustomDate.GetValueOrDefault().Date,
                             FR_EQP_UD_Chk = pjfEquipmentSaveRequestDto.IsCustomChecked,
                             FR_EQP_UD_Num = pjfEquipmentSaveRequestDto.CustomNumber,

@@ -35,7 +35,7 @@ namespace VelreLor.DppApi.DTO.Mappers
                     FR_LBR_UD_Num = laborSaveRequestDto.CustomNumber,
                     FR_LBR_UD_Chk = laborSaveRequestDto.IsCustomChecked,
                     FR_LBR_UD_Dt =
-                        laborSaveRequestDto.CustomDate is null ? (System.DateTime?) null : laborSaveRequestDto.CustomDate.GetValueOrDefault().Date,
+                        laborSaveRequestDto.CustomDate is null ? null : laborSaveRequestDto.CustomDate.GetValueOrDefault().Date,
                     FR_LBR_UD_Txt = laborSaveRequestDto.CustomText,
                     Regular_Hours_Worked = laborSaveRequestDto.RegularHoursWorked,
                     Overtime_Hours_Worked = laborSaveRequestDto.OvertimeHoursWorked,

@@ -36,7 +36,7 @@ namespace VelreLor.DppApi.DTO.Mappers
                         Material = new PJFRMaterial {
                             FR_MAT_UD_Chk = dto.IsCustomChecked,
                             FR_MAT_UD_Dt = dto.CustomDate == null
-                                ? (System.DateTime?)null
+                                ? null
                                 : dto.CustomDate.GetValueOrDefault().Date,
                             FR_MAT_UD_Num = dto.CustomNumber,
                             FR_MAT_UD_Txt = dto.CustomText,
