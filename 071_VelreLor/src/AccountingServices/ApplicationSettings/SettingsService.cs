@@ -46,19 +46,19 @@ namespace VelreLor.AccountingServices.ApplicationSettings
             row["User"] = setting.User;
             // Empty nullable fields and blank strings become DBNull, so the stored procedure sees
             // NULL instead of an empty value.
-            row["_Id"] = setting.Id.HasValue ? (object)setting.Id : DBNull.Value;
-            row["_RowVersion"] = setting.RowVersion != null ? (object)setting.RowVersion : DBNull.Value;
-            row["Machine"] = string.IsNullOrWhiteSpace(setting.Machine) ? DBNull.Value : (object)setting.Machine;
-            row["Desktop"] = string.IsNullOrWhiteSpace(setting.Desktop) ? DBNull.Value : (object)setting.Desktop;
+            row["_Id"] = setting.Id.HasValue ? setting.Id : DBNull.Value;
+            row["_RowVersion"] = setting.RowVersion != null ? setting.RowVersion : DBNull.Value;
+            row["Machine"] = string.IsNullOrWhiteSpace(setting.Machine) ? DBNull.Value : setting.Machine;
+            row["Desktop"] = string.IsNullOrWhiteSpace(setting.Desktop) ? DBNull.Value : setting.Desktop;
 
-            row["Boolean"] = setting.BoolValue.HasValue ? (object)setting.BoolValue : DBNull.Value;
-            row["Integer"] = setting.IntValue.HasValue ? (object)setting.IntValue : DBNull.Value;
-            row["Number"] = setting.NumberValue.HasValue ? (object)setting.NumberValue : DBNull.Value;
-            row["Date"] = setting.DateValue.HasValue ? (object)setting.DateValue : DBNull.Value;
-            row["Time"] = setting.TimeValue.HasValue ? (object)setting.TimeValue : DBNull.Value;
-            row["DateTime"] = setting.DateTimeValue.HasValue ? (object)setting.DateTimeValue : DBNull.Value;
-            row["Guid"] = setting.GuidValue.HasValue ? (object)setting.GuidValue : DBNull.Value;
-            row["Text"] = string.IsNullOrWhiteSpace(setting.TextValue) ? DBNull.Value : (object)setting.TextValue;
+            row["Boolean"] = setting.BoolValue.HasValue ? setting.BoolValue : DBNull.Value;
+            row["Integer"] = setting.IntValue.HasValue ? setting.IntValue : DBNull.Value;
+            row["Number"] = setting.NumberValue.HasValue ? setting.NumberValue : DBNull.Value;
+            row["Date"] = setting.DateValue.HasValue ? setting.DateValue : DBNull.Value;
+            row["Time"] = setting.TimeValue.HasValue ? setting.TimeValue : DBNull.Value;
+            row["DateTime"] = setting.DateTimeValue.HasValue ? setting.DateTimeValue : DBNull.Value;
+            row["Guid"] = setting.GuidValue.HasValue ? setting.GuidValue : DBNull.Value;
+            row["Text"] = string.IsNullOrWhiteSpace(setting.TextValue) ? DBNull.Value : setting.TextValue;
 
             return row;
         }
@@ -140,10 +140,10 @@ namespace VelreLor.AccountingServices.ApplicationSettings
                     // The command is never disposed here; it is only let go when the connection
                     // is.
                     var command = connection.CreateCommand();
-                    command.AddParameter("@Name", SqlDbType.NVarChar).Value    = (object)settingName;
-                    command.AddParameter("@Machine", SqlDbType.NVarChar).Value = (object)machineName;
-                    command.AddParameter("@Product", SqlDbType.NVarChar).Value = (object)productName;
-                    command.AddParameter("@User", SqlDbType.NVarChar).Value    = (object)userName;
+                    command.AddParameter("@Name", SqlDbType.NVarChar).Value    = settingName;
+                    command.AddParameter("@Machine", SqlDbType.NVarChar).Value = machineName;
+                    command.AddParameter("@Product", SqlDbType.NVarChar).Value = productName;
+                    command.AddParameter("@User", SqlDbType.NVarChar).Value    = userName;
 
                     // A call that deletes nothing still returns the success message, since no
                     // result from the procedure is checked.
@@ -166,9 +166,9 @@ namespace VelreLor.AccountingServices.ApplicationSettings
                 {
                     members.Columns.Add("Member");
                     command.AddParameter("@members", SqlDbType.Structured).Value = members;
-                    command.AddParameter("@Machine", SqlDbType.VarChar).Value   = (object)machineName;
-                    command.AddParameter("@Product", SqlDbType.VarChar).Value   = (object)productName;
-                    command.AddParameter("@Name", SqlDbType.VarChar).Value      = (object)settingName;
+                    command.AddParameter("@Machine", SqlDbType.VarChar).Value   = machineName;
+                    command.AddParameter("@Product", SqlDbType.VarChar).Value   = productName;
+                    command.AddParameter("@Name", SqlDbType.VarChar).Value      = settingName;
                     command.AddParameter("@_Skip", SqlDbType.Int).Value         = 0;
                     // Skip 0 with Take int.MaxValue asks for every matching row in a single page.
                     command.AddParameter("@_Take", SqlDbType.Int).Value         = int.MaxValue;

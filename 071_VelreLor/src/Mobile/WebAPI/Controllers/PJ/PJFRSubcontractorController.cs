@@ -192,7 +192,7 @@ namespace VelreLor.Mobile.WebAPI.Controllers.PJ
             //save phase
             ExecuteInPervasiveTransaction(() =>
             {
-                ((IPJFRSubcontractorPrefillService)service).SavePrefillPrevious(FRID);
+                service.SavePrefillPrevious(FRID);
             });
             //Get All Subcontractors after saving
             var request = new PJFObservationListDTO
