@@ -33,34 +33,34 @@ namespace VelreLor.TimeEntryServices.Helper
             // stored code needs a case here before it can be shown.
             switch (accumulateAs)
             {
-                case (short)1:
+                case 1:
                     {
                         return "Labor";
                     }
 
-                case (short)2:
+                case 2:
                     {
                         return "Material";
                     }
 
-                case (short)3:
+                case 3:
                     {
                         return "Subcontract";
                     }
 
-                case (short)4:
+                case 4:
                     {
                         // Only code 4 takes its label from the custom description service, so that
                         // label can change per installation. The key is built as "[69I]".
                         return _customDescriptionService.GetCustomDescription(string.Format("[{0}I]", 69));
                     }
 
-                case (short)5:
+                case 5:
                     {
                         return "Overhead";
                     }
 
-                case (short)6:
+                case 6:
                     {
                         return "Other";
                     }

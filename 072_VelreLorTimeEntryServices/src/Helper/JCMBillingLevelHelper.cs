@@ -33,15 +33,15 @@ namespace VelreLor.TimeEntryServices.Helper
             {
                 case 1:
                     // The key is built from the code's integer value in brackets, followed by "I".
-                    return _customDescriptionService.GetCustomDescription(string.Format("[{0}I]", (int)CustomDescriptionCodeStringConstants.JCCategory));
+                    return _customDescriptionService.GetCustomDescription(string.Format("[{0}I]", CustomDescriptionCodeStringConstants.JCCategory));
                 case 2:
-                    return _customDescriptionService.GetCustomDescription(string.Format("[{0}I] level 1", (int)CustomDescriptionCodeStringConstants.JCCostCode));
+                    return _customDescriptionService.GetCustomDescription(string.Format("[{0}I] level 1", CustomDescriptionCodeStringConstants.JCCostCode));
                 case 3:
-                    return _customDescriptionService.GetCustomDescription(string.Format("[{0}I] level 2", (int)CustomDescriptionCodeStringConstants.JCCostCode));
+                    return _customDescriptionService.GetCustomDescription(string.Format("[{0}I] level 2", CustomDescriptionCodeStringConstants.JCCostCode));
                 case 4:
-                    return _customDescriptionService.GetCustomDescription(string.Format("[{0}I] level 3", (int)CustomDescriptionCodeStringConstants.JCCostCode));
+                    return _customDescriptionService.GetCustomDescription(string.Format("[{0}I] level 3", CustomDescriptionCodeStringConstants.JCCostCode));
                 case 5:
-                    return _customDescriptionService.GetCustomDescription(string.Format("[{0}I] level 4", (int)CustomDescriptionCodeStringConstants.JCCostCode));
+                    return _customDescriptionService.GetCustomDescription(string.Format("[{0}I] level 4", CustomDescriptionCodeStringConstants.JCCostCode));
 
                 default:
                     throw new InvalidOperationException(ValidationMessages.InvalidFormat);

@@ -34,9 +34,9 @@ namespace VelreLor.TimeEntryServices.Helper
             switch (index)
             {
                 case 1:
-                    return _customDescriptionService.GetCustomDescription(string.Format("Not tracking [{0}]", (int)CustomDescriptionCodeStringConstants.JCExtra));
+                    return _customDescriptionService.GetCustomDescription(string.Format("Not tracking [{0}]", CustomDescriptionCodeStringConstants.JCExtra));
                 case 2:
-                    return _customDescriptionService.GetCustomDescription(string.Format("Tracking [{0}]", (int)CustomDescriptionCodeStringConstants.JCExtra));
+                    return _customDescriptionService.GetCustomDescription(string.Format("Tracking [{0}]", CustomDescriptionCodeStringConstants.JCExtra));
                 default:
                     throw new InvalidOperationException(ValidationMessages.InvalidFormat);
             }

@@ -106,7 +106,7 @@ namespace VelreLor.TimeEntryServices.Helper
 
             // The pay type is checked before the repository is touched. An unknown type never
             // reads or writes a check.
-            if (!CheckTransactionAppliers.ContainsKey((int)transaction.PayType))
+            if (!CheckTransactionAppliers.ContainsKey(transaction.PayType))
             {
                 throw new ValidationException(ValidationMessages.InvalidPayType);
             }
@@ -121,7 +121,7 @@ namespace VelreLor.TimeEntryServices.Helper
                 // so the pay totals below never change a locked check.
                 ValidateCheck(check); // make sure the check can be altered
 
-                check = CheckTransactionAppliers[(int)transaction.PayType](check, transaction); // update certain fields based off of the pay type (regular, overtime, or other)
+                check = CheckTransactionAppliers[transaction.PayType](check, transaction); // update certain fields based off of the pay type (regular, overtime, or other)
 
                 // Open stays Open, and every other status that got past ValidateCheck becomes
                 // Update.
@@ -145,7 +145,7 @@ namespace VelreLor.TimeEntryServices.Helper
                 // mapped from the transaction are added to rather than replaced.
                 check = transaction.MapToCheck();
 
-                check = CheckTransactionAppliers[(int)transaction.PayType](check, transaction);
+                check = CheckTransactionAppliers[transaction.PayType](check, transaction);
 
                 check.Check_Status = OpenStatus; // default to open
 

@@ -48,7 +48,7 @@ namespace VelreLor.TimeEntryServices.Services
             var employee = _prmEmployeeRepository.Get(transactionItem.Employee);
 
             // Only a DailyEntryControl value of exactly 1 enables certification.
-            if (jobDailyEntryControl.Equals((short)1) && employee != null
+            if (jobDailyEntryControl.Equals(1) && employee != null
                 && !employee.Exclude_From_Cert_Report)
             {
                 certified = true;

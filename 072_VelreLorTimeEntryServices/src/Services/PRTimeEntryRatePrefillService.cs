@@ -68,12 +68,12 @@ namespace VelreLor.TimeEntryServices.Services
                 {
                     calcMethod = effectiveEmployeePayDetails.Calc_Method;
                 }
-                if (calcMethod.Equals((short)15))
+                if (calcMethod.Equals(15))
                 {
                     calcMethod = payDetails.Calc_Method;
                 }
                 // Calc method 1 leaves the rate as it is. Every other method derives it below.
-                if (!calcMethod.Equals((short)1))
+                if (!calcMethod.Equals(1))
                 {
                     // The order of precedence is the employee pay amount, then the Pay ID amount,
                     // then the overtime rate for pay type 2. The pay table rate is applied last
@@ -83,7 +83,7 @@ namespace VelreLor.TimeEntryServices.Services
                     {
                         transactionItem.Rate = payDetails.Amount;
                     }
-                    if (payDetails.Pay_Type.Equals((short)2) && transactionItem.Rate.Equals(0d))
+                    if (payDetails.Pay_Type.Equals(2) && transactionItem.Rate.Equals(0d))
                     {
                         transactionItem.Rate = RetrieveOTPay(transactionItem);
                     }
@@ -121,7 +121,7 @@ namespace VelreLor.TimeEntryServices.Services
                     {
                         // The employee's regular rate is looked up with pay type 1, not the line's
                         // pay type.
-                        reglrEmployeePayDetails = _prmEmployeePayRepository.Get(new PRMEmployeePayKey { Employee = transactionItem.Employee, Pay_ID = otPayId.Reg_Pay_ID, Pay_Type = (short)1 });
+                        reglrEmployeePayDetails = _prmEmployeePayRepository.Get(new PRMEmployeePayKey { Employee = transactionItem.Employee, Pay_ID = otPayId.Reg_Pay_ID, Pay_Type = 1 });
 
                         if (reglrEmployeePayDetails != null)
                         {

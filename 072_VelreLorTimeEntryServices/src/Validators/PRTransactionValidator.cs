@@ -96,7 +96,7 @@ namespace VelreLor.TimeEntryServices.Validators
             // A category is required only when a job is given and Category_Usage is 1.
             if (!string.IsNullOrEmpty(job) && string.IsNullOrEmpty(category))
             {
-                if (jcSettings.Category_Usage.Equals((short)1))
+                if (jcSettings.Category_Usage.Equals(1))
                 {
                     throw new ValidationException(Resources.JobFilledInCategoryMissingTracked);
                 }

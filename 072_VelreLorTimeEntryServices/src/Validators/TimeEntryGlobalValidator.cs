@@ -157,7 +157,7 @@ namespace VelreLor.TimeEntryServices.Validators
             {
                 // On a job with DailyEntryControl 1, the sheet date must not be earlier than this
                 // floor.
-                if (job.DailyEntryControl.Equals((short)1) && sheet.Date < new DateTime(1753L))
+                if (job.DailyEntryControl.Equals(1) && sheet.Date < new DateTime(1753L))
                 {
                     throw new ValidationException(ValidationMessages.DateRequiredOnCertifiedJob);
                 }

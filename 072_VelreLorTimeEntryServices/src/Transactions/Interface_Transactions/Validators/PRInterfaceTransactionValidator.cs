@@ -115,7 +115,7 @@ namespace VelreLor.TimeEntryServices.Transactions.Interface_Transactions.Validat
             {
                 // The cast truncates the check sequence to int. A value outside the int range is
                 // cast unchecked.
-                _checkSequenceValidator.ValidateCheckSequence((int)transaction.CheckSequence);
+                _checkSequenceValidator.ValidateCheckSequence(transaction.CheckSequence);
             }, transaction);
 
             //JCInfo
