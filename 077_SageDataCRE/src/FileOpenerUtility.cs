@@ -58,7 +58,7 @@ namespace Sage.Data.CRE {
 
         public short OpenDataFile(string file_name, string file_abbr)
         {
-            return OpenOrCreateDataFilePrivate(file_name, file_abbr, false, (short)0);
+            return OpenOrCreateDataFilePrivate(file_name, file_abbr, false, 0);
         }
 
         public short OpenOrCreateDataFile(string file_name, string file_abbr, short file_code)
@@ -74,7 +74,7 @@ namespace Sage.Data.CRE {
             if( fileNum != 0)
             {
                 // Any nonzero result from apm counts as failure.
-                if ((short)(Module1.apm(fileNum)) != (short)0)
+                if ((short)(Module1.apm(fileNum)) != 0)
                     status = false;
             }
 
@@ -90,7 +90,7 @@ namespace Sage.Data.CRE {
             {
                 // The stored number is cleared only when apm returns 0, so after a failed close it
                 // is kept and a later call can try again.
-                if ((short)(Module1.apm(fileNum)) == (short)0)
+                if ((short)(Module1.apm(fileNum)) == 0)
                     m_dataFileNum = 0;
                 else
                     status = false;      
