@@ -1259,7 +1259,7 @@ internal partial class Module1
 		IntPtr handle = Marshal.StringToHGlobalAnsi(
 			s);
 
-		*((void**)c) = (void*) 
+		*((void**)c) =
 			handle.ToPointer();
 
 		return c;
@@ -1302,7 +1302,7 @@ internal partial class Module1
 		string empty;
 		empty = "";
 
-		return CheckStatus(status, (short)0, false, empty, empty, 
+		return CheckStatus(status, 0, false, empty, empty, 
 			null);
 
 	}
@@ -1339,7 +1339,7 @@ internal partial class Module1
 		string empty;
 		empty = "";
 
-		return mu(status, (short)0, false, empty, empty);
+		return mu(status, 0, false, empty, empty);
 
 	}
 
@@ -1361,7 +1361,7 @@ internal partial class Module1
 		{
 			// Only when short 46 is zero and the subtype is 4 or below is the field an integer.
 			// Every other fixed field maps to double.
-			if (*((short*)field + 46) == (short)0)
+			if (*((short*)field + 46) == 0)
 			{
                 TSDataType fixedType;
 
@@ -1371,7 +1371,7 @@ internal partial class Module1
 				{
 					// A nonzero short 48 selects the signed types and zero selects the unsigned
 					// types. BIGINT maps to a 32-bit type in both cases.
-					if (*((short*)field + 48) != (short)0)
+					if (*((short*)field + 48) != 0)
 					{
                         switch (fixedType)
                         {
@@ -1753,14 +1753,14 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool CheckStatus(int status, string operation)
 	{
-		return CheckStatus(status, (short)0, false, operation,
+		return CheckStatus(status, 0, false, operation,
 			"", null);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool VerifyStatus(int status, string operation)
 	{
-		return mu(status, (short)0, false, operation, "");
+		return mu(status, 0, false, operation, "");
 	}
 
 	/// <summary>
@@ -1778,7 +1778,7 @@ internal partial class Module1
 	internal static ushort GetCursorLockMode(Sage.Data.CRE.Transactional.CursorMode mode)
 	{
 		if (((int)(mode) & 4) != 0)
-			return (ushort)1;
+			return 1;
 
 		return (ushort)((int)mode & 2);
 	}
@@ -1787,7 +1787,7 @@ internal partial class Module1
 	internal unsafe static bool CheckStatus(
 		int status, string operation, string context)
 	{
-		return CheckStatus(status, (short)0, false, operation, 
+		return CheckStatus(status, 0, false, operation, 
 			context, null);
 	}
 
@@ -1800,7 +1800,7 @@ internal partial class Module1
 		string empty;
 		empty = "";
 
-		return CheckStatus(status, (short)0, throwExceptionOnInvalidKey, 
+		return CheckStatus(status, 0, throwExceptionOnInvalidKey, 
 			empty, empty, null);
 	}
 
@@ -1808,7 +1808,7 @@ internal partial class Module1
 	internal unsafe static bool VerifyStatus(int status, string operation, 
 		string context)
 	{
-		return mu(status, (short)0, false, operation, context);
+		return mu(status, 0, false, operation, context);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1820,7 +1820,7 @@ internal partial class Module1
 		string empty;
 		empty = "";
 
-		return mu(status, (short)0, throwExceptionOnInvalidKey, 
+		return mu(status, 0, throwExceptionOnInvalidKey, 
 			empty, empty);
 
 	}
@@ -1830,7 +1830,7 @@ internal partial class Module1
 		[MarshalAs(UnmanagedType.U1)] bool throwExceptionOnInvalidKey, 
 		string operation, string context)
 	{
-		return mu(status, (short)0, throwExceptionOnInvalidKey, operation, 
+		return mu(status, 0, throwExceptionOnInvalidKey, operation, 
 			context);
 	}
 
@@ -1849,13 +1849,13 @@ internal partial class Module1
 
 	internal unsafe static void DestroyExceptionPtr(std.exception_ptr* c)
 	{
-		__ExceptionPtrDestroy((void*)c);
+		__ExceptionPtrDestroy(c);
 	}
 
 	internal unsafe static std.exception_ptr* CopyExceptionPtr(
 		std.exception_ptr* c, std.exception_ptr* _Rhs)
 	{
-		__ExceptionPtrCopy((void*)c, (void*)(_Rhs));
+		__ExceptionPtrCopy(c, _Rhs);
 		return c;
     }
 
@@ -2100,7 +2100,7 @@ internal partial class Module1
 		}
 		else if (_Bytes != 0u)
 		{
-			return (void*)@new(_Bytes);
+			return @new(_Bytes);
 		}
 
 		return null;
@@ -2459,7 +2459,7 @@ internal partial class Module1
 				CleanupAfterFailure(c, null);
 			}
 		
-			ThrowModuleLoadException(GetHandleText((iu*)c), (Exception)null);
+			ThrowModuleLoadException(GetHandleText((iu*)c), null);
 		}
 
 	}
@@ -2544,7 +2544,7 @@ internal partial class Module1
 			IntPtr handle;
 			handle = new IntPtr(lockHandle);
 
-			return (ValueType)GCHandle.FromIntPtr(handle);
+			return GCHandle.FromIntPtr(handle);
 		}
 
 		return null;
@@ -2697,8 +2697,8 @@ internal partial class Module1
 					delegate*<void>* begin, end;
 					// The stored pointers are encoded, so they must be decoded before any
 					// arithmetic and encoded again before being written back.
-					begin = (delegate*<void>*)DecodePointer((void*)*__ponexitbegin_e);
-					end = (delegate*<void>*)DecodePointer((void*)*__ponexitend_e);
+					begin = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
+					end = (delegate*<void>*)DecodePointer(*__ponexitend_e);
 
 					int usedBytes;
 					// Each entry is 4 bytes, so usedBytes >> 2 is the number of registered
@@ -2724,7 +2724,7 @@ internal partial class Module1
 								extraBytes = 2048u;
 
 							IntPtr newBlock;
-							newBlock = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), 
+							newBlock = Marshal.ReAllocHGlobal(new IntPtr(begin), 
 								new IntPtr((int)(currentBytes + extraBytes)));
 
 							// end is rebuilt from usedBytes because ReAllocHGlobal may move the
@@ -2751,7 +2751,7 @@ internal partial class Module1
 							// If the larger growth fails, a smaller reallocation is tried before
 							// giving up.
 							IntPtr newBlock;
-							newBlock = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), 
+							newBlock = Marshal.ReAllocHGlobal(new IntPtr(begin), 
 								new IntPtr((int)(*__pexit_list_size * 4 + 16)));
 
 							end = (delegate*<void>*)((byte*)newBlock.ToPointer() + usedBytes);
@@ -2768,8 +2768,8 @@ internal partial class Module1
 					// OutOfMemoryException swallowed below makes the method return -1.
 					registered = true;
 
-					*__ponexitbegin_e = (delegate*<void>*)EncodePointer((void*)begin);
-					*__ponexitend_e = (delegate*<void>*)EncodePointer((void*)end);
+					*__ponexitbegin_e = (delegate*<void>*)EncodePointer(begin);
+					*__ponexitend_e = (delegate*<void>*)EncodePointer(end);
 				}
 				catch (OutOfMemoryException)
 				{

@@ -166,9 +166,9 @@ namespace Sage.Data.CRE.Transactional
 					{
 						// Hundredths become milliseconds by multiplying by 10, so 25 hundredths is
 						// 250 ms.
-						return new TimeSpan(0, (int)hour, (int)(*minutes), (int)(*seconds), (int)(*hundredths) * 10);
+						return new TimeSpan(0, hour, *minutes, *seconds, *hundredths * 10);
 					}
-					return new DateTime(1, 1, 1, (int)hour, (int)(*minutes), (int)(*seconds), (int)(*hundredths) * 10);
+					return new DateTime(1, 1, 1, hour, *minutes, *seconds, *hundredths * 10);
 				}
                 case FLD_NC:
                     result = new string((sbyte*)value);

@@ -88,29 +88,29 @@ namespace Sage.Data.CRE.Transactional
         /// </summary>
         public unsafe void Initialize(xio_fld_def* def)
         {
-            type = (int)def->field_type;
-            text = (int)def->field_text;
-            @decimal = (int)def->field_decimal;
-            sgned = (int)def->field_sign;
-            bytes = (int)def->field_bytes;
+            type = def->field_type;
+            text = def->field_text;
+            @decimal = def->field_decimal;
+            sgned = def->field_sign;
+            bytes = def->field_bytes;
             dateType = 0;
-            elapsedtime = (int)def->field_elapsedtime;
+            elapsedtime = def->field_elapsedtime;
             // Only date-time fields get a date kind; a field that uses time gets kind 2 and a
             // date-used code of 5 gets kind 1, otherwise it stays a full date (0).
             if (type == Converter.FLD_DATE_TIME)
             {
-                if ((short)def->field_timeused != 0)
+                if (def->field_timeused != 0)
                 {
                     dateType = 2;
                 }
-                else if ((short)def->field_dateused == 5)
+                else if (def->field_dateused == 5)
                 {
                     dateType = 1;
                 }
             }
-            formatted = (int)def->field_formatted;
-            sectionnum = (int)def->field_section;
-            fieldcode = (int)def->field_code;
+            formatted = def->field_formatted;
+            sectionnum = def->field_section;
+            fieldcode = def->field_code;
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace Sage.Data.CRE.Transactional
         private bool CompareTimes(int hour1, int minute1, int second1, int hundredth1, int hour2, int minute2, int second2, int hundredth2)
         {
             // Same packing for times in base 100, widened to 64 bits before multiplying.
-            return InterpretResult((((((((Int64)(hour1 - hour2) * 100L + (Int64)(minute1 - minute2)) * 100L) + (Int64)(second1 - second2)) * 100L) + (Int64)(hundredth1 - hundredth2))));
+            return InterpretResult((((((((hour1 - hour2) * 100L + (minute1 - minute2)) * 100L) + (second1 - second2)) * 100L) + (hundredth1 - hundredth2))));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -51,7 +51,7 @@ namespace Sage.Data.CRE.Transactional
 			int length = Math.Min(text.Length, DescriptionSize - 1);
 			Marshal.Copy(text, 0, (IntPtr)buffer, length);
 			buffer[length] = 0;
-			Module1.CheckStatus(Module1.ss(m_handle.ToPointer(), buffer, (short)DescriptionSize, false), "CustomDescription", desc);
+			Module1.CheckStatus(Module1.ss(m_handle.ToPointer(), buffer, DescriptionSize, false), "CustomDescription", desc);
 			return new string(buffer);
 		}
 	}
