@@ -1620,7 +1620,7 @@ namespace Sage.Data.CRE
 			if (aliasHash != null)
 				actualtablename = (aliasHash[tablename] == null) ? tablename : aliasHash[tablename].ToString();
 
-			return this.ExecuteScan(actualtablename, newFilters, newSelectFields, (Hashtable)null, out recordsAffected);
+			return this.ExecuteScan(actualtablename, newFilters, newSelectFields, null, out recordsAffected);
 		}
 
 		private void ExecuteModifiedNonQuery(string tablename, string filters, ArrayList allTables, Hashtable values, out int recordsAffected)
@@ -1660,7 +1660,7 @@ namespace Sage.Data.CRE
 
 			// Tables with no values to set are skipped, except for deletes.
 			if (newValues.Count > 0 || this._action == ActionType.DELETE)
-				this.ExecuteScan(tablename, newFilters, (StringCollection)null, newValues, out recordsAffected);
+				this.ExecuteScan(tablename, newFilters, null, newValues, out recordsAffected);
 		}
 
 		//This is only for SELECT

@@ -569,7 +569,7 @@ namespace Sage.Data.CRE
 
 			string __retVal = __paramText;
 			if((bool) dsSchemaInfo.Tables[0].Rows[0]["Formatted"]){
-				__retVal = (string) ((IDataBridgeFormatting)dbConnection).GetSection((int) dsSchemaInfo.Tables[0].Rows[0]["CorrespondenceCode"], (int) dsSchemaInfo.Tables[0].Rows[0]["SectionNumber"], __paramSection, __paramText);
+				__retVal = ((IDataBridgeFormatting)dbConnection).GetSection((int)dsSchemaInfo.Tables[0].Rows[0]["CorrespondenceCode"], (int)dsSchemaInfo.Tables[0].Rows[0]["SectionNumber"], __paramSection, __paramText);
 			}
 
 			DataSet outDataSet = new DataSet();
@@ -624,7 +624,7 @@ namespace Sage.Data.CRE
 			string __retVal = __paramText;
 			if((bool) dsSchemaInfo.Tables[0].Rows[0]["Formatted"]){
 
-				__retVal = (string) ((IDataBridgeFormatting)dbConnection).FormatField((int) dsSchemaInfo.Tables[0].Rows[0]["CorrespondenceCode"], (int) dsSchemaInfo.Tables[0].Rows[0]["SectionNumber"], __paramText, true);
+				__retVal = ((IDataBridgeFormatting)dbConnection).FormatField((int)dsSchemaInfo.Tables[0].Rows[0]["CorrespondenceCode"], (int)dsSchemaInfo.Tables[0].Rows[0]["SectionNumber"], __paramText, true);
 			}
 
 			DataSet outDataSet = new DataSet();
@@ -657,7 +657,7 @@ namespace Sage.Data.CRE
 			string __retVal = __paramText;
 			if((bool) dsSchemaInfo.Tables[0].Rows[0]["Formatted"]){
 
-				__retVal = (string) ((IDataBridgeFormatting)dbConnection).FormatField((int) dsSchemaInfo.Tables[0].Rows[0]["CorrespondenceCode"], __paramSection, __paramText, true);
+				__retVal = ((IDataBridgeFormatting)dbConnection).FormatField((int)dsSchemaInfo.Tables[0].Rows[0]["CorrespondenceCode"], __paramSection, __paramText, true);
 			}
 
 			DataSet outDataSet = new DataSet();
@@ -689,7 +689,7 @@ namespace Sage.Data.CRE
 			string __retVal = __paramText;
 			if((bool) dsSchemaInfo.Tables[0].Rows[0]["Formatted"]){
 
-				__retVal = (string) ((IDataBridgeFormatting)dbConnection).FormatField((int) dsSchemaInfo.Tables[0].Rows[0]["CorrespondenceCode"], (int) dsSchemaInfo.Tables[0].Rows[0]["SectionNumber"], __paramText, false);
+				__retVal = ((IDataBridgeFormatting)dbConnection).FormatField((int)dsSchemaInfo.Tables[0].Rows[0]["CorrespondenceCode"], (int)dsSchemaInfo.Tables[0].Rows[0]["SectionNumber"], __paramText, false);
 			}
 
 			DataSet outDataSet = new DataSet();
@@ -714,7 +714,7 @@ namespace Sage.Data.CRE
 
 			string __retVal = __paramText;
 
-			__retVal = (string) ((IDataBridgeFormatting)dbConnection).FormatField(__paramFieldCode, __paramSection, __paramText, format);
+			__retVal = ((IDataBridgeFormatting)dbConnection).FormatField(__paramFieldCode, __paramSection, __paramText, format);
 
 
 			DataSet outDataSet = new DataSet();

@@ -103,7 +103,7 @@ namespace Sage.Data.CRE
                 }
                 else
                 {
-                    _fieldName = (string)value;
+                    _fieldName = value;
                 }
                 // Renaming can make the field notes or links, so the flag is refreshed.
                 SetAttachmentOrLink();

@@ -134,7 +134,7 @@ namespace Sage.Data.CRE.Transactional
         /// </summary>
         Field GetFieldByOrdinal(int ord)
         {
-            return (Field)_fields[ord];
+            return _fields[ord];
         }
 
 		/// <summary>

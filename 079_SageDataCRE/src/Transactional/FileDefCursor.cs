@@ -57,7 +57,7 @@ namespace Sage.Data.CRE.Transactional
 			get
 			{
 				Validations.OpenCursorState(_state);
-				return (IDataIndexSchema)this;
+				return this;
 			}
 		}
 

@@ -77,11 +77,11 @@ namespace Sage.Data.CRE.Transactional
 		}
 		public void ClearFilter()
 		{
-			((IVirtualBaseRecord)_header).ClearFilter();
+            _header.ClearFilter();
 		}
 		public void SetFilter(ArrayList filters, bool pushDown)
 		{
-			((IVirtualBaseRecord)_header).SetFilter(filters, pushDown);
+            _header.SetFilter(filters, pushDown);
 		}
 		#endregion
 
@@ -93,7 +93,7 @@ namespace Sage.Data.CRE.Transactional
                 _mapper.BeginLoadData(_data);
                 foreach (String fieldName in this._mapper.GetFields())
                 {
-                    this._mapper.SetField(_data, fieldName, this._header.GetField(((CachedDictionary)_dict).GetFieldNum(fieldName)));
+                    this._mapper.SetField(_data, fieldName, this._header.GetField(_dict.GetFieldNum(fieldName)));
                 }
                 _mapper.EndLoadData(_data);
             }
@@ -106,7 +106,7 @@ namespace Sage.Data.CRE.Transactional
             {
                 foreach (String fieldName in this._mapper.GetFields())
                 {
-                    this._header.PutField(((CachedDictionary)_dict).GetFieldNum(fieldName),
+                    this._header.PutField(_dict.GetFieldNum(fieldName),
                                             this._mapper.GetField(_data, fieldName));
                 }
             }

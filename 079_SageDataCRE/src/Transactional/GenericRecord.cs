@@ -59,7 +59,7 @@ namespace Sage.Data.CRE.Transactional
                 {
                     if (_fieldOverrides != null)
                     {
-                        _dataMapperFields = (List<string>)_fieldOverrides;
+                        _dataMapperFields = _fieldOverrides;
                     }
                     else
                     {
