@@ -671,7 +671,7 @@ namespace Sage.Data.CSV
 			set
 			{
 				// Only a CSVConnection is accepted; any other type, or null, throws.
-				IDbConnection conn = (value as IDbConnection);
+				IDbConnection conn = value;
 				if (conn is CSVConnection)
 				{
 					this._connection = conn as CSVConnection;
