@@ -41,10 +41,10 @@ namespace Sage.Logging
             bool useLocks)
         {
             // Check for the past filter state.
-            if (((WorkingSetV1)sessionState).Contains("LogViewerPastFilter"))
+            if (sessionState.Contains("LogViewerPastFilter"))
             {
                 // If we are giving a previous filter state set it up in the where clause
-                parameters["@WhereClause"] = ((WorkingSetV1)sessionState).GetValue("LogViewerPastFilter") as string;
+                parameters["@WhereClause"] = sessionState.GetValue("LogViewerPastFilter") as string;
             }
 
             // This check runs after sessionState has already been cast and used, so a null session
@@ -69,17 +69,17 @@ namespace Sage.Logging
             // Check to see if we we reached the MAX_RECORDS_FOR_GRID, which means checking to see if we
             // returned and there were more records to get
             bool filterWarningMessage = false;
-            if (((WorkingSetV1)sessionState).Contains("MAX_RECORDS_FOR_GRID"))
+            if (sessionState.Contains("MAX_RECORDS_FOR_GRID"))
             {
-                int maxRecordsForGrid = (int)((WorkingSetV1)sessionState).GetValue("MAX_RECORDS_FOR_GRID");
+                int maxRecordsForGrid = (int)sessionState.GetValue("MAX_RECORDS_FOR_GRID");
                 // A row count exactly equal to the cap means more rows may exist, so a second
                 // query checks for them.
                 if (entity.Tables[0].Rows.Count == maxRecordsForGrid)
                 {
                     // check and see if the filter had the @RNF@, if so then we need to get around the result sets we do not want
-                    if (((WorkingSetV1)sessionState).Contains("NoRNFPastFilter"))
+                    if (sessionState.Contains("NoRNFPastFilter"))
                     {
-                        string whereString = ((WorkingSetV1)sessionState).GetValue("NoRNFPastFilter") as string;
+                        string whereString = sessionState.GetValue("NoRNFPastFilter") as string;
                         // Lets build up the way that we make it grab more items then we need.
                         whereString += " and _RNF_ = ";
                         whereString += maxRecordsForGrid.ToString();
@@ -111,15 +111,15 @@ namespace Sage.Logging
             // If we really did have more records then the filter set and massaged state
             if (filterWarningMessage)
             {
-                ((WorkingSetV1)sessionState).SetValue(
+                sessionState.SetValue(
                     "ExcessRecords",
                     "Can not display all records for query",
                     WorkingSetScope.EntityData);
             }
-            else if (((WorkingSetV1)sessionState).Contains("ExcessRecords"))
+            else if (sessionState.Contains("ExcessRecords"))
             {
                 // remove out the past filter because it has been use already
-                ((WorkingSetV1)sessionState).RemoveValue("ExcessRecords");
+                sessionState.RemoveValue("ExcessRecords");
             }
 
             using (DataTable logTable = entity.Tables[Internal.Constants.LogEntityName])

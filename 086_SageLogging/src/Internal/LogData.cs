@@ -195,7 +195,7 @@ namespace Sage.Logging.Internal
             DataSet ds = EntityServiceFactory.Create(GetSession()).GetEntity("Log", "LogType_GetOne", criteria, false);
             ds.ExtendedProperties.Add(_logTypeGetOne, _logTypeGetOne);
 
-            if (validate && (ds.Tables[0] != null) && ((int)ds.Tables[0].Rows.Count != 1))
+            if (validate && (ds.Tables[0] != null) && (ds.Tables[0].Rows.Count != 1))
             {
                 throw new LoggingException(string.Format(System.Threading.Thread.CurrentThread.CurrentCulture, Strings.LogTypeInvalidFormat, (int)logType));
             }
