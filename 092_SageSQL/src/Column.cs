@@ -116,8 +116,8 @@ namespace Sage.SQL
 					// NumericPrecision and NumericScale come back boxed as short, so they are
 					// unboxed as short before being widened to int; unboxing straight to int would
 					// throw.
-					c.Precision = (int)(short)r["NumericPrecision"];
-					c.Scale = (int)(short)r["NumericScale"];
+					c.Precision = (short)r["NumericPrecision"];
+					c.Scale = (short)r["NumericScale"];
 					// Add throws on a duplicate key, so a result set with two columns of the same
 					// name cannot be read this way.
 					result.Add(c.Name, c);

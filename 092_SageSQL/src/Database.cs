@@ -1349,7 +1349,7 @@ DEALLOCATE [CR:Security.KillNonSA]
                                 // Database file size is counted in 8 KB pages. Size × 8 gives KB,
                                 // and dividing by 1024 gives MB. For example, 12800 pages give 100
                                 // MB.
-                                long size = Convert.ToInt64(reader.GetDouble(0) / (float)1024);
+                                long size = Convert.ToInt64(reader.GetDouble(0) / 1024);
                                 datasize += size;
                             }
                         }

@@ -763,8 +763,8 @@ namespace Sage.SQL
 							// Datatype is built from the server's type name through an explicit
 							// string conversion.
 							column.Datatype = (Datatype)(string)row["DataTypeName"];
-							column.Precision = (int)(short)row["NumericPrecision"];
-							column.Scale = (int)(short)row["NumericScale"];
+							column.Precision = (short)row["NumericPrecision"];
+							column.Scale = (short)row["NumericScale"];
 
 							// Add throws on a duplicate key, so a result set with two columns of
 							// the same name fails here.

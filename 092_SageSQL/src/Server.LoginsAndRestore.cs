@@ -445,7 +445,7 @@ ORDER BY [Logins].[name]
 
 		public IDatabase GetIDatabase()
 		{
-			return (IDatabase)GetDefaultDatabase();
+			return GetDefaultDatabase();
 		}
 
 		/// <summary>
@@ -463,7 +463,7 @@ ORDER BY [Logins].[name]
 
 		public IDatabase GetIDatabase(string name)
 		{
-			return (IDatabase)GetDatabase(name);
+			return GetDatabase(name);
 		}
 		#region Login Management
 
