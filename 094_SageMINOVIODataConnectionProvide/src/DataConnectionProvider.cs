@@ -84,7 +84,7 @@ namespace Sage.MINOVIO.DataConnectionProvider
         {
             // The flag is set on the shared session's company connection, not on this instance.
             string setFeatureName = "rls";
-            ((ConnectionInfo)CRESessionFactory.GetCRESession().CompanyDataFolderConnection).SetFlag(setFeatureName, useRLS);
+            CRESessionFactory.GetCRESession().CompanyDataFolderConnection.SetFlag(setFeatureName, useRLS);
         }
 
         #endregion
