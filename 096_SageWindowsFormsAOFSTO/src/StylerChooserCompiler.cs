@@ -68,7 +68,7 @@ namespace Sage.Windows.Forms.AOF.STO
 				for (int x = 0; x < _grid.Binder.InternalColumns.Count; x++)
 				{
 					GridBoundColumn col = _grid.Binder.InternalColumns[x];
-					_hashTableExternal.Add(col.MappingName, ((GridModel)_grid.DataBoundGridModel).NameToColIndex(col.MappingName));
+					_hashTableExternal.Add(col.MappingName, _grid.DataBoundGridModel.NameToColIndex(col.MappingName));
 					_hashTableInternal.Add(col.MappingName, x);
 				}
 			}
