@@ -431,7 +431,7 @@ namespace Sage.MINOVIO.WebServices.DataObjects
 
 
                 XmlDocument accountXmlDocument = new XmlDocument();
-                accountXmlDocument.LoadXml(((IMessageResponse)mrc.Successes.Item(0)).Xml);
+                accountXmlDocument.LoadXml(mrc.Successes.Item(0).Xml);
                 // From here on, targetXml holds only the inner XML of the response root. Every
                 // later step reads and writes attributes on that fragment.
                 string targetXml = accountXmlDocument.DocumentElement.InnerXml;
@@ -554,17 +554,17 @@ namespace Sage.MINOVIO.WebServices.DataObjects
         /// </remarks>
         private void ProcessStoPhones(string targetXml, ERPData changes, string token)
         {
-            if ((object)changes == null)
+            if (changes == null)
             {
                 throw new ArgumentNullException("changes");
             }
 
             List<ERPData> targetPhones = null;
 
-            if (((Dictionary<string, object>)changes.DataList).ContainsKey(Companies.CHANGE_PHONES))
+            if (changes.DataList.ContainsKey(Companies.CHANGE_PHONES))
             {
-                targetPhones = ((Dictionary<string, object>)changes.DataList)[Companies.CHANGE_PHONES] as List<ERPData>;
-                ((Dictionary<string, object>)changes.DataList).Remove(Companies.CHANGE_PHONES);
+                targetPhones = changes.DataList[Companies.CHANGE_PHONES] as List<ERPData>;
+                changes.DataList.Remove(Companies.CHANGE_PHONES);
             }
             else
             {
@@ -582,22 +582,22 @@ namespace Sage.MINOVIO.WebServices.DataObjects
             // ref and is expected to overwrite them for each phone.
             _phoneParser.ParsePhone(phone, ref areaCode, ref number);
             ERPData targetPhoneData = new ERPData(token, ERPChangeTypeEnum.UNKNOWN);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add("type", Resx.Strings.PhoneTypeBusiness);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PHONE_COUNTRYCODE, string.Empty);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PHONE_AREACODE, areaCode);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PHONE_NUMBER, number);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PRIMARYKEY, string.Format("{0}-{1}", storeCompanyId, Resx.Strings.PhoneTypeBusiness));
+            targetPhoneData.DataList.Add("type", Resx.Strings.PhoneTypeBusiness);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PHONE_COUNTRYCODE, string.Empty);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PHONE_AREACODE, areaCode);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PHONE_NUMBER, number);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PRIMARYKEY, string.Format("{0}-{1}", storeCompanyId, Resx.Strings.PhoneTypeBusiness));
 
             targetPhones.Add(targetPhoneData);
 
             phone = this.ExtractAttributeValueFromTargetXml(targetXml, PRIMARY_FAX);
             _phoneParser.ParsePhone(phone, ref areaCode, ref number);
             targetPhoneData = new ERPData(token, ERPChangeTypeEnum.UNKNOWN);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add("type", Resx.Strings.PhoneTypeFax);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PHONE_COUNTRYCODE, string.Empty);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PHONE_AREACODE, areaCode);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PHONE_NUMBER, number);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PRIMARYKEY, string.Format("{0}-{1}", storeCompanyId, Resx.Strings.PhoneTypeFax));
+            targetPhoneData.DataList.Add("type", Resx.Strings.PhoneTypeFax);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PHONE_COUNTRYCODE, string.Empty);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PHONE_AREACODE, areaCode);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PHONE_NUMBER, number);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PRIMARYKEY, string.Format("{0}-{1}", storeCompanyId, Resx.Strings.PhoneTypeFax));
 
             targetPhones.Add(targetPhoneData);
 
@@ -605,15 +605,15 @@ namespace Sage.MINOVIO.WebServices.DataObjects
             phone = this.ExtractAttributeValueFromTargetXml(targetXml, OTHER_PHONE1);
             _phoneParser.ParsePhone(phone, ref areaCode, ref number);
             targetPhoneData = new ERPData(token, ERPChangeTypeEnum.UNKNOWN);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add("type", Resx.Strings.PhoneTypeMobile);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PHONE_COUNTRYCODE, string.Empty);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PHONE_AREACODE, areaCode);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PHONE_NUMBER, number);
-            ((Dictionary<string, object>)targetPhoneData.DataList).Add(Companies.CHANGE_PRIMARYKEY, string.Format("{0}-{1}", storeCompanyId, Resx.Strings.PhoneTypeMobile));
+            targetPhoneData.DataList.Add("type", Resx.Strings.PhoneTypeMobile);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PHONE_COUNTRYCODE, string.Empty);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PHONE_AREACODE, areaCode);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PHONE_NUMBER, number);
+            targetPhoneData.DataList.Add(Companies.CHANGE_PRIMARYKEY, string.Format("{0}-{1}", storeCompanyId, Resx.Strings.PhoneTypeMobile));
 
             targetPhones.Add(targetPhoneData);
 
-            ((Dictionary<string, object>)changes.DataList).Add(Companies.CHANGE_PHONES, targetPhones);
+            changes.DataList.Add(Companies.CHANGE_PHONES, targetPhones);
         }
 
         /// <summary>
@@ -624,7 +624,7 @@ namespace Sage.MINOVIO.WebServices.DataObjects
         /// <param name="token">Latest date-time stamp found.</param>
         private void ProcessStoPeople(string targetXml, ERPData changes, ref string token)
         {
-            if ((object)changes == null)
+            if (changes == null)
             {
                 throw new ArgumentNullException("changes");
             }
@@ -637,10 +637,10 @@ namespace Sage.MINOVIO.WebServices.DataObjects
             Person personDataObj = new Person(this.UserName, this.Password, this.CompanyName);
 
             List<ERPData> targetPeople = null;
-            if (((Dictionary<string, object>)changes.DataList).ContainsKey(Companies.CHANGE_PEOPLE))
+            if (changes.DataList.ContainsKey(Companies.CHANGE_PEOPLE))
             {
-                targetPeople = ((Dictionary<string, object>)changes.DataList)[Companies.CHANGE_PEOPLE] as List<ERPData>;
-                ((Dictionary<string, object>)changes.DataList).Remove(Companies.CHANGE_PEOPLE);
+                targetPeople = changes.DataList[Companies.CHANGE_PEOPLE] as List<ERPData>;
+                changes.DataList.Remove(Companies.CHANGE_PEOPLE);
             }
             else
             {
@@ -680,7 +680,7 @@ namespace Sage.MINOVIO.WebServices.DataObjects
                 }
             }
 
-            ((Dictionary<string, object>)changes.DataList).Add(Companies.CHANGE_PEOPLE, targetPeople);
+            changes.DataList.Add(Companies.CHANGE_PEOPLE, targetPeople);
         }
 
         /// <summary>
@@ -840,7 +840,7 @@ namespace Sage.MINOVIO.WebServices.DataObjects
             {
                 //transform to erpData object
                 XmlDocument xd = new XmlDocument();
-                xd.LoadXml(((IMessageResponse)mrc.Successes.Item(0)).Xml);
+                xd.LoadXml(mrc.Successes.Item(0).Xml);
                 // The first load reads the success payload; the second reparses its inner XML so
                 // the document element becomes the container whose children are the companies.
                 // This assumes that inner XML has a single root element.
@@ -854,7 +854,7 @@ namespace Sage.MINOVIO.WebServices.DataObjects
                 {
                     ERPData erpData = this.ProcessStoTarget(node.OuterXml);
 
-                    if ((object)erpData != null)
+                    if (erpData != null)
                     {
                         erpDataList.DataList.Add(erpData);
                         node = node.NextSibling;
@@ -987,7 +987,7 @@ namespace Sage.MINOVIO.WebServices.DataObjects
                 string timeStamp = this.ExtractAttributeValueFromTargetXml(targetXml, "TimeStamp");
                 ERPData erpData = new ERPData();
                 erpData.ChangeType = ERPChangeTypeEnum.UNKNOWN;
-                ((Dictionary<string, object>)erpData.DataList).Add(SageStoDataWrapper.CHANGE_PRIMARYKEY, this.ExtractAttributeValueFromTargetXml(targetXml, SageStoDataWrapper.CHANGE_PRIMARYKEY));
+                erpData.DataList.Add(SageStoDataWrapper.CHANGE_PRIMARYKEY, this.ExtractAttributeValueFromTargetXml(targetXml, SageStoDataWrapper.CHANGE_PRIMARYKEY));
 
                 if (!string.IsNullOrEmpty(dateStamp) && !string.IsNullOrEmpty(timeStamp))
                 {
@@ -1006,16 +1006,16 @@ namespace Sage.MINOVIO.WebServices.DataObjects
                     if (string.IsNullOrEmpty(accountType))
                         accountType = Resx.Strings.Customer;
 
-                    ((Dictionary<string, object>)erpData.DataList).Add(Companies.CHANGE_ACCOUNTTYPE, accountType);
-                    ((Dictionary<string, object>)erpData.DataList).Add(Companies.CHANGE_ACCOUNTNAME, this.ExtractAttributeValueFromTargetXml(targetXml, Companies.CHANGE_ACCOUNTNAME));
+                    erpData.DataList.Add(Companies.CHANGE_ACCOUNTTYPE, accountType);
+                    erpData.DataList.Add(Companies.CHANGE_ACCOUNTNAME, this.ExtractAttributeValueFromTargetXml(targetXml, Companies.CHANGE_ACCOUNTNAME));
 
                     string currency = this.ExtractAttributeValueFromTargetXml(targetXml, Companies.CHANGE_CURRENCY);
                     if (string.IsNullOrEmpty(currency))
                         currency = Resx.Strings.USD;
 
-                    ((Dictionary<string, object>)erpData.DataList).Add(Companies.CHANGE_CURRENCY, currency);
-                    ((Dictionary<string, object>)erpData.DataList).Add(Companies.CHANGE_WEBSITE, this.ExtractAttributeValueFromTargetXml(targetXml, Companies.CHANGE_WEBSITE));
-                    ((Dictionary<string, object>)erpData.DataList).Add(Companies.CHANGE_EMAIL_EMAILADDRESS, this.ExtractAttributeValueFromTargetXml(targetXml, Companies.CHANGE_EMAIL_EMAILADDRESS));
+                    erpData.DataList.Add(Companies.CHANGE_CURRENCY, currency);
+                    erpData.DataList.Add(Companies.CHANGE_WEBSITE, this.ExtractAttributeValueFromTargetXml(targetXml, Companies.CHANGE_WEBSITE));
+                    erpData.DataList.Add(Companies.CHANGE_EMAIL_EMAILADDRESS, this.ExtractAttributeValueFromTargetXml(targetXml, Companies.CHANGE_EMAIL_EMAILADDRESS));
 
                     // Phones and addresses use the company's own stamp. People run last because
                     // they may raise the local token, which is not written back to erpData.Token
@@ -1047,16 +1047,16 @@ namespace Sage.MINOVIO.WebServices.DataObjects
             ERPData erpAddressData = new ERPData(token, ERPChangeTypeEnum.UNKNOWN) { DataList = { { Companies.CHANGE_PRIMARYKEY, primaryKey } } };
             // Type is lower-cased, and only "street" is marked as the primary address.
             string addressType = this.ExtractAttributeValueFromTargetXml(targetXml, "Type").ToLower();
-            ((Dictionary<string, object>)erpAddressData.DataList).Add("PrimaryAddress", ("street" == addressType));
-            ((Dictionary<string, object>)erpAddressData.DataList).Add("Type", addressType);
-            ((Dictionary<string, object>)erpAddressData.DataList).Add(Address.CHANGE_ADDRESS1, this.ExtractAttributeValueFromTargetXml(targetXml, "Address1"));
-            ((Dictionary<string, object>)erpAddressData.DataList).Add(Address.CHANGE_ADDRESS2, this.ExtractAttributeValueFromTargetXml(targetXml, "Address2"));
-            ((Dictionary<string, object>)erpAddressData.DataList).Add(Address.CHANGE_ADDRESS3, this.ExtractAttributeValueFromTargetXml(targetXml, "Address3"));
-            ((Dictionary<string, object>)erpAddressData.DataList).Add(Address.CHANGE_ADDRESS4, this.ExtractAttributeValueFromTargetXml(targetXml, "Address4"));
-            ((Dictionary<string, object>)erpAddressData.DataList).Add(Address.CHANGE_ADDRESSCITY, this.ExtractAttributeValueFromTargetXml(targetXml, "City"));
-            ((Dictionary<string, object>)erpAddressData.DataList).Add(Address.CHANGE_ADDRESSSTATE, this.ExtractAttributeValueFromTargetXml(targetXml, "State"));
-            ((Dictionary<string, object>)erpAddressData.DataList).Add(Address.CHANGE_ADDRESSPOSTCODE, this.ExtractAttributeValueFromTargetXml(targetXml, "PostalCode"));
-            ((Dictionary<string, object>)erpAddressData.DataList).Add(Address.CHANGE_ADDRESSCOUNTRY, this.ExtractAttributeValueFromTargetXml(targetXml, "Country"));
+            erpAddressData.DataList.Add("PrimaryAddress", ("street" == addressType));
+            erpAddressData.DataList.Add("Type", addressType);
+            erpAddressData.DataList.Add(Address.CHANGE_ADDRESS1, this.ExtractAttributeValueFromTargetXml(targetXml, "Address1"));
+            erpAddressData.DataList.Add(Address.CHANGE_ADDRESS2, this.ExtractAttributeValueFromTargetXml(targetXml, "Address2"));
+            erpAddressData.DataList.Add(Address.CHANGE_ADDRESS3, this.ExtractAttributeValueFromTargetXml(targetXml, "Address3"));
+            erpAddressData.DataList.Add(Address.CHANGE_ADDRESS4, this.ExtractAttributeValueFromTargetXml(targetXml, "Address4"));
+            erpAddressData.DataList.Add(Address.CHANGE_ADDRESSCITY, this.ExtractAttributeValueFromTargetXml(targetXml, "City"));
+            erpAddressData.DataList.Add(Address.CHANGE_ADDRESSSTATE, this.ExtractAttributeValueFromTargetXml(targetXml, "State"));
+            erpAddressData.DataList.Add(Address.CHANGE_ADDRESSPOSTCODE, this.ExtractAttributeValueFromTargetXml(targetXml, "PostalCode"));
+            erpAddressData.DataList.Add(Address.CHANGE_ADDRESSCOUNTRY, this.ExtractAttributeValueFromTargetXml(targetXml, "Country"));
             return erpAddressData;
         }
 

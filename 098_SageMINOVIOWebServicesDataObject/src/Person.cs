@@ -424,7 +424,7 @@ namespace Sage.MINOVIO.WebServices.DataObjects
                     if (compRespColSage.SuccessCount > 0)
                     {
                         var xd = new XmlDocument();
-                        xd.LoadXml(((IMessageResponse)compRespColSage.Successes.Item(0)).Xml);
+                        xd.LoadXml(compRespColSage.Successes.Item(0).Xml);
                         var account = xd.DocumentElement.InnerXml;
                         // The comparison is an exact string match of the person ID against the
                         // account's PrimaryContactID.
@@ -705,7 +705,7 @@ namespace Sage.MINOVIO.WebServices.DataObjects
                 // Both branches leave the person XML in the first success response. A create
                 // therefore inserts a name-only person first and then fills in every other field
                 // on that inserted record.
-                xd.LoadXml(((IMessageResponse)personResponseCollection.Successes.Item(0)).Xml);
+                xd.LoadXml(personResponseCollection.Successes.Item(0).Xml);
                 var person = xd.DocumentElement.InnerXml;
 
                 // Update the new or retrieved person xml with the change
