@@ -117,7 +117,7 @@ namespace Sage.Windows.Forms.Controls
         {
             if (_bInitialized)
             {
-                object refreshLevel = (int)1;
+                object refreshLevel = 1;
                 _browser.Refresh2(ref refreshLevel);
             }
         }
