@@ -181,7 +181,7 @@ namespace Sage.Windows.Forms.SyncfusionExtensions
 
 				if (table != null && !string.IsNullOrEmpty(fieldName))
 				{
-					dataField = (IDataField)table[fieldName];
+					dataField = table[fieldName];
 
 					if (dataField != null)
 						break;
