@@ -1738,7 +1738,7 @@ namespace Sage.Diagnostics
 		/// <summary>
 		/// Windows Script Host shortcut interface.
 		/// </summary>
-		[ComImport, Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B"), TypeLibType((short)4160)]
+		[ComImport, Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B"), TypeLibType(4160)]
 		interface IWshShortcut
 		{
 			[DispId(0)]
@@ -1834,7 +1834,7 @@ namespace Sage.Diagnostics
 			}
 
 			[DispId(2000)]
-			[TypeLibFunc((short)0x40)]
+			[TypeLibFunc(0x40)]
 			void Load([In, MarshalAs(UnmanagedType.BStr)] string PathLink);
 
 			[DispId(2001)]
