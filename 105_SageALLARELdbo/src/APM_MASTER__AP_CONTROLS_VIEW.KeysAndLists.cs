@@ -89,11 +89,11 @@ namespace Sage.ALLAREL.dbo
 		/* -------------------------------------- */
 		public new class PrimaryKey : GuidRecord.PrimaryKey
 		{
-			public PrimaryKey(PrimaryKey other) : base((GuidRecord.PrimaryKey)other)
+			public PrimaryKey(PrimaryKey other) : base(other)
 			{
 			}
 			
-			public PrimaryKey(APM_MASTER__AP_CONTROLS_VIEW item) : base((Record)item)
+			public PrimaryKey(APM_MASTER__AP_CONTROLS_VIEW item) : base(item)
 			{
 			}
 			

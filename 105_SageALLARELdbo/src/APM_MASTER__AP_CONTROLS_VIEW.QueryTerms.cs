@@ -153,7 +153,7 @@ namespace Sage.ALLAREL.dbo {
 				WhereTerms terms = new WhereTerms(DyadicOperator.Or);
 				foreach (IndexedSQLColumns column in columns)
 				{
-					terms.Add((IndexedSQLColumns)column, ComparisonOperator.Contains, caseSensitive, criteria);
+					terms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
 				Add(terms);
 			}
@@ -175,7 +175,7 @@ namespace Sage.ALLAREL.dbo {
 				// indexed ones, currently only _Id, and not every column in SQLColumns.
 				foreach (IndexedSQLColumns column in Enum.GetValues(typeof(IndexedSQLColumns)))
 				{
-					terms.Add((IndexedSQLColumns)column, ComparisonOperator.Contains, caseSensitive, criteria);
+					terms.Add(column, ComparisonOperator.Contains, caseSensitive, criteria);
 				}
 				Add(terms);
 			}

@@ -345,7 +345,7 @@ namespace Sage.ALLAREL.dbo
                 get
                 {
                     foreach (ARM_MASTER__AR_SETTINGS_VIEW item in this.Values)
-                        if (((Record)item)._Dirty)
+                        if (item._Dirty)
                             return true;
 
                     return _dirty;

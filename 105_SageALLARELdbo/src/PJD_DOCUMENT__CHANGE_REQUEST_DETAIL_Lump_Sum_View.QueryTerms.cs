@@ -53,7 +53,7 @@ namespace Sage.ALLAREL.dbo
 
 			public void Add(string columnName, ComparisonOperator op, params object[] values)
 			{
-				Add((IndexedSQLColumns)Enum.Parse(typeof(IndexedSQLColumns), columnName), (ComparisonOperator)op, false, values);
+				Add((IndexedSQLColumns)Enum.Parse(typeof(IndexedSQLColumns), columnName), op, false, values);
 			}
 
 			public void Add(string columnName, string op, bool caseSensitive, params object[] values)
@@ -73,7 +73,7 @@ namespace Sage.ALLAREL.dbo
 			
 			public void Add(IndexedSQLColumns column, ComparisonOperator op, params object[] values)
 			{
-				Add(column, (ComparisonOperator)op, false, values);
+				Add(column, op, false, values);
 			}
 
 			public void Add(IndexedSQLColumns column, string op, bool caseSensitive, params object[] values)
