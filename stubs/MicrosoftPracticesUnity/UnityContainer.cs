@@ -73,7 +73,7 @@ namespace Microsoft.Practices.Unity
                 var missingMapping = (type.IsInterface || type.IsAbstract) && !this.inner.IsRegistered(type, name);
                 throw new ResolutionFailedException(type, name, missingMapping
                     ? new InvalidOperationException(string.Format("The current type, {0}, is an interface and cannot be constructed. Are you missing a type mapping?", type))
-                    : (Exception)e);
+                    : e);
             }
         }
 

@@ -23,7 +23,7 @@ namespace PelraRo.Json
         {
             if (reader.TokenType == JsonToken.Null || (reader.TokenType == JsonToken.String && string.IsNullOrEmpty((string)reader.Value)))
             {
-                return objectType == typeof(T?) ? (object)null : default(T);
+                return objectType == typeof(T?) ? null : default(T);
             }
             return _convert(reader.Value, CultureInfo.InvariantCulture);
         }

@@ -38,7 +38,7 @@ namespace Oracle.ManagedDataAccess.Client
         {
         }
 
-        protected override DbParameter CreateDbParameter() => new OracleParameter(null, (object)null);
+        protected override DbParameter CreateDbParameter() => new OracleParameter(null, null);
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => throw OracleConnection.NoServer();
     }
 }
