@@ -42,7 +42,7 @@ internal partial class Module1
 
 	[DllImport(NativeLibrary, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
-	internal extern unsafe static void rd(b.LanguageSupport* c);
+	internal extern unsafe static void rd(CrtImplementationDetails.LanguageSupport* c);
 
 	[DllImport(NativeLibrary, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]

@@ -13,19 +13,19 @@ internal partial class Module1
 	internal const string NativeLibrary = "xio";
 
 	[FixedAddressValueType]
-	internal static b.Progress firstStageProgress;
+	internal static CrtImplementationDetails.Progress firstStageProgress;
 	[FixedAddressValueType]
 	internal static int unloadStarted;
 	[FixedAddressValueType]
-	internal static b.Progress secondStageProgress;
+	internal static CrtImplementationDetails.Progress secondStageProgress;
 	[FixedAddressValueType]
 	internal static int appDomainInitialized;
 	[FixedAddressValueType]
-	internal static b.Progress thirdStageProgress;
+	internal static CrtImplementationDetails.Progress thirdStageProgress;
 	[FixedAddressValueType]
 	internal static bool startupFlag;
 	[FixedAddressValueType]
-	internal static b.Progress fourthStageProgress;
+	internal static CrtImplementationDetails.Progress fourthStageProgress;
 	[FixedAddressValueType]
 	internal static unsafe delegate*<void>* __onexitend_app_domain;
 	[FixedAddressValueType]
@@ -2163,23 +2163,23 @@ internal partial class Module1
 
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException(
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException(
 			"A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new b.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
 	{
-		throw new b.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	internal static void RegisterUnloadHandler(EventHandler handler)
 	{
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	/// <summary>
@@ -2263,26 +2263,26 @@ internal partial class Module1
 
 	internal static void ResetFourthStageProgress()
 	{
-		fourthStageProgress = default(b.Progress);
+		fourthStageProgress = default(CrtImplementationDetails.Progress);
 	}
 
 	internal static void ResetThirdStageProgress()
 	{
-		thirdStageProgress = default(b.Progress);
+		thirdStageProgress = default(CrtImplementationDetails.Progress);
 	}
 
 	internal static void ResetFirstStageProgress()
 	{
-		firstStageProgress = default(b.Progress);
+		firstStageProgress = default(CrtImplementationDetails.Progress);
 	}
 
 	internal static void ResetSecondStageProgress()
 	{
-		secondStageProgress = default(b.Progress);
+		secondStageProgress = default(CrtImplementationDetails.Progress);
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* c)
+	internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* c)
 	{
 		SetHandleText((iu*)c, 
 			"The C++ module failed to load while attempting to initialize the default appdomain.\n");
@@ -2292,7 +2292,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void InitializeUnloadHandler(b.LanguageSupport* c)
+	internal unsafe static void InitializeUnloadHandler(CrtImplementationDetails.LanguageSupport* c)
 	{
 		
 		SetHandleText((iu*)c,
@@ -2368,7 +2368,7 @@ internal partial class Module1
 	[DebuggerStepThrough()]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical()]
-	internal unsafe static void CleanupAfterFailure(b.LanguageSupport* c, 
+	internal unsafe static void CleanupAfterFailure(CrtImplementationDetails.LanguageSupport* c, 
 		Exception innerException)
 	{
 		try 
@@ -2395,14 +2395,14 @@ internal partial class Module1
 	}
 
 	[SecurityCritical()]
-	internal unsafe static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* c)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* c)
 	{
 		AllocateHandle((iu*)c);
 		return c;
 	}
 
 	[SecurityCritical()]
-	internal unsafe static void DestroyLanguageSupport(b.LanguageSupport* c)
+	internal unsafe static void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* c)
 	{
 		FreeHandle((iu*)c);
 	}
@@ -2410,7 +2410,7 @@ internal partial class Module1
 	[DebuggerStepThrough()]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical()]
-	internal unsafe static void InitializeLanguageSupport(b.LanguageSupport* c)
+	internal unsafe static void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* c)
 	{
 		bool referenceAdded;
 		
@@ -2842,7 +2842,7 @@ internal partial class Module1
 	[DebuggerStepThrough()]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough()]

@@ -58,7 +58,7 @@ public struct std
 }
 
 /// <summary>The C++/CLI module startup types (load progress, language support, load exceptions, unload handler).</summary>
-public struct b
+public struct CrtImplementationDetails
 {
 	public struct Progress { }
 
