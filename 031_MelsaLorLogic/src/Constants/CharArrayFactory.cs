@@ -5,7 +5,7 @@ namespace MelsaLor.Logic
     /// </summary>
     public static class CharArrayFactory
     {
-        public static char[] mrf(int length)
+        public static char[] Create(int length)
         {
             return new char[length];
         }

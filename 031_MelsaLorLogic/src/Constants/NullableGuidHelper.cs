@@ -7,7 +7,7 @@ namespace MelsaLor.Logic
     /// </summary>
     public static class NullableGuidHelper
     {
-        public static void mop(ref Guid? value)
+        public static void Reset(ref Guid? value)
         {
             value = default(Guid?);
         }

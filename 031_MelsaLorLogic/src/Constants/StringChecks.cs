@@ -5,7 +5,7 @@ namespace MelsaLor.Logic
     /// </summary>
     public static class StringChecks
     {
-        public static bool mol(string left, string right)
+        public static bool AreEqual(string left, string right)
         {
             return string.Equals(left, right);
         }

@@ -8,7 +8,7 @@ namespace MelsaLor.Logic.ReportDesigner
     {
         public MelsaLor.Framework.Models.Relationship Relationship;
 
-        internal bool gyf(MelsaLor.Framework.Models.RelationshipKeyJoin keyJoin)
+        internal bool Matches(MelsaLor.Framework.Models.RelationshipKeyJoin keyJoin)
         {
             return keyJoin.JoinFieldId == Relationship.JoinFieldId && keyJoin.ForeignFieldId == Relationship.ForeignFieldId;
         }

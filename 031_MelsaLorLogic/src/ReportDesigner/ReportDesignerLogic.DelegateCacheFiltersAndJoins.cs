@@ -154,7 +154,7 @@ namespace MelsaLor.Logic.ReportDesigner
                 // JoinType is never read.
                 if ((int)relationship.State != ResourceBundle.GetDataSourceName(31592))
                 {
-                    return StringChecks.mol(relationship.JoinType, ResourceLoader.GetSqlText(9546));
+                    return StringChecks.AreEqual(relationship.JoinType, ResourceLoader.GetSqlText(9546));
                 }
                 return ResourceBundle.GetDataSourceName(31596) != 0;
             }
@@ -351,16 +351,16 @@ namespace MelsaLor.Logic.ReportDesigner
 
             internal bool HasJoinTypeMatch(Relationship relationship)
             {
-                return StringChecks.mol(relationship.JoinType, ResourceLoader.GetSqlText(9546));
+                return StringChecks.AreEqual(relationship.JoinType, ResourceLoader.GetSqlText(9546));
             }
 
             internal void ClearRelationshipFieldIds(Relationship relationship)
             {
                 Guid? emptyId = default(Guid?);
                 // The nullable starts out as null and is then passed by reference to
-                // NullableGuidHelper.mop. Both field ids receive whatever value that call leaves,
+                // NullableGuidHelper.Reset. Both field ids receive whatever value that call leaves,
                 // and both get the same value.
-                NullableGuidHelper.mop(ref emptyId);
+                NullableGuidHelper.Reset(ref emptyId);
                 relationship.ForeignFieldId = emptyId;
                 relationship.JoinFieldId = emptyId;
             }
@@ -448,17 +448,17 @@ namespace MelsaLor.Logic.ReportDesigner
             internal bool IsRelationshipJoinValid(Relationship relationship)
             {
                 // A join is considered only when both query source ids are non-empty. The join
-                // field may be missing only when JoinType does not satisfy the mol check against
+                // field may be missing only when JoinType does not satisfy the StringChecks.AreEqual check against
                 // the looked-up text.
                 if (!relationship.JoinQuerySourceId.Equals(Guid.Empty)
-                    && (relationship.JoinFieldId.HasValue || !StringChecks.mol(relationship.JoinType, ResourceLoader.GetSqlText(9546)))
+                    && (relationship.JoinFieldId.HasValue || !StringChecks.AreEqual(relationship.JoinType, ResourceLoader.GetSqlText(9546)))
                     && !relationship.ForeignQuerySourceId.Equals(Guid.Empty))
                 {
-                    // A missing foreign field is accepted only when the join type satisfies mol.
+                    // A missing foreign field is accepted only when the join type satisfies StringChecks.AreEqual.
                     // With both fields present, the result is the looked-up constant.
                     if (!relationship.ForeignFieldId.HasValue)
                     {
-                        return StringChecks.mol(relationship.JoinType, ResourceLoader.GetSqlText(9546));
+                        return StringChecks.AreEqual(relationship.JoinType, ResourceLoader.GetSqlText(9546));
                     }
                     return ResourceBundle.GetDataSourceName(31732) != 0;
                 }
@@ -518,13 +518,13 @@ namespace MelsaLor.Logic.ReportDesigner
 
             internal IEnumerable<RelationshipKeyJoin> GetUnmatchedKeyJoins(Relationship relationship)
             {
-                // The relationship is handed to a RelationshipJoinFilter instance so that its gyf
+                // The relationship is handed to a RelationshipJoinFilter instance so that its Matches
                 // method can see it while filtering the relationship's own key joins. The query is
                 // lazy: it runs when enumerated, not here. A null RelationshipKeyJoins list throws
                 // at this line.
                 var filter = new RelationshipJoinFilter();
                 filter.Relationship = relationship;
-                return filter.Relationship.RelationshipKeyJoins.Where(new Func<RelationshipKeyJoin, bool>(filter.gyf));
+                return filter.Relationship.RelationshipKeyJoins.Where(new Func<RelationshipKeyJoin, bool>(filter.Matches));
             }
 
             internal string GetKeyJoinTempIdC(RelationshipKeyJoin keyJoin)
@@ -612,7 +612,7 @@ namespace MelsaLor.Logic.ReportDesigner
                         // The separator array is built by CharArrayFactory with a looked-up
                         // length. One slot is then overwritten with a looked-up character code,
                         // which is cast to char.
-                        char[] separators = CharArrayFactory.mrf(ResourceBundle.GetDataSourceName(31784));
+                        char[] separators = CharArrayFactory.Create(ResourceBundle.GetDataSourceName(31784));
                         separators[ResourceBundle.GetDataSourceName(31788)] = (char)ResourceBundle.GetDataSourceName(31792);
                         string[] nameParts = joinQuerySourceName.Split(separators);
                         // String.Split never returns null, so in practice the last part is used.
@@ -864,9 +864,9 @@ namespace MelsaLor.Logic.ReportDesigner
             internal bool IsReportOwner(ReportDefinition report)
             {
                 Guid? ownerId = default(Guid?);
-                // The owner id passed on is whatever mop leaves in a nullable that starts as null,
+                // The owner id passed on is whatever NullableGuidHelper.Reset leaves in a nullable that starts as null,
                 // not an id read from the report.
-                NullableGuidHelper.mop(ref ownerId);
+                NullableGuidHelper.Reset(ref ownerId);
                 return ReportPermissionFilter.IsReportOwner(report, ownerId);
             }
 
