@@ -233,6 +233,6 @@ namespace VelreLor.DppApi.Controllers.ChangeRequest
             return ResponseHandler.CreateApiSingleResponse(null, dto);
         }
 
-        private PJDChangeRequestResponseDTO cp(PJChangeRequest c) => c.ToSlimResponse(NumberDescriptionHelper.GetValue(NumberDescriptionHelper.ChangeRequestStatus, c.Status, _customDescriptionService));
+        private PJDChangeRequestResponseDTO ToSlimResponse(PJChangeRequest changeRequest) => changeRequest.ToSlimResponse(NumberDescriptionHelper.GetValue(NumberDescriptionHelper.ChangeRequestStatus, changeRequest.Status, _customDescriptionService));
     }
 }
