@@ -17,14 +17,14 @@ namespace MelsaLor.Framework.Exceptions
             this.Detail = data;
         }
 
-        private object dee;
+        private object detail;
         /// <summary>
         /// Stays null unless set by the data constructor or this setter.
         /// </summary>
         public object Detail
         {
-            set { this.dee = value; }
-            get { return this.dee; }
+            set { this.detail = value; }
+            get { return this.detail; }
         }
     }
 }

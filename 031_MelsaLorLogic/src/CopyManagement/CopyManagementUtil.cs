@@ -23,7 +23,7 @@ namespace MelsaLor.Logic.CopyManagement
         /// Parses names such as "[Type] Database" into the ServerType and DatabaseName groups. The
         /// space after the bracket is optional.
         /// </summary>
-        private const string clr = @"\[(?<ServerType>(\w+))\](\ )?(?<DatabaseName>(.+))";
+        private const string ServerTypeAndDatabasePattern = @"\[(?<ServerType>(\w+))\](\ )?(?<DatabaseName>(.+))";
 
         /// <summary>
         /// Get the mapping of destinated workspace
@@ -226,7 +226,7 @@ namespace MelsaLor.Logic.CopyManagement
         public static Connection FindConnectionByServerTypeAndDatabase(string databaseName, string databaseServer,
             List<Connection> connections, IExtensibilityFactory extensibility, IGrouping<dynamic, WorkspaceMappingDetail> mappings = null)
         {
-            Regex pattern = new Regex(clr);
+            Regex pattern = new Regex(ServerTypeAndDatabasePattern);
             var match = pattern.Match(databaseName);
             if (match.Success)
             {                
