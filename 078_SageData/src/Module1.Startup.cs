@@ -9,18 +9,18 @@ internal partial class Module1
 {
 	internal static uint __scrt_native_dllmain_reason;
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
-	// Native initialization done for the default domain (lq), for a later domain (lx), by this module's
-	// _cexit owner (lu); lo is the startup flag IsStartupFlagSet reports.
-	internal static bool lq;
-	internal static bool lx;
-	internal static bool lu;
-	internal static bool lo;
+	// Whether native initialization is done for the default domain and for a later domain, whether this
+	// module owns _cexit, and the startup flag that IsStartupFlagSet reports.
+	internal static bool nativeInitializedForDefaultDomain;
+	internal static bool nativeInitializedForOtherDomain;
+	internal static bool runsCExit;
+	internal static bool startupFlagSet;
 	// The number of language-support references; the last one released runs rg.
-	internal static int lr;
+	internal static int languageSupportReferences;
 	// The app-domain exit list: its encoded begin and end, and its size in slots.
-	internal static unsafe delegate*<void>* mh;
-	internal static unsafe delegate*<void>* ml;
-	internal static uint mi;
+	internal static unsafe delegate*<void>* exitListBegin;
+	internal static unsafe delegate*<void>* exitListEnd;
+	internal static uint exitListSize;
 
 	[DllImport(NativeLibrary, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity()]
@@ -53,19 +53,19 @@ internal partial class Module1
 	internal extern static void _exit_callback();
 
 	/// <summary>Keeps the module's lock object behind a GC handle in lockHandle.</summary>
-	internal unsafe static void rt(object value)
+	internal unsafe static void AllocLockHandle(object value)
 	{
 		lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
 	/// <summary>The module's lock object, or null before one is set.</summary>
-	internal unsafe static object ru()
+	internal unsafe static object GetLockObject()
 	{
 		return lockHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(lockHandle)).Target;
 	}
 
 	/// <summary>Frees the lock object's handle.</summary>
-	internal unsafe static void rv()
+	internal unsafe static void FreeLockObject()
 	{
 		if (lockHandle != null)
 		{

@@ -1339,7 +1339,7 @@ internal partial class Module1
 		string empty;
 		empty = "";
 
-		return mu(status, 0, false, empty, empty);
+		return CheckTsioStatus(status, 0, false, empty, empty);
 
 	}
 
@@ -1700,8 +1700,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Returns true for status 0 and otherwise hands off to ni. Statuses -99 and -98 throw here,
-	/// before ni is reached.
+	/// Returns true for status 0 and otherwise hands off to HandleFailedStatus. Statuses -99 and -98 throw here,
+	/// before HandleFailedStatus is reached.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool CheckStatus(int status, short dupKey, 
@@ -1744,7 +1744,7 @@ internal partial class Module1
 
         if (status != 0)
         {
-            return ni(status, dupKey, throwExceptionOnInvalidKey, operation, context, fd);
+            return HandleFailedStatus(status, dupKey, throwExceptionOnInvalidKey, operation, context, fd);
         }
 
 		return true;
@@ -1760,7 +1760,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool VerifyStatus(int status, string operation)
 	{
-		return mu(status, 0, false, operation, "");
+		return CheckTsioStatus(status, 0, false, operation, "");
 	}
 
 	/// <summary>
@@ -1808,7 +1808,7 @@ internal partial class Module1
 	internal unsafe static bool VerifyStatus(int status, string operation, 
 		string context)
 	{
-		return mu(status, 0, false, operation, context);
+		return CheckTsioStatus(status, 0, false, operation, context);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1820,7 +1820,7 @@ internal partial class Module1
 		string empty;
 		empty = "";
 
-		return mu(status, 0, throwExceptionOnInvalidKey, 
+		return CheckTsioStatus(status, 0, throwExceptionOnInvalidKey, 
 			empty, empty);
 
 	}
@@ -1830,7 +1830,7 @@ internal partial class Module1
 		[MarshalAs(UnmanagedType.U1)] bool throwExceptionOnInvalidKey, 
 		string operation, string context)
 	{
-		return mu(status, 0, throwExceptionOnInvalidKey, operation, 
+		return CheckTsioStatus(status, 0, throwExceptionOnInvalidKey, operation, 
 			context);
 	}
 
@@ -2229,8 +2229,8 @@ internal partial class Module1
 	{
 		int needed;
 
-		if (ql() && !lq 
-			|| qm() && !lx && __scrt_current_native_startup_state == 0)
+		if (ql() && !nativeInitializedForDefaultDomain 
+			|| qm() && !nativeInitializedForOtherDomain && __scrt_current_native_startup_state == 0)
 			needed = 1;
 		else
 			needed = 0;
@@ -2242,7 +2242,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsStartupFlagSet()
 	{
-		return lo;
+		return startupFlagSet;
 
 	}
 
@@ -2310,7 +2310,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The exit callbacks run first. _cexit runs only when lu is set, and after it the native
+	/// The exit callbacks run first. _cexit runs only when runsCExit is set, and after it the native
 	/// startup state is reset to uninitialized so that a later load can run native startup again.
 	/// </summary>
 	[SecurityCritical()]
@@ -2319,17 +2319,17 @@ internal partial class Module1
 		_exit_callback();
 
 
-		lq = false;
+		nativeInitializedForDefaultDomain = false;
 
-		if (lu)
+		if (runsCExit)
 		{
 			_cexit();
 
 			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-			lu = false;
+			runsCExit = false;
 		}
 
-		lx = false;
+		nativeInitializedForOtherDomain = false;
 
 		return 0;
 	}
@@ -2350,7 +2350,7 @@ internal partial class Module1
 
 			// The decrement happens before the callbacks run, but rg runs only for whoever removed
 			// the last reference.
-			lastReference = Interlocked.Decrement(ref lr) == 0;
+			lastReference = Interlocked.Decrement(ref languageSupportReferences) == 0;
 
 			RunAppExitCallbacks();
 
@@ -2375,7 +2375,7 @@ internal partial class Module1
 		{
 			bool lastReference;
 
-			lastReference = Interlocked.Decrement(ref lr) == 0;
+			lastReference = Interlocked.Decrement(ref languageSupportReferences) == 0;
 
 			RunAppExitCallbacks();
 
@@ -2433,7 +2433,7 @@ internal partial class Module1
 			{}
 			finally 
 			{
-				Interlocked.Increment(ref lr);
+				Interlocked.Increment(ref languageSupportReferences);
 				referenceAdded = true;
 			}
 
@@ -2556,7 +2556,7 @@ internal partial class Module1
 	internal unsafe static void SetLockObject(object value)
 	{
 		lockHandle = null;
-		rt(value);
+		AllocLockHandle(value);
 
 	}
 
@@ -2567,7 +2567,7 @@ internal partial class Module1
 	{
 		int initialized;
 
-		if (ru() == null)
+		if (GetLockObject() == null)
 			initialized = 0;
 		else
 			initialized = 1;
@@ -2597,10 +2597,10 @@ internal partial class Module1
 	{
 		lockRefCount = lockRefCount - 1;
 
-		// When the last reference is released, rv is called.
+		// When the last reference is released, FreeLockObject is called.
 		if (lockRefCount == 0)
 		{
-			rv();
+			FreeLockObject();
 		}
 
 	}
@@ -2609,14 +2609,14 @@ internal partial class Module1
 	[SecurityCritical()]
 	internal static void EnterLock()
 	{
-		Monitor.Enter(ru());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
 	internal static void ExitLock()
 	{
-		Monitor.Exit(ru());
+		Monitor.Exit(GetLockObject());
 	}
 
 	/// <summary>
@@ -2806,10 +2806,10 @@ internal partial class Module1
 			IntPtr block;
 			block = Marshal.AllocHGlobal(128);
 	
-			mh = (delegate*<void>*)EncodePointer(block.ToPointer());
-			ml = mh;
+			exitListBegin = (delegate*<void>*)EncodePointer(block.ToPointer());
+			exitListEnd = exitListBegin;
 			
-			mi = 32u;
+			exitListSize = 32u;
 			result = 1;
 		}
 

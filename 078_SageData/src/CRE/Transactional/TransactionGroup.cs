@@ -19,8 +19,8 @@ namespace Sage.Data.CRE.Transactional
 			{
 				short result;
 				result = Module1.tsio_remove_transaction_group((short)m_number, false);
-				Module1.mu(result);
-				// Zero is set once Module1.mu returns, whatever the result code was.
+				Module1.CheckTsioStatus(result);
+				// Zero is set once Module1.CheckTsioStatus returns, whatever the result code was.
 				m_number = 0;
 			}
 		}

@@ -19,7 +19,7 @@ namespace Sage.Data.CRE.Transactional
 				def.open_lock = Module1.GetCursorLockMode(mode);
 				def.open_tgn = (short)transactionGroup;
 				int status = Module1.tsio_open_file(&def);
-				if (!Module1.mu(status, 0, false, "Open", filename))
+				if (!Module1.CheckTsioStatus(status, 0, false, "Open", filename))
 					return;
 
 				m_fileNum = def.open_file_num;

@@ -118,8 +118,8 @@ namespace Sage.Data.CRE.Transactional
 					m_fileNum = 0;
 				}
 
-				// The result code goes to Module1.mu whether or not the close succeeded.
-				Module1.mu(result);
+				// The result code goes to Module1.CheckTsioStatus whether or not the close succeeded.
+				Module1.CheckTsioStatus(result);
 			}
 		}
 

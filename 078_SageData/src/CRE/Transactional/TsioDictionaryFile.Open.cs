@@ -14,7 +14,7 @@ namespace Sage.Data.CRE.Transactional
 				def.open_name = Module1.GetMarshalStringBuffer(&name);
 				def.open_lock = Module1.GetCursorLockMode(mode);
 				int status = Module1.tsio_open_dictionary(&def);
-				if (!Module1.mu(status, 0, false, "Open", filename))
+				if (!Module1.CheckTsioStatus(status, 0, false, "Open", filename))
 					return;
 
 				m_fileNum = def.open_file_num;

@@ -77,7 +77,7 @@ namespace Sage.Data.CRE.Transactional
 					m_fileNum = 0;
 				}
 
-				Module1.mu(result);
+				Module1.CheckTsioStatus(result);
 			}
 		}
 

@@ -50,13 +50,13 @@ namespace Sage.Data.CRE.Transactional
             string headerDescription = GetHeaderDescription();
             // Always passes false for throwExceptionOnInvalidKey and 0 for the duplicate-key
             // value.
-            return Module1.mu(status, 0, false, operation, headerDescription);
+            return Module1.CheckTsioStatus(status, 0, false, operation, headerDescription);
         }
 
         private bool HandleError(short status)
         {
             // Reports through the single-argument overload, with no operation or description.
-            return Module1.mu(status);
+            return Module1.CheckTsioStatus(status);
         }
         
         private string GetHeaderDescription()

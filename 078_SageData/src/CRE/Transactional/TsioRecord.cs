@@ -52,19 +52,19 @@ namespace Sage.Data.CRE.Transactional
         {
             string recordDescription = GetRecordDescription();
             // The duplicate-key value is forwarded, while the other overloads always pass 0.
-            return Module1.mu(status, dupKey, throwExceptionOnInvalidKey, operation, recordDescription);
+            return Module1.CheckTsioStatus(status, dupKey, throwExceptionOnInvalidKey, operation, recordDescription);
         }
         private bool HandleError(short status, bool throwExceptionOnInvalidKey, string opearation)
         {
             string recordDescription = GetRecordDescription();
-            return Module1.mu(status, 0, throwExceptionOnInvalidKey, opearation, recordDescription);
+            return Module1.CheckTsioStatus(status, 0, throwExceptionOnInvalidKey, opearation, recordDescription);
         }
 
         private bool HandleError(short status, bool throwExceptionOnInvalidKey)
         {
             string emptyString = "";
             // Errors raised through this overload carry empty operation and description text.
-            return Module1.mu(status, 0, throwExceptionOnInvalidKey, emptyString, emptyString);
+            return Module1.CheckTsioStatus(status, 0, throwExceptionOnInvalidKey, emptyString, emptyString);
         }
 
         private string GetRecordDescription()

@@ -24,8 +24,8 @@ namespace Sage.Data.CRE.Transactional
 			// group changes in between, they act on the new group.
 			short tgn = (short)connection.TransactionGroup;
 			result = Module1.tsio_start_transaction(false, tgn);
-			Module1.mu(result, 0, false, "Error starting transaction", "");
-			// Started is set only after the start result has been passed to Module1.mu.
+			Module1.CheckTsioStatus(result, 0, false, "Error starting transaction", "");
+			// Started is set only after the start result has been passed to Module1.CheckTsioStatus.
 			m_mode = TransactionMode.Started;
 		}
 
@@ -58,7 +58,7 @@ namespace Sage.Data.CRE.Transactional
 			if (Module1.tsio_is_in_transaction(tgn))
 			{
 				result = Module1.tsio_commit_transaction(false, tgn);
-				Module1.mu(result, 0, false, "Error committing transaction", "");
+				Module1.CheckTsioStatus(result, 0, false, "Error committing transaction", "");
 				m_mode = TransactionMode.Committed;
 			}
 			else
@@ -79,7 +79,7 @@ namespace Sage.Data.CRE.Transactional
 			if (Module1.tsio_is_in_transaction(tgn))
 			{
 				result = Module1.tsio_rollback_transaction(false, tgn);
-				Module1.mu(result, 0, false, "Error rolling back transaction", "");
+				Module1.CheckTsioStatus(result, 0, false, "Error rolling back transaction", "");
 				m_mode = TransactionMode.RolledBack;
 			}
 			else

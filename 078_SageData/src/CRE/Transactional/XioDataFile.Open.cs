@@ -19,7 +19,7 @@ namespace Sage.Data.CRE.Transactional
 				def.open_lock = Module1.GetCursorLockMode(mode);
 				def.open_tgn = (short)transactionGroup;
 				int status = Module1.tu(DataFolder, &def);
-				if (!Module1.mr(status, 0, false, "Open", filename, 0))
+				if (!Module1.CheckXioStatus(status, 0, false, "Open", filename, 0))
 					return;
 
 				m_fileNum = def.open_file_num;

@@ -169,7 +169,7 @@ namespace Sage.Data.CRE.Transactional
                 }
 
                 // report the return code
-                Module1.mr(retval);
+                Module1.CheckXioStatus(retval);
             }
         }
 

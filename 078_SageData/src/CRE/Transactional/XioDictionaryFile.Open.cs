@@ -14,7 +14,7 @@ namespace Sage.Data.CRE.Transactional
 				def.open_name = Module1.GetMarshalStringBuffer(&name);
 				def.open_lock = Module1.GetCursorLockMode(mode);
 				int status = Module1.to(DataFolder, &def);
-				if (!Module1.mr(status, 0, false, "Open", filename, 0))
+				if (!Module1.CheckXioStatus(status, 0, false, "Open", filename, 0))
 					return;
 
 				m_fileNum = def.open_file_num;

@@ -52,7 +52,7 @@ namespace Sage.Data.CRE.Transactional
                     m_mode = CursorMode.None;
                     m_fileNum = 0;
                 }
-                Module1.mr(dis);
+                Module1.CheckXioStatus(dis);
             }
         }
 

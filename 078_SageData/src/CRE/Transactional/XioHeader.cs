@@ -68,7 +68,7 @@ namespace Sage.Data.CRE.Transactional
         private bool HandleError(int status, string operation)
         {
             string headerDescription = GetHeaderDescription();
-            return Module1.mr(status, 0, false, operation, headerDescription, 0);
+            return Module1.CheckXioStatus(status, 0, false, operation, headerDescription, 0);
         }
 
         private bool HandleError(int status)

@@ -16,14 +16,14 @@ namespace Sage.Data.CRE.Transactional
 		{
 			short dupKey = 0;
 			int status = Module1.uj(DataFolder, (short)m_fileNum, (short)m_recNum, &dupKey);
-			Module1.mr(status, dupKey, true, "Insert", GetRecordDescription(), 0);
+			Module1.CheckXioStatus(status, dupKey, true, "Insert", GetRecordDescription(), 0);
 		}
 
 		public void Update()
 		{
 			short dupKey = 0;
 			int status = Module1.ui(DataFolder, (short)m_fileNum, (short)m_recNum, &dupKey);
-			Module1.mr(status, dupKey, true, "Update", GetRecordDescription(), 0);
+			Module1.CheckXioStatus(status, dupKey, true, "Update", GetRecordDescription(), 0);
 		}
 
 		public int NumRecords

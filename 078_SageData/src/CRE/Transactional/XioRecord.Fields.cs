@@ -7,7 +7,7 @@ namespace Sage.Data.CRE.Transactional
 	{
 		private bool HandleError(int status, bool throwExceptionOnInvalidKey, string operation)
 		{
-			return Module1.mr(status, 0, throwExceptionOnInvalidKey, operation, GetRecordDescription(), 0);
+			return Module1.CheckXioStatus(status, 0, throwExceptionOnInvalidKey, operation, GetRecordDescription(), 0);
 		}
 
 		/// <summary>Applies the policy to each authorization of the list (its items are the authorization numbers of this file).</summary>

@@ -74,7 +74,7 @@ namespace Sage.Data.CRE.Transactional
         private bool HandleError(int status, bool throwExceptionOnInvalidKey)
         {
             string emptyString = "";
-            return Module1.mr(status, 0, throwExceptionOnInvalidKey, emptyString, emptyString, 0);
+            return Module1.CheckXioStatus(status, 0, throwExceptionOnInvalidKey, emptyString, emptyString, 0);
         }
 
         private string GetRecordDescription()

@@ -32,7 +32,7 @@ namespace Sage.Data.CRE.Transactional
 				throw new ArgumentException();
 			}
 
-			Module1.mr(Module1.vk(folder.Handle.ToPointer(), m_tgn), 0, false, "Error starting transaction", "", 0);
+			Module1.CheckXioStatus(Module1.vk(folder.Handle.ToPointer(), m_tgn), 0, false, "Error starting transaction", "", 0);
 			// Started is set only after the start call returns.
 			m_mode = TransactionMode.Started;
 		}
@@ -48,7 +48,7 @@ namespace Sage.Data.CRE.Transactional
 			{
 				// The connection's group number is narrowed to short.
 				m_tgn = (short)connection.TransactionGroup;
-				Module1.mr(Module1.vk(m_df.Handle.ToPointer(), m_tgn), 0, false, "Error starting transaction", "", 0);
+				Module1.CheckXioStatus(Module1.vk(m_df.Handle.ToPointer(), m_tgn), 0, false, "Error starting transaction", "", 0);
 				m_mode = TransactionMode.Started;
 			}
 			else
@@ -84,7 +84,7 @@ namespace Sage.Data.CRE.Transactional
 			// this throws InvalidOperationException.
 			if (Module1.tsio_is_in_transaction(m_tgn))
 			{
-				Module1.mr(Module1.vj(m_df.Handle.ToPointer(), m_tgn), 0, false, "Error committing transaction", "", 0);
+				Module1.CheckXioStatus(Module1.vj(m_df.Handle.ToPointer(), m_tgn), 0, false, "Error committing transaction", "", 0);
 				m_mode = TransactionMode.Committed;
 			}
 			else
@@ -102,7 +102,7 @@ namespace Sage.Data.CRE.Transactional
 			// Same rule as Commit: Error first, RolledBack only after the native call returns.
 			if (Module1.tsio_is_in_transaction(m_tgn))
 			{
-				Module1.mr(Module1.vi(m_df.Handle.ToPointer(), m_tgn), 0, false, "Error rolling back transaction", "", 0);
+				Module1.CheckXioStatus(Module1.vi(m_df.Handle.ToPointer(), m_tgn), 0, false, "Error rolling back transaction", "", 0);
 				m_mode = TransactionMode.RolledBack;
 			}
 			else
