@@ -86,13 +86,13 @@ namespace MelsaLor.Core.CalculatedFields
             var text = valueToken.TokenString?.Trim();
             object value = text;
             decimal number;
-            bool boolean;
+            bool boolValue;
             if (string.IsNullOrEmpty(text) || text.Equals("null", StringComparison.OrdinalIgnoreCase))
                 value = null;
             else if (text.Length > 1 && text.EndsWith("'") && (text.StartsWith("'") || text.StartsWith("N'")))
                 value = text.Substring(text.IndexOf('\'') + 1, text.Length - text.IndexOf('\'') - 2).Replace("''", "'");
-            else if (bool.TryParse(text, out boolean))
-                value = boolean;
+            else if (bool.TryParse(text, out boolValue))
+                value = boolValue;
             else if (decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 value = number;
             Context[valueToken.TokenId] = value;
