@@ -28,6 +28,7 @@ namespace MelsaLor.Exporting
                 {
                     case "currency":
                     case "number":
+                    case "numeric":
                         {
                             // Convert.ToDecimal turns null into 0, so a null cell equals a zero
                             // value.

@@ -186,6 +186,13 @@ namespace Backend.Tests.MelsaLorExporting
         }
 
         [Fact]
+        public void Value_rule_of_a_numeric_field_matches_an_equal_number()
+        {
+            var rules = new List<FormatRule> { new ValueRule { Value = "5.0", Text = "#ff0000" } };
+            Assert.Equal("#ff0000", ExportHelper.GetFormattedResult("5", "Numeric", rules));
+        }
+
+        [Fact]
         public void Filter_caption_encodes_markup_between_quotes()
         {
             var filter = new ReportFilterField { Alias = "Name", ComparisionValue = "\"a<b\"" };
