@@ -213,7 +213,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                 var extraFields = nonAggregatedFields.Except(groupingFieldAliases).ToList();
                 if (extraFields.Any())
                 {
-                    extraFields.ForEach(x => x = string.Format("{0}{1}{2}", SqlConstant.ColumPrefix, x, SqlConstant.ColumSurfix));
+                    extraFields = extraFields.Select(x => string.Format("{0}{1}{2}", SqlConstant.ColumPrefix, x, SqlConstant.ColumSurfix)).ToList();
                     groupByCommand = StringUtil.Concatenate(groupByCommand, string.Format("{0}", string.Join(SqlConstant.Comma, extraFields)));
                 }
 
