@@ -84,12 +84,12 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
             //condition check null
             if (joinOperator.AllowJoinOnNull)
             {
-                query.Append(string.Format("SELECT {0} FROM ({1} TABLE_LEFT LEFT JOIN {2} TABLE_RIGHT ON TABLE_LEFT.{4}{3} TABLE_RIGHT.{6}) WHERE TABLE_LEFT.{4} IS NULL {5} ",
-                                           SelectedTableField, tableIdentificationText, ComparisonOperator.Operator, tableIdentificationCommand, tableIdentificationText, tableIdentificationCommand));
+                query.Append(string.Format("SELECT {0} FROM ({1}({{0}}) TABLE_LEFT LEFT JOIN ({{1}}) TABLE_RIGHT ON TABLE_LEFT.{{2}}{2} TABLE_RIGHT.{{3}}) WHERE TABLE_LEFT.{{2}} IS NULL {3} ",
+                                           SelectedTableField, tableIdentificationText, ComparisonOperator.Operator, tableIdentificationCommand));
             }
             else
             {
-                query.Append(string.Format("SELECT {0} FROM ({1} TABLE_LEFT INNER JOIN {2} TABLE_RIGHT ON TABLE_LEFT.{4}{3}TABLE_RIGHT.{6})WHERE 1=1 ", SelectedTableField, tableIdentificationText, ComparisonOperator.Operator, tableIdentificationCommand));
+                query.Append(string.Format("SELECT {0} FROM ({1}({{0}}) TABLE_LEFT {{4}} JOIN ({{1}}) TABLE_RIGHT ON TABLE_LEFT.{{2}}{2}TABLE_RIGHT.{{3}}{3})WHERE 1=1 ", SelectedTableField, tableIdentificationText, ComparisonOperator.Operator, tableIdentificationCommand));
             }
 
             //condition key join in TABLE_LEFT TABLE_RIGHT on {keyjoin}
@@ -226,7 +226,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                                                                          .ToList()));
             }
 
-            return identificationText;
+            return identificationText + ".*";
         }
 
         /// <summary>
@@ -375,9 +375,8 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
         {
             if (string.IsNullOrEmpty(fieldFormat))
             {
-                // Without a date function the field name is wrapped in single braces, so it stays
-                // a placeholder through the outer string.Format in GenerateCommand.
-                return string.Format("{0}{1}{2}", "{", fieldName, "}");
+                // Without a date function the join field is its column alias as it stands.
+                return fieldName;
             }
             // The date function is a format pattern around the field name; the result is parsed as
             // an expression so the adapter's own SQL function text is produced.

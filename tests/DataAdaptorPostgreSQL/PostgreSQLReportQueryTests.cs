@@ -89,6 +89,41 @@ namespace Backend.Tests.DataAdaptorPostgreSQL
         }
 
         [Fact]
+        public void RunsAReportQueryOverAJoin()
+        {
+            // Orders joined to their customers on customer_id; the last order has no customer key.
+            Execute(connectionString,
+                "CREATE TABLE rpt.customers (id integer, name varchar(20)); INSERT INTO rpt.customers VALUES (1,'ann'),(3,'cy');" +
+                "ALTER TABLE rpt.orders ADD customer_id integer; UPDATE rpt.orders SET customer_id = NULLIF(id, 5);");
+            var region = Field("region", "varchar", "String", 2);
+            var customerId = Field("customer_id", "integer", "Numeric", 5);
+            var id = Field("id", "integer", "Numeric", 1);
+            var orders = new QuerySource { Id = Guid.NewGuid(), Name = "orders", QuerySourceCategoryName = "rpt", Type = "Table", QuerySourceFields = new List<QuerySourceField> { region, customerId } };
+            var customers = new QuerySource { Id = Guid.NewGuid(), Name = "customers", QuerySourceCategoryName = "rpt", Type = "Table", QuerySourceFields = new List<QuerySourceField> { id } };
+            string Regions(string joinType, bool allowJoinOnNull)
+            {
+                var context = new FusionContextData();
+                foreach (var f in new[] { region, customerId, id }) context.Fields[f.Id] = f;
+                var regionField = new ReportField { FieldId = region.Id, QuerySourceId = orders.Id, Sort = "ASC" };
+                var join = new JoinOperator
+                {
+                    LeftOperation = new Operand { QuerySource = orders, Alias = string.Empty },
+                    RightOperation = new Operand { QuerySource = customers, Alias = string.Empty },
+                    JoinRelationship = new Relationship { JoinFieldId = customerId.Id, ForeignFieldId = id.Id, JoinType = joinType },
+                    AllowJoinOnNull = allowJoinOnNull
+                };
+                var grouping = new GroupingOperator { ChildOperand = join, GroupingFields = { regionField }, Fields = { regionField } };
+                var sorting = new SortingOperator { ChildOperand = grouping, SortFields = new List<ReportField> { regionField } };
+                return string.Join(",", new PostgreSQLDataSourceAdaptor().Query(connectionString, sorting, context).Select(r => (string)r.Values.Single()));
+            }
+
+            Assert.Equal("north,south", Regions("Inner", false));
+            Assert.Equal("east,north,south,west", Regions("Left", false));
+            // Allowing a null join key keeps the order without a customer key.
+            Assert.Equal("west", Regions("Inner", true));
+        }
+
+        [Fact]
         public void ComputesACaseWithTwoWhens()
         {
             // Only the second WHEN holds, so its THEN must come back: CASE's repeated WHEN/THEN parts
