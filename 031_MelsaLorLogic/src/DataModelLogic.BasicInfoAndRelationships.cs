@@ -35,6 +35,7 @@ namespace MelsaLor.Logic
 			var pagedResult = this.extensibility.GetSystemRepository().GetQuerySourceFields(pageRequest);
 			var restQuerySourceFields = pagedResult.Result.ToList().Where(field => !field.Inaccessible).ToList();
 			Repository.ConvertCalculatedFieldToUniqueNameFormat(restQuerySourceFields, false);
+			pagedResult.Result = restQuerySourceFields;
 			return pagedResult;
 		}
 
