@@ -114,6 +114,16 @@ namespace Backend.Tests.MelsaLorLogic
             Assert.Equal(Messages.Unauthorized, refusal.Message);
         }
 
+        [Fact]
+        public void AUserWithoutTheRightToManageCategoriesIsRefusedDeletingOne()
+        {
+            SignIn(new Permission());
+            UserContext.Current.LicenseModules = new List<string> { TelteraLicenseModule.Dashboard };
+
+            Assert.Throws<UnAuthorizeException>(() => container.Resolve<IDashboardLogic>().DeleteDashboardCategory(Guid.NewGuid()));
+            Assert.Throws<UnAuthorizeException>(() => container.Resolve<IReportDesignerLogic>().DeleteReportCategory(Guid.NewGuid()));
+        }
+
         private static UserPermission Share(AssignedType type, Guid right, params Guid[] accessors) =>
             new UserPermission { ReportId = Guid.NewGuid(), AssignedType = type, AccessRightId = right, Accessors = new List<Guid>(accessors) };
 

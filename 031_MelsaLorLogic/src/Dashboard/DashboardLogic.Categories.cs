@@ -182,6 +182,9 @@ namespace MelsaLor.Logic.Dashboard
         public bool DeleteDashboardCategory(Guid dashboardCategoryId)
         {
             ValidateTenantModuleAccess();
+            AuthorizationService.RequirePermission<Permission>(x => x.Dashboards.DashboardCategoriesSubcategories.CanCreateNewCategory.Value);
+            var dashboardCategory = Repository.Select<Category>(dashboardCategoryId) ?? new Category();
+            AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = Repository, TenantId = dashboardCategory.TenantId });
 
             var dashboardDefinitions = Repository.GetDashboardsOfSpecificCategory(dashboardCategoryId);
             if (dashboardDefinitions != null)

@@ -146,6 +146,9 @@ namespace MelsaLor.Logic.ReportDesigner
         /// <returns></returns>
         public bool DeleteReportCategory(Guid reportCategoryId)
         {
+            AuthorizationService.RequirePermission<Permission>(x => x.Reports.ReportCategoriesSubcategories.CanCreateNewCategory.Value);
+            var reportCategory = Repository.Select<Category>(reportCategoryId) ?? new Category();
+            AuthorizationService.Authorize<TenantAccessHandlerContext, TenantAccessAuthorizeHandler>(new TenantAccessHandlerContext { Repository = Repository, TenantId = reportCategory.TenantId });
             //No record
             var recordNum = Repository.CountReportsOfSpecificCategory(reportCategoryId);
             // A category that still holds reports cannot be deleted, and the model error is thrown
