@@ -2,6 +2,7 @@ using System;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.RDBMS.Constants;
 using System.Text;
+using System.Text.RegularExpressions;
 using MelsaLor.SystemRepository.RDBMS.Paging;
 
 namespace MelsaLor.SystemRepository.RDBMS.SQL
@@ -97,10 +98,11 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
                 }
                 else
                 {
-                    // The column is bracket-quoted while the placeholder uses the raw key. For
-                    // example, key Name gives " <joining word> AS_TEMPTABLE_ALAIS.[Name] =
-                    // '{Name}'".
-                    strBuilder.AppendFormat(@" {0} AS_TEMPTABLE_ALAIS.{2} = '{{{1}}}'", preWord, criteria.Key, QuoteIdentifier(criteria.Key));   
+                    // The column is bracket-quoted and the value is the parameter named by the key,
+                    // so keys other than plain words are skipped. For example, key Name gives
+                    // " <joining word> AS_TEMPTABLE_ALAIS.[Name] = @Name".
+                    if (!Regex.IsMatch(criteria.Key, @"^\w+$")) continue;
+                    strBuilder.AppendFormat(@" {0} AS_TEMPTABLE_ALAIS.{2} = @{1}", preWord, criteria.Key, QuoteIdentifier(criteria.Key));   
                 }
             }
 
