@@ -17,11 +17,11 @@ namespace Sage.BISQL
     public static class Reporting
     {
         /// <summary>
-        /// Both caches are keyed by the upper-cased instance name plus the marker GUID. Each fills
-        /// itself through the preload action set just before each lookup.
+        /// Both caches are keyed by the upper-cased instance name, the user name and the marker GUID.
+        /// Each fills itself through the preload action set just before each lookup.
         /// </summary>
-        private static readonly PreLoad<Tuple<string, Guid>, SqlConnectionStringBuilder> ConnectionInformationCache = new PreLoad<Tuple<string, Guid>, SqlConnectionStringBuilder>();
-        private static readonly PreLoad<Tuple<string, Guid>, SqlConnectionStringBuilder> PerUserConnectionInformationCache = new PreLoad<Tuple<string, Guid>, SqlConnectionStringBuilder>();
+        private static readonly PreLoad<Tuple<string, string, Guid>, SqlConnectionStringBuilder> ConnectionInformationCache = new PreLoad<Tuple<string, string, Guid>, SqlConnectionStringBuilder>();
+        private static readonly PreLoad<Tuple<string, string, Guid>, SqlConnectionStringBuilder> PerUserConnectionInformationCache = new PreLoad<Tuple<string, string, Guid>, SqlConnectionStringBuilder>();
         static DataProtectionScope ProtectionScope => DataProtectionScope.CurrentUser;
 
         public static SqlConnectionStringBuilder GetConnectionInformation(string sqlServerInstanceName, string pervasiveDataFolder, String userName)
@@ -61,7 +61,7 @@ namespace Sage.BISQL
                         {
                             using (Database database = server.GetDatabase(replicatedDatabase.DatabaseName))
                             {
-                                cache.Add(new Tuple<string, Guid>(sqlServerInstanceName, GetSageCompanyMarkerFile(replicatedDatabase.DataFolderPath.ToUpperInvariant())), database.ConnectionStringBuilder);
+                                cache.Add(new Tuple<string, string, Guid>(sqlServerInstanceName, userName, GetSageCompanyMarkerFile(replicatedDatabase.DataFolderPath.ToUpperInvariant())), database.ConnectionStringBuilder);
                             }
                         }
                     }
@@ -69,7 +69,7 @@ namespace Sage.BISQL
 
                 // Returns whatever the cache yields for this key. An unreadable folder has a
                 // Guid.Empty marker and can match another unreadable folder.
-                return ConnectionInformationCache.Get(new Tuple<string, Guid>(sqlServerInstanceName, sageCompanyMarkerFile));
+                return ConnectionInformationCache.Get(new Tuple<string, string, Guid>(sqlServerInstanceName, userName, sageCompanyMarkerFile));
             }
         }
 
@@ -172,13 +172,13 @@ namespace Sage.BISQL
                         {
                             using (Database database = server.GetDatabase(replicatedDatabase.DatabaseName))
                             {
-                                cache.Add(new Tuple<string, Guid>(sqlServerInstanceName, GetSageCompanyMarkerFile(replicatedDatabase.DataFolderPath.ToUpperInvariant())), database.ConnectionStringBuilder);
+                                cache.Add(new Tuple<string, string, Guid>(sqlServerInstanceName, userName, GetSageCompanyMarkerFile(replicatedDatabase.DataFolderPath.ToUpperInvariant())), database.ConnectionStringBuilder);
                             }
                         }
                     }
                 });
 
-                return PerUserConnectionInformationCache.Get(new Tuple<string, Guid>(sqlServerInstanceName, sageCompanyMarkerFile));
+                return PerUserConnectionInformationCache.Get(new Tuple<string, string, Guid>(sqlServerInstanceName, userName, sageCompanyMarkerFile));
             }
         }
 
