@@ -178,13 +178,13 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                         allAggregatedFilters.AddRange(isAggregatedFilterForCalculatedToken.Where(x => !FieldUtil.IsAggregatedFilterField(x)));
                     }
                     // concat aggregated calculated filters with aggregated filters
-                    nonAggregatedFilters = isNormalFilterForCalculatedToken.Where(x => FieldUtil.IsAggregatedFilterField(x)).ToList();
+                    nonAggregatedFilters.AddRange(isNormalFilterForCalculatedToken.Where(x => FieldUtil.IsAggregatedFilterField(x)));
 
                     if (string.IsNullOrWhiteSpace(query1))
                     {
                         nonAggregatedFilters.AddRange(isAggregatedFilterForCalculatedToken.Where(x => FieldUtil.IsAggregatedFilterField(x)));
                     }
-                    if (allAggregatedFilters.Count > 1)
+                    if (allAggregatedFilters.Count > 0)
                     {
                         var formula = new GroupingOperator();
                         // Rebuilds the logic as AND over the filter positions. For example,
@@ -195,7 +195,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                         aggregatedFilters = string.IsNullOrWhiteSpace(aggregatedFilters) ? normalCondition : string.Format("{0} AND {1}", aggregatedFilters, normalCondition);
                     }
 
-                    if (nonAggregatedFilters.Count > 1)
+                    if (nonAggregatedFilters.Count > 0)
                     {
                         var formula = new GroupingOperator();
                         formula.Logic = string.Join(" AND ", nonAggregatedFilters.Select(x => x.Position));

@@ -91,5 +91,29 @@ namespace Backend.Tests.DataAdaptorSQLServer
 
             Assert.Matches("GROUP BY \"region_\\w+\", \"amount_\\w+\" HAVING amount_\\w+ > @filter1$", adaptor.Sent);
         }
+            [Fact]
+        public void KeepsARowFilterAndAnAggregatedFilterTogether()
+        {
+            // A plain filter on a column goes to WHERE and a filter compared with an aggregate to
+            // HAVING; neither may be dropped when each stands alone on its side.
+            var region = Field("region", "varchar", "String", 2);
+            var amount = Field("amount", "decimal", "Numeric", 3);
+            var source = new QuerySource { Id = Guid.NewGuid(), Name = "orders", QuerySourceCategoryName = "rpt", Type = "Table", QuerySourceFields = new List<QuerySourceField> { region, amount } };
+            var context = new FusionContextData();
+            source.QuerySourceFields.ForEach(f => context.Fields[f.Id] = f);
+            var regionField = new ReportField { FieldId = region.Id, QuerySourceId = source.Id };
+            var rowFilter = new ReportFilterField { QuerySourceFieldId = amount.Id, Position = 1, DataType = "numeric", OperatorId = FilterOperator.IsGreaterThan.GetUid(), Value = "1" };
+            var aggregatedFilter = new ReportFilterField
+            {
+                QuerySourceFieldId = amount.Id, Position = 2, DataType = "numeric", OperatorId = FilterOperator.IsGreaterThan.GetUid(), Value = "5",
+                CompareFieldCalculatedTree = new MelsaLor.Framework.Components.ExpressionEvaluations.ExpressionParser("SUM([amount])", false).BuildTree()
+            };
+            var operand = new Operand { QuerySource = source, Alias = string.Empty };
+            var adaptor = new CapturingSQLDataSourceAdaptor();
+
+            adaptor.Query("Server=(local);Database=rpt;Integrated Security=true;", new GroupingOperator { ChildOperand = operand, GroupingFields = { regionField }, Fields = { regionField }, FilterFields = { rowFilter, aggregatedFilter } }, context);
+
+            Assert.Matches("WHERE amount_\\w+ > @filter1 GROUP BY \"region_\\w+\", \"amount_\\w+\" HAVING amount_\\w+ > @filter2$", adaptor.Sent);
+        }
     }
 }
