@@ -131,7 +131,7 @@ namespace MelsaLor.Core.Fusion
 
                     if (fieldPercentage.AddNewFieldToResultSet)
                     {
-                        percentFieldAlias = FieldUtil.GenerateFieldAlias(fieldPercentage.Field, contextData);
+                        percentFieldAlias = FieldUtil.GenerateFieldAlias(fieldPercentage.Field, contextData, true, false);
                     }
 
                     // records1 is a deferred GroupBy, so it is regrouped for every percentage
