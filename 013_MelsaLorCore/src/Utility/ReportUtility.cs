@@ -150,7 +150,7 @@ namespace MelsaLor.Core.Utility
                     scopedQuerySourceFields,
                     context.AllSourceAlias,
                     relation,
-                    String.Format("DATE_FORMAT([{0}], {1})", functionFormat, field.FieldName),
+                    String.Format("DATEFORMAT({0}, [{1}])", functionFormat, field.FieldName),
                     context.SupportedFunctions
                 );
                 tree = fieldEvaluation.BuildTree();
