@@ -69,33 +69,11 @@ namespace Backend.Tests.DataAdaptorSQLServer
         }
 
         [Fact]
-        public void GroupsByTheColumnOfAnAggregatedFilterAsAColumn()
+        public void KeepsARowFilterInWhereAndAnAggregatedFilterInHaving()
         {
-            // A filter compared with an aggregate goes to HAVING, so its column joins the GROUP BY
-            // list, quoted like the grouped columns.
-            var region = Field("region", "varchar", "String", 2);
-            var amount = Field("amount", "decimal", "Numeric", 3);
-            var source = new QuerySource { Id = Guid.NewGuid(), Name = "orders", QuerySourceCategoryName = "rpt", Type = "Table", QuerySourceFields = new List<QuerySourceField> { region, amount } };
-            var context = new FusionContextData();
-            source.QuerySourceFields.ForEach(f => context.Fields[f.Id] = f);
-            var regionField = new ReportField { FieldId = region.Id, QuerySourceId = source.Id };
-            var filter = new ReportFilterField
-            {
-                QuerySourceFieldId = amount.Id, Position = 1, DataType = "numeric", OperatorId = FilterOperator.IsGreaterThan.GetUid(), Value = "5",
-                CompareFieldCalculatedTree = new MelsaLor.Framework.Components.ExpressionEvaluations.ExpressionParser("SUM([amount])", false).BuildTree()
-            };
-            var operand = new Operand { QuerySource = source, Alias = string.Empty };
-            var adaptor = new CapturingSQLDataSourceAdaptor();
-
-            adaptor.Query("Server=(local);Database=rpt;Integrated Security=true;", new GroupingOperator { ChildOperand = operand, GroupingFields = { regionField }, Fields = { regionField }, FilterFields = { filter } }, context);
-
-            Assert.Matches("GROUP BY \"region_\\w+\", \"amount_\\w+\" HAVING amount_\\w+ > @filter1$", adaptor.Sent);
-        }
-            [Fact]
-        public void KeepsARowFilterAndAnAggregatedFilterTogether()
-        {
-            // A plain filter on a column goes to WHERE and a filter compared with an aggregate to
-            // HAVING; neither may be dropped when each stands alone on its side.
+            // A plain filter goes to WHERE and a filter compared with an aggregate to HAVING, each
+            // kept when it stands alone on its side; the aggregated filter's column joins the GROUP
+            // BY list, quoted like the grouped columns.
             var region = Field("region", "varchar", "String", 2);
             var amount = Field("amount", "decimal", "Numeric", 3);
             var source = new QuerySource { Id = Guid.NewGuid(), Name = "orders", QuerySourceCategoryName = "rpt", Type = "Table", QuerySourceFields = new List<QuerySourceField> { region, amount } };
