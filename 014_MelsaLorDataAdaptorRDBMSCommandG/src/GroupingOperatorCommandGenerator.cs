@@ -129,7 +129,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators
                 // aggregated. A count of zero here sends every filter through the node's own logic
                 // below.
                 var allAggregatedFilters = node.FilterFields.Where(x => FieldUtil.IsValueToken(x) || !FieldUtil.IsAggregatedFilterField(x)).ToList();
-                var nonAggregatedFilters = node.FilterFields.Where(x => FieldUtil.IsAggregatedFilterField(x)).ToList();
+                var nonAggregatedFilters = node.FilterFields.Where(x => FieldUtil.IsAggregatedFilterField(x) && !ReportCommon.IsFilterConditionTableField(x)).ToList();
                 var isNormalFilterForCalculatedToken = node.FilterFields.Where(x => x.Type == FilterFieldType.AndFilter).ToList();
                 var isAggregatedFilterForCalculatedToken = node.FilterFields.Where(x => x.Type == FilterFieldType.OrFilter).ToList();
                 if (allAggregatedFilters.Count == 0)
