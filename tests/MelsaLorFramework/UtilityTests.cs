@@ -1,7 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Models;
+using MelsaLor.Framework.Models.Contexts;
+using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
+using MelsaLor.Framework.Models.ReportDesigner;
 using MelsaLor.Framework.Utility;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Backend.Tests.MelsaLorFramework
@@ -39,6 +47,57 @@ namespace Backend.Tests.MelsaLorFramework
 
             Assert.Empty(chain);
             Assert.Equal(new[] { 0, 1, 2 }, Assert.Single(triangle).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void A_cycle_closed_by_a_source_met_only_as_a_foreign_side_becomes_a_key_join()
+        {
+            var sources = new[] { "A", "B", "C" }.Select(x => new QuerySource { Id = Guid.NewGuid(), Name = x }).ToList();
+            Func<int, int, Relationship> link = (j, f) => new Relationship { Id = Guid.NewGuid(), JoinQuerySourceId = sources[j].Id, ForeignQuerySourceId = sources[f].Id };
+            var relationships = new List<Relationship> { link(0, 1), link(1, 2), link(2, 0) };
+            var closing = relationships[2];
+
+            ReportCommon.ProcessRelationshipCycle(relationships, sources);
+
+            Assert.Equal(2, relationships.Count);
+            Assert.Equal(closing.Id, Assert.Single(relationships[1].RelationshipKeyJoins).ConvertedFromRelationshipId);
+        }
+
+        [Fact]
+        public void Swapping_the_operands_mirrors_symbol_and_typed_operators()
+        {
+            Assert.Equal("<", ComparisonOperatorManager.GetReverse(">"));
+            Assert.Equal(">=datetime", ComparisonOperatorManager.GetReverse("<=datetime"));
+            Assert.Equal("<numeric", ComparisonOperatorManager.GetReverse(">numeric"));
+            Assert.Equal("=", ComparisonOperatorManager.GetReverse("="));
+        }
+
+        [Fact]
+        public void A_filter_on_the_users_own_role_keeps_that_role()
+        {
+            var principal = Thread.CurrentPrincipal;
+            Thread.CurrentPrincipal = new UserContext { CurrentUser = new User { UserName = "ann" }, Roles = new List<Role> { new Role { Name = "Sales" } } };
+            try
+            {
+                var property = new FilteredValueExtendedProperty { Type = (int)PropertyFilteredValue.UserDefined, UserDefinedValues = new List<string> { ContextVariableType.CurrentUserRole } };
+
+                Assert.Equal("Sales", property.GetUserDefinedFilterValue(new ReportFilterField { Value = "Sales", OperatorSetting = ComparisonKeys.Eq }));
+                Assert.Equal("Sales", property.GetUserDefinedFilterValue(new ReportFilterField { Value = "Sales" }));
+            }
+            finally
+            {
+                Thread.CurrentPrincipal = principal;
+            }
+        }
+
+        [Fact]
+        public void A_chart_with_totals_lists_each_sum_and_count_once()
+        {
+            var chart = new ReportPartChart();
+            chart.Properties["optionByType"] = JObject.Parse("{ \"showTotal\": true }");
+            chart.Values.Elements.Add(new Element { Field = new ReportField { FieldName = "Amount", FieldNameAlias = "Amount", Visible = true } });
+
+            Assert.Equal(new[] { "Sum of Amount", "Count of Amount" }, chart.GetCalculatedFields().Select(x => x.FieldNameAlias));
         }
     }
 }

@@ -15,8 +15,8 @@ namespace MelsaLor.Framework.Models
         /// </summary>
         private static Dictionary<string, ComparisonOperator> comparisonOperators;        
         /// <summary>
-        /// Holds only the four directional named operators; every other key is symmetric and is
-        /// returned unchanged by GetReverse.
+        /// Holds the directional operators, named, symbol and typed; every other key is symmetric
+        /// and is returned unchanged by GetReverse.
         /// </summary>
         private static Dictionary<string, string> ReverseOperators;
         /// <summary>
@@ -85,6 +85,14 @@ namespace MelsaLor.Framework.Models
             ReverseOperators.Add("lessthan", "greaterthan");
             ReverseOperators.Add("greaterthanorequalwith", "lessthanorequalwith");
             ReverseOperators.Add("lessthanorequalwith", "greaterthanorequalwith");
+            // The symbol and typed forms mirror the same way, for example ">" and "<datetime".
+            foreach (var type in new[] { string.Empty, "datetime", "numeric", "byte" })
+            {
+                ReverseOperators.Add(">" + type, "<" + type);
+                ReverseOperators.Add("<" + type, ">" + type);
+                ReverseOperators.Add(">=" + type, "<=" + type);
+                ReverseOperators.Add("<=" + type, ">=" + type);
+            }
         }
 
         /// <summary>
@@ -104,8 +112,8 @@ namespace MelsaLor.Framework.Models
         /// <returns></returns>
         public static string GetReverse(string comparisonOperator)
         {
-            // Unknown names and the symbol forms such as ">" or ">datetime" fall through and come
-            // back unchanged.
+            // Unknown names and the symmetric forms such as "=" or "<>datetime" fall through and
+            // come back unchanged.
             if (ReverseOperators.ContainsKey(comparisonOperator))
             {
                 return ReverseOperators[comparisonOperator];

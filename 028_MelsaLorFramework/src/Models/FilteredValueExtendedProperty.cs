@@ -290,7 +290,9 @@ namespace MelsaLor.Framework.Models
                 return selectedValues;
             }
 
-            var roleVariables = itemsSelect.Where(x => x.PersistentValue.EqualsIgnoreCase(ContextVariableType.CurrentUser)).ToList();
+            // The role variable was selected by the current user's role it resolves to, so that
+            // role takes its place as a plain value.
+            var roleVariables = itemsSelect.Select(x => ContextVariableFactory.CreateByValue(x.VariableValue)).ToList();
             // Modifies the passed list in place and returns that same instance.
             selectedValues.RemoveAll(x => x.PersistentValue.IsNotNullAndEquals(ContextVariableType.CurrentUserRole));
             selectedValues.AddRange(roleVariables);

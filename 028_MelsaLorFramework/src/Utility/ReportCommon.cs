@@ -862,9 +862,10 @@ namespace MelsaLor.Framework.Utility
 
 			var lastRelationship = relationships.LastOrDefault();
 			// The key join hangs on the latest earlier relationship that shares the removed one's
-			// join source; this step assumes such a relationship exists, so it has to be checked
-			// before relying on it here.
-			var nearestRelationship = relationships.LastOrDefault(x => x != lastRelationship && x.JoinQuerySourceId == lastRelationship.JoinQuerySourceId);
+			// join source as its join source, or else as its foreign source; a cycle through that
+			// source always has one of them.
+			var nearestRelationship = relationships.LastOrDefault(x => x != lastRelationship && x.JoinQuerySourceId == lastRelationship.JoinQuerySourceId)
+				?? relationships.LastOrDefault(x => x != lastRelationship && x.ForeignQuerySourceId == lastRelationship.JoinQuerySourceId);
 			// The last relationship is taken off the list before conversion, so the cycle is
 			// broken by dropping the relationship that closed it, and its own key joins move
 			// across to the nearest relationship.

@@ -404,7 +404,7 @@ namespace MelsaLor.Framework.Models.ReportDesigner
 
         /// <summary>
         /// The clone gets its own function expression and alias, so the source field in Values
-        /// stays unchanged. It is also appended to _calculatedFields here.
+        /// stays unchanged. The caller adds it to _calculatedFields.
         /// </summary>
         private ReportField CloneField(ReportField field, string function, string fieldNameAliasPattern)
         {
@@ -412,7 +412,6 @@ namespace MelsaLor.Framework.Models.ReportDesigner
             newField.Function = function;
             newField.FieldFunctionExpression = MelsaLor.Framework.Utility.FieldUtil.GenerateQuerySourceExpression(newField.Function, field.FieldName, string.Empty);
             newField.FieldNameAlias = string.Format(fieldNameAliasPattern, field.FieldNameAlias);
-            _calculatedFields.Add(newField);
             return newField;
         }
     }
