@@ -196,7 +196,9 @@ namespace MelsaLor.Logic.CopyManagement
                     }
 
                     var usingConnections = GetListOfUsingFieldInReports(workspace.SourceReports, workspace.SourceDashboards);
-                    bool ret = ValidateWorkspaceTenant(workspaceTenant, matchedMap, workspace.SourceId, string.Empty, null, null, null, null, null, usingConnections);
+                    // No source id is passed: the tenant's source connections are set above, so
+                    // the tenant check compares them instead of loading the source again.
+                    bool ret = ValidateWorkspaceTenant(workspaceTenant, matchedMap, null, string.Empty, null, null, null, null, null, usingConnections);
                 }
                 // The workspace is valid only when every tenant is marked completed; with no
                 // tenants this returns true.
