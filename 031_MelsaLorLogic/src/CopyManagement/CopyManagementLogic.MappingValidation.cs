@@ -355,7 +355,7 @@ namespace MelsaLor.Logic.CopyManagement
 
         private string ExtractViewNameFromFieldKey(string fieldKey)
         {
-            string pattern = @"(?<=\[)[^]]+(?=\]\.?)";
+            string pattern = @"(?<=\[)(?<CategoryName>[^]]+)(?=\]\.?)";
             var match = Regex.Match(fieldKey, pattern);
             // Unless the match succeeds and the CategoryName group succeeds, the result is an
             // empty string and the view is not renamed.
