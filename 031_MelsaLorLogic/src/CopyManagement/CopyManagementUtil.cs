@@ -230,12 +230,11 @@ namespace MelsaLor.Logic.CopyManagement
             var match = pattern.Match(databaseName);
             if (match.Success)
             {                
-                // The database name only has to match the "[ServerType] Database" shape. The
-                // connection is then picked by server name alone, and when the list is empty a new
-                // blank Connection comes back.
+                // The connection is picked by server name and by the server type and database
+                // name parsed from the "[ServerType] Database" shape; null when none matches.
                 return
                     connections.DefaultIfEmpty(new Connection()).FirstOrDefault(
-                        c => c.DatabaseServer == databaseServer);
+                        c => c.DatabaseServer == databaseServer && c.ServerTypeName == match.Groups["ServerType"].Value && c.DatabaseName == match.Groups["DatabaseName"].Value);
             }
 
             // A blank Connection is returned instead of null when the name does not fit the
