@@ -192,7 +192,9 @@ namespace MelsaLor.Logic.CopyManagement
             Dictionary<Guid, Guid> relationshipMappings;
 
             #region Get new relationships
-            relationshipMappings = new Dictionary<Guid, Guid>();
+            // ResetId keeps the ids of the report's own relationships, so each maps to itself and
+            // the fields that join through one keep it.
+            relationshipMappings = sourceRelationships.Select(x => x.Id).Distinct().ToDictionary(x => x, x => x);
             #endregion
 
             #region Change attributes of entity
