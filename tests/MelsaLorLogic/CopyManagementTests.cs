@@ -76,6 +76,38 @@ namespace Backend.Tests.MelsaLorLogic
         }
 
         [Fact]
+        public void ReportCopyKeepsTheRelationshipAFieldJoinsThrough()
+        {
+            var relationship = new Relationship { Id = Guid.NewGuid(), Alias = "Buyer" };
+            var part = new ReportPartDefinition
+            {
+                Id = Guid.NewGuid(),
+                Content = "{\"type\":\"" + ReportPartTypes.Grid + "\",\"columns\":{\"elements\":[{\"name\":\"Total\",\"field\":{\"relationshipId\":\"" + relationship.Id + "\"}}]}}"
+            };
+            var report = new ReportDefinition
+            {
+                Id = Guid.NewGuid(), Name = "Orders", TenantId = Guid.NewGuid(),
+                ReportRelationship = new List<Relationship> { relationship }, ReportPart = new List<ReportPartDefinition> { part }
+            };
+
+            var copy = CopyReport(report, DatabaseMapping(), Guid.NewGuid());
+
+            Assert.Equal(relationship.Id, copy.ReportPart[0].ReportPartContent.GetFields()[0].RelationshipId);
+        }
+
+        // Two databases on one server: the "[Type] Database" name picks the one it names, not the first.
+        [Fact]
+        public void ConnectionLookupTakesTheNamedDatabaseOnTheServer()
+        {
+            var sales = new Connection { Name = "Sales", DatabaseServer = "db1", ServerTypeName = "MSSQL", DatabaseName = "Sales" };
+            var archive = new Connection { Name = "Archive", DatabaseServer = "db1", ServerTypeName = "MSSQL", DatabaseName = "Archive" };
+
+            var found = CopyManagementUtil.FindConnectionByServerTypeAndDatabase("[MSSQL] Archive", "db1", new List<Connection> { sales, archive }, null);
+
+            Assert.Same(archive, found);
+        }
+
+        [Fact]
         public void MappingValidationFlagsOnlyTheRepeatsInEachGroupOfAdditionalMappings()
         {
             WorkspaceMappingDetail Additional(string from, string to) => new WorkspaceMappingDetail
