@@ -9,12 +9,15 @@ using MelsaLor.Core.Factories;
 using MelsaLor.Framework.Constants;
 using MelsaLor.Framework.Contracts;
 using MelsaLor.Framework.Exceptions;
+using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Logic;
 using MelsaLor.Logic.Authorization.Filters;
 using MelsaLor.Logic.Contracts;
+using MelsaLor.Logic.ReportDesigner;
 using MelsaLor.Resource;
 using MelsaLor.SystemRepository;
 using Backend.Tests.SystemRepository;
@@ -122,6 +125,23 @@ namespace Backend.Tests.MelsaLorLogic
 
             Assert.Throws<UnAuthorizeException>(() => container.Resolve<IDashboardLogic>().DeleteDashboardCategory(Guid.NewGuid()));
             Assert.Throws<UnAuthorizeException>(() => container.Resolve<IReportDesignerLogic>().DeleteReportCategory(Guid.NewGuid()));
+        }
+
+        [Fact]
+        public void DataSourcesChainedThroughRelationshipsFormOneGroup()
+        {
+            ReportDataSource Source(Guid id) => new ReportDataSource { QuerySourceId = id };
+            Relationship Join(Guid foreignId, string foreign, Guid joinId, string join) => new Relationship
+            {
+                ForeignQuerySourceId = foreignId, ForeignQuerySourceName = foreign, JoinQuerySourceId = joinId, JoinQuerySourceName = join, IsCheckedRelationship = true
+            };
+            Guid orders = Guid.NewGuid(), lines = Guid.NewGuid(), items = Guid.NewGuid();
+            var report = new ReportDefinition { Name = "Sales", AdvancedMode = true };
+            report.ReportDataSource.AddRange(new[] { Source(orders), Source(lines), Source(items) });
+            report.ReportRelationship.AddRange(new[] { Join(orders, "Orders", lines, "Lines"), Join(lines, "Lines", items, "Items") });
+            var logic = (ReportDesignerLogic)container.Resolve<IReportDesignerLogic>();
+
+            Assert.True(logic.ValidateSelectedDataSourceHasRelationship(report));
         }
 
         private static UserPermission Share(AssignedType type, Guid right, params Guid[] accessors) =>

@@ -22,8 +22,9 @@ namespace MelsaLor.Logic.ReportDesigner
 
         /// <summary>
         /// Moves relationships out of the available list into the group and recurses on each one
-        /// moved. A null relationship seeds the group with the first available entry, so the list
-        /// must not be empty on that call.
+        /// moved; a relationship is linked when it shares a source name (key or value) with the
+        /// given one. A null relationship seeds the group with the first available entry, so the
+        /// list must not be empty on that call.
         /// </summary>
         private void DetectGroupRelationship(dynamic relationship, List<dynamic> availableRelationships,
             List<Relationship> relationshipGroup)
@@ -35,7 +36,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
             else
             {
-                relationshipToRemoves.AddRange(availableRelationships.Where(relationshipAvailable => false));
+                relationshipToRemoves.AddRange(availableRelationships.Where(relationshipAvailable => relationshipAvailable.key == relationship.key || relationshipAvailable.key == relationship.value || relationshipAvailable.value == relationship.key || relationshipAvailable.value == relationship.value));
             }
             // Removal happens before recursing, so a deeper call never picks up an entry already
             // placed in the group.
@@ -43,9 +44,9 @@ namespace MelsaLor.Logic.ReportDesigner
 
             foreach (dynamic relationshipToRemove in relationshipToRemoves)
             {
-                // The group keeps each entry's Relationship member rather than the dynamic wrapper
+                // The group keeps each entry's relationship member rather than the dynamic wrapper
                 // itself.
-                relationshipGroup.Add(relationshipToRemove.Relationship);
+                relationshipGroup.Add(relationshipToRemove.relationship);
                 DetectGroupRelationship(relationshipToRemove, availableRelationships, relationshipGroup);
             }
         }
