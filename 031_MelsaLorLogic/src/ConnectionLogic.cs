@@ -1082,10 +1082,9 @@ namespace MelsaLor.Logic
                     RegisterPhysicalForChangedFields(category, newCategory, querysource);
                 }
 
-                // A category is always marked 4 while it holds any non-custom query source, so the
-                // return value is true for any schema with a physical query source even when
-                // nothing changed.
-                if (category.QuerySources.Where(c => c.IsCustomQuerySource == false).Any())
+                // A category is marked 4 while any of its query sources carries a change code,
+                // otherwise 0.
+                if (category.QuerySources.Where(c => c.PhysicalChange != 0).Any())
                 {
                     category.PhysicalChange = 4;
                 }

@@ -144,6 +144,33 @@ namespace Backend.Tests.MelsaLorLogic
             Assert.True(logic.ValidateSelectedDataSourceHasRelationship(report));
         }
 
+        [Fact]
+        public void AnUnchangedSchemaIsNotReportedAsUpdated()
+        {
+            DBSource Schema(string totalType) => new DBSource
+            {
+                QuerySources = new List<QuerySourceCategory>
+                {
+                    new QuerySourceCategory
+                    {
+                        Name = "dbo",
+                        QuerySources = new List<QuerySource>
+                        {
+                            new QuerySource
+                            {
+                                Name = "Orders", Type = QuerySource.QuerySourceConstants.Table, Selected = true,
+                                QuerySourceFields = new List<QuerySourceField> { new QuerySourceField { Name = "Total", DataType = totalType } }
+                            }
+                        }
+                    }
+                }
+            };
+            var logic = new ConnectionLogic(container.Resolve<IExtensibilityFactory>());
+
+            Assert.False(logic.MergeDBSource(Schema("int"), Schema("int"), Guid.NewGuid()));
+            Assert.True(logic.MergeDBSource(Schema("decimal"), Schema("int"), Guid.NewGuid()));
+        }
+
         private static UserPermission Share(AssignedType type, Guid right, params Guid[] accessors) =>
             new UserPermission { ReportId = Guid.NewGuid(), AssignedType = type, AccessRightId = right, Accessors = new List<Guid>(accessors) };
 
