@@ -48,10 +48,10 @@ namespace MelsaLor.Logic.ReportDesigner
                             var reportDefinition = GetReportAsDraft(reportKey.Key.Value)
                                                    ?? Repository.GetReport(reportKey.Key.Value, GetTenantReportParams);
 
-                            // Reports a change when at least one relationship joins neither side
+                            // Reports a change when at least one relationship joins either side
                             // to the first deselected source; with no relationships this stays
                             // false.
-                            isChanged = reportDefinition.ReportRelationship.Any(rr => rr.JoinQuerySourceId != firstSource.QuerySourceId && rr.ForeignQuerySourceId != firstSource.QuerySourceId);
+                            isChanged = reportDefinition.ReportRelationship.Any(rr => rr.JoinQuerySourceId == firstSource.QuerySourceId || rr.ForeignQuerySourceId == firstSource.QuerySourceId);
                         }
                     }
                 }
