@@ -380,7 +380,7 @@ namespace MelsaLor.Logic.ReportDesigner
                                     var paramIndex = reportParams.IndexOf(rparam);
                                     var categoryIndex = rparam.Categories.IndexOf(category);
                                     qsource.ConnectionName = rparam.Name;
-                                    qsource.FullPath = string.Format("{0}{1}{2}[{3}].QuerySources[{4}]", LOCAL_BASE_PATH_SEGMENT, paramIndex, LOCAL_PATH_STRUCTURE, categoryIndex, tmpQSName);
+                                    qsource.FullPath = LOCAL_BASE_PATH_SEGMENT + string.Format(LOCAL_PATH_STRUCTURE, paramIndex, categoryIndex, category.QuerySourceNames.IndexOf(tmpQSName));
                                     qsource.CategoryId = category.Id;
                                     found = true;
                                     break;
