@@ -101,15 +101,15 @@ namespace MelsaLor.Exporting.Word.Builder
 
                 var paragraph = new Paragraph();
 
-                var text = value is List<object> ? ExportHelper.GetGridGroupColumn((List<object>)value) : "";
+                var text = value is List<object> ? ExportHelper.GetGridGroupColumn((List<object>)value) : ExportHelper.GetValueAsString(value);
                 if (text.ToString().Length > 0)
                     paragraph.AppendChild(WordBuilderHelper.CreateRunWithText(text.ToString()));
                 tableCell.TableCellProperties = (TableCellProperties)styleDefinition.TableCellPropertiesHeader.Clone();
 
-                // Each entry from GetColumnGroupRow is cast to int and used as the GridSpan, so
-                // the spans of one group row add up to the slice's column count.
+                // Each entry from GetColumnGroupRow is one column's group label, so each cell
+                // spans one column and the group row covers the slice's column count.
                 tableCell.TableCellProperties.Append(
-                    new GridSpan() {Val = (int) value}); 
+                    new GridSpan() {Val = 1}); 
 
                 paragraph.ParagraphProperties = new ParagraphProperties
                 {

@@ -154,6 +154,57 @@ namespace Backend.Tests.MelsaLorExporting
             Assert.Contains("<table", Export(ExportType.Html, context));
         }
 
+        // The grid's one column element, as GridContext writes it.
+        private static string ColumnElement(ExportContext context)
+        {
+            string content = context.Data[0].Definition.PartContent;
+            int start = content.IndexOf("\"columns\":{\"elements\":[") + "\"columns\":{\"elements\":[".Length;
+            return content.Substring(start, content.Length - 3 - start);
+        }
+
+        [Fact]
+        public void Html_export_of_a_grid_separated_by_its_column_draws_each_group()
+        {
+            var context = GridContext(new Dictionary<string, object> { { "CustomerName", "Acme" } }, new Dictionary<string, object> { { "CustomerName", "Beta" } });
+            string content = context.Data[0].Definition.PartContent;
+            context.Data[0].Definition.PartContent = content.Insert(content.Length - 1, ",\"separators\":{\"elements\":[" + ColumnElement(context) + "]}");
+            string html = Export(ExportType.Html, context);
+            Assert.Contains("Acme", html);
+            Assert.Contains("Beta", html);
+        }
+
+        [Fact]
+        public void Html_export_of_a_form_fills_its_total_and_date_smart_tags()
+        {
+            var context = GridContext();
+            string element = ColumnElement(context);
+            context.Data[0].Definition.PartType = ReportPartType.Form;
+            context.Data[0].Definition.PartContent = "{\"properties\":{\"pageBreakAfterEachEntry\":false},\"columns\":{\"elements\":[" + element + "]},\"htmlContent\":"
+                + "\"<p>[SubTotal(CustomerName)]</p><p>[GrandTotal(CustomerName)]</p><p>[DateTime(yyyy)]</p><table><tr><th>CustomerName</th></tr></table>\"}";
+            string html = Export(ExportType.Html, context);
+            Assert.DoesNotContain("Total(", html);
+            Assert.Contains("<p>" + DateTime.Now.Year + "</p>", html);
+        }
+
+        [Fact]
+        public void Word_export_of_a_grid_with_a_column_group_draws_the_group_over_its_column()
+        {
+            var context = GridContext(new Dictionary<string, object> { { "CustomerName", "Acme" } });
+            context.Data[0].Definition.PartContent = context.Data[0].Definition.PartContent.Insert(1,
+                "\"title\":{\"text\":\"Customers\",\"settings\":{}},\"description\":{\"text\":\"All customers\",\"settings\":{}},")
+                .Replace("\"div\":{}", "\"div\":{\"BackColor\":\"FFFFFF\",\"BorderAttributes\":{\"top\":{},\"bottom\":{},\"left\":{},\"right\":{},\"horizontal\":{},\"vertical\":{}}}")
+                .Replace("\"columnGroup\":\"\"", "\"columnGroup\":\"Names\"");
+            context.Setting.MasterReportId = Guid.NewGuid();
+            context.Data[0].Definition.ReportPartId = Guid.NewGuid();
+            using (var factory = new ExtensibilityFactory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mef")))
+            using (var stream = factory.GetExportProvider(ExportType.Word).Export(context))
+            using (var document = WordprocessingDocument.Open(stream, false))
+            {
+                var cells = document.MainDocumentPart.Document.Body.Descendants<Table>().SelectMany(t => t.Descendants<TableCell>()).Select(c => c.InnerText);
+                Assert.Equal(new[] { "Names", "CustomerName", "Acme" }, cells);
+            }
+        }
+
         [Fact]
         public void Csv_export_of_an_empty_result_set_holds_only_the_header()
         {

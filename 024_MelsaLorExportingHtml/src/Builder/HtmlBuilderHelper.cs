@@ -270,7 +270,7 @@ namespace MelsaLor.Exporting.Html.Builder
 
         private static string BuildTotalTag(bool isSubTotal, string input, IDictionary<string, object> record, List<FormElement> formElements, List<FieldStyle> fieldsStyle, List<object> mappings)
         {
-            var grandTagMatches = GetElementTotalUsageMatches(isSubTotal ? @"\Total\(.*?\)\Total" : @"\GrantTotal\(.*?\)\GrantTotal", input);
+            var grandTagMatches = GetElementTotalUsageMatches(isSubTotal ? @"(SubTotal)\((.*?)\)" : @"(GrandTotal)\((.*?)\)", input);
             var totalFormElements = isSubTotal ? formElements.OfType<FormSubTotal>().Select(x => (FormElement)x).ToList() : formElements.OfType<FormGrandTotal>().Select(x => (FormElement)x).ToList();
 
             foreach (Match match in grandTagMatches)
@@ -292,7 +292,7 @@ namespace MelsaLor.Exporting.Html.Builder
             var dateTimeTagMatches = GetElementTotalUsageMatches(ExportDataProperty.DateTimeUsage, input);
             foreach (Match match in dateTimeTagMatches)
             {
-                var format = Regex.Replace(match.Value, "&gt;", string.Empty);
+                var format = Regex.Replace(match.Groups[2].Value, "&gt;", string.Empty);
                 var replacement = DateTime.Now.ToString(format);
                 input = input.Replace(match.Value, replacement);
             }
