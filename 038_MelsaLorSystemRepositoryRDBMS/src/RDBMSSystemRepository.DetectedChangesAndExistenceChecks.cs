@@ -44,10 +44,10 @@ namespace MelsaLor.SystemRepository.RDBMS
                 // This runs before the field list is cleared, so querySourceFieldsNew still sees
                 // the fields of new sources through their parents.
                 var querySourcesNew = dbSource.QuerySources.SelectMany(d => d.QuerySources).Where(d => d.Status == QuerySourceStatus.New).ToList();
-                // New sources are saved with an empty field list; their new fields are picked up
-                // separately below and written by AddQuerySourceFields.
-                querySourcesNew.ForEach(a => a.QuerySourceFields = new List<QuerySourceField>());
                 var querySourceFieldsNew = dbSource.QuerySources.SelectMany(d => d.QuerySources).SelectMany(d => d.QuerySourceFields).Where(d => d.Status == QuerySourceStatus.New).ToList();
+                // New sources are saved with an empty field list; their new fields, picked up
+                // just above, are written by AddQuerySourceFields.
+                querySourcesNew.ForEach(a => a.QuerySourceFields = new List<QuerySourceField>());
 
                 if (securitySetting != null)
                 {

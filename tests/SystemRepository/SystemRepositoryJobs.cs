@@ -1,15 +1,19 @@
 using System;
+using System.Linq;
 using Dapper;
 using DashboardDefinition = MelsaLor.Framework.Models.Dashboard.DashboardDefinition;
 using MelsaLor.Framework.Constants;
+using MelsaLor.Framework.Interfaces;
 using MelsaLor.Framework.Exceptions;
 using MelsaLor.Framework.Models;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.Permissions;
 using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Models.Scheduling;
 using MelsaLor.SystemRepository.RDBMS;
 using MelsaLor.SystemRepository.RDBMS.TypeHandlers;
+using Moq;
 using Xunit;
 
 namespace Backend.Tests.SystemRepository
@@ -174,6 +178,23 @@ namespace Backend.Tests.SystemRepository
             var page = Repository.SearchAccesses(new AccessPagedRequest { Accesses = new System.Collections.Generic.List<UserPermission> { access } });
 
             Assert.Equal("User: jdoe", Assert.Single(page.Result).ShareWith);
+        }
+
+        [Fact]
+        public void SavesTheFieldsOfAQuerySourceFoundNewBySchemaChangeDetection()
+        {
+            Repository.Provision(ConnectionString);
+            var connection = new Connection { Id = Guid.NewGuid(), Name = "Sales", ConnectionString = "Host=db;Database=sales", ServerTypeId = Guid.Parse("F2638ED5-70E5-47DA-A052-4DA0C1888FCF"), Visible = true };
+            Repository.AddConnection(connection);
+            var source = new QuerySource { Id = Guid.NewGuid(), Name = "Orders", Type = "Table", ConnectionId = connection.Id, Status = QuerySourceStatus.New };
+            var category = new QuerySourceCategory { Id = Guid.NewGuid(), Name = "dbo", ConnectionId = connection.Id, Status = QuerySourceStatus.New, QuerySources = new System.Collections.Generic.List<QuerySource> { source } };
+            source.CategoryId = category.Id;
+            source.QuerySourceFields = new System.Collections.Generic.List<QuerySourceField> { new QuerySourceField { Id = Guid.NewGuid(), Name = "Total", DataType = "decimal", QuerySourceId = source.Id, Status = QuerySourceStatus.New } };
+            var dbSource = new DBSource { QuerySources = new System.Collections.Generic.List<QuerySourceCategory> { category } };
+
+            Assert.True(Repository.SaveDetectedChangeOfConnection(dbSource));
+
+            Assert.Equal("Total", Assert.Single(Repository.SelectByField<QuerySourceField>(x => x.QuerySourceId, source.Id)).Name);
         }
     }
 }

@@ -257,7 +257,6 @@ namespace MelsaLor.Framework.Models
             }
         }
 
-        [EntityMember]
         /// <summary>PhysicalChange read as the detected change it holds.</summary>
         public MelsaLor.Framework.Constants.QuerySourceStatus Status
         {
@@ -265,6 +264,7 @@ namespace MelsaLor.Framework.Models
             set { PhysicalChange = (int)value; }
         }
 
+        [EntityMember]
         public int PhysicalChange
         {
             get { return physicalChange; }
