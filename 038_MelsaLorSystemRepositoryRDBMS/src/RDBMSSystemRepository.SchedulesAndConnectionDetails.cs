@@ -291,7 +291,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             }
             // The first set is passed in the ids position and the second in the userIds position
             // of GetSchedulesByIdsAndUserIdAsync.
-            var schedules = GetSchedulesByIdsAndUserIdAsync(userIds, scheduleIds, new SchedulingFilteringParams(), tenantConfiguration, headers).Result;
+            var schedules = GetSchedulesByIdsAndUserIdAsync(scheduleIds, userIds, new SchedulingFilteringParams(), tenantConfiguration, headers).Result;
             List<ScheduledReportItem> results = new List<ScheduledReportItem>();
             foreach (var reportItem in reportItems)
             {

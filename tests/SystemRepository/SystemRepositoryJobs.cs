@@ -196,5 +196,28 @@ namespace Backend.Tests.SystemRepository
 
             Assert.Equal("Total", Assert.Single(Repository.SelectByField<QuerySourceField>(x => x.QuerySourceId, source.Id)).Name);
         }
+
+        [Fact]
+        public void ListsTheScheduledReportsOfUsers()
+        {
+            Repository.Provision(ConnectionString);
+            var tenantId = Guid.NewGuid();
+            var report = new ReportDefinition { Id = Guid.NewGuid(), Name = "Monthly sales", TenantId = tenantId, State = EntityState.Insert };
+            Repository.InsertReport(report);
+            var schedule = new Schedule { Id = Guid.NewGuid(), UserId = Guid.NewGuid(), Report_ID = report.Id };
+            using (var connection = Repository.OpenConnection())
+            using (var transaction = connection.BeginTransaction())
+            {
+                Repository.SaveScheduleWithTransaction(schedule, transaction);
+                transaction.Commit();
+            }
+
+            var json = Repository.GetListScheduledByUserReport(null, Mock.Of<ILiteTenantConfigurationAccessor>(t => t.TenantId == tenantId));
+
+            var item = Assert.Single(Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<ScheduledReportItem>>(json));
+            Assert.Equal(schedule.Id, item.ScheduleId);
+            Assert.Equal(schedule.UserId, item.User_ID);
+            Assert.Equal("Monthly sales", item.ReportName);
+        }
     }
 }
