@@ -106,12 +106,12 @@ namespace MelsaLor.SystemRepository.RDBMS
         {
             var roles = new List<RoleDetail>();
             var results = Query<dynamic>(Queries.GetAllRolesAndUsers, new { tenantId });
-            var rolesAndUsers = results.GroupBy(r => r);
+            var rolesAndUsers = results.GroupBy(r => r.RoleId);
             foreach (var roleAndUser in rolesAndUsers)
             {
                 var role = new RoleDetail()
                 {
-                    Id = Guid.Parse(roleAndUser.Key.Id),
+                    Id = Guid.Parse(roleAndUser.Key),
                     Users = new List<UserDetail>()
                 };
                 foreach (var u in roleAndUser)

@@ -198,6 +198,28 @@ namespace Backend.Tests.SystemRepository
         }
 
         [Fact]
+        public void ListsEachRoleOnceWithItsMembers()
+        {
+            Repository.Provision(ConnectionString);
+            var role = new RoleDetail { Id = Guid.NewGuid(), Name = "Viewers", Active = true, State = EntityState.Insert };
+            var emptyRole = new RoleDetail { Id = Guid.NewGuid(), Name = "Nobody", Active = true, State = EntityState.Insert };
+            Repository.InsertRole(role);
+            Repository.InsertRole(emptyRole);
+            foreach (var name in new[] { "jdoe", "asmith" })
+            {
+                var user = new UserDetail { Id = Guid.NewGuid(), UserName = name, FirstName = name, LastName = name, Active = true, State = EntityState.Insert };
+                user.UserRoles = new System.Collections.Generic.List<UserRole> { new UserRole { Id = Guid.NewGuid(), UserId = user.Id, RoleId = role.Id, State = EntityState.Insert } };
+                Repository.Insert<UserDetail, UserRole>(user, x => x.UserRoles);
+            }
+
+            var roles = Repository.GetAllAvailableRoleDetails(null);
+
+            Assert.Equal(2, roles.Count);
+            Assert.Equal(new[] { "asmith", "jdoe" }, roles.Single(r => r.Id == role.Id).Users.Select(u => u.UserName).OrderBy(n => n));
+            Assert.Empty(roles.Single(r => r.Id == emptyRole.Id).Users);
+        }
+
+        [Fact]
         public void ListsTheScheduledReportsOfUsers()
         {
             Repository.Provision(ConnectionString);
