@@ -17,9 +17,7 @@ namespace MelsaLor.SystemRepository.RDBMS.SQL
         {
             get
             {
-                return string.Format(@"SELECT * FROM JoinedHistory WHERE HistoryID NOT IN (
-	                                        SELECT TOP {0} HistoryID FROM JoinedHistory {1}
-                                        ) {1}",
+                return string.Format(@"SELECT * FROM JoinedHistory WHERE 1 = 1 {1} {0}",
                         BuildOrderByQuery(),
                         BuildWhereQuery());  
             }

@@ -18,5 +18,18 @@ namespace Backend.Tests.SystemRepository
 
             Assert.Contains("AS_TEMPTABLE_ALAIS.[Name] = @Name", query);
         }
+
+        // A page of run history is the filtered select with the history ordering at its end,
+        // where the page's OFFSET follows it.
+        [Fact]
+        public void AHistoryPageIsTheFilteredSelectOrderedBeforeItsOffset()
+        {
+            var request = new PagedRequest { PageIndex = 2, PageSize = 20 };
+            request.Criteria.Add(new SearchCriteria { Key = "DateFrom" });
+
+            var query = new SQLReportHistoryPagingBuilder().BuildQuery(request);
+
+            Assert.Matches(@"^SELECT \* FROM JoinedHistory WHERE 1 = 1 (AND|OR) \(HistoryExecutedTime >= @DateFrom OR @DateFrom IS NULL\) order by ReportHistory\.ExecuteDate desc OFFSET 20 ROWS FETCH NEXT \(40 - 20\) ROWS ONLY$", query);
+        }
     }
 }
