@@ -245,7 +245,8 @@ namespace MelsaLor.SystemRepository.RDBMS
                 ObjectId = report.Id,
                 ObjectData = JsonConvert.SerializeObject(report),
                 TenantId = tenantId,
-                UserId = userId
+                UserId = userId,
+                State = EntityState.New
             });
         }
 
@@ -278,7 +279,8 @@ namespace MelsaLor.SystemRepository.RDBMS
                 ModifiedBy = report.ModifiedBy,
                 ObjectData = JsonConvert.SerializeObject(report),
                 TenantId = tenantId,
-                UserId = userId
+                UserId = userId,
+                State = EntityState.New
             };
 
             (new Action(() =>

@@ -326,7 +326,8 @@ namespace MelsaLor.SystemRepository.RDBMS
                 ObjectId = dashboard.Id,
                 TenantId = tenantId ?? Guid.Empty,
                 UserId = userId ?? Guid.Empty,
-                ObjectData = JsonConvert.SerializeObject(dashboard)
+                ObjectData = JsonConvert.SerializeObject(dashboard),
+                State = EntityState.New
             });
         }
     }

@@ -120,6 +120,24 @@ namespace Backend.Tests.SystemRepository
         }
 
         [Fact]
+        public void SavesAReportDraftAndSavesItAgain()
+        {
+            Repository.Provision(ConnectionString);
+            var tenantId = Guid.NewGuid();
+            var userId = Guid.NewGuid();
+            var draft = new ReportDefinition { Id = Guid.NewGuid(), Name = "Weekly sales" };
+            var widgetDraft = new ReportDefinition { Id = Guid.NewGuid(), Name = "Monthly sales" };
+
+            Repository.InsertReportAsDraft(new ReportKey { Key = Guid.NewGuid() }, draft, tenantId, userId);
+            Repository.InsertOrUpdateReportAsDraft(new ReportKey { Key = widgetDraft.Id }, widgetDraft, tenantId, userId);
+            widgetDraft.Name = "Monthly sales by region";
+            Repository.InsertOrUpdateReportAsDraft(new ReportKey { Key = widgetDraft.Id }, widgetDraft, tenantId, userId);
+
+            Assert.Equal("Weekly sales", Repository.GetReportAsDraft(draft.Id, tenantId, userId).Name);
+            Assert.Equal("Monthly sales by region", Repository.GetReportAsDraft(widgetDraft.Id, tenantId, userId).Name);
+        }
+
+        [Fact]
         public void ReadsNoReportForAnIdNotStoredEvenWhenTenantParamsAreGiven()
         {
             Repository.Provision(ConnectionString);
