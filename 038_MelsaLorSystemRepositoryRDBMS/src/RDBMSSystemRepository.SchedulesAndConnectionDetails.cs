@@ -599,6 +599,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                             else
                             {
                                 knownConnection.QuerySourceCategories.Add(c);
+                                c.QuerySources.Add(s);
                             }
                         }
                         return m;
@@ -608,6 +609,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     if (c != null)
                     {
                         m.QuerySourceCategories.Add(c);
+                        if (s != null) c.QuerySources.Add(s);
                     }
                     connections.Add(m);
                     return m;
@@ -653,6 +655,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                             else
                             {
                                 knownConnection.QuerySourceCategories.Add(c);
+                                c.QuerySources.Add(s);
                             }
                         }
                         return m;
@@ -660,6 +663,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     if (c != null)
                     {
                         m.QuerySourceCategories.Add(c);
+                        if (s != null) c.QuerySources.Add(s);
                     }
                     connections.Add(m);
                     return m;

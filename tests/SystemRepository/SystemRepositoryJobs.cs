@@ -199,6 +199,25 @@ namespace Backend.Tests.SystemRepository
         }
 
         [Fact]
+        public void ListsEverySelectedQuerySourceOfAConnection()
+        {
+            Repository.Provision(ConnectionString);
+            var connection = new Connection { Id = Guid.NewGuid(), Name = "Sales", ConnectionString = "Host=db;Database=sales", ServerTypeId = Guid.Parse("F2638ED5-70E5-47DA-A052-4DA0C1888FCF"), Visible = true };
+            var category = new QuerySourceCategory { Id = Guid.NewGuid(), Name = "dbo", ConnectionId = connection.Id, QuerySources = new System.Collections.Generic.List<QuerySource>() };
+            foreach (var name in new[] { "Customers", "Orders" })
+            {
+                category.QuerySources.Add(new QuerySource { Id = Guid.NewGuid(), Name = name, Type = "Table", ConnectionId = connection.Id, CategoryId = category.Id, Selected = true, QuerySourceFields = new System.Collections.Generic.List<QuerySourceField>() });
+            }
+            connection.DBSource.QuerySources.Add(category);
+            Repository.AddConnection(connection);
+
+            var listed = Assert.Single(Repository.GetConnectionDetails(null, true));
+            Assert.Equal(new[] { "Customers", "Orders" }, Assert.Single(listed.QuerySourceCategories).QuerySources.Select(s => s.Name));
+            var bySources = Assert.Single(Repository.GetConnectionByQuerySources(category.QuerySources.Select(s => s.Id).ToList()));
+            Assert.Equal(2, Assert.Single(bySources.QuerySourceCategories).QuerySources.Count);
+        }
+
+        [Fact]
         public void SavesTheFieldsOfAQuerySourceFoundNewBySchemaChangeDetection()
         {
             Repository.Provision(ConnectionString);
