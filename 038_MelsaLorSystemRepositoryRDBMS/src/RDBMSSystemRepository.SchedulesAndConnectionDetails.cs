@@ -291,7 +291,7 @@ namespace MelsaLor.SystemRepository.RDBMS
             }
             // The first set is passed in the ids position and the second in the userIds position
             // of GetSchedulesByIdsAndUserIdAsync.
-            var schedules = GetSchedulesByIdsAndUserIdAsync(userIds, scheduleIds, new SchedulingFilteringParams(), tenantConfiguration, headers).Result;
+            var schedules = GetSchedulesByIdsAndUserIdAsync(scheduleIds, userIds, new SchedulingFilteringParams(), tenantConfiguration, headers).Result;
             List<ScheduledReportItem> results = new List<ScheduledReportItem>();
             foreach (var reportItem in reportItems)
             {
@@ -599,6 +599,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                             else
                             {
                                 knownConnection.QuerySourceCategories.Add(c);
+                                c.QuerySources.Add(s);
                             }
                         }
                         return m;
@@ -608,6 +609,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     if (c != null)
                     {
                         m.QuerySourceCategories.Add(c);
+                        if (s != null) c.QuerySources.Add(s);
                     }
                     connections.Add(m);
                     return m;
@@ -653,6 +655,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                             else
                             {
                                 knownConnection.QuerySourceCategories.Add(c);
+                                c.QuerySources.Add(s);
                             }
                         }
                         return m;
@@ -660,6 +663,7 @@ namespace MelsaLor.SystemRepository.RDBMS
                     if (c != null)
                     {
                         m.QuerySourceCategories.Add(c);
+                        if (s != null) c.QuerySources.Add(s);
                     }
                     connections.Add(m);
                     return m;
