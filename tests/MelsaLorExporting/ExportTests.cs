@@ -101,15 +101,16 @@ namespace Backend.Tests.MelsaLorExporting
             Assert.Contains("Acme &amp; Co", html);
         }
 
-        [Fact]
-        public void Word_export_writes_a_document_whose_table_holds_the_field_value()
+        /// <summary>The text of every table cell of a Word export of a one-column grid.</summary>
+        private static string[] WordTableCells(string value, string columnGroup)
         {
-            var context = GridContext(new Dictionary<string, object> { { "CustomerName", "Acme & Co" } });
+            var context = GridContext(new Dictionary<string, object> { { "CustomerName", value } });
             // Word draws the part's title and description above its table.
             context.Data[0].Definition.PartContent = context.Data[0].Definition.PartContent.Insert(1,
                 "\"title\":{\"text\":\"Customers\",\"settings\":{}},\"description\":{\"text\":\"All customers\",\"settings\":{}},")
                 // Word reads the table's colours and borders from the grid's "div" settings.
-                .Replace("\"div\":{}", "\"div\":{\"BackColor\":\"FFFFFF\",\"BorderAttributes\":{\"top\":{},\"bottom\":{},\"left\":{},\"right\":{},\"horizontal\":{},\"vertical\":{}}}");
+                .Replace("\"div\":{}", "\"div\":{\"BackColor\":\"FFFFFF\",\"BorderAttributes\":{\"top\":{},\"bottom\":{},\"left\":{},\"right\":{},\"horizontal\":{},\"vertical\":{}}}")
+                .Replace("\"columnGroup\":\"\"", "\"columnGroup\":\"" + columnGroup + "\"");
             // The cells carry the report's and the part's ids (for their links).
             context.Setting.MasterReportId = Guid.NewGuid();
             context.Data[0].Definition.ReportPartId = Guid.NewGuid();
@@ -117,10 +118,15 @@ namespace Backend.Tests.MelsaLorExporting
             using (var stream = factory.GetExportProvider(ExportType.Word).Export(context))
             using (var document = WordprocessingDocument.Open(stream, false))
             {
-                // A header row with the column's name, then the record's row.
-                var cells = document.MainDocumentPart.Document.Body.Descendants<Table>().SelectMany(t => t.Descendants<TableCell>()).Select(c => c.InnerText);
-                Assert.Equal(new[] { "CustomerName", "Acme & Co" }, cells);
+                return document.MainDocumentPart.Document.Body.Descendants<Table>().SelectMany(t => t.Descendants<TableCell>()).Select(c => c.InnerText).ToArray();
             }
+        }
+
+        [Fact]
+        public void Word_export_writes_a_document_whose_table_holds_the_field_value()
+        {
+            // A header row with the column's name, then the record's row.
+            Assert.Equal(new[] { "CustomerName", "Acme & Co" }, WordTableCells("Acme & Co", string.Empty));
         }
 
         [Fact]
@@ -189,20 +195,7 @@ namespace Backend.Tests.MelsaLorExporting
         [Fact]
         public void Word_export_of_a_grid_with_a_column_group_draws_the_group_over_its_column()
         {
-            var context = GridContext(new Dictionary<string, object> { { "CustomerName", "Acme" } });
-            context.Data[0].Definition.PartContent = context.Data[0].Definition.PartContent.Insert(1,
-                "\"title\":{\"text\":\"Customers\",\"settings\":{}},\"description\":{\"text\":\"All customers\",\"settings\":{}},")
-                .Replace("\"div\":{}", "\"div\":{\"BackColor\":\"FFFFFF\",\"BorderAttributes\":{\"top\":{},\"bottom\":{},\"left\":{},\"right\":{},\"horizontal\":{},\"vertical\":{}}}")
-                .Replace("\"columnGroup\":\"\"", "\"columnGroup\":\"Names\"");
-            context.Setting.MasterReportId = Guid.NewGuid();
-            context.Data[0].Definition.ReportPartId = Guid.NewGuid();
-            using (var factory = new ExtensibilityFactory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mef")))
-            using (var stream = factory.GetExportProvider(ExportType.Word).Export(context))
-            using (var document = WordprocessingDocument.Open(stream, false))
-            {
-                var cells = document.MainDocumentPart.Document.Body.Descendants<Table>().SelectMany(t => t.Descendants<TableCell>()).Select(c => c.InnerText);
-                Assert.Equal(new[] { "Names", "CustomerName", "Acme" }, cells);
-            }
+            Assert.Equal(new[] { "Names", "CustomerName", "Acme" }, WordTableCells("Acme", "Names"));
         }
 
         [Fact]
