@@ -604,8 +604,8 @@ namespace MelsaLor.SystemRepository.RDBMS
                         }
                         return m;
                     }
-                    // First row for this connection. Its category is attached when present, but
-                    // the source on this row is not added separately.
+                    // First row for this connection. Its category is attached when present, with
+                    // the source on this row.
                     if (c != null)
                     {
                         m.QuerySourceCategories.Add(c);

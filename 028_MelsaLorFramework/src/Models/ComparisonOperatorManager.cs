@@ -85,7 +85,7 @@ namespace MelsaLor.Framework.Models
             ReverseOperators.Add("lessthan", "greaterthan");
             ReverseOperators.Add("greaterthanorequalwith", "lessthanorequalwith");
             ReverseOperators.Add("lessthanorequalwith", "greaterthanorequalwith");
-            // The symbol and typed forms mirror the same way, for example ">" and "<datetime".
+            // The symbol and typed forms mirror the same way, for example ">datetime" and "<datetime".
             foreach (var type in new[] { string.Empty, "datetime", "numeric", "byte" })
             {
                 ReverseOperators.Add(">" + type, "<" + type);
