@@ -1204,12 +1204,13 @@ namespace VelreLor.Accounting
       /// </summary>
       public void CopyData(JobMisc jm)
       {
-          // The source's backup snapshot is taken as it stands, while inTxn is left unchanged. If
-          // this object is in an edit, a later CancelEdit restores the source's snapshot rather
-          // than the one this object took in BeginEdit.
-          this.backupData = jm.backupData;
-          // Each assignment goes through the setter and lands in currentData, after the backup has
-          // already been replaced.
+          // Outside an edit the source's backup snapshot is taken as it stands. Inside an edit this
+          // object keeps the snapshot it took in BeginEdit, so a later CancelEdit restores it.
+          if (!this.inTxn)
+          {
+              this.backupData = jm.backupData;
+          }
+          // Each assignment goes through the setter and lands in currentData.
           JobMiscComplianceId = jm.JobMiscComplianceId;
           Job = jm.Job;
           Vendor = jm.Vendor;

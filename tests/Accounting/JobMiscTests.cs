@@ -23,6 +23,13 @@ namespace Backend.Tests.Accounting
 			jm.EndEdit();
 			jm.CancelEdit();
 			Assert.Equal("V3", jm.Vendor);
+
+			// Data copied in during an edit is undone too, back to this object's own values.
+			jm.BeginEdit();
+			jm.CopyData(new JobMisc { Job = "200", Vendor = "V4" });
+			jm.CancelEdit();
+			Assert.Equal("100", jm.Job);
+			Assert.Equal("V3", jm.Vendor);
 		}
 
 		[Fact]

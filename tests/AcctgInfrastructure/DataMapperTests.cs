@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Moq;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using VelreLor.AccountingCore.Entities;
@@ -133,6 +134,21 @@ namespace Backend.Tests.AcctgInfrastructure
 
             Assert.True(copy.APUseBaseCashAccount);
             Assert.False(copy.PMUseBaseCashAccount);
+        }
+
+        [Fact]
+        public void CommitmentChangeOrderPrintedFlagAndAmountsReadBackTheValueTheyWrite()
+        {
+            var mapper = new VelreLor.Accounting.DAL.CommitmentCODataMapper();
+            var changeOrder = new Mock<VelreLor.Accounting.Domain.ICommitmentCO>().SetupAllProperties().Object;
+
+            mapper.SetField(changeOrder, "UPRNTED", true);
+            mapper.SetField(changeOrder, "UTAXAMT", 12.5);
+            mapper.SetField(changeOrder, "UAMT", 250.0);
+
+            Assert.Equal(true, mapper.GetField(changeOrder, "UPRNTED"));
+            Assert.Equal(12.5, mapper.GetField(changeOrder, "UTAXAMT"));
+            Assert.Equal(250.0, mapper.GetField(changeOrder, "UAMT"));
         }
     }
 }

@@ -6,9 +6,8 @@ using VelreLor.Accounting.Domain;
 namespace VelreLor.Accounting.DAL
 {
     /// <summary>
-    /// Maps ICommitmentCO objects; UPRNTED, UTAXAMT, UAMT and UCOR are listed as fields but have no
-    /// case in SetField or GetField, so they are never written to the object and always read back
-    /// as null.
+    /// Maps ICommitmentCO objects; UCOR is listed as a field but has no case in SetField or
+    /// GetField, so it is never written to the object and always reads back as null.
     /// </summary>
     public class CommitmentCODataMapper : IDataMapper
     {
@@ -119,6 +118,15 @@ namespace VelreLor.Accounting.DAL
                     case "UQTAMT":
                         commCODomainObj.QuoteAmount = (double)value;
                         break;
+                    case "UTAXAMT":
+                        commCODomainObj.TaxAmount = (double)value;
+                        break;
+                    case "UAMT":
+                        commCODomainObj.Amount = (double)value;
+                        break;
+                    case "UPRNTED":
+                        commCODomainObj.Printed = (bool)value;
+                        break;
                     case "UPREPBY":
                         commCODomainObj.PreparedBy = (string)value;
                         break;
@@ -199,6 +207,15 @@ namespace VelreLor.Accounting.DAL
                         break;
                     case "UQTAMT":
                         val = commCODomainObj.QuoteAmount;
+                        break;
+                    case "UTAXAMT":
+                        val = commCODomainObj.TaxAmount;
+                        break;
+                    case "UAMT":
+                        val = commCODomainObj.Amount;
+                        break;
+                    case "UPRNTED":
+                        val = commCODomainObj.Printed;
                         break;
                     case "UPREPBY":
                         val = commCODomainObj.PreparedBy;

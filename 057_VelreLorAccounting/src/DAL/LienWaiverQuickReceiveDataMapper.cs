@@ -202,14 +202,27 @@ namespace VelreLor.Accounting.DAL
                         o.OperatorStamp = (string)value;
                         break;
 
-                    // Loading leaves the record's stamp unchanged. GetField still sends it out
-                    // through both stamp fields.
+                    // The engine stores the stamp as two fields, and the record holds it as one
+                    // DateTime. Each case replaces only its own half, so the two fields can be
+                    // applied in either order; an empty half (DBNull) leaves that half as it is.
                     case Constants.LienWaiverQuickReceiveFields.DateTimeStamp:
-                        // not written back to the record
+                        // the date part comes from this field, the time part is kept
+                        if (value.GetType() != typeof(System.DBNull))
+                        {
+                            DateTime d = (DateTime)value;
+                            o.DateTimeStamp = new DateTime(d.Year, d.Month, d.Day, o.DateTimeStamp.Hour,
+                                o.DateTimeStamp.Minute, o.DateTimeStamp.Second);
+                        }
                         break;
 
                     case Constants.LienWaiverQuickReceiveFields.TimeStamp:
-                        // not written back to the record
+                        // the time part comes from this field, the date part is kept
+                        if (value.GetType() != typeof(System.DBNull))
+                        {
+                            DateTime t = (DateTime)value;
+                            o.DateTimeStamp = new DateTime(o.DateTimeStamp.Year, o.DateTimeStamp.Month, o.DateTimeStamp.Day,
+                                t.Hour, t.Minute, t.Second);
+                        }
                         break;
 
                 }

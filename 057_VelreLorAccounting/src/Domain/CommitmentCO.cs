@@ -241,6 +241,45 @@ namespace VelreLor.Accounting.Domain
             }
         }
 
+        private Double _TaxAmount;
+        public Double TaxAmount
+        {
+            get
+            {
+                return this._TaxAmount;
+            }
+            set
+            {
+                this._TaxAmount = value;
+            }
+        }
+
+        private Double _Amount;
+        public Double Amount
+        {
+            get
+            {
+                return this._Amount;
+            }
+            set
+            {
+                this._Amount = value;
+            }
+        }
+
+        private bool _Printed;
+        public bool Printed
+        {
+            get
+            {
+                return this._Printed;
+            }
+            set
+            {
+                this._Printed = value;
+            }
+        }
+
         /// <summary>
         /// Any short from -32768 to 32767 is accepted unchecked.
         /// </summary>

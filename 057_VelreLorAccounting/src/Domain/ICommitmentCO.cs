@@ -24,6 +24,9 @@ namespace VelreLor.Accounting.Domain
         DateTime? WrittenNoticeReceivedDate { get; set; }
         string PreparedBy { get; set; }
         double QuoteAmount { get; set; }
+        double TaxAmount { get; set; }
+        double Amount { get; set; }
+        bool Printed { get; set; }
         /// <summary>
         /// A raw short, so this contract defines no status values.
         /// </summary>
