@@ -296,12 +296,11 @@ namespace VelreLor.AccountingSQLRepositories
                     {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns.FR_Type, ComparisonOperator.Equals, fieldReport.FR_Type}
                 };
 
-                // Only one row is fetched. Both order columns are fixed by the filter, so they do
-                // not decide which earlier report is returned.
+                // Only one row is fetched: the latest date, and on that date the highest index.
                 PJF_FIELDREPORTS__FIELD_REPORT_VIEW.OrderByTerms orderByTerms = new PJF_FIELDREPORTS__FIELD_REPORT_VIEW.OrderByTerms(0, 1)
                 {
-                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.SQLColumns.FR_Type, "Desc"},
-                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.SQLColumns.Job, "Desc"}
+                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.SQLColumns.Date, "Desc"},
+                    {PJF_FIELDREPORTS__FIELD_REPORT_VIEW.SQLColumns.Field_Report_Index, "Desc"}
                 };
 
                 //Get the previous report relative to the one that's being passed in

@@ -8,6 +8,7 @@ using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Enums.JC;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
+using VelreLor.AccountingCore.Interfaces.ServiceInterfaces.Factory;
 using VelreLor.AccountingServices.AB.Interfaces;
 using VelreLor.AccountingServices.MetaData.Interfaces;
 using VelreLor.AccountingServices.Services.PJ;
@@ -43,6 +44,33 @@ namespace Backend.Tests.AccountingServices
             Assert.Equal(3u, batch.TransactionsPosted);
             Assert.Equal(450.0, batch.AmountPosted);
             batchRepository.Verify(r => r.Update(batch));
+        }
+
+        [Fact]
+        public void APostReportsSuccessWhenJCReturnsNoErrorAndErrorFromJCOtherwise()
+        {
+            var key = new JCBatchKey { ApplicationofOrigin = "PJ", Batch = "000042", Source = 7 };
+            var batchRepository = new Mock<IJCBatchRepository>();
+            batchRepository.Setup(r => r.Exists(key)).Returns(true);
+            var roles = new Mock<IRolesProviderService>();
+            roles.Setup(r => r.AuthorizeForCurrentUser("JC > Post Entries")).Returns(true);
+            var service = new JCTBatchService(batchRepository.Object, Mock.Of<IJCTransactionRepository>(), Mock.Of<IJCMasterRepository>(),
+                new Lazy<IPJMProcessingControlsRepository>(Mock.Of<IPJMProcessingControlsRepository>), new Lazy<ICustomDescriptionService>(Mock.Of<ICustomDescriptionService>),
+                roles.Object);
+            var posting = new Mock<IJCPostingService>();
+            var factory = new Mock<IJCPostingServiceFactory>();
+            factory.Setup(f => f.GetService()).Returns(posting.Object);
+            string error = "", journal = "JCJ000042.txt";
+            posting.Setup(p => p.PostOneJCBatchWithJournal("PJ", "000042", 7, out error, out journal));
+
+            Assert.Equal(JCPostStatus.PostSuccussful, service.PostJCBatch(key, factory.Object, out var postError, out var journalPath));
+            Assert.Equal("", postError);
+            Assert.Equal("JCJ000042.txt", journalPath);
+
+            error = "Batch is out of balance.";
+            posting.Setup(p => p.PostOneJCBatchWithJournal("PJ", "000042", 7, out error, out journal));
+            Assert.Equal(JCPostStatus.ErrorFromJC, service.PostJCBatch(key, factory.Object, out postError, out _));
+            Assert.Equal("Batch is out of balance.", postError);
         }
 
         private static readonly DateTime Stamp = new DateTime(2026, 3, 2, 9, 30, 0);

@@ -24,6 +24,18 @@ namespace Backend.Tests.AccountingServices
         }
 
         [Fact]
+        public void AUserWithOnlyTheCommitmentChangeOrderRoleMayDeleteAPendingOneButNotAReleasedOne()
+        {
+            var roles = new Mock<IRolesProviderService>();
+            roles.Setup(r => r.AuthorizeForCurrentUser("MP > Commitment COs")).Returns(true);
+            var validator = new PJDCommitmentChangeOrderFullServiceValidator(Mock.Of<IPJDCommitmentChangeOrderRepository>(),
+                Mock.Of<ICustomDescriptionService>(), roles.Object, Mock.Of<IJCMCommitmentRepository>());
+
+            validator.ValidateDelete(new PJDCommitmentChangeOrder());
+            Assert.Throws<AuthorizationException>(() => validator.ValidateDelete(new PJDCommitmentChangeOrder { Release_to_Accounting = true }));
+        }
+
+        [Fact]
         public async Task AJobInsertRefusedForAnotherConstraintReachesTheCaller()
         {
             var keys = new Mock<IPJKeyFactoryRepository>();

@@ -41,7 +41,7 @@ namespace VelreLor.AccountingCore.Entities
 
 		public string CustomSort { get; set; }
 
-		public int CheckAmount { get; set; }
+		public double CheckAmount { get; set; }
 
 		/// <summary>
 		/// Unsigned, so a negative check number cannot be stored; converting a negative int value

@@ -230,9 +230,8 @@ namespace VelreLor.AccountingServices.Services.JC
         /// <returns>JCPostStatus post status</returns>
         public JCPostStatus PostJCBatch(JCBatchKey jctBatchKey, IJCPostingServiceFactory jcPostingServiceFactory, out string jcPostError, out string jcPostJournalPath)
         {
-            // Stays UnknownError unless the posting call returns an error, so a clean post reports
-            // UnknownError rather than a success value.
-            var returnVal = JCPostStatus.UnknownError;
+            // Stays PostSuccussful unless the posting call returns an error.
+            var returnVal = JCPostStatus.PostSuccussful;
             jcPostError = string.Empty;
             jcPostJournalPath = string.Empty;
 

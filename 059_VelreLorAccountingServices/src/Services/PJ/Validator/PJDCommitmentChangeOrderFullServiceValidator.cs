@@ -122,9 +122,9 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
             bool ccoStatusIsRevise = cco?.Revise_Commitment == true;
             bool ccoStatusIsBudget = cco?.Release_to_Accounting == true;
 
-            // Only the "Commitment COs" role, without Revise or Release: always denied, whatever
-            // the CCO status.
-            if (_userHasCommitmentCoPermission && !_userHasCommitmentCoReviseCommitmentPermission && !_userHasCommitmentCoReleaseToAccountingPermission)
+            // Only the "Commitment COs" role, without Revise or Release: denied only for a CCO
+            // released to accounting.
+            if (_userHasCommitmentCoPermission && !_userHasCommitmentCoReviseCommitmentPermission && !_userHasCommitmentCoReleaseToAccountingPermission && ccoStatusIsBudget)
             {
                 //it has at least "MP > Commitment Change Orders" role, the CCO to update/Delete has Status "Budget", 
                 //there is no role to use (role "MP > Budget CO" was deleted long ago)
