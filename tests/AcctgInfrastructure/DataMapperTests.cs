@@ -5,6 +5,7 @@ using Sage.Data.CRE;
 using Sage.Data.CRE.Transactional;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AcctgInfrastructure.DataMappers;
+using VelreLor.AcctgInfrastructure.Repositories.MetaData;
 using Xunit;
 
 namespace Backend.Tests.AcctgInfrastructure
@@ -133,6 +134,30 @@ namespace Backend.Tests.AcctgInfrastructure
 
             Assert.True(copy.APUseBaseCashAccount);
             Assert.False(copy.PMUseBaseCashAccount);
+        }
+
+        [Fact]
+        public void MeetingMinutesItemKey16SortsBySubject()
+        {
+            var mapper = new PJDMeetingMinutesItemDataMapper(null);
+
+            Assert.Equal(new[] { "MIMID", "MISUBJ", "MINUM" }, mapper.GetKeyFields(16));
+        }
+
+        [Fact]
+        public void ChoiceFieldListsEachItemsIdAbbreviationAndDescription()
+        {
+            var items = new[]
+            {
+                new ItemAlpha { ItemID = 1, Value = "O", Description = "Open" },
+                new ItemAlpha { ItemID = 2, Value = "C", Description = "Closed" }
+            };
+
+            var field = new MetaDataField(new FieldDef { FieldName = "STATUS", FieldType = "X_COMBO" }, items);
+
+            var rows = field.ListData.Tables[0].Rows;
+            Assert.Equal(2, field.NumItems);
+            Assert.Equal(new object[] { "2", "C", "Closed" }, rows[1].ItemArray);
         }
     }
 }

@@ -185,7 +185,7 @@ namespace VelreLor.AcctgInfrastructure.DataMappers
                     break;
                 case 16:
                     fieldList.Add("MIMID");
-                    fieldList.Add("MISPEC");
+                    fieldList.Add("MISUBJ");
                     fieldList.Add("MINUM");
                     break;
                 case 17:

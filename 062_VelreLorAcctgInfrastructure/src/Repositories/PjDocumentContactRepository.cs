@@ -531,8 +531,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             var docContracts = new List<PJDocumentContact>();
 
             // The first index is read before the loop, and the loop then fetches indexes
-            // 1..Count-1 one at a time. An empty collection throws when [0] is read. Once a fetch
-            // misses, isFetch stays false, so no later index is fetched or added.
+            // 1..Count-1 one at a time. An empty collection throws when [0] is read. An index
+            // with no matching record is skipped, and the later indexes are still fetched.
             var rec = new GenericRecord<PJDocumentContact>(
             _fileNum, _dataFolder, RecordNum, DataMapper)
             { Data = new PJDocumentContact { FR_Key_Index = fieldReportIndexes[0], Document_Index = fieldReportIndexes[0] } };
@@ -545,12 +545,12 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 if (isFetch)
                 {
                     docContracts.Add(rec.Data);
-                    //I do not want to change rec.Data once I give it a primary key.
-                    rec.Data = new PJDocumentContact
-                    { FR_Key_Index = fieldReportIndexes[i], Document_Index = fieldReportIndexes[i] };
-
-                    isFetch = rec.FetchEQ(0);
                 }
+                //I do not want to change rec.Data once I give it a primary key.
+                rec.Data = new PJDocumentContact
+                { FR_Key_Index = fieldReportIndexes[i], Document_Index = fieldReportIndexes[i] };
+
+                isFetch = rec.FetchEQ(0);
             }
 
             // This adds the record fetched last, which is either the final index or index 0 when

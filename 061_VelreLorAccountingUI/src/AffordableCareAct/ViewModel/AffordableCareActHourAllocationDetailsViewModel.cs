@@ -514,6 +514,13 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                             // because the old rows refer to the instance that was just replaced.
                             this.CreateEmployeeList();
                             IList<EmployeeDependentViewModel> dependents = await this.mainViewModel.GetDependentsForEmployeeAsync(this.allocationViewModel.Employee);
+                            // The dependents list is replaced even when a step failed. This gives
+                            // saved rows their Source objects, so the next save updates them
+                            // instead of adding them again.
+                            this.DependentsList = new ObservableCollection<EmployeeDependentViewModel>(dependents);
+                            // Reloads the employee's allocations in the main view, so its grid
+                            // shows what was just saved.
+                            await this.mainViewModel.LoadHourAllocationsForEmployeeCommand.ExecuteAsync(this.allocationViewModel.Employee);
 
                             #endregion
 
@@ -535,14 +542,6 @@ namespace VelreLor.AccountingUI.AffordableCareAct.ViewModel
                                 throw new ApplicationException(Resources.IDS_ACA_SAVE_GENERICERROR);
                             }
                             #endregion
-
-                            // The dependents list is replaced only after a save with no failures.
-                            // This gives saved rows their Source objects, so the next save updates
-                            // them instead of adding them again.
-                            this.DependentsList = new ObservableCollection<EmployeeDependentViewModel>(dependents);
-                            // Reloads the employee's allocations in the main view, so its grid
-                            // shows what was just saved.
-                            await this.mainViewModel.LoadHourAllocationsForEmployeeCommand.ExecuteAsync(this.allocationViewModel.Employee);
                         }
                         catch (Exception ex)
                         {

@@ -49,9 +49,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories.MetaData
             // rather than relying on the null check. A null list throws here.
             foreach (var fieldItem in fieldItems)
             {
-                // Rows.Add with one value fills only the first column, Id, with the item
-                // description; Abbreviation and Description stay null.
-                table.Rows.Add(fieldItem.ItemDesc.ToString());
+                // Each row holds the item's ID, its stored value and its description.
+                table.Rows.Add(fieldItem.ItemID, fieldItem.Value, fieldItem.ItemDesc);
             }
 
             ds.Tables.Add(table);
