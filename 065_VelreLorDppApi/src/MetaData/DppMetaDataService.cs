@@ -457,12 +457,14 @@ namespace VelreLor.DppApi.MetaData
                 return false;
             }
 
+            // The lookup returns the definition shared by every alias and DTO property that matches
+            // it. Cloning first means each one gets its own list, formats, flags, label and name,
+            // instead of all of them overwriting one shared object.
+            dtoPropertyMetadata = dtoPropertyMetadata.Clone();
+
             var customListValuesAttribute = dtoProperty.GetCustomAttribute<CustomListValuesAttribute>();
             if (customListValuesAttribute != null)
             {
-                // This edits the definition object returned by the lookup, not a copy. Setting
-                // CustomList, ExampleFormat, RequiredField, Visible and Name here changes the
-                // shared entry too.
                 dtoPropertyMetadata.CustomList = GetStaticCustomList(customListValuesAttribute);
             }
 
@@ -483,10 +485,6 @@ namespace VelreLor.DppApi.MetaData
             // for Contact, use Property Name instead of Fieldlabel
             if (pervasiveName.PervasiveName == "Contact_ID")
             {
-                // Several DTO properties can map to the same Contact_ID definition. Cloning first
-                // means each one gets its own label and name, instead of all of them overwriting
-                // one shared object.
-                dtoPropertyMetadata = dtoPropertyMetadata.Clone();
                 // Puts a space before each capital that is not at a word boundary, so
                 // "SiteContact" becomes "Site Contact". That text is used as both the label and
                 // the description.
