@@ -200,7 +200,7 @@ namespace Sage.Data.CRE.Transactional
 		/// </summary>
 		public void Close()
 		{
-			Close(CursorState.ClosedBreak);
+			Close(CursorState.Closed);
 		} // Close
 
 		/// <summary>

@@ -207,7 +207,7 @@ namespace Sage.Data.CRE.Transactional
 		/// </summary>
 		public void Close()
 		{
-			Close(CursorState.ClosedBreak);
+			Close(CursorState.Closed);
 		} // Close
 
 		/// <summary>
