@@ -34,6 +34,9 @@ namespace Sage.Data.CSV
 						dataSet.Tables.Remove(dt.TableName);
 					}
 					dataSet.Tables.Add(dt.Copy());
+					// The filled rows are those already in the file, so Update does not insert
+					// them again.
+					dataSet.Tables[dt.TableName].AcceptChanges();
 				}
 			}
 			else
@@ -56,14 +59,19 @@ namespace Sage.Data.CSV
 		}
 
 		/// <summary>
-		/// Each row is inserted through the insert command, one parameter per column by name; the
-		/// return value is always 0.
+		/// Each added or modified row is inserted through the insert command, one parameter per
+		/// column by name, and then accepted; the return value is always 0.
 		/// </summary>
 		public int Update(DataSet dataSet)
 		{
 			int recordsAffected;
 			foreach (DataRow loRow in dataSet.Tables[0].Rows)
 			{
+				// Unchanged rows are in the file already, and a deleted row has no values to read.
+				if (loRow.RowState == DataRowState.Unchanged || loRow.RowState == DataRowState.Deleted)
+				{
+					continue;
+				}
 				foreach (DataColumn loCol in dataSet.Tables[0].Columns)
 				{
 					((IDataParameter)_insertCommand.Parameters[loCol.ColumnName]).Value = loRow[loCol.ColumnName];
@@ -71,6 +79,7 @@ namespace Sage.Data.CSV
 				// Every Execute rewrites the whole file, so the cost grows with rows times file
 				// size.
 				this._insertCommand.Execute(out recordsAffected);
+				loRow.AcceptChanges();
 			}
 			return 0;
 		}

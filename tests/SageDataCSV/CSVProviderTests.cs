@@ -106,6 +106,31 @@ namespace Backend.Tests.SageDataCSV
             Assert.Equal("1", result.Tables["Scalar"].Rows[0][0]);
         }
 
+        // Update inserts the rows added since Fill; the filled ones, already in the file, are not inserted again.
+        [Fact]
+        public void UpdateInsertsOnlyTheRowsAddedAfterFill()
+        {
+            string data = Write("people.csv", "Name\nSmith\nJones\n");
+            var conn = new CSVConnection();
+            conn.ConnectionString = "filename=" + data + ";selfdefined=true";
+            IDbCommand select = conn.CreateCommand();
+            select.CommandText = "SELECT * FROM CSV_File";
+            var insert = (CSVCommand)conn.CreateCommand();
+            insert.CommandText = "INSERT INTO CSV_File (Name) VALUES (Name)";
+            foreach (string column in new[] { "Name", "RowNumber", "Comments", "Rejection" })
+            {
+                insert.Parameters.Add(new System.Data.SqlClient.SqlParameter(column, null));
+            }
+
+            var result = new DataSet();
+            var adapter = new CSVDataAdapter { SelectCommand = select, InsertCommand = insert };
+            adapter.Fill(result);
+            result.Tables[0].Rows.Add("Brown");
+            adapter.Update(result);
+
+            Assert.Equal(new[] { "Name", "Smith", "Jones", "Brown" }, File.ReadAllLines(data));
+        }
+
         [Fact]
         public void HeaderlessFirstRowIsUnquotedLikeTheOthers()
         {
