@@ -63,8 +63,8 @@ namespace Sage.SQL
 		#region "Helper methods"
 
 		/// <summary>
-		/// Loads a language only on its first use. After that, the cached collection is reused
-		/// until ClearLocalizations empties the cache.
+		/// Loads a language on its first use, and again on the next use after a failed load. After
+		/// that, the cached collection is reused until ClearLocalizations empties the cache.
 		/// </summary>
 		private static void LoadLocalizedStrings( Server.Language language )
 		{
@@ -75,9 +75,6 @@ namespace Sage.SQL
 				if( !Localizations.TryGetValue( language, out collection ) )
 				{
 					collection = new SortedDictionary<string, string>();
-					// The collection is registered before the query runs, so the language counts
-					// as loaded from this point on.
-					Localizations.Add( language, collection );
 					Sage.SQL.Common.LocalizedString.PrimaryKeyContainer results = null;
 					using( var connection = Server.LocalizationDatabase.CreateConnection() )
 					{
@@ -94,6 +91,9 @@ namespace Sage.SQL
 						// within one language.
 						collection.Add( item.Value.Key, item.Value.Localized );
 					}
+					// The collection is registered only after the query has filled it, so a failed
+					// load is tried again on the next lookup instead of leaving the language empty.
+					Localizations.Add( language, collection );
 				}
 			}
 		}
