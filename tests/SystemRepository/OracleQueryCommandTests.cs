@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using MelsaLor.Framework.Models.Paging;
 using MelsaLor.SystemRepository.RDBMS.Oracle;
 using Xunit;
 
@@ -25,6 +26,19 @@ namespace Backend.Tests.SystemRepository
             Assert.Equal(2, Regex.Matches(notInCondition, @"\) AND t\.Id NOT IN").Count);
 
             Assert.Equal("t.Id IN (1, 2)", command.CustomizeFilterInCondition("t.Id", new List<int> { 1, 2 }));
+        }
+
+        // A criterion on a column qualified by its table alias compares the column with a bind
+        // variable whose name keeps no dot, which Oracle would not accept in a name.
+        [Fact]
+        public void ASubscriptionCriterionOnAnAliasedColumnBindsANameWithoutADot()
+        {
+            var request = new PagedRequest();
+            request.Criteria.Add(new SearchCriteria { Key = "s.Description", Operation = SearchOperation.AND, Value = "Weekly" });
+
+            var query = new OracleSubscriptionPagingBuilder().BuildQuery(request);
+
+            Assert.Contains("AND s.Description = :s_Description", query);
         }
     }
 }

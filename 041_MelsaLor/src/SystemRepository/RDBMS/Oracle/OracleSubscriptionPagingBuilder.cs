@@ -53,11 +53,13 @@ namespace MelsaLor.SystemRepository.RDBMS.Oracle
                 }
                 else
                 {
-                    // The key is written straight into the SQL as both a column and a parameter
-                    // name. Keys that are not plain identifiers are dropped rather than written.
+                    // The key is written straight into the SQL as the column, and with its dots
+                    // turned into underscores as the parameter name, since Oracle bind names take
+                    // no dot: "s.Enabled" gives "s.Enabled = :s_Enabled". Keys that are not plain
+                    // identifiers are dropped rather than written.
                     if (!Regex.IsMatch(item.Key ?? string.Empty, @"^[A-Za-z_][A-Za-z0-9_.]*$")) continue;
 
-                    stringBuilder.AppendFormat(" {0} {1} = :{1} ", and, item.Key);
+                    stringBuilder.AppendFormat(" {0} {1} = :{2} ", and, item.Key, item.Key.Replace('.', '_'));
                 }
             }
 
