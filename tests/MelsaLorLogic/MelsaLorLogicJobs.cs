@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Security.Principal;
 using System.Threading;
 using MelsaLor.API.Bootstrappers;
@@ -125,6 +126,32 @@ namespace Backend.Tests.MelsaLorLogic
 
             Assert.Throws<UnAuthorizeException>(() => container.Resolve<IDashboardLogic>().DeleteDashboardCategory(Guid.NewGuid()));
             Assert.Throws<UnAuthorizeException>(() => container.Resolve<IReportDesignerLogic>().DeleteReportCategory(Guid.NewGuid()));
+        }
+
+        // Filters on plain fields are checked elsewhere; the calculated filter whose field's
+        // expression uses a field no longer in the report is the one reported as missing.
+        [Fact]
+        public void AChangeCheckReportsTheCalculatedFilterWhoseFieldIsGone()
+        {
+            Thread.CurrentPrincipal = new UserContext
+            {
+                CurrentUser = new User { Id = Guid.NewGuid(), UserName = "admin", SystemAdmin = true },
+                Permissions = new Permission(),
+                Roles = new List<Role>()
+            };
+            var margin = new QuerySourceField
+            {
+                Id = Guid.NewGuid(), Name = "Margin", IsCalculated = true, UniqueIdWithValues = "Margin",
+                ExtendedProperties = "[{\"FieldId\":\"" + Guid.NewGuid() + "\"}]"
+            };
+            var report = new ReportDefinition { Name = "Sales", CalculatedFields = new List<QuerySourceField> { margin } };
+            report.ReportFilter.FilterFields.Add(new ReportFilterField { UniqueId = "Region", QuerySourceFieldId = Guid.NewGuid() });
+            report.ReportFilter.FilterFields.Add(new ReportFilterField { UniqueId = "Margin", IsCalculated = true });
+            var logic = container.Resolve<IReportDesignerLogic>();
+
+            var refusal = Assert.Throws<TelteraModelException>(() => logic.DetectReportChange(null, report, default(ReportSection), IsSavingReport: false));
+
+            Assert.Equal(new[] { string.Format(Messages.Error_Filter_FieldName_NotExist, "Margin") }, refusal.Messages.Select(m => m.Key));
         }
 
         [Fact]

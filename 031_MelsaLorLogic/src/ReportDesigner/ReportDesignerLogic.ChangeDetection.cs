@@ -187,7 +187,7 @@ namespace MelsaLor.Logic.ReportDesigner
             }
 
             //filter field
-            var reportFilters = reportDef.ReportFilter.FilterFields.Where(filter => !filter.IsCalculated).ToList();
+            var reportFilters = reportDef.ReportFilter.FilterFields.Where(filter => filter.IsCalculated).ToList();
             var reportCalculatedFields = reportDef.CalculatedFields.ToList();
 
             var errors = new ModelErrors();
