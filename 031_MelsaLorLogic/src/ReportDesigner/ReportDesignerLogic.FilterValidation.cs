@@ -189,12 +189,12 @@ namespace MelsaLor.Logic.ReportDesigner {
                     if (!filter.OperatorId.HasValue || FilterFieldOperator.TreeDotsOperators.Contains(filter.OperatorId.Value)) {
                         invalidOperatorsFields.Add(filter);
                     }
+                }
 
-                    // The original display value is put back after the checks, so the lookup key
-                    // never stays in the saved definition.
-                    if (isFilteredValue) {
-                        filter.Value = value;
-                    }
+                // The original display value is put back after the checks, so the lookup key
+                // never stays in the saved definition.
+                if (isFilteredValue) {
+                    filter.Value = value;
                 }
             }
 
