@@ -50,8 +50,8 @@ namespace MelsaLor.Logic
 
             if (fieldsPhysicallyUpdate.Any())
             {
-                // Every status entry takes its Id from the first field in the list. Each entry
-                // assumes all fields share one QuerySourceId.
+                // Every status entry takes its Id from the first field in the list. The caller
+                // passes one source at a time, so all fields share its QuerySourceId.
                 var statusUpdate = new QuerySource()
                 {
                     Id = fieldsPhysicallyUpdate.First().QuerySourceId

@@ -207,7 +207,9 @@ namespace MelsaLor.Logic
                         // Fields collected here are saved later by SaveQuerySourceFields, after
                         // the client side filters have been removed and the deleted flags updated.
                         var deletedFields = CollectQuerySourceFields(dataModel);
-                        var deletedCalculatedFields = SyncQuerySources(dataModel.QuerySources);
+                        // Each source is synced on its own, so its change status comes from its
+                        // own fields.
+                        var deletedCalculatedFields = dataModel.QuerySources.SelectMany(qs => SyncQuerySources(new List<QuerySource> { qs })).ToList();
 
                         RemoveFilterAtClientSide(dataModel, deletedFields, deletedCalculatedFields);
                         this.Repository.UpdateDeletedOfQuerySourceField(dataModel.QuerySources);
