@@ -92,7 +92,9 @@ namespace MelsaLor.Logic.CopyManagement
                 }
                 catch (TelteraModelException imex)
                 {
-                    imex.Messages.ForEach(r => destinationJoin[index].InvalidMessage += r.Messages[0] + @"\r\n");
+                    // The failing relationship is not named, so each message goes on every
+                    // relationship of this tenant's batch.
+                    imex.Messages.ForEach(r => destinationJoin.ForEach(j => j.InvalidMessage += r.Messages[0] + "\r\n"));
                     // Rethrowing with "throw" keeps the original stack trace and stops the copy
                     // for the remaining tenants.
                     throw;
