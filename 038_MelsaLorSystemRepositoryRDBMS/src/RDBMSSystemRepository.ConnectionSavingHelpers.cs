@@ -210,9 +210,8 @@ namespace MelsaLor.SystemRepository.RDBMS
         {
             var expressionFields = gField.ExpressionFields.Select(q => q.FieldId).Distinct();
 
-            // Only expression-field ids equal to Guid.Empty are kept for the lookup in
-            // originFields.
-            var expressionFieldIds = expressionFields.Where(q => q == Guid.Empty);
+            // Empty expression-field ids are left out of the lookup in originFields.
+            var expressionFieldIds = expressionFields.Where(q => q != Guid.Empty);
 
             var expressionSourceFields = originFields.Where(q => expressionFieldIds.Contains(q.Id)).ToList();
 
