@@ -55,7 +55,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             var rec = new GenericRecord<PJChangeRequestDetail>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJChangeRequestDetail { Change_Request_Index = changeRequestIndex } };
             // The fetches lock each record so it can be deleted in place; every record of the
             // change request is returned after being removed.
-            for (var res = rec.FetchGE(55, true); res && rec.Data.Change_Request_Index.Equals(changeRequestIndex); res = rec.FetchNext(55, true))
+            bool res;
+            for (res = rec.FetchGE(55, true); res && rec.Data.Change_Request_Index.Equals(changeRequestIndex); res = rec.FetchNext(55, true))
             {
                 list.Add(rec.Data);
                 rec.Delete();
@@ -63,6 +64,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 // continues within the same change request.
                 rec.Data = new PJChangeRequestDetail { Change_Request_Index = changeRequestIndex };
             }
+            // The loop can end on another change request's record, fetched with a lock; that lock is released.
+            if (res) rec.UnlockAllRecords();
             return list;
         }
 
@@ -75,7 +78,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             }
 
             var rec = new GenericRecord<PJChangeRequestDetail>(_fileNum, _dataFolder, RecordNum, DataMapper) { Data = new PJChangeRequestDetail { Change_Request_Index = changeRequestIndex } };
-            for (var res = rec.FetchGE(55, true); res && rec.Data.Change_Request_Index.Equals(changeRequestIndex); res = rec.FetchNext(55, true))
+            bool res;
+            for (res = rec.FetchGE(55, true); res && rec.Data.Change_Request_Index.Equals(changeRequestIndex); res = rec.FetchNext(55, true))
             {
                 // Contains is run on the given sequence for every record, so a lazy sequence is
                 // enumerated again each time.
@@ -83,9 +87,16 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 {
                     rec.Delete();
                 }
+                else
+                {
+                    // A line that stays was fetched with a lock; that lock is released.
+                    rec.UnlockAllRecords();
+                }
 
                 rec.Data = new PJChangeRequestDetail { Change_Request_Index = changeRequestIndex };
             }
+            // The loop can end on another change request's record, fetched with a lock; that lock is released.
+            if (res) rec.UnlockAllRecords();
         }
 
         public PJChangeRequestDetailRepository()

@@ -102,6 +102,8 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 r.Data = new PJDAddOn { Change_Request_Index = changeRequestIndex };
                 found = r.FetchNext(38, true);
             }
+            // The loop can end on another change request's record, fetched with a lock; that lock is released.
+            if (found) r.UnlockAllRecords();
             return removedAddOns;
         }
 
@@ -129,10 +131,17 @@ namespace VelreLor.AcctgInfrastructure.Repositories
                 {
                     r.Delete();
                 }
+                else
+                {
+                    // An add-on that stays was fetched with a lock; that lock is released.
+                    r.UnlockAllRecords();
+                }
 
                 r.Data = new PJDAddOn { Change_Request_Index = changeRequestIndex };
                 found = r.FetchNext(38, true);
             }
+            // The loop can end on another change request's record, fetched with a lock; that lock is released.
+            if (found) r.UnlockAllRecords();
         }
 
         #region Mapping
