@@ -76,8 +76,11 @@ namespace VelreLor.AcctgInfrastructure.Repositories
             }
             catch (Exception)
             {
-                // Any failure to start a transaction is read as joining an outer one. In that case
-                // the outer owner commits or rolls back, not this method.
+                // A failure to start a transaction is read as joining an outer one only when the
+                // engine has one running for the group; the outer owner then commits or rolls back,
+                // not this method. Any other failure is thrown, so nothing is written unprotected.
+                if (!XioTransaction.InTransaction(XioTransaction.XIO_SERIALIZABLE))
+                    throw;
                 _transactionAlreadyStarted = true;
                 //transaction already in progress
             }

@@ -70,6 +70,9 @@ namespace Sage.Data.CRE.Transactional
 
 		public IDataConnection Connection => m_con;
 
+		/// <summary>Whether the engine has a transaction running for the group, as Commit and Rollback ask.</summary>
+		public static bool InTransaction(short tgn) => Module1.tsio_is_in_transaction(tgn);
+
 		public TransactionMode Mode => m_mode;
 
 		public unsafe void Commit()
