@@ -1,10 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading;
+using Moq;
 using Newtonsoft.Json.Linq;
+using VelreLor.AccountingCore.Constants;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Interfaces;
+using VelreLor.AccountingCore.Interfaces.ServiceInterfaces.Factory;
+using VelreLor.AccountingServices.Company;
+using VelreLor.AccountingServices.Interfaces.Service.JC;
+using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
+using VelreLor.DatabaseConnection;
+using VelreLor.DppApi.Controllers.Lookup;
+using VelreLor.DppApi.DTO.Transactions;
+using VelreLor.DppApi.NamedFiles;
 using Xunit;
 
 namespace Backend.Tests.DppApi
@@ -139,6 +152,61 @@ namespace Backend.Tests.DppApi
                     AssertRefused(response, "Invalid license key");
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// The JC transaction post action, called as the API calls it for a request, with its named
+    /// files read from the request's headers and the batch service standing in for the posting.
+    /// </summary>
+    public class JCTransactionControllerTests
+    {
+        private delegate void PostBatch(JCBatchKey key, IJCPostingServiceFactory factory, out string error, out string journal);
+
+        private static JCTransactionController Controller(string newFile, string currentFile, Action<IJCPostingServiceFactory> post)
+        {
+            var locations = new Mock<ICtlFileLocationsRepository>();
+            locations.Setup(l => l.Get(It.IsAny<CtlFileLocationsKey>())).Returns(new CtlFileLocations { ask_name = true });
+            var namedFiles = new NamedFileDictionary();
+            var batches = new Mock<IJCTBatchService>();
+            string error, journal;
+            batches.Setup(b => b.PostJCBatch(It.IsAny<JCBatchKey>(), It.IsAny<IJCPostingServiceFactory>(), out error, out journal))
+                .Callback(new PostBatch((JCBatchKey key, IJCPostingServiceFactory factory, out string e, out string j) => { post(factory); e = j = null; }))
+                .Returns(JCPostStatus.PostSuccussful);
+
+            var controller = new JCTransactionController(Mock.Of<ICompanyService>(), Mock.Of<IPervasiveTransactionFactory>(),
+                new NamedFileRequestProcessor(locations.Object, Mock.Of<IPervasiveConnect>(), namedFiles), namedFiles,
+                new Lazy<IJCTBatchService>(() => batches.Object));
+            controller.Request = new HttpRequestMessage(HttpMethod.Post, "http://127.0.0.1/api/transactions/post");
+            controller.Request.Headers.Add("X-DatabaseName", "Acme");
+            controller.Request.Headers.Add("X-JCTNewFileName", newFile);
+            controller.Request.Headers.Add("X-JCTCurrentFileName", currentFile);
+            return controller;
+        }
+
+        // A second request posts while the first one's batch is posting: each batch still posts to
+        // the transaction files that its own request named.
+        [Fact]
+        public void ConcurrentPostsEachUseTheirOwnRequestsFiles()
+        {
+            var posted = new List<string>();
+            Action<string, IJCPostingServiceFactory> record = (batch, factory) =>
+            {
+                using (var service = factory.GetService())
+                {
+                    posted.Add(batch + " " + service.NewJCTFileName + " " + service.CurrentJCTFileName);
+                }
+            };
+            var second = Controller("NEWB.JCT", "CURB.JCT", factory => record("B", factory));
+            var first = Controller("NEWA.JCT", "CURA.JCT", factory =>
+            {
+                second.PostJCBatches(new[] { new JCBatchPostRequestDTO { Batch = "B" } });
+                record("A", factory);
+            });
+
+            first.PostJCBatches(new[] { new JCBatchPostRequestDTO { Batch = "A" } });
+
+            Assert.Equal(new[] { "B NEWB.JCT CURB.JCT", "A NEWA.JCT CURA.JCT" }, posted);
         }
     }
 }

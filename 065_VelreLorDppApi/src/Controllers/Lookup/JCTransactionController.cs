@@ -117,9 +117,9 @@ namespace VelreLor.DppApi.Controllers.Lookup
             // validation step stored.
             this._namedFileDictionary.TryGetValue(new Tuple<string, int>(NamedFilesConstants.CurrentJctFileNameSection, NamedFilesConstants.CurrentJctSortIndex), out var currentFileName);
 
-            // The factory is a shared singleton, so the file names set next apply to whatever uses
-            // that instance afterwards.
-            var jcPostingServiceFactory = JCPostingServiceFactory.Instance;
+            // The factory is this request's own, so the file names set next apply only to its
+            // posts and not to those of another request served at the same time.
+            var jcPostingServiceFactory = new JCPostingServiceFactory();
             // File names must be set before any batch is posted, since every post in the loop uses
             // this factory.
             jcPostingServiceFactory.SetFileNames(newFileName, currentFileName);
