@@ -43,7 +43,7 @@ namespace Sage.Business.CRE
 
 		/// <summary>
 		/// Each pass replaces one token and rescans, so a supplied string that itself holds #...#
-		/// is replaced in turn.
+		/// is replaced in turn. Tokens left once the supplied strings run out stay as written.
 		/// </summary>
 		public string ReplaceFields(string input)
 		{
@@ -51,9 +51,9 @@ namespace Sage.Business.CRE
 			if ( !match.Success )
 				return input;
 
-			string d = "";
+			string d = input;
 
-			while ( match.Success )
+			while ( match.Success && _replacementStrings.Count > 0 )
 			{
 				try
 				{

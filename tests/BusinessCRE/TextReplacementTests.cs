@@ -20,6 +20,9 @@ namespace Backend.Tests.BusinessCRE
 			Assert.Equal("No tokens", new FieldReplacementService(record).ReplaceFields("No tokens"));
 			// A token on one line of several keeps the other lines; a "#" alone on a line is no token.
 			Assert.Equal("Dear Acme,\r\nInvoice #42 is due.", new FieldReplacementService(new[] { "Acme" }).ReplaceFields("Dear #name#,\r\nInvoice #42 is due."));
+			// Tokens beyond the supplied strings, or two "#" on a line when none are supplied, stay as written.
+			Assert.Equal("Dear #name#, invoice INV-42.", new FieldReplacementService(new[] { "INV-42" }).ReplaceFields("Dear #name#, invoice #number#."));
+			Assert.Equal("Orders #41 and #42", new FieldReplacementService().ReplaceFields("Orders #41 and #42"));
 		}
 
 		[Fact]
