@@ -53,8 +53,8 @@ namespace VelreLor.AccountingUI.ReceiveableElectronicPayments
                 // Passes a copy of the links, so edits made in the dialog reach the view model
                 // only through the assignment below, and only when the dialog reports a change.
                 attachForm.Links = new System.Collections.ArrayList(_paymentViewModel.Links);
-                attachForm.Notes = _paymentViewModel.Notes;
             }
+            attachForm.Notes = _paymentViewModel.Notes;
 
             WindowInteropHelper windowInteropHelper = new WindowInteropHelper(this);
 
