@@ -77,12 +77,13 @@ namespace Sage.BISQL
         cmd.SetParameter( "token", token );
         cmd.SetParameter( "WindowsLogin", WindowsLogin );
         cmd.SetParameter( "IxvafenCREUser", IxvafenCREUser );
+        cmd.SetParameter( "IxvafenCREUserName", IxvafenCREUserName );
         cmd.SetParameter( "IxvafenCREPasswordToken", IxvafenCREPasswordToken );
         cmd.SetParameter( "expiration", expiration );
 
         // The cast requires the procedure to return the new token's Guid. Commit runs only if this
         // returns; an exception skips it.
-        createdId = (Guid)cmd.ExecuteScalar( "EXEC [Security].[CreateAuthorizationToken] @token, @WindowsLogin, @IxvafenCREUser, @IxvafenCREPasswordToken, @expiration;" );
+        createdId = (Guid)cmd.ExecuteScalar( "EXEC [Security].[CreateAuthorizationToken] @token, @WindowsLogin, @IxvafenCREUser, @IxvafenCREUserName, @IxvafenCREPasswordToken, @expiration;" );
 
         trans.Commit();
       }
