@@ -180,6 +180,32 @@ namespace Backend.Tests.MelsaLorExporting
         }
 
         [Fact]
+        public void Html_export_of_a_grid_with_a_grand_total_draws_its_label_and_value()
+        {
+            var context = GridContext(new Dictionary<string, object> { { "CustomerName", "Acme" }, { "Amount", 5 }, { "CustomerName_count", 1 }, { "Amount_sum", 1234 } });
+            string content = context.Data[0].Definition.PartContent;
+            string element = ColumnElement(context);
+            // A second column, Amount, after the customer's: its total is drawn under the first column's label.
+            context.Data[0].Definition.PartContent = content.Insert(content.IndexOf(element) + element.Length, "," + element.Replace("CustomerName", "Amount"));
+            dynamic amount = new ExpandoObject();
+            amount.FieldNameAlias = "Amount";
+            amount.ColumnName = "Amount";
+            amount.FieldName = "Amount";
+            context.Data[0].Data.FieldsMapping.Add(amount);
+            foreach (var field in new[] { "CustomerName_count", "Amount_sum" })
+            {
+                dynamic total = new ExpandoObject();
+                total.Name = field;
+                total.ReportField = field.Split('_')[0];
+                context.Data[0].Data.GrandTotalMapping.Add(total);
+            }
+            string html = Export(ExportType.Html, context);
+            // The first column's total cell holds its label (here its name), the others their values.
+            Assert.Contains(">CustomerName</div>", html);
+            Assert.Contains(">1234</div>", html);
+        }
+
+        [Fact]
         public void Html_export_of_a_form_fills_its_total_and_date_smart_tags()
         {
             var context = GridContext();

@@ -246,9 +246,17 @@ namespace MelsaLor.Exporting.Html.Builder
             });
             labelAndValues.ForEach(labelAndValue =>
             {
-                // One empty table is created per grand-total entry. The collected label/value
-                // sections are not written into these tables.
-                result.Add(new HtmlTag(HtmlTagConstant.TABLE));
+                // One table is created per grand-total entry: a label section holds the entry's
+                // grand total label (its key when it has none), a value section its values.
+                var table = new HtmlTag(HtmlTagConstant.TABLE);
+                if (labelAndValue.Value.Count == 0)
+                {
+                    var label = ExportHelper.GetGrandTotalLabel(elements, new KeyValuePair<string, string>(labelAndValue.Key, null));
+                    table.Append(HtmlBuilderHelper.CreateCellWithData(string.IsNullOrEmpty(label) ? labelAndValue.Key : label, null, HtmlTagConstant.TD));
+                }
+                labelAndValue.Value.ForEach(value => table.Append(HtmlBuilderHelper.CreateCellWithData(
+                    ExportHelper.FormatData(value.Value, StyleDefinitions.FirstOrDefault(h => h.Name == value.Key)?.FieldStyle, null), null, HtmlTagConstant.TD)));
+                result.Add(table);
             });
 
             foreach (var row in result)
