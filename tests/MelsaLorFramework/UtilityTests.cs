@@ -8,6 +8,7 @@ using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Utility;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -88,6 +89,15 @@ namespace Backend.Tests.MelsaLorFramework
             {
                 Thread.CurrentPrincipal = principal;
             }
+        }
+
+        [Fact]
+        public void A_single_value_filter_on_a_context_variable_stores_its_token_and_shows_its_display_value()
+        {
+            var variables = new IContextVariable[] { new CurrentUserContextVariable("ann") };
+
+            Assert.Equal("<Current User>", FilterGenerator.GetSpecificSystemVariableValue(new ReportFilterField(), variables, true));
+            Assert.Equal("<Current User>:ann", FilterGenerator.GetSpecificSystemVariableValue(new ReportFilterField(), variables, false));
         }
 
         [Fact]

@@ -95,7 +95,8 @@ namespace MelsaLor.Framework.Constants
         /// <summary>
         /// In multiple-value mode, every context value is joined with commas, for example "A,B,C",
         /// and an empty sequence gives "". Otherwise only the first value is used and trimmed to a
-        /// single value. In that case the branch reads the opposite property for the same flag.
+        /// single value. Either way mapToContextVariable picks the persistent value, else the
+        /// display value.
         /// </summary>
         public static string GetSpecificSystemVariableValue(ReportFilterField filterField,
             IEnumerable<IContextVariable> systemVariables, bool mapToContextVariable)
@@ -107,7 +108,7 @@ namespace MelsaLor.Framework.Constants
 
             // FirstOrDefault with ?. gives null when there are no context variables, rather than
             // throwing.
-            return GetSingleFilterValue(mapToContextVariable ? systemVariables.FirstOrDefault()?.DisplayValue : systemVariables.FirstOrDefault()?.PersistentValue);
+            return GetSingleFilterValue(mapToContextVariable ? systemVariables.FirstOrDefault()?.PersistentValue : systemVariables.FirstOrDefault()?.DisplayValue);
         }
 
         /// <summary>
