@@ -57,11 +57,17 @@ namespace Backend.Tests.MelsaLorFramework
             Func<int, int, Relationship> link = (j, f) => new Relationship { Id = Guid.NewGuid(), JoinQuerySourceId = sources[j].Id, ForeignQuerySourceId = sources[f].Id };
             var relationships = new List<Relationship> { link(0, 1), link(1, 2), link(2, 0) };
             var closing = relationships[2];
+            // The closing relationship picks A under its own name, so A needs no alias of its own.
+            closing.SelectedForeignAlias = sources[0].Id + "|A";
 
             ReportCommon.ProcessRelationshipCycle(relationships, sources);
 
             Assert.Equal(2, relationships.Count);
-            Assert.Equal(closing.Id, Assert.Single(relationships[1].RelationshipKeyJoins).ConvertedFromRelationshipId);
+            var keyJoin = Assert.Single(relationships[1].RelationshipKeyJoins);
+            Assert.Equal(closing.Id, keyJoin.ConvertedFromRelationshipId);
+            // The join side is C, named after C; the foreign side is A, with no alias.
+            Assert.Equal(sources[2].Id + "-C", keyJoin.SelectedJoinSourceAlias);
+            Assert.Equal(string.Empty, keyJoin.ForeignSourceAlias);
         }
 
         [Fact]

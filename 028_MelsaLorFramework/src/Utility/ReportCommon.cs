@@ -573,11 +573,11 @@ namespace MelsaLor.Framework.Utility
 
 		public static RelationshipKeyJoin ConvertToRelationshipKeyJoin(Relationship relationship, List<QuerySource> querySources)
 		{
-			var querySource = querySources.FirstOrDefault(qs => qs.Id.Equals(relationship.JoinQuerySourceId));
+			var querySource = querySources.FirstOrDefault(qs => qs.Id.Equals(relationship.ForeignQuerySourceId));
 			relationship.ForeignAlias = relationship.GetForeignAlias(string.IsNullOrEmpty(querySource.Alias) ? querySource.Name : querySource.Alias);
 
 			var querySourceName = string.Empty;
-			var secondQuerySource = querySources.FirstOrDefault(qs => qs.Id.Equals(relationship.ForeignQuerySourceId));
+			var secondQuerySource = querySources.FirstOrDefault(qs => qs.Id.Equals(relationship.JoinQuerySourceId));
 			if (string.IsNullOrEmpty(secondQuerySource.Alias))
 			{
 				querySourceName = secondQuerySource.Name;
