@@ -8,6 +8,7 @@ using MelsaLor.Framework.Models.Contexts;
 using MelsaLor.Framework.Models.DBStructure;
 using MelsaLor.Framework.Models.Paging;
 using MelsaLor.Framework.Models.ReportDesigner;
+using MelsaLor.Framework.Models.Setting;
 using MelsaLor.Framework.Utility;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -56,11 +57,17 @@ namespace Backend.Tests.MelsaLorFramework
             Func<int, int, Relationship> link = (j, f) => new Relationship { Id = Guid.NewGuid(), JoinQuerySourceId = sources[j].Id, ForeignQuerySourceId = sources[f].Id };
             var relationships = new List<Relationship> { link(0, 1), link(1, 2), link(2, 0) };
             var closing = relationships[2];
+            // The closing relationship picks A under its own name, so A needs no alias of its own.
+            closing.SelectedForeignAlias = sources[0].Id + "|A";
 
             ReportCommon.ProcessRelationshipCycle(relationships, sources);
 
             Assert.Equal(2, relationships.Count);
-            Assert.Equal(closing.Id, Assert.Single(relationships[1].RelationshipKeyJoins).ConvertedFromRelationshipId);
+            var keyJoin = Assert.Single(relationships[1].RelationshipKeyJoins);
+            Assert.Equal(closing.Id, keyJoin.ConvertedFromRelationshipId);
+            // The join side is C, named after C; the foreign side is A, with no alias.
+            Assert.Equal(sources[2].Id + "-C", keyJoin.SelectedJoinSourceAlias);
+            Assert.Equal(string.Empty, keyJoin.ForeignSourceAlias);
         }
 
         [Fact]
@@ -88,6 +95,15 @@ namespace Backend.Tests.MelsaLorFramework
             {
                 Thread.CurrentPrincipal = principal;
             }
+        }
+
+        [Fact]
+        public void A_single_value_filter_on_a_context_variable_stores_its_token_and_shows_its_display_value()
+        {
+            var variables = new IContextVariable[] { new CurrentUserContextVariable("ann") };
+
+            Assert.Equal("<Current User>", FilterGenerator.GetSpecificSystemVariableValue(new ReportFilterField(), variables, true));
+            Assert.Equal("<Current User>:ann", FilterGenerator.GetSpecificSystemVariableValue(new ReportFilterField(), variables, false));
         }
 
         [Fact]
