@@ -124,6 +124,30 @@ namespace Backend.Tests.DataAdaptorPostgreSQL
         }
 
         [Fact]
+        public void RunsASubTotalQueryOverGroupingSets()
+        {
+            // Subtotals of orders by region and amount: one row per order, one per region, one in all.
+            var region = Field("region", "varchar", "String", 2);
+            var amount = Field("amount", "numeric", "Numeric", 3);
+            var source = new QuerySource { Id = Guid.NewGuid(), Name = "orders", QuerySourceCategoryName = "rpt", Type = "Table", QuerySourceFields = new List<QuerySourceField> { region, amount } };
+            var context = new FusionContextData { OriginalReportDefinition = new ReportDefinition { ReportPart = new List<ReportPartDefinition> { new ReportPartDefinition(), new ReportPartDefinition() } } };
+            source.QuerySourceFields.ForEach(f => context.Fields[f.Id] = f);
+            var regionField = new ReportField { FieldId = region.Id, QuerySourceId = source.Id };
+            var amountField = new ReportField { FieldId = amount.Id, QuerySourceId = source.Id };
+            regionField.FieldNameAlias = regionField.GenerateFieldAlias(context, false);
+            amountField.FieldNameAlias = amountField.GenerateFieldAlias(context, false);
+            var grouping = new GroupingOperator { ChildOperand = new Operand { QuerySource = source, Alias = string.Empty }, GroupingFields = { regionField, amountField }, Fields = { regionField, amountField } };
+            var subTotal = new SubTotalOperator { ChildOperand = grouping, SubTotalLevels = new MelsaLor.Framework.Components.QueryExpressionTree.Options.SubTotalOption() };
+
+            var rows = new PostgreSQLDataSourceAdaptor().Query(connectionString, subTotal, context)
+                .Select(r => r[regionField.FieldNameAlias] == null ? "all" : r[amountField.FieldNameAlias] == null ? (string)r[regionField.FieldNameAlias] : "order")
+                .ToList();
+
+            Assert.Equal(5, rows.Count(r => r == "order"));
+            Assert.Equal(new[] { "all", "east", "north", "south", "west" }, rows.Where(r => r != "order").OrderBy(r => r));
+        }
+
+        [Fact]
         public void ComputesACaseWithTwoWhens()
         {
             // Only the second WHEN holds, so its THEN must come back: CASE's repeated WHEN/THEN parts

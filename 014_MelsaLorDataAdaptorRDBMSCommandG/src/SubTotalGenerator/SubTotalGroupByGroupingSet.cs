@@ -33,9 +33,9 @@ namespace MelsaLor.DataAdaptor.RDBMS.CommandGenerators.SubTotalGenerator
             var groupingFieldStrings = groupingFields.Select(x => FieldUtil.GenerateFieldAlias(x, visitor.ContextData, false)).Distinct().ToList();
             var subTotalGroupList = _subTotalOperatorService.GetGroupingSetList(subTotalOperator, groupingOperator, visitor);
             var subTotalExpressionList = _subTotalOperatorService.GenerateSubTotalExpression(subTotalOperator, visitor.ContextData);
-            // Each grouping-set list becomes its own GROUPING SETS (...) term, and the terms are
-            // comma-joined.
-            var subTotalGroupString = String.Join(", ", subTotalGroupList.Select(x => $"GROUPING SETS ({String.Join(", ", x.WrapField("("))})"));
+            // Each grouping-set list becomes one parenthesised set, an empty list the grand total
+            // (), and all sets go into a single GROUPING SETS (...) term.
+            var subTotalGroupString = $"GROUPING SETS ({String.Join(", ", subTotalGroupList.Select(x => String.Join(", ", x).WrapField("(", ")")))})";
             var subTotalSortingCriteria = GenerateOrderBy(visitor);
             // When no order text comes back, the ORDER BY keyword is left out entirely.
             subTotalSortingCriteria = String.IsNullOrEmpty(subTotalSortingCriteria) ? string.Empty : string.Format(" ORDER BY {0}", subTotalSortingCriteria);
