@@ -64,5 +64,18 @@ namespace Backend.Tests.DataAdaptorPostgreSQL
             Assert.Contains("PrimaryKey", fields.Single(f => f.Name == "id").ExtendedProperties);
             Assert.Equal("Datetime", fields.Single(f => f.Name == "placed").TelteraDataType);
         }
+
+        [Fact]
+        public void LoadsTheResultColumnsOfFunctionsCalledAsProcedures()
+        {
+            // The catalog's OUT parameters and return value are what the call gives back, not arguments to it.
+            var adaptor = new PostgreSQLDataSourceAdaptor();
+
+            var summary = adaptor.LoadFields(connectionString, DataSourceConstant.StoredProcedureDescription, "rpt", "order_summary", false);
+            var count = adaptor.LoadFields(connectionString, DataSourceConstant.StoredProcedureDescription, "rpt", "order_count", false);
+
+            Assert.Equal(new[] { "n", "total" }, summary.OrderBy(f => f.Position).Select(f => f.Name));
+            Assert.Equal("order_count", Assert.Single(count).Name);
+        }
     }
 }

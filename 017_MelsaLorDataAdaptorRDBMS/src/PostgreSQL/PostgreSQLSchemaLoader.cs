@@ -345,10 +345,10 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL
             {
                 var result = new List<QuerySourceParameter>();
 
-                // The three groups are an optional lowercase in/out mode, the parameter name, and
-                // the type text. The type may contain letters, digits, parentheses, spaces and
-                // commas.
-                var regex = new Regex(@"(?:(in|out)\s+)?(\w+)\s+([a-zA-z\(\)\s,0-9]+)");
+                // The three groups are an optional in/out mode in either case (the catalog writes
+                // OUT), the parameter name, and the type text. The type may contain letters,
+                // digits, parentheses, spaces and commas.
+                var regex = new Regex(@"(?:(in|out)\s+)?(\w+)\s+([a-zA-z\(\)\s,0-9]+)", RegexOptions.IgnoreCase);
                 var sql = PostgreSQLScriptProviders.QuerySourceFunctionParameters;
                 // The name filter is added only when both the schema and the name are given.
                 if (!string.IsNullOrEmpty(specificSchema))
@@ -387,7 +387,7 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL
                                 DataType = sqlProvider.FormalizeProviderType(dataType),
                                 TelteraDataType = sqlProvider.GetTelteraDataType(dataType),
                                 InputMode = mode == "in",
-                                Result = false,
+                                Result = mode.Equals("out", StringComparison.OrdinalIgnoreCase),
                                 Position = ++position,
                                 Value = DBNull.Value,
                                 AllowDistinct = sqlProvider.GetAllowDistinct(dataType)
@@ -488,9 +488,11 @@ namespace MelsaLor.DataAdaptor.RDBMS.PostgreSQL
 
                     if (parameters != null)
                     {
-                        foreach (var parameter in parameters)
+                        // The return value and OUT parameters are result columns, not arguments,
+                        // so they are not sent.
+                        foreach (var parameter in parameters.Where(o => !o.Result))
                         {
-                            // Every parameter is sent with the value it carries. Freshly read
+                            // Every argument is sent with the value it carries. Freshly read
                             // parameters carry DBNull.
                             cmd.Parameters.AddWithValue(parameter.Name, parameter.Value);
                         }
