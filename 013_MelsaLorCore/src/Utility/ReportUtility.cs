@@ -122,7 +122,7 @@ namespace MelsaLor.Core.Utility
                     scopedQuerySourceFields,
                     context.AllSourceAlias,
                     relation,
-                    String.Format("DATE_FORMAT($\"{0}\"), {1}", functionFormat, dateVal.ToString("yyyy-M-d hh:mm:ss")),
+                    String.Format("DATEFORMAT({0}, '{1}')", functionFormat, dateVal.ToString("yyyy-M-d HH:mm:ss")),
                     context.SupportedFunctions);
             }
 
@@ -187,7 +187,7 @@ namespace MelsaLor.Core.Utility
                     scopedQuerySourceFields,
                     context.AllSourceAlias,
                     relation,
-                    String.Format("\"{0}\"", dateVal.ToString("yyyy-M-d hh:mm:ss")),
+                    String.Format("'{0}'", dateVal.ToString("yyyy-M-d HH:mm:ss")),
                     context.SupportedFunctions);
             }
         }
