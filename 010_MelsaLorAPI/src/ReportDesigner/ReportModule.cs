@@ -324,7 +324,8 @@ namespace MelsaLor.API.ReportDesigner
                     || String.IsNullOrEmpty(tenantData.tenantId.ToString())
                     || !Guid.TryParse(tenantData.tenantId.ToString(), out Guid result) ? null : (Guid?)Guid.Parse(tenantData.tenantId.ToString());
 
-                return this.ExecuteInMornitoringContext(false, tenantId, action: () => UserPermissionModel.GetUserPermission(fusionLogic, Context).TenantID);
+                return this.ExecuteInMornitoringContext(false, tenantId, action: () => reportDesignerLogic.GetFunctionByDataType(ParseEnum<ReportFunctionMode>((string)parameters.functionMode),
+                    (string)parameters.dataType, UserPermissionModel.GetUserPermission(fusionLogic, Context, tenantId).TenantID));
             };
             #endregion
             #region Library/Files
